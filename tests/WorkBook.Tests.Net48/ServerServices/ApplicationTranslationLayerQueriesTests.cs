@@ -7,6 +7,7 @@ using System.IO;
 using System.Web;
 using WorkBook.Server.Services.Setup.Translation;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -27,10 +28,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_languages_translated_texts_are_the_active_layers_basic_rows_whose_custom_text_is_set()
         {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
+            InRequest(() =>
             {
                 using (var service = new TranslationOnNamedDatabase())
                 {
@@ -42,13 +40,9 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("[LCID] = @p0", sql);
                     Assert.Contains("[LangText] IS NOT NULL", sql);
                     Assert.Contains("ORDER BY", sql);
-                    Assert.Equal(1030, ((System.Data.Common.DbParameter)command.Parameters[0]).Value);
+                    Assert.Equal(1030, command.Parameters[0].Value);
                 }
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
+            });
         }
     }
 }

@@ -14,7 +14,7 @@ using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -58,26 +58,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public StorageService(IDbConnection connection) { context = new StorageContext(connection); }
             protected override StorageProviderDataClassesDataContext CreateDataContext() => context;
         }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            var request = new HttpRequest("", "http://localhost/", "");
-            request.Cookies.Add(new HttpCookie("SessionId", "41"));
-            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void The_invoice_dialog_reads_the_customers_delivery_method_text()
@@ -135,7 +115,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 {
                     Assert.True(service.LockDocument(3, "Docs/offer.docx").Success);
                 }
-            });
+            }, new HttpCookie("SessionId", "41"));   // the caller's session
 
             var held = connection.Commands.First();
             Assert.Contains("FROM [dbo].[RichTextLock] AS [t0]", held.CommandText);

@@ -6,6 +6,7 @@ using System.Data.Linq.SqlClient;
 using System.IO;
 using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using AbsenceDomainService = WorkBook.Server.Services.TimeAndExpense.AbsenceDomainService;
 using AbsenceDataClassesDataContext = WorkBook.Server.Services.TimeAndExpense.AbsenceDataClassesDataContext;
 using JobSchedulingDomainService = WorkBook.Server.Services.JobBook.JobScheduling.JobSchedulingDomainService;
@@ -53,21 +54,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobPropertyDataClassesDataContext Context = new JobPropertyContext();
             protected override JobPropertyDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]

@@ -17,6 +17,7 @@ using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.Agent;
 using WorkBook.Server.Services.Setup.Documents;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -58,28 +59,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobBookDataClassesDataContext Context = new JobBookContext();
             protected override JobBookDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        // The query as the stand-in finds it, run with the arguments that the proxy names.
-        private static IQueryable Query(DomainService service, string name, Dictionary<string, object> proxyParameters)
-        {
-            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetQueryMethod(name);
-            return (IQueryable)entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
         }
 
         [Fact]

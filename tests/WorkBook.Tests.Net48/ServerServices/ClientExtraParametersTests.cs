@@ -15,7 +15,7 @@ using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Server.Services.Selvovo;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -59,31 +59,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public DimensionsService(IDbConnection connection) { context = new StatusContext(connection); }
             protected override StatusDataClassesDataContext CreateDataContext() => context;
         }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        // The invoke operation as the stand-in finds it, run with the arguments that the proxy names.
-        private static object Invoke(DomainService service, string name, Dictionary<string, object> proxyParameters)
-        {
-            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetInvokeOperation(name);
-            return entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void Copying_a_journal_reversed_passes_the_journal_type_to_the_procedure()

@@ -8,6 +8,7 @@ using System.Web;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -28,10 +29,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void An_employees_jobs_are_the_access_rows_of_the_employee_in_the_company()
         {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
+            InRequest(() =>
             {
                 using (var service = new DisbursementOnNamedDatabase())
                 {
@@ -42,14 +40,10 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("[t0].[EmpId] = @p0", sql);
                     Assert.Contains("[t0].[CompId] = @p1", sql);
                     Assert.Contains("[t0].[JobName]", sql);
-                    Assert.Equal(17, ((System.Data.Common.DbParameter)command.Parameters[0]).Value);
-                    Assert.Equal(3, ((System.Data.Common.DbParameter)command.Parameters[1]).Value);
+                    Assert.Equal(17, command.Parameters[0].Value);
+                    Assert.Equal(3, command.Parameters[1].Value);
                 }
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
+            });
         }
     }
 }

@@ -23,6 +23,7 @@ using WorkBook.Server.Services.ListManager;
 using WorkBook.Server.Services.PurchaseOrderApporval;
 using WorkBook.Server.Services.Roles;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -96,65 +97,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
         }
 
-        /// <summary>A connection that keeps every command LINQ to SQL runs on it (in the order run): a procedure's return
-        /// value is what Returns answers for the command, a reader answers Answer's table for it.</summary>
-        internal sealed class RecordingConnection : DbConnection
-        {
-            public readonly List<RecordingCommand> Commands = new List<RecordingCommand>();
-            public Func<DbCommand, object> Returns = c => 0;
-            public Func<DbCommand, DataTable> Answer = c => new DataTable();
-            private ConnectionState state = ConnectionState.Closed;
-            public override string ConnectionString { get; set; } = "";
-            public override string Database => "wb";
-            public override string DataSource => "(none)";
-            public override string ServerVersion => "10.00.1600";
-            public override ConnectionState State => state;
-            public override void ChangeDatabase(string databaseName) { }
-            public override void Open() => state = ConnectionState.Open;
-            public override void Close() => state = ConnectionState.Closed;
-            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new RecordingTransaction(this, isolationLevel);
-            protected override DbCommand CreateDbCommand() => new RecordingCommand(this);
-
-            private sealed class RecordingTransaction : DbTransaction
-            {
-                private readonly DbConnection connection;
-                public RecordingTransaction(DbConnection connection, IsolationLevel level) { this.connection = connection; IsolationLevel = level; }
-                public override IsolationLevel IsolationLevel { get; }
-                protected override DbConnection DbConnection => connection;
-                public override void Commit() { }
-                public override void Rollback() { }
-            }
-        }
-
-        internal sealed class RecordingCommand : DbCommand
-        {
-            private readonly RecordingConnection connection;
-            private readonly SqlCommand holder = new SqlCommand();
-            public RecordingCommand(RecordingConnection connection) { this.connection = connection; }
-            public override string CommandText { get; set; }
-            public override int CommandTimeout { get; set; }
-            public override CommandType CommandType { get; set; }
-            public override bool DesignTimeVisible { get; set; }
-            public override UpdateRowSource UpdatedRowSource { get; set; }
-            protected override DbConnection DbConnection { get => connection; set { } }
-            protected override DbParameterCollection DbParameterCollection => holder.Parameters;
-            protected override DbTransaction DbTransaction { get; set; }
-            public override void Cancel() { }
-            public override void Prepare() { }
-            protected override DbParameter CreateDbParameter() => new SqlParameter();
-            private void Return()
-            {
-                connection.Commands.Add(this);
-                foreach (var p in Parameters.Cast<DbParameter>().Where(p => p.Direction != ParameterDirection.Input))
-                {
-                    p.Value = connection.Returns(this);
-                }
-            }
-            public override int ExecuteNonQuery() { Return(); return 1; }
-            public override object ExecuteScalar() { Return(); return null; }
-            protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Return(); return connection.Answer(this).CreateDataReader(); }
-        }
-
         [Provider(typeof(Sql2008Provider))]
         private sealed class RoleContext : RoleDataClassesDataContext
         {
@@ -166,29 +108,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly RoleDataClassesDataContext Context = new RoleContext();
             protected override RoleDataClassesDataContext CreateDataContext() => Context;
         }
-
-        private static void InRequest(Action action, string selectedCompany = null)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            var request = new HttpRequest("", "http://localhost/", "");
-            if (selectedCompany != null)
-            {
-                request.Cookies.Add(new HttpCookie("SelectedCompany", selectedCompany));
-            }
-            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void The_account_chart_lists_accounts_with_their_period_balance_and_an_accounts_periods()
@@ -252,7 +171,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("ORDER BY [t0].[Priority]", approvers.CommandText);
                     Assert.Equal(4, Parameter(approvers, "@p0"));
                 }
-            }, "4");
+            }, new HttpCookie("SelectedCompany", "4"));
         }
 
         [Fact]

@@ -13,7 +13,7 @@ using System.Web;
 using WorkBook.Server.Services.Todo;
 using WorkBook.Utility.Authentication;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -32,9 +32,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override FollowUpDataClassesDataContext CreateDataContext() => context;
         }
 
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
-
         [Fact]
         public void The_jobs_past_their_close_date_come_from_the_procedure_and_an_edit_changes_status_and_close_date()
         {
@@ -46,26 +43,15 @@ namespace WorkBook.Tests.Net48.ServerServices
             rows.Rows.Add(4410, "Annual report", 1, new DateTime(2026, 11, 30));
             var connection = new RecordingConnection { Answer = c => rows };
 
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpRuntime.Cache.Insert("WorkBookUserhc3close", new WorkBookUser("hc3close") { UserID = 57, InterfaceLCID = 1030 });
-            var context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            context.User = new GenericPrincipal(new GenericIdentity("hc3close"), new[] { "Employee" });
-            HttpContext.Current = context;
-            Job[] jobs;
-            try
+            Job[] jobs = null;
+            AsUser("hc3close", 57, 1030, () =>
             {
                 using (var service = new FollowUpService(connection))
                 {
                     jobs = service.GetJobsExceededCloseDate(12).ToArray();
                     service.UpdateJob(new Job { JobId = 4410, JobStatusId = 2, CloseDate = new DateTime(2027, 1, 31) });
                 }
-            }
-            finally
-            {
-                HttpContext.Current = null;
-                HttpRuntime.Cache.Remove("WorkBookUserhc3close");
-            }
+            });
 
             Assert.Equal(2, connection.Commands.Count);
             var list = connection.Commands[0];

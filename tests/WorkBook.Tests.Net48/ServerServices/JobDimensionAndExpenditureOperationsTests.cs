@@ -12,7 +12,7 @@ using System.Web;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Status;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -44,21 +44,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override JobExpenditureDataClassDataContext CreateDataContext() => context;
         }
 
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
         private static DataTable Table(string[] columns, Type[] types, params object[][] rows)
         {
             var table = new DataTable();
@@ -72,9 +57,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             }
             return table;
         }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void The_dimension_values_are_every_dimensions_detail_values_numbered_by_dimension_and_detail()

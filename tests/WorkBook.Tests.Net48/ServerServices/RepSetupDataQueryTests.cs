@@ -7,6 +7,7 @@ using System.IO;
 using System.Web;
 using WorkBook.Server.Services.Setup.FinanceReports;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -27,10 +28,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_specs_setup_rows_are_the_rows_of_the_report_setup_and_spec()
         {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
+            InRequest(() =>
             {
                 using (var service = new FinanceReportsOnNamedDatabase())
                 {
@@ -40,14 +38,10 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[RepSetupData] AS [t0]", sql);
                     Assert.Contains("[t0].[RepSetupId] = @p0", sql);
                     Assert.Contains("[t0].[SpecNum] = @p1", sql);
-                    Assert.Equal(264, ((System.Data.Common.DbParameter)command.Parameters[0]).Value);
-                    Assert.Equal(12, ((System.Data.Common.DbParameter)command.Parameters[1]).Value);
+                    Assert.Equal(264, command.Parameters[0].Value);
+                    Assert.Equal(12, command.Parameters[1].Value);
                 }
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
+            });
         }
     }
 }

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Setup = WorkBook.Server.Services.Setup;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -38,22 +39,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 }
             });
             Assert.Contains("FROM [dbo].[EnumTable](@p0)", command.CommandText);
-            Assert.Equal(664, command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == "@p0").Value);
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
+            Assert.Equal(664, Parameter(command, "@p0"));
         }
     }
 }

@@ -13,6 +13,7 @@ using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Activity = WorkBook.Server.Services.Setup.Activity;
 using Agent = WorkBook.Server.Services.Setup.Agent;
 using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
@@ -112,12 +113,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override MySettings.MySettingsDataClassesDataContext CreateDataContext() => Context;
         }
 
-        private sealed class Caller : IServiceProvider
-        {
-            public object GetService(Type serviceType) =>
-                serviceType == typeof(IPrincipal) ? new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" }) : null;
-        }
-
         // Runs a query method of a service (made in a web request, as the site makes it) and answers its SQL.
         private static string Sql<TService>(Func<TService> create, Func<TService, DataContext> context, Func<TService, IQueryable> query)
             where TService : IDisposable
@@ -131,21 +126,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                 }
             });
             return sql;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]
@@ -170,7 +150,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var sql = Sql(() => new AgentService(), s => s.Context, s => s.GetAgentsParent());
             Assert.Contains("ORDER BY [t0].[AgentSetupId], [t0].[AgentName]", sql);
 
-            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
+            var connection = new RecordingConnection();
             connection.Answer = c => Table("value", typeof(int), 501);
             var before = DateTime.Now;
             InRequest(() =>
@@ -200,13 +180,13 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("ORDER BY [t0].[DayOff]", sql);
 
             // The employee's own method where it has one, else its company's.
-            Func<object, FinanceListsAndWeekGapsTests.RecordingConnection> answering = own =>
+            Func<object, RecordingConnection> answering = own =>
             {
                 var answer = new DataTable();
                 answer.Columns.Add("WorkDayAverageMethod", typeof(int));
                 answer.Columns.Add("CompMethod", typeof(int));
                 answer.Rows.Add(own, 3);
-                return new FinanceListsAndWeekGapsTests.RecordingConnection { Answer = c => answer };
+                return new RecordingConnection { Answer = c => answer };
             };
             var withoutOwn = answering(DBNull.Value);
             var withOwn = answering(2);
@@ -237,9 +217,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             return table;
         }
 
-        private static object Parameter(System.Data.Common.DbCommand command, string name) =>
-            command.Parameters.Cast<System.Data.Common.DbParameter>().Single(p => p.ParameterName == name).Value;
-
         [Fact]
         public void An_employees_monthly_values_are_read_by_type_and_a_new_year_is_inserted()
         {
@@ -252,9 +229,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new EmployeeService())
                 {
                     var year = new EmployeeSettings.ResourceMonthValue { ResourceId = 11, ValueType = 2, YearNo = 2027, M1 = 10m, Total = 10m };
-                    service.Initialize(new DomainServiceContext(new Caller(), DomainOperationType.Submit));
-
-                    Assert.True(service.Submit(new System.ServiceModel.DomainServices.Server.ChangeSet(new[] { new ChangeSetEntry(1, year, null, DomainOperation.Insert) })));
+                    Submit(service, new ChangeSetEntry(1, year, null, DomainOperation.Insert));
 
                     Assert.Same(year, Assert.Single(service.Pending.Inserts));
                 }
@@ -283,9 +258,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new VatService())
                 {
                     var code = new Finance.VATReturnCode { Id = 4, Code = "A1", Description = "Sales", ReverseSign = false };
-                    service.Initialize(new DomainServiceContext(new Caller(), DomainOperationType.Submit));
-
-                    Assert.True(service.Submit(new System.ServiceModel.DomainServices.Server.ChangeSet(new[] { new ChangeSetEntry(1, code, null, DomainOperation.Delete) })));
+                    Submit(service, new ChangeSetEntry(1, code, null, DomainOperation.Delete));
 
                     Assert.Same(code, Assert.Single(service.Pending.Deletes));
                 }
@@ -313,7 +286,7 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             // Setup 4 "Standard" with one binding; the database gives the copy 70, its binding 71, its relation 72.
             var identity = 69;
-            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
+            var connection = new RecordingConnection();
             connection.Answer = c =>
             {
                 if (c.CommandText.StartsWith("INSERT"))

@@ -14,6 +14,7 @@ using WorkBook.Server.Services.FinanceAdministrator.SalesTax;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Server.Services.TimeAndExpense;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -21,13 +22,6 @@ namespace WorkBook.Tests.Net48.ServerServices
     public class SubmitGapsRoundTwoTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
-
-        private sealed class Caller : IServiceProvider
-        {
-            private readonly IPrincipal principal;
-            public Caller(IPrincipal principal) => this.principal = principal;
-            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
-        }
 
         [Provider(typeof(Sql2008Provider))]
         private sealed class CreditorContext : CreditorDataClassesDataContext
@@ -69,27 +63,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public System.Data.Linq.ChangeSet Pending;
             protected override SalesTaxDataClassesDataContext CreateDataContext() => Context;
             protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static void Submit(DomainService service, params ChangeSetEntry[] entries)
-        {
-            service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
-            Assert.True(service.Submit(new ChangeSet(entries)));
         }
 
         [Fact]

@@ -12,19 +12,13 @@ using WorkBook.Server.Services.FinanceAdministrator.Subscription;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
     public class SubscriptionAndJobListSubmitTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
-
-        private sealed class Caller : IServiceProvider
-        {
-            private readonly IPrincipal principal;
-            public Caller(IPrincipal principal) => this.principal = principal;
-            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
-        }
 
         private sealed class SubscriptionOnNamedDatabase : SubscriptionDomainService
         {
@@ -48,27 +42,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public System.Data.Linq.ChangeSet Pending;
             protected override JobSchedulingDataClassesDataContext CreateDataContext() => Context;
             protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static void Submit(DomainService service, params ChangeSetEntry[] entries)
-        {
-            service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
-            Assert.True(service.Submit(new ChangeSet(entries)));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using WorkBook.Utility.Authentication;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -48,29 +48,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override MileageDataClassesDataContext CreateDataContext() => context;
         }
 
-        // A request of the signed-in user "ht2week" (user 57, interface language 1030), cached as the site caches it.
-        private static void AsUser(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpRuntime.Cache.Insert("WorkBookUserht2week", new WorkBookUser("ht2week") { UserID = 57, InterfaceLCID = 1030 });
-            var context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            context.User = new GenericPrincipal(new GenericIdentity("ht2week"), new[] { "Employee" });
-            HttpContext.Current = context;
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-                HttpRuntime.Cache.Remove("WorkBookUserht2week");
-            }
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
-
         [Fact]
         public void The_week_rows_are_what_the_fill_procedure_returns_for_the_user_the_employee_the_week_and_the_users_language()
         {
@@ -86,7 +63,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var connection = new RecordingConnection { Answer = c => rows };
 
             TimeRegWeekEdit[] week = null;
-            AsUser(() =>
+            AsUser("ht2week", 57, 1030, () =>
             {
                 using (var service = new TimeService(connection))
                 {
@@ -120,7 +97,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var connection = new RecordingConnection { Answer = c => approved };
 
             JobDriveRegApproved[] periods = null;
-            AsUser(() =>
+            AsUser("ht2week", 57, 1030, () =>
             {
                 using (var service = new MileageService(connection))
                 {

@@ -13,7 +13,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -31,30 +31,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public CreditorInvoiceService(IDbConnection connection) { context = new CreditorInvoiceContext(connection); }
             protected override CreditorInvoiceEntryDataClassesDataContext CreateDataContext() => context;
         }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static object Invoke(DomainService service, string name, Dictionary<string, object> proxyParameters)
-        {
-            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetInvokeOperation(name);
-            return entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         private static DataTable OneRow<T>(Action<DataRow> fill)
         {

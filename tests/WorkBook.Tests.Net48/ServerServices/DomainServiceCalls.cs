@@ -1,0 +1,151 @@
+// What the domain service tests share: the web request a service is made and run in (as the site makes it), an
+// operation run with the arguments bound by the proxy's parameter names (as the RIA server stand-in runs it), a submit
+// of a signed-in employee, a command's parameter value, and a connection that records the commands LINQ to SQL runs.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Security.Principal;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Utility.Authentication;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    internal static class DomainServiceCalls
+    {
+        /// <summary>Runs the action in a web request of the site's root, with the given cookies.</summary>
+        public static void InRequest(Action action, params HttpCookie[] cookies)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            var request = new HttpRequest("", "http://localhost/", "");
+            foreach (var cookie in cookies)
+            {
+                request.Cookies.Add(cookie);
+            }
+            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        /// <summary>Runs the action in a web request of the signed-in employee with the given login, user id and interface
+        /// language, cached as the site caches it.</summary>
+        public static void AsUser(string login, int userId, int interfaceLcid, Action action)
+        {
+            HttpRuntime.Cache.Insert("WorkBookUser" + login, new WorkBookUser(login) { UserID = userId, InterfaceLCID = interfaceLcid });
+            try
+            {
+                InRequest(() =>
+                {
+                    HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(login), new[] { "Employee" });
+                    action();
+                });
+            }
+            finally
+            {
+                HttpRuntime.Cache.Remove("WorkBookUser" + login);
+            }
+        }
+
+        /// <summary>The query method as the stand-in finds it, run with the arguments that the proxy names.</summary>
+        public static IQueryable Query(DomainService service, string name, Dictionary<string, object> proxyParameters)
+        {
+            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetQueryMethod(name);
+            return (IQueryable)entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
+        }
+
+        /// <summary>The invoke operation as the stand-in finds it, run with the arguments that the proxy names.</summary>
+        public static object Invoke(DomainService service, string name, Dictionary<string, object> proxyParameters)
+        {
+            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetInvokeOperation(name);
+            return entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
+        }
+
+        /// <summary>Submits the entries as a signed-in employee ("jd") does, and checks that the submit went through.</summary>
+        public static void Submit(DomainService service, params ChangeSetEntry[] entries)
+        {
+            service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
+            Assert.True(service.Submit(new ChangeSet(entries)));
+        }
+
+        public static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        private sealed class Caller : IServiceProvider
+        {
+            private readonly IPrincipal principal;
+            public Caller(IPrincipal principal) => this.principal = principal;
+            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
+        }
+    }
+
+    /// <summary>A connection that keeps every command LINQ to SQL runs on it (in the order run): a procedure's return
+    /// value is what Returns answers for the command, a reader answers Answer's table for it.</summary>
+    internal sealed class RecordingConnection : DbConnection
+    {
+        public readonly List<RecordingCommand> Commands = new List<RecordingCommand>();
+        public Func<DbCommand, object> Returns = c => 0;
+        public Func<DbCommand, DataTable> Answer = c => new DataTable();
+        private ConnectionState state = ConnectionState.Closed;
+        public override string ConnectionString { get; set; } = "";
+        public override string Database => "wb";
+        public override string DataSource => "(none)";
+        public override string ServerVersion => "10.00.1600";
+        public override ConnectionState State => state;
+        public override void ChangeDatabase(string databaseName) { }
+        public override void Open() => state = ConnectionState.Open;
+        public override void Close() => state = ConnectionState.Closed;
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new RecordingTransaction(this, isolationLevel);
+        protected override DbCommand CreateDbCommand() => new RecordingCommand(this);
+
+        private sealed class RecordingTransaction : DbTransaction
+        {
+            private readonly DbConnection connection;
+            public RecordingTransaction(DbConnection connection, IsolationLevel level) { this.connection = connection; IsolationLevel = level; }
+            public override IsolationLevel IsolationLevel { get; }
+            protected override DbConnection DbConnection => connection;
+            public override void Commit() { }
+            public override void Rollback() { }
+        }
+    }
+
+    internal sealed class RecordingCommand : DbCommand
+    {
+        private readonly RecordingConnection connection;
+        private readonly SqlCommand holder = new SqlCommand();
+        public RecordingCommand(RecordingConnection connection) { this.connection = connection; }
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get; set; }
+        public override CommandType CommandType { get; set; }
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get; set; }
+        protected override DbConnection DbConnection { get => connection; set { } }
+        protected override DbParameterCollection DbParameterCollection => holder.Parameters;
+        protected override DbTransaction DbTransaction { get; set; }
+        public override void Cancel() { }
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() => new SqlParameter();
+        private void Return()
+        {
+            connection.Commands.Add(this);
+            foreach (var p in Parameters.Cast<DbParameter>().Where(p => p.Direction != ParameterDirection.Input))
+            {
+                p.Value = connection.Returns(this);
+            }
+        }
+        public override int ExecuteNonQuery() { Return(); return 1; }
+        public override object ExecuteScalar() { Return(); return null; }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Return(); return connection.Answer(this).CreateDataReader(); }
+    }
+}
