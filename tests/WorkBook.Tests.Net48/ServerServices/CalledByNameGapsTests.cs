@@ -132,43 +132,18 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_route_lookup_asks_the_set_address_for_the_two_addresses_and_gives_seconds_and_metres()
         {
-            var listener = new System.Net.HttpListener();
-            var port = new Random().Next(20000, 40000);
-            listener.Prefixes.Add("http://localhost:" + port + "/distance/");
-            listener.Start();
-            string query = null;
-            var answer = System.Threading.Tasks.Task.Run(() =>
-            {
-                var call = listener.GetContext();
-                query = call.Request.Url.Query;
-                var reply = System.Text.Encoding.UTF8.GetBytes("{\"rows\":[{\"elements\":[{\"distance\":{\"text\":\"15.3 km\",\"value\":15300},\"duration\":{\"text\":\"21 mins\",\"value\":1260}}]}]}");
-                call.Response.ContentType = "application/json";
-                call.Response.OutputStream.Write(reply, 0, reply.Length);
-                call.Response.Close();
-            });
-            InRequest(() =>
+            using (var listener = new OneCallListener("{\"rows\":[{\"elements\":[{\"distance\":{\"text\":\"15.3 km\",\"value\":15300},\"duration\":{\"text\":\"21 mins\",\"value\":1260}}]}]}"))
             {
                 // Within the request the site's settings are read, so the address is set there.
-                var settings = System.Configuration.ConfigurationManager.AppSettings;
-                var readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                readOnly.SetValue(settings, false);
-                settings["MileageDistanceAddress"] = "http://localhost:" + port + "/distance/json";
-                try
+                InRequest(() => WithAppSetting("MileageDistanceAddress", listener.Address + "distance/json", () =>
                 {
                     using (var service = new MileageDomainService())
                     {
                         Assert.Equal(new[] { "1260", "15300" }, service.getDurAndDis("Main Street 1\r\nCopenhagen", "Harbour Road 2", 5, 6));
                     }
-                }
-                finally
-                {
-                    settings.Remove("MileageDistanceAddress");
-                    readOnly.SetValue(settings, true);
-                    listener.Stop();
-                }
-            });
-            answer.Wait();
-            Assert.Equal("?origins=Main%20Street%201%2C%20Copenhagen&destinations=Harbour%20Road%202", query);
+                }));
+                Assert.Equal("?origins=Main%20Street%201%2C%20Copenhagen&destinations=Harbour%20Road%202", listener.Query);
+            }
         }
     }
 }

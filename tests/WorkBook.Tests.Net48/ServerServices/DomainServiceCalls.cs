@@ -1,15 +1,23 @@
 // What the domain service tests share: the web request a service is made and run in (as the site makes it), an
 // operation run with the arguments bound by the proxy's parameter names (as the RIA server stand-in runs it), a submit
-// of a signed-in employee, a command's parameter value, and a connection that records the commands LINQ to SQL runs.
+// of a signed-in employee, a command's parameter value, an app setting written for the process, a connection that records
+// the commands LINQ to SQL runs, and a loopback listener that answers a web service's one call.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
+using System.Text;
+using System.Threading.Tasks;
 using System.Web;
 using WorkBook.Utility.Authentication;
 using Xunit;
@@ -77,6 +85,24 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
             Assert.True(service.Submit(new ChangeSet(entries)));
+        }
+
+        /// <summary>Runs the action with the process's app setting of the key set to the value.</summary>
+        public static void WithAppSetting(string key, string value, Action action)
+        {
+            var settings = ConfigurationManager.AppSettings;
+            var readOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            readOnly.SetValue(settings, false);
+            settings[key] = value;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                settings.Remove(key);
+                readOnly.SetValue(settings, true);
+            }
         }
 
         public static object Parameter(DbCommand command, string name) =>
@@ -147,5 +173,59 @@ namespace WorkBook.Tests.Net48.ServerServices
         public override int ExecuteNonQuery() { Return(); return 1; }
         public override object ExecuteScalar() { Return(); return null; }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Return(); return connection.Answer(this).CreateDataReader(); }
+    }
+
+    /// <summary>A listener on a free port of 127.0.0.1 that answers its first call with the JSON reply.</summary>
+    internal sealed class OneCallListener : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly Task<HttpListenerRequest> call;
+        private string body;
+
+        public OneCallListener(string jsonReply)
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            listener.Prefixes.Add(Address);
+            listener.Start();
+            call = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                using (var reader = new StreamReader(context.Request.InputStream))
+                {
+                    body = reader.ReadToEnd();
+                }
+                var reply = Encoding.UTF8.GetBytes(jsonReply);
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+                context.Response.Close();
+                return context.Request;
+            });
+        }
+
+        public string Address { get; }
+
+        /// <summary>The call's query string, once it has come (waited for at most 30 seconds).</summary>
+        public string Query => Called().Url.Query;
+
+        /// <summary>The call's body, once it has come (waited for at most 30 seconds).</summary>
+        public string Body
+        {
+            get
+            {
+                Called();
+                return body;
+            }
+        }
+
+        private HttpListenerRequest Called()
+        {
+            Assert.True(call.Wait(TimeSpan.FromSeconds(30)), "The listener was not called.");
+            return call.Result;
+        }
+
+        public void Dispose() => listener.Close();
     }
 }

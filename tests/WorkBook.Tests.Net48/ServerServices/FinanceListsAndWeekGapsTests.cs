@@ -245,45 +245,17 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_vies_check_posts_the_country_and_number_to_the_set_address_and_reads_valid()
         {
-            var listener = new System.Net.HttpListener();
-            var port = new Random().Next(20000, 40000);
-            listener.Prefixes.Add("http://localhost:" + port + "/vies/");
-            listener.Start();
-            string body = null;
-            var answer = System.Threading.Tasks.Task.Run(() =>
+            using (var listener = new OneCallListener("{\"countryCode\":\"DK\",\"vatNumber\":\"12345678\",\"valid\":true}"))
             {
-                var call = listener.GetContext();
-                using (var reader = new StreamReader(call.Request.InputStream))
-                {
-                    body = reader.ReadToEnd();
-                }
-                var reply = System.Text.Encoding.UTF8.GetBytes("{\"countryCode\":\"DK\",\"vatNumber\":\"12345678\",\"valid\":true}");
-                call.Response.ContentType = "application/json";
-                call.Response.OutputStream.Write(reply, 0, reply.Length);
-                call.Response.Close();
-            });
-            var settings = System.Configuration.ConfigurationManager.AppSettings;
-            var readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            readOnly.SetValue(settings, false);
-            settings["ViesCheckVatNumberAddress"] = "http://localhost:" + port + "/vies/check-vat-number";
-            try
-            {
-                InRequest(() =>
+                WithAppSetting("ViesCheckVatNumberAddress", listener.Address + "vies/check-vat-number", () => InRequest(() =>
                 {
                     using (var service = new WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService())
                     {
                         Assert.True(service.CheckVies("DK", "12345678"));
                     }
-                });
-                answer.Wait();
-                Assert.Contains("\"countryCode\":\"DK\"", body);
-                Assert.Contains("\"vatNumber\":\"12345678\"", body);
-            }
-            finally
-            {
-                settings.Remove("ViesCheckVatNumberAddress");
-                readOnly.SetValue(settings, true);
-                listener.Stop();
+                }));
+                Assert.Contains("\"countryCode\":\"DK\"", listener.Body);
+                Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
             }
         }
 
