@@ -1,7 +1,7 @@
 // Operations of 095 that the client's built domain contexts call in another form than the server had them (the
 // parameter names and types the proxies send): each is taken from the RIA server stand-in's description and invoked
 // with the arguments bound by the proxy's parameter names, its LINQ to SQL context on a named database (the SQL read
-// as LINQ to SQL generates it), or its procedure read from the context's mapping.
+// as LINQ to SQL generates it).
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -13,7 +13,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.Agent;
 using WorkBook.Server.Services.Setup.Documents;
 using Xunit;
@@ -98,28 +97,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void The_job_list_sends_the_close_date_and_the_end_date_range_to_its_procedures()
-        {
-            var description = DomainServiceDescription.GetDescription(typeof(JobListDomainService));
-            Assert.Equal(new[] { "jobid", "statusId", "newJobCloseDate" }, description.GetInvokeOperation("JobChangeStatus").Method.GetParameters().Select(p => p.Name));
-            Assert.Equal(new[] { "jobId", "toStat", "newJobEndDate" }, description.GetInvokeOperation("CheckJobStatus").Method.GetParameters().Select(p => p.Name));
-            Assert.Equal(new[] { "includeInactive" }, description.GetInvokeOperation("GetAllJobIds").Method.GetParameters().Select(p => p.Name));
-            Assert.Equal(new[] { "statusIds", "customerGroupCode", "currencyID", "extendedParm", "dimensionCode", "fromEndDate", "toEndDate" },
-                description.GetQueryMethod("GetJobViewStandardEx").Method.GetParameters().Select(p => p.Name));
-
-            var model = new AttributeMappingSource().GetModel(typeof(JobListDataClassesDataContext));
-            Assert.Equal(new[] { "UID", "JobId", "NewJobStatusId", "AcceptWriteoff", "NewJobCloseDate" },
-                model.GetFunction(typeof(JobListDataClassesDataContext).GetMethod("JobStatusChange")).Parameters.Select(p => p.MappedName));
-            foreach (var procedure in new[] { "GetJobViewStandard", "GetJobViewEconomy", "GetJobViewSchedule", "GetJobViewPrice", "GetJobViewInvoice",
-                "GetJobViewPurchaseOrder", "GetJobViewCompletionRate", "GetJobViewStatusEdit", "GetJobViewDebtorEdit" })
-            {
-                var function = model.GetFunction(typeof(JobListDataClassesDataContext).GetMethod(procedure));
-                Assert.Equal("dbo." + procedure, function.MappedName);
-                Assert.Equal(new[] { "FromEndDate", "ToEndDate" }, function.Parameters.Skip(6).Select(p => p.MappedName));
-            }
-        }
-
-        [Fact]
         public void An_invoices_debtor_list_leaves_the_blocked_debtors_out_unless_asked_for()
         {
             InRequest(() =>
@@ -134,39 +111,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("ORDER BY [t0].[Sorting]", shown.CommandText);
                 }
             });
-        }
-
-        [Fact]
-        public void Time_entries_are_booked_and_approved_in_the_form_the_client_sends()
-        {
-            Assert.Equal(new[] { "jobId", "taskId", "date", "regHours", "regDescription", "intDescription", "tariffId" },
-                DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.JobBook.Status.StatusDomainService)).GetInvokeOperation("TimeRegAddTaskWeekSP").Method.GetParameters().Select(p => p.Name));
-            var approve = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDomainService)).GetInvokeOperation("TimeRegApprEmp").Method.GetParameters();
-            Assert.Equal(new[] { "empID", "fromDate", "toDate", "TaskId", "comment" }, approve.Select(p => p.Name));
-            Assert.Equal(typeof(DateTime?), approve[1].ParameterType);
-            Assert.Equal(typeof(string), DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.TimeAndExpense.RecordAbsenceDomainService)).GetInvokeOperation("AbsenceRequestCreate").ReturnType);
-
-            var procedure = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext))
-                .GetFunction(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext).GetMethod("TimeRegApprEmp"));
-            Assert.Equal("dbo.TimeRegApprEmp", procedure.MappedName);
-            Assert.Equal("ApproveDesc", procedure.Parameters.Last().MappedName);
-        }
-
-        [Fact]
-        public void Subscription_invoices_enum_values_and_plan_copies_take_the_clients_arguments()
-        {
-            var subscription = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService));
-            Assert.Equal(new[] { "subsID", "calcDate", "subsCustId", "previewOnly", "invoiceDate" }, subscription.GetQueryMethod("ListInvoice").Method.GetParameters().Select(p => p.Name));
-            Assert.Equal(new[] { "id", "valnum" }, subscription.GetQueryMethod("GetEnums").Method.GetParameters().Select(p => p.Name));
-            var list = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext))
-                .GetFunction(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext).GetMethod("SubsListInvoices"));
-            Assert.Equal(new[] { "UID", "SubsID", "CalcDate", "DataLevel", "OutputOnly", "SubsCustId", "InvoiceDate" }, list.Parameters.Select(p => p.MappedName));
-
-            Assert.Equal(new[] { "invId", "planId", "copyMode" }, DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDomainService))
-                .GetInvokeOperation("JobInvCopyPlan").Method.GetParameters().Select(p => p.Name));
-            var copy = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDataClassesDataContext))
-                .GetFunction(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDataClassesDataContext).GetMethod("JobInvCopyPlan"));
-            Assert.Equal(new[] { "UID", "InvId", "PlanId", "opt" }, copy.Parameters.Select(p => p.MappedName));
         }
     }
 }

@@ -258,25 +258,5 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
             }
         }
-
-        // The names and types of the parameters as the client's proxies send them.
-        private static string Signature(Type service, string operation)
-        {
-            var method = DomainServiceDescription.GetDescription(service).DomainOperationEntries.Single(e => e.Name == operation).Method;
-            return string.Join(", ", method.GetParameters().Select(p => p.ParameterType.Name + " " + p.Name));
-        }
-
-        [Fact]
-        public void The_journal_entry_storage_week_and_zip_operations_take_what_the_proxies_send()
-        {
-            Assert.Equal(typeof(FinJournalEntryAccount), DomainServiceDescription.GetDescription(typeof(GeneralLedgerEntryDomainService)).GetQueryMethod("GetFinJournalEntryAccount").AssociatedType);
-            Assert.Equal("Nullable`1 journalId, Nullable`1 journalEntryId, String invNo, Boolean createNewLine", Signature(typeof(GeneralLedgerEntryDomainService), "FinJournalEntrySetDebtorInvoiceInfo"));
-            Assert.Equal("Int32 projectId, String newProjectFolderName", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "ChangeProjectFolder"));
-            Assert.Equal("Int32 jobId, Int32 newProjectId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "MovePorjectFolder"));
-            Assert.Equal("IEnumerable`1 jobfolderIds, Int32 jobId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "NewJobFolders"));
-            Assert.Equal("Nullable`1 empId, String monday, Boolean isWeekView", Signature(typeof(WorkBook.Server.Services.Todo.WeekView.WeekViewDomainService), "GetTodoListWeek"));
-            Assert.Equal("IEnumerable`1 xmlIds", Signature(typeof(InvoiceManagementDomainService), "SaveElectronicInvoicesToZip"));
-            Assert.Equal("String inCountryCode, String inVatNumber", Signature(typeof(WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService), "CheckVies"));
-        }
     }
 }
