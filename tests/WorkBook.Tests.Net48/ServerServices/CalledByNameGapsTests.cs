@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
-using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using Xunit;
@@ -31,19 +30,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly SubscriptionDataClassesDataContext Context = new SubscriptionContext();
             protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class JobExpenditureHourContext : JobExpenditureHourDataClassesDataContext
-        {
-            public JobExpenditureHourContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class JobExpenditureHourService : JobExpenditureHourDomainService
-        {
-            private readonly JobExpenditureHourDataClassesDataContext context;
-            public JobExpenditureHourService(IDbConnection connection) { context = new JobExpenditureHourContext(connection); }
-            protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => context;
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -73,25 +59,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Equal(12, Parameter(text, "@p0"));
                     Assert.Equal(415, Parameter(text, "@p1"));
                 }
-            });
-        }
-
-        [Fact]
-        public void A_job_adjustment_runs_the_procedure()
-        {
-            InRequest(() =>
-            {
-                var connection = new RecordingConnection();
-                using (var service = new JobExpenditureHourService(connection))
-                {
-                    service.JobAdjustmentAdd(40, 1500m, null, 200m, "end of month", 1, new DateTime(2026, 12, 31), true);
-                }
-                var call = Assert.Single(connection.Commands);
-                Assert.Contains("[dbo].[JobAdjustmentAdd] @UID = @p0, @JobId = @p1, @AdjustmentDate = @p2, @HoursAmount = @p3, @MaterialAmount = @p4, @ExtExpenceAmount = @p5, @Comment = @p6, @NewAdjustmentId = @p7 OUTPUT", call.CommandText);
-                Assert.Equal(40, Parameter(call, "@p1"));
-                Assert.Equal(1500m, Parameter(call, "@p3"));
-                Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
-                Assert.Equal("end of month", Parameter(call, "@p6"));
             });
         }
 

@@ -25,18 +25,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class AgentContext : AgentSetupDataClassesDataContext
-        {
-            public AgentContext() : base(NamedDatabase) { }
-        }
-
-        private sealed class AgentService : AgentSetupDomainService
-        {
-            public readonly AgentSetupDataClassesDataContext Context = new AgentContext();
-            protected override AgentSetupDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class StorageContext : StorageSetupDataClassesDataContext
         {
             public StorageContext() : base(NamedDatabase) { }
@@ -58,27 +46,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobBookDataClassesDataContext Context = new JobBookContext();
             protected override JobBookDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Fact]
-        public void The_agent_setup_loads_one_agents_parameters_and_schedules()
-        {
-            var description = DomainServiceDescription.GetDescription(typeof(AgentSetupDomainService));
-            Assert.Equal(new[] { "agentId" }, description.GetInvokeOperation("GetAgentScheduleLastStartDate").Method.GetParameters().Select(p => p.Name));
-
-            InRequest(() =>
-            {
-                using (var service = new AgentService())
-                {
-                    var parameters = service.Context.GetCommand(Query(service, "GetAgentParameters", new Dictionary<string, object> { { "agentId", 7 } }));
-                    var schedules = service.Context.GetCommand(Query(service, "GetAgentSchedules", new Dictionary<string, object> { { "agentId", 7 } }));
-
-                    Assert.Contains("WHERE [t0].[AgentId] = @p0", parameters.CommandText);
-                    Assert.Equal(7, parameters.Parameters.Cast<DbParameter>().Single().Value);
-                    Assert.Contains("FROM [dbo].[AgentSchedule] AS [t0]", schedules.CommandText);
-                    Assert.Contains("WHERE [t0].[AgentId] = @p0", schedules.CommandText);
-                }
-            });
         }
 
         [Fact]

@@ -1,6 +1,6 @@
-// Operations of 095 whose proxies send a parameter the server did not take, or expect another result type: each is taken from the RIA server
-// stand-in's description, invoked with the arguments bound by the proxy's parameter names, and its procedure call
-// read on a recording connection.
+// Operations of 095 whose proxies send a parameter the server did not take: each is taken from the RIA server stand-in's
+// description, invoked with the arguments bound by the proxy's parameter names, and its procedure call read on a
+// recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,7 +12,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Server.Services.Selvovo;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
@@ -45,19 +44,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly BasicDataDataClassesDataContext context;
             public BasicDataService(IDbConnection connection) { context = new BasicDataContext(connection); }
             protected override BasicDataDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class StatusContext : StatusDataClassesDataContext
-        {
-            public StatusContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class DimensionsService : DimensionsDomainService
-        {
-            private readonly StatusDataClassesDataContext context;
-            public DimensionsService(IDbConnection connection) { context = new StatusContext(connection); }
-            protected override StatusDataClassesDataContext CreateDataContext() => context;
         }
 
         [Fact]
@@ -101,31 +87,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(12, Parameter(call, "@p1"));
                 Assert.Equal(7, Parameter(call, "@p5"));
                 Assert.Equal(8, Parameter(call, "@p6"));
-            });
-        }
-
-        [Fact]
-        public void Moving_a_job_to_another_customer_answers_the_move_dialog_with_the_moves_result_code()
-        {
-            Assert.Equal(typeof(JobManMoveCustResult), DomainServiceDescription.GetDescription(typeof(DimensionsDomainService)).GetInvokeOperation("JobManMoveCust").ReturnType);
-            InRequest(() =>
-            {
-                var connection = new RecordingConnection();
-                JobManMoveCustResult result;
-                using (var service = new DimensionsService(connection))
-                {
-                    result = (JobManMoveCustResult)Invoke(service, "JobManMoveCust", new Dictionary<string, object>
-                    {
-                        { "jobID", 31 }, { "toCustID", 6 }, { "toProjectID", 9 },
-                    });
-                }
-
-                Assert.Equal(0, result.ErrorNumber);
-                var move = Assert.Single(connection.Commands, c => c.CommandText.Contains("[dbo].[JobManMoveCust]"));
-                Assert.Contains("@UID = @p0, @JobId = @p1, @ToCustId = @p2, @ToProjectId = @p3, @PreCheckOnly = @p4", move.CommandText);
-                Assert.Equal(31, Parameter(move, "@p1"));
-                Assert.Equal(6, Parameter(move, "@p2"));
-                Assert.Equal(9, Parameter(move, "@p3"));
             });
         }
     }

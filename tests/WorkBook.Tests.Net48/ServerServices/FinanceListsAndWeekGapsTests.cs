@@ -258,5 +258,24 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
             }
         }
+
+        [Fact]
+        public void A_job_adjustment_runs_the_procedure()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    service.JobAdjustmentAdd(40, 1500m, null, 200m, "end of month", 1, new DateTime(2026, 12, 31), true);
+                }
+                var call = Assert.Single(connection.Commands);
+                Assert.Contains("[dbo].[JobAdjustmentAdd] @UID = @p0, @JobId = @p1, @AdjustmentDate = @p2, @HoursAmount = @p3, @MaterialAmount = @p4, @ExtExpenceAmount = @p5, @Comment = @p6, @NewAdjustmentId = @p7 OUTPUT", call.CommandText);
+                Assert.Equal(40, Parameter(call, "@p1"));
+                Assert.Equal(1500m, Parameter(call, "@p3"));
+                Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
+                Assert.Equal("end of month", Parameter(call, "@p6"));
+            });
+        }
     }
 }

@@ -1,13 +1,16 @@
-// The job dimensions view's dimension values and the job expenditure totals' company of a job, run on a recording
-// connection: the SQL and parameters each sends (the dimension values numbered as the DimResult rows' key, the job's
-// SelID read by the job's id) and what each makes of the rows the connection answers.
+// The job dimensions view's dimension values and move of a job to another customer, and the job expenditure totals'
+// company of a job, run on a recording connection: the SQL and parameters each sends (the dimension values numbered as
+// the DimResult rows' key, the move's customer and project, the job's SelID read by the job's id) and what each makes
+// of the rows the connection answers.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
 using System.Linq;
+using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Status;
@@ -109,6 +112,31 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(3, company);
             Assert.Equal(418, Parameter(Assert.Single(unknown.Commands), "@p0"));
             Assert.Null(none);
+        }
+
+        [Fact]
+        public void Moving_a_job_to_another_customer_answers_the_move_dialog_with_the_moves_result_code()
+        {
+            Assert.Equal(typeof(JobManMoveCustResult), DomainServiceDescription.GetDescription(typeof(DimensionsDomainService)).GetInvokeOperation("JobManMoveCust").ReturnType);
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                JobManMoveCustResult result;
+                using (var service = new DimensionsService(connection))
+                {
+                    result = (JobManMoveCustResult)Invoke(service, "JobManMoveCust", new Dictionary<string, object>
+                    {
+                        { "jobID", 31 }, { "toCustID", 6 }, { "toProjectID", 9 },
+                    });
+                }
+
+                Assert.Equal(0, result.ErrorNumber);
+                var move = Assert.Single(connection.Commands, c => c.CommandText.Contains("[dbo].[JobManMoveCust]"));
+                Assert.Contains("@UID = @p0, @JobId = @p1, @ToCustId = @p2, @ToProjectId = @p3, @PreCheckOnly = @p4", move.CommandText);
+                Assert.Equal(31, Parameter(move, "@p1"));
+                Assert.Equal(6, Parameter(move, "@p2"));
+                Assert.Equal(9, Parameter(move, "@p3"));
+            });
         }
     }
 }

@@ -1,9 +1,12 @@
 // The setup domain services' queries and submits: the activity, agent, absence holiday, employee, finance, VAT, list value
-// and keyboard mapping setups, with their LINQ to SQL contexts on a named database (the SQL read as LINQ to SQL generates
-// it; a submit read from the pending changes in place of saving them); the agent's single run and the employee's work day
-// average method run on a recording connection (the row inserted; the method read from the employee, else the company).
+// (with the setup filter's enum table) and keyboard mapping setups, with their LINQ to SQL contexts on a named database
+// (the SQL read as LINQ to SQL generates it; a submit read from the pending changes in place of saving them); the agent's
+// single run and the employee's work day average method run on a recording connection (the row inserted; the method read
+// from the employee, else the company).
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -171,6 +174,27 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void The_agent_setup_loads_one_agents_parameters_and_schedules()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(Agent.AgentSetupDomainService));
+            Assert.Equal(new[] { "agentId" }, description.GetInvokeOperation("GetAgentScheduleLastStartDate").Method.GetParameters().Select(p => p.Name));
+
+            InRequest(() =>
+            {
+                using (var service = new AgentService())
+                {
+                    var parameters = service.Context.GetCommand(Query(service, "GetAgentParameters", new Dictionary<string, object> { { "agentId", 7 } }));
+                    var schedules = service.Context.GetCommand(Query(service, "GetAgentSchedules", new Dictionary<string, object> { { "agentId", 7 } }));
+
+                    Assert.Contains("WHERE [t0].[AgentId] = @p0", parameters.CommandText);
+                    Assert.Equal(7, parameters.Parameters.Cast<DbParameter>().Single().Value);
+                    Assert.Contains("FROM [dbo].[AgentSchedule] AS [t0]", schedules.CommandText);
+                    Assert.Contains("WHERE [t0].[AgentId] = @p0", schedules.CommandText);
+                }
+            });
+        }
+
+        [Fact]
         public void The_absence_holiday_setup_reads_the_employees_company_holidays_of_a_period_and_the_employees_work_day_method_else_the_companys()
         {
             var sql = Sql(() => new AbsenceService(), s => s.Context, s => s.GetHolidaysFromCompany(7, 11));
@@ -273,6 +297,21 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[FinAccount] AS [t0]", sql);
             Assert.Contains("FROM [dbo].[PipelineForecastSummaryFinanceAccount] AS [t1]", sql);
             Assert.Contains("([t1].[AccId] = [t0].[AccId]) AND ([t1].[CompId] = [t0].[CompId])", sql);
+        }
+
+        [Fact]
+        public void The_setup_filter_lists_the_setting_categories_through_the_enum_table_function()
+        {
+            DbCommand command = null;
+            InRequest(() =>
+            {
+                using (var service = new ListValueService())
+                {
+                    command = service.Context.GetCommand(service.GetEnumTable());
+                }
+            });
+            Assert.Contains("FROM [dbo].[EnumTable](@p0)", command.CommandText);
+            Assert.Equal(664, Parameter(command, "@p0"));
         }
 
         [Fact]
