@@ -16,14 +16,8 @@ namespace WorkBook.Tests.Net48.ReportServer
         }
     }
 
-    /// <summary>Runs after the parallel tests, so that its served site does not start beside another.</summary>
-    [CollectionDefinition(Name, DisableParallelization = true)]
-    public sealed class ReportWebSiteServedCollection
-    {
-        public const string Name = "Report web site served";
-    }
-
-    [Collection(ReportWebSiteServedCollection.Name)]
+    // Runs with the report export page's served site, after the parallel tests (beside no other served site).
+    [Collection(ReportExportPageServedCollection.Name)]
     public class ReportWebSiteServedTests : IClassFixture<ServedReportWebSite>
     {
         private readonly ServedReportWebSite site;
@@ -33,22 +27,13 @@ namespace WorkBook.Tests.Net48.ReportServer
         [Fact]
         public void The_start_runs_to_the_app_host_and_stops_at_its_cache_schema_on_the_database()
         {
-            var request = (HttpWebRequest)WebRequest.Create(site.Address + "Fonts.ashx");
-            request.Timeout = 90000;
-            HttpWebResponse response;
-            try { response = (HttpWebResponse)request.GetResponse(); }
-            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+            var (status, body) = site.Get("Fonts.ashx");
 
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                var body = reader.ReadToEnd();
-                Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-                Assert.Contains("ReportWebsiteAppHost.Configure", body);
-                Assert.Contains("OrmLiteCacheClient.InitSchema", body);
-                Assert.Contains("Microsoft.Data.SqlClient", body);
-                Assert.DoesNotContain("AppHost does not exist", body);
-            }
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Contains("ReportWebsiteAppHost.Configure", body);
+            Assert.Contains("OrmLiteCacheClient.InitSchema", body);
+            Assert.Contains("Microsoft.Data.SqlClient", body);
+            Assert.DoesNotContain("AppHost does not exist", body);
         }
     }
 }

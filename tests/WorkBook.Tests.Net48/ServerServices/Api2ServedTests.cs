@@ -44,6 +44,21 @@ namespace WorkBook.Tests.Net48.ServerServices
 
         public string Address { get; }
 
+        /// <summary>Gets the page at the path below the site's address (waited for at most 90 seconds), with its status
+        /// and body, an error's as well.</summary>
+        public (HttpStatusCode Status, string Body) Get(string path)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(Address + path);
+            request.Timeout = 90000;
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return (response.StatusCode, reader.ReadToEnd());
+        }
+
         public void Dispose()
         {
             host.Kill();
