@@ -65,17 +65,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_document_no_other_session_holds_is_locked_for_the_callers_session()
         {
-            var connection = new RecordingConnection();
-            connection.Answer = c =>
-            {
-                var table = new DataTable();
-                if (c.CommandText.Contains("INSERT INTO [dbo].[RichTextLock]"))
-                {
-                    table.Columns.Add("value", typeof(int));
-                    table.Rows.Add(77);
-                }
-                return table;
-            };
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("INSERT INTO [dbo].[RichTextLock]") ? OneValue(77) : new DataTable() };
             InRequest(() =>
             {
                 using (var service = new StorageService(connection))

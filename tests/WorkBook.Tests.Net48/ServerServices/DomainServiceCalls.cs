@@ -105,6 +105,15 @@ namespace WorkBook.Tests.Net48.ServerServices
             }
         }
 
+        /// <summary>A single value as a command's answer (an identity, a scalar read), in the column LINQ to SQL reads.</summary>
+        public static DataTable OneValue(object value)
+        {
+            var table = new DataTable();
+            table.Columns.Add("value", value.GetType());
+            table.Rows.Add(value);
+            return table;
+        }
+
         public static object Parameter(DbCommand command, string name) =>
             command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 

@@ -154,7 +154,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("ORDER BY [t0].[AgentSetupId], [t0].[AgentName]", sql);
 
             var connection = new RecordingConnection();
-            connection.Answer = c => Table("value", typeof(int), 501);
+            connection.Answer = c => OneValue(501);
             var before = DateTime.Now;
             InRequest(() =>
             {
@@ -231,14 +231,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("INNER JOIN [dbo].[Comp] AS [t1] ON [t0].[CompId] = [t1].[CompID]", read.CommandText);
             Assert.Contains("WHERE [t0].[EmpId] = @p0", read.CommandText);
             Assert.Equal(11, Parameter(read, "@p0"));
-        }
-
-        private static DataTable Table(string column, Type type, object value)
-        {
-            var table = new DataTable();
-            table.Columns.Add(column, type);
-            table.Rows.Add(value);
-            return table;
         }
 
         [Fact]
@@ -330,7 +322,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 if (c.CommandText.StartsWith("INSERT"))
                 {
-                    return Table("value", typeof(int), ++identity);
+                    return OneValue(++identity);
                 }
                 var table = new DataTable();
                 if (c.CommandText.Contains("FROM [dbo].[KeyMappingSetup]"))

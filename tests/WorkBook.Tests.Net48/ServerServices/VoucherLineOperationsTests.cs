@@ -66,14 +66,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
         }
 
-        private static DataTable OneValue(object value)
-        {
-            var table = new DataTable();
-            table.Columns.Add("value", value.GetType());
-            table.Rows.Add(value);
-            return table;
-        }
-
         [Fact]
         public void The_companys_sales_tax_method_is_read_from_its_company_row()
         {
