@@ -1,10 +1,7 @@
 // The custom translation page's layer queries (095's ApplicationTranslationDomainService.GetLanguageLayerBasic and
 // GetLanguageLayerTranslated, written for the client's ApplicationTranslationDomainContext) as LINQ to SQL sends them.
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
-using System.Web;
 using WorkBook.Server.Services.Setup.Translation;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;

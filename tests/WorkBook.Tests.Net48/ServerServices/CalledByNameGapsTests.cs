@@ -1,12 +1,10 @@
 // The operations that the client's built contexts call by name and 095 had none of, run as the RIA server stand-in
 // runs a query or an invoke: their SQL on a named database, or the procedure calls and rows they send on a recording
 // connection; the mileage route lookup against a local listener.
-using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;

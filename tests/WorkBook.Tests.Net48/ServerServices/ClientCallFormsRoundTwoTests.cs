@@ -1,10 +1,7 @@
 // The operations that the client's proxies call with other parameters or load as other entity types than 095 had:
 // the SQL that LINQ to SQL makes of the rewritten queries on a named database.
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
-using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using AbsenceDomainService = WorkBook.Server.Services.TimeAndExpense.AbsenceDomainService;

@@ -2,16 +2,13 @@
 // parameter names and types the proxies send): each is taken from the RIA server stand-in's description and invoked
 // with the arguments bound by the proxy's parameter names, its LINQ to SQL context on a named database (the SQL read
 // as LINQ to SQL generates it).
-using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.Setup.Agent;
 using WorkBook.Server.Services.Setup.Documents;

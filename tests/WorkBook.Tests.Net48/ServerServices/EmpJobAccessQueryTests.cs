@@ -1,10 +1,7 @@
 // The expense entry page's job panel query (095's DisbursementDomainService.GetEmpJobAccess, written for the client's
 // DisbursementDomainContext.GetEmpJobAccessQuery) as LINQ to SQL sends it.
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
-using System.Web;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using Xunit;

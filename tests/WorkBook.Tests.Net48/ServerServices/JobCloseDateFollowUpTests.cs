@@ -6,12 +6,8 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Security.Principal;
-using System.Web;
 using WorkBook.Server.Services.Todo;
-using WorkBook.Utility.Authentication;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 

@@ -1,10 +1,7 @@
 // The report 264 column editor's setup rows (095's FinanceReportsDomainService.GetRepSetupDatas, written for the client's
 // FinanceReportsDomainContext.GetRepSetupDatasQuery) as LINQ to SQL sends the query.
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
-using System.Web;
 using WorkBook.Server.Services.Setup.FinanceReports;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;

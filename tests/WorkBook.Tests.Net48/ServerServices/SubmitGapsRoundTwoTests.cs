@@ -1,14 +1,10 @@
 // The submits that the client's built contexts make and 095 could not take, run as the RIA server stand-in runs a
 // submit: the change set goes through the service's insert/update methods, and what LINQ to SQL would write is read
 // from the data context's pending changes in place of saving them (no database is opened).
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.SalesTax;
 using WorkBook.Server.Services.Setup.EmployeeSettings;

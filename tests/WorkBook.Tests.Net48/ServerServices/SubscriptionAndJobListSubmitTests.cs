@@ -3,11 +3,8 @@
 // removed) that 095 had no method for, run as the RIA server
 // stand-in runs a submit; what LINQ to SQL would write is read from the data context's pending changes (no database).
 using System;
-using System.IO;
 using System.Linq;
-using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobScheduling;
