@@ -6,10 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
@@ -23,6 +21,7 @@ using WorkBook.Server.Services.ListManager;
 using WorkBook.Server.Services.PurchaseOrderApporval;
 using WorkBook.Server.Services.Roles;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -96,65 +95,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
         }
 
-        /// <summary>A connection that keeps every command LINQ to SQL runs on it (in the order run): a procedure's return
-        /// value is what Returns answers for the command, a reader answers Answer's table for it.</summary>
-        internal sealed class RecordingConnection : DbConnection
-        {
-            public readonly List<RecordingCommand> Commands = new List<RecordingCommand>();
-            public Func<DbCommand, object> Returns = c => 0;
-            public Func<DbCommand, DataTable> Answer = c => new DataTable();
-            private ConnectionState state = ConnectionState.Closed;
-            public override string ConnectionString { get; set; } = "";
-            public override string Database => "wb";
-            public override string DataSource => "(none)";
-            public override string ServerVersion => "10.00.1600";
-            public override ConnectionState State => state;
-            public override void ChangeDatabase(string databaseName) { }
-            public override void Open() => state = ConnectionState.Open;
-            public override void Close() => state = ConnectionState.Closed;
-            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new RecordingTransaction(this, isolationLevel);
-            protected override DbCommand CreateDbCommand() => new RecordingCommand(this);
-
-            private sealed class RecordingTransaction : DbTransaction
-            {
-                private readonly DbConnection connection;
-                public RecordingTransaction(DbConnection connection, IsolationLevel level) { this.connection = connection; IsolationLevel = level; }
-                public override IsolationLevel IsolationLevel { get; }
-                protected override DbConnection DbConnection => connection;
-                public override void Commit() { }
-                public override void Rollback() { }
-            }
-        }
-
-        internal sealed class RecordingCommand : DbCommand
-        {
-            private readonly RecordingConnection connection;
-            private readonly SqlCommand holder = new SqlCommand();
-            public RecordingCommand(RecordingConnection connection) { this.connection = connection; }
-            public override string CommandText { get; set; }
-            public override int CommandTimeout { get; set; }
-            public override CommandType CommandType { get; set; }
-            public override bool DesignTimeVisible { get; set; }
-            public override UpdateRowSource UpdatedRowSource { get; set; }
-            protected override DbConnection DbConnection { get => connection; set { } }
-            protected override DbParameterCollection DbParameterCollection => holder.Parameters;
-            protected override DbTransaction DbTransaction { get; set; }
-            public override void Cancel() { }
-            public override void Prepare() { }
-            protected override DbParameter CreateDbParameter() => new SqlParameter();
-            private void Return()
-            {
-                connection.Commands.Add(this);
-                foreach (var p in Parameters.Cast<DbParameter>().Where(p => p.Direction != ParameterDirection.Input))
-                {
-                    p.Value = connection.Returns(this);
-                }
-            }
-            public override int ExecuteNonQuery() { Return(); return 1; }
-            public override object ExecuteScalar() { Return(); return null; }
-            protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Return(); return connection.Answer(this).CreateDataReader(); }
-        }
-
         [Provider(typeof(Sql2008Provider))]
         private sealed class RoleContext : RoleDataClassesDataContext
         {
@@ -166,29 +106,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly RoleDataClassesDataContext Context = new RoleContext();
             protected override RoleDataClassesDataContext CreateDataContext() => Context;
         }
-
-        private static void InRequest(Action action, string selectedCompany = null)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            var request = new HttpRequest("", "http://localhost/", "");
-            if (selectedCompany != null)
-            {
-                request.Cookies.Add(new HttpCookie("SelectedCompany", selectedCompany));
-            }
-            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void The_account_chart_lists_accounts_with_their_period_balance_and_an_accounts_periods()
@@ -252,7 +169,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("ORDER BY [t0].[Priority]", approvers.CommandText);
                     Assert.Equal(4, Parameter(approvers, "@p0"));
                 }
-            }, "4");
+            }, new HttpCookie("SelectedCompany", "4"));
         }
 
         [Fact]
@@ -326,66 +243,37 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_vies_check_posts_the_country_and_number_to_the_set_address_and_reads_valid()
         {
-            var listener = new System.Net.HttpListener();
-            var port = new Random().Next(20000, 40000);
-            listener.Prefixes.Add("http://localhost:" + port + "/vies/");
-            listener.Start();
-            string body = null;
-            var answer = System.Threading.Tasks.Task.Run(() =>
+            using (var listener = new OneCallListener("{\"countryCode\":\"DK\",\"vatNumber\":\"12345678\",\"valid\":true}"))
             {
-                var call = listener.GetContext();
-                using (var reader = new StreamReader(call.Request.InputStream))
-                {
-                    body = reader.ReadToEnd();
-                }
-                var reply = System.Text.Encoding.UTF8.GetBytes("{\"countryCode\":\"DK\",\"vatNumber\":\"12345678\",\"valid\":true}");
-                call.Response.ContentType = "application/json";
-                call.Response.OutputStream.Write(reply, 0, reply.Length);
-                call.Response.Close();
-            });
-            var settings = System.Configuration.ConfigurationManager.AppSettings;
-            var readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            readOnly.SetValue(settings, false);
-            settings["ViesCheckVatNumberAddress"] = "http://localhost:" + port + "/vies/check-vat-number";
-            try
-            {
-                InRequest(() =>
+                WithAppSetting("ViesCheckVatNumberAddress", listener.Address + "vies/check-vat-number", () => InRequest(() =>
                 {
                     using (var service = new WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService())
                     {
                         Assert.True(service.CheckVies("DK", "12345678"));
                     }
-                });
-                answer.Wait();
-                Assert.Contains("\"countryCode\":\"DK\"", body);
-                Assert.Contains("\"vatNumber\":\"12345678\"", body);
+                }));
+                Assert.Contains("\"countryCode\":\"DK\"", listener.Body);
+                Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
             }
-            finally
-            {
-                settings.Remove("ViesCheckVatNumberAddress");
-                readOnly.SetValue(settings, true);
-                listener.Stop();
-            }
-        }
-
-        // The names and types of the parameters as the client's proxies send them.
-        private static string Signature(Type service, string operation)
-        {
-            var method = DomainServiceDescription.GetDescription(service).DomainOperationEntries.Single(e => e.Name == operation).Method;
-            return string.Join(", ", method.GetParameters().Select(p => p.ParameterType.Name + " " + p.Name));
         }
 
         [Fact]
-        public void The_journal_entry_storage_week_and_zip_operations_take_what_the_proxies_send()
+        public void A_job_adjustment_runs_the_procedure()
         {
-            Assert.Equal(typeof(FinJournalEntryAccount), DomainServiceDescription.GetDescription(typeof(GeneralLedgerEntryDomainService)).GetQueryMethod("GetFinJournalEntryAccount").AssociatedType);
-            Assert.Equal("Nullable`1 journalId, Nullable`1 journalEntryId, String invNo, Boolean createNewLine", Signature(typeof(GeneralLedgerEntryDomainService), "FinJournalEntrySetDebtorInvoiceInfo"));
-            Assert.Equal("Int32 projectId, String newProjectFolderName", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "ChangeProjectFolder"));
-            Assert.Equal("Int32 jobId, Int32 newProjectId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "MovePorjectFolder"));
-            Assert.Equal("IEnumerable`1 jobfolderIds, Int32 jobId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "NewJobFolders"));
-            Assert.Equal("Nullable`1 empId, String monday, Boolean isWeekView", Signature(typeof(WorkBook.Server.Services.Todo.WeekView.WeekViewDomainService), "GetTodoListWeek"));
-            Assert.Equal("IEnumerable`1 xmlIds", Signature(typeof(InvoiceManagementDomainService), "SaveElectronicInvoicesToZip"));
-            Assert.Equal("String inCountryCode, String inVatNumber", Signature(typeof(WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService), "CheckVies"));
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    service.JobAdjustmentAdd(40, 1500m, null, 200m, "end of month", 1, new DateTime(2026, 12, 31), true);
+                }
+                var call = Assert.Single(connection.Commands);
+                Assert.Contains("[dbo].[JobAdjustmentAdd] @UID = @p0, @JobId = @p1, @AdjustmentDate = @p2, @HoursAmount = @p3, @MaterialAmount = @p4, @ExtExpenceAmount = @p5, @Comment = @p6, @NewAdjustmentId = @p7 OUTPUT", call.CommandText);
+                Assert.Equal(40, Parameter(call, "@p1"));
+                Assert.Equal(1500m, Parameter(call, "@p3"));
+                Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
+                Assert.Equal("end of month", Parameter(call, "@p6"));
+            });
         }
     }
 }

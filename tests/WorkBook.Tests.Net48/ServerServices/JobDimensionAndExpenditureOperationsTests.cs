@@ -1,18 +1,19 @@
-// The job dimensions view's dimension values and the job expenditure totals' company of a job, run on a recording
-// connection: the SQL and parameters each sends (the dimension values numbered as the DimResult rows' key, the job's
-// SelID read by the job's id) and what each makes of the rows the connection answers.
+// The job dimensions view's dimension values and move of a job to another customer, and the job expenditure totals'
+// company of a job, run on a recording connection: the SQL and parameters each sends (the dimension values numbered as
+// the DimResult rows' key, the move's customer and project, the job's SelID read by the job's id) and what each makes
+// of the rows the connection answers.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Web;
+using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Status;
 using Xunit;
-using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -44,21 +45,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override JobExpenditureDataClassDataContext CreateDataContext() => context;
         }
 
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
         private static DataTable Table(string[] columns, Type[] types, params object[][] rows)
         {
             var table = new DataTable();
@@ -72,9 +58,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             }
             return table;
         }
-
-        private static object Parameter(DbCommand command, string name) =>
-            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void The_dimension_values_are_every_dimensions_detail_values_numbered_by_dimension_and_detail()
@@ -127,6 +110,31 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(3, company);
             Assert.Equal(418, Parameter(Assert.Single(unknown.Commands), "@p0"));
             Assert.Null(none);
+        }
+
+        [Fact]
+        public void Moving_a_job_to_another_customer_answers_the_move_dialog_with_the_moves_result_code()
+        {
+            Assert.Equal(typeof(JobManMoveCustResult), DomainServiceDescription.GetDescription(typeof(DimensionsDomainService)).GetInvokeOperation("JobManMoveCust").ReturnType);
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                JobManMoveCustResult result;
+                using (var service = new DimensionsService(connection))
+                {
+                    result = (JobManMoveCustResult)Invoke(service, "JobManMoveCust", new Dictionary<string, object>
+                    {
+                        { "jobID", 31 }, { "toCustID", 6 }, { "toProjectID", 9 },
+                    });
+                }
+
+                Assert.Equal(0, result.ErrorNumber);
+                var move = Assert.Single(connection.Commands, c => c.CommandText.Contains("[dbo].[JobManMoveCust]"));
+                Assert.Contains("@UID = @p0, @JobId = @p1, @ToCustId = @p2, @ToProjectId = @p3, @PreCheckOnly = @p4", move.CommandText);
+                Assert.Equal(31, Parameter(move, "@p1"));
+                Assert.Equal(6, Parameter(move, "@p2"));
+                Assert.Equal(9, Parameter(move, "@p3"));
+            });
         }
     }
 }

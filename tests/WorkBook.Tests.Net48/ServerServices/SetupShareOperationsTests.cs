@@ -1,18 +1,19 @@
 // The setup domain services' queries and submits: the activity, agent, absence holiday, employee, finance, VAT, list value
-// and keyboard mapping setups, with their LINQ to SQL contexts on a named database (the SQL read as LINQ to SQL generates
-// it; a submit read from the pending changes in place of saving them); the agent's single run and the employee's work day
-// average method run on a recording connection (the row inserted; the method read from the employee, else the company).
+// (with the setup filter's enum table) and keyboard mapping setups, with their LINQ to SQL contexts on a named database
+// (the SQL read as LINQ to SQL generates it; a submit read from the pending changes in place of saving them); the agent's
+// single run and the employee's work day average method run on a recording connection (the row inserted; the method read
+// from the employee, else the company).
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Activity = WorkBook.Server.Services.Setup.Activity;
 using Agent = WorkBook.Server.Services.Setup.Agent;
 using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
@@ -112,12 +113,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override MySettings.MySettingsDataClassesDataContext CreateDataContext() => Context;
         }
 
-        private sealed class Caller : IServiceProvider
-        {
-            public object GetService(Type serviceType) =>
-                serviceType == typeof(IPrincipal) ? new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" }) : null;
-        }
-
         // Runs a query method of a service (made in a web request, as the site makes it) and answers its SQL.
         private static string Sql<TService>(Func<TService> create, Func<TService, DataContext> context, Func<TService, IQueryable> query)
             where TService : IDisposable
@@ -131,21 +126,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                 }
             });
             return sql;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]
@@ -170,8 +150,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             var sql = Sql(() => new AgentService(), s => s.Context, s => s.GetAgentsParent());
             Assert.Contains("ORDER BY [t0].[AgentSetupId], [t0].[AgentName]", sql);
 
-            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
-            connection.Answer = c => Table("value", typeof(int), 501);
+            var connection = new RecordingConnection();
+            connection.Answer = c => OneValue(501);
             var before = DateTime.Now;
             InRequest(() =>
             {
@@ -191,6 +171,27 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void The_agent_setup_loads_one_agents_parameters_and_schedules()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(Agent.AgentSetupDomainService));
+            Assert.Equal(new[] { "agentId" }, description.GetInvokeOperation("GetAgentScheduleLastStartDate").Method.GetParameters().Select(p => p.Name));
+
+            InRequest(() =>
+            {
+                using (var service = new AgentService())
+                {
+                    var parameters = service.Context.GetCommand(Query(service, "GetAgentParameters", new Dictionary<string, object> { { "agentId", 7 } }));
+                    var schedules = service.Context.GetCommand(Query(service, "GetAgentSchedules", new Dictionary<string, object> { { "agentId", 7 } }));
+
+                    Assert.Contains("WHERE [t0].[AgentId] = @p0", parameters.CommandText);
+                    Assert.Equal(7, parameters.Parameters.Cast<DbParameter>().Single().Value);
+                    Assert.Contains("FROM [dbo].[AgentSchedule] AS [t0]", schedules.CommandText);
+                    Assert.Contains("WHERE [t0].[AgentId] = @p0", schedules.CommandText);
+                }
+            });
+        }
+
+        [Fact]
         public void The_absence_holiday_setup_reads_the_employees_company_holidays_of_a_period_and_the_employees_work_day_method_else_the_companys()
         {
             var sql = Sql(() => new AbsenceService(), s => s.Context, s => s.GetHolidaysFromCompany(7, 11));
@@ -200,13 +201,13 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("ORDER BY [t0].[DayOff]", sql);
 
             // The employee's own method where it has one, else its company's.
-            Func<object, FinanceListsAndWeekGapsTests.RecordingConnection> answering = own =>
+            Func<object, RecordingConnection> answering = own =>
             {
                 var answer = new DataTable();
                 answer.Columns.Add("WorkDayAverageMethod", typeof(int));
                 answer.Columns.Add("CompMethod", typeof(int));
                 answer.Rows.Add(own, 3);
-                return new FinanceListsAndWeekGapsTests.RecordingConnection { Answer = c => answer };
+                return new RecordingConnection { Answer = c => answer };
             };
             var withoutOwn = answering(DBNull.Value);
             var withOwn = answering(2);
@@ -229,17 +230,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(11, Parameter(read, "@p0"));
         }
 
-        private static DataTable Table(string column, Type type, object value)
-        {
-            var table = new DataTable();
-            table.Columns.Add(column, type);
-            table.Rows.Add(value);
-            return table;
-        }
-
-        private static object Parameter(System.Data.Common.DbCommand command, string name) =>
-            command.Parameters.Cast<System.Data.Common.DbParameter>().Single(p => p.ParameterName == name).Value;
-
         [Fact]
         public void An_employees_monthly_values_are_read_by_type_and_a_new_year_is_inserted()
         {
@@ -252,9 +242,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new EmployeeService())
                 {
                     var year = new EmployeeSettings.ResourceMonthValue { ResourceId = 11, ValueType = 2, YearNo = 2027, M1 = 10m, Total = 10m };
-                    service.Initialize(new DomainServiceContext(new Caller(), DomainOperationType.Submit));
-
-                    Assert.True(service.Submit(new System.ServiceModel.DomainServices.Server.ChangeSet(new[] { new ChangeSetEntry(1, year, null, DomainOperation.Insert) })));
+                    Submit(service, new ChangeSetEntry(1, year, null, DomainOperation.Insert));
 
                     Assert.Same(year, Assert.Single(service.Pending.Inserts));
                 }
@@ -283,9 +271,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new VatService())
                 {
                     var code = new Finance.VATReturnCode { Id = 4, Code = "A1", Description = "Sales", ReverseSign = false };
-                    service.Initialize(new DomainServiceContext(new Caller(), DomainOperationType.Submit));
-
-                    Assert.True(service.Submit(new System.ServiceModel.DomainServices.Server.ChangeSet(new[] { new ChangeSetEntry(1, code, null, DomainOperation.Delete) })));
+                    Submit(service, new ChangeSetEntry(1, code, null, DomainOperation.Delete));
 
                     Assert.Same(code, Assert.Single(service.Pending.Deletes));
                 }
@@ -303,6 +289,21 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void The_setup_filter_lists_the_setting_categories_through_the_enum_table_function()
+        {
+            DbCommand command = null;
+            InRequest(() =>
+            {
+                using (var service = new ListValueService())
+                {
+                    command = service.Context.GetCommand(service.GetEnumTable());
+                }
+            });
+            Assert.Contains("FROM [dbo].[EnumTable](@p0)", command.CommandText);
+            Assert.Equal(664, Parameter(command, "@p0"));
+        }
+
+        [Fact]
         public void The_keyboard_setups_of_a_resource_are_the_shared_ones_and_its_own_and_a_copy_takes_the_bindings_for_the_resource()
         {
             var sql = Sql(() => new MySettingsService(), s => s.Context, s => s.GetKeyMappingSetup(5));
@@ -313,12 +314,12 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             // Setup 4 "Standard" with one binding; the database gives the copy 70, its binding 71, its relation 72.
             var identity = 69;
-            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
+            var connection = new RecordingConnection();
             connection.Answer = c =>
             {
                 if (c.CommandText.StartsWith("INSERT"))
                 {
-                    return Table("value", typeof(int), ++identity);
+                    return OneValue(++identity);
                 }
                 var table = new DataTable();
                 if (c.CommandText.Contains("FROM [dbo].[KeyMappingSetup]"))

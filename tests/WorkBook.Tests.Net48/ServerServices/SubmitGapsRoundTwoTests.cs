@@ -1,19 +1,16 @@
 // The submits that the client's built contexts make and 095 could not take, run as the RIA server stand-in runs a
 // submit: the change set goes through the service's insert/update methods, and what LINQ to SQL would write is read
 // from the data context's pending changes in place of saving them (no database is opened).
-using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.SalesTax;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Server.Services.TimeAndExpense;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -21,13 +18,6 @@ namespace WorkBook.Tests.Net48.ServerServices
     public class SubmitGapsRoundTwoTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
-
-        private sealed class Caller : IServiceProvider
-        {
-            private readonly IPrincipal principal;
-            public Caller(IPrincipal principal) => this.principal = principal;
-            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
-        }
 
         [Provider(typeof(Sql2008Provider))]
         private sealed class CreditorContext : CreditorDataClassesDataContext
@@ -69,27 +59,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public System.Data.Linq.ChangeSet Pending;
             protected override SalesTaxDataClassesDataContext CreateDataContext() => Context;
             protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        private static void Submit(DomainService service, params ChangeSetEntry[] entries)
-        {
-            service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
-            Assert.True(service.Submit(new ChangeSet(entries)));
         }
 
         [Fact]
