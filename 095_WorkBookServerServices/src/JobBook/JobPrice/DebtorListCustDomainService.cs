@@ -27,13 +27,13 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         #endregion
 
         /// <summary>
-        /// Invoke exposes this as a direct call that returns a string, outside the change set. A
-        /// null debId is passed on unchanged.
+        /// Invoke exposes this as a direct call that returns a string, outside the change set: the label of the price's
+        /// receiving debtor (the one SetDebtorIdOnJobPrice sets).
         /// </summary>
         [Invoke]
-        public string GetDebtorLabel(int? debId)
+        public string GetDebtorLabel(int? priceId)
         {
-            return this.DataContext.DebtorGetLabel(debId, true);
+            return this.DataContext.JobPrices.Where(p => p.PriceId == priceId).Select(p => this.DataContext.DebtorGetLabel(p.RecieverDebtorId, true)).SingleOrDefault();
         }
         // The debtors of the job's customer, blocked ones left out.
         public IQueryable<DebtorListCust> GetDebtorListCusts(int jobId)

@@ -74,7 +74,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
         private bool _DisplayGrandTotal;
 
-        private bool _DisplayPhase;
+        private int _DisplayPhase;
 
         private bool _DisplayPhasePrice;
 
@@ -103,6 +103,8 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         private System.Nullable<int> _ReportLayoutId;
 
         private System.Nullable<int> _ReportWatermarkId;
+
+        private System.Nullable<int> _RecieverDebtorId;
 
         private EntityRef<Currency> _Currency;
 
@@ -610,8 +612,8 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             }
         }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DisplayPhase", DbType="Bit NOT NULL")]
-        public bool DisplayPhase
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DisplayPhase", DbType="Int NOT NULL")]
+        public int DisplayPhase
         {
             get
             {
@@ -896,6 +898,24 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                     this.SendPropertyChanging();
                     this._ReportWatermarkId = value;
                     this.SendPropertyChanged("ReportWatermarkId");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecieverDebtorId", DbType="Int")]
+        public System.Nullable<int> RecieverDebtorId
+        {
+            get
+            {
+                return this._RecieverDebtorId;
+            }
+            set
+            {
+                if ((this._RecieverDebtorId != value))
+                {
+                    this.SendPropertyChanging();
+                    this._RecieverDebtorId = value;
+                    this.SendPropertyChanged("RecieverDebtorId");
                 }
             }
         }
