@@ -1,13 +1,15 @@
 // What the domain service tests share: the web request a service is made and run in (as the site makes it), an
 // operation run with the arguments bound by the proxy's parameter names (as the RIA server stand-in runs it), a submit
-// of a signed-in employee, a command's parameter value, an app setting written for the process, a connection that records
-// the commands LINQ to SQL runs, and a loopback listener that answers a web service's one call.
+// of a signed-in employee, rows as LINQ to SQL reads a table's or a procedure's, a command's parameter value, an app
+// setting written for the process, a connection that records the commands LINQ to SQL runs, and a loopback listener
+// that answers a web service's one call.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -111,6 +113,28 @@ namespace WorkBook.Tests.Net48.ServerServices
             var table = new DataTable();
             table.Columns.Add("value", value.GetType());
             table.Rows.Add(value);
+            return table;
+        }
+
+        /// <summary>Rows of an entity's table or a procedure's result as LINQ to SQL reads them: a column for each mapped
+        /// member, in its order; each value an empty string or its type's default, then what the row's fill sets.</summary>
+        public static DataTable Rows<T>(params Action<DataRow>[] fills)
+        {
+            var table = new DataTable();
+            foreach (var p in typeof(T).GetProperties())
+            {
+                var column = (ColumnAttribute)Attribute.GetCustomAttribute(p, typeof(ColumnAttribute));
+                if (column != null)
+                    table.Columns.Add(column.Name ?? p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            }
+            foreach (var fill in fills)
+            {
+                var row = table.NewRow();
+                foreach (DataColumn c in table.Columns)
+                    row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
+                fill(row);
+                table.Rows.Add(row);
+            }
             return table;
         }
 

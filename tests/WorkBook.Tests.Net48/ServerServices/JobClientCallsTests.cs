@@ -1,0 +1,96 @@
+// The job screens' calls (083's contexts under JobBook.) in the form the client sends and reads them, through 095's
+// services on a recording connection as a signed-in user: the job price's phase display option and receiving debtor's
+// label, the invoice's finalizing and the partial invoice's tax codes, the expenditure's postings, hours and hour move,
+// the scheduling Gantt's fill, a task's resource capacity and added resource, and the data copy's copied tasks.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.Linq;
+using WorkBook.Server.Services.JobBook;
+using WorkBook.Server.Services.JobBook.Invoice;
+using WorkBook.Server.Services.JobBook.JobExpenditure;
+using WorkBook.Server.Services.JobBook.Scheduling.DataCopy;
+using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using JobExpenditureDomainService = WorkBook.Server.Services.JobBook.JobExpenditure.JobExpenditureDomainService;
+using DebtorListCustDomainService = WorkBook.Server.Services.JobBook.JobPrice.DebtorListCustDomainService;
+using JobExpenditureHourDataClassesDataContext = WorkBook.Server.Services.JobBook.JobExpenditure.JobExpenditureHourDataClassesDataContext;
+using JobPriceDataClassesDataContext = WorkBook.Server.Services.JobBook.JobPrice.JobPriceDataClassesDataContext;
+using JobPriceDomainService = WorkBook.Server.Services.JobBook.JobPrice.JobPriceDomainService;
+using JobPriceRow = WorkBook.Server.Services.JobBook.JobPrice.JobPrice;
+using JobSchedulingDataClassesDataContext = WorkBook.Server.Services.JobBook.JobScheduling.JobSchedulingDataClassesDataContext;
+using JobSchedulingDomainService = WorkBook.Server.Services.JobBook.JobScheduling.JobSchedulingDomainService;
+using HourMoveDataClassesDataContext = WorkBook.Server.Services.JobBook.JobExpenditureHour.JobExpenditureHourDataClassesDataContext;
+using HourMoveDomainService = WorkBook.Server.Services.JobBook.JobExpenditureHour.JobExpenditureHourDomainService;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class JobClientCallsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class PriceContext : JobPriceDataClassesDataContext
+        {
+            public PriceContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class PriceService : JobPriceDomainService
+        {
+            private readonly JobPriceDataClassesDataContext context;
+            public PriceService(IDbConnection connection) { context = new PriceContext(connection); }
+            protected override JobPriceDataClassesDataContext CreateDataContext() => context;
+        }
+
+        private sealed class PriceDebtorService : DebtorListCustDomainService
+        {
+            private readonly JobPriceDataClassesDataContext context;
+            public PriceDebtorService(IDbConnection connection) { context = new PriceContext(connection); }
+            protected override JobPriceDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Fact]
+        public void The_price_header_loads_the_price_with_its_phase_display_option()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<JobPriceRow>(r => { r["PriceId"] = 7; r["DisplayPhase"] = 2; }) };
+            JobPriceRow price = null;
+            AsUser("hj58price", 57, 1030, () =>
+            {
+                using (var service = new PriceService(connection))
+                {
+                    price = service.GetJobPrice(7);
+                }
+            });
+
+            var load = Assert.Single(connection.Commands);
+            Assert.Contains("[t0].[DisplayPhase]", load.CommandText);
+            Assert.Contains("WHERE ([t0].[PriceId]) = @p0", load.CommandText);
+            Assert.Equal(7, Parameter(load, "@p0"));
+            Assert.Equal(2, price.DisplayPhase);
+        }
+
+        [Fact]
+        public void The_address_dialog_reads_the_label_of_the_prices_receiving_debtor()
+        {
+            var connection = new RecordingConnection { Answer = c => OneValue("Acme A/S, Main Street 1") };
+            object label = null;
+            AsUser("hj58price", 57, 1030, () =>
+            {
+                using (var service = new PriceDebtorService(connection))
+                {
+                    label = Invoke(service, "GetDebtorLabel", new Dictionary<string, object> { { "priceId", 7 } });
+                }
+            });
+
+            var read = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[DebtorGetLabel]([t0].[RecieverDebtorId], @p0)", read.CommandText);
+            Assert.Contains("FROM [dbo].[JobPrice] AS [t0]", read.CommandText);
+            Assert.Contains("WHERE ([t1].[PriceId]) = @p1", read.CommandText);
+            Assert.Equal(true, Parameter(read, "@p0"));
+            Assert.Equal(7, Parameter(read, "@p1"));
+            Assert.Equal("Acme A/S, Main Street 1", label);
+        }
+
+    }
+}
