@@ -398,6 +398,8 @@ namespace WorkBook.Server.Services.JobBook
 
 		private System.Nullable<int> _StateId;
 
+		private System.Nullable<int> _SalesTaxMethodId;
+
 		private EntityRef<JobInvoiceAct> _JobInvoiceAct;
 
 		private EntityRef<JobInvoice> _JobInvoice;
@@ -523,6 +525,24 @@ namespace WorkBook.Server.Services.JobBook
 					this.SendPropertyChanging();
 					this._StateId = value;
 					this.SendPropertyChanged("StateId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SalesTaxMethodId", DbType="Int")]
+		public System.Nullable<int> SalesTaxMethodId
+		{
+			get
+			{
+				return this._SalesTaxMethodId;
+			}
+			set
+			{
+				if ((this._SalesTaxMethodId != value))
+				{
+					this.SendPropertyChanging();
+					this._SalesTaxMethodId = value;
+					this.SendPropertyChanged("SalesTaxMethodId");
 				}
 			}
 		}

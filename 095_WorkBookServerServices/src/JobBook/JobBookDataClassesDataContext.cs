@@ -393,12 +393,14 @@ namespace WorkBook.Server.Services.JobBook
 		}
 
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobInvoiceFinalize")]
-		public int JobInvoiceFinalize([global::System.Data.Linq.Mapping.ParameterAttribute(Name="JobInvoiceId", DbType="Int")] System.Nullable<int> jobInvoiceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Approve", DbType="Bit")] System.Nullable<bool> approve, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="IsNotDuplicate", DbType="Bit")] ref System.Nullable<bool> isNotDuplicate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvoiceNumber", DbType="NVarChar(255)")] string invoiceNumber, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Printer", DbType="NVarChar(255)")] ref string printer, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="IsCommitTransaction", DbType="Bit")] ref System.Nullable<bool> isCommitTransaction)
+		public int JobInvoiceFinalize([global::System.Data.Linq.Mapping.ParameterAttribute(Name="JobInvoiceId", DbType="Int")] System.Nullable<int> jobInvoiceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvoiceNumberFinal", DbType="NVarChar(255)")] ref string invoiceNumberFinal, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Success", DbType="Bit")] ref System.Nullable<bool> success, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="JobClosedSuccess", DbType="Bit")] ref System.Nullable<bool> jobClosedSuccess, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RaiseAdjustmentDlg", DbType="Bit")] ref System.Nullable<bool> raiseAdjustmentDlg, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RaiseRetainerDlg", DbType="Bit")] ref System.Nullable<bool> raiseRetainerDlg)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, (MethodInfo)MethodInfo.GetCurrentMethod(), jobInvoiceId, approve, isNotDuplicate, invoiceNumber, printer, isCommitTransaction);
-			isNotDuplicate = ((System.Nullable<bool>)(result.GetParameterValue(2)));
-			printer = ((string)(result.GetParameterValue(4)));
-			isCommitTransaction = ((System.Nullable<bool>)(result.GetParameterValue(5)));
+			IExecuteResult result = this.ExecuteMethodCall(this, (MethodInfo)MethodInfo.GetCurrentMethod(), jobInvoiceId, invoiceNumberFinal, success, jobClosedSuccess, raiseAdjustmentDlg, raiseRetainerDlg);
+			invoiceNumberFinal = ((string)(result.GetParameterValue(1)));
+			success = ((System.Nullable<bool>)(result.GetParameterValue(2)));
+			jobClosedSuccess = ((System.Nullable<bool>)(result.GetParameterValue(3)));
+			raiseAdjustmentDlg = ((System.Nullable<bool>)(result.GetParameterValue(4)));
+			raiseRetainerDlg = ((System.Nullable<bool>)(result.GetParameterValue(5)));
 			return ((int)(result.ReturnValue));
 		}
 

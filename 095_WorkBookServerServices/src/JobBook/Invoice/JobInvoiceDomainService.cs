@@ -511,25 +511,26 @@ namespace WorkBook.Server.Services.JobBook.Invoice
         }
 
         /// <summary>
-        /// Approves first only when the status is below 40, then finalizes. Returns the procedure's
-        /// commit flag, with null read as false.
+        /// Approves first only when the invoice's status is below 40, then finalizes it with the number the user
+        /// entered. Returns the procedure's job-closed and adjustment-dialog flags, with null read as false.
         /// </summary>
         [Invoke()]
-        public bool FinalizeApproval(JobInvoice jobInvoice)
+        public InvoiceFinalizeReturnClass FinalizeApproval(int InvoiceId, string InvoiceNumber)
         {
             int? currentUser = null;
 
-            bool? isNotDuplicate = false;
-            bool? isCommitTransaction = true;
-            string printer = string.Empty;
+            bool? success = null;
+            bool? jobClosedSuccess = null;
+            bool? raiseAdjustmentDlg = null;
+            bool? raiseRetainerDlg = null;
 
             int result = 0;
 
-            if (jobInvoice.Stat < 40) // 40-Completed
+            if (this.DataContext.JobInvoices.Where(x => x.InvoiceId == InvoiceId).Select(x => x.Stat).Single() < 40) // 40-Completed
             {
                 // The user ID is passed as both the acting user and the approver, unlike
                 // JobInvApprApprove, which passes null as approver.
-                result = this.DataContext.JobInvApprApprove(CurrentUser.UserID, jobInvoice.InvoiceId, CurrentUser.UserID, ref currentUser);
+                result = this.DataContext.JobInvApprApprove(CurrentUser.UserID, InvoiceId, CurrentUser.UserID, ref currentUser);
             }
 
             if (result != 0)
@@ -537,15 +538,14 @@ namespace WorkBook.Server.Services.JobBook.Invoice
                 ThrowExceptionFromErrorID(result);
             }
 
-            // 0 Approve, 1 is Cancel-approve
-            result = this.DataContext.JobInvoiceFinalize(jobInvoice.InvoiceId, true, ref isNotDuplicate, null, ref printer, ref isCommitTransaction);
+            result = this.DataContext.JobInvoiceFinalize(InvoiceId, ref InvoiceNumber, ref success, ref jobClosedSuccess, ref raiseAdjustmentDlg, ref raiseRetainerDlg);
 
             if (result != 0)
             {
                 ThrowExceptionFromErrorID(result);
             }
 
-            return isCommitTransaction == null ? false : (bool)isCommitTransaction;
+            return new InvoiceFinalizeReturnClass { JobCloseSuccess = jobClosedSuccess ?? false, RaiseAdjustmentDialog = raiseAdjustmentDlg ?? false };
         }
 
         // <summary>
@@ -959,9 +959,9 @@ namespace WorkBook.Server.Services.JobBook.Invoice
             return job;
         }
 
-        public IQueryable<SalesTaxCode> GetSalesTaxCode()
+        public IQueryable<SalesTaxCode> GetSalesTaxCode(int salesTaxMethodID)
         {
-            return this.DataContext.SalesTaxCodes;
+            return this.DataContext.SalesTaxCodes.Where(x => x.SalesTaxMethodId == salesTaxMethodID);
         }
 
         [DeleteAttribute()]
