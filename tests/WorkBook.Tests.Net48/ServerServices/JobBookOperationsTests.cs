@@ -35,7 +35,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal("Job", budgetTimes.OtherMember.Name);
             Assert.Equal("dbo.JobInvoice", model.GetTable(typeof(JobInvoice)).TableName);
             Assert.Equal("dbo.JobInvoiceFinalize", model.GetFunction(typeof(JobBookDataClassesDataContext).GetMethod("JobInvoiceFinalize")).MappedName);
-            Assert.Equal(3, model.GetFunction(typeof(JobBookDataClassesDataContext).GetMethod("JobInvoiceFinalize")).Parameters.Count(p => p.Parameter.ParameterType.IsByRef));
+            Assert.Equal(5, model.GetFunction(typeof(JobBookDataClassesDataContext).GetMethod("JobInvoiceFinalize")).Parameters.Count(p => p.Parameter.ParameterType.IsByRef));
         }
     }
 }
