@@ -31,9 +31,23 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
         private Nullable<decimal> _AmountDebit;
         private Nullable<decimal> _AmountCredit;
         private Nullable<decimal> _Amount;
+        private Nullable<long> _ID;
 
         public GetJobExpenseFinPostings02AccountSumResult()
         {
+        }
+
+        [Column(Storage = "_ID", DbType = "BigInt")]
+        public Nullable<long> ID
+        {
+            get { return this._ID; }
+            set
+            {
+                if (this._ID != value)
+                {
+                    this._ID = value;
+                }
+            }
         }
 
         /// <summary>
@@ -192,15 +206,10 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
             [ReadOnly(true)]
             public Object JobID { get; set; }
 
-            /// <summary>
-            /// CompId and AccNo form the composite key, so the query must return at most one row
-            /// per company and account. Duplicates would collide in RIA Services change tracking.
-            /// </summary>
             [ColumnDisplayIndex(1)]
             [ColumnHeader("IDS_COLUMNHEADER_COMPID")]
             [ColumnVisible(false)]
             [ReadOnly(true)]
-            [Key]
             public Object CompId { get; set; }
 
             [ColumnDisplayIndex(2)]
@@ -220,7 +229,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
             [ColumnDisplayIndex(4)]
             [ColumnHeader("IDS_COLUMNHEADER_ACCOUNTNO")]
             [ReadOnly(true)]
-            [Key]
             public Object AccNo { get; set; }
 
             [ColumnDisplayIndex(5)]
@@ -250,6 +258,12 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
             [ReadOnly(true)]
             [DecimalColumn]
             public Object Amount { get; set; }
+
+            /// <summary>
+            /// The procedure's row number, the key the client keys its rows on.
+            /// </summary>
+            [Key]
+            public Object ID { get; set; }
 
             private GetJobExpenseFinPostings02AccountSumResultMetadata()
             {

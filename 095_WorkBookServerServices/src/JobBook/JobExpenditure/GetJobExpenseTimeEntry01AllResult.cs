@@ -44,7 +44,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
         private System.Nullable<decimal> _TariffAdditionalPercentCost;
         private System.Nullable<decimal> _TariffAdditionalPercentSale;
         private bool _RecCustVis;
-        private int _IsBillable;
+        private System.Nullable<bool> _IsBillable;
         /// <summary>
         /// This is a metadata-only holder. Its properties are typed object because only their names
         /// and attributes are read. Renaming a property on the row type without renaming its twin
@@ -124,11 +124,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
             [ReadOnly(true)]
             public object RecCustVis { get; set; }
             
-            /// <summary>
-            /// IsBillable is an int, mapped from Int NOT NULL, yet it is rendered through the
-            /// checkbox template. Whatever binds that template has to accept an int value rather
-            /// than a bool.
-            /// </summary>
             [CustomAttributes.ColumnHeader("IDS_VIEWS_TODO_BOOK_APPROVAL_TIMEUSERAPPROVAL_WBCHECKBOXCOLUMN_ISBILLABLE"), CustomAttributes.ColumnDisplayIndex(13), CustomAttributes.TemplateColumn("checkboxColumn")]
             [ReadOnly(true)]
             public object IsBillable { get; set; }
@@ -623,12 +618,8 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
             }
         }
         
-        /// <summary>
-        /// The int type here must stay in step with the Int NOT NULL column. Changing it to bool
-        /// would need a matching change in the query that produces this result.
-        /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsBillable", DbType="Int NOT NULL")]
-        public int IsBillable {
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsBillable", DbType="Bit")]
+        public System.Nullable<bool> IsBillable {
             get { return this._IsBillable; }
             set {
                 if ((this._IsBillable != value)) {

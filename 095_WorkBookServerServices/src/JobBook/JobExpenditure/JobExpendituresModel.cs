@@ -798,8 +798,26 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 
         private int _PostId;
 
+        private System.Nullable<long> _ID;
+
         public GetJobExpenseFinPostings01AllResult()
         {
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="BigInt")]
+        public System.Nullable<long> ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                if ((this._ID != value))
+                {
+                    this._ID = value;
+                }
+            }
         }
 
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobId", DbType="Int")]
@@ -1177,17 +1195,17 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
             [WorkBook.Server.CustomAttributes.ColumnDisplayIndex(14)]
             public object JournNo { get; set; }
 
-            /// <summary>
-            /// Key moved here from the usual spot: unlike the other result classes in this file,
-            /// this one has no Id column, and JobId is nullable, so PostId is the only column that
-            /// can serve as identity. It stays hidden but must not lose the Key attribute.
-            /// </summary>
-            [Key]
             [WorkBook.Server.CustomAttributes.ColumnVisible(false)]
             [WorkBook.Server.CustomAttributes.ColumnHeader("IDS_COLUMNHEADER_POSTID")]
             [ReadOnly(true)]
             [WorkBook.Server.CustomAttributes.ColumnDisplayIndex(15)]
             public object PostId { get; set; }
+
+            /// <summary>
+            /// The procedure's row number, the key the client keys its rows on.
+            /// </summary>
+            [Key]
+            public object ID { get; set; }
         }
     }
 }

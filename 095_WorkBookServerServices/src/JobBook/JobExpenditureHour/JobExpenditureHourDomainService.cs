@@ -527,10 +527,10 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             }
             return result;
         }
-        public void JobManTimeregMoveHoursExecute(int jobId, DateTime? moveDate, int? moveToJobId, string explantion, bool updateSalePrice)
+        public void JobManTimeregMoveHoursExecute(int jobId, DateTime? moveDate, int? moveToJobId, string explantion, bool updateSalePrice, bool duplicateTask, int? targetTaskId)
         {
             
-            this.DataContext.JobManTimeregMoveHoursExecute(CurrentUser.UserID, jobId, moveDate, moveToJobId, explantion, updateSalePrice);
+            this.DataContext.JobManTimeregMoveHoursExecute(CurrentUser.UserID, jobId, moveDate, moveToJobId, explantion, updateSalePrice, duplicateTask, targetTaskId);
             
         }
 
