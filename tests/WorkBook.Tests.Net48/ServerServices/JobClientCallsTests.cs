@@ -63,6 +63,32 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override JobBookDataClassesDataContext CreateDataContext() => Context;
         }
 
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ExpenditureContext : JobExpenditureHourDataClassesDataContext
+        {
+            public ExpenditureContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class ExpenditureService : JobExpenditureDomainService
+        {
+            private readonly JobExpenditureHourDataClassesDataContext context;
+            public ExpenditureService(IDbConnection connection) { context = new ExpenditureContext(connection); }
+            protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class HourMoveContext : HourMoveDataClassesDataContext
+        {
+            public HourMoveContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class HourMoveService : HourMoveDomainService
+        {
+            private readonly HourMoveDataClassesDataContext context;
+            public HourMoveService(IDbConnection connection) { context = new HourMoveContext(connection); }
+            protected override HourMoveDataClassesDataContext CreateDataContext() => context;
+        }
+
         [Fact]
         public void The_price_header_loads_the_price_with_its_phase_display_option()
         {
@@ -149,6 +175,63 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Equal(2, command.Parameters[0].Value);
                 }
             });
+        }
+
+        [Fact]
+        public void The_expenditure_loads_each_posting_and_account_sum_with_its_row_key_and_the_hours_billable_as_a_bit()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("GetJobExpenseTimeEntry01All")
+                    ? Rows<GetJobExpenseTimeEntry01AllResult>(r => r["IsBillable"] = true)
+                    : c.CommandText.Contains("GetJobExpenseFinPostings01All")
+                    ? Rows<GetJobExpenseFinPostings01AllResult>(r => { r["ID"] = 1L; r["PostId"] = 500; }, r => { r["ID"] = 2L; r["PostId"] = 500; })
+                    : Rows<GetJobExpenseFinPostings02AccountSumResult>(r => { r["ID"] = 1L; r["AccNo"] = "1010"; }, r => { r["ID"] = 2L; r["AccNo"] = "1020"; }),
+            };
+            GetJobExpenseFinPostings01AllResult[] postings = null;
+            GetJobExpenseFinPostings02AccountSumResult[] sums = null;
+            GetJobExpenseTimeEntry01AllResult[] hours = null;
+            AsUser("hj58expense", 57, 1030, () =>
+            {
+                using (var service = new ExpenditureService(connection))
+                {
+                    var period = new Dictionary<string, object> { { "jobId", 4410 }, { "fromDate", null }, { "toDate", null }, { "currencyID", null }, { "endDate", null } };
+                    postings = Query(service, "GetJobExpenseFinPostings01All", period).Cast<GetJobExpenseFinPostings01AllResult>().ToArray();
+                    sums = Query(service, "GetJobExpenseFinPostings02AccountSum", period).Cast<GetJobExpenseFinPostings02AccountSumResult>().ToArray();
+                    hours = Query(service, "GetJobExpenseTimeEntry01All", period).Cast<GetJobExpenseTimeEntry01AllResult>().ToArray();
+                }
+            });
+
+            Assert.Contains("[dbo].[GetJobExpenseFinPostings01All] @UID = @p0, @JobId = @p1", connection.Commands[0].CommandText);
+            Assert.Contains("[dbo].[GetJobExpenseFinPostings02AccountSum] @UID = @p0, @JobId = @p1", connection.Commands[1].CommandText);
+            Assert.Contains("[dbo].[GetJobExpenseTimeEntry01All] @UID = @p0, @JobId = @p1", connection.Commands[2].CommandText);
+            Assert.Equal(4410, Parameter(connection.Commands[0], "@p1"));
+            Assert.Equal(new long?[] { 1, 2 }, postings.Select(p => p.ID).ToArray());
+            Assert.Equal(new long?[] { 1, 2 }, sums.Select(p => p.ID).ToArray());
+            Assert.Equal(new bool?[] { true }, hours.Select(h => h.IsBillable).ToArray());
+        }
+
+        [Fact]
+        public void Moving_hours_to_another_job_passes_the_task_duplication_and_the_target_task()
+        {
+            var connection = new RecordingConnection();
+            AsUser("hj58expense", 57, 1030, () =>
+            {
+                using (var service = new HourMoveService(connection))
+                {
+                    Invoke(service, "JobManTimeregMoveHoursExecute", new Dictionary<string, object>
+                    {
+                        { "jobId", 4410 }, { "moveDate", new DateTime(2026, 12, 1) }, { "moveToJobId", 4420 }, { "explantion", "Wrong job" },
+                        { "updateSalePrice", true }, { "duplicateTask", true }, { "targetTaskId", 915 },
+                    });
+                }
+            });
+
+            var move = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[JobManTimeregMoveHoursExecute] @UID = @p0, @JobId = @p1, @MoveDate = @p2, @MoveToJobId = @p3, @Explanation = @p4, @UpdateSalePriceOnTargetJob = @p5, @DublicateTask = @p6, @TargetTaskId = @p7", move.CommandText);
+            Assert.Equal(4420, Parameter(move, "@p3"));
+            Assert.Equal(true, Parameter(move, "@p6"));
+            Assert.Equal(915, Parameter(move, "@p7"));
         }
 
     }
