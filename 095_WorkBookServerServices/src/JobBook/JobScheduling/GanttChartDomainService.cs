@@ -23,7 +23,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         [Invoke]
         public string TaskListFillData(int planId, string identifier)
         {
-            int ret = DataContext.TaskListFillData(CurrentUser.UserID, identifier, planId, false, CurrentUser.PortalUser, null);
+            int ret = DataContext.TaskListFillData(CurrentUser.UserID, identifier, planId, false, CurrentUser.PortalUser, null, null, false);
             if (ret != 0)
                 ThrowExceptionFromErrorID(ret);
             return identifier;

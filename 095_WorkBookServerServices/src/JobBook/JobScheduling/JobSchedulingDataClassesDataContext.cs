@@ -144,9 +144,9 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
 
         [Function(Name = "dbo.GetPlanResourceCapacityData")]
-        public ISingleResult<GetPlanResourceCapacityDataResult> GetPlanResourceCapacityData([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "PlanId", DbType = "Int")] System.Nullable<int> planId, [Parameter(Name = "ResourceId", DbType = "Int")] System.Nullable<int> resourceId, [Parameter(Name = "StartDate", DbType = "DateTime")] System.Nullable<System.DateTime> startDate, [Parameter(Name = "EndDate", DbType = "DateTime")] System.Nullable<System.DateTime> endDate)
+        public ISingleResult<GetPlanResourceCapacityDataResult> GetPlanResourceCapacityData([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "PlanId", DbType = "Int")] System.Nullable<int> planId, [Parameter(Name = "ResourceId", DbType = "Int")] System.Nullable<int> resourceId, [Parameter(Name = "StartDate", DbType = "DateTime")] System.Nullable<System.DateTime> startDate, [Parameter(Name = "EndDate", DbType = "DateTime")] System.Nullable<System.DateTime> endDate, [Parameter(Name = "BookingLevel", DbType = "Int")] System.Nullable<int> bookingLevel)
         {
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, planId, resourceId, startDate, endDate);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, planId, resourceId, startDate, endDate, bookingLevel);
             return ((ISingleResult<GetPlanResourceCapacityDataResult>)(result.ReturnValue));
         }
 
@@ -166,9 +166,9 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
 
         [Function(Name = "dbo.TaskListFillData")]
-        public int TaskListFillData([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "GuidCode", DbType = "NVarChar(50)")] string guidCode, [Parameter(Name = "PlanId", DbType = "Int")] System.Nullable<int> planId, [Parameter(Name = "ShowResource", DbType = "Bit")] System.Nullable<bool> showResource, [Parameter(Name = "HideNonPublicTask", DbType = "Bit")] System.Nullable<bool> hideNonPublicTask, [Parameter(Name = "ShowOnlyActiveTask", DbType = "Bit")] System.Nullable<bool> showOnlyActiveTask)
+        public int TaskListFillData([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "GuidCode", DbType = "NVarChar(50)")] string guidCode, [Parameter(Name = "PlanId", DbType = "Int")] System.Nullable<int> planId, [Parameter(Name = "ShowResource", DbType = "Bit")] System.Nullable<bool> showResource, [Parameter(Name = "HideNonPublicTask", DbType = "Bit")] System.Nullable<bool> hideNonPublicTask, [Parameter(Name = "ShowOnlyActiveTask", DbType = "Bit")] System.Nullable<bool> showOnlyActiveTask, [Parameter(Name = "ShowBaseLineFromDate", DbType = "DateTime")] System.Nullable<System.DateTime> showBaseLineFromDate, [Parameter(Name = "ShowOnlyUsersTasks", DbType = "Bit")] System.Nullable<bool> showOnlyUsersTasks)
         {
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, guidCode, planId, showResource, hideNonPublicTask, showOnlyActiveTask);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, guidCode, planId, showResource, hideNonPublicTask, showOnlyActiveTask, showBaseLineFromDate, showOnlyUsersTasks);
             return ((int)(result.ReturnValue));
         }
 

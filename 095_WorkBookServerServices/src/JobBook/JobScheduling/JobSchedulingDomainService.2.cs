@@ -221,7 +221,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 
             if (userToAdd > 0)
             {
-                PlanAddResource(taskId, userToAdd);
+                PlanAddResource(taskId, userToAdd, 0);
             }
 
             if (!string.IsNullOrEmpty(userComment))

@@ -389,10 +389,10 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 
         [RequiresRole("Employee","Portal")]
         [System.ServiceModel.DomainServices.Server.Invoke]
-        public string TaskListFillData(int planId, string identifier, bool? showActiveTasks)
+        public string TaskListFillData(int planId, string identifier, bool? showActiveTasks, DateTime? showBaseLineFromDate, bool showUserTask)
         {
             int ret = 0;
-            ret = DataContext.TaskListFillData(CurrentUser.UserID, identifier, planId, false, CurrentUser.PortalUser, showActiveTasks);
+            ret = DataContext.TaskListFillData(CurrentUser.UserID, identifier, planId, false, CurrentUser.PortalUser, showActiveTasks, showBaseLineFromDate, showUserTask);
             if (ret != 0)
                 ThrowExceptionFromErrorID(ret);
             return identifier;
@@ -697,9 +697,9 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 
         [RequiresRole("Employee", "Portal")]
         [System.ServiceModel.DomainServices.Server.Invoke]
-        public GetPlanResourceCapacityDataResult GetResourceCapacity(int planId, int resId, DateTime? from, DateTime? to)
+        public GetPlanResourceCapacityDataResult GetResourceCapacity(int planId, int resId, DateTime? from, DateTime? to, int? bookingLevel)
         {
-            return DataContext.GetPlanResourceCapacityData(CurrentUser.UserID, planId, resId, from, to).FirstOrDefault();
+            return DataContext.GetPlanResourceCapacityData(CurrentUser.UserID, planId, resId, from, to, bookingLevel).FirstOrDefault();
         }
 
         [RequiresRole("Employee")]
@@ -1025,12 +1025,12 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 
         [RequiresRole("Employee")]
         [System.ServiceModel.DomainServices.Server.Invoke]
-        public int PlanAddResource(int taskId, int? ressId=null)
+        public int PlanAddResource(int taskId, int? ressId, decimal Hours)
         {
             int ret = 0;
             int? taskResId = 0;
 
-            ret = DataContext.PlanTaskResAdd(CurrentUser.UserID, taskId, ressId, 0, 0, ref taskResId);
+            ret = DataContext.PlanTaskResAdd(CurrentUser.UserID, taskId, ressId, 0, Hours, ref taskResId);
             if (ret != 0)
                 ThrowExceptionFromErrorID(ret);
             return taskResId ?? 0;

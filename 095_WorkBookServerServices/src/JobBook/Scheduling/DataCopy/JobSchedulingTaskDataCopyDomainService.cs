@@ -222,11 +222,25 @@ namespace WorkBook.Server.Services.JobBook.Scheduling.DataCopy {
                                                          this.ChangeSet.GetOriginal(jobPlanCopyDataTask));
         }
 
-        public void CopyDataTaskExecute(int planId, bool copyTaskResource, DateTime? NewStartDate)
+        /// <summary>
+        /// Copies the user's chosen tasks into the plan and returns each copied task with its copy (the NewTaskId the
+        /// procedure sets on the user's selection rows), for the client to copy the tasks' briefings.
+        /// </summary>
+        [Invoke]
+        public List<TaskCopied> CopyDataTaskExecute(int planId, bool copyTaskResource, DateTime? NewStartDate)
         {
             this.DataContext.JobPlanCopyDataTaskExecute(CurrentUser.UserID, planId, copyTaskResource, NewStartDate);
+            return this.DataContext.JobPlanCopyDataTasks.Where(x => x.UserId == CurrentUser.UserID && x.TaskId != null && x.NewTaskId != null)
+                .Select(x => new TaskCopied { TaskId = x.TaskId.Value, NewTaskId = x.NewTaskId.Value }).ToList();
         }
 
+    }
+
+    public class TaskCopied
+    {
+        public int TaskId { get; set; }
+
+        public int NewTaskId { get; set; }
     }
 
     public class TreeViewStructure
