@@ -89,6 +89,32 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override HourMoveDataClassesDataContext CreateDataContext() => context;
         }
 
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SchedulingContext : JobSchedulingDataClassesDataContext
+        {
+            public SchedulingContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class SchedulingService : JobSchedulingDomainService
+        {
+            private readonly JobSchedulingDataClassesDataContext context;
+            public SchedulingService(IDbConnection connection) { context = new SchedulingContext(connection); }
+            protected override JobSchedulingDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class DataCopyContext : JobSchedulingTaskDataCopyDataClassesDataContext
+        {
+            public DataCopyContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class DataCopyService : JobSchedulingTaskDataCopyDomainService
+        {
+            private readonly JobSchedulingTaskDataCopyDataClassesDataContext context;
+            public DataCopyService(IDbConnection connection) { context = new DataCopyContext(connection); }
+            protected override JobSchedulingTaskDataCopyDataClassesDataContext CreateDataContext() => context;
+        }
+
         [Fact]
         public void The_price_header_loads_the_price_with_its_phase_display_option()
         {
@@ -234,5 +260,88 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(915, Parameter(move, "@p7"));
         }
 
+        [Fact]
+        public void The_gantt_fills_its_task_list_with_the_baseline_date_and_the_users_own_tasks_option()
+        {
+            var connection = new RecordingConnection();
+            object identifier = null;
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new SchedulingService(connection))
+                {
+                    identifier = Invoke(service, "TaskListFillData", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "identifier", "g-1" }, { "showActiveTasks", true }, { "showBaseLineFromDate", new DateTime(2026, 11, 1) }, { "showUserTask", true },
+                    });
+                }
+            });
+
+            var fill = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[TaskListFillData] @UID = @p0, @GuidCode = @p1, @PlanId = @p2, @ShowResource = @p3, @HideNonPublicTask = @p4, @ShowOnlyActiveTask = @p5, @ShowBaseLineFromDate = @p6, @ShowOnlyUsersTasks = @p7", fill.CommandText);
+            Assert.Equal(88, Parameter(fill, "@p2"));
+            Assert.Equal(new DateTime(2026, 11, 1), Parameter(fill, "@p6"));
+            Assert.Equal(true, Parameter(fill, "@p7"));
+            Assert.Equal("g-1", identifier);
+        }
+
+        [Fact]
+        public void A_tasks_resource_dialog_reads_the_capacity_at_the_booking_level_and_adds_a_resource_with_its_hours()
+        {
+            var connection = new RecordingConnection { Answer = c => new DataTable() };
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new SchedulingService(connection))
+                {
+                    Invoke(service, "GetResourceCapacity", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "resId", 12 }, { "from", new DateTime(2026, 12, 1) }, { "to", new DateTime(2026, 12, 31) }, { "bookingLevel", 2 },
+                    });
+                    Invoke(service, "PlanAddResource", new Dictionary<string, object> { { "taskId", 915 }, { "ressId", 12 }, { "Hours", 7.5m } });
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            var capacity = connection.Commands[0];
+            Assert.Contains("[dbo].[GetPlanResourceCapacityData] @UID = @p0, @PlanId = @p1, @ResourceId = @p2, @StartDate = @p3, @EndDate = @p4, @BookingLevel = @p5", capacity.CommandText);
+            Assert.Equal(2, Parameter(capacity, "@p5"));
+            var add = connection.Commands[1];
+            Assert.Contains("[dbo].[PlanTaskResAdd] @UID = @p0, @TaskId = @p1, @ResId = @p2, @Aid = @p3, @Hrs = @p4, @TaskResId = @p5 OUTPUT", add.CommandText);
+            Assert.Equal(12, Parameter(add, "@p2"));
+            Assert.Equal(7.5m, Parameter(add, "@p4"));
+        }
+
+        [Fact]
+        public void Copying_tasks_from_another_job_returns_each_copied_task_with_its_copy()
+        {
+            var pairs = new DataTable();
+            pairs.Columns.Add("TaskId", typeof(int));
+            pairs.Columns.Add("NewTaskId", typeof(int));
+            pairs.Rows.Add(301, 901);
+            pairs.Rows.Add(302, 902);
+            var connection = new RecordingConnection { Answer = c => pairs };
+            object result = null;
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new DataCopyService(connection))
+                {
+                    result = Invoke(service, "CopyDataTaskExecute", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "copyTaskResource", true }, { "NewStartDate", new DateTime(2027, 1, 4) },
+                        { "copyTaskResHours", false }, { "newDateType", 2 }, { "ActivatePlan", true },
+                    });
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            var copy = connection.Commands[0];
+            Assert.Contains("[dbo].[JobPlanCopyDataTaskExecute] @UID = @p0, @PlanId = @p1, @CopyTaskResoure = @p2, @NewStartDate = @p3", copy.CommandText);
+            Assert.Equal(88, Parameter(copy, "@p1"));
+            var copied = connection.Commands[1];
+            Assert.Contains("FROM [dbo].[JobPlanCopyDataTask] AS [t0]", copied.CommandText);
+            Assert.Contains("WHERE ([t0].[UserId] = @p0) AND ([t0].[TaskId] IS NOT NULL) AND ([t0].[NewTaskId] IS NOT NULL)", copied.CommandText);
+            Assert.Equal(57, Parameter(copied, "@p0"));
+            var tasks = Assert.IsType<List<TaskCopied>>(result);
+            Assert.Equal(new[] { "301 901", "302 902" }, tasks.Select(t => t.TaskId + " " + t.NewTaskId).ToArray());
+        }
     }
 }
