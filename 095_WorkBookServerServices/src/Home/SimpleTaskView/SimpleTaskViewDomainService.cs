@@ -174,6 +174,51 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 		public void UpdateTaskTimerStopResult(TaskTimerStopResult entity)
 		{
 		}
+
+		/// <summary>The user's week list of tasks, by the table function, with the filters the client sends.</summary>
+		public IQueryable<TaskViewUser> GetWeekViewList(int? resId, int? scope, bool? hideTickets, bool? hideTasks, bool? hideLowPrio, bool? hideWithoutTimeBookingToday, bool? hideImportedCalenderItems, bool? hideTaskWithReminder, bool? hideTemporalyParkedTasks, bool? hideUntilNewComment, bool? hideAwaitingAnswar2Me, string hideUserProgressStatusIds, bool? hideDependencyTasks, DateTime? showClosedTaskFromForward)
+		{
+			return DataContext.GetWeekViewList(resId, scope, hideTickets, hideTasks, hideLowPrio, hideWithoutTimeBookingToday, hideImportedCalenderItems, hideTaskWithReminder, hideTemporalyParkedTasks, hideUntilNewComment, hideAwaitingAnswar2Me, hideUserProgressStatusIds, hideDependencyTasks, showClosedTaskFromForward);
+		}
+
+		public IQueryable<TaskResProgressStatus> GetTaskResProgressStatus()
+		{
+			return DataContext.TaskResProgressStatuses.OrderBy(x => x.SortIndex);
+		}
+
+		/// <summary>The progress status of the user's booking of the task.</summary>
+		[Invoke]
+		public void ProgressStatusChange(int? taskId, int? progressStatusId)
+		{
+			DataContext.ExecuteCommand("UPDATE dbo.TaskRes SET ProgressStatusId = {0} WHERE TaskId = {1} AND ResId = {2}", progressStatusId, taskId, CurrentUser.UserID);
+		}
+
+		/// <summary>The progress statuses are deleted, the bookings that had one of them get the replacement.</summary>
+		[Invoke]
+		public void BusinessDeleteAndReplace(IEnumerable<int> deleteId, int replaceId)
+		{
+			foreach (var id in deleteId.Where(id => id != replaceId))
+			{
+				DataContext.ExecuteCommand("UPDATE dbo.TaskRes SET ProgressStatusId = {0} WHERE ProgressStatusId = {1}", replaceId, id);
+				DataContext.ExecuteCommand("DELETE FROM dbo.TaskResProgressStatus WHERE TaskResProgressStatusId = {0}", id);
+			}
+		}
+
+		/// <summary>The task becomes the resource's favourite, or stops being it (dbo.TaskFavouriteUpdate).</summary>
+		[Invoke]
+		public void TaskFavoriteUpdate(int resId, int taskId)
+		{
+			DataContext.TaskFavouriteUpdate(CurrentUser.UserID, resId, taskId);
+		}
+
+		[Invoke]
+		public void TaskFavoriteUpdateMulti(int resId, IEnumerable<int> taskIds)
+		{
+			foreach (var taskId in taskIds)
+			{
+				DataContext.TaskFavouriteUpdate(CurrentUser.UserID, resId, taskId);
+			}
+		}
 	}
 
 	/// <summary>

@@ -55,6 +55,8 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskList
 
 		private int _TaskId;
 
+		private int? _TaskResId;
+
 		private bool? _TaskIsActive;
 
 		private string _TaskPhaseText;
@@ -229,6 +231,14 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskList
 		{
 			get { return this._TaskId; }
 			set { this._TaskId = value; }
+		}
+
+		[Key]
+		[Column(Storage="_TaskResId", DbType="Int", IsPrimaryKey=true)]
+		public int? TaskResId
+		{
+			get { return this._TaskResId; }
+			set { this._TaskResId = value; }
 		}
 
 		[Column(Storage="_TaskIsActive", DbType="Bit")]
