@@ -160,5 +160,27 @@ namespace WorkBook.Server.Services.Selvovo.ProjectSetup
     {
       return DataContext.Resources.FirstOrDefault(r => r.RessID == ressID);
     }
+
+    /// <summary>The customers (dbo.Cust) with their responsible employee, whom a new project gets.</summary>
+    public IQueryable<Cust> GetCusts()
+    {
+      return DataContext.GetTable<Cust>();
+    }
+
+    /// <summary>The resource that the resource (a project) belongs to: the Ress its dbo.Ress.ParentResId names.</summary>
+    [Invoke]
+    public Resource GetParentRessByID(int ressID)
+    {
+      var parentId = DataContext.ExecuteQuery<int?>("SELECT ParentResId FROM dbo.Ress WHERE RessID = {0}", ressID).FirstOrDefault();
+      return DataContext.Resources.FirstOrDefault(r => r.RessID == parentId);
+    }
+
+    /// <summary>Whether the project's folder is part of a job folder path: the project has jobs (dbo.Job.ProjektID) and
+    /// a job folder set-up lies under the project folder (dbo.JobFolderSetup.UseProjectFolder).</summary>
+    [Invoke]
+    public bool IsUsedInFolderPath(int projectFolderId)
+    {
+      return DataContext.ExecuteQuery<int>("SELECT COUNT(*) FROM dbo.Job WHERE ProjektID = {0} AND EXISTS (SELECT * FROM dbo.JobFolderSetup WHERE UseProjectFolder = 1)", projectFolderId).Single() > 0;
+    }
   }
 }

@@ -298,12 +298,14 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
          [Invoke]
          public int ResCreateNewCustomer(int? resId, string resName, int? custTypeId, int? serverFolderId, string resFoldername, int? empRespId, string projectName, int? teamID, int? payTermId, int? pricelistId, 
                                          int? langId, int? currencyID, int? jobAdmFeeMatID, int? matGrpID, string custCode1, string custCode2, string custCode3, string custCode4, string custCode5, 
-                                         int? custNo, string adrL1, string adrL2, string postCode, string countryCode, string cityName, string tel1, string tel2, string fax, string telMobile, string webAdr, 
-                                         bool? createFileFolders, int? primaryCompId, int? stateId, int? countyId, string publicRegNum,int? debtorCompId)
+                                         string custNo, string adrL1, string adrL2, string postCode, string countryCode, string cityName, string tel1, string tel2, string fax, string telMobile, string webAdr, 
+                                         bool? createFileFolders, int? primaryCompId, int? stateId, int? countyId, string publicRegNum,int? debtorCompId, int? creditMaxCheck, decimal? creditMaxAmount,
+                                         string custAccountNum, bool? custAccountNumRequiredOnInv, bool? custOrderNoRequiredOnInv, string custOrderNoTitle, string colorRGB, string email)
          {
-            
+             // The procedure takes the customer number as a number: the client's text when it is one.
+             int number;
              var errorCode = this.DataContext.ResCreateNewCustomer(CurrentUser.UserID, ref resId, resName, custTypeId, serverFolderId, resFoldername, empRespId, projectName, teamID, payTermId, pricelistId,
-                                         langId, currencyID, jobAdmFeeMatID, matGrpID, custCode1, custCode2, custCode3, custCode4, custCode5, custNo, adrL1, adrL2, postCode, countryCode, cityName,
+                                         langId, currencyID, jobAdmFeeMatID, matGrpID, custCode1, custCode2, custCode3, custCode4, custCode5, int.TryParse(custNo, out number) ? number : (int?)null, adrL1, adrL2, postCode, countryCode, cityName,
                                          tel1, tel2, fax, telMobile, webAdr, createFileFolders ?? false, primaryCompId ?? 0, stateId, countyId, publicRegNum, debtorCompId);
              if (errorCode != 0)
              {
@@ -331,7 +333,10 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
          [Invoke]
          public ResourceCreationResult ResCreateNewEmployee(string resName, int? compId, int? compDepId, int? aId, int? positionId, int? managerId, DateTime? employDate, string resIni,
                                                   string email, string userLogin, string userPW, int? userAcountType, int? accessRoleId, int? newResId, bool? ignoreDup, bool? forceResId, decimal? estimatedSalePrice
-                                                  , decimal? costPrice, decimal? profitTarget, bool generatePassword)
+                                                  , decimal? costPrice, decimal? profitTarget, bool generatePassword, int? repProfileId, int? interfaceLCID, int? timeRegApproveManagerResId,
+                                                  int? substituteEmpId, int? empPriceGroupId, DateTime? birthday, string webadr, string linkedInURI, string skypeAddress, string faceBookAddress,
+                                                  string twitterAddress, int? countryId, int? countryStateId, int? countryCountyId, string adrL1, string postCodeNumber, string cityName,
+                                                  int? branchekodeID, int? copyAccess)
          {
              DateTime? lastLockoutDate = null; 
              // Validate Password and User Login
