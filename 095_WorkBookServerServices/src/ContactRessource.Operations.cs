@@ -78,7 +78,7 @@ namespace WorkBook.Server.Services
         public IQueryable<InterestGroupTemp> GetGroupAndSubjects()
         {
             var groups = DataContext.InterestGroups.OrderBy(x => x.GroupName).ToList()
-                .Select(x => new InterestGroupTemp { Id = x.InterestGroupId, Parent = -1, InterestGroupId = x.InterestGroupId, Title = x.GroupName });
+                .Select(x => new InterestGroupTemp { Id = x.InterestGroupID, Parent = -1, InterestGroupId = x.InterestGroupID, Title = x.GroupName });
             var interests = DataContext.Interests.OrderBy(x => x.InterestName).ToList()
                 .Select(x => new InterestGroupTemp { Id = x.InterestId, Parent = x.InterestGroupId, InterestGroupId = x.InterestGroupId, InterestId = x.InterestId, Title = x.InterestName });
             return groups.Concat(interests).ToList().AsQueryable();

@@ -94,8 +94,8 @@ namespace WorkBook.Server.Services
     [Table(Name = "dbo.InterestGroup")]
     public class InterestGroup
     {
-        [Column(Name = "InterestGroupID", IsPrimaryKey = true, IsDbGenerated = true)]
-        public int InterestGroupId { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)]
+        public int InterestGroupID { get; set; }
 
         [Column]
         public string GroupName { get; set; }

@@ -655,7 +655,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         {
             var chosen = resourceId == null ? new List<int>() : DataContext.ResourceInterestByResource(resourceId).Select(x => x.InterestId).ToList();
             var groups = DataContext.InterestGroups.OrderBy(x => x.GroupName).ToList()
-                .Select(x => new InterestGroupTemp { Id = x.InterestGroupId, Parent = -1, InterestGroupId = x.InterestGroupId, Title = x.GroupName });
+                .Select(x => new InterestGroupTemp { Id = x.InterestGroupID, Parent = -1, InterestGroupId = x.InterestGroupID, Title = x.GroupName });
             var interests = DataContext.Interests.OrderBy(x => x.InterestName).ToList()
                 .Select(x => new InterestGroupTemp { Id = x.InterestId, Parent = x.InterestGroupId, InterestGroupId = x.InterestGroupId, InterestId = x.InterestId, Title = x.InterestName, IsChecked = chosen.Contains(x.InterestId) });
             return groups.Concat(interests).ToList().AsQueryable();

@@ -628,15 +628,14 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting
     {
         /// <summary>
         /// The forecast is produced in two steps. PipelineForecastSummary is called for the current
-        /// user and the given company and dimension filters, then the Pipeline12MonthEstimates
+        /// user and the given company, start point and dimension filters, then the Pipeline12MonthEstimates
         /// table is returned as a query. Null filters are passed through unchanged.
         /// </summary>
-        public IQueryable<Pipeline12MonthEstimate> GetPipeline12MonthEstimates(int? companyId, int? dimNum, int? dimDtlId)
+        public IQueryable<Pipeline12MonthEstimate> GetPipeline12MonthEstimates(int? companyId, DateTime? startPoint, int? dimNum, int? dimDtlId)
         {
             // This call must come before the table is read, because the returned rows are whatever
-            // the table holds when the query runs. The third argument is always null here, and the
-            // call's result is discarded.
-            base.DataContext.PipelineForecastSummary(CurrentUser.UserID, companyId, null, dimNum, dimDtlId);
+            // the table holds when the query runs. The call's result is discarded.
+            base.DataContext.PipelineForecastSummary(CurrentUser.UserID, companyId, startPoint, dimNum, dimDtlId);
             // The returned query has no user, company or dimension filter of its own. It is
             // returned as IQueryable so the client's filter, sort and paging are composed onto it,
             // and it runs only after this method returns.

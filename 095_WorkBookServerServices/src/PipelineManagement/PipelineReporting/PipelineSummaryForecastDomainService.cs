@@ -99,9 +99,9 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting
         }
 
         [Invoke]
-        public void GetPipelineForecastPipelineDetails(int? userId, int? companyId, int? dimNum, int? dimDtlId)
+        public void GetPipelineForecastPipelineDetails(int? userId, int? companyId, DateTime? startPoint, int? dimNum, int? dimDtlId)
         {
-            this.DataContext.PipelineForecastPipelineDetails(userId, companyId, null, true, dimNum, dimDtlId);
+            this.DataContext.PipelineForecastPipelineDetails(userId, companyId, startPoint, true, dimNum, dimDtlId);
         }
 
         public IQueryable<Dimension> GetDimensions()
