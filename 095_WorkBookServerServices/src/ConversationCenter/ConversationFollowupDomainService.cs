@@ -172,7 +172,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         }
 
 
-        public IQueryable<MissingTimeRegFollowupView> GetMissingTimeRegFollowupView()
+        public IQueryable<MissingTimeRegFollowupView> GetMissingTimeRegFollowupView(int scope, bool includeLastLogin)
         {
                    
             DataLoadOptions loadOptions = new DataLoadOptions();

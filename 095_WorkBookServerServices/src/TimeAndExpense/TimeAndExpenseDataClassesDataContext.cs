@@ -163,9 +163,9 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 			}
 		}
 
-		public Table<TimeTariff> TimeTariffs {
+		public Table<JobBook.Status.TimeTariff> TimeTariffs {
 			get {
-				return this.GetTable<TimeTariff>();
+				return this.GetTable<JobBook.Status.TimeTariff>();
 			}
 		}
 

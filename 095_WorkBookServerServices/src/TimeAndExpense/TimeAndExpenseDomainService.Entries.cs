@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 
@@ -212,11 +213,14 @@ namespace WorkBook.Server.Services.TimeAndExpense
 			return base.DataContext.TimeEntryCheckAddJobInput(empId, jobInput, insertDate) ?? 0;
 		}
 
-		[Update(UsingCustomMethod = true)]
+		[Invoke]
 		public void CustomUpdateTimeReg(TimeReg timeReg)
 		{
-			// The registration as the client changed it, without the cell checks of UpdateTimeReg.
-			base.DataContext.TimeRegs.Attach(timeReg, base.ChangeSet.GetOriginal(timeReg));
+			// The registration as the client changed it, without the cell checks of UpdateTimeReg: the columns whose
+			// values differ from the stored row's are written.
+			base.DataContext.TimeRegs.Attach(timeReg);
+			base.DataContext.Refresh(RefreshMode.KeepCurrentValues, timeReg);
+			base.DataContext.SubmitChanges();
 		}
 
 		[Invoke]

@@ -356,9 +356,10 @@ namespace WorkBook.Server.Services.TimeAndExpense
             return base.DataContext.CountryStates.SingleOrDefault(x => x.CountryStateId == countryStateId);
         }
 
-        public IQueryable<Disbursement.ArpAccount> GetCreditorsByCompanyId(int companyId)
+        public IQueryable<TimeAndExpense.ArpAccount> GetCreditorsByCompanyId(int companyId)
         {
-            return base.DataContext.ArpAccounts.Where(x => x.CompId == companyId && x.ArpAccType == 1 && !x.IsBlocked).OrderBy(x => x.ArpAccNo);
+            return base.DataContext.ArpAccounts.Where(x => x.CompId == companyId && x.ArpAccType == 1 && !x.IsBlocked).OrderBy(x => x.ArpAccNo).ToList()
+                .Select(x => new TimeAndExpense.ArpAccount { ArpAccId = x.ArpAccId, ArpAccName = x.ArpAccName, ArpAccNo = x.ArpAccNo, CompId = x.CompId }).AsQueryable();
         }
 
         public IQueryable<Disbursement.Currency> GetCurrencies()

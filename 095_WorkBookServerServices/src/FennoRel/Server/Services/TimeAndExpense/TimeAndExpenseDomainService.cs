@@ -881,32 +881,32 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
         #region Methodes and queries for table TimeTariff
         [RequiresRole("Employee")]
-        public IQueryable<TimeTariff> GetActiveTimeTariff()
+        public IQueryable<JobBook.Status.TimeTariff> GetActiveTimeTariff()
         {
             return this.DataContext.TimeTariffs.Where(x => x.IsActive == true).OrderBy(x => x.TariffName);
         }
 
         [RequiresRole("Employee")]
-        public IQueryable<TimeTariff> GetTimeTariff()
+        public IQueryable<JobBook.Status.TimeTariff> GetTimeTariff()
         {
             return this.DataContext.TimeTariffs.OrderBy(x => x.TariffName);
         }
 
         [RequiresRole("Employee")]
-        public void UpdateTimeTariff(TimeTariff entity)
+        public void UpdateTimeTariff(JobBook.Status.TimeTariff entity)
         {
             this.DataContext.TimeTariffs.Attach(entity, this.ChangeSet.GetOriginal(entity));
             this.DataContext.SubmitChanges();
         }
 
         [RequiresRole("Employee")]
-        public void InsertTimeTariff(TimeTariff entity)
+        public void InsertTimeTariff(JobBook.Status.TimeTariff entity)
         {
             this.DataContext.TimeTariffs.InsertOnSubmit(entity);
         }
 
         [RequiresRole("Employee")]
-        public void DeleteTimeTariff(TimeTariff entity)
+        public void DeleteTimeTariff(JobBook.Status.TimeTariff entity)
         {
             this.DataContext.TimeTariffDelete(CurrentUser.UserID, entity.TariffId);
         }
