@@ -683,11 +683,11 @@ namespace WorkBook.Server.Services.Report
             return reportMenuItems.AsQueryable();
         }
 
-        public IQueryable<ReportMenuGroup> GetAvailableGroupReports(string URI)
+        public IQueryable<ReportMenuGroup> GetAvailableGroupReports()
         {
-            //Fetch all reports
-            ISingleResult<RepGetReportListSLResult> repGetReportListSLResult = this.DataContext.RepGetReportListSL(this._uid, this._lcid, URI);
-            IQueryable<ReportMenuItem> reportMenuItems = this.GetAvailableReports(URI);
+            //Fetch all reports (no page URI)
+            ISingleResult<RepGetReportListSLResult> repGetReportListSLResult = this.DataContext.RepGetReportListSL(this._uid, this._lcid, null);
+            IQueryable<ReportMenuItem> reportMenuItems = this.GetAvailableReports(null);
 
             var reportListItemGroups = repGetReportListSLResult.GroupBy(item => item.GroupeId);
             IList<ReportMenuGroup> reportMenuGroups = new List<ReportMenuGroup>();
