@@ -610,7 +610,7 @@ namespace WorkBook.Server.Services.StorageProvider
 
         [RequiresRole(new string[] { "Employee", "Portal" })]
         [Invoke]
-        public RichTextDocument CreateNewRichTextDocument(int refType, int refId, byte[] documentData = null, string plainText = null)
+        public RichTextDocument CreateNewRichTextDocument(int refType, int refId, byte[] documentData = null, string plainText = null, bool htmlCopy = false)
         {
             int providerId;
             string basePath;

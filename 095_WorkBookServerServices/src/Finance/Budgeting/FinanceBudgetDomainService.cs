@@ -90,7 +90,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting
             return errorId;
         }
 
-        public Int32? DuplicateBudget(Int32? fbId)
+        public Int32? DuplicateBudget(Int32? fbId, bool excludeDimensions)
         {
             Int32? newFbId = null;
             var errorId = DataContext.FinBud_Duplicate(CurrentUser.UserID, fbId, ref newFbId);
@@ -193,9 +193,14 @@ namespace WorkBook.Server.Services.Finance.Budgeting
                       .Select(item => new FinAccount { AccId = item.AccId, AccDesc =item.AccNo+" - "+item.AccDesc }).AsQueryable<FinAccount>();
         }
 
-        public Int32 AddDimensionAccount(int fbId, int accId)
+        public Int32 AddDimensionAccount(int fbId, IEnumerable<int> accIds)
         {
-            return DataContext.FinBud_DtlAdd (CurrentUser.UserID, fbId, accId);
+            var result = 0;
+            foreach (var accId in accIds)
+            {
+                result = DataContext.FinBud_DtlAdd (CurrentUser.UserID, fbId, accId);
+            }
+            return result;
         }
 
         public Int32 DeleteDimensionAccount(int fbId, int accId)
@@ -275,24 +280,31 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 					.Select(f => new FinAccount { AccId = f.AccId, AccDesc = f.AccNo + " - " + f.AccDesc, BudgetAcc = f.BudgetAcc }).AsQueryable<FinAccount>();
         }
 
-        public Int32? AddNewAccountBudget(int fbId, int accId)
+        public Int32? AddNewAccountBudget(int fbId, IEnumerable<int> accIds)
         {
-            var error = DataContext.FinBud_AccAdd(CurrentUser.UserID, fbId, accId);
-            if (error != 0)
+            var error = 0;
+            foreach (var accId in accIds)
             {
-                ThrowExceptionFromErrorID(error);
+                error = DataContext.FinBud_AccAdd(CurrentUser.UserID, fbId, accId);
+                if (error != 0)
+                {
+                    ThrowExceptionFromErrorID(error);
+                }
             }
             return error;
 
         }
 
         // FinBud_AccDel
-        public Int32? DeleteAccountBudget(int fbId, int accId)
+        public Int32? DeleteAccountBudget(int fbId, IEnumerable<int> accId)
         {
             var error = 0;
             try
             {
-                DataContext.FinBud_AccDel(CurrentUser.UserID, fbId, accId);
+                foreach (var id in accId)
+                {
+                    DataContext.FinBud_AccDel(CurrentUser.UserID, fbId, id);
+                }
                 return error;
             }
             catch (Exception ex)
