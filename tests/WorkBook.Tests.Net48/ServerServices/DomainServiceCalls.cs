@@ -1,13 +1,15 @@
 // What the domain service tests share: the web request a service is made and run in (as the site makes it), an
 // operation run with the arguments bound by the proxy's parameter names (as the RIA server stand-in runs it), a submit
-// of a signed-in employee, a command's parameter value, an app setting written for the process, a connection that records
-// the commands LINQ to SQL runs, and a loopback listener that answers a web service's one call.
+// of a signed-in employee, a command's parameter value, one row of a mapped table as a command's answer, an app setting
+// written for the process, a connection that records the commands LINQ to SQL runs, and a loopback listener that answers
+// a web service's one call.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -111,6 +113,22 @@ namespace WorkBook.Tests.Net48.ServerServices
             var table = new DataTable();
             table.Columns.Add("value", value.GetType());
             table.Rows.Add(value);
+            return table;
+        }
+
+        /// <summary>One row of the mapped table T as a command's answer: each column of its mapping, with an empty or zero
+        /// value unless the fill sets it.</summary>
+        public static DataTable OneRow<T>(Action<DataRow> fill)
+        {
+            var members = new AttributeMappingSource().GetModel(typeof(System.Data.Linq.DataContext)).GetMetaType(typeof(T)).PersistentDataMembers;
+            var table = new DataTable();
+            foreach (var m in members.Where(m => !m.IsAssociation))
+                table.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
+            var row = table.NewRow();
+            foreach (DataColumn c in table.Columns)
+                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
+            fill(row);
+            table.Rows.Add(row);
             return table;
         }
 

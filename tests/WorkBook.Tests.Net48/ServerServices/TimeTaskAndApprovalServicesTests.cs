@@ -25,18 +25,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class DisbursementContext : Disbursement.DisbursementDataClassesDataContext
-        {
-            public DisbursementContext() : base(NamedDatabase) { }
-        }
-
-        private sealed class DisbursementService : TimeAndExpense.DisbursementDomainService
-        {
-            public readonly Disbursement.DisbursementDataClassesDataContext Context = new DisbursementContext();
-            protected override Disbursement.DisbursementDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class TimeEntryContext : TimeAndExpense.TimeAndExpenseDataClassesDataContext
         {
             public TimeEntryContext() : base(NamedDatabase) { }
@@ -96,16 +84,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.NotNull(description.GetInvokeOperation("DeleteMultipleDisbursementEntries"));
             Assert.NotNull(description.GetSubmitMethod(typeof(Disbursement.DisbursementEntry), DomainOperation.Update));
             Assert.NotNull(description.GetSubmitMethod(typeof(Disbursement.ExpenseEntrySalesTax), DomainOperation.Update));
-
-            InRequest(() =>
-            {
-                using (var service = new DisbursementService())
-                {
-                    var creditors = service.Context.GetCommand(service.GetCreditorsByCompanyId(3)).CommandText;
-                    Assert.Contains("FROM [dbo].[ArpAccount] AS [t0]", creditors);
-                    Assert.Contains("([t0].[CompId] = @p0) AND ([t0].[ArpAccType] = @p1) AND (NOT ([t0].[IsBlocked] = 1))", creditors);
-                }
-            });
+            // The creditors are read as the client's TimeAndExpense.ArpAccount (their SQL: OtherClientCallsTests).
+            Assert.Equal(typeof(TimeAndExpense.ArpAccount), description.GetQueryMethod("GetCreditorsByCompanyId").AssociatedType);
         }
 
         [Fact]
@@ -114,7 +94,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var timeEntry = DomainServiceDescription.GetDescription(typeof(TimeAndExpense.TimeAndExpenseDomainService));
             Assert.Equal(typeof(TimeAndExpense.TimeRegDaySummaryList), timeEntry.GetQueryMethod("GetTimeRegDaySummaryList").AssociatedType);
             Assert.Equal(typeof(TimeAndExpense.TimeRegLockText), timeEntry.GetInvokeOperation("GetTimeRegForTaskListLockText").ReturnType);
-            Assert.NotNull(timeEntry.GetCustomMethod(typeof(TimeAndExpense.TimeReg), "CustomUpdateTimeReg"));
+            Assert.NotNull(timeEntry.GetInvokeOperation("CustomUpdateTimeReg"));
 
             InRequest(() =>
             {

@@ -30,21 +30,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override CreditorInvoiceEntryDataClassesDataContext CreateDataContext() => context;
         }
 
-        private static DataTable OneRow<T>(Action<DataRow> fill)
-        {
-            var members = new AttributeMappingSource().GetModel(typeof(CreditorInvoiceEntryDataClassesDataContext))
-                .GetMetaType(typeof(T)).PersistentDataMembers;
-            var table = new DataTable();
-            foreach (var m in members.Where(m => !m.IsAssociation))
-                table.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
-            var row = table.NewRow();
-            foreach (DataColumn c in table.Columns)
-                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
-            fill(row);
-            table.Rows.Add(row);
-            return table;
-        }
-
         [Fact]
         public void The_line_page_reloads_one_line_of_a_voucher_by_its_record_id()
         {
