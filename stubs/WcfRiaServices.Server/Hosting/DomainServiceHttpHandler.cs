@@ -100,6 +100,7 @@ namespace System.ServiceModel.DomainServices.Hosting
                     // The client composes (filters, sorts, pages) the results itself, so their count is the total count.
                     return new XElement(resultName,
                         new XElement(XName.Get("TotalCount", WireNamespace), roots.Count),
+                        new XElement(XName.Get("IncludedResults", WireNamespace), Included(roots).Select(i => wire.Write(XName.Get("anyType", "http://schemas.microsoft.com/2003/10/Serialization/Arrays"), typeof(object), i))),
                         new XElement(XName.Get("RootResults", WireNamespace), roots.Select(r => wire.Write(WireFormat.ContractName(operation.AssociatedType), operation.AssociatedType, r))));
                 }
                 service.Initialize(new DomainServiceContext(context, DomainOperationType.Invoke));
@@ -107,6 +108,42 @@ namespace System.ServiceModel.DomainServices.Hosting
                 CheckErrors(errors);
                 return operation.ReturnType == typeof(void) ? null : wire.Write(resultName, operation.ReturnType, value);
             }
+        }
+
+        /// <summary>The entities that the results' [Include] members reach, and theirs in turn, once each (the results left out).</summary>
+        private static List<object> Included(List<object> roots)
+        {
+            var included = new List<object>();
+            var seen = new HashSet<object>(roots);
+            var pending = new Queue<object>(roots);
+            while (pending.Count > 0)
+            {
+                var entity = pending.Dequeue();
+                foreach (var property in IncludedMembers.GetOrAdd(entity.GetType(), FindIncludedMembers))
+                {
+                    var value = property.GetValue(entity, null);
+                    var items = value as IEnumerable ?? new[] { value };
+                    foreach (var item in items.Cast<object>().Where(i => i != null && seen.Add(i)))
+                    {
+                        included.Add(item);
+                        pending.Enqueue(item);
+                    }
+                }
+            }
+            return included;
+        }
+
+        private static readonly ConcurrentDictionary<Type, PropertyInfo[]> IncludedMembers = new ConcurrentDictionary<Type, PropertyInfo[]>();
+
+        /// <summary>The members marked [Include] (no projection): on the property, or on the [MetadataType] class's member of its name.</summary>
+        private static PropertyInfo[] FindIncludedMembers(Type type)
+        {
+            Func<MemberInfo, bool> included = m => m.GetCustomAttributes(typeof(IncludeAttribute), true).Cast<IncludeAttribute>().Any(a => !a.IsProjection);
+            var metadata = type.GetCustomAttributes(typeof(MetadataTypeAttribute), true).Cast<MetadataTypeAttribute>().Select(a => a.MetadataClassType).ToList();
+            return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.GetIndexParameters().Length == 0 && (included(p)
+                    || metadata.SelectMany(m => m.GetMember(p.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)).Any(included)))
+                .ToArray();
         }
 
         private static void CheckErrors(IEnumerable<ValidationResult> errors)
@@ -345,6 +382,13 @@ namespace System.ServiceModel.DomainServices.Hosting
                         .Select((e, i) => Read(e, i < types.Length ? types[i] : typeof(object))).ToArray();
                     return new KeyValuePair<string, object[]>(name, arguments);
                 }).ToList();
+            }
+            var associations = element.Element(ns + "Associations");
+            if (associations != null)
+            {
+                entry.Associations = associations.Elements().ToDictionary(
+                    a => (string)a.Elements().First(e => e.Name.LocalName == "Key"),
+                    a => a.Elements().First(e => e.Name.LocalName == "Value").Elements().Select(i => (int)i).ToArray());
             }
             return entry;
         }

@@ -26,6 +26,8 @@ namespace System.ServiceModel.DomainServices.Server
         public DomainOperation Operation { get; set; }
         /// <summary>Custom methods called on the entity: method name and arguments.</summary>
         public IList<KeyValuePair<string, object[]>> EntityActions { get; set; }
+        /// <summary>The entity's associations to other entries of the change set: association member name and the entries' ids.</summary>
+        public IDictionary<string, int[]> Associations { get; set; }
         public IEnumerable<ValidationResult> ValidationErrors { get; set; }
         public IEnumerable<object> ConflictMembers { get; set; }
         public object StoreEntity { get; set; }
@@ -118,6 +120,40 @@ namespace System.ServiceModel.DomainServices.Server
             foreach (var association in associations)
             {
                 association();
+            }
+        }
+
+        /// <summary>
+        /// Links the entries' entities by their associations (a collection member gets the associated entities added,
+        /// a reference member is set), so that the data context stores new entities in order and fills their foreign keys.
+        /// </summary>
+        internal void LinkAssociations()
+        {
+            foreach (var entry in entries.Where(e => e.Associations != null))
+            {
+                foreach (var association in entry.Associations)
+                {
+                    var property = entry.Entity.GetType().GetProperty(association.Key);
+                    if (property == null)
+                    {
+                        continue;
+                    }
+                    foreach (var associated in association.Value.Select(id => entries.First(e => e.Id == id).Entity))
+                    {
+                        var collection = property.GetValue(entry.Entity, null) as System.Collections.IList;
+                        if (collection != null)
+                        {
+                            if (!collection.Contains(associated))
+                            {
+                                collection.Add(associated);
+                            }
+                        }
+                        else if (property.CanWrite && !ReferenceEquals(property.GetValue(entry.Entity, null), associated))
+                        {
+                            property.SetValue(entry.Entity, associated, null);
+                        }
+                    }
+                }
             }
         }
 

@@ -155,6 +155,7 @@ namespace System.ServiceModel.DomainServices.Server
                 {
                     return false;
                 }
+                changeSet.LinkAssociations();
                 if (!ExecuteChangeSet())
                 {
                     return false;
