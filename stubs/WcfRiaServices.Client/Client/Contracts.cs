@@ -160,6 +160,9 @@ namespace System.ServiceModel.DomainServices.Client
         [DataMember(EmitDefaultValue = false)]
         public IList<KeyValuePair<string, object[]>> EntityActions { get; set; }
 
+        /// <summary>The client's entity of a returned entry (the sent entry's of the same id).</summary>
+        internal Entity ClientEntity { get; set; }
+
         public bool HasConflict
         {
             get { return IsDeleteConflict || (ConflictMembers != null && ConflictMembers.Any()); }
@@ -181,7 +184,29 @@ namespace System.ServiceModel.DomainServices.Client
                 entries.Add(new ChangeSetEntry(id++, entity, entity.GetOriginal(), EntityOperationType.Update) { EntityActions = Actions(entity) });
             foreach (var entity in changeSet.RemovedEntities)
                 entries.Add(new ChangeSetEntry(id++, entity, entity.GetOriginal(), EntityOperationType.Delete));
+            foreach (var entry in entries.Where(e => e.Operation != EntityOperationType.Delete))
+                entry.Associations = AssociationsOf((Entity)entry.Entity, entries);
             return entries;
+        }
+
+        /// <summary>
+        /// The entity's associations (its [Association] members, not to another context's entities) to the entries of
+        /// the change set where one side is new: member name and the associated entries' ids; null when it has none.
+        /// </summary>
+        private static IDictionary<string, int[]> AssociationsOf(Entity entity, List<ChangeSetEntry> entries)
+        {
+            var associations = new Dictionary<string, int[]>();
+            foreach (var property in entity.GetType().GetProperties().Where(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.AssociationAttribute), true)
+                && !p.IsDefined(typeof(System.ComponentModel.DataAnnotations.ExternalReferenceAttribute), true)))
+            {
+                var value = property.GetValue(entity, null);
+                var associated = value as IEnumerable<Entity> ?? (value is Entity ? new[] { (Entity)value } : new Entity[0]);
+                var ids = entries.Where(e => associated.Contains(e.Entity as Entity)
+                    && (e.Operation == EntityOperationType.Insert || entity.EntityState == EntityState.New)).Select(e => e.Id).ToArray();
+                if (ids.Length > 0)
+                    associations[property.Name] = ids;
+            }
+            return associations.Count == 0 ? null : associations;
         }
 
         private static IList<KeyValuePair<string, object[]>> Actions(Entity entity)

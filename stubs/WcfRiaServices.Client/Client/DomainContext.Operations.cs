@@ -207,6 +207,12 @@ namespace System.ServiceModel.DomainServices.Client
                 result =>
                 {
                     IsSubmitting = false;
+                    var failure = ApplySubmitResults(result.Results);
+                    if (failure != null)
+                    {
+                        operation.Complete(failure);
+                        return;
+                    }
                     EntityContainer.AcceptChanges();
                     operation.Complete(null);
                 },
@@ -221,6 +227,36 @@ namespace System.ServiceModel.DomainServices.Client
         public void RejectChanges()
         {
             EntityContainer.RejectChanges();
+        }
+
+        /// <summary>
+        /// Puts the returned entries' validation errors on their entities and, when no entry failed, the server's values
+        /// (generated keys, version columns, values the service set) into them; the failure of the submit, or null.
+        /// </summary>
+        private static Exception ApplySubmitResults(IEnumerable<ChangeSetEntry> results)
+        {
+            var entries = results.Where(e => e.ClientEntity != null).ToList();
+            var failed = entries.Where(e => e.HasError).ToList();
+            if (failed.Count > 0)
+            {
+                var validation = new List<ValidationResult>();
+                foreach (var entry in failed.Where(e => e.ValidationErrors != null))
+                {
+                    entry.ClientEntity.ValidationErrors.Clear();
+                    foreach (var info in entry.ValidationErrors)
+                    {
+                        var error = new ValidationResult(info.Message, info.SourceMemberNames);
+                        entry.ClientEntity.ValidationErrors.Add(error);
+                        validation.Add(error);
+                    }
+                }
+                if (validation.Count > 0)
+                    return new DomainOperationException("The submit failed: the server rejected entities.", validation);
+                return new DomainOperationException("The submit failed: the server reported conflicts.", OperationErrorStatus.Conflicts);
+            }
+            foreach (var entry in entries.Where(e => e.Operation != EntityOperationType.Delete && e.Entity is Entity))
+                entry.ClientEntity.ApplyState(Entity.ReadDataMembers((Entity)entry.Entity), ExtractType.OriginalState);
+            return null;
         }
 
         /// <summary>Runs a DomainClient call off the calling thread and reports back on the caller's context.</summary>

@@ -1,4 +1,5 @@
 // Stand-in for WCF RIA Services' System.ServiceModel.DomainServices.Client.DomainContext (client side).
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace System.ServiceModel.DomainServices.Client
@@ -17,6 +18,14 @@ namespace System.ServiceModel.DomainServices.Client
         {
             if (domainClient == null) throw new ArgumentNullException(nameof(domainClient));
             DomainClient = domainClient;
+            // The answers and change sets carry this context's entities (included ones too): their types, read when first called.
+            DomainClient.EntityTypes = ContainerEntityTypes();
+        }
+
+        private IEnumerable<Type> ContainerEntityTypes()
+        {
+            foreach (var set in EntityContainer.EntitySets)
+                yield return set.EntityType;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

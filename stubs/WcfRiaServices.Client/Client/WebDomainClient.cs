@@ -120,14 +120,8 @@ namespace System.ServiceModel.DomainServices.Client
             var entries = ChangeSetEntry.From(changeSet);
             var result = Call("SubmitChanges", new Dictionary<string, object> { { "changeSet", entries } });
             var returned = ((IEnumerable<ChangeSetEntry>)result ?? new ChangeSetEntry[0]).ToList();
-            var failed = returned.Where(e => e.HasError).ToList();
-            if (failed.Count > 0)
-            {
-                var validation = failed.Where(e => e.ValidationErrors != null).SelectMany(e => e.ValidationErrors).ToList();
-                if (validation.Count > 0)
-                    throw new DomainOperationException("The submit failed: the server rejected entities.", validation.Select(v => new System.ComponentModel.DataAnnotations.ValidationResult(v.Message, v.SourceMemberNames)));
-                throw new DomainOperationException("The submit failed: the server reported conflicts.", OperationErrorStatus.Conflicts);
-            }
+            foreach (var entry in returned)
+                entry.ClientEntity = (Entity)entries.First(e => e.Id == entry.Id).Entity;
             return new SubmitCompletedResult(changeSet, returned);
         }
 
