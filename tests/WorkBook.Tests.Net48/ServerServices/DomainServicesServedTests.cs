@@ -23,7 +23,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         private Uri Service(string name) => new Uri(new Uri(site.Address), name + ".svc");
 
         /// <summary>Starts an operation with a callback that takes its error, and waits for it.</summary>
-        private static T Await<T>(Func<Action<T>, T> start) where T : OperationBase
+        internal static T Await<T>(Func<Action<T>, T> start) where T : OperationBase
         {
             var done = new ManualResetEventSlim();
             var operation = start(op =>
