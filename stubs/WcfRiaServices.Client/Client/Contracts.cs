@@ -184,8 +184,12 @@ namespace System.ServiceModel.DomainServices.Client
                 entries.Add(new ChangeSetEntry(id++, entity, entity.GetOriginal(), EntityOperationType.Update) { EntityActions = Actions(entity) });
             foreach (var entity in changeSet.RemovedEntities)
                 entries.Add(new ChangeSetEntry(id++, entity, entity.GetOriginal(), EntityOperationType.Delete));
-            foreach (var entry in entries.Where(e => e.Operation != EntityOperationType.Delete))
-                entry.Associations = AssociationsOf((Entity)entry.Entity, entries);
+            // Links matter where a new entity takes the key of another (a submit of changes only has none to send).
+            if (changeSet.AddedEntities.Count > 0)
+            {
+                foreach (var entry in entries.Where(e => e.Operation != EntityOperationType.Delete))
+                    entry.Associations = AssociationsOf((Entity)entry.Entity, entries);
+            }
             return entries;
         }
 

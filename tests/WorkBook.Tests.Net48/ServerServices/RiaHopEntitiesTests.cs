@@ -1,6 +1,6 @@
 // The entities that cross the hop between the client's generated conversation context (083) and the conversation center
 // (095) on a recording connection, served in this process: each request goes through the IIS stand-in's worker request
-// to the RIA stand-in's binary handler, as the signed-in employee "jd" (user id 5). A query's answer carries the entities
+// to the RIA stand-in's binary handler, as the signed-in employee "hop" (user id 5). A query's answer carries the entities
 // that its results' [Include] members reach, a submit links its new entities, and the entries that come back bring the
 // server's values and validation errors to the client's entities.
 extern alias client;
@@ -31,6 +31,7 @@ using ServerSide = global::WorkBook.Server.Services.ConversationCenter;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
+    [Xunit.Collection("Process app settings")]
     public class RiaHopEntitiesTests
     {
         [Provider(typeof(Sql2008Provider))]
@@ -46,7 +47,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override ServerSide.ConversationCenterDataClassesDataContext CreateDataContext() => new RecordedContext(Connection);
         }
 
-        /// <summary>The service type served on a free port of 127.0.0.1 in this process, as "jd" (user id 5).</summary>
+        /// <summary>The service type served on a free port of 127.0.0.1 in this process, as "hop" (user id 5).</summary>
         private sealed class InProcessSite : IDisposable
         {
             private readonly HttpListener listener = new HttpListener();
@@ -62,7 +63,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 var handler = (IHttpHandler)Activator.CreateInstance(
                     typeof(DomainServiceHttpModule).Assembly.GetType("System.ServiceModel.DomainServices.Hosting.DomainServiceHttpHandler"),
                     BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { serviceType }, null);
-                HttpRuntime.Cache.Insert("WorkBookUserjd", new WorkBookUser("jd") { UserID = 5, InterfaceLCID = 1030 });
+                HttpRuntime.Cache.Insert("WorkBookUserhop", new WorkBookUser("hop") { UserID = 5, InterfaceLCID = 1030 });
                 System.Threading.Tasks.Task.Run(() =>
                 {
                     while (listener.IsListening)
@@ -74,7 +75,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                         var worker = new ListenerWorkerRequest(call, "/", AppDomain.CurrentDomain.BaseDirectory);
                         AppDomain.CurrentDomain.SetData(".appVPath", "/");
                         AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                        var context = new HttpContext(worker) { User = new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" }) };
+                        var context = new HttpContext(worker) { User = new GenericPrincipal(new GenericIdentity("hop"), new[] { "Employee" }) };
                         HttpContext.Current = context;
                         handler.ProcessRequest(context);
                         // The final flush (as HttpRuntime ends a request): the answer whole, with its length, not in chunks.
@@ -90,7 +91,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             public void Dispose()
             {
                 listener.Close();
-                HttpRuntime.Cache.Remove("WorkBookUserjd");
+                HttpRuntime.Cache.Remove("WorkBookUserhop");
             }
         }
 
