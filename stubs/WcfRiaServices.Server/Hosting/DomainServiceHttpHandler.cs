@@ -211,7 +211,7 @@ namespace System.ServiceModel.DomainServices.Hosting
         {
             this.description = description;
             entityTypes = description.DomainOperationEntries.Select(e => e.AssociatedType)
-                .Where(t => t != null && t.IsClass && !t.IsGenericType && !IsSimple(t))
+                .Where(t => t != null && t.IsClass && !t.IsGenericType && !t.IsArray && !IsSimple(t))
                 .Distinct().GroupBy(ContractName).ToDictionary(g => g.Key, g => g.First());
         }
 
@@ -386,14 +386,15 @@ namespace System.ServiceModel.DomainServices.Hosting
                 .OrderBy(p => p.Name, StringComparer.Ordinal);
         }
 
+        /// <summary>A simple value as DataContractSerializer writes it, through a text writer (an XDocument's writer takes no base64, as a byte[]'s).</summary>
         private static XElement Simple(XName name, Type type, object value)
         {
-            var document = new XDocument();
-            using (var writer = document.CreateWriter())
+            var text = new System.IO.StringWriter();
+            using (var writer = System.Xml.XmlWriter.Create(text, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
             {
                 Serializer(type, name).WriteObject(writer, value);
             }
-            return document.Root;
+            return XElement.Parse(text.ToString());
         }
 
         private static DataContractSerializer Serializer(Type type, XName name)

@@ -64,10 +64,11 @@ namespace System.ServiceModel.DomainServices.Server
             }
         }
 
-        /// <summary>The kind of operation that the method's attributes or, failing those, its name make it, or its signature (one entity: a singleton query; anything else: an invoke); None for an ignored one.</summary>
+        /// <summary>The kind of operation that the method's attributes or, failing those, its name make it, or its signature (entities: a query; one entity: a singleton query; anything else: an invoke); None for an ignored one or one with an out or ref parameter (no contract can call it).</summary>
         internal static DomainOperation Classify(MethodInfo method)
         {
             if (method.IsDefined(typeof(IgnoreAttribute), true)) return DomainOperation.None;
+            if (method.GetParameters().Any(p => p.ParameterType.IsByRef)) return DomainOperation.None;
             if (method.IsDefined(typeof(QueryAttribute), true)) return DomainOperation.Query;
             if (method.IsDefined(typeof(InvokeAttribute), true)) return DomainOperation.Invoke;
             if (method.IsDefined(typeof(InsertAttribute), true)) return DomainOperation.Insert;
@@ -88,21 +89,39 @@ namespace System.ServiceModel.DomainServices.Server
                 && ((method.ReturnType.IsGenericType && method.ReturnType.GetGenericTypeDefinition() == typeof(IQueryable<>))
                     || method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Fetch", StringComparison.Ordinal)
                     || method.Name.StartsWith("Find", StringComparison.Ordinal) || method.Name.StartsWith("Query", StringComparison.Ordinal)
-                    || method.Name.StartsWith("Retrieve", StringComparison.Ordinal) || method.Name.StartsWith("Select", StringComparison.Ordinal)))
+                    || method.Name.StartsWith("Retrieve", StringComparison.Ordinal) || method.Name.StartsWith("Select", StringComparison.Ordinal)
+                    || IsEntity(ElementType(method.ReturnType))))
             {
-                // A method that returns IQueryable<T> is a query whatever its name (as MailSearchDomainService.Search).
+                // A method that returns IQueryable<T> or a list of entities is a query whatever its name (as
+                // MailSearchDomainService.Search, HelpPageDomainService.SearchHelpPage).
                 return DomainOperation.Query;
             }
             if (method.ReturnType.IsClass && method.ReturnType != typeof(string)
                 && !typeof(System.Collections.IEnumerable).IsAssignableFrom(method.ReturnType)
-                && method.ReturnType.GetProperties().Any(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true)
-                    || p.GetCustomAttributes(typeof(System.Data.Linq.Mapping.ColumnAttribute), true).Cast<System.Data.Linq.Mapping.ColumnAttribute>().Any(c => c.IsPrimaryKey)))
+                && IsEntity(method.ReturnType))
             {
                 // A method that returns one entity (a key member, or a LINQ to SQL primary key column) is a singleton query.
                 return DomainOperation.Query;
             }
             // Any other method is an invoke operation, as the framework infers one from its signature.
             return DomainOperation.Invoke;
+        }
+
+        /// <summary>Whether the type is an entity: it has a key member, or a LINQ to SQL primary key column.</summary>
+        private static bool IsEntity(Type type)
+        {
+            return type.IsClass && type != typeof(string)
+                && type.GetProperties().Any(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true)
+                    || p.GetCustomAttributes(typeof(System.Data.Linq.Mapping.ColumnAttribute), true).Cast<System.Data.Linq.Mapping.ColumnAttribute>().Any(c => c.IsPrimaryKey));
+        }
+
+        /// <summary>The element type of a list type (the type itself for any other).</summary>
+        private static Type ElementType(Type type)
+        {
+            var enumerable = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>)
+                ? type
+                : type.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>));
+            return enumerable != null ? enumerable.GetGenericArguments()[0] : type;
         }
     }
 
