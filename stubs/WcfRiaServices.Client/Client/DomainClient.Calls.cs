@@ -43,7 +43,7 @@ namespace System.ServiceModel.DomainServices.Client
         public bool HasSideEffects { get; private set; }
     }
 
-    /// <summary>What a query returned: its entities, the included ones and the total count (-1 if not asked).</summary>
+    /// <summary>What a query returned: its entities, the included ones and the total count (the count of its results where the load did not ask for it; -1 if no answer came).</summary>
     public sealed class QueryCompletedResult
     {
         public QueryCompletedResult(IEnumerable<Entity> rootEntities, IEnumerable<Entity> includedEntities, int totalCount)

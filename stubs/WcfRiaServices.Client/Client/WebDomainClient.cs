@@ -80,6 +80,8 @@ namespace System.ServiceModel.DomainServices.Client
                 foreach (var type in entityTypes)
                     operation.KnownTypes.Add(type);
             }
+            // The server's types of the client's names may stand in other namespaces: the answer is read in the client's.
+            factory.Endpoint.Behaviors.Add(new WireNamespaces(typeof(TContract), entityTypes));
             return factory;
         }
 
@@ -107,7 +109,7 @@ namespace System.ServiceModel.DomainServices.Client
             if (result == null)
                 return new QueryCompletedResult(null, null, -1);
             var queryResult = (QueryResult)result;
-            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), query.IncludeTotalCount ? queryResult.TotalCount : -1);
+            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), queryResult.TotalCount);
         }
 
         protected internal override InvokeCompletedResult Invoke(InvokeArgs invokeArgs)
