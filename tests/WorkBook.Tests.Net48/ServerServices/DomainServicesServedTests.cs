@@ -3,6 +3,7 @@
 extern alias client;
 
 using System;
+using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Text;
 using System.Threading;
@@ -23,7 +24,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         private Uri Service(string name) => new Uri(new Uri(site.Address), name + ".svc");
 
         /// <summary>Starts an operation with a callback that takes its error, and waits for it.</summary>
-        private static T Await<T>(Func<Action<T>, T> start) where T : OperationBase
+        internal static T Await<T>(Func<Action<T>, T> start) where T : OperationBase
         {
             var done = new ManualResetEventSlim();
             var operation = start(op =>
@@ -45,6 +46,19 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             Assert.Null(operation.Error);
             Assert.Equal("WorkBook 2026", operation.Value);
+        }
+
+        [Fact]
+        public void The_upload_steps_conversion_takes_and_returns_bytes()
+        {
+            var context = new ServerVersionContext(Service("WorkBook-Server-Services-Authentication-ServerVersionService"));
+            var text = new byte[] { 0xEF, 0xBB, 0xBF }.Concat(Encoding.UTF8.GetBytes("København")).ToArray();
+
+            var operation = Await<InvokeOperation<byte[]>>(done => context.ConvertTextBytesToUTF8(text, done, null));
+
+            Assert.Null(operation.Error);
+            // Read as UTF-8 (its BOM), the text keeps the BOM as U+FEFF, so its UTF-8 bytes are the bytes sent.
+            Assert.Equal(Encoding.UTF8.GetBytes("\uFEFFKøbenhavn"), operation.Value);
         }
 
         [Fact]
