@@ -80,6 +80,8 @@ namespace System.ServiceModel.DomainServices.Client
                 foreach (var type in entityTypes)
                     operation.KnownTypes.Add(type);
             }
+            // The server's types of the client's names may stand in other namespaces: the answer is read in the client's.
+            factory.Endpoint.Behaviors.Add(new WireNamespaces(typeof(TContract), entityTypes));
             return factory;
         }
 
@@ -107,7 +109,7 @@ namespace System.ServiceModel.DomainServices.Client
             if (result == null)
                 return new QueryCompletedResult(null, null, -1);
             var queryResult = (QueryResult)result;
-            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), query.IncludeTotalCount ? queryResult.TotalCount : -1);
+            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), queryResult.TotalCount);
         }
 
         protected internal override InvokeCompletedResult Invoke(InvokeArgs invokeArgs)
@@ -120,14 +122,8 @@ namespace System.ServiceModel.DomainServices.Client
             var entries = ChangeSetEntry.From(changeSet);
             var result = Call("SubmitChanges", new Dictionary<string, object> { { "changeSet", entries } });
             var returned = ((IEnumerable<ChangeSetEntry>)result ?? new ChangeSetEntry[0]).ToList();
-            var failed = returned.Where(e => e.HasError).ToList();
-            if (failed.Count > 0)
-            {
-                var validation = failed.Where(e => e.ValidationErrors != null).SelectMany(e => e.ValidationErrors).ToList();
-                if (validation.Count > 0)
-                    throw new DomainOperationException("The submit failed: the server rejected entities.", validation.Select(v => new System.ComponentModel.DataAnnotations.ValidationResult(v.Message, v.SourceMemberNames)));
-                throw new DomainOperationException("The submit failed: the server reported conflicts.", OperationErrorStatus.Conflicts);
-            }
+            foreach (var entry in returned)
+                entry.ClientEntity = (Entity)entries.First(e => e.Id == entry.Id).Entity;
             return new SubmitCompletedResult(changeSet, returned);
         }
 
