@@ -36,11 +36,7 @@ namespace System.ServiceModel.DomainServices.Server
             {
                 if (Operation == DomainOperation.Query)
                 {
-                    var type = Method.ReturnType;
-                    var enumerable = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>)
-                        ? type
-                        : type.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>));
-                    return enumerable != null ? enumerable.GetGenericArguments()[0] : type;
+                    return ElementType(Method.ReturnType);
                 }
                 var parameters = Method.GetParameters();
                 return parameters.Length > 0 ? parameters[0].ParameterType : null;
