@@ -67,7 +67,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         /// <summary>The domain service's binary endpoint, served by the RIA server stand-in's handler in this process for "jd", an employee.</summary>
-        private sealed class Hop : IDisposable
+        internal sealed class Hop : IDisposable
         {
             private readonly HttpListener listener = new HttpListener();
 
