@@ -1,8 +1,8 @@
 // What the domain service tests share: the web request a service is made and run in (as the site makes it), an
 // operation run with the arguments bound by the proxy's parameter names (as the RIA server stand-in runs it), a submit
 // of a signed-in employee, rows as LINQ to SQL reads a table's or a procedure's, a command's parameter value, an app
-// setting written for the process, a connection that records the commands LINQ to SQL runs, and a loopback listener
-// that answers a web service's one call.
+// setting written for the process, a connection that records the commands LINQ to SQL runs, a loopback listener
+// that answers a web service's one call, and a domain service's binary endpoint served in this process.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -20,7 +20,9 @@ using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Text;
 using System.Threading.Tasks;
+using System.ServiceModel.DomainServices.Hosting;
 using System.Web;
+using IisHost;
 using WorkBook.Utility.Authentication;
 using Xunit;
 
@@ -260,5 +262,56 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         public void Dispose() => listener.Close();
+    }
+
+    /// <summary>The service type's binary endpoint on a free port of 127.0.0.1, served by the RIA server stand-in's handler in
+    /// this process through the IIS stand-in's worker request, for the signed-in employee of the login (user id 5).</summary>
+    internal sealed class InProcessSite : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string login;
+
+        public InProcessSite(Type serviceType, string login)
+        {
+            this.login = login;
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            listener.Prefixes.Add(Address);
+            listener.Start();
+            var handler = (IHttpHandler)Activator.CreateInstance(
+                typeof(DomainServiceHttpModule).Assembly.GetType("System.ServiceModel.DomainServices.Hosting.DomainServiceHttpHandler"),
+                BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { serviceType }, null);
+            HttpRuntime.Cache.Insert("WorkBookUser" + login, new WorkBookUser(login) { UserID = 5, InterfaceLCID = 1030 });
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext call;
+                    try { call = listener.GetContext(); }
+                    catch (HttpListenerException) { return; }
+                    catch (ObjectDisposedException) { return; }
+                    var worker = new ListenerWorkerRequest(call, "/", AppDomain.CurrentDomain.BaseDirectory);
+                    AppDomain.CurrentDomain.SetData(".appVPath", "/");
+                    AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+                    var context = new HttpContext(worker) { User = new GenericPrincipal(new GenericIdentity(login), new[] { "Employee" }) };
+                    HttpContext.Current = context;
+                    handler.ProcessRequest(context);
+                    // The final flush (as HttpRuntime ends a request): the answer whole, with its length, not in chunks.
+                    typeof(HttpResponse).GetMethod("Flush", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(context.Response, new object[] { true });
+                    HttpContext.Current = null;
+                    worker.EndOfRequest();
+                }
+            });
+        }
+
+        public string Address { get; }
+
+        public void Dispose()
+        {
+            listener.Close();
+            HttpRuntime.Cache.Remove("WorkBookUser" + login);
+        }
     }
 }

@@ -12,18 +12,10 @@ using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Security.Principal;
 using System.ServiceModel.DomainServices.Client;
-using System.ServiceModel.DomainServices.Hosting;
 using System.Text.RegularExpressions;
-using System.Web;
 using client::WorkBook.Server.Services.ConversationCenter;
 using client::WorkBook.Server.Services.Setup.PriceList;
-using IisHost;
-using WorkBook.Utility.Authentication;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using static WorkBook.Tests.Net48.ServerServices.DomainServicesServedTests;
@@ -45,54 +37,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             internal static RecordingConnection Connection;
             protected override ServerSide.ConversationCenterDataClassesDataContext CreateDataContext() => new RecordedContext(Connection);
-        }
-
-        /// <summary>The service type served on a free port of 127.0.0.1 in this process, as "hop" (user id 5).</summary>
-        private sealed class InProcessSite : IDisposable
-        {
-            private readonly HttpListener listener = new HttpListener();
-
-            public InProcessSite(Type serviceType)
-            {
-                var free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                Address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-                free.Stop();
-                listener.Prefixes.Add(Address);
-                listener.Start();
-                var handler = (IHttpHandler)Activator.CreateInstance(
-                    typeof(DomainServiceHttpModule).Assembly.GetType("System.ServiceModel.DomainServices.Hosting.DomainServiceHttpHandler"),
-                    BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { serviceType }, null);
-                HttpRuntime.Cache.Insert("WorkBookUserhop", new WorkBookUser("hop") { UserID = 5, InterfaceLCID = 1030 });
-                System.Threading.Tasks.Task.Run(() =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext call;
-                        try { call = listener.GetContext(); }
-                        catch (HttpListenerException) { return; }
-                        catch (ObjectDisposedException) { return; }
-                        var worker = new ListenerWorkerRequest(call, "/", AppDomain.CurrentDomain.BaseDirectory);
-                        AppDomain.CurrentDomain.SetData(".appVPath", "/");
-                        AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-                        var context = new HttpContext(worker) { User = new GenericPrincipal(new GenericIdentity("hop"), new[] { "Employee" }) };
-                        HttpContext.Current = context;
-                        handler.ProcessRequest(context);
-                        // The final flush (as HttpRuntime ends a request): the answer whole, with its length, not in chunks.
-                        typeof(HttpResponse).GetMethod("Flush", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(context.Response, new object[] { true });
-                        HttpContext.Current = null;
-                        worker.EndOfRequest();
-                    }
-                });
-            }
-
-            public string Address { get; }
-
-            public void Dispose()
-            {
-                listener.Close();
-                HttpRuntime.Cache.Remove("WorkBookUserhop");
-            }
         }
 
         /// <summary>
@@ -154,7 +98,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     { "LinkId", 3 }, { "Url", "http://intranet/offer" }, { "AttachmentId", 5 }, { "FileName", "offer.pdf" },
                 }),
             };
-            using (var site = new InProcessSite(typeof(RecordedConversationCenter)))
+            using (var site = new InProcessSite(typeof(RecordedConversationCenter), "hop"))
             {
                 var context = new ConversationCenterDomainContext(new Uri(site.Address + "ConversationCenter.svc"));
 
@@ -185,7 +129,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             };
             var comment = new ConversationsComment { CommentPlainText = "Tilbuddet er sendt" };
             var link = new ConversationsCommentsLink { Title = "Tilbud", Url = "http://intranet/offer" };
-            using (var site = new InProcessSite(typeof(RecordedConversationCenter)))
+            using (var site = new InProcessSite(typeof(RecordedConversationCenter), "hop"))
             {
                 var done = new System.Threading.ManualResetEventSlim();
                 WithAppSetting("DomainServiceBaseAddress", site.Address, () =>
@@ -230,7 +174,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_price_row_that_the_server_rejects_holds_the_servers_message()
         {
-            using (var site = new InProcessSite(typeof(PriceListWithServerRule)))
+            using (var site = new InProcessSite(typeof(PriceListWithServerRule), "hop"))
             {
                 var context = new PriceListDomainContext(new Uri(site.Address + "PriceList.svc"));
                 var row = new GetPricelistDataSetupListResult { PricelistDataId = 9, SourceType = 2, HourSale = 650m };
