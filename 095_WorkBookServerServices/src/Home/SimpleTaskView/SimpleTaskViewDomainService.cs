@@ -118,6 +118,7 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 			return DataContext.TaskTimerStart(CurrentUser.UserID, resourceId, taskId, startTime);
 		}
 		
+		[Invoke]
 		public List<TaskTimerStopResult> TaskTimerStop(int? resId, int? taskId)
 		{
 			return DataContext.TaskTimerStop(CurrentUser.UserID, resId, taskId).ToList();
