@@ -63,12 +63,12 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             var bytes = Encoding.ASCII.GetBytes("Sag 42");
             string ticket = null, storage = null;
-            using (var hop = new InProcessSite(typeof(TicketDomainService), "jd"))
+            using (var hop = new InProcessSite(typeof(TicketDomainService), "wire"))
             {
                 var context = new client::WorkBook.Server.Services.Ticket.TicketDomainContext(new Uri(hop.Address + "Service.svc"));
                 ticket = DomainServicesServedTests.Await<InvokeOperation<string>>(done => context.ConvertTextBytesToUTF8String(bytes, done, null)).Value;
             }
-            using (var hop = new InProcessSite(typeof(StorageProviderDomainService), "jd"))
+            using (var hop = new InProcessSite(typeof(StorageProviderDomainService), "wire"))
             {
                 var context = new client::WorkBook.Server.Services.StorageProvider.StorageProviderDomainContext(new Uri(hop.Address + "Service.svc"));
                 storage = DomainServicesServedTests.Await<InvokeOperation<string>>(done => context.ConvertTextBytesToUTF8String(bytes, done, null)).Value;
@@ -90,7 +90,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     : new DataTable()
             };
             LoadOperation<client::WorkBook.Server.Services.Help.HelpPageURIFragment> load = null;
-            using (var hop = new InProcessSite(typeof(HelpService), "jd"))
+            using (var hop = new InProcessSite(typeof(HelpService), "wire"))
             {
                 var context = new client::WorkBook.Server.Services.Help.HelpPageDomainContext(new Uri(hop.Address + "Service.svc"));
                 load = DomainServicesServedTests.Await<LoadOperation<client::WorkBook.Server.Services.Help.HelpPageURIFragment>>(done => context.Load(context.SearchHelpPageQuery("vat"), LoadBehavior.RefreshCurrent, done, null));
@@ -110,7 +110,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     r => { r["BusinessId"] = 4; r["BusinessName"] = "Accounting"; r["BusinessCode"] = "ACC"; r["NaceCode"] = "69.20"; r["IsActive"] = false; })
             };
             LoadOperation<client::WorkBook.Server.Services.Business> load = null;
-            using (var hop = new InProcessSite(typeof(BusinessService), "jd"))
+            using (var hop = new InProcessSite(typeof(BusinessService), "wire"))
             {
                 var context = new client::WorkBook.Server.Services.BusinessDomainContext(new Uri(hop.Address + "Service.svc"));
                 load = DomainServicesServedTests.Await<LoadOperation<client::WorkBook.Server.Services.Business>>(done => context.Load(context.GetBusinessesQuery(), LoadBehavior.RefreshCurrent, done, null));
@@ -132,7 +132,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     r => { r["SettingID"] = 14; r["SettingName"] = "Holidays"; r["ShortDescription"] = "Holidays"; r["LongDescription"] = "The holiday calendar"; r["Value"] = "DK"; r["DefaultValue"] = "DK"; r["Visible"] = true; r["DataType"] = (byte)1; r["Category"] = "Calendar"; })
             };
             LoadOperation<client::WorkBook.Server.Services.Setup.BasicSettings.BasicSetting> load = null;
-            using (var hop = new InProcessSite(typeof(SettingService), "jd"))
+            using (var hop = new InProcessSite(typeof(SettingService), "wire"))
             {
                 var context = new client::WorkBook.Server.Services.Setup.BasicSettings.BasicSettingDomainContext(new Uri(hop.Address + "Service.svc"));
                 load = DomainServicesServedTests.Await<LoadOperation<client::WorkBook.Server.Services.Setup.BasicSettings.BasicSetting>>(done => context.Load(context.SearchBasicSettingsByTextQuery("vat"), LoadBehavior.RefreshCurrent, done, null));
