@@ -142,6 +142,29 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 			}
 		}
 		
+		// The view's pair of locations and travel time (the columns 008's DriveLocationCombinationsVisualization reads), and
+		// the distance in kilometres and miles as the client's setup grid shows them.
+		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="Int NOT NULL")]
+		public int LocAId { get; set; }
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="Int NOT NULL")]
+		public int LocBId { get; set; }
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="BigInt")]
+		public System.Nullable<long> Duration { get; set; }
+
+		public System.Nullable<float> DistanceKM
+		{
+			get { return this.Distance; }
+			set { this.Distance = value; }
+		}
+
+		public System.Nullable<float> DistanceMiles
+		{
+			get { return (float?)(this.Distance / (double?)1.609344); }
+			set { }
+		}
+		
 		public event PropertyChangingEventHandler PropertyChanging;
 		protected virtual void SendPropertyChanging()
 		{

@@ -142,6 +142,10 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 			}
 		}
 		
+		// The travel time in seconds (the column 008's MileageDirveLocationReference reads).
+		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="BigInt")]
+		public System.Nullable<long> Duration { get; set; }
+		
 		public event PropertyChangingEventHandler PropertyChanging;
 		protected virtual void SendPropertyChanging()
 		{

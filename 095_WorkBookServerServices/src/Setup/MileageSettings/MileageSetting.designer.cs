@@ -264,6 +264,21 @@ namespace WorkBook.Server.Services.Setup.MileageSettings {
 			return ((int)(result.ReturnValue));
 		}
 		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobMileageLocationCombinatiponAdd")]
+		public int JobMileageLocationCombinatiponAdd([global::System.Data.Linq.Mapping.ParameterAttribute(Name="AppUserId", DbType="Int")] System.Nullable<int> appUserId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="LocationA", DbType="Int")] System.Nullable<int> locationA, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="LocationB", DbType="Int")] System.Nullable<int> locationB, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Distance", DbType="Decimal(18,2)")] System.Nullable<decimal> distance, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RecId", DbType="Int")] ref System.Nullable<int> recId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), appUserId, locationA, locationB, distance, recId);
+			recId = ((System.Nullable<int>)(result.GetParameterValue(4)));
+			return ((int)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobMileageLocationCombinatiponDelete")]
+		public int JobMileageLocationCombinatiponDelete([global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RecId", DbType="Int")] System.Nullable<int> recId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), resourceId, recId);
+			return ((int)(result.ReturnValue));
+		}
+		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.MileageRateGrpAvailableMileageRate", IsComposable=true)]
 		public IQueryable<MileageRateGrpAvailableMileageRateResult> MileageRateGrpAvailableMileageRate([global::System.Data.Linq.Mapping.ParameterAttribute(Name="MileageRateGrpId", DbType="Int")] System.Nullable<int> mileageRateGrpId, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> compId)
 		{

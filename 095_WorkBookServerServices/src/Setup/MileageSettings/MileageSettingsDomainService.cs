@@ -1,5 +1,6 @@
 namespace WorkBook.Server.Services.Setup.MileageSettings
 {
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Data;
@@ -8,6 +9,7 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using System.Web.Security;
+    using ArpVat = WorkBook.Server.Services.Setup.Finance.ArpVat;
     // using WorkBook.Server.Models; (namespace held by no part)
 
     [EnableClientAccess]
@@ -56,6 +58,11 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
         public void UpdateMileageRate(MileageRate entity)
         {
             DataContext.MileageRates.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        public IQueryable<ArpVat> GetArpVat()
+        {
+            return DataContext.GetTable<ArpVat>().Where(x => x.CompId == CurrentCompanyId);
         }
 
         public IQueryable<SalesTaxCode> GetSalesTaxCode()
@@ -148,6 +155,19 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
             DataContext.MileageRateGrpDataDelete(CurrentUser.UserID, mileageRateGrpId, mileageRateGrpItems);
         }
 
+        public void MileageLocationAdd(int? locA, int? locB, decimal Distance)
+        {
+            int? recId = null;
+            DataContext.JobMileageLocationCombinatiponAdd(CurrentUser.UserID, locA, locB, Distance, ref recId);
+        }
+        public void MileageLocationDel(IEnumerable<int> RecId)
+        {
+            foreach (var recId in RecId)
+            {
+                DataContext.JobMileageLocationCombinatiponDelete(CurrentUser.UserID, recId);
+            }
+        }
+
         public IQueryable<DriveLocation> GetDriveLocations()
         {
             return DataContext.DriveLocations.OrderBy(x => x.Description).AsQueryable();
@@ -157,25 +177,12 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
             DataContext.DriveLocations.Attach(entity, ChangeSet.GetOriginal(entity));
         }
 
-        public IQueryable<DriveLocationCombination2> GetDriveLocationCombinations()
+        public IQueryable<DriveLocationCombination> GetDriveLocationCombinations()
         {
-            var combinations = DataContext.DriveLocationCombinations
-                 .Select(dlc => new DriveLocationCombination2
-                 {
-                     RecId = dlc.RecId,                     
-                     LocADescription = dlc.LocADescription,
-                     LocBDescription = dlc.LocBDescription,
-                     DistanceKM = dlc.Distance,
-                     AllowEditDistance=dlc.AllowEditDistance,
-                     DistanceMiles = (float?)(dlc.Distance / (double?)1.609344)
-
-                 });
-                 
-            return combinations.OrderBy(x => x.LocADescription).ThenBy(x => x.LocBDescription).AsQueryable();
-
+            return DataContext.DriveLocationCombinations.OrderBy(x => x.LocADescription).ThenBy(x => x.LocBDescription).AsQueryable();
         }
 
-        public void UpdateDriveLocationCombination2(DriveLocationCombination2 entity)
+        public void UpdateDriveLocationCombination(DriveLocationCombination entity)
         {
             var driveLocationsRef = new DriveLocationsRef();
 
@@ -184,6 +191,7 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 
             driveLocationsRef.Distance = entity.DistanceKM;
             driveLocationsRef.AllowEditDistance = entity.AllowEditDistance;
+            driveLocationsRef.Duration = entity.Duration;
 
             DataContext.SubmitChanges();
 
@@ -192,18 +200,6 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
       
 
 
-    }
-
-    public class DriveLocationCombination2
-    {
-        [Key]
-        public int RecId { get; set; }
-       
-        public string LocADescription { get; set; }
-        public string LocBDescription { get; set; }
-        public float? DistanceKM { get; set; }
-        public bool AllowEditDistance { get; set; }
-        public float? DistanceMiles { get; set; }
     }
 
 
