@@ -8,6 +8,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.Resource
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
+    using Comp = WorkBook.Server.Services.Setup.DimensionSettings.Comp;
     // using WorkBook.Server.ConnectionString; (namespace held by no part)
 
     /// <summary>
@@ -155,6 +156,51 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.Resource
                 // Update DataObject
                 sopro.SetValue(DeffMonth, value, null);
             }
+        }
+
+        /// <summary>The active companies that have no capacity profile of their own yet.</summary>
+        public IQueryable<Comp> GetCompaniesForCapacityProfile()
+        {
+            return DataContext.GetTable<Comp>()
+                .Where(c => c.IsActive && !DataContext.GetTable<ResourceCapProfileStandardViewComp>().Any(p => p.CompId == c.CompID))
+                .OrderBy(c => c.CompName);
+        }
+
+        /// <summary>The companies' own capacity profiles, each named by its company.</summary>
+        public IQueryable<ResourceCapProfileStandardViewComp> GetResourceCapProfileStandardViewsComps()
+        {
+            var profiles = from p in DataContext.GetTable<ResourceCapProfileStandardViewComp>()
+                           join c in DataContext.GetTable<Comp>() on p.CompId equals c.CompID
+                           orderby c.CompName
+                           select new { Profile = p, c.CompName };
+            return profiles.AsEnumerable().Select(x => { x.Profile.ResTypeName = x.CompName; return x.Profile; }).ToList().AsQueryable();
+        }
+
+        public void UpdateResourceCapProfileStandardViewComp(ResourceCapProfileStandardViewComp profile)
+        {
+            DataContext.GetTable<ResourceCapProfileStandardViewComp>().Attach(profile, ChangeSet.GetOriginal(profile));
+        }
+
+        public void DeleteResourceCapProfileStandardViewComp(ResourceCapProfileStandardViewComp profile)
+        {
+            DataContext.GetTable<ResourceCapProfileStandardViewComp>().Attach(profile);
+            DataContext.GetTable<ResourceCapProfileStandardViewComp>().DeleteOnSubmit(profile);
+        }
+
+        public void ResCapProfileCompanyStandardAdd(int compId)
+        {
+            DataContext.ResCapProfileCompanyStandardAdd(CurrentUser.UserID, compId);
+        }
+
+        /// <summary>The resources or groups of the reference type that a capacity profile can be given to at once.</summary>
+        public IQueryable<ResCapProfileAddMultiRefListResult> GetRefList(int refType)
+        {
+            return DataContext.ResCapProfileAddMultiRefList(CurrentUser.UserID, refType).AsQueryable();
+        }
+
+        public void ResCapProfileMultiAdd(int refType, string refIds, DateTime validFrom)
+        {
+            DataContext.ResCapProfileMultiAdd(CurrentUser.UserID, refType, refIds, validFrom);
         }
     }
 }

@@ -1,0 +1,186 @@
+// The setup screens' calls that 095 did not answer as the client's contexts read them (issue #57), run as the RIA server
+// stand-in runs them (the proxy's parameter names) on a recording connection as a signed-in user: the procedure calls
+// and SQL each sends, and the rows it reads.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
+using Resource = WorkBook.Server.Services.Setup.CustomerSettings.Resource;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class SetupClientCallsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class MileageContext : Mileage.MileageSettingDataClassesDataContext { public MileageContext(IDbConnection connection) : base(connection) { } }
+        private sealed class MileageService : Mileage.MileageSettingDomainService
+        {
+            private readonly Mileage.MileageSettingDataClassesDataContext context;
+            public MileageService(IDbConnection connection) { context = new MileageContext(connection); }
+            protected override Mileage.MileageSettingDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CapacityContext : Resource.ResourceCapacityProfileDataClassesDataContext { public CapacityContext(IDbConnection connection) : base(connection) { } }
+        private sealed class CapacityService : Resource.ResourceCapacityProfileDomainService
+        {
+            private readonly Resource.ResourceCapacityProfileDataClassesDataContext context;
+            public CapacityService(IDbConnection connection) { context = new CapacityContext(connection); }
+            protected override Resource.ResourceCapacityProfileDataClassesDataContext CreateDataContext() => context;
+        }
+
+        private static DataTable Rows(params (string Name, Type Type)[] columns)
+        {
+            var table = new DataTable();
+            foreach (var column in columns)
+            {
+                table.Columns.Add(column.Name, column.Type);
+            }
+            return table;
+        }
+
+        /// <summary>Runs the action as the signed-in employee 57 with the company 3 chosen.</summary>
+        private static void AsEmployee(Action action) => AsUser("setup57", 57, 1030, () =>
+        {
+            HttpContext.Current.Request.Cookies.Add(new HttpCookie("SelectedCompany", "3"));
+            action();
+        });
+
+        [Fact]
+        public void The_mileage_locations_load_their_pairs_with_ids_and_kilometres_add_delete_and_save_a_pair_and_the_mileage_list_loads_the_companys_vat_codes()
+        {
+            var pairs = Rows(("RecId", typeof(int)), ("LocADescription", typeof(string)), ("LocBDescription", typeof(string)), ("Distance", typeof(float)),
+                ("AllowEditDistance", typeof(bool)), ("LocAId", typeof(int)), ("LocBId", typeof(int)), ("Duration", typeof(long)));
+            pairs.Rows.Add(7, "Office", "Airport", 16.09344f, true, 5, 6, 1260L);
+            var reference = Rows(("LocA", typeof(int)), ("LocB", typeof(int)), ("Distance", typeof(float)), ("AllowEditDistance", typeof(bool)), ("RecId", typeof(int)), ("Duration", typeof(long)));
+            reference.Rows.Add(5, 6, 16.09344f, true, 7, 1260L);
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("[dbo].[DriveLocationCombinations]") ? pairs
+                    : c.CommandText.Contains("FROM [dbo].[DriveLocationsRef]") && !c.CommandText.StartsWith("UPDATE") ? reference
+                    : c.CommandText.StartsWith("UPDATE") ? OneValue(7) : new DataTable()
+            };
+
+            Mileage.DriveLocationCombination pair = null;
+            AsEmployee(() =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    pair = Query(service, "GetDriveLocationCombinations", new Dictionary<string, object>()).Cast<Mileage.DriveLocationCombination>().Single();
+                    Invoke(service, "MileageLocationAdd", new Dictionary<string, object> { { "locA", 5 }, { "locB", 9 }, { "Distance", 12.5m } });
+                    Invoke(service, "MileageLocationDel", new Dictionary<string, object> { { "RecId", new List<int> { 7, 8 } } });
+                    Assert.Empty(Query(service, "GetArpVat", new Dictionary<string, object>()).Cast<object>());
+                }
+                using (var service = new MileageService(connection))
+                {
+                    var edited = new Mileage.DriveLocationCombination { RecId = 7, LocAId = 5, LocBId = 6, Distance = 20f, AllowEditDistance = false, Duration = 1500 };
+                    Submit(service, new ChangeSetEntry(1, edited, pair, DomainOperation.Update));
+                }
+            });
+
+            Assert.Contains("[t0].[LocAId], [t0].[LocBId], [t0].[Duration]", connection.Commands[0].CommandText);
+            Assert.Contains("FROM [dbo].[DriveLocationCombinations] AS [t0]", connection.Commands[0].CommandText);
+            Assert.Contains("ORDER BY [t0].[LocADescription], [t0].[LocBDescription]", connection.Commands[0].CommandText);
+            Assert.Equal((5, 6, 1260L, 16.09344f, 10f), (pair.LocAId, pair.LocBId, pair.Duration, pair.DistanceKM, (float)Math.Round(pair.DistanceMiles.Value, 3)));
+
+            var add = connection.Commands[1];
+            Assert.Contains("[dbo].[JobMileageLocationCombinatiponAdd] @AppUserId = @p0, @LocationA = @p1, @LocationB = @p2, @Distance = @p3, @RecId = @p4 OUTPUT", add.CommandText);
+            Assert.Equal(new object[] { 57, 5, 9, 12.5m }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(add, p)).ToArray());
+            Assert.Equal(new object[] { 57, 7, 57, 8 }, connection.Commands.Skip(2).Take(2).SelectMany(c => new[] { Parameter(c, "@p0"), Parameter(c, "@p1") }).ToArray());
+            Assert.All(connection.Commands.Skip(2).Take(2), c => Assert.Contains("[dbo].[JobMileageLocationCombinatiponDelete] @ResourceId = @p0, @RecId = @p1", c.CommandText));
+
+            var vats = connection.Commands[4];
+            Assert.Contains("FROM [dbo].[ArpVat] AS [t0]", vats.CommandText);
+            Assert.Contains("WHERE ([t0].[CompId]) = @p0", vats.CommandText);
+            Assert.Equal(3, Parameter(vats, "@p0"));
+
+            var save = connection.Commands.Last();
+            Assert.StartsWith("UPDATE [dbo].[DriveLocationsRef]", save.CommandText);
+            Assert.Contains("SET [Distance] = @p", save.CommandText);
+            Assert.Contains(20f, save.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+            Assert.Contains(1500L, save.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+        }
+
+        [Fact]
+        public void The_company_capacity_profiles_load_named_by_their_company_a_company_without_one_gets_one_and_a_removed_one_is_deleted()
+        {
+            var profiles = new DataTable();
+            foreach (var property in typeof(Resource.ResourceCapProfileStandardViewComp).GetProperties().Where(p => p.IsDefined(typeof(ColumnAttribute), false)))
+            {
+                profiles.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            }
+            profiles.Columns.Add("CompName", typeof(string));
+            var row = profiles.NewRow();
+            row["ID"] = 41;
+            row["CompId"] = 3;
+            row["ResTypeId"] = 2;
+            row["NormMon"] = 7.5m;
+            row["AddMon"] = 1m;
+            row["CompName"] = "Nordic Ltd";
+            profiles.Rows.Add(row);
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[CompName]") && c.CommandText.Contains("[ResCapProfileStandard]") && !c.CommandText.Contains("EXISTS") ? profiles : new DataTable() };
+
+            Resource.ResourceCapProfileStandardViewComp profile = null;
+            AsEmployee(() =>
+            {
+                using (var service = new CapacityService(connection))
+                {
+                    Assert.Empty(Query(service, "GetCompaniesForCapacityProfile", new Dictionary<string, object>()).Cast<object>());
+                    profile = Query(service, "GetResourceCapProfileStandardViewsComps", new Dictionary<string, object>()).Cast<Resource.ResourceCapProfileStandardViewComp>().Single();
+                    Invoke(service, "ResCapProfileCompanyStandardAdd", new Dictionary<string, object> { { "compId", 4 } });
+                }
+                using (var service = new CapacityService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, profile, null, DomainOperation.Delete));
+                }
+            });
+
+            var companies = connection.Commands[0].CommandText;
+            Assert.Contains("FROM [dbo].[Comp] AS [t0]", companies);
+            Assert.Contains("WHERE ([t0].[IsActive] = 1) AND (NOT (EXISTS(", companies);
+            Assert.Contains("FROM [dbo].[ResCapProfileStandard] AS [t1]", companies);
+            Assert.Contains("WHERE [t1].[CompId] = ([t0].[CompID])", companies);
+            Assert.Contains("ORDER BY [t0].[CompName]", companies);
+            Assert.Contains("INNER JOIN [dbo].[Comp] AS [t1] ON [t0].[CompId] = ([t1].[CompID])", connection.Commands[1].CommandText);
+            Assert.Equal((41, 3, "Nordic Ltd", 8.5m), (profile.ID, profile.CompId, profile.ResTypeName, profile.TotalMon));
+            var add = connection.Commands[2];
+            Assert.Contains("[dbo].[ResCapProfileCompanyStandardAdd] @UID = @p0, @CompId = @p1", add.CommandText);
+            Assert.Equal((57, 4), (Parameter(add, "@p0"), Parameter(add, "@p1")));
+            var delete = connection.Commands[3];
+            Assert.StartsWith("DELETE FROM [dbo].[ResCapProfileStandard] WHERE ([RecId] = @p0)", delete.CommandText);
+            Assert.Equal(41, Parameter(delete, "@p0"));
+        }
+
+        [Fact]
+        public void A_capacity_profile_given_to_many_lists_the_reference_types_resources_and_adds_the_chosen_ones_from_a_date()
+        {
+            var references = Rows(("RefId", typeof(int)), ("RefName", typeof(string)), ("IsSelected", typeof(bool)));
+            references.Rows.Add(5, "Anna Berg", false);
+            var connection = new RecordingConnection { Answer = c => references };
+
+            Resource.ResCapProfileAddMultiRefListResult[] list = null;
+            AsEmployee(() =>
+            {
+                using (var service = new CapacityService(connection))
+                {
+                    list = Query(service, "GetRefList", new Dictionary<string, object> { { "refType", 2 } }).Cast<Resource.ResCapProfileAddMultiRefListResult>().ToArray();
+                    Invoke(service, "ResCapProfileMultiAdd", new Dictionary<string, object> { { "refType", 2 }, { "refIds", "5,9" }, { "validFrom", new DateTime(2027, 1, 1) } });
+                }
+            });
+
+            Assert.Contains("[dbo].[ResCapProfileAddMultiRefList] @UID = @p0, @RefType = @p1", connection.Commands[0].CommandText);
+            Assert.Equal((57, 2), (Parameter(connection.Commands[0], "@p0"), Parameter(connection.Commands[0], "@p1")));
+            Assert.Equal(new[] { "5 Anna Berg False" }, list.Select(r => r.RefId + " " + r.RefName + " " + r.IsSelected).ToArray());
+            var add = connection.Commands[1];
+            Assert.Contains("[dbo].[ResCapProfileMultiAdd] @UID = @p0, @RefType = @p1, @RefIds = @p2, @ValidFrom = @p3", add.CommandText);
+            Assert.Equal(new object[] { 57, 2, "5,9", new DateTime(2027, 1, 1) }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(add, p)).ToArray());
+        }
+    }
+}
