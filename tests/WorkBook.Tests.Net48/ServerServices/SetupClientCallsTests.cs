@@ -11,7 +11,9 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using FinanceReports = WorkBook.Server.Services.Setup.FinanceReports;
 using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
+using ReportProfiles = WorkBook.Server.Services.Setup.FolderReportDocument;
 using Resource = WorkBook.Server.Services.Setup.CustomerSettings.Resource;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -34,6 +36,24 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly Resource.ResourceCapacityProfileDataClassesDataContext context;
             public CapacityService(IDbConnection connection) { context = new CapacityContext(connection); }
             protected override Resource.ResourceCapacityProfileDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FinanceReportsContext : FinanceReports.FinanceReportsDataClassesDataContext { public FinanceReportsContext(IDbConnection connection) : base(connection) { } }
+        private sealed class FinanceReportsService : FinanceReports.FinanceReportsDomainService
+        {
+            private readonly FinanceReports.FinanceReportsDataClassesDataContext context;
+            public FinanceReportsService(IDbConnection connection) { context = new FinanceReportsContext(connection); }
+            protected override FinanceReports.FinanceReportsDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ReportProfileContext : ReportProfiles.ReportProfileDataClassesDataContext { public ReportProfileContext(IDbConnection connection) : base(connection) { } }
+        private sealed class ReportProfileService : ReportProfiles.ReportProfileDomainService
+        {
+            private readonly ReportProfiles.ReportProfileDataClassesDataContext context;
+            public ReportProfileService(IDbConnection connection) { context = new ReportProfileContext(connection); }
+            protected override ReportProfiles.ReportProfileDataClassesDataContext CreateDataContext() => context;
         }
 
         private static DataTable Rows(params (string Name, Type Type)[] columns)
@@ -181,6 +201,79 @@ namespace WorkBook.Tests.Net48.ServerServices
             var add = connection.Commands[1];
             Assert.Contains("[dbo].[ResCapProfileMultiAdd] @UID = @p0, @RefType = @p1, @RefIds = @p2, @ValidFrom = @p3", add.CommandText);
             Assert.Equal(new object[] { 57, 2, "5,9", new DateTime(2027, 1, 1) }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(add, p)).ToArray());
+        }
+
+        [Fact]
+        public void Report_308s_setup_loads_its_groups_the_accounts_of_every_company_a_groups_lines_and_adds_a_group()
+        {
+            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("INSERT") ? OneValue(12) : new DataTable() };
+
+            AsEmployee(() =>
+            {
+                using (var service = new FinanceReportsService(connection))
+                {
+                    Assert.Empty(Query(service, "GetRepSetup1", new Dictionary<string, object>()).Cast<object>());
+                    Assert.Empty(Query(service, "GetFinAccount2", new Dictionary<string, object>()).Cast<object>());
+                    Assert.Empty(Query(service, "GetRepSetupGrp", new Dictionary<string, object> { { "repSetupId", 5 } }).Cast<object>());
+                    Assert.Empty(Query(service, "GetRepSetupGrpDtl", new Dictionary<string, object> { { "GrpId", 9 } }).Cast<object>());
+                }
+                using (var service = new FinanceReportsService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new FinanceReports.RepSetup1 { RepId = 308, CompId = 3, Title = "Group result", UpdateResId = 57 }, null, DomainOperation.Insert));
+                }
+            });
+
+            var groups = connection.Commands[0];
+            Assert.Contains("FROM [dbo].[RepSetup] AS [t0]", groups.CommandText);
+            Assert.Contains("WHERE [t0].[RepId] = @p0", groups.CommandText);
+            Assert.Equal(308, Parameter(groups, "@p0"));
+            var accounts = connection.Commands[1].CommandText;
+            Assert.Contains("FROM [dbo].[FinAccount] AS [t0]", accounts);
+            Assert.Contains("INNER JOIN [dbo].[RessSel] AS [t1] ON [t0].[CompId] = [t1].[SelID]", accounts);
+            Assert.Contains("((([t1].[Initial] + @p0) + [t0].[AccNo]) + @p1) + [t0].[AccDesc] AS [value]", accounts);
+            Assert.Contains("ORDER BY [t2].[Initial], [t2].[LineNum]", accounts);
+            Assert.Contains("FROM [dbo].[RepSetupGrp] AS [t0]", connection.Commands[2].CommandText);
+            Assert.Equal(5, Parameter(connection.Commands[2], "@p0"));
+            Assert.Contains("FROM [dbo].[RepSetupGrpDtl] AS [t0]", connection.Commands[3].CommandText);
+            Assert.Equal(9, Parameter(connection.Commands[3], "@p0"));
+            var insert = connection.Commands[4];
+            Assert.StartsWith("INSERT INTO [dbo].[RepSetup]([RepId], [CompId], [Title], [UpdateResId], [UpdateDate], [UpdateType])", insert.CommandText);
+            Assert.Equal(new object[] { 308, 3, "Group result", 57 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(insert, p)).ToArray());
+        }
+
+        [Fact]
+        public void The_report_profile_lists_the_reports_and_narrows_its_tree_to_one_and_a_default_layout_or_watermark_is_added_with_its_priority_and_invoice_type()
+        {
+            var tree = Rows(("RepId", typeof(int)), ("HasAccess", typeof(bool)), ("RepCap", typeof(string)));
+            tree.Rows.Add(308, true, "Group result");
+            tree.Rows.Add(264, false, "Budget");
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("RepPorfileList") ? tree : new DataTable() };
+
+            ReportProfiles.RepPorfileListData[] narrowed = null;
+            ReportProfiles.ReferenceType[] kinds = null;
+            AsEmployee(() =>
+            {
+                using (var service = new ReportProfileService(connection))
+                {
+                    Assert.Empty(Query(service, "GetReportList", new Dictionary<string, object>()).Cast<object>());
+                    narrowed = Query(service, "RepPorfileList", new Dictionary<string, object> { { "repProfileId", 2 }, { "RepId", 308 } }).Cast<ReportProfiles.RepPorfileListData>().ToArray();
+                    kinds = Query(service, "GetReferenceType", new Dictionary<string, object>()).Cast<ReportProfiles.ReferenceType>().ToArray();
+                    Invoke(service, "RepDefaultLayoutAdd", new Dictionary<string, object> { { "repId", 308 }, { "layoutId", 4 }, { "refType", 1 }, { "refId", 3 }, { "priority", 2 }, { "invoiceType", 1 } });
+                    Invoke(service, "RepDefaultWatermarkAdd", new Dictionary<string, object> { { "repId", 308 }, { "watermarkId", 6 }, { "refType", 3 }, { "refId", 40 }, { "priority", 1 }, { "invoiceType", 2 } });
+                }
+            });
+
+            Assert.Contains("SELECT [t0].[RepId] AS [ReportId], [t0].[RepCaption] AS [ReportCaption]", connection.Commands[0].CommandText);
+            Assert.Contains("FROM [dbo].[Rep] AS [t0]", connection.Commands[0].CommandText);
+            Assert.Contains("ORDER BY [t0].[RepCaption]", connection.Commands[0].CommandText);
+            Assert.Equal(new[] { "308 Group result" }, narrowed.Select(r => r.RepId + " " + r.RepCap).ToArray());
+            Assert.Equal(new[] { "1 Company", "2 Division", "3 Customer", "4 Supplier" }, kinds.Select(k => k.Id + " " + k.Name).ToArray());
+            var layout = connection.Commands[2];
+            Assert.Contains("[dbo].[RepDefaultLayoutAdd] @UID = @p0, @RepId = @p1, @LayoutId = @p2, @RefType = @p3, @RefId = @p4, @Priority = @p5, @InvoiceType = @p6", layout.CommandText);
+            Assert.Equal(new object[] { 57, 308, 4, 1, 3, 2, 1 }, Enumerable.Range(0, 7).Select(n => Parameter(layout, "@p" + n)).ToArray());
+            var watermark = connection.Commands[3];
+            Assert.Contains("[dbo].[RepDefaultWatermarkAdd] @UID = @p0, @RepId = @p1, @WatermarkId = @p2, @RefType = @p3, @RefId = @p4, @Priority = @p5, @InvoiceType = @p6", watermark.CommandText);
+            Assert.Equal(new object[] { 57, 308, 6, 3, 40, 1, 2 }, Enumerable.Range(0, 7).Select(n => Parameter(watermark, "@p" + n)).ToArray());
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Web.Configuration;
 using System.Web.Management;
 using System.Web.Security;
 using WorkBook.Server.BusinessLogic;
+using WorkBook.Server.Services.Setup.FinanceReports.ReportTypes.Report308;
 
 namespace WorkBook.Server.Services.Setup.FinanceReports
 {
@@ -136,6 +137,88 @@ namespace WorkBook.Server.Services.Setup.FinanceReports
         {
             this.DataContext.RepSetups.Attach(repSetup);
             this.DataContext.RepSetups.DeleteOnSubmit(repSetup);
+        }
+
+        /// <summary>Report 308's groups (its report setups).</summary>
+        public IQueryable<RepSetup1> GetRepSetup1()
+        {
+            return this.DataContext.GetTable<RepSetup1>().Where(s => s.RepId == 308);
+        }
+
+        public void InsertRepSetup1(RepSetup1 repSetup)
+        {
+            this.DataContext.GetTable<RepSetup1>().InsertOnSubmit(repSetup);
+        }
+
+        public void UpdateRepSetup1(RepSetup1 currentRepSetup)
+        {
+            this.DataContext.GetTable<RepSetup1>().Attach(currentRepSetup, this.ChangeSet.GetOriginal(currentRepSetup));
+        }
+
+        public void DeleteRepSetup1(RepSetup1 repSetup)
+        {
+            this.DataContext.GetTable<RepSetup1>().Attach(repSetup);
+            this.DataContext.GetTable<RepSetup1>().DeleteOnSubmit(repSetup);
+        }
+
+        /// <summary>The accounts of every company, as report 308's account list (Report308DomainService.GetFinAccountList)
+        /// names and orders them.</summary>
+        public IQueryable<FinAccount2> GetFinAccount2()
+        {
+            return from f in this.DataContext.GetTable<FinAccountPx>()
+                   join res in this.DataContext.GetTable<RessSelPx>() on f.CompId equals res.SelID
+                   orderby res.Initial, f.LineNum
+                   select new FinAccount2
+                   {
+                       AccId = f.AccId,
+                       CompId = f.CompId,
+                       AccNo = f.AccNo,
+                       AccDesc = f.AccDesc,
+                       LineNum = f.LineNum,
+                       title = res.Initial + " - " + f.AccNo + " " + f.AccDesc
+                   };
+        }
+
+        public IQueryable<RepSetupGrp> GetRepSetupGrp(int repSetupId)
+        {
+            return this.DataContext.GetTable<RepSetupGrp>().Where(g => g.RepSetupId == repSetupId);
+        }
+
+        public void InsertRepSetupGrp(RepSetupGrp repSetupGrp)
+        {
+            this.DataContext.GetTable<RepSetupGrp>().InsertOnSubmit(repSetupGrp);
+        }
+
+        public void UpdateRepSetupGrp(RepSetupGrp currentRepSetupGrp)
+        {
+            this.DataContext.GetTable<RepSetupGrp>().Attach(currentRepSetupGrp, this.ChangeSet.GetOriginal(currentRepSetupGrp));
+        }
+
+        public void DeleteRepSetupGrp(RepSetupGrp repSetupGrp)
+        {
+            this.DataContext.GetTable<RepSetupGrp>().Attach(repSetupGrp);
+            this.DataContext.GetTable<RepSetupGrp>().DeleteOnSubmit(repSetupGrp);
+        }
+
+        public IQueryable<RepSetupGrpDtl> GetRepSetupGrpDtl(int GrpId)
+        {
+            return this.DataContext.GetTable<RepSetupGrpDtl>().Where(d => d.GrpId == GrpId);
+        }
+
+        public void InsertRepSetupGrpDtl(RepSetupGrpDtl repSetupGrpDtl)
+        {
+            this.DataContext.GetTable<RepSetupGrpDtl>().InsertOnSubmit(repSetupGrpDtl);
+        }
+
+        public void UpdateRepSetupGrpDtl(RepSetupGrpDtl currentRepSetupGrpDtl)
+        {
+            this.DataContext.GetTable<RepSetupGrpDtl>().Attach(currentRepSetupGrpDtl, this.ChangeSet.GetOriginal(currentRepSetupGrpDtl));
+        }
+
+        public void DeleteRepSetupGrpDtl(RepSetupGrpDtl repSetupGrpDtl)
+        {
+            this.DataContext.GetTable<RepSetupGrpDtl>().Attach(repSetupGrpDtl);
+            this.DataContext.GetTable<RepSetupGrpDtl>().DeleteOnSubmit(repSetupGrpDtl);
         }
 
         /// <summary>The setup rows of a report setup's spec (dbo.RepSetupData), as the report 264 column editor reads and saves them.</summary>
