@@ -200,10 +200,10 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument {
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.RepDefaultLayoutAdd")]
-		public int RepDefaultLayoutAdd([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RepId", DbType="Int")] System.Nullable<int> repId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="LayoutId", DbType="Int")] System.Nullable<int> layoutId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefType", DbType="Int")] System.Nullable<int> refType, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefId", DbType="Int")] System.Nullable<int> refId) {
+		public int RepDefaultLayoutAdd([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RepId", DbType="Int")] System.Nullable<int> repId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="LayoutId", DbType="Int")] System.Nullable<int> layoutId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefType", DbType="Int")] System.Nullable<int> refType, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefId", DbType="Int")] System.Nullable<int> refId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Priority", DbType="Int")] System.Nullable<int> priority, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvoiceType", DbType="Int")] System.Nullable<int> invoiceType) {
 			// RefType and RefId select the scope that the default layout applies to, alongside the
-			// report RepId.
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, repId, layoutId, refType, refId);
+			// report RepId; Priority and InvoiceType as 031's ReportAndWatermarkService passes them.
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, repId, layoutId, refType, refId, priority, invoiceType);
 			return ((int)(result.ReturnValue));
 		}
 
@@ -216,11 +216,11 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument {
 		}
 
         [global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.RepDefaultWatermarkAdd")]
-        public int RepDefaultWatermarkAdd([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RepId", DbType = "Int")] System.Nullable<int> repId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "WatermarkId", DbType = "Int")] System.Nullable<int> watermarkId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RefType", DbType = "Int")] System.Nullable<int> refType, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RefId", DbType = "Int")] System.Nullable<int> refId)
+        public int RepDefaultWatermarkAdd([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RepId", DbType = "Int")] System.Nullable<int> repId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "WatermarkId", DbType = "Int")] System.Nullable<int> watermarkId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RefType", DbType = "Int")] System.Nullable<int> refType, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RefId", DbType = "Int")] System.Nullable<int> refId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "Priority", DbType = "Int")] System.Nullable<int> priority, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "InvoiceType", DbType = "Int")] System.Nullable<int> invoiceType)
         {
             // This call has the same scope arguments as RepDefaultLayoutAdd, with WatermarkId in
             // place of LayoutId.
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, repId, watermarkId, refType, refId);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, repId, watermarkId, refType, refId, priority, invoiceType);
             return ((int)(result.ReturnValue));
         }
 

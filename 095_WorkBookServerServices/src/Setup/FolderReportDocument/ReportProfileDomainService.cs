@@ -33,9 +33,10 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument
         /// The stored procedure runs per user, profile and interface language. The nullable group
         /// and book ids become 0, and the caption source name is always empty.
         /// </summary>
-        public IQueryable<RepPorfileListData> RepPorfileList(int repProfileId)
+        public IQueryable<RepPorfileListData> RepPorfileList(int repProfileId, int? RepId)
         {
             var result = DataContext.RepPorfileList(CurrentUser.UserID, repProfileId, CurrentUser.InterfaceLCID)
+                .Where(rep => RepId == null || rep.RepId == RepId)
                 .Select(rep =>
                 new RepPorfileListData()
                 {
@@ -174,6 +175,24 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument
             DataContext.RepPorfileCheck(CurrentUser.UserID, nodeId, repProfileId, isChecked);
         }
 
+        /// <summary>The reports, by caption, that the profile tree can be narrowed to.</summary>
+        public IQueryable<ReportListResult> GetReportList()
+        {
+            return DataContext.GetTable<Rep>().OrderBy(r => r.RepCaption).Select(r => new ReportListResult { ReportId = r.RepId, ReportCaption = r.RepCaption });
+        }
+
+        /// <summary>The owner kinds of a default layout or watermark, as GetReferences lists their owners.</summary>
+        public IQueryable<ReferenceType> GetReferenceType()
+        {
+            return new[]
+            {
+                new ReferenceType { Id = 1, Name = "Company" },
+                new ReferenceType { Id = 2, Name = "Division" },
+                new ReferenceType { Id = 3, Name = "Customer" },
+                new ReferenceType { Id = 4, Name = "Supplier" }
+            }.AsQueryable();
+        }
+
         public IQueryable<ReportDefaultLayoutSetup> GetReportDefaultLayoutSetup()
         {
             return DataContext.ReportDefaultLayoutSetups.OrderByDescending(x => x.ReferenceTypeId);
@@ -290,14 +309,14 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument
             return arrlist.AsQueryable().OrderBy(x => x.RefType).ThenBy(x => x.RefName);
         }
 
-        public void RepDefaultWatermarkAdd(int repId, int watermarkId, int refType, int refId)
+        public void RepDefaultWatermarkAdd(int repId, int watermarkId, int refType, int refId, int priority, int invoiceType)
         {
-            DataContext.RepDefaultWatermarkAdd(CurrentUser.UserID, repId, watermarkId, refType, refId);
+            DataContext.RepDefaultWatermarkAdd(CurrentUser.UserID, repId, watermarkId, refType, refId, priority, invoiceType);
         }
 
-        public void RepDefaultLayoutAdd(int repId, int layoutId, int refType, int refId)
+        public void RepDefaultLayoutAdd(int repId, int layoutId, int refType, int refId, int priority, int invoiceType)
         {
-            DataContext.RepDefaultLayoutAdd(CurrentUser.UserID, repId, layoutId, refType, refId);
+            DataContext.RepDefaultLayoutAdd(CurrentUser.UserID, repId, layoutId, refType, refId, priority, invoiceType);
         }
 
         public void UpdateReportDefaultLayoutSetup(ReportDefaultLayoutSetup currentReportDefaultLayoutSetup)
