@@ -58,5 +58,19 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, payModeID);
             return ((int)(result.ReturnValue));
         }
+
+        [Function(Name="dbo.PayModeDbSet2EpayValues")]
+        public int PayModeDbSet2EpayValues([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="PayModeID", DbType="Int")] System.Nullable<int> payModeID)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, payModeID);
+            return ((int)(result.ReturnValue));
+        }
+
+        [Function(Name="dbo.PayModeDbSet2KIDValues")]
+        public int PayModeDbSet2KIDValues([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="PayModeID", DbType="Int")] System.Nullable<int> payModeID)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, payModeID);
+            return ((int)(result.ReturnValue));
+        }
     }
 }

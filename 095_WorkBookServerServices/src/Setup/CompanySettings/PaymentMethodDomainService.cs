@@ -94,6 +94,26 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             }
         }
 
+        /// <summary>Gives an Epay payment mode its Epay values (the pay mode procedure's own).</summary>
+        public void set2EpayValues(int payModeId)
+        {
+            int errorID = DataContext.PayModeDbSet2EpayValues(CurrentUser.UserID, payModeId);
+            if (errorID != 0)
+            {
+                ThrowExceptionFromErrorID(errorID);
+            }
+        }
+
+        /// <summary>Gives a KID payment mode its KID values (the pay mode procedure's own).</summary>
+        public void set2KIDValues(int payModeId)
+        {
+            int errorID = DataContext.PayModeDbSet2KIDValues(CurrentUser.UserID, payModeId);
+            if (errorID != 0)
+            {
+                ThrowExceptionFromErrorID(errorID);
+            }
+        }
+
         private IQueryable<PayModeDbLang> LoadPayModeDbLangWithChildren()
         {
             var op = new DataLoadOptions();
