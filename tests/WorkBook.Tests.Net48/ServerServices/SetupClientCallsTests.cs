@@ -11,7 +11,10 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using CompanySettings = WorkBook.Server.Services.Setup.CompanySettings;
+using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
 using FinanceReports = WorkBook.Server.Services.Setup.FinanceReports;
+using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
 using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
 using ReportProfiles = WorkBook.Server.Services.Setup.FolderReportDocument;
 using Resource = WorkBook.Server.Services.Setup.CustomerSettings.Resource;
@@ -54,6 +57,33 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly ReportProfiles.ReportProfileDataClassesDataContext context;
             public ReportProfileService(IDbConnection connection) { context = new ReportProfileContext(connection); }
             protected override ReportProfiles.ReportProfileDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class PaymentMethodContext : CompanySettings.PaymentMethodDataClassesDataContext { public PaymentMethodContext(IDbConnection connection) : base(connection) { } }
+        private sealed class PaymentMethodService : CompanySettings.PaymentMethodDomainService
+        {
+            private readonly CompanySettings.PaymentMethodDataClassesDataContext context;
+            public PaymentMethodService(IDbConnection connection) { context = new PaymentMethodContext(connection); }
+            protected override CompanySettings.PaymentMethodDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class BankHolidayContext : Miscellaneous.CompanyBankHolidayDataClassesDataContext { public BankHolidayContext(IDbConnection connection) : base(connection) { } }
+        private sealed class BankHolidayService : Miscellaneous.CompanyBankHolidayDomainService
+        {
+            private readonly Miscellaneous.CompanyBankHolidayDataClassesDataContext context;
+            public BankHolidayService(IDbConnection connection) { context = new BankHolidayContext(connection); }
+            protected override Miscellaneous.CompanyBankHolidayDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class AbsenceHolidayContext : EmployeeSettings.AbsenceHolidayDataClassesDataContext { public AbsenceHolidayContext(IDbConnection connection) : base(connection) { } }
+        private sealed class AbsenceHolidayService : EmployeeSettings.AbsenceHolidayDomainService
+        {
+            private readonly EmployeeSettings.AbsenceHolidayDataClassesDataContext context;
+            public AbsenceHolidayService(IDbConnection connection) { context = new AbsenceHolidayContext(connection); }
+            protected override EmployeeSettings.AbsenceHolidayDataClassesDataContext CreateDataContext() => context;
         }
 
         private static DataTable Rows(params (string Name, Type Type)[] columns)
@@ -274,6 +304,83 @@ namespace WorkBook.Tests.Net48.ServerServices
             var watermark = connection.Commands[3];
             Assert.Contains("[dbo].[RepDefaultWatermarkAdd] @UID = @p0, @RepId = @p1, @WatermarkId = @p2, @RefType = @p3, @RefId = @p4, @Priority = @p5, @InvoiceType = @p6", watermark.CommandText);
             Assert.Equal(new object[] { 57, 308, 6, 3, 40, 1, 2 }, Enumerable.Range(0, 7).Select(n => Parameter(watermark, "@p" + n)).ToArray());
+        }
+
+        [Fact]
+        public void An_epay_or_kid_payment_mode_gets_its_values_from_the_pay_mode_procedures()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new PaymentMethodService(connection))
+                {
+                    Invoke(service, "set2EpayValues", new Dictionary<string, object> { { "payModeId", 12 } });
+                    Invoke(service, "set2KIDValues", new Dictionary<string, object> { { "payModeId", 13 } });
+                }
+            });
+
+            Assert.Contains("[dbo].[PayModeDbSet2EpayValues] @UID = @p0, @PayModeID = @p1", connection.Commands[0].CommandText);
+            Assert.Equal((57, 12), (Parameter(connection.Commands[0], "@p0"), Parameter(connection.Commands[0], "@p1")));
+            Assert.Contains("[dbo].[PayModeDbSet2KIDValues] @UID = @p0, @PayModeID = @p1", connection.Commands[1].CommandText);
+            Assert.Equal((57, 13), (Parameter(connection.Commands[1], "@p0"), Parameter(connection.Commands[1], "@p1")));
+        }
+
+        [Fact]
+        public void The_holiday_years_load_the_companies_and_a_companys_periods_and_a_new_period_is_made_for_the_company()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new BankHolidayService(connection))
+                {
+                    Assert.Empty(Query(service, "GetCompanies", new Dictionary<string, object>()).Cast<object>());
+                    Assert.Empty(Query(service, "GetHolidayYear", new Dictionary<string, object> { { "compId", 3 } }).Cast<object>());
+                    Invoke(service, "HolidayPeriodNew", new Dictionary<string, object> { { "compId", 3 } });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[Comp] AS [t0]", connection.Commands[0].CommandText);
+            Assert.Contains("ORDER BY [t0].[CompName]", connection.Commands[0].CommandText);
+            var periods = connection.Commands[1];
+            Assert.Contains("FROM [dbo].[CompHoliPeriod] AS [t0]", periods.CommandText);
+            Assert.Contains("WHERE [t0].[CompId] = @p0", periods.CommandText);
+            Assert.Contains("ORDER BY [t0].[HoliStartDate]", periods.CommandText);
+            Assert.Equal(3, Parameter(periods, "@p0"));
+            var period = connection.Commands[2];
+            Assert.Contains("[dbo].[HoliPeriodNew] @UID = @p0, @CompId = @p1, @HoliPeriodIdNew = @p2 OUTPUT", period.CommandText);
+            Assert.Equal((57, 3), (Parameter(period, "@p0"), Parameter(period, "@p1")));
+        }
+
+        [Fact]
+        public void An_employees_holiday_periods_are_keyed_by_the_company_period_the_client_keys_them_on()
+        {
+            var periods = new DataTable();
+            foreach (var property in typeof(EmployeeSettings.EmpHoliPeriodDtl).GetProperties().Where(p => p.IsDefined(typeof(ColumnAttribute), false)))
+            {
+                periods.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            }
+            var row = periods.NewRow();
+            foreach (DataColumn column in periods.Columns)
+            {
+                row[column] = column.DataType.IsValueType ? Activator.CreateInstance(column.DataType) : (object)"";
+            }
+            row["EmpId"] = 9;
+            row["HoliPeriodId"] = 4;
+            periods.Rows.Add(row);
+            var connection = new RecordingConnection { Answer = c => periods };
+
+            EmployeeSettings.EmpHoliPeriodDtlView[] rows = null;
+            AsEmployee(() =>
+            {
+                using (var service = new AbsenceHolidayService(connection))
+                {
+                    rows = Query(service, "GetEmpHoliPeriodDtlViewByEmpId", new Dictionary<string, object> { { "empId", 9 } }).Cast<EmployeeSettings.EmpHoliPeriodDtlView>().ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "9 4" }, rows.Select(r => r.EmpId + " " + r.CompHoliPeriodId).ToArray());
         }
     }
 }

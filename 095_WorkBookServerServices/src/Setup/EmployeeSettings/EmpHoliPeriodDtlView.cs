@@ -113,6 +113,13 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
 			}
 		}
 		
+		// The period under the name the client keys the rows on (the company's holiday period).
+		[System.ComponentModel.DataAnnotations.Key]
+		public int CompHoliPeriodId {
+			get { return this.HoliPeriodId; }
+			set { this.HoliPeriodId = value; }
+		}
+		
 		// Server view column class name
 		[Column(Storage="_HoliDayQty", DbType="Real NOT NULL")]
 		// view clr type name

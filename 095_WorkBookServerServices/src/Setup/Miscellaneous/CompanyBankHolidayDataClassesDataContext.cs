@@ -83,10 +83,10 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
         }
 
         [Function(Name="dbo.HoliPeriodNew")]
-        public int HoliPeriodNew([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="HoliPeriodIdNew", DbType="Int")] ref System.Nullable<int> holiPeriodIdNew)
+        public int HoliPeriodNew([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="CompId", DbType="Int")] System.Nullable<int> compId, [Parameter(Name="HoliPeriodIdNew", DbType="Int")] ref System.Nullable<int> holiPeriodIdNew)
         {
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, holiPeriodIdNew);
-            holiPeriodIdNew = ((System.Nullable<int>)(result.GetParameterValue(1)));
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, holiPeriodIdNew);
+            holiPeriodIdNew = ((System.Nullable<int>)(result.GetParameterValue(2)));
             return ((int)(result.ReturnValue));
         }
 

@@ -6,7 +6,8 @@ using WorkBook.Server.BusinessLogic;
 using AbsenceCode = WorkBook.Server.Services.TimeAndExpense.AbsenceCode;
 using CompHoli = WorkBook.Server.Services.SchedulingBook.CompHoli;
 using EnumDescr = WorkBook.Server.Services.Setup.CompanySettings.EnumDescr;
-using HoliPeriod = WorkBook.Server.Services.TimeAndExpense.HoliPeriod;
+using CompanyList = WorkBook.Server.Services.Setup.CompanySettings.PriceEstimate.CompanyList;
+using CompHoliPeriod = WorkBook.Server.Services.TimeAndExpense.CompHoliPeriod;
 
 namespace WorkBook.Server.Services.Setup.Miscellaneous
 {
@@ -65,28 +66,33 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
         }
 
 
-        public IQueryable<HoliPeriod> GetHolidayYear()
+        public IQueryable<CompanyList> GetCompanies()
+        {
+            return DataContext.GetTable<CompanyList>().OrderBy(c => c.CompName);
+        }
+
+        public IQueryable<CompHoliPeriod> GetHolidayYear(int compId)
        {
-           return DataContext.HoliPeriods.OrderBy(item=>item.HoliStartDate).AsQueryable<HoliPeriod>();
+           return DataContext.GetTable<CompHoliPeriod>().Where(item => item.CompId == compId).OrderBy(item=>item.HoliStartDate).AsQueryable<CompHoliPeriod>();
 
        }
 
-       public void InsertHoliPeriod(HoliPeriod holiPeriod)
+       public void InsertHoliPeriod(CompHoliPeriod holiPeriod)
        {
-           DataContext.HoliPeriods.InsertOnSubmit(holiPeriod);
+           DataContext.GetTable<CompHoliPeriod>().InsertOnSubmit(holiPeriod);
        }
 
-       public void UpdateHoliPeriod(HoliPeriod holiPeriod)
+       public void UpdateHoliPeriod(CompHoliPeriod holiPeriod)
        {
-           DataContext.HoliPeriods.Attach(holiPeriod, ChangeSet.GetOriginal(holiPeriod));
+           DataContext.GetTable<CompHoliPeriod>().Attach(holiPeriod, ChangeSet.GetOriginal(holiPeriod));
        }
 
-       public int HolidayPeriodNew()
+       public int HolidayPeriodNew(int compId)
        {
            int? holiPeriodIdNew = 0;
            // The procedure writes the new period ID through the ref parameter; it is only read
            // after a zero return code.
-           int nRetCode = DataContext.HoliPeriodNew(CurrentUser.UserID, ref holiPeriodIdNew);
+           int nRetCode = DataContext.HoliPeriodNew(CurrentUser.UserID, compId, ref holiPeriodIdNew);
            if (nRetCode != 0)
            { ThrowExceptionFromErrorID(nRetCode); }
 
