@@ -10,6 +10,7 @@ namespace WorkBook.License
         DateTimeError,
         SignatureInvalid,
         Expired,
-        NoKey
+        NoKey,
+        AzureMisMatch
     }
 }
