@@ -319,6 +319,12 @@ namespace WorkBook.Server.Services.Setup.Agent
             return this.DataContext.AgentTmpDataGrids.Where(x => x.AgentId == agentId && x.ParmNo == paramId);
         }
 
+        /// <summary>The header of a multi-select parameter's grid: the parameter's description.</summary>
+        public string GetMultiSelectHeaderText(int agentId, int parameterNo)
+        {
+            return this.DataContext.AgentParameters.Where(p => p.AgentId == agentId && p.ParameterNo == parameterNo).Select(p => p.ParameterDescription).SingleOrDefault();
+        }
+
         public IQueryable<PickList> GetRepeatLevel()
         {
             var data = this.DataContext.EnumTable(181);
