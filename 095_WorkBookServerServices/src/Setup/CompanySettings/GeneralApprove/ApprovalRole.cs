@@ -10,6 +10,10 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
         [Key]
         [Column(Name="RecordId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
         public int RecordId { get; set; }
+        [Column(Name="ApprovalTypeId", DbType="Int NOT NULL")]
+        public int ApprovalTypeId { get; set; }
+        [Column(Name="CompId", DbType="Int NOT NULL")]
+        public int CompId { get; set; }
         [Column(Name="RoleId", DbType="Int NOT NULL")]
         public int RoleId { get; set; }
         [Column(Name="IsActive", DbType="Bit NOT NULL")]

@@ -40,6 +40,33 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
             return result;
         }
 
+        /// <summary>The company's roles of the approval type, by priority, with the role's name (wbEnum 676), the company's
+        /// currency and what the role's type reference allows.</summary>
+        public IQueryable<GeneralApprovalResult> GetGeneralApproval(int compId, int approvalTypeId)
+        {
+            string isoCode = (from c in DataContext.Comps
+                              join cur in DataContext.Currencies on c.CurrencyID equals cur.CurrencyID
+                              where c.CompID == compId
+                              select cur.IsoCode).FirstOrDefault();
+            var roles = from g in DataContext.GeneralApprovalResults
+                        join r in DataContext.ApprovalRoles on g.RecordId equals r.RecordId
+                        join e in DataContext.EnumTable(676) on g.RoleId equals e.EnumVal
+                        join t in DataContext.ApprovalRoleTypeReferences.Where(t => t.ApproveType == approvalTypeId) on g.RoleId equals t.RoleId into types
+                        from t in types.DefaultIfEmpty()
+                        where r.CompId == compId && r.ApprovalTypeId == approvalTypeId
+                        orderby g.Priority
+                        select new { Role = g, e.EnumDescr, AmountIsAllowed = (bool?)t.AmountIsAllowed, EnableDimensionRole = (bool?)t.EnableDimensionRole, ResourceIsRequired = (bool?)t.ResourceIsRequired };
+            return roles.AsEnumerable().Select(x =>
+            {
+                x.Role.EnumDescr = x.EnumDescr;
+                x.Role.IsoCode = isoCode;
+                x.Role.AmountIsAllowed = x.AmountIsAllowed ?? false;
+                x.Role.EnableDimensionRole = x.EnableDimensionRole ?? false;
+                x.Role.ResourceIsRequired = x.ResourceIsRequired ?? false;
+                return x.Role;
+            }).ToList().AsQueryable();
+        }
+
         [Invoke()]
         public int? ApprovalRoleAdd(int approvalTypeId, int roleId)
         {
