@@ -13,6 +13,28 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
     [EnableClientAccess()]
     public class StandardTextsDomainService : WorkBookDomainService<StandardTextsDataClassesDataContext>
     {
+        /// <summary>The company's standard texts in every language, each with its element's name, group (ValNum) and sort
+        /// index of the element enum (wbEnum 268, as 008's CompanyText names TextId).</summary>
+        public IQueryable<ComponentText> GetComponentTextsByCompany(int companyId)
+        {
+            return from t in this.DataContext.CompTexts
+                   join l in this.DataContext.Languages on t.LCID equals l.LCID
+                   join e in this.DataContext.GetTable<EnumDescr>().Where(e => e.EnumHdrId == 268) on t.TextId equals e.EnumVal
+                   where t.CompId == companyId
+                   orderby e.SortIndex, l.LangName
+                   select new ComponentText
+                   {
+                       RecId = t.RecId,
+                       LCID = t.LCID,
+                       LangName = l.LangName,
+                       Descr = e.EnumDescr1,
+                       GrpId = e.ValNum,
+                       SortIndex = e.SortIndex,
+                       TextHeading = t.TextHeading,
+                       TextValue = t.TextVal
+                   };
+        }
+
         public void UpdateComponentText(ComponentText updatedText)
         {
             // Single throws if no row or more than one row has this RecId. Only the tracked
