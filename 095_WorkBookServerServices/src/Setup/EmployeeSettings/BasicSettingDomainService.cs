@@ -121,6 +121,11 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
             return query;
         }
         //  load all departments
+        public IQueryable<Comp> GetAllCompanies()
+        {
+            return DataContext.Comps.OrderBy(c => c.CompName);
+        }
+
         public IQueryable<RessSelAfd> GetRessSelAfdAll()
         {
             var query = from item in DataContext.RessSelAfds

@@ -144,7 +144,9 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
             return DataContext.GetDisableEmployeeTakeroverList(empId);
         }
 
-        public void DeactivateEmployee(int DeactivatedEmpId, int EmpId, DateTime? ExpiryDate)
+        /// <summary>ReplaceConversations (the dialog's "take over conversations") stays unread: no file shows a parameter of
+        /// dbo.EmpDeactivate that takes it.</summary>
+        public void DeactivateEmployee(int DeactivatedEmpId, int EmpId, DateTime? ExpiryDate, bool? ReplaceConversations)
         {
             DataContext.CommandTimeout = 300;
 

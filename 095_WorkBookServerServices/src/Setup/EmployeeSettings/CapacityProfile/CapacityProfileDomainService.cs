@@ -384,9 +384,12 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile
             return x;
         }
 
-        public void ExecuteFlexAdjustUpdate(Int32 userID, Int32 empID, DateTime flexDate, decimal? newFlexAdjust)
+        public void ExecuteFlexAdjustUpdate(Int32 userID, Int32 empID, DateTime flexDate, decimal? newFlexAdjust, string flexComment)
         {
             DataContext.FlexAdjustUpdate(userID, empID, flexDate, newFlexAdjust);
+            // The day's adjustment comment (dbo.EmpFlexAjust.FlexAdjustComment, as 008's EmployeeFlexAdjustment maps it),
+            // which the procedure does not take.
+            DataContext.ExecuteCommand("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = {0} WHERE EmpId = {1} AND DayDate = {2}", flexComment, empID, flexDate);
         }
 
         #region Capacity profile exceptions
