@@ -11,7 +11,11 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using Agent = WorkBook.Server.Services.Setup.Agent;
+using CapacityProfile = WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using CompanySettings = WorkBook.Server.Services.Setup.CompanySettings;
+using CurrencyDefinitions = WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
+using GeneralApprove = WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
 using FinanceReports = WorkBook.Server.Services.Setup.FinanceReports;
 using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
@@ -84,6 +88,60 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly EmployeeSettings.AbsenceHolidayDataClassesDataContext context;
             public AbsenceHolidayService(IDbConnection connection) { context = new AbsenceHolidayContext(connection); }
             protected override EmployeeSettings.AbsenceHolidayDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class AgentSetupContext : Agent.AgentSetupDataClassesDataContext { public AgentSetupContext(IDbConnection connection) : base(connection) { } }
+        private sealed class AgentSetupService : Agent.AgentSetupDomainService
+        {
+            private readonly Agent.AgentSetupDataClassesDataContext context;
+            public AgentSetupService(IDbConnection connection) { context = new AgentSetupContext(connection); }
+            protected override Agent.AgentSetupDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class GeneralApprovalContext : GeneralApprove.GeneralApprovalDataClassesDataContext { public GeneralApprovalContext(IDbConnection connection) : base(connection) { } }
+        private sealed class GeneralApprovalService : GeneralApprove.GeneralApprovalDomainService
+        {
+            private readonly GeneralApprove.GeneralApprovalDataClassesDataContext context;
+            public GeneralApprovalService(IDbConnection connection) { context = new GeneralApprovalContext(connection); }
+            protected override GeneralApprove.GeneralApprovalDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class StandardTextsContext : CompanySettings.StandardTextsDataClassesDataContext { public StandardTextsContext(IDbConnection connection) : base(connection) { } }
+        private sealed class StandardTextsService : CompanySettings.StandardTextsDomainService
+        {
+            private readonly CompanySettings.StandardTextsDataClassesDataContext context;
+            public StandardTextsService(IDbConnection connection) { context = new StandardTextsContext(connection); }
+            protected override CompanySettings.StandardTextsDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class BasicSettingContext : EmployeeSettings.BasicSettingDataClassesDataContext { public BasicSettingContext(IDbConnection connection) : base(connection) { } }
+        private sealed class BasicSettingService : EmployeeSettings.BasicSettingDomainService
+        {
+            private readonly EmployeeSettings.BasicSettingDataClassesDataContext context;
+            public BasicSettingService(IDbConnection connection) { context = new BasicSettingContext(connection); }
+            protected override EmployeeSettings.BasicSettingDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CapacityProfileContext : CapacityProfile.CapacityProfileDataClassesDataContext { public CapacityProfileContext(IDbConnection connection) : base(connection) { } }
+        private sealed class CapacityProfileService : CapacityProfile.CapacityProfileDomainService
+        {
+            private readonly CapacityProfile.CapacityProfileDataClassesDataContext context;
+            public CapacityProfileService(IDbConnection connection) { context = new CapacityProfileContext(connection); }
+            protected override CapacityProfile.CapacityProfileDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CurrencyDefinitionsContext : CurrencyDefinitions.CurrencyDefinitionsDataClassesDataContext { public CurrencyDefinitionsContext(IDbConnection connection) : base(connection) { } }
+        private sealed class CurrencyDefinitionsService : CurrencyDefinitions.CurrencyDefinitionsDomainService
+        {
+            private readonly CurrencyDefinitions.CurrencyDefinitionsDataClassesDataContext context;
+            public CurrencyDefinitionsService(IDbConnection connection) { context = new CurrencyDefinitionsContext(connection); }
+            protected override CurrencyDefinitions.CurrencyDefinitionsDataClassesDataContext CreateDataContext() => context;
         }
 
         private static DataTable Rows(params (string Name, Type Type)[] columns)
@@ -381,6 +439,138 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
 
             Assert.Equal(new[] { "9 4" }, rows.Select(r => r.EmpId + " " + r.CompHoliPeriodId).ToArray());
+        }
+
+        [Fact]
+        public void An_agents_multi_select_grid_is_headed_by_its_parameters_description()
+        {
+            var connection = new RecordingConnection { Answer = c => OneValue("Departments") };
+
+            string header = null;
+            AsEmployee(() =>
+            {
+                using (var service = new AgentSetupService(connection))
+                {
+                    header = (string)Invoke(service, "GetMultiSelectHeaderText", new Dictionary<string, object> { { "agentId", 14 }, { "parameterNo", 2 } });
+                }
+            });
+
+            var read = connection.Commands.Single();
+            Assert.StartsWith("SELECT [t0].[ParameterDescription]", read.CommandText);
+            Assert.Contains("WHERE ([t0].[AgentId] = @p0) AND ([t0].[ParameterNo] = @p1)", read.CommandText);
+            Assert.Equal((14, 2), (Parameter(read, "@p0"), Parameter(read, "@p1")));
+            Assert.Equal("Departments", header);
+        }
+
+        [Fact]
+        public void The_approval_setup_loads_the_companys_roles_of_the_approval_type_with_their_names_currency_and_what_their_type_allows()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new GeneralApprovalService(connection))
+                {
+                    Assert.Empty(Query(service, "GetGeneralApproval", new Dictionary<string, object> { { "compId", 3 }, { "approvalTypeId", 5 } }).Cast<object>());
+                }
+            });
+
+            var currency = connection.Commands[0];
+            Assert.Contains("[t1].[IsoCode]", currency.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Currency] AS [t1] ON [t0].[CurrencyID] = ([t1].[CurrencyID])", currency.CommandText);
+            Assert.Equal(3, Parameter(currency, "@p0"));
+            var roles = connection.Commands[1].CommandText;
+            Assert.Contains("INNER JOIN [dbo].[ApprovalRole] AS [t1] ON [t0].[RecordId] = [t1].[RecordId]", roles);
+            Assert.Contains("[dbo].[EnumTable](@p0)", roles);
+            Assert.Contains("LEFT OUTER JOIN", roles);
+            Assert.Contains("[dbo].[ApprovalRoleTypeReference]", roles);
+            Assert.Contains("([t1].[CompId] = @p2) AND ([t1].[ApprovalTypeId] = @p3)", roles);
+            Assert.Contains("ORDER BY [t0].[Priority]", roles);
+            Assert.Equal(new object[] { 676, 5, 3, 5 }, Enumerable.Range(0, 4).Select(n => Parameter(connection.Commands[1], "@p" + n)).ToArray());
+        }
+
+        [Fact]
+        public void The_standard_texts_load_the_companys_texts_with_their_language_and_element()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new StandardTextsService(connection))
+                {
+                    Assert.Empty(Query(service, "GetComponentTextsByCompany", new Dictionary<string, object> { { "companyId", 3 } }).Cast<object>());
+                }
+            });
+
+            var texts = connection.Commands.Single();
+            Assert.Contains("FROM [dbo].[CompText] AS [t0]", texts.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Lang] AS [t1] ON [t0].[LCID] = [t1].[LCID]", texts.CommandText);
+            Assert.Contains("[dbo].[EnumDescr] AS [t2]", texts.CommandText);
+            Assert.Contains("[t2].[ValNum] AS [GrpId]", texts.CommandText);
+            Assert.Contains("ORDER BY [t2].[SortIndex], [t1].[LangName]", texts.CommandText);
+            Assert.Equal((3, 268), (Parameter(texts, "@p0"), Parameter(texts, "@p1")));
+        }
+
+        [Fact]
+        public void An_employee_moved_to_another_company_chooses_among_all_companies()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new BasicSettingService(connection))
+                {
+                    Assert.Empty(Query(service, "GetAllCompanies", new Dictionary<string, object>()).Cast<object>());
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[Comp] AS [t0]", connection.Commands.Single().CommandText);
+            Assert.Contains("ORDER BY [t0].[CompName]", connection.Commands.Single().CommandText);
+        }
+
+        [Fact]
+        public void A_flex_adjustment_is_stored_with_its_comment()
+        {
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new CapacityProfileService(connection))
+                {
+                    Invoke(service, "ExecuteFlexAdjustUpdate", new Dictionary<string, object> { { "userID", 57 }, { "empID", 9 }, { "flexDate", new DateTime(2026, 12, 1) }, { "newFlexAdjust", 1.5m }, { "flexComment", "Overtime paid out" } });
+                }
+            });
+
+            Assert.Contains("[dbo].[FlexAdjustUpdate] @UID = @p0, @EmpId = @p1, @Date = @p2, @Flex = @p3", connection.Commands[0].CommandText);
+            var comment = connection.Commands[1];
+            Assert.Equal("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = @p0 WHERE EmpId = @p1 AND DayDate = @p2", comment.CommandText);
+            Assert.Equal(new object[] { "Overtime paid out", 9, new DateTime(2026, 12, 1) }, Enumerable.Range(0, 3).Select(n => Parameter(comment, "@p" + n)).ToArray());
+        }
+
+        [Fact]
+        public void A_new_currency_is_added_with_its_rate_in_each_currency_table()
+        {
+            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("INSERT") ? OneValue(31) : new DataTable() };
+
+            object id = null;
+            AsEmployee(() =>
+            {
+                using (var service = new CurrencyDefinitionsService(connection))
+                {
+                    id = Invoke(service, "InsertCurrencyAndCurrencyRates", new Dictionary<string, object>
+                    {
+                        { "currency", new CurrencyDefinitions.Currency { IsoCode = "NOK", CurrencyName = "Norwegian krone" } },
+                        { "rateList", new List<CurrencyDefinitions.RateTable> { new CurrencyDefinitions.RateTable { CurrencyTableID = 1, Rate = 68.5m }, new CurrencyDefinitions.RateTable { CurrencyTableID = 2, Rate = 9.2m } } }
+                    });
+                }
+            });
+
+            Assert.StartsWith("INSERT INTO [dbo].[Currency]", connection.Commands[0].CommandText);
+            Assert.Contains("NOK", connection.Commands[0].Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+            Assert.Equal(31, id);
+            Assert.All(connection.Commands.Skip(1), c => Assert.Contains("[dbo].[CurrencyAddRate] @UID = @p0, @CurrencyTableId = @p1, @CurrencyID = @p2, @Rate = @p3, @StartDate = @p4", c.CommandText));
+            Assert.Equal(new object[] { 1, 31, 68.5m, 2, 31, 9.2m }, connection.Commands.Skip(1).SelectMany(c => new[] { Parameter(c, "@p1"), Parameter(c, "@p2"), Parameter(c, "@p3") }).ToArray());
+            Assert.Equal(DateTime.Today, Parameter(connection.Commands[1], "@p4"));
         }
     }
 }

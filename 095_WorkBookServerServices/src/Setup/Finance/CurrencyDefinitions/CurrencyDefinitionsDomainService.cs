@@ -297,6 +297,19 @@ namespace WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions
             return DataContext.Comps.Where(c => c.CurrencyTableID == selectedCurrencyTableID).Count();
         }
 
+        /// <summary>Adds the new currency and its rate in each currency table, from today; answers the currency's id.</summary>
+        [Invoke]
+        public int InsertCurrencyAndCurrencyRates(Currency currency, List<RateTable> rateList)
+        {
+            DataContext.Currencies.InsertOnSubmit(currency);
+            DataContext.SubmitChanges();
+            foreach (var rate in rateList)
+            {
+                CurrencyAddRate(CurrentUser.UserID, rate.CurrencyTableID, currency.CurrencyID, rate.Rate ?? 0m, DateTime.Today);
+            }
+            return currency.CurrencyID;
+        }
+
         [Invoke]
         public int CurrencyAddRate(int userId, int currencyTableId, int currencyId, decimal rate, DateTime startDate)
         {
