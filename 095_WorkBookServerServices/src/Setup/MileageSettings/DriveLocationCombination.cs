@@ -162,6 +162,7 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 		public System.Nullable<float> DistanceMiles
 		{
 			get { return (float?)(this.Distance / (double?)1.609344); }
+			// The miles that a saved row brings back follow from its kilometres, which are what is stored.
 			set { }
 		}
 		
