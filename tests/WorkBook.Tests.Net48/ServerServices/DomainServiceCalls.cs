@@ -114,6 +114,26 @@ namespace WorkBook.Tests.Net48.ServerServices
             return table;
         }
 
+        /// <summary>The entity's rows as a reader answers them: the columns the context maps for it, each row's columns
+        /// empty values but those that its fill sets.</summary>
+        public static DataTable EntityRows<TContext, T>(params Action<DataRow>[] fills)
+        {
+            var members = new System.Data.Linq.Mapping.AttributeMappingSource().GetModel(typeof(TContext))
+                .GetMetaType(typeof(T)).PersistentDataMembers;
+            var table = new DataTable();
+            foreach (var m in members.Where(m => !m.IsAssociation))
+                table.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
+            foreach (var fill in fills)
+            {
+                var row = table.NewRow();
+                foreach (DataColumn c in table.Columns)
+                    row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
+                fill(row);
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
         public static object Parameter(DbCommand command, string name) =>
             command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 

@@ -30,27 +30,12 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override CreditorInvoiceEntryDataClassesDataContext CreateDataContext() => context;
         }
 
-        private static DataTable OneRow<T>(Action<DataRow> fill)
-        {
-            var members = new AttributeMappingSource().GetModel(typeof(CreditorInvoiceEntryDataClassesDataContext))
-                .GetMetaType(typeof(T)).PersistentDataMembers;
-            var table = new DataTable();
-            foreach (var m in members.Where(m => !m.IsAssociation))
-                table.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
-            var row = table.NewRow();
-            foreach (DataColumn c in table.Columns)
-                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
-            fill(row);
-            table.Rows.Add(row);
-            return table;
-        }
-
         [Fact]
         public void The_line_page_reloads_one_line_of_a_voucher_by_its_record_id()
         {
             InRequest(() =>
             {
-                var connection = new RecordingConnection { Answer = c => OneRow<Comp>(r => r["CompID"] = 3) };
+                var connection = new RecordingConnection { Answer = c => EntityRows<CreditorInvoiceEntryDataClassesDataContext, Comp>(r => r["CompID"] = 3) };
                 using (var service = new CreditorInvoiceService(connection))
                 {
                     var query = DomainServiceDescription.GetDescription(service.GetType()).GetQueryMethod("GetVendInvDtl").Method;
@@ -102,7 +87,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_lines_vat_adjusted_by_hand_is_stored_with_the_line_marked_as_taxed_by_hand()
         {
-            var line = OneRow<VendInvDtl>(r => r["RecId"] = 17);
+            var line = EntityRows<CreditorInvoiceEntryDataClassesDataContext, VendInvDtl>(r => r["RecId"] = 17);
 
             InRequest(() =>
             {

@@ -326,9 +326,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.BankReconciliationAddEntry")]
-		public int BankReconciliationAddEntry([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BankId", DbType="Int")] System.Nullable<int> bankId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Accid", DbType="Int")] System.Nullable<int> accid, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PostDate", DbType="DateTime")] System.Nullable<System.DateTime> postDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VouchDate", DbType="DateTime")] System.Nullable<System.DateTime> vouchDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Txt", DbType="NVarChar(255)")] string txt, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="AmountCurr", DbType="Decimal(18,2)")] System.Nullable<decimal> amountCurr)
+		public int BankReconciliationAddEntry([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BankId", DbType="Int")] System.Nullable<int> bankId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Accid", DbType="Int")] System.Nullable<int> accid, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PostDate", DbType="DateTime")] System.Nullable<System.DateTime> postDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VouchDate", DbType="DateTime")] System.Nullable<System.DateTime> vouchDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Txt", DbType="NVarChar(255)")] string txt, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="AmountCurr", DbType="Decimal(18,2)")] System.Nullable<decimal> amountCurr, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ABRBankImportId", DbType="Int")] System.Nullable<int> aBRBankImportId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VouchNo", DbType="NVarChar(50)")] string vouchNo)
 		{
-			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, bankId, accid, postDate, vouchDate, txt, amountCurr)));
+			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, bankId, accid, postDate, vouchDate, txt, amountCurr, aBRBankImportId, vouchNo)));
 			return ((int)(result.ReturnValue));
 		}
 		
@@ -487,6 +487,28 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
 		public int ABREliminationRemove2([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> eliminationId)
 		{
 			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, eliminationId)));
+			return ((int)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ABRGetABRReconsiledListDtl")]
+		public ISingleResult<ABRGetABRReconsiledListDtlResult> ABRGetABRReconsiledListDtl([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BankId", DbType="Int")] System.Nullable<int> bankId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Id", DbType="Int")] System.Nullable<int> id, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Refresh", DbType="Bit")] System.Nullable<bool> refresh)
+		{
+			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, bankId, id, refresh)));
+			return ((ISingleResult<ABRGetABRReconsiledListDtlResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ABRGetBankVoucherSeq")]
+		public int ABRGetBankVoucherSeq([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BankId", DbType="Int")] System.Nullable<int> bankId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VouchNo", DbType="NVarChar(50)")] ref string vouchNo)
+		{
+			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, bankId, vouchNo)));
+			vouchNo = ((string)(result.GetParameterValue(2)));
+			return ((int)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ABRCleanVouchNoSeq")]
+		public int ABRCleanVouchNoSeq([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BankId", DbType="Int")] System.Nullable<int> bankId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VouchNo", DbType="NVarChar(50)")] string vouchNo)
+		{
+			IExecuteResult result = ((IExecuteResult)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, bankId, vouchNo)));
 			return ((int)(result.ReturnValue));
 		}
 	}

@@ -314,6 +314,21 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
             this.DataContext.SubmitChanges();
         }
 
+        // The statement's starting balance, and the running balance of its lines from it (by transaction date), as the
+        // REST service's ABRBankStatementImportUpdateBalanceRequest sets them.
+        [Invoke]
+        public void ABRImportStatementUpdate(int Id, Nullable<decimal> balance)
+        {
+            this.DataContext.ABRBankStatementImports.Single(x => x.ABRBankStatementImportId == Id).BankStatementStartingBalance = balance;
+            var total = balance;
+            foreach (var line in this.DataContext.ABRImportDatas.Where(x => x.ABRBankStatementImportId == Id).OrderBy(x => x.TransactionDate).ThenByDescending(x => x.RecordId))
+            {
+                total = total + (line.Amount ?? 0);
+                line.BalanceAmount = total;
+            }
+            this.DataContext.SubmitChanges();
+        }
+
         #endregion
 
         #region ABRImportData
@@ -519,9 +534,24 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
         }
 
         public void BankReconciliationAddEntry(Nullable<int> compId, Nullable<int> bankId, Nullable<int> accId,
-                                               Nullable<DateTime> postDate, string text, Nullable<decimal> amount)
+                                               Nullable<DateTime> postDate, string text, Nullable<decimal> amount,
+                                               Nullable<int> ABRBankImportId, string vouchNo)
         {
-            this.DataContext.BankReconciliationAddEntry(CurrentUser.UserID, compId, bankId, accId, postDate, null, text, amount);
+            this.DataContext.BankReconciliationAddEntry(CurrentUser.UserID, compId, bankId, accId, postDate, null, text, amount, ABRBankImportId, vouchNo);
+        }
+
+        [Invoke]
+        public string ABRGetBankVoucherSeq(int bankId)
+        {
+            string vouchNo = null;
+            this.DataContext.ABRGetBankVoucherSeq(CurrentUser.UserID, bankId, ref vouchNo);
+            return vouchNo;
+        }
+
+        [Invoke]
+        public void ABRCleanVouchNoSeq(Nullable<int> bankId, string vouchNo)
+        {
+            this.DataContext.ABRCleanVouchNoSeq(CurrentUser.UserID, bankId, vouchNo);
         }
 
         public void BankReconciliationHrdDelete(int bankHdrId)
@@ -558,6 +588,18 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
         {
             IQueryable<ABRGetABRReconsiledListResult> returnResult = this.DataContext.ABRGetABRReconsiledList(CurrentUser.UserID, CurrentCompanyId, bankId, refesh).AsQueryable();
             return returnResult;
+        }
+        #endregion
+
+        #region GetABRReconsiledListDtlResult
+        public IQueryable<ABRGetABRReconsiledListDtlResult> GetABRGetABRReconsiledListDtlResult(Nullable<int> compId, Nullable<int> bankId, Nullable<int> bankreconciliationId, Nullable<bool> refresh)
+        {
+            return this.DataContext.ABRGetABRReconsiledListDtl(CurrentUser.UserID, compId, bankId, bankreconciliationId, refresh).AsQueryable();
+        }
+
+        public IQueryable<BankReconciliation> GetBankReconciliationLeftGrid(Nullable<int> bankId)
+        {
+            return this.DataContext.BankReconciliations.Where(x => x.BankId == bankId && x.Reconciled == true).OrderByDescending(x => x.PostDate);
         }
         #endregion
 

@@ -1,0 +1,118 @@
+// The finance screens' calls that 095 now answers as the client's domain contexts send and read them (issue #56): each
+// operation is taken from the RIA server stand-in's description and run with the arguments bound by the proxy's
+// parameter names, on a recording connection (the procedure calls and SQL LINQ to SQL sends, and what it reads back).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.Linq;
+using WorkBook.Server.Services.FinanceAdministrator.Monthly;
+using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class FinanceClientCallsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class BankReconciliationContext : BankReconciliationDataClassesDataContext
+        {
+            public BankReconciliationContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class BankReconciliationService : BankReconciliationDomainService
+        {
+            public readonly BankReconciliationDataClassesDataContext Context;
+            public BankReconciliationService(IDbConnection connection) { Context = new BankReconciliationContext(connection); }
+            protected override BankReconciliationDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void The_auto_reconciled_page_loads_the_banks_reconciled_lines_and_the_import_lines_of_one()
+        {
+            var details = EntityRows<BankReconciliationDataClassesDataContext, ABRGetABRReconsiledListDtlResult>(r => { r["ID"] = 5; r["BankReconcileID"] = 81; r["Txt"] = "Rent"; r["ABRAmount"] = 1200m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("ABRGetABRReconsiledListDtl") ? details : new DataTable() };
+
+            ABRGetABRReconsiledListDtlResult[] lines = null;
+            string left = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                {
+                    lines = Query(service, "GetABRGetABRReconsiledListDtlResult", new Dictionary<string, object> { { "compId", 3 }, { "bankId", 14 }, { "bankreconciliationId", 81 }, { "refresh", null } })
+                        .Cast<ABRGetABRReconsiledListDtlResult>().ToArray();
+                    left = service.Context.GetCommand(Query(service, "GetBankReconciliationLeftGrid", new Dictionary<string, object> { { "bankId", 14 } })).CommandText;
+                }
+            });
+
+            var call = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[ABRGetABRReconsiledListDtl] @UID = @p0, @CompId = @p1, @BankId = @p2, @Id = @p3, @Refresh = @p4", call.CommandText);
+            Assert.Equal(new object[] { 57, 3, 14, 81, DBNull.Value }, new[] { "@p0", "@p1", "@p2", "@p3", "@p4" }.Select(p => Parameter(call, p)).ToArray());
+            Assert.Equal("5 81 Rent 1200", string.Join(";", lines.Select(l => l.ID + " " + l.BankReconcileID + " " + l.Txt + " " + l.ABRAmount)));
+            Assert.Contains("FROM [dbo].[BankReconciliation] AS [t0]", left);
+            Assert.Contains("WHERE ([t0].[BankId] = @p0) AND ([t0].[Reconciled] = @p1)", left);
+            Assert.Contains("ORDER BY [t0].[PostDate] DESC", left);
+        }
+
+        [Fact]
+        public void A_new_statement_line_takes_a_voucher_number_posts_the_entry_with_it_and_hands_a_changed_one_back()
+        {
+            var answers = new Queue<object>(new object[] { "B-1041", 0 });   // the voucher number output, then the return value
+            var connection = new RecordingConnection();
+            object vouchNo = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                {
+                    connection.Returns = c => answers.Dequeue();
+                    vouchNo = Invoke(service, "ABRGetBankVoucherSeq", new Dictionary<string, object> { { "bankId", 14 } });
+                    connection.Returns = c => 0;
+                    Invoke(service, "BankReconciliationAddEntry", new Dictionary<string, object>
+                    {
+                        { "compId", 3 }, { "bankId", 14 }, { "accId", 1910 }, { "postDate", new DateTime(2027, 1, 5) }, { "text", "Fee" },
+                        { "amount", -25m }, { "ABRBankImportId", 330 }, { "vouchNo", "B-1042" }
+                    });
+                    Invoke(service, "ABRCleanVouchNoSeq", new Dictionary<string, object> { { "bankId", 14 }, { "vouchNo", "B-1041" } });
+                }
+            });
+
+            Assert.Equal("B-1041", vouchNo);
+            Assert.Equal(3, connection.Commands.Count);
+            var seq = connection.Commands[0];
+            Assert.Contains("[dbo].[ABRGetBankVoucherSeq] @UID = @p0, @BankId = @p1, @VouchNo = @p2 OUTPUT", seq.CommandText);
+            Assert.Equal(14, Parameter(seq, "@p1"));
+            var entry = connection.Commands[1];
+            Assert.Contains("[dbo].[BankReconciliationAddEntry] @UID = @p0, @CompId = @p1, @BankId = @p2, @Accid = @p3, @PostDate = @p4, @VouchDate = @p5, @Txt = @p6, @AmountCurr = @p7, @ABRBankImportId = @p8, @VouchNo = @p9", entry.CommandText);
+            Assert.Equal(new object[] { 1910, -25m, 330, "B-1042" }, new[] { "@p3", "@p7", "@p8", "@p9" }.Select(p => Parameter(entry, p)).ToArray());
+            var clean = connection.Commands[2];
+            Assert.Contains("[dbo].[ABRCleanVouchNoSeq] @UID = @p0, @BankId = @p1, @VouchNo = @p2", clean.CommandText);
+            Assert.Equal(new object[] { 57, 14, "B-1041" }, new[] { "@p0", "@p1", "@p2" }.Select(p => Parameter(clean, p)).ToArray());
+        }
+
+        [Fact]
+        public void A_changed_starting_balance_is_stored_on_the_statement_and_runs_through_its_lines()
+        {
+            var statement = EntityRows<BankReconciliationDataClassesDataContext, ABRBankStatementImport>(r => { r["ABRBankStatementImportId"] = 12; r["BankStatementStartingBalance"] = 100m; });
+            var lines = EntityRows<BankReconciliationDataClassesDataContext, ABRImportData>(
+                r => { r["RecordId"] = 2; r["ABRBankStatementImportId"] = 12; r["Amount"] = 50m; r["BalanceAmount"] = 150m; },
+                r => { r["RecordId"] = 1; r["ABRBankStatementImportId"] = 12; r["Amount"] = -20m; r["BalanceAmount"] = 130m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ABRBankStatementImport]") ? statement : c.CommandText.Contains("FROM [dbo].[ABRImportData]") ? lines : new DataTable() };
+
+            InRequest(() =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                    Invoke(service, "ABRImportStatementUpdate", new Dictionary<string, object> { { "Id", 12 }, { "balance", 1000m } });
+            });
+
+            Assert.Contains("ORDER BY [t0].[TransactionDate], [t0].[RecordId] DESC", connection.Commands[1].CommandText);
+            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE")).ToList();
+            Assert.Equal(3, updates.Count);
+            Assert.Contains("UPDATE [dbo].[ABRBankStatementImport]", updates[0].CommandText);
+            Assert.Contains(1000m, updates[0].Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+            // the line of record 2 comes first (same date, then by record id downwards): 1000 + 50, then - 20
+            Assert.Equal(new[] { "1:1030", "2:1050" }, updates.Skip(1).Select(u => Parameter(u, "@p0") + ":" + Parameter(u, "@p20")).OrderBy(x => x).ToArray());
+            Assert.All(updates.Skip(1), u => Assert.StartsWith("UPDATE [dbo].[ABRImportData]\nSET [BalanceAmount] = @p20", u.CommandText.Replace("\r", "")));
+        }
+    }
+}
