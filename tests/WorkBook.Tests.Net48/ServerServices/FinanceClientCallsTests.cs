@@ -8,6 +8,7 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
+using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
@@ -26,6 +27,19 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly BankReconciliationDataClassesDataContext Context;
             public BankReconciliationService(IDbConnection connection) { Context = new BankReconciliationContext(connection); }
             protected override BankReconciliationDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionSetupContext : SubscriptionSetupDataClassesDataContext
+        {
+            public SubscriptionSetupContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class SubscriptionSetupService : SubscriptionSetupDomainService
+        {
+            public readonly SubscriptionSetupDataClassesDataContext Context;
+            public SubscriptionSetupService(IDbConnection connection) { Context = new SubscriptionSetupContext(connection); }
+            protected override SubscriptionSetupDataClassesDataContext CreateDataContext() => Context;
         }
 
         [Fact]
@@ -113,6 +127,53 @@ namespace WorkBook.Tests.Net48.ServerServices
             // the line of record 2 comes first (same date, then by record id downwards): 1000 + 50, then - 20
             Assert.Equal(new[] { "1:1030", "2:1050" }, updates.Skip(1).Select(u => Parameter(u, "@p0") + ":" + Parameter(u, "@p20")).OrderBy(x => x).ToArray());
             Assert.All(updates.Skip(1), u => Assert.StartsWith("UPDATE [dbo].[ABRImportData]\nSET [BalanceAmount] = @p20", u.CommandText.Replace("\r", "")));
+        }
+
+        [Fact]
+        public void The_subscription_setup_loads_its_lists_as_the_clients_entities()
+        {
+            var connection = new RecordingConnection();
+            var sql = new Dictionary<string, string>();
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionSetupService(connection))
+                {
+                    foreach (var call in new Dictionary<string, Dictionary<string, object>>
+                    {
+                        { "ActivityList", new Dictionary<string, object>() },
+                        { "GetCurrencyList", new Dictionary<string, object>() },
+                        { "GetSubsItemGroupsEx", new Dictionary<string, object>() },
+                        { "SubsAttributeList", new Dictionary<string, object>() },
+                        { "SubsSequenceList", new Dictionary<string, object>() },
+                        { "GetSubsItemsEx", new Dictionary<string, object> { { "current", 7 } } },
+                        { "GetSubsItems1", new Dictionary<string, object> { { "current", 7 } } },
+                        { "GetSubsItemListsById", new Dictionary<string, object> { { "subsId", 7 } } },
+                        { "GetSubsItemDependents", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetSubsItemLangs", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetSubsItemListPrices", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetDimensionSetupView", new Dictionary<string, object> { { "subsId", 7 } } },
+                    })
+                    {
+                        sql[call.Key] = service.Context.GetCommand(Query(service, call.Key, call.Value)).CommandText;
+                    }
+                }
+            });
+
+            Assert.Contains("SELECT [t0].[AID], [t0].[ActTxt]", sql["ActivityList"]);
+            Assert.Contains("[t0].[CurrencyID], [t0].[CurrencyName], [t0].[IsoCode]", sql["GetCurrencyList"]);
+            Assert.Contains("FROM [dbo].[SubsItemGroup] AS [t0]", sql["GetSubsItemGroupsEx"]);
+            Assert.Contains("[t0].[AttributeId], [t0].[AttributeName], [t0].[DataType]", sql["SubsAttributeList"]);
+            Assert.Contains("[t0].[SubsSeqId]", sql["SubsSequenceList"]);
+            Assert.Contains("WHERE NOT (EXISTS(", sql["GetSubsItemsEx"]);
+            Assert.Contains("[t0].[ItemNum], [t0].[ItemName]", sql["GetSubsItemsEx"]);
+            Assert.Contains("WHERE ([t0].[ItemId] = [t1].[ItemId]) AND (([t2].[SubsId]) = @p0)", sql["GetSubsItems1"]);
+            Assert.Contains("[MinimumQty]", sql["GetSubsItems1"]);
+            Assert.Contains("WHERE [t0].[SubsId] = @p0", sql["GetSubsItemListsById"]);
+            Assert.Contains("WHERE [t0].[ItemId] = @p0", sql["GetSubsItemDependents"]);
+            Assert.Contains("WHERE [t0].[SubsItemId] = @p0", sql["GetSubsItemLangs"]);
+            Assert.Contains("LEFT OUTER JOIN [dbo].[SubsItemList] AS [t1] ON [t1].[SubsItemId] = [t0].[SubsItemId]", sql["GetSubsItemListPrices"]);
+            Assert.Contains("WHERE [t1].[ItemId] = @p0", sql["GetSubsItemListPrices"]);
+            Assert.Contains("FROM [dbo].[DimensionSetupView] AS [t0]", sql["GetDimensionSetupView"]);
         }
     }
 }

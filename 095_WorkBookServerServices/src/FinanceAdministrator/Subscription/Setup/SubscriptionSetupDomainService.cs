@@ -193,7 +193,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			this.DataContext.SubsDims.DeleteOnSubmit(subsDim);
 		}
 
-		public IQueryable<PickList> GetSubsItemsEx(int current)
+		public IQueryable<SubsItem> GetSubsItemsEx(int? current)
 		{
 			var subsItems = from item in this.DataContext.SubsItems
 							join selID in this.DataContext.SubsItemLists on item.ItemId equals selID.ItemId
@@ -202,8 +202,29 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 
 			var refVerPic = subsItems.Select(p => p.item);
 			var items = this.DataContext.SubsItems.Except(refVerPic);
-			var items1 = items.Select(item => new PickList { Value = item.ItemId, Description = item.ItemName });
-			return items1;
+			return items;
+		}
+
+		// The items not yet on the subscription, for its add-item dialog.
+		public IQueryable<SubsItem1> GetSubsItems1(int? current)
+		{
+			return this.GetSubsItemsEx(current).Select(item => new SubsItem1
+			{
+				ItemId = item.ItemId,
+				ItemNum = item.ItemNum,
+				ItemName = item.ItemName,
+				Descr = item.Descr,
+				ItemGroupId = item.ItemGroupId,
+				AId = item.AId,
+				CurrencyId = item.CurrencyId,
+				DefaultPriceOneOff = item.DefaultPriceOneOff,
+				DefaultSubsFeePrice = item.DefaultSubsFeePrice,
+				IsDependent = item.IsDependent,
+				PriceModel = item.PriceModel,
+				CostPrice = item.CostPrice,
+				CreditorId = item.CreditorId,
+				MinimumQty = item.MinimumQty
+			});
 		}
 
 		public IQueryable<SubsItem> GetSubsItems()
@@ -246,9 +267,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 				this.ThrowExceptionFromErrorID(result);
 		}
 
-		public IQueryable<SubsItemDependent> GetSubsItemDependents()
+		public IQueryable<SubsItemDependent> GetSubsItemDependents(int current)
 		{
-			return this.DataContext.SubsItemDependents;
+			return this.DataContext.SubsItemDependents.Where(p => p.ItemId == current);
 		}
 
 		public void InsertSubsItemDependent(SubsItemDependent subsItemDependent)
@@ -271,9 +292,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			return this.DataContext.SubsItemGroups;
 		}
 
-		public IQueryable<PickList> GetSubsItemGroupsEx()
+		public IQueryable<SubsItemGroup> GetSubsItemGroupsEx()
 		{
-			return this.DataContext.SubsItemGroups.Select(item => new PickList { Value = item.ItemGroupId, Description = item.GroupName });
+			return this.DataContext.SubsItemGroups;
 		}
 
 		public void InsertSubsItemGroup(SubsItemGroup subsItemGroup)
@@ -297,9 +318,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			this.DataContext.SubsItemGroups.Attach(subsItemGroup);
 			this.DataContext.SubsItemGroups.DeleteOnSubmit(subsItemGroup);
 		}
-		public IQueryable<SubsItemLang> GetSubsItemLangs()
+		public IQueryable<SubsItemLang> GetSubsItemLangs(int current)
 		{
-			return this.DataContext.SubsItemLangs;
+			return this.DataContext.SubsItemLangs.Where(p => p.SubsItemId == current);
 		}
 
 		public void InsertSubsItemLang(SubsItemLang subsItemLang)
@@ -322,6 +343,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			return this.DataContext.SubsItemLists;
 		}
 
+		public IQueryable<SubsItemList> GetSubsItemListsById(int subsId)
+		{
+			return this.DataContext.SubsItemLists.Where(p => p.SubsId == subsId);
+		}
+
 		public void InsertSubsItemList(SubsItemList subsItemList)
 		{
 			this.DataContext.SubsItemLists.InsertOnSubmit(subsItemList);
@@ -337,9 +363,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			this.DataContext.SubsItemLists.Attach(subsItemList);
 			this.DataContext.SubsItemLists.DeleteOnSubmit(subsItemList);
 		}
-		public IQueryable<SubsItemListPrice> GetSubsItemListPrices()
+		// The price tiers of the item list rows of the item.
+		public IQueryable<SubsItemListPrice> GetSubsItemListPrices(int current)
 		{
-			return this.DataContext.SubsItemListPrices;
+			return this.DataContext.SubsItemListPrices.Where(p => p.SubsItemList.ItemId == current);
 		}
 
 		public void InsertSubsItemListPrice(SubsItemListPrice subsItemListPrice)
@@ -407,9 +434,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 
 		//PickList
 		//Activity list comboBox
-		public IQueryable<PickList> ActivityList()
+		public IQueryable<Act> ActivityList()
 		{
-			var selectIDs = this.DataContext.ActPxes.Select(item => new PickList { Value = item.AID, Description = item.ActTxt });
+			var selectIDs = this.DataContext.ActPxes.Select(item => new Act { AID = item.AID, ActTxt = item.ActTxt });
 			return selectIDs;
 		}
 
@@ -425,10 +452,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 		}
 
 		//Get Currency list for pick list
-		public IQueryable<PickList> GetCurrencyList()
+		public IQueryable<Subscription.Currency> GetCurrencyList()
 		{
-			var selectIDs = this.DataContext.Currencies.Select(item => new PickList { Value = item.CurrencyID, Description = item.CurrencyName });
-			return selectIDs;
+			return this.DataContext.GetTable<Subscription.Currency>();
 		}
 		//Get PriceModel pick list query2
 		public IQueryable<PickList> PriceModel()
@@ -492,17 +518,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			return selectIDs;
 		}
 
-		public IQueryable<PickList> SubsAttributeList()
+		public IQueryable<Subscription.Attribute> SubsAttributeList()
 		{
-			var selectIDs = this.DataContext.Attributes.Select(item => new PickList { Value = item.AttributeId, Description = item.AttributeName });
-			return selectIDs;
+			return this.DataContext.GetTable<Subscription.Attribute>();
 		}
 
 		//Load subSeq pick list query2
-		public IQueryable<PickList> SubsSequenceList()
+		public IQueryable<SubsSeq> SubsSequenceList()
 		{
-			var selectIDs = this.DataContext.SubsSeqs.Select(item => new PickList { Value = item.SubsSeqId, Description = item.SeqName });
-			return selectIDs;
+			return this.DataContext.SubsSeqs;
 		}
 
 		//Load SubsDim pick list query2
@@ -519,10 +543,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			return dimensionDetailList;
 		}
 
-		public IQueryable<DimensionSetupView> GetDimensionSetupView(int subsId)
+		public IQueryable<Subscription.DimensionSetupView> GetDimensionSetupView(int subsId)
 		{
 			//Job enable shold be checked before selecting "Dimension Structure" 
-			var dimensionSetupView = this.DataContext.DimensionSetupViews.Where(
+			var dimensionSetupView = this.DataContext.GetTable<Subscription.DimensionSetupView>().Where(
 				x => x.IsActive == true && x.JobEnable == true &&
 					!this.DataContext.SubsDims.Where(z => z.SubsId == subsId).Select(t => t.DimId).Contains(x.DimNum) &&
 					this.DataContext.DimensionStructures.Where(u => u.EnableOnSubscription == true).Select(o => o.DimNum).Contains(x.DimNum));
