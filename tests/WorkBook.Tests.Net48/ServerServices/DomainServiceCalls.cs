@@ -48,8 +48,8 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         /// <summary>Runs the action in a web request of the signed-in employee with the given login, user id and interface
-        /// language, cached as the site caches it.</summary>
-        public static void AsUser(string login, int userId, int interfaceLcid, Action action)
+        /// language, cached as the site caches it, with the given cookies.</summary>
+        public static void AsUser(string login, int userId, int interfaceLcid, Action action, params HttpCookie[] cookies)
         {
             HttpRuntime.Cache.Insert("WorkBookUser" + login, new WorkBookUser(login) { UserID = userId, InterfaceLCID = interfaceLcid });
             try
@@ -58,7 +58,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 {
                     HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(login), new[] { "Employee" });
                     action();
-                });
+                }, cookies);
             }
             finally
             {

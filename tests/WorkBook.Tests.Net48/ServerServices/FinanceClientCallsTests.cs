@@ -7,15 +7,32 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
+using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
+    // The VIES check writes the process's app settings, as FinanceListsAndWeekGapsTests' does: the two run one after the other.
+    [Collection("Process app settings")]
     public class FinanceClientCallsTests
     {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CreditorContext : CreditorDataClassesDataContext
+        {
+            public CreditorContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class CreditorService : CreditorSetupDomainService
+        {
+            public readonly CreditorDataClassesDataContext Context;
+            public CreditorService(IDbConnection connection) { Context = new CreditorContext(connection); }
+            protected override CreditorDataClassesDataContext CreateDataContext() => Context;
+        }
+
         [Provider(typeof(Sql2008Provider))]
         private sealed class BankReconciliationContext : BankReconciliationDataClassesDataContext
         {
@@ -174,6 +191,113 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("LEFT OUTER JOIN [dbo].[SubsItemList] AS [t1] ON [t1].[SubsItemId] = [t0].[SubsItemId]", sql["GetSubsItemListPrices"]);
             Assert.Contains("WHERE [t1].[ItemId] = @p0", sql["GetSubsItemListPrices"]);
             Assert.Contains("FROM [dbo].[DimensionSetupView] AS [t0]", sql["GetDimensionSetupView"]);
+        }
+
+        [Fact]
+        public void A_new_creditor_and_a_new_debtor_get_the_address_and_registration_that_the_create_procedures_do_not_take()
+        {
+            var created = EntityRows<CreditorDataClassesDataContext, ArpAccount>(r => { r["ArpAccId"] = 0; r["ArpAccName"] = "new"; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ArpAccount]") ? created : new DataTable() };
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    Invoke(service, "ArpCreditorNew", new Dictionary<string, object>
+                    {
+                        { "compID", 3 }, { "accNumber", "K100" }, { "arpName", "Paper Ltd" }, { "arpGroup", 2 }, { "contact", null }, { "languageID", 1030 },
+                        { "currencyID", 1 }, { "crVatID", null }, { "crSalesTaxId", null }, { "crAID", null }, { "crPayModeID", null }, { "crPayMethodID", null },
+                        { "crOffAccID", null }, { "payTermID", null }, { "createSupplier", false }, { "address", "Main Street 1" }, { "address2", null },
+                        { "address3", null }, { "zipcode", "8000" }, { "city", "Aarhus" }, { "countryId", 45 }, { "stateId", null }, { "countyId", null },
+                        { "publicNumber", "DK12345678" }, { "publicRegNoCheck", 2 }, { "PublicRegNoCheckType", 1 }
+                    });
+                    Invoke(service, "ArpDebtorCreate", new Dictionary<string, object>
+                    {
+                        { "compID", 3 }, { "arpAccNumber", "D200" }, { "arpName", "Client Inc" }, { "arpGroup", 4 }, { "contact", null }, { "dbPayTermID", null },
+                        { "dbVatID", null }, { "dbSalesTaxId", null }, { "currencyID", 1 }, { "languageID", 1030 }, { "dbPayModeID", null }, { "address", "High Road 9" },
+                        { "address2", null }, { "address3", null }, { "zipcode", "2100" }, { "city", "Copenhagen" }, { "countryId", 45 }, { "stateId", null },
+                        { "countyId", null }, { "publicNumber", null }, { "publicRegNoCheck", 1 }, { "reportingGroupId", 7 }
+                    });
+                }
+            });
+
+            Assert.Contains("[dbo].[ArpCreditorCreate]", connection.Commands[0].CommandText);
+            Assert.Contains("[dbo].[ArpDebtorCreate]", connection.Commands[3].CommandText);
+            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]")).Select(c => c.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList()).ToList();
+            Assert.Equal(2, updates.Count);
+            Assert.Subset(new HashSet<object>(updates[0]), new HashSet<object> { "Main Street 1", "8000", "Aarhus", 45, "DK12345678", 2, 1 });
+            Assert.Subset(new HashSet<object>(updates[1]), new HashSet<object> { "High Road 9", "2100", "Copenhagen", 7 });
+        }
+
+        [Fact]
+        public void The_payment_proposal_deletes_each_selected_payment_line()
+        {
+            var connection = new RecordingConnection();
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    Invoke(service, "ArpCrPayDeletePaymentDetail", new Dictionary<string, object>
+                    {
+                        { "PaySettle", new List<ArpPaySettleView> { new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 90, ArpPaySettleId = 901 }, new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 91, ArpPaySettleId = 911 } } }
+                    });
+                }
+            }, new System.Web.HttpCookie("SelectedCompany", "3"));
+
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.All(connection.Commands, c => Assert.Contains("[dbo].[ArpCrPayDeletePaymentDetail] @UID = @p0, @compid = @p1, @ArpPayId = @p2, @ArpPayPaymentId = @p3, @ArpPaySettleId = @p4", c.CommandText));
+            Assert.Equal(new[] { "57 3 9 90 901", "57 3 9 91 911" }, connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3", "@p4" }.Select(p => Parameter(c, p)))).ToArray());
+        }
+
+        [Fact]
+        public void The_creditor_voucher_page_loads_the_creditors_vouchers_of_the_company()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    var command = service.Context.GetCommand(Query(service, "GetVendorInvoicesByCompanyAndAccount", new Dictionary<string, object> { { "companyId", 3 }, { "accountId", 1200 } }));
+                    Assert.Contains("[t0].[RecId]", command.CommandText);
+                    Assert.Contains("[t0].[RemAmt]", command.CommandText);
+                    Assert.Contains("FROM [dbo].[CreditorInvoiceVoucherList] AS [t0]", command.CommandText);
+                    Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[VendId] = @p1)", command.CommandText);
+                    Assert.Equal(new object[] { 3, 1200 }, new[] { "@p0", "@p1" }.Select(p => Parameter(command, p)).ToArray());
+                }
+            });
+        }
+
+        [Fact]
+        public void The_invoices_debtor_dialog_checks_the_vat_number_and_saves_the_debtor_with_the_invoices_label()
+        {
+            var account = EntityRows<CreditorDataClassesDataContext, ArpAccount>(r => { r["ArpAccId"] = 77; r["ArpAccName"] = "Client Inc"; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ArpAccount]") ? account : new DataTable() };
+            using (var listener = new OneCallListener("{\"valid\":true}"))
+            {
+                object valid = null;
+                WithAppSetting("ViesCheckVatNumberAddress", listener.Address + "vies/check-vat-number", () => AsUser("fin56", 57, 1030, () =>
+                {
+                    using (var service = new CreditorService(connection))
+                    {
+                        valid = Invoke(service, "CheckVies", new Dictionary<string, object> { { "accountId", null }, { "inCountryCode", "DK" }, { "inVatNumber", "12345678" }, { "doSubmit", true } });
+                        Invoke(service, "UpdateDebtorAndInvoiceLabel", new Dictionary<string, object>
+                        {
+                            { "updateAcc", new ArpAccount { ArpAccId = 77, ArpAccName = "Client Inc", Address1 = "New Street 2", City = "Odense", CountryId = 45, PublicRegNo = "DK12345678" } },
+                            { "invoiceId", 5150 }
+                        });
+                    }
+                }));
+
+                Assert.Equal(true, valid);
+                Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
+            }
+            var update = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]"));
+            var values = update.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
+            Assert.Contains("New Street 2", values);
+            Assert.Contains("Odense", values);
+            Assert.Contains("DK12345678", values);
+            var label = connection.Commands.Last();
+            Assert.Equal("UPDATE dbo.JobInvoice SET DebtorLabel = dbo.JobInvoiceGetLabel(@p0) WHERE InvoiceId = @p0", label.CommandText);
+            Assert.Equal(5150, Parameter(label, "@p0"));
         }
     }
 }

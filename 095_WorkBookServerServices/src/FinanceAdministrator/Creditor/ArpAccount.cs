@@ -164,6 +164,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         private System.Nullable<int> _CountryStateId;
         
         private System.Nullable<int> _CountryCountyId;
+
+        private System.Nullable<int> _PublicRegNoCheck;
+
+        private System.Nullable<int> _PublicRegNoCheckType;
         
         private System.Nullable<int> _SalesTaxCodeId;
         
@@ -1584,6 +1588,46 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
                     this.SendPropertyChanging();
                     this._CountryCountyId = value;
                     this.SendPropertyChanged("CountryCountyId");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The result of the public registration number's check (the client's 1 not checked, 2 valid, 3 invalid), and
+        /// the check to make (enum 913), as 008's FinancialPartner maps the dbo.ArpAccount columns.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PublicRegNoCheck", DbType="Int")]
+        public System.Nullable<int> PublicRegNoCheck
+        {
+            get
+            {
+                return this._PublicRegNoCheck;
+            }
+            set
+            {
+                if ((this._PublicRegNoCheck != value))
+                {
+                    this.SendPropertyChanging();
+                    this._PublicRegNoCheck = value;
+                    this.SendPropertyChanged("PublicRegNoCheck");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PublicRegNoCheckType", DbType="Int NOT NULL")]
+        public System.Nullable<int> PublicRegNoCheckType
+        {
+            get
+            {
+                return this._PublicRegNoCheckType;
+            }
+            set
+            {
+                if ((this._PublicRegNoCheckType != value))
+                {
+                    this.SendPropertyChanging();
+                    this._PublicRegNoCheckType = value;
+                    this.SendPropertyChanged("PublicRegNoCheckType");
                 }
             }
         }

@@ -676,7 +676,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 		[Invoke]
 		public int? ArpCreditorNew(int? compID, string accNumber, string arpName, int? arpGroup, string contact,
 								int? languageID, int? currencyID, int? crVatID, int? crSalesTaxId, int? crAID, 
-								int? crPayModeID, int? crPayMethodID, int? crOffAccID, int? payTermID, bool? createSupplier)
+								int? crPayModeID, int? crPayMethodID, int? crOffAccID, int? payTermID, bool? createSupplier,
+								string address, string address2, string address3, string zipcode, string city, int? countryId, int? stateId,
+								int? countyId, string publicNumber, int? publicRegNoCheck, int? PublicRegNoCheckType)
 		{
 			int? arpAccID = 0;
 			int returnCode = DataContext.ArpCreditorCreate(CurrentUser.UserID, compID, accNumber, arpName, arpGroup, contact, ref arpAccID, languageID, 
@@ -685,7 +687,63 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			if (returnCode != 0)
 				ThrowExceptionFromErrorID(returnCode);
 
+			SetNewArpAccountDetails(arpAccID, address, address2, address3, zipcode, city, countryId, stateId, countyId, publicNumber, publicRegNoCheck, PublicRegNoCheckType, null);
 			return arpAccID;
+		}
+
+		// The address and registration details that the create procedures do not take, written to the new account's
+		// dbo.ArpAccount row after them, each only when given (as 087's debtor creation stores them).
+		private void SetNewArpAccountDetails(int? arpAccId, string address, string address2, string address3, string zipcode, string city,
+								int? countryId, int? stateId, int? countyId, string publicNumber, int? publicRegNoCheck, int? publicRegNoCheckType, int? reportingGroupId)
+		{
+			var account = DataContext.ArpAccounts.Single(a => a.ArpAccId == arpAccId);
+			account.Address1 = address ?? account.Address1;
+			account.Address2 = address2 ?? account.Address2;
+			account.Address3 = address3 ?? account.Address3;
+			account.ZipCode = zipcode ?? account.ZipCode;
+			account.City = city ?? account.City;
+			account.CountryId = countryId ?? account.CountryId;
+			account.CountryStateId = stateId ?? account.CountryStateId;
+			account.CountryCountyId = countyId ?? account.CountryCountyId;
+			account.PublicRegNo = publicNumber ?? account.PublicRegNo;
+			account.PublicRegNoCheck = publicRegNoCheck ?? account.PublicRegNoCheck;
+			account.PublicRegNoCheckType = publicRegNoCheckType ?? account.PublicRegNoCheckType;
+			account.ArpGrpId = reportingGroupId ?? account.ArpGrpId;
+			DataContext.SubmitChanges();
+		}
+
+		// The VIES check of the debtor and creditor dialogs, as the finance sidebar's service makes it. Its callers send no
+		// account (accountId null) and keep the result themselves, so accountId and doSubmit are not read.
+		[Invoke]
+		public bool CheckVies(int? accountId, string inCountryCode, string inVatNumber, bool doSubmit)
+		{
+			using (var sidebar = new Daily.SidebarDomainService())
+			{
+				return sidebar.CheckVies(inCountryCode, inVatNumber);
+			}
+		}
+
+		// The invoice's debtor edited on the invoice: the account's address, country, language and registration number,
+		// then the invoice's debtor label made again from it (dbo.JobInvoiceGetLabel, as 074's invoice save makes it).
+		[Invoke]
+		public void UpdateDebtorAndInvoiceLabel(ArpAccount updateAcc, int invoiceId)
+		{
+			var account = DataContext.ArpAccounts.Single(a => a.ArpAccId == updateAcc.ArpAccId);
+			account.ArpAccName = updateAcc.ArpAccName;
+			account.AccContact = updateAcc.AccContact;
+			account.Address1 = updateAcc.Address1;
+			account.Address2 = updateAcc.Address2;
+			account.Address3 = updateAcc.Address3;
+			account.ZipCode = updateAcc.ZipCode;
+			account.City = updateAcc.City;
+			account.CountryId = updateAcc.CountryId;
+			account.CountryStateId = updateAcc.CountryStateId;
+			account.CountryCountyId = updateAcc.CountryCountyId;
+			account.LCID = updateAcc.LCID;
+			account.PublicRegNo = updateAcc.PublicRegNo;
+			account.PublicRegNoCheck = updateAcc.PublicRegNoCheck;
+			DataContext.SubmitChanges();
+			DataContext.ExecuteCommand("UPDATE dbo.JobInvoice SET DebtorLabel = dbo.JobInvoiceGetLabel({0}) WHERE InvoiceId = {0}", invoiceId);
 		}
 
 		[Invoke]
@@ -704,7 +762,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 		[Invoke]
 		public int? ArpDebtorCreate(int? compID, string arpAccNumber,
 									string arpName, int? arpGroup, string contact, int? dbPayTermID, int? dbVatID, int? dbSalesTaxId,
-									int? currencyID, int? languageID, int? dbPayModeID)
+									int? currencyID, int? languageID, int? dbPayModeID, string address, string address2, string address3,
+									string zipcode, string city, int? countryId, int? stateId, int? countyId, string publicNumber,
+									int? publicRegNoCheck, int? reportingGroupId)
 		{
 			int? arpAccID = 0;
 			int returnCode = DataContext.ArpDebtorCreate(CurrentUser.UserID, compID, arpAccNumber, arpName, arpGroup,
@@ -714,6 +774,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			if (returnCode != 0)
 				ThrowExceptionFromErrorID(returnCode);
 
+			SetNewArpAccountDetails(arpAccID, address, address2, address3, zipcode, city, countryId, stateId, countyId, publicNumber, publicRegNoCheck, null, reportingGroupId);
 			return arpAccID;
 		}
 		
@@ -757,20 +818,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			return DataContext.Emps.Where(x => x.IsActive == true).OrderBy(x => x.EmpName);
 		}
 
-		public IQueryable<VendorInvoice> GetVendorInvoicesByCompanyAndAccount(int companyId, int accountId)
+		public IQueryable<CreditorInvoiceVoucherList> GetVendorInvoicesByCompanyAndAccount(int companyId, int accountId)
 		{
-			DataLoadOptions dlo = new DataLoadOptions();
-
-			dlo.LoadWith<VendorInvoice>(p => p.ArpTrans);
-			dlo.LoadWith<VendorInvoice>(p => p.ArpPaySettle);
-			dlo.LoadWith<ArpPaySettle>(p => p.ArpPayCheque);
-            dlo.LoadWith<VendorInvoice>(x=>x.ArpCrOpenTrans);
-
-			this.DataContext.LoadOptions = dlo;
-
-			var item = DataContext.VendorInvoices.Where(v => v.CompId == companyId && v.VendId == accountId);
-
-			return item;
+			return DataContext.GetTable<CreditorInvoiceVoucherList>().Where(v => v.CompId == companyId && v.VendId == accountId);
 		}
 		
 		//BC.CreditorOpenInv,BC.CreditorPayment  BS.ArpTrans,BS.ArpCrOpenTrans
@@ -1196,9 +1246,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         }
 
         // delete payment line from our list
-        public void ArpCrPayDeletePaymentDetail(int? arpPayId, int? arpPayPaymentId, int? arpPaySettleId)
+        [Invoke]
+        public void ArpCrPayDeletePaymentDetail(List<ArpPaySettleView> PaySettle)
         {
-            DataContext.ArpCrPayDeletePaymentDetail(CurrentUser.UserID, CurrentCompanyId, arpPayId, arpPayPaymentId, arpPaySettleId);
+            foreach (var settle in PaySettle)
+            {
+                DataContext.ArpCrPayDeletePaymentDetail(CurrentUser.UserID, CurrentCompanyId, settle.ArpPayId, settle.ArpPayPaymentId, settle.ArpPaySettleId);
+            }
         }
 
         // call SP to set transaction of payable invoice on or off hold
