@@ -41,6 +41,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 	
         private int _VendInvRecId;
 
+        private bool _IsCrossCompany;
+
         #endregion
 	
         public FinanceProjectPostingVoucher()
@@ -328,6 +330,24 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                     this.SendPropertyChanging();
                     this._VendInvRecId = value;
                     this.SendPropertyChanged("VendInvRecId");
+                }
+            }
+        }
+
+        [Column(Storage="_IsCrossCompany", DbType="Bit NOT NULL")]
+        public bool IsCrossCompany
+        {
+            get
+            {
+                return this._IsCrossCompany;
+            }
+            set
+            {
+                if ((this._IsCrossCompany != value))
+                {
+                    this.SendPropertyChanging();
+                    this._IsCrossCompany = value;
+                    this.SendPropertyChanged("IsCrossCompany");
                 }
             }
         }

@@ -142,8 +142,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             return this.DataContext.FinancialJournalHdrs.Where(hdr => hdr.CompId == compId).OrderBy(p => p.JournName);
         }
 
+        // The new journal's number; with useTemplate the journal type's template is copied into it with the voucher
+        // number and post date given (ApplyTemplateFinancialJournal).
         [Invoke]
-        public int[] CreateFinancialJournal(int? companyId, int? journalHdrId)
+        public int CreateFinancialJournal(int? companyId, int? journalHdrId, bool useTemplate, string newVouchNo, DateTime? newPostDate)
         {
             int currentUserId = this.CurrentUser.UserID;
             int? journalNo=null;
@@ -154,10 +156,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                 ThrowExceptionFromErrorID(errId);
             }
 
-            int[] result = new int[2];
-            result[0] = journalNo.HasValue ? journalNo.Value:0;
-            result[1] = (warning.HasValue && warning.Value == true) ? 1 : 0;
-            return result;
+            if (useTemplate)
+            {
+                ApplyTemplateFinancialJournal(companyId, journalNo, newVouchNo, newPostDate);
+            }
+            return journalNo.HasValue ? journalNo.Value:0;
         }
 
         [Invoke]

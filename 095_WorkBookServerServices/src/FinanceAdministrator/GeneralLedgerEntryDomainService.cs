@@ -402,9 +402,9 @@ finJournalEntry.CustSegmentID != updatedItem.CustSegmentID || finJournalEntry.Cu
         }
 
         [Invoke]
-        public void AttachVoucherFileNameToVendInv(string filename, string vouchNo, int compId)
+        public void AttachVoucherFileNameToVendInv(int entryId, int compId, string filename)
         {
-            this.DataContext.FinJournalEntries.Where(x => x.VouchNo == vouchNo && x.CompId == compId).First().VoucherFileName = filename;
+            this.DataContext.FinJournalEntries.Where(x => x.JournEntryId == entryId && x.CompId == compId).First().VoucherFileName = filename;
             this.DataContext.SubmitChanges();
         }
 

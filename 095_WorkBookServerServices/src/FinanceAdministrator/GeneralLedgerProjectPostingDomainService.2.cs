@@ -121,7 +121,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 
         public IQueryable<FinProjectPosting1> GetFinProjectPosting(int compId, DateTime endDate, TypePost type)
         {
-            int outputOnly = type != TypePost.PostAll ? 0 : 1;
+            int outputOnly = type != TypePost.PostVouch ? 0 : 1;
 
             int? postVoucher = outputOnly, postTime = (type == TypePost.PostTime) ? 1 : 0, postMaterial = (type == TypePost.PostMat) ? 1 : 0, postRegular = (type == TypePost.PostRegu) ? 1 : 0, postSale = (type == TypePost.PostSales) ? 1 : 0, postJobClosed = (type == TypePost.PostJobClose) ? 1 : 0, postInterCompany = (type == TypePost.PostInterComp) ? 1 : 0, empIdResPoster = null;
             string empNameResPoster = null;
@@ -158,9 +158,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         }
 
 
-        public IQueryable<FinanceProjectPostingVoucher> GetFinanceProjectPostingVouchersByCompanyAndPostDate(int companyId, DateTime date)
+        public IQueryable<FinanceProjectPostingVoucher> GetFinanceProjectPostingVouchersByCompanyAndPostDate(int companyId, DateTime date, bool isCrossCompany)
         {
-            return DataContext.FinanceProjectPostingVouchers.Where(v => v.CompId == companyId && v.PostDate <= date);
+            return DataContext.FinanceProjectPostingVouchers.Where(v => v.CompId == companyId && v.PostDate <= date && v.IsCrossCompany == isCrossCompany);
         }
 
         public IQueryable<FinanceProjectPostingTimeRegistration> GetFinanceProjectPostingTimeRegistrationsByCompanyAndPostDate(int companyId, DateTime date)

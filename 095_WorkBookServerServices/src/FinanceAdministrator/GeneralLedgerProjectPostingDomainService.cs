@@ -20,7 +20,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     public partial class GeneralLedgerProjectPostingDomainService
     {
         [Invoke]
-        public int DoPostingProjectFinane(int postType, int companyId, DateTime? endDate, bool? outputOnly, int? postVoucher, int? postTime, int? postMaterial, int? postRegular, int? postSale, int? postJobClosed, int? postInterCompany, int? ownerCompany, bool? outputErrors, bool? calledByAgent, int? voucherBankId, int? jobId, bool? voucherPreviewMode)
+        public int DoPostingProjectFinane(int postType, int companyId, DateTime? endDate, bool? outputOnly, int? postVoucher, int? postTime, int? postMaterial, int? postRegular, int? postSale, int? postJobClosed, int? postInterCompany, int? ownerCompany, bool? outputErrors, bool? calledByAgent, int? voucherBankId, int? jobId, bool? voucherPreviewMode, int? postCrossCompanyVoucher)
         {
             var start = DateTime.Now;
             Exception exception = null;
@@ -29,13 +29,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             VendInv[] unapprovedVouchers = null;
             if (postType == 1)
             {
-                unapprovedVouchers = DataContext.VendInvs.Where(voucher => voucher.VoucherFileName != null && GetFinanceProjectPostingVouchersByCompanyAndPostDate(companyId, endDate.Value).Select(p => p.VendInvRecId).Contains(voucher.RecId)).ToArray();
+                unapprovedVouchers = DataContext.VendInvs.Where(voucher => voucher.VoucherFileName != null && GetFinanceProjectPostingVouchersByCompanyAndPostDate(companyId, endDate.Value, false).Select(p => p.VendInvRecId).Contains(voucher.RecId)).ToArray();
             }
 
 
             try
             {
-                result = CallProjectPostingToDataServer(CurrentUser.UserID, postType, companyId, endDate, outputOnly, postVoucher, postTime, postMaterial, postRegular, postSale, postJobClosed, postInterCompany, ownerCompany, outputErrors, calledByAgent, voucherBankId, jobId, voucherPreviewMode);
+                result = CallProjectPostingToDataServer(CurrentUser.UserID, postType, companyId, endDate, outputOnly, postVoucher, postTime, postMaterial, postRegular, postSale, postJobClosed, postInterCompany, ownerCompany, outputErrors, calledByAgent, voucherBankId, jobId, voucherPreviewMode, postCrossCompanyVoucher);
             }
             catch (Exception ex)
             {
@@ -136,7 +136,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             return result;
         }
 
-        private int CallProjectPostingToDataServer(int userId, int postType, int companyId, DateTime? endDate, bool? outputOnly, int? postVoucher, int? postTime, int? postMaterial, int? postRegular, int? postSale, int? postJobClosed, int? postInterCompany, int? ownerCompany, bool? outputErrors, bool? calledByAgent, int? voucherBankId, int? jobId, bool? voucherPreviewMode)
+        private int CallProjectPostingToDataServer(int userId, int postType, int companyId, DateTime? endDate, bool? outputOnly, int? postVoucher, int? postTime, int? postMaterial, int? postRegular, int? postSale, int? postJobClosed, int? postInterCompany, int? ownerCompany, bool? outputErrors, bool? calledByAgent, int? voucherBankId, int? jobId, bool? voucherPreviewMode, int? postCrossCompanyVoucher)
         {
             var postVoucher1 = postVoucher;
             var postTime1 = postTime;
@@ -145,11 +145,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             var postSale1 = postSale;
             var postJobClosed1 = postJobClosed;
             var PostInterCompany1 = postInterCompany;
+            var postCrossCompanyVoucher1 = postCrossCompanyVoucher;
             DataContext.CommandTimeout = 3600;
             int? result = null;
             int meny = DataContext.FinProjectPosting(userId, companyId, endDate, outputOnly, ref postVoucher1, ref postTime1,
                                                                  ref postMaterial1, ref postRegular1, ref postSale1, ref postJobClosed1, ref PostInterCompany1, ownerCompany,
-                                          outputErrors, calledByAgent, voucherBankId, jobId, voucherPreviewMode);
+                                          outputErrors, calledByAgent, voucherBankId, jobId, voucherPreviewMode, ref postCrossCompanyVoucher1);
 
             if (meny != 0)
             {
@@ -164,6 +165,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             result = ((postSale != 0) ? postSale1 : result);
             result = ((postJobClosed != 0) ? postJobClosed1 : result);
             result = ((postInterCompany != 0) ? PostInterCompany1 : result);
+            result = ((postCrossCompanyVoucher.GetValueOrDefault() != 0) ? postCrossCompanyVoucher1 : result);
 
 
             return result.GetValueOrDefault();

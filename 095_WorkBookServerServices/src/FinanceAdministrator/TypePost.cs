@@ -1,18 +1,18 @@
 namespace WorkBook.Server.Services.FinanceAdministrator
 {
     /// <summary>
-    /// What GeneralLedgerProjectPostingDomainService.GetFinProjectPosting shows: the whole posting (PostAll, which
-    /// also posts the vouchers) or one kind of entry. Values as the client's TypePost gives them; PostAll takes
-    /// the client's 1 (PostVouch), the one value that turns the voucher posting on.
+    /// What GeneralLedgerProjectPostingDomainService.GetFinProjectPosting shows: the whole posting (PostVouch, which
+    /// also posts the vouchers) or one kind of entry. Names and values as the client's TypePost gives them.
     /// </summary>
     public enum TypePost
     {
-        PostAll = 1,
+        PostVouch = 1,
         PostTime = 2,
         PostMat = 3,
         PostRegu = 4,
         PostSales = 5,
         PostJobClose = 6,
-        PostInterComp = 7
+        PostInterComp = 7,
+        PostCrossCompany = 8
     }
 }

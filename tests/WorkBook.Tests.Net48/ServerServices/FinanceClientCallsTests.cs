@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
@@ -31,6 +32,47 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly CreditorDataClassesDataContext Context;
             public CreditorService(IDbConnection connection) { Context = new CreditorContext(connection); }
             protected override CreditorDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class GeneralLedgerContext : GeneralLedgerDataClassesDataContext
+        {
+            public GeneralLedgerContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class GeneralLedgerService : GeneralLedgerDomainService
+        {
+            public readonly GeneralLedgerDataClassesDataContext Context;
+            public GeneralLedgerService(IDbConnection connection) { Context = new GeneralLedgerContext(connection); }
+            protected override GeneralLedgerDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JournalEntryContext : GeneralLedgerEntryDataClassesDataContext
+        {
+            public JournalEntryContext(IDbConnection connection) : base(connection) { }
+        }
+
+        // Its constructor already uses the data context, so the connection is set before the service is made.
+        private sealed class JournalEntryService : GeneralLedgerEntryDomainService
+        {
+            [ThreadStatic] public static IDbConnection Connection;
+            public GeneralLedgerEntryDataClassesDataContext Context => DataContext;
+            protected override GeneralLedgerEntryDataClassesDataContext CreateDataContext() => new JournalEntryContext(Connection);
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ProjectPostingContext : GeneralLedgerProjectPostingDataClassesDataContext
+        {
+            public ProjectPostingContext(IDbConnection connection) : base(connection) { }
+        }
+
+        // Its constructor already uses the data context, so the connection is set before the service is made.
+        private sealed class ProjectPostingService : GeneralLedgerProjectPostingDomainService
+        {
+            [ThreadStatic] public static IDbConnection Connection;
+            public GeneralLedgerProjectPostingDataClassesDataContext Context => DataContext;
+            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => new ProjectPostingContext(Connection);
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -298,6 +340,95 @@ namespace WorkBook.Tests.Net48.ServerServices
             var label = connection.Commands.Last();
             Assert.Equal("UPDATE dbo.JobInvoice SET DebtorLabel = dbo.JobInvoiceGetLabel(@p0) WHERE InvoiceId = @p0", label.CommandText);
             Assert.Equal(5150, Parameter(label, "@p0"));
+        }
+
+        [Fact]
+        public void A_new_journal_copied_from_its_types_template_gets_the_voucher_number_and_date_and_its_number_is_read()
+        {
+            var answers = new Queue<object>(new object[] { 4711, false, 0 });   // JournNo, HasTemplate, then the return value
+            var connection = new RecordingConnection();
+            object journalNo = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new GeneralLedgerService(connection))
+                {
+                    connection.Returns = c => c.CommandText.Contains("FinCreateJournal") ? answers.Dequeue() : 0;
+                    journalNo = Invoke(service, "CreateFinancialJournal", new Dictionary<string, object>
+                    {
+                        { "companyId", 3 }, { "journalHdrId", 12 }, { "useTemplate", true }, { "newVouchNo", "V-900" }, { "newPostDate", new DateTime(2027, 2, 1) }
+                    });
+                }
+            });
+
+            Assert.Equal(4711, journalNo);
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.Contains("[dbo].[FinCreateJournal]", connection.Commands[0].CommandText);
+            Assert.Equal(12, Parameter(connection.Commands[0], "@p2"));
+            var template = connection.Commands[1];
+            Assert.Contains("[dbo].[FinJournalApplyTemplate]", template.CommandText);
+            var values = template.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
+            Assert.Contains((object)4711, values);
+            Assert.Contains("V-900", values);
+            Assert.Contains(new DateTime(2027, 2, 1), values);
+        }
+
+        [Fact]
+        public void A_voucher_file_uploaded_on_a_journal_line_is_stored_on_that_line()
+        {
+            var entry = EntityRows<GeneralLedgerEntryDataClassesDataContext, FinJournalEntry>(r => { r["JournEntryId"] = 88; r["CompId"] = 3; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("SELECT") ? entry : new DataTable() };
+            InRequest(() =>
+            {
+                JournalEntryService.Connection = connection;
+                using (var service = new JournalEntryService())
+                    Invoke(service, "AttachVoucherFileNameToVendInv", new Dictionary<string, object> { { "entryId", 88 }, { "compId", 3 }, { "filename", "88.pdf" } });
+            });
+
+            Assert.Contains("WHERE ([t0].[JournEntryId] = @p0) AND ([t0].[CompId] = @p1)", connection.Commands[0].CommandText);
+            Assert.Equal(88, Parameter(connection.Commands[0], "@p0"));
+            var update = connection.Commands.Last();
+            Assert.Contains("SET [VoucherFileName] = @p", update.CommandText);
+            Assert.Contains("88.pdf", update.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+        }
+
+        [Fact]
+        public void The_project_posting_page_loads_the_cross_company_vouchers_and_posts_them()
+        {
+            var summaryRows = EntityRows<GeneralLedgerProjectPostingDataClassesDataContext, FinProjectPosting1>(r => { r["JournEntryId"] = 1; r["AccNo"] = "1910"; r["Amount"] = 75m; });
+            var sent = new Dictionary<System.Data.Common.DbCommand, Dictionary<string, object>>();   // the values sent, before the outputs come back
+            var connection = new RecordingConnection { Answer = c => summaryRows };
+            connection.Returns = c =>
+            {
+                if (!sent.ContainsKey(c))
+                    sent[c] = c.Parameters.Cast<System.Data.Common.DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
+                return 0;
+            };
+            FinProjectPosting1[] summary = null;
+            string vouchers = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                ProjectPostingService.Connection = connection;
+                using (var service = new ProjectPostingService())
+                {
+                    vouchers = service.Context.GetCommand(Query(service, "GetFinanceProjectPostingVouchersByCompanyAndPostDate", new Dictionary<string, object> { { "companyId", 3 }, { "date", new DateTime(2027, 1, 31) }, { "isCrossCompany", true } })).CommandText;
+                    summary = Query(service, "GetFinProjectPosting", new Dictionary<string, object> { { "compId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "type", TypePost.PostVouch } }).Cast<FinProjectPosting1>().ToArray();
+                    Invoke(service, "DoPostingProjectFinane", new Dictionary<string, object>
+                    {
+                        { "postType", (int)TypePost.PostCrossCompany }, { "companyId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "outputOnly", false }, { "postVoucher", 0 },
+                        { "postTime", 0 }, { "postMaterial", 0 }, { "postRegular", 0 }, { "postSale", 0 }, { "postJobClosed", 0 }, { "postInterCompany", 0 }, { "ownerCompany", null },
+                        { "outputErrors", false }, { "calledByAgent", false }, { "voucherBankId", null }, { "jobId", null }, { "voucherPreviewMode", null }, { "postCrossCompanyVoucher", 1 }
+                    });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[FinProjectPostingSuggestionVouch] AS [t0]", vouchers);
+            Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[PostDate] <= @p1) AND ([t0].[IsCrossCompany] = 1)", vouchers);
+            Assert.Contains("[dbo].[FinProjectPosting] @UID = @p0", connection.Commands[0].CommandText);
+            Assert.Equal(1, sent[connection.Commands[0]]["@p4"]);   // PostVouch: the whole posting
+            Assert.Equal("1910 75", string.Join(";", summary.Select(r => r.AccNo + " " + r.Amount)));
+            var posting = connection.Commands[1];
+            Assert.Contains("@VoucherPreviewMode = @p16, @PostCrossCompanyVouchers = @p17 OUTPUT", posting.CommandText);
+            Assert.Equal(1, sent[posting]["@p17"]);
         }
     }
 }
