@@ -76,6 +76,19 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
+        private sealed class InterCompanyContext : InterCompanySettlementDataClassesDataContext
+        {
+            public InterCompanyContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class InterCompanyService : InterCompanySettlementDomainService
+        {
+            public readonly InterCompanySettlementDataClassesDataContext Context;
+            public InterCompanyService(IDbConnection connection) { Context = new InterCompanyContext(connection); }
+            protected override InterCompanySettlementDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
         private sealed class BankReconciliationContext : BankReconciliationDataClassesDataContext
         {
             public BankReconciliationContext(IDbConnection connection) : base(connection) { }
@@ -429,6 +442,32 @@ namespace WorkBook.Tests.Net48.ServerServices
             var posting = connection.Commands[1];
             Assert.Contains("@VoucherPreviewMode = @p16, @PostCrossCompanyVouchers = @p17 OUTPUT", posting.CommandText);
             Assert.Equal(1, sent[posting]["@p17"]);
+        }
+
+        [Fact]
+        public void The_inter_company_calculation_lists_the_jobs_open_settlements_between_the_two_companies()
+        {
+            var rows = EntityRows<InterCompanySettlementDataClassesDataContext, JobInterCompanySettlement>(r => { r["RecId"] = 61; r["JobId"] = 4410; r["ShareAmt"] = 900m; });
+            rows.Columns.Add("JobNavn", typeof(string));
+            rows.Columns.Add("CompInitial", typeof(string));
+            rows.Rows[0]["JobNavn"] = "Annual report";
+            rows.Rows[0]["CompInitial"] = "WBUK";
+            var connection = new RecordingConnection { Answer = c => rows };
+            InterCompanySettlement[] settlements = null;
+            InRequest(() =>
+            {
+                using (var service = new InterCompanyService(connection))
+                    settlements = Query(service, "GetJobInnerCompanySettlements", new Dictionary<string, object> { { "ownerCompId", 3 }, { "vendorCompId", 5 }, { "showBookedVouchers", false } })
+                        .Cast<InterCompanySettlement>().ToArray();
+            });
+
+            var query = Assert.Single(connection.Commands);
+            Assert.Contains("FROM [dbo].[JobIcSettle] AS [t0]", query.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Job] AS [t1] ON [t0].[JobId] = [t1].[JobID]", query.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Comp] AS [t2] ON [t0].[VendorCompId] = [t2].[CompID]", query.CommandText);
+            Assert.Contains("[t0].[OwnerJournNo] = @p", query.CommandText);
+            Assert.Equal(new object[] { 3, 5 }, new[] { "@p0", "@p1" }.Select(p => Parameter(query, p)).ToArray());
+            Assert.Equal("61 4410 900 Annual report WBUK", string.Join(";", settlements.Select(x => x.RecId + " " + x.JobId + " " + x.ShareAmt + " " + x.JobName + " " + x.CompanyName)));
         }
     }
 }

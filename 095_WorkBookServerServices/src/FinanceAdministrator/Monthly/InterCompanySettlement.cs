@@ -37,6 +37,43 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
         }
         #endregion
 
+        #region GetJobInnerCompanySettlements
+        // The jobs' settlements between the owning and the vendor company (dbo.JobIcSettle), the booked ones (owner
+        // journal number set) only when asked for; JobName from dbo.Job, CompanyName the vendor company's initials.
+        public IQueryable<InterCompanySettlement> GetJobInnerCompanySettlements(int ownerCompId, int vendorCompId, bool? showBookedVouchers)
+        {
+            var rows = from s in DataContext.JobInterCompanySettlements
+                       join j in DataContext.JobSettlements on s.JobId equals j.JobID
+                       join c in DataContext.CompanySettlements on s.VendorCompId equals c.CompID
+                       where s.OwnerCompId == ownerCompId && s.VendorCompId == vendorCompId && (showBookedVouchers == true || s.OwnerJournNo == 0)
+                       orderby j.JobID
+                       select new { s, j.JobNavn, c.CompInitial };
+            return rows.ToList().Select(r => new InterCompanySettlement
+            {
+                RecId = r.s.RecId,
+                JobId = r.s.JobId,
+                ShareAmt = r.s.ShareAmt,
+                CompMatAmt = r.s.CompMatAmt,
+                CompShare = r.s.CompShare,
+                CompShareAmt = r.s.CompShareAmt,
+                SettledCompAmt = r.s.SettledCompAmt,
+                CompCalcAmt = r.s.CompCalcAmt,
+                CompMinAmt = r.s.CompMinAmt,
+                CompMaxAmt = r.s.CompMaxAmt,
+                PostCompAmt = r.s.PostCompAmt,
+                PostDate = r.s.PostDate,
+                OwnerJournNo = r.s.OwnerJournNo,
+                OwnerVouchNo = r.s.OwnerVouchNo,
+                VendorJournNo = r.s.VendorJournNo,
+                VendorVouchNo = r.s.VendorVouchNo,
+                OwnerHours = r.s.OwnerHours,
+                VendorHours = r.s.VendorHours,
+                JobName = r.JobNavn,
+                CompanyName = r.CompInitial
+            }).AsQueryable();
+        }
+        #endregion
+
         #region Get companies
         public IQueryable<RessSelSettlement> GetCompanies()
         {
