@@ -271,28 +271,44 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     }
 
     /// <summary>
-    /// Maps dbo.DimensionDetailNameList with a composite key of DimNum plus DimDtlId. Only the pair
-    /// has to be unique, so the same DimDtlId can appear under different DimNum values.
+    /// Maps the view dbo.DimensionDetailNameListWithKey (the dimension values of dbo.DimensionDetailNameList with a
+    /// row key), as the client's DimensionDetailNameList of this namespace reads it (key KeyColumn, IsActive bit) and
+    /// as the conversation and pipeline contexts map the view.
     /// </summary>
-    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.DimensionDetailNameList")]
+    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.DimensionDetailNameListWithKey")]
     public class DimensionDetailNameList : INotifyPropertyChanging, INotifyPropertyChanged
     {
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+        private long _KeyColumn;
         private int _DimNum;
         private int _DimDtlId;
         private string _DimDtlName;
         private System.Nullable<int> _CompId;
-        /// <summary>
-        /// This is an int here, unlike Dimension.IsActive, which is a bool, because the column is
-        /// Int NOT NULL. Any integer fits, not just 0 and 1.
-        /// </summary>
-        private int _IsActive;
+        private System.Nullable<bool> _IsActive;
         private System.Nullable<int> _ResponsibleResourceId;
         public DimensionDetailNameList()
         {
         }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DimNum", DbType="Int NOT NULL", IsPrimaryKey=true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_KeyColumn", DbType="BigInt", IsPrimaryKey=true)]
+        public long KeyColumn
+        {
+            get
+            {
+                return this._KeyColumn;
+            }
+            set
+            {
+                if ((this._KeyColumn != value))
+                {
+                    this.SendPropertyChanging();
+                    this._KeyColumn = value;
+                    this.SendPropertyChanged("KeyColumn");
+                }
+            }
+        }
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DimNum", DbType="Int NOT NULL")]
         public int DimNum
         {
             get
@@ -310,7 +326,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             }
         }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DimDtlId", DbType="Int NOT NULL", IsPrimaryKey=true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DimDtlId", DbType="Int NOT NULL")]
         public int DimDtlId
         {
             get
@@ -368,8 +384,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             }
         }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsActive", DbType="Int NOT NULL")]
-        public int IsActive
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsActive", DbType="Bit")]
+        public System.Nullable<bool> IsActive
         {
             get
             {

@@ -76,7 +76,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             }
         }
 
-        public IQueryable<JobDimensionUpdateJob> GetCustomerJob(int compId, List<int> filter, bool inProjects, int? custId)
+        public IQueryable<JobDimensionUpdateJob> GetCustomerJob(int compId, List<int> filter, int? custId)
         {
             var i = this.DataContext.JobDimensionUpdateJobs.AsQueryable();
 
@@ -102,15 +102,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                 pId = p.ProjektID;
             }
 
-            // The project filter applies only when a project was found and inProjects is set.
-            // Without a matching project the result stays company-wide even when inProjects is
-            // true.
+            // The project filter applies only when a project was found; without a matching
+            // project the result stays company-wide.
             if (pId != 0)
             {
-                if (inProjects)
-                {
-                    i = i.Where(x => x.ProjektID == pId);
-                }
+                i = i.Where(x => x.ProjektID == pId);
             }
 
             return i;
@@ -123,9 +119,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             return this.DataContext.DimensionStructures.Where(x => x.RefColumnJob != null && x.JobIsOptional == true && x.DimNum == dimNum);
         }
 
-        public IQueryable<DimensionDetailNameList> GetDimensionDetailNameList(int dimId)
+        // Every dimension's values; the page picks a dimension's values of the company itself.
+        public IQueryable<DimensionDetailNameList> GetDimensionDetailNameList()
         {
-            return this.DataContext.DimensionDetailNameLists.Where(x => x.DimNum == dimId);
+            return this.DataContext.DimensionDetailNameLists;
         }
 
         public IQueryable<Dimension> GetDimensionForJobListUpdate()
@@ -154,7 +151,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         {
             // Only active values (IsActive == 1) for the current user's company are offered for
             // the job list.
-            return this.DataContext.DimensionDetailNameLists.Where(x => x.DimNum == dimId && x.IsActive == 1 && x.CompId == this.CurrentUser.CompId);
+            return this.DataContext.DimensionDetailNameLists.Where(x => x.DimNum == dimId && x.IsActive == true && x.CompId == this.CurrentUser.CompId);
         }
 
         /// <summary>

@@ -9,9 +9,16 @@ using System.Data.Linq.SqlClient;
 using System.Linq;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
+using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
+using AccountChartDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDataClassesDataContext;
+using AccountChartDomainService = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDomainService;
 using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
+using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
+using SubscriptionDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext;
+using SubscriptionDomainService = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService;
+using SubscriptionJobInvoice = WorkBook.Server.Services.FinanceAdministrator.Subscription.JobInvoice;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
@@ -86,6 +93,58 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly InterCompanySettlementDataClassesDataContext Context;
             public InterCompanyService(IDbConnection connection) { Context = new InterCompanyContext(connection); }
             protected override InterCompanySettlementDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class AccountChartContext : AccountChartDataClassesDataContext
+        {
+            public AccountChartContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class AccountChartService : AccountChartDomainService
+        {
+            public readonly AccountChartDataClassesDataContext Context;
+            public AccountChartService(IDbConnection connection) { Context = new AccountChartContext(connection); }
+            protected override AccountChartDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FollowupContext : FinAccountCreationApprovalDataClassesDataContext
+        {
+            public FollowupContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class FollowupService : FinAccountCreationApprovalDomainService
+        {
+            public readonly FinAccountCreationApprovalDataClassesDataContext Context;
+            public FollowupService(IDbConnection connection) { Context = new FollowupContext(connection); }
+            protected override FinAccountCreationApprovalDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobDimensionUpdateContext : JobDimensionUpdateMultiDataClassesDataContext
+        {
+            public JobDimensionUpdateContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class JobDimensionUpdateService : JobDimensionUpdateMultiDomainService
+        {
+            public readonly JobDimensionUpdateMultiDataClassesDataContext Context;
+            public JobDimensionUpdateService(IDbConnection connection) { Context = new JobDimensionUpdateContext(connection); }
+            protected override JobDimensionUpdateMultiDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionContext : SubscriptionDataClassesDataContext
+        {
+            public SubscriptionContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class SubscriptionService : SubscriptionDomainService
+        {
+            public readonly SubscriptionDataClassesDataContext Context;
+            public SubscriptionService(IDbConnection connection) { Context = new SubscriptionContext(connection); }
+            protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -468,6 +527,90 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("[t0].[OwnerJournNo] = @p", query.CommandText);
             Assert.Equal(new object[] { 3, 5 }, new[] { "@p0", "@p1" }.Select(p => Parameter(query, p)).ToArray());
             Assert.Equal("61 4410 900 Annual report WBUK", string.Join(";", settlements.Select(x => x.RecId + " " + x.JobId + " " + x.ShareAmt + " " + x.JobName + " " + x.CompanyName)));
+        }
+
+        [Fact]
+        public void The_account_history_reads_each_row_by_its_id_with_the_balance_after_it()
+        {
+            var postings = EntityRows<AccountChartDataClassesDataContext, FinPostingDimensionTextWithPrimoResult>(
+                r => { r["Id"] = 1; r["PostId"] = DBNull.Value; r["Amount"] = 100m; r["Balance"] = 100m; },
+                r => { r["Id"] = 2; r["PostId"] = 9001; r["Amount"] = -30m; r["Balance"] = 70m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[FinPostingDimensionTextWithPrimo]") ? postings : OneValue(17) };
+            FinPostingDimensionTextWithPrimoResult[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new AccountChartService(connection))
+                    rows = Query(service, "GetFinPostingHistory", new Dictionary<string, object> { { "compId", 3 }, { "accountNo", "1910" }, { "dateStart", new DateTime(2027, 1, 1) }, { "dateEnd", new DateTime(2027, 1, 31) } })
+                        .Cast<FinPostingDimensionTextWithPrimoResult>().ToArray();
+            });
+
+            Assert.Contains("[t0].[Id]", connection.Commands.Last().CommandText);
+            Assert.Contains("[t0].[Balance]", connection.Commands.Last().CommandText);
+            Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
+            Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
+            Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
+        }
+
+        [Fact]
+        public void The_change_log_is_read_for_the_period_log_type_and_resource_and_material_entries_are_rejected_each()
+        {
+            var connection = new RecordingConnection();
+            string log = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new FollowupService(connection))
+                {
+                    Query(service, "GetChangelogData", new Dictionary<string, object> { { "fromDate", new DateTime(2027, 1, 1) }, { "toDate", new DateTime(2027, 1, 31) }, { "resourceId", 12 }, { "logTypeId", 2 } });
+                    log = connection.Commands.Single().CommandText;
+                    Invoke(service, "JobMatExpRejectSP", new Dictionary<string, object> { { "uid", null }, { "jobMatExpId", new List<int> { 501, 502 } }, { "rejectComment", "wrong job" } });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[TableChangeLogView] AS [t0]", log);
+            Assert.Contains("([t0].[LogDate] >= @p0)", log);
+            Assert.Contains("([t0].[LogDate] < @p1)", log);
+            Assert.Equal(new object[] { new DateTime(2027, 1, 1), new DateTime(2027, 2, 1), 2, 12 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(connection.Commands[0], p)).ToArray());
+            var rejects = connection.Commands.Skip(1).ToList();
+            Assert.All(rejects, c => Assert.Contains("[dbo].[JobMatExpReject]", c.CommandText));
+            Assert.Equal(new[] { "57 501 wrong job", "57 502 wrong job" }, rejects.Select(c => string.Join(" ", c.Parameters.Cast<System.Data.Common.DbParameter>().Where(p => p.Direction == ParameterDirection.Input).Select(p => p.Value))).ToArray());
+        }
+
+        [Fact]
+        public void The_job_dimension_update_loads_the_customers_jobs_and_every_dimension_value_by_its_row_key()
+        {
+            var connection = new RecordingConnection();
+            string jobs = null, values = null;
+            InRequest(() =>
+            {
+                using (var service = new JobDimensionUpdateService(connection))
+                {
+                    connection.Answer = c => c.CommandText.Contains("[dbo].[RessProjekter]") ? EntityRows<JobDimensionUpdateMultiDataClassesDataContext, RessProjekter>(r => { r["RessID"] = 840; r["ProjektID"] = 77; }) : new DataTable();
+                    jobs = service.Context.GetCommand(Query(service, "GetCustomerJob", new Dictionary<string, object> { { "compId", 3 }, { "filter", new List<int>() }, { "custId", 840 } })).CommandText;
+                    values = service.Context.GetCommand(Query(service, "GetDimensionDetailNameList", new Dictionary<string, object>())).CommandText;
+                }
+            });
+
+            Assert.Contains("WHERE ([t0].[RessID]) = @p0", connection.Commands.Single().CommandText);
+            Assert.Contains("FROM [dbo].[Job] AS [t0]", jobs);
+            Assert.Contains("WHERE ([t0].[ProjektID] = @p0) AND ([t0].[SelID] = @p1)", jobs);
+            Assert.Contains("SELECT [t0].[KeyColumn], [t0].[DimNum], [t0].[DimDtlId], [t0].[DimDtlName], [t0].[CompId], [t0].[IsActive]", values);
+            Assert.Contains("FROM [dbo].[DimensionDetailNameListWithKey] AS [t0]", values);
+        }
+
+        [Fact]
+        public void The_subscription_invoice_dialog_reads_the_invoices_phase_display_as_a_number()
+        {
+            var invoices = EntityRows<SubscriptionDataClassesDataContext, SubscriptionJobInvoice>(r => { r["InvoiceId"] = 7001; r["ShowPhases"] = 2; });
+            var connection = new RecordingConnection { Answer = c => invoices };
+            SubscriptionJobInvoice[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionService(connection))
+                    rows = Query(service, "GetCreatedJobInvoices", new Dictionary<string, object> { { "invId", 7001 } }).Cast<SubscriptionJobInvoice>().ToArray();
+            });
+
+            Assert.Contains("[t0].[ShowPhases]", connection.Commands.Single().CommandText);
+            Assert.Equal(2, Assert.Single(rows).ShowPhases);
         }
     }
 }

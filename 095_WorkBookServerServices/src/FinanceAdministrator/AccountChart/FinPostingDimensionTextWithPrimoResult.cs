@@ -52,6 +52,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
         private System.Nullable<System.DateTime> _RegDate;
         
         private System.Nullable<decimal> _Amount;
+
+        private System.Nullable<decimal> _Balance;
+
+        private int _Id;
         
         private System.Nullable<decimal> _AmountDb;
         
@@ -195,6 +199,43 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
             }
         }
         
+        /// <summary>
+        /// The function's Id and Balance columns (the row's key and the account's balance after the row), which the
+        /// client's result type, made from the function's columns, carries; 008's AccountStatementVisualization reads
+        /// Balance from the same source.
+        /// </summary>
+        [Column(Storage = "_Id", DbType = "Int NOT NULL")]
+        public int Id
+        {
+            get
+            {
+                return this._Id;
+            }
+            set
+            {
+                if ((this._Id != value))
+                {
+                    this._Id = value;
+                }
+            }
+        }
+
+        [Column(Storage = "_Balance", DbType = "Decimal(18,2)")]
+        public System.Nullable<decimal> Balance
+        {
+            get
+            {
+                return this._Balance;
+            }
+            set
+            {
+                if ((this._Balance != value))
+                {
+                    this._Balance = value;
+                }
+            }
+        }
+
         [Column(Storage = "_CompId", DbType = "Int")]
         public System.Nullable<int> CompId
         {
@@ -1322,14 +1363,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
         internal sealed class FinPostingDimensionTextWithPrimoResultMetaData
         {
             /// <summary>
-            /// The Key attribute makes PostId the identity of each row on the client. Rows that
-            /// share a PostId are treated as one entity, so the query that fills this class must
-            /// return each posting id only once. This property's name must match the outer property
+            /// The Key attribute makes Id the identity of each row on the client, as the client keys
+            /// its rows. Rows that share an Id are treated as one entity, so the query that fills this
+            /// class must return each Id only once. This property's name must match the outer property
             /// exactly. If either one is renamed on its own, the outer type no longer has a
             /// declared key.
             /// </summary>
             [Key()]
-            public object PostId { get; set; }
+            public object Id { get; set; }
 
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using ServiceStack.ServiceInterface;
 using System.Collections.Generic;
 using System.Data.Linq;
@@ -24,11 +25,16 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
         }
 
 
-        public IQueryable<TableChangeLogView> GetChangelogData()
+        public IQueryable<TableChangeLogView> GetChangelogData(DateTime? fromDate, DateTime? toDate, int? resourceId, int? logTypeId)
         {
-            // ToList loads the whole view before sorting in memory, so the sort and any
-            // client-side filter are not run in SQL.
-            var queryResults = this.DataContext.TableChangeLogViews.ToList().OrderByDescending(a => a.LogDate).AsQueryable();
+            // The log of the days from fromDate to toDate (the whole of toDate), of the log type and, when one is given,
+            // of the resource. ToList loads those rows before sorting in memory, so the sort and any client-side
+            // filter are not run in SQL.
+            DateTime? toEnd = toDate.HasValue ? toDate.Value.Date.AddDays(1) : (DateTime?)null;
+            var queryResults = this.DataContext.TableChangeLogViews
+                .Where(a => (fromDate == null || a.LogDate >= fromDate) && (toEnd == null || a.LogDate < toEnd)
+                    && (logTypeId == null || a.LogType == logTypeId) && (resourceId == null || a.RessourceId == resourceId))
+                .ToList().OrderByDescending(a => a.LogDate).AsQueryable();
             return queryResults;
         }
 
@@ -74,15 +80,17 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
         }
 
         [System.ServiceModel.DomainServices.Server.Invoke]
-        public void JobMatExpRejectSP(int? uid, int? jobMatExpId, string rejectComment)
+        public void JobMatExpRejectSP(int? uid, IEnumerable<int> jobMatExpId, string rejectComment)
         {
-            int Status = 0;
-            // The uid parameter is ignored; the rejection is always recorded against the logged-in
+            // The uid parameter is ignored; each rejection is recorded against the logged-in
             // user.
-            Status = this.DataContext.JobMatExpReject(CurrentUser.UserID, jobMatExpId, rejectComment);
-            // A non-zero procedure status is turned into an exception for the client.
-            if (Status != 0)
-                ThrowExceptionFromErrorID(Status);
+            foreach (int id in jobMatExpId)
+            {
+                int Status = this.DataContext.JobMatExpReject(CurrentUser.UserID, id, rejectComment);
+                // A non-zero procedure status is turned into an exception for the client.
+                if (Status != 0)
+                    ThrowExceptionFromErrorID(Status);
+            }
         }
         [System.ServiceModel.DomainServices.Server.Invoke]
         public void JobMatExpDeleteSP(int? jobMatExpId)

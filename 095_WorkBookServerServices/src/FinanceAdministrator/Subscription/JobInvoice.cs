@@ -49,7 +49,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
 		private string _CustApprComment;
 		private int? _AccountNumber;
 		private string _DebtorCompanyNumber;
-		private bool _ShowPhases;
+		private int _ShowPhases;
 		private bool _ShowPhasePrice;
 		private bool _ShowPhaseNumber;
 		private byte _ShowLines;
@@ -617,8 +617,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
 			}
 		}
 
-		[Column(Storage="_ShowPhases", DbType="Bit NOT NULL")]
-		public bool ShowPhases
+		[Column(Storage="_ShowPhases", DbType="Int NOT NULL")]
+		public int ShowPhases
 		{
 			get { return _ShowPhases; }
 			set
@@ -1910,7 +1910,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
 			public byte ShowLines { get; set; }
 			public bool ShowPhaseNumber { get; set; }
 			public bool ShowPhasePrice { get; set; }
-			public bool ShowPhases { get; set; }
+			public int ShowPhases { get; set; }
 			public int Stat { get; set; }
 			public int? SubsCustId { get; set; }
 			public SubsCustInvoice SubsCustInvoice { get; set; }
