@@ -335,10 +335,13 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
 
             Assert.Contains("[dbo].[ArpCreditorCreate]", connection.Commands[0].CommandText);
-            Assert.Contains("[dbo].[ArpDebtorCreate]", connection.Commands[3].CommandText);
+            Assert.Contains("[dbo].[ArpDebtorCreate]", connection.Commands[4].CommandText);
             var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]")).Select(c => c.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList()).ToList();
             Assert.Equal(2, updates.Count);
-            Assert.Subset(new HashSet<object>(updates[0]), new HashSet<object> { "Main Street 1", "8000", "Aarhus", 45, "DK12345678", 2, 1 });
+            Assert.Subset(new HashSet<object>(updates[0]), new HashSet<object> { "Main Street 1", "8000", "Aarhus", 45, "DK12345678", 2 });
+            var checkType = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE dbo.ArpAccount"));
+            Assert.Equal("UPDATE dbo.ArpAccount SET PublicRegNoCheckType = @p0 WHERE ArpAccId = @p1", checkType.CommandText);
+            Assert.Equal(1, Parameter(checkType, "@p0"));
             Assert.Subset(new HashSet<object>(updates[1]), new HashSet<object> { "High Road 9", "2100", "Copenhagen", 7 });
         }
 

@@ -166,8 +166,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         private System.Nullable<int> _CountryCountyId;
 
         private System.Nullable<int> _PublicRegNoCheck;
-
-        private System.Nullable<int> _PublicRegNoCheckType;
         
         private System.Nullable<int> _SalesTaxCodeId;
         
@@ -1593,8 +1591,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         }
 
         /// <summary>
-        /// The result of the public registration number's check (the client's 1 not checked, 2 valid, 3 invalid), and
-        /// the check to make (enum 913), as 008's FinancialPartner maps the dbo.ArpAccount columns.
+        /// The result of the public registration number's check (the client's 1 not checked, 2 valid, 3 invalid), the
+        /// dbo.ArpAccount column as 008's FinancialPartner maps it.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PublicRegNoCheck", DbType="Int")]
         public System.Nullable<int> PublicRegNoCheck
@@ -1610,24 +1608,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
                     this.SendPropertyChanging();
                     this._PublicRegNoCheck = value;
                     this.SendPropertyChanged("PublicRegNoCheck");
-                }
-            }
-        }
-
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PublicRegNoCheckType", DbType="Int NOT NULL")]
-        public System.Nullable<int> PublicRegNoCheckType
-        {
-            get
-            {
-                return this._PublicRegNoCheckType;
-            }
-            set
-            {
-                if ((this._PublicRegNoCheckType != value))
-                {
-                    this.SendPropertyChanging();
-                    this._PublicRegNoCheckType = value;
-                    this.SendPropertyChanged("PublicRegNoCheckType");
                 }
             }
         }

@@ -707,9 +707,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			account.CountryCountyId = countyId ?? account.CountryCountyId;
 			account.PublicRegNo = publicNumber ?? account.PublicRegNo;
 			account.PublicRegNoCheck = publicRegNoCheck ?? account.PublicRegNoCheck;
-			account.PublicRegNoCheckType = publicRegNoCheckType ?? account.PublicRegNoCheckType;
 			account.ArpGrpId = reportingGroupId ?? account.ArpGrpId;
 			DataContext.SubmitChanges();
+			// The check to make (enum 913), a NOT NULL column (as 008's FinancialPartner maps it) that the entity leaves
+			// out, so that its inserts keep the column's default.
+			if (publicRegNoCheckType != null)
+				DataContext.ExecuteCommand("UPDATE dbo.ArpAccount SET PublicRegNoCheckType = {0} WHERE ArpAccId = {1}", publicRegNoCheckType, arpAccId);
 		}
 
 		// The VIES check of the debtor and creditor dialogs, as the finance sidebar's service makes it. Its callers send no
