@@ -1,0 +1,619 @@
+// The finance screens' calls that 095 now answers as the client's domain contexts send and read them (issue #56): each
+// operation is taken from the RIA server stand-in's description and run with the arguments bound by the proxy's
+// parameter names, on a recording connection (the procedure calls and SQL LINQ to SQL sends, and what it reads back).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.Linq;
+using WorkBook.Server.Services.FinanceAdministrator;
+using WorkBook.Server.Services.FinanceAdministrator.Creditor;
+using WorkBook.Server.Services.FinanceAdministrator.Followup;
+using WorkBook.Server.Services.FinanceAdministrator.Monthly;
+using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
+using AccountChartDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDataClassesDataContext;
+using AccountChartDomainService = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDomainService;
+using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
+using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
+using SubscriptionDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext;
+using SubscriptionDomainService = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService;
+using SubscriptionJobInvoice = WorkBook.Server.Services.FinanceAdministrator.Subscription.JobInvoice;
+using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    // The VIES check writes the process's app settings, as FinanceListsAndWeekGapsTests' does: the two run one after the other.
+    [Collection("Process app settings")]
+    public class FinanceClientCallsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CreditorContext : CreditorDataClassesDataContext
+        {
+            public CreditorContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class CreditorService : CreditorSetupDomainService
+        {
+            public readonly CreditorDataClassesDataContext Context;
+            public CreditorService(IDbConnection connection) { Context = new CreditorContext(connection); }
+            protected override CreditorDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class GeneralLedgerContext : GeneralLedgerDataClassesDataContext
+        {
+            public GeneralLedgerContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class GeneralLedgerService : GeneralLedgerDomainService
+        {
+            public readonly GeneralLedgerDataClassesDataContext Context;
+            public GeneralLedgerService(IDbConnection connection) { Context = new GeneralLedgerContext(connection); }
+            protected override GeneralLedgerDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JournalEntryContext : GeneralLedgerEntryDataClassesDataContext
+        {
+            public JournalEntryContext(IDbConnection connection) : base(connection) { }
+        }
+
+        // Its constructor already uses the data context, so the connection is set before the service is made.
+        private sealed class JournalEntryService : GeneralLedgerEntryDomainService
+        {
+            [ThreadStatic] public static IDbConnection Connection;
+            public GeneralLedgerEntryDataClassesDataContext Context => DataContext;
+            protected override GeneralLedgerEntryDataClassesDataContext CreateDataContext() => new JournalEntryContext(Connection);
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ProjectPostingContext : GeneralLedgerProjectPostingDataClassesDataContext
+        {
+            public ProjectPostingContext(IDbConnection connection) : base(connection) { }
+        }
+
+        // Its constructor already uses the data context, so the connection is set before the service is made.
+        private sealed class ProjectPostingService : GeneralLedgerProjectPostingDomainService
+        {
+            [ThreadStatic] public static IDbConnection Connection;
+            public GeneralLedgerProjectPostingDataClassesDataContext Context => DataContext;
+            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => new ProjectPostingContext(Connection);
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class InterCompanyContext : InterCompanySettlementDataClassesDataContext
+        {
+            public InterCompanyContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class InterCompanyService : InterCompanySettlementDomainService
+        {
+            public readonly InterCompanySettlementDataClassesDataContext Context;
+            public InterCompanyService(IDbConnection connection) { Context = new InterCompanyContext(connection); }
+            protected override InterCompanySettlementDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class AccountChartContext : AccountChartDataClassesDataContext
+        {
+            public AccountChartContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class AccountChartService : AccountChartDomainService
+        {
+            public readonly AccountChartDataClassesDataContext Context;
+            public AccountChartService(IDbConnection connection) { Context = new AccountChartContext(connection); }
+            protected override AccountChartDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FollowupContext : FinAccountCreationApprovalDataClassesDataContext
+        {
+            public FollowupContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class FollowupService : FinAccountCreationApprovalDomainService
+        {
+            public readonly FinAccountCreationApprovalDataClassesDataContext Context;
+            public FollowupService(IDbConnection connection) { Context = new FollowupContext(connection); }
+            protected override FinAccountCreationApprovalDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobDimensionUpdateContext : JobDimensionUpdateMultiDataClassesDataContext
+        {
+            public JobDimensionUpdateContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class JobDimensionUpdateService : JobDimensionUpdateMultiDomainService
+        {
+            public readonly JobDimensionUpdateMultiDataClassesDataContext Context;
+            public JobDimensionUpdateService(IDbConnection connection) { Context = new JobDimensionUpdateContext(connection); }
+            protected override JobDimensionUpdateMultiDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionContext : SubscriptionDataClassesDataContext
+        {
+            public SubscriptionContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class SubscriptionService : SubscriptionDomainService
+        {
+            public readonly SubscriptionDataClassesDataContext Context;
+            public SubscriptionService(IDbConnection connection) { Context = new SubscriptionContext(connection); }
+            protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class BankReconciliationContext : BankReconciliationDataClassesDataContext
+        {
+            public BankReconciliationContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class BankReconciliationService : BankReconciliationDomainService
+        {
+            public readonly BankReconciliationDataClassesDataContext Context;
+            public BankReconciliationService(IDbConnection connection) { Context = new BankReconciliationContext(connection); }
+            protected override BankReconciliationDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionSetupContext : SubscriptionSetupDataClassesDataContext
+        {
+            public SubscriptionSetupContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class SubscriptionSetupService : SubscriptionSetupDomainService
+        {
+            public readonly SubscriptionSetupDataClassesDataContext Context;
+            public SubscriptionSetupService(IDbConnection connection) { Context = new SubscriptionSetupContext(connection); }
+            protected override SubscriptionSetupDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void The_auto_reconciled_page_loads_the_banks_reconciled_lines_and_the_import_lines_of_one()
+        {
+            var details = Rows<ABRGetABRReconsiledListDtlResult>(r => { r["ID"] = 5; r["BankReconcileID"] = 81; r["Txt"] = "Rent"; r["ABRAmount"] = 1200m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("ABRGetABRReconsiledListDtl") ? details : new DataTable() };
+
+            ABRGetABRReconsiledListDtlResult[] lines = null;
+            string left = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                {
+                    lines = Query(service, "GetABRGetABRReconsiledListDtlResult", new Dictionary<string, object> { { "compId", 3 }, { "bankId", 14 }, { "bankreconciliationId", 81 }, { "refresh", null } })
+                        .Cast<ABRGetABRReconsiledListDtlResult>().ToArray();
+                    left = service.Context.GetCommand(Query(service, "GetBankReconciliationLeftGrid", new Dictionary<string, object> { { "bankId", 14 } })).CommandText;
+                }
+            });
+
+            var call = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[ABRGetABRReconsiledListDtl] @UID = @p0, @CompId = @p1, @BankId = @p2, @Id = @p3, @Refresh = @p4", call.CommandText);
+            Assert.Equal(new object[] { 57, 3, 14, 81, DBNull.Value }, new[] { "@p0", "@p1", "@p2", "@p3", "@p4" }.Select(p => Parameter(call, p)).ToArray());
+            Assert.Equal("5 81 Rent 1200", string.Join(";", lines.Select(l => l.ID + " " + l.BankReconcileID + " " + l.Txt + " " + l.ABRAmount)));
+            Assert.Contains("FROM [dbo].[BankReconciliation] AS [t0]", left);
+            Assert.Contains("WHERE ([t0].[BankId] = @p0) AND ([t0].[Reconciled] = @p1)", left);
+            Assert.Contains("ORDER BY [t0].[PostDate] DESC", left);
+        }
+
+        [Fact]
+        public void A_new_statement_line_takes_a_voucher_number_posts_the_entry_with_it_and_hands_a_changed_one_back()
+        {
+            var answers = new Queue<object>(new object[] { "B-1041", 0 });   // the voucher number output, then the return value
+            var connection = new RecordingConnection();
+            object vouchNo = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                {
+                    connection.Returns = c => answers.Dequeue();
+                    vouchNo = Invoke(service, "ABRGetBankVoucherSeq", new Dictionary<string, object> { { "bankId", 14 } });
+                    connection.Returns = c => 0;
+                    Invoke(service, "BankReconciliationAddEntry", new Dictionary<string, object>
+                    {
+                        { "compId", 3 }, { "bankId", 14 }, { "accId", 1910 }, { "postDate", new DateTime(2027, 1, 5) }, { "text", "Fee" },
+                        { "amount", -25m }, { "ABRBankImportId", 330 }, { "vouchNo", "B-1042" }
+                    });
+                    Invoke(service, "ABRCleanVouchNoSeq", new Dictionary<string, object> { { "bankId", 14 }, { "vouchNo", "B-1041" } });
+                }
+            });
+
+            Assert.Equal("B-1041", vouchNo);
+            Assert.Equal(3, connection.Commands.Count);
+            var seq = connection.Commands[0];
+            Assert.Contains("[dbo].[ABRGetBankVoucherSeq] @UID = @p0, @BankId = @p1, @VouchNo = @p2 OUTPUT", seq.CommandText);
+            Assert.Equal(14, Parameter(seq, "@p1"));
+            var entry = connection.Commands[1];
+            Assert.Contains("[dbo].[BankReconciliationAddEntry] @UID = @p0, @CompId = @p1, @BankId = @p2, @Accid = @p3, @PostDate = @p4, @VouchDate = @p5, @Txt = @p6, @AmountCurr = @p7, @ABRBankImportId = @p8, @VouchNo = @p9", entry.CommandText);
+            Assert.Equal(new object[] { 1910, -25m, 330, "B-1042" }, new[] { "@p3", "@p7", "@p8", "@p9" }.Select(p => Parameter(entry, p)).ToArray());
+            var clean = connection.Commands[2];
+            Assert.Contains("[dbo].[ABRCleanVouchNoSeq] @UID = @p0, @BankId = @p1, @VouchNo = @p2", clean.CommandText);
+            Assert.Equal(new object[] { 57, 14, "B-1041" }, new[] { "@p0", "@p1", "@p2" }.Select(p => Parameter(clean, p)).ToArray());
+        }
+
+        [Fact]
+        public void A_changed_starting_balance_is_stored_on_the_statement_and_runs_through_its_lines()
+        {
+            var statement = Rows<ABRBankStatementImport>(r => { r["ABRBankStatementImportId"] = 12; r["BankStatementStartingBalance"] = 100m; });
+            var lines = Rows<ABRImportData>(
+                r => { r["RecordId"] = 2; r["ABRBankStatementImportId"] = 12; r["Amount"] = 50m; r["BalanceAmount"] = 150m; },
+                r => { r["RecordId"] = 1; r["ABRBankStatementImportId"] = 12; r["Amount"] = -20m; r["BalanceAmount"] = 130m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ABRBankStatementImport]") ? statement : c.CommandText.Contains("FROM [dbo].[ABRImportData]") ? lines : new DataTable() };
+
+            InRequest(() =>
+            {
+                using (var service = new BankReconciliationService(connection))
+                    Invoke(service, "ABRImportStatementUpdate", new Dictionary<string, object> { { "Id", 12 }, { "balance", 1000m } });
+            });
+
+            Assert.Contains("ORDER BY [t0].[TransactionDate], [t0].[RecordId] DESC", connection.Commands[1].CommandText);
+            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE")).ToList();
+            Assert.Equal(3, updates.Count);
+            Assert.Contains("UPDATE [dbo].[ABRBankStatementImport]", updates[0].CommandText);
+            Assert.Contains(1000m, updates[0].Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+            // the line of record 2 comes first (same date, then by record id downwards): 1000 + 50, then - 20
+            Assert.Equal(new[] { "1:1030", "2:1050" }, updates.Skip(1).Select(u => Parameter(u, "@p0") + ":" + Parameter(u, "@p20")).OrderBy(x => x).ToArray());
+            Assert.All(updates.Skip(1), u => Assert.StartsWith("UPDATE [dbo].[ABRImportData]\nSET [BalanceAmount] = @p20", u.CommandText.Replace("\r", "")));
+        }
+
+        [Fact]
+        public void The_subscription_setup_loads_its_lists_as_the_clients_entities()
+        {
+            var connection = new RecordingConnection();
+            var sql = new Dictionary<string, string>();
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionSetupService(connection))
+                {
+                    foreach (var call in new Dictionary<string, Dictionary<string, object>>
+                    {
+                        { "ActivityList", new Dictionary<string, object>() },
+                        { "GetCurrencyList", new Dictionary<string, object>() },
+                        { "GetSubsItemGroupsEx", new Dictionary<string, object>() },
+                        { "SubsAttributeList", new Dictionary<string, object>() },
+                        { "SubsSequenceList", new Dictionary<string, object>() },
+                        { "GetSubsItemsEx", new Dictionary<string, object> { { "current", 7 } } },
+                        { "GetSubsItems1", new Dictionary<string, object> { { "current", 7 } } },
+                        { "GetSubsItemListsById", new Dictionary<string, object> { { "subsId", 7 } } },
+                        { "GetSubsItemDependents", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetSubsItemLangs", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetSubsItemListPrices", new Dictionary<string, object> { { "current", 31 } } },
+                        { "GetDimensionSetupView", new Dictionary<string, object> { { "subsId", 7 } } },
+                    })
+                    {
+                        sql[call.Key] = service.Context.GetCommand(Query(service, call.Key, call.Value)).CommandText;
+                    }
+                }
+            });
+
+            Assert.Contains("SELECT [t0].[AID], [t0].[ActTxt]", sql["ActivityList"]);
+            Assert.Contains("[t0].[CurrencyID], [t0].[CurrencyName], [t0].[IsoCode]", sql["GetCurrencyList"]);
+            Assert.Contains("FROM [dbo].[SubsItemGroup] AS [t0]", sql["GetSubsItemGroupsEx"]);
+            Assert.Contains("[t0].[AttributeId], [t0].[AttributeName], [t0].[DataType]", sql["SubsAttributeList"]);
+            Assert.Contains("[t0].[SubsSeqId]", sql["SubsSequenceList"]);
+            Assert.Contains("WHERE NOT (EXISTS(", sql["GetSubsItemsEx"]);
+            Assert.Contains("[t0].[ItemNum], [t0].[ItemName]", sql["GetSubsItemsEx"]);
+            Assert.Contains("WHERE ([t0].[ItemId] = [t1].[ItemId]) AND (([t2].[SubsId]) = @p0)", sql["GetSubsItems1"]);
+            Assert.Contains("[MinimumQty]", sql["GetSubsItems1"]);
+            Assert.Contains("WHERE [t0].[SubsId] = @p0", sql["GetSubsItemListsById"]);
+            Assert.Contains("WHERE [t0].[ItemId] = @p0", sql["GetSubsItemDependents"]);
+            Assert.Contains("WHERE [t0].[SubsItemId] = @p0", sql["GetSubsItemLangs"]);
+            Assert.Contains("LEFT OUTER JOIN [dbo].[SubsItemList] AS [t1] ON [t1].[SubsItemId] = [t0].[SubsItemId]", sql["GetSubsItemListPrices"]);
+            Assert.Contains("WHERE [t1].[ItemId] = @p0", sql["GetSubsItemListPrices"]);
+            Assert.Contains("FROM [dbo].[DimensionSetupView] AS [t0]", sql["GetDimensionSetupView"]);
+        }
+
+        [Fact]
+        public void A_new_creditor_and_a_new_debtor_get_the_address_and_registration_that_the_create_procedures_do_not_take()
+        {
+            var created = Rows<ArpAccount>(r => { r["ArpAccId"] = 0; r["ArpAccName"] = "new"; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ArpAccount]") ? created : new DataTable() };
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    Invoke(service, "ArpCreditorNew", new Dictionary<string, object>
+                    {
+                        { "compID", 3 }, { "accNumber", "K100" }, { "arpName", "Paper Ltd" }, { "arpGroup", 2 }, { "contact", null }, { "languageID", 1030 },
+                        { "currencyID", 1 }, { "crVatID", null }, { "crSalesTaxId", null }, { "crAID", null }, { "crPayModeID", null }, { "crPayMethodID", null },
+                        { "crOffAccID", null }, { "payTermID", null }, { "createSupplier", false }, { "address", "Main Street 1" }, { "address2", null },
+                        { "address3", null }, { "zipcode", "8000" }, { "city", "Aarhus" }, { "countryId", 45 }, { "stateId", null }, { "countyId", null },
+                        { "publicNumber", "DK12345678" }, { "publicRegNoCheck", 2 }, { "PublicRegNoCheckType", 1 }
+                    });
+                    Invoke(service, "ArpDebtorCreate", new Dictionary<string, object>
+                    {
+                        { "compID", 3 }, { "arpAccNumber", "D200" }, { "arpName", "Client Inc" }, { "arpGroup", 4 }, { "contact", null }, { "dbPayTermID", null },
+                        { "dbVatID", null }, { "dbSalesTaxId", null }, { "currencyID", 1 }, { "languageID", 1030 }, { "dbPayModeID", null }, { "address", "High Road 9" },
+                        { "address2", null }, { "address3", null }, { "zipcode", "2100" }, { "city", "Copenhagen" }, { "countryId", 45 }, { "stateId", null },
+                        { "countyId", null }, { "publicNumber", null }, { "publicRegNoCheck", 1 }, { "reportingGroupId", 7 }
+                    });
+                }
+            });
+
+            Assert.Contains("[dbo].[ArpCreditorCreate]", connection.Commands[0].CommandText);
+            Assert.Contains("[dbo].[ArpDebtorCreate]", connection.Commands[4].CommandText);
+            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]")).Select(c => c.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList()).ToList();
+            Assert.Equal(2, updates.Count);
+            Assert.Subset(new HashSet<object>(updates[0]), new HashSet<object> { "Main Street 1", "8000", "Aarhus", 45, "DK12345678", 2 });
+            var checkType = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE dbo.ArpAccount"));
+            Assert.Equal("UPDATE dbo.ArpAccount SET PublicRegNoCheckType = @p0 WHERE ArpAccId = @p1", checkType.CommandText);
+            Assert.Equal(1, Parameter(checkType, "@p0"));
+            Assert.Subset(new HashSet<object>(updates[1]), new HashSet<object> { "High Road 9", "2100", "Copenhagen", 7 });
+        }
+
+        [Fact]
+        public void The_payment_proposal_deletes_each_selected_payment_line()
+        {
+            var connection = new RecordingConnection();
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    Invoke(service, "ArpCrPayDeletePaymentDetail", new Dictionary<string, object>
+                    {
+                        { "PaySettle", new List<ArpPaySettleView> { new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 90, ArpPaySettleId = 901 }, new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 91, ArpPaySettleId = 911 } } }
+                    });
+                }
+            }, new System.Web.HttpCookie("SelectedCompany", "3"));
+
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.All(connection.Commands, c => Assert.Contains("[dbo].[ArpCrPayDeletePaymentDetail] @UID = @p0, @compid = @p1, @ArpPayId = @p2, @ArpPayPaymentId = @p3, @ArpPaySettleId = @p4", c.CommandText));
+            Assert.Equal(new[] { "57 3 9 90 901", "57 3 9 91 911" }, connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3", "@p4" }.Select(p => Parameter(c, p)))).ToArray());
+        }
+
+        [Fact]
+        public void The_creditor_voucher_page_loads_the_creditors_vouchers_of_the_company()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new CreditorService(connection))
+                {
+                    var command = service.Context.GetCommand(Query(service, "GetVendorInvoicesByCompanyAndAccount", new Dictionary<string, object> { { "companyId", 3 }, { "accountId", 1200 } }));
+                    Assert.Contains("[t0].[RecId]", command.CommandText);
+                    Assert.Contains("[t0].[RemAmt]", command.CommandText);
+                    Assert.Contains("FROM [dbo].[CreditorInvoiceVoucherList] AS [t0]", command.CommandText);
+                    Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[VendId] = @p1)", command.CommandText);
+                    Assert.Equal(new object[] { 3, 1200 }, new[] { "@p0", "@p1" }.Select(p => Parameter(command, p)).ToArray());
+                }
+            });
+        }
+
+        [Fact]
+        public void The_invoices_debtor_dialog_checks_the_vat_number_and_saves_the_debtor_with_the_invoices_label()
+        {
+            var account = Rows<ArpAccount>(r => { r["ArpAccId"] = 77; r["ArpAccName"] = "Client Inc"; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ArpAccount]") ? account : new DataTable() };
+            using (var listener = new OneCallListener("{\"valid\":true}"))
+            {
+                object valid = null;
+                WithAppSetting("ViesCheckVatNumberAddress", listener.Address + "vies/check-vat-number", () => AsUser("fin56", 57, 1030, () =>
+                {
+                    using (var service = new CreditorService(connection))
+                    {
+                        valid = Invoke(service, "CheckVies", new Dictionary<string, object> { { "accountId", null }, { "inCountryCode", "DK" }, { "inVatNumber", "12345678" }, { "doSubmit", true } });
+                        Invoke(service, "UpdateDebtorAndInvoiceLabel", new Dictionary<string, object>
+                        {
+                            { "updateAcc", new ArpAccount { ArpAccId = 77, ArpAccName = "Client Inc", Address1 = "New Street 2", City = "Odense", CountryId = 45, PublicRegNo = "DK12345678" } },
+                            { "invoiceId", 5150 }
+                        });
+                    }
+                }));
+
+                Assert.Equal(true, valid);
+                Assert.Contains("\"vatNumber\":\"12345678\"", listener.Body);
+            }
+            var update = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]"));
+            var values = update.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
+            Assert.Contains("New Street 2", values);
+            Assert.Contains("Odense", values);
+            Assert.Contains("DK12345678", values);
+            var label = connection.Commands.Last();
+            Assert.Equal("UPDATE dbo.JobInvoice SET DebtorLabel = dbo.JobInvoiceGetLabel(@p0) WHERE InvoiceId = @p0", label.CommandText);
+            Assert.Equal(5150, Parameter(label, "@p0"));
+        }
+
+        [Fact]
+        public void A_new_journal_copied_from_its_types_template_gets_the_voucher_number_and_date_and_its_number_is_read()
+        {
+            var answers = new Queue<object>(new object[] { 4711, false, 0 });   // JournNo, HasTemplate, then the return value
+            var connection = new RecordingConnection();
+            object journalNo = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new GeneralLedgerService(connection))
+                {
+                    connection.Returns = c => c.CommandText.Contains("FinCreateJournal") ? answers.Dequeue() : 0;
+                    journalNo = Invoke(service, "CreateFinancialJournal", new Dictionary<string, object>
+                    {
+                        { "companyId", 3 }, { "journalHdrId", 12 }, { "useTemplate", true }, { "newVouchNo", "V-900" }, { "newPostDate", new DateTime(2027, 2, 1) }
+                    });
+                }
+            });
+
+            Assert.Equal(4711, journalNo);
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.Contains("[dbo].[FinCreateJournal]", connection.Commands[0].CommandText);
+            Assert.Equal(12, Parameter(connection.Commands[0], "@p2"));
+            var template = connection.Commands[1];
+            Assert.Contains("[dbo].[FinJournalApplyTemplate]", template.CommandText);
+            var values = template.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
+            Assert.Contains((object)4711, values);
+            Assert.Contains("V-900", values);
+            Assert.Contains(new DateTime(2027, 2, 1), values);
+        }
+
+        [Fact]
+        public void A_voucher_file_uploaded_on_a_journal_line_is_stored_on_that_line()
+        {
+            var entry = Rows<FinJournalEntry>(r => { r["JournEntryId"] = 88; r["CompId"] = 3; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("SELECT") ? entry : new DataTable() };
+            InRequest(() =>
+            {
+                JournalEntryService.Connection = connection;
+                using (var service = new JournalEntryService())
+                    Invoke(service, "AttachVoucherFileNameToVendInv", new Dictionary<string, object> { { "entryId", 88 }, { "compId", 3 }, { "filename", "88.pdf" } });
+            });
+
+            Assert.Contains("WHERE ([t0].[JournEntryId] = @p0) AND ([t0].[CompId] = @p1)", connection.Commands[0].CommandText);
+            Assert.Equal(88, Parameter(connection.Commands[0], "@p0"));
+            var update = connection.Commands.Last();
+            Assert.Contains("SET [VoucherFileName] = @p", update.CommandText);
+            Assert.Contains("88.pdf", update.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+        }
+
+        [Fact]
+        public void The_project_posting_page_loads_the_cross_company_vouchers_and_posts_them()
+        {
+            var summaryRows = Rows<FinProjectPosting1>(r => { r["JournEntryId"] = 1; r["AccNo"] = "1910"; r["Amount"] = 75m; });
+            var sent = new Dictionary<System.Data.Common.DbCommand, Dictionary<string, object>>();   // the values sent, before the outputs come back
+            var connection = new RecordingConnection { Answer = c => summaryRows };
+            connection.Returns = c =>
+            {
+                if (!sent.ContainsKey(c))
+                    sent[c] = c.Parameters.Cast<System.Data.Common.DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
+                return 0;
+            };
+            FinProjectPosting1[] summary = null;
+            string vouchers = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                ProjectPostingService.Connection = connection;
+                using (var service = new ProjectPostingService())
+                {
+                    vouchers = service.Context.GetCommand(Query(service, "GetFinanceProjectPostingVouchersByCompanyAndPostDate", new Dictionary<string, object> { { "companyId", 3 }, { "date", new DateTime(2027, 1, 31) }, { "isCrossCompany", true } })).CommandText;
+                    summary = Query(service, "GetFinProjectPosting", new Dictionary<string, object> { { "compId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "type", TypePost.PostVouch } }).Cast<FinProjectPosting1>().ToArray();
+                    Invoke(service, "DoPostingProjectFinane", new Dictionary<string, object>
+                    {
+                        { "postType", (int)TypePost.PostCrossCompany }, { "companyId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "outputOnly", false }, { "postVoucher", 0 },
+                        { "postTime", 0 }, { "postMaterial", 0 }, { "postRegular", 0 }, { "postSale", 0 }, { "postJobClosed", 0 }, { "postInterCompany", 0 }, { "ownerCompany", null },
+                        { "outputErrors", false }, { "calledByAgent", false }, { "voucherBankId", null }, { "jobId", null }, { "voucherPreviewMode", null }, { "postCrossCompanyVoucher", 1 }
+                    });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[FinProjectPostingSuggestionVouch] AS [t0]", vouchers);
+            Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[PostDate] <= @p1) AND ([t0].[IsCrossCompany] = 1)", vouchers);
+            Assert.Contains("[dbo].[FinProjectPosting] @UID = @p0", connection.Commands[0].CommandText);
+            Assert.Equal(1, sent[connection.Commands[0]]["@p4"]);   // PostVouch: the whole posting
+            Assert.Equal("1910 75", string.Join(";", summary.Select(r => r.AccNo + " " + r.Amount)));
+            var posting = connection.Commands[1];
+            Assert.Contains("@VoucherPreviewMode = @p16, @PostCrossCompanyVouchers = @p17 OUTPUT", posting.CommandText);
+            Assert.Equal(1, sent[posting]["@p17"]);
+        }
+
+        [Fact]
+        public void The_inter_company_calculation_lists_the_jobs_open_settlements_between_the_two_companies()
+        {
+            var rows = Rows<JobInterCompanySettlement>(r => { r["RecId"] = 61; r["JobId"] = 4410; r["ShareAmt"] = 900m; });
+            rows.Columns.Add("JobNavn", typeof(string));
+            rows.Columns.Add("CompInitial", typeof(string));
+            rows.Rows[0]["JobNavn"] = "Annual report";
+            rows.Rows[0]["CompInitial"] = "WBUK";
+            var connection = new RecordingConnection { Answer = c => rows };
+            InterCompanySettlement[] settlements = null;
+            InRequest(() =>
+            {
+                using (var service = new InterCompanyService(connection))
+                    settlements = Query(service, "GetJobInnerCompanySettlements", new Dictionary<string, object> { { "ownerCompId", 3 }, { "vendorCompId", 5 }, { "showBookedVouchers", false } })
+                        .Cast<InterCompanySettlement>().ToArray();
+            });
+
+            var query = Assert.Single(connection.Commands);
+            Assert.Contains("FROM [dbo].[JobIcSettle] AS [t0]", query.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Job] AS [t1] ON [t0].[JobId] = [t1].[JobID]", query.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Comp] AS [t2] ON [t0].[VendorCompId] = [t2].[CompID]", query.CommandText);
+            Assert.Contains("[t0].[OwnerJournNo] = @p", query.CommandText);
+            Assert.Equal(new object[] { 3, 5 }, new[] { "@p0", "@p1" }.Select(p => Parameter(query, p)).ToArray());
+            Assert.Equal("61 4410 900 Annual report WBUK", string.Join(";", settlements.Select(x => x.RecId + " " + x.JobId + " " + x.ShareAmt + " " + x.JobName + " " + x.CompanyName)));
+        }
+
+        [Fact]
+        public void The_account_history_reads_each_row_by_its_id_with_the_balance_after_it()
+        {
+            var postings = Rows<FinPostingDimensionTextWithPrimoResult>(
+                r => { r["Id"] = 1; r["PostId"] = DBNull.Value; r["Amount"] = 100m; r["Balance"] = 100m; },
+                r => { r["Id"] = 2; r["PostId"] = 9001; r["Amount"] = -30m; r["Balance"] = 70m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[FinPostingDimensionTextWithPrimo]") ? postings : OneValue(17) };
+            FinPostingDimensionTextWithPrimoResult[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new AccountChartService(connection))
+                    rows = Query(service, "GetFinPostingHistory", new Dictionary<string, object> { { "compId", 3 }, { "accountNo", "1910" }, { "dateStart", new DateTime(2027, 1, 1) }, { "dateEnd", new DateTime(2027, 1, 31) } })
+                        .Cast<FinPostingDimensionTextWithPrimoResult>().ToArray();
+            });
+
+            Assert.Contains("[t0].[Id]", connection.Commands.Last().CommandText);
+            Assert.Contains("[t0].[Balance]", connection.Commands.Last().CommandText);
+            Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
+            Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
+            Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
+        }
+
+        [Fact]
+        public void The_change_log_is_read_for_the_period_log_type_and_resource_and_material_entries_are_rejected_each()
+        {
+            var connection = new RecordingConnection();
+            string log = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                using (var service = new FollowupService(connection))
+                {
+                    Query(service, "GetChangelogData", new Dictionary<string, object> { { "fromDate", new DateTime(2027, 1, 1) }, { "toDate", new DateTime(2027, 1, 31) }, { "resourceId", 12 }, { "logTypeId", 2 } });
+                    log = connection.Commands.Single().CommandText;
+                    Invoke(service, "JobMatExpRejectSP", new Dictionary<string, object> { { "uid", null }, { "jobMatExpId", new List<int> { 501, 502 } }, { "rejectComment", "wrong job" } });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[TableChangeLogView] AS [t0]", log);
+            Assert.Contains("([t0].[LogDate] >= @p0)", log);
+            Assert.Contains("([t0].[LogDate] < @p1)", log);
+            Assert.Equal(new object[] { new DateTime(2027, 1, 1), new DateTime(2027, 2, 1), 2, 12 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(connection.Commands[0], p)).ToArray());
+            var rejects = connection.Commands.Skip(1).ToList();
+            Assert.All(rejects, c => Assert.Contains("[dbo].[JobMatExpReject]", c.CommandText));
+            Assert.Equal(new[] { "57 501 wrong job", "57 502 wrong job" }, rejects.Select(c => string.Join(" ", c.Parameters.Cast<System.Data.Common.DbParameter>().Where(p => p.Direction == ParameterDirection.Input).Select(p => p.Value))).ToArray());
+        }
+
+        [Fact]
+        public void The_job_dimension_update_loads_the_customers_jobs_and_every_dimension_value_by_its_row_key()
+        {
+            var connection = new RecordingConnection();
+            string jobs = null, values = null;
+            InRequest(() =>
+            {
+                using (var service = new JobDimensionUpdateService(connection))
+                {
+                    connection.Answer = c => c.CommandText.Contains("[dbo].[RessProjekter]") ? Rows<RessProjekter>(r => { r["RessID"] = 840; r["ProjektID"] = 77; }) : new DataTable();
+                    jobs = service.Context.GetCommand(Query(service, "GetCustomerJob", new Dictionary<string, object> { { "compId", 3 }, { "filter", new List<int>() }, { "custId", 840 } })).CommandText;
+                    values = service.Context.GetCommand(Query(service, "GetDimensionDetailNameList", new Dictionary<string, object>())).CommandText;
+                }
+            });
+
+            Assert.Contains("WHERE ([t0].[RessID]) = @p0", connection.Commands.Single().CommandText);
+            Assert.Contains("FROM [dbo].[Job] AS [t0]", jobs);
+            Assert.Contains("WHERE ([t0].[ProjektID] = @p0) AND ([t0].[SelID] = @p1)", jobs);
+            Assert.Contains("SELECT [t0].[KeyColumn], [t0].[DimNum], [t0].[DimDtlId], [t0].[DimDtlName], [t0].[CompId], [t0].[IsActive]", values);
+            Assert.Contains("FROM [dbo].[DimensionDetailNameListWithKey] AS [t0]", values);
+        }
+
+        [Fact]
+        public void The_subscription_invoice_dialog_reads_the_invoices_phase_display_as_a_number()
+        {
+            var invoices = Rows<SubscriptionJobInvoice>(r => { r["InvoiceId"] = 7001; r["ShowPhases"] = 2; });
+            var connection = new RecordingConnection { Answer = c => invoices };
+            SubscriptionJobInvoice[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionService(connection))
+                    rows = Query(service, "GetCreatedJobInvoices", new Dictionary<string, object> { { "invId", 7001 } }).Cast<SubscriptionJobInvoice>().ToArray();
+            });
+
+            Assert.Contains("[t0].[ShowPhases]", connection.Commands.Single().CommandText);
+            Assert.Equal(2, Assert.Single(rows).ShowPhases);
+        }
+    }
+}
