@@ -1,6 +1,6 @@
 // Operations of 095 whose proxies send a parameter the server did not take: each is taken from the RIA server stand-in's
 // description, invoked with the arguments bound by the proxy's parameter names, and its procedure call read on a
-// recording connection.
+// recording connection; with them, the general ledger's new journal copied from its type's template (issue #56).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -86,6 +86,36 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(7, Parameter(call, "@p5"));
                 Assert.Equal(8, Parameter(call, "@p6"));
             });
+        }
+
+        [Fact]
+        public void A_new_journal_copied_from_its_types_template_gets_the_voucher_number_and_date_and_its_number_is_read()
+        {
+            var answers = new Queue<object>(new object[] { 4711, false, 0 });   // JournNo, HasTemplate, then the return value
+            var connection = new RecordingConnection();
+            object journalNo = null;
+            AsUser("fin56ledger", 57, 1030, () =>
+            {
+                using (var service = new GeneralLedgerService(connection))
+                {
+                    connection.Returns = c => c.CommandText.Contains("FinCreateJournal") ? answers.Dequeue() : 0;
+                    journalNo = Invoke(service, "CreateFinancialJournal", new Dictionary<string, object>
+                    {
+                        { "companyId", 3 }, { "journalHdrId", 12 }, { "useTemplate", true }, { "newVouchNo", "V-900" }, { "newPostDate", new DateTime(2027, 2, 1) }
+                    });
+                }
+            });
+
+            Assert.Equal(4711, journalNo);
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.Contains("[dbo].[FinCreateJournal]", connection.Commands[0].CommandText);
+            Assert.Equal(12, Parameter(connection.Commands[0], "@p2"));
+            var template = connection.Commands[1];
+            Assert.Contains("[dbo].[FinJournalApplyTemplate]", template.CommandText);
+            var values = template.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
+            Assert.Contains((object)4711, values);
+            Assert.Contains("V-900", values);
+            Assert.Contains(new DateTime(2027, 2, 1), values);
         }
     }
 }

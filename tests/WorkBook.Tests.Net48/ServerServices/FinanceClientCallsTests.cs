@@ -9,16 +9,9 @@ using System.Data.Linq.SqlClient;
 using System.Linq;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
-using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
-using AccountChartDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDataClassesDataContext;
-using AccountChartDomainService = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDomainService;
 using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAccount;
-using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
-using SubscriptionDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext;
-using SubscriptionDomainService = WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService;
-using SubscriptionJobInvoice = WorkBook.Server.Services.FinanceAdministrator.Subscription.JobInvoice;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
@@ -28,31 +21,6 @@ namespace WorkBook.Tests.Net48.ServerServices
     [Collection("Process app settings")]
     public class FinanceClientCallsTests
     {
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class CreditorContext : CreditorDataClassesDataContext
-        {
-            public CreditorContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class CreditorService : CreditorSetupDomainService
-        {
-            public readonly CreditorDataClassesDataContext Context;
-            public CreditorService(IDbConnection connection) { Context = new CreditorContext(connection); }
-            protected override CreditorDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class GeneralLedgerContext : GeneralLedgerDataClassesDataContext
-        {
-            public GeneralLedgerContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class GeneralLedgerService : GeneralLedgerDomainService
-        {
-            public readonly GeneralLedgerDataClassesDataContext Context;
-            public GeneralLedgerService(IDbConnection connection) { Context = new GeneralLedgerContext(connection); }
-            protected override GeneralLedgerDataClassesDataContext CreateDataContext() => Context;
-        }
 
         [Provider(typeof(Sql2008Provider))]
         private sealed class JournalEntryContext : GeneralLedgerEntryDataClassesDataContext
@@ -96,32 +64,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class AccountChartContext : AccountChartDataClassesDataContext
-        {
-            public AccountChartContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class AccountChartService : AccountChartDomainService
-        {
-            public readonly AccountChartDataClassesDataContext Context;
-            public AccountChartService(IDbConnection connection) { Context = new AccountChartContext(connection); }
-            protected override AccountChartDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class FollowupContext : FinAccountCreationApprovalDataClassesDataContext
-        {
-            public FollowupContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class FollowupService : FinAccountCreationApprovalDomainService
-        {
-            public readonly FinAccountCreationApprovalDataClassesDataContext Context;
-            public FollowupService(IDbConnection connection) { Context = new FollowupContext(connection); }
-            protected override FinAccountCreationApprovalDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class JobDimensionUpdateContext : JobDimensionUpdateMultiDataClassesDataContext
         {
             public JobDimensionUpdateContext(IDbConnection connection) : base(connection) { }
@@ -132,19 +74,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public readonly JobDimensionUpdateMultiDataClassesDataContext Context;
             public JobDimensionUpdateService(IDbConnection connection) { Context = new JobDimensionUpdateContext(connection); }
             protected override JobDimensionUpdateMultiDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class SubscriptionContext : SubscriptionDataClassesDataContext
-        {
-            public SubscriptionContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class SubscriptionService : SubscriptionDomainService
-        {
-            public readonly SubscriptionDataClassesDataContext Context;
-            public SubscriptionService(IDbConnection connection) { Context = new SubscriptionContext(connection); }
-            protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -308,82 +237,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void A_new_creditor_and_a_new_debtor_get_the_address_and_registration_that_the_create_procedures_do_not_take()
-        {
-            var created = Rows<ArpAccount>(r => { r["ArpAccId"] = 0; r["ArpAccName"] = "new"; });
-            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[ArpAccount]") ? created : new DataTable() };
-            AsUser("fin56", 57, 1030, () =>
-            {
-                using (var service = new CreditorService(connection))
-                {
-                    Invoke(service, "ArpCreditorNew", new Dictionary<string, object>
-                    {
-                        { "compID", 3 }, { "accNumber", "K100" }, { "arpName", "Paper Ltd" }, { "arpGroup", 2 }, { "contact", null }, { "languageID", 1030 },
-                        { "currencyID", 1 }, { "crVatID", null }, { "crSalesTaxId", null }, { "crAID", null }, { "crPayModeID", null }, { "crPayMethodID", null },
-                        { "crOffAccID", null }, { "payTermID", null }, { "createSupplier", false }, { "address", "Main Street 1" }, { "address2", null },
-                        { "address3", null }, { "zipcode", "8000" }, { "city", "Aarhus" }, { "countryId", 45 }, { "stateId", null }, { "countyId", null },
-                        { "publicNumber", "DK12345678" }, { "publicRegNoCheck", 2 }, { "PublicRegNoCheckType", 1 }
-                    });
-                    Invoke(service, "ArpDebtorCreate", new Dictionary<string, object>
-                    {
-                        { "compID", 3 }, { "arpAccNumber", "D200" }, { "arpName", "Client Inc" }, { "arpGroup", 4 }, { "contact", null }, { "dbPayTermID", null },
-                        { "dbVatID", null }, { "dbSalesTaxId", null }, { "currencyID", 1 }, { "languageID", 1030 }, { "dbPayModeID", null }, { "address", "High Road 9" },
-                        { "address2", null }, { "address3", null }, { "zipcode", "2100" }, { "city", "Copenhagen" }, { "countryId", 45 }, { "stateId", null },
-                        { "countyId", null }, { "publicNumber", null }, { "publicRegNoCheck", 1 }, { "reportingGroupId", 7 }
-                    });
-                }
-            });
-
-            Assert.Contains("[dbo].[ArpCreditorCreate]", connection.Commands[0].CommandText);
-            Assert.Contains("[dbo].[ArpDebtorCreate]", connection.Commands[4].CommandText);
-            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE [dbo].[ArpAccount]")).Select(c => c.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList()).ToList();
-            Assert.Equal(2, updates.Count);
-            Assert.Subset(new HashSet<object>(updates[0]), new HashSet<object> { "Main Street 1", "8000", "Aarhus", 45, "DK12345678", 2 });
-            var checkType = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE dbo.ArpAccount"));
-            Assert.Equal("UPDATE dbo.ArpAccount SET PublicRegNoCheckType = @p0 WHERE ArpAccId = @p1", checkType.CommandText);
-            Assert.Equal(1, Parameter(checkType, "@p0"));
-            Assert.Subset(new HashSet<object>(updates[1]), new HashSet<object> { "High Road 9", "2100", "Copenhagen", 7 });
-        }
-
-        [Fact]
-        public void The_payment_proposal_deletes_each_selected_payment_line()
-        {
-            var connection = new RecordingConnection();
-            AsUser("fin56", 57, 1030, () =>
-            {
-                using (var service = new CreditorService(connection))
-                {
-                    Invoke(service, "ArpCrPayDeletePaymentDetail", new Dictionary<string, object>
-                    {
-                        { "PaySettle", new List<ArpPaySettleView> { new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 90, ArpPaySettleId = 901 }, new ArpPaySettleView { ArpPayId = 9, ArpPayPaymentId = 91, ArpPaySettleId = 911 } } }
-                    });
-                }
-            }, new System.Web.HttpCookie("SelectedCompany", "3"));
-
-            Assert.Equal(2, connection.Commands.Count);
-            Assert.All(connection.Commands, c => Assert.Contains("[dbo].[ArpCrPayDeletePaymentDetail] @UID = @p0, @compid = @p1, @ArpPayId = @p2, @ArpPayPaymentId = @p3, @ArpPaySettleId = @p4", c.CommandText));
-            Assert.Equal(new[] { "57 3 9 90 901", "57 3 9 91 911" }, connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3", "@p4" }.Select(p => Parameter(c, p)))).ToArray());
-        }
-
-        [Fact]
-        public void The_creditor_voucher_page_loads_the_creditors_vouchers_of_the_company()
-        {
-            var connection = new RecordingConnection();
-            InRequest(() =>
-            {
-                using (var service = new CreditorService(connection))
-                {
-                    var command = service.Context.GetCommand(Query(service, "GetVendorInvoicesByCompanyAndAccount", new Dictionary<string, object> { { "companyId", 3 }, { "accountId", 1200 } }));
-                    Assert.Contains("[t0].[RecId]", command.CommandText);
-                    Assert.Contains("[t0].[RemAmt]", command.CommandText);
-                    Assert.Contains("FROM [dbo].[CreditorInvoiceVoucherList] AS [t0]", command.CommandText);
-                    Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[VendId] = @p1)", command.CommandText);
-                    Assert.Equal(new object[] { 3, 1200 }, new[] { "@p0", "@p1" }.Select(p => Parameter(command, p)).ToArray());
-                }
-            });
-        }
-
-        [Fact]
         public void The_invoices_debtor_dialog_checks_the_vat_number_and_saves_the_debtor_with_the_invoices_label()
         {
             var account = Rows<ArpAccount>(r => { r["ArpAccId"] = 77; r["ArpAccName"] = "Client Inc"; });
@@ -393,7 +246,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 object valid = null;
                 WithAppSetting("ViesCheckVatNumberAddress", listener.Address + "vies/check-vat-number", () => AsUser("fin56", 57, 1030, () =>
                 {
-                    using (var service = new CreditorService(connection))
+                    using (var service = new CreditorSetupListsTests.CreditorSetupOnNamedDatabase(connection))
                     {
                         valid = Invoke(service, "CheckVies", new Dictionary<string, object> { { "accountId", null }, { "inCountryCode", "DK" }, { "inVatNumber", "12345678" }, { "doSubmit", true } });
                         Invoke(service, "UpdateDebtorAndInvoiceLabel", new Dictionary<string, object>
@@ -415,36 +268,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             var label = connection.Commands.Last();
             Assert.Equal("UPDATE dbo.JobInvoice SET DebtorLabel = dbo.JobInvoiceGetLabel(@p0) WHERE InvoiceId = @p0", label.CommandText);
             Assert.Equal(5150, Parameter(label, "@p0"));
-        }
-
-        [Fact]
-        public void A_new_journal_copied_from_its_types_template_gets_the_voucher_number_and_date_and_its_number_is_read()
-        {
-            var answers = new Queue<object>(new object[] { 4711, false, 0 });   // JournNo, HasTemplate, then the return value
-            var connection = new RecordingConnection();
-            object journalNo = null;
-            AsUser("fin56", 57, 1030, () =>
-            {
-                using (var service = new GeneralLedgerService(connection))
-                {
-                    connection.Returns = c => c.CommandText.Contains("FinCreateJournal") ? answers.Dequeue() : 0;
-                    journalNo = Invoke(service, "CreateFinancialJournal", new Dictionary<string, object>
-                    {
-                        { "companyId", 3 }, { "journalHdrId", 12 }, { "useTemplate", true }, { "newVouchNo", "V-900" }, { "newPostDate", new DateTime(2027, 2, 1) }
-                    });
-                }
-            });
-
-            Assert.Equal(4711, journalNo);
-            Assert.Equal(2, connection.Commands.Count);
-            Assert.Contains("[dbo].[FinCreateJournal]", connection.Commands[0].CommandText);
-            Assert.Equal(12, Parameter(connection.Commands[0], "@p2"));
-            var template = connection.Commands[1];
-            Assert.Contains("[dbo].[FinJournalApplyTemplate]", template.CommandText);
-            var values = template.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value).ToList();
-            Assert.Contains((object)4711, values);
-            Assert.Contains("V-900", values);
-            Assert.Contains(new DateTime(2027, 2, 1), values);
         }
 
         [Fact]
@@ -533,52 +356,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void The_account_history_reads_each_row_by_its_id_with_the_balance_after_it()
-        {
-            var postings = Rows<FinPostingDimensionTextWithPrimoResult>(
-                r => { r["Id"] = 1; r["PostId"] = DBNull.Value; r["Amount"] = 100m; r["Balance"] = 100m; },
-                r => { r["Id"] = 2; r["PostId"] = 9001; r["Amount"] = -30m; r["Balance"] = 70m; });
-            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[FinPostingDimensionTextWithPrimo]") ? postings : OneValue(17) };
-            FinPostingDimensionTextWithPrimoResult[] rows = null;
-            InRequest(() =>
-            {
-                using (var service = new AccountChartService(connection))
-                    rows = Query(service, "GetFinPostingHistory", new Dictionary<string, object> { { "compId", 3 }, { "accountNo", "1910" }, { "dateStart", new DateTime(2027, 1, 1) }, { "dateEnd", new DateTime(2027, 1, 31) } })
-                        .Cast<FinPostingDimensionTextWithPrimoResult>().ToArray();
-            });
-
-            Assert.Contains("[t0].[Id]", connection.Commands.Last().CommandText);
-            Assert.Contains("[t0].[Balance]", connection.Commands.Last().CommandText);
-            Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
-            Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
-            Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
-        }
-
-        [Fact]
-        public void The_change_log_is_read_for_the_period_log_type_and_resource_and_material_entries_are_rejected_each()
-        {
-            var connection = new RecordingConnection();
-            string log = null;
-            AsUser("fin56", 57, 1030, () =>
-            {
-                using (var service = new FollowupService(connection))
-                {
-                    Query(service, "GetChangelogData", new Dictionary<string, object> { { "fromDate", new DateTime(2027, 1, 1) }, { "toDate", new DateTime(2027, 1, 31) }, { "resourceId", 12 }, { "logTypeId", 2 } });
-                    log = connection.Commands.Single().CommandText;
-                    Invoke(service, "JobMatExpRejectSP", new Dictionary<string, object> { { "uid", null }, { "jobMatExpId", new List<int> { 501, 502 } }, { "rejectComment", "wrong job" } });
-                }
-            });
-
-            Assert.Contains("FROM [dbo].[TableChangeLogView] AS [t0]", log);
-            Assert.Contains("([t0].[LogDate] >= @p0)", log);
-            Assert.Contains("([t0].[LogDate] < @p1)", log);
-            Assert.Equal(new object[] { new DateTime(2027, 1, 1), new DateTime(2027, 2, 1), 2, 12 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(connection.Commands[0], p)).ToArray());
-            var rejects = connection.Commands.Skip(1).ToList();
-            Assert.All(rejects, c => Assert.Contains("[dbo].[JobMatExpReject]", c.CommandText));
-            Assert.Equal(new[] { "57 501 wrong job", "57 502 wrong job" }, rejects.Select(c => string.Join(" ", c.Parameters.Cast<System.Data.Common.DbParameter>().Where(p => p.Direction == ParameterDirection.Input).Select(p => p.Value))).ToArray());
-        }
-
-        [Fact]
         public void The_job_dimension_update_loads_the_customers_jobs_and_every_dimension_value_by_its_row_key()
         {
             var connection = new RecordingConnection();
@@ -598,22 +375,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("WHERE ([t0].[ProjektID] = @p0) AND ([t0].[SelID] = @p1)", jobs);
             Assert.Contains("SELECT [t0].[KeyColumn], [t0].[DimNum], [t0].[DimDtlId], [t0].[DimDtlName], [t0].[CompId], [t0].[IsActive]", values);
             Assert.Contains("FROM [dbo].[DimensionDetailNameListWithKey] AS [t0]", values);
-        }
-
-        [Fact]
-        public void The_subscription_invoice_dialog_reads_the_invoices_phase_display_as_a_number()
-        {
-            var invoices = Rows<SubscriptionJobInvoice>(r => { r["InvoiceId"] = 7001; r["ShowPhases"] = 2; });
-            var connection = new RecordingConnection { Answer = c => invoices };
-            SubscriptionJobInvoice[] rows = null;
-            InRequest(() =>
-            {
-                using (var service = new SubscriptionService(connection))
-                    rows = Query(service, "GetCreatedJobInvoices", new Dictionary<string, object> { { "invId", 7001 } }).Cast<SubscriptionJobInvoice>().ToArray();
-            });
-
-            Assert.Contains("[t0].[ShowPhases]", connection.Commands.Single().CommandText);
-            Assert.Equal(2, Assert.Single(rows).ShowPhases);
         }
     }
 }

@@ -1,15 +1,19 @@
 // The finance follow-up (095's FinAccountCreationApprovalDomainService, with the operations of the client's built
 // FinAccountCreationApprovalDomainContext written for issue #29) as the RIA server stand-in describes and runs it: the
 // unsettled requisitions through their function; mileage, subsistence allowance and requisition status procedures are
-// its invokes.
+// its invokes; the change log and the rejected material entries on a recording connection (issue #56).
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -19,11 +23,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class FollowupOnNamedDatabaseContext : FinAccountCreationApprovalDataClassesDataContext
         {
             public FollowupOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public FollowupOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class FollowupOnNamedDatabase : FinAccountCreationApprovalDomainService
         {
-            public readonly FinAccountCreationApprovalDataClassesDataContext Context = new FollowupOnNamedDatabaseContext();
+            public readonly FinAccountCreationApprovalDataClassesDataContext Context;
+            public FollowupOnNamedDatabase() : this(new FollowupOnNamedDatabaseContext()) { }
+            public FollowupOnNamedDatabase(IDbConnection connection) : this(new FollowupOnNamedDatabaseContext(connection)) { }
+            private FollowupOnNamedDatabase(FinAccountCreationApprovalDataClassesDataContext context) { Context = context; }
             protected override FinAccountCreationApprovalDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -50,6 +58,30 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_change_log_is_read_for_the_period_log_type_and_resource_and_material_entries_are_rejected_each()
+        {
+            var connection = new RecordingConnection();
+            string log = null;
+            AsUser("fin56followup", 57, 1030, () =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    Query(service, "GetChangelogData", new Dictionary<string, object> { { "fromDate", new DateTime(2027, 1, 1) }, { "toDate", new DateTime(2027, 1, 31) }, { "resourceId", 12 }, { "logTypeId", 2 } });
+                    log = connection.Commands.Single().CommandText;
+                    Invoke(service, "JobMatExpRejectSP", new Dictionary<string, object> { { "uid", null }, { "jobMatExpId", new List<int> { 501, 502 } }, { "rejectComment", "wrong job" } });
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[TableChangeLogView] AS [t0]", log);
+            Assert.Contains("([t0].[LogDate] >= @p0)", log);
+            Assert.Contains("([t0].[LogDate] < @p1)", log);
+            Assert.Equal(new object[] { new DateTime(2027, 1, 1), new DateTime(2027, 2, 1), 2, 12 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(connection.Commands[0], p)).ToArray());
+            var rejects = connection.Commands.Skip(1).ToList();
+            Assert.All(rejects, c => Assert.Contains("[dbo].[JobMatExpReject]", c.CommandText));
+            Assert.Equal(new[] { "57 501 wrong job", "57 502 wrong job" }, rejects.Select(c => string.Join(" ", c.Parameters.Cast<System.Data.Common.DbParameter>().Where(p => p.Direction == ParameterDirection.Input).Select(p => p.Value))).ToArray());
         }
     }
 }

@@ -1,7 +1,7 @@
 // The account chart, project posting, list manager, purchase order approval, job adjustment and cross company queries:
 // the SQL and parameters that LINQ to SQL makes of them on a named database; the job adjustment approval run on a
 // recording connection (the procedure call and parameters it sends, and the number approved from the procedure's
-// returns); the VIES check against a local listener.
+// returns); the VIES check against a local listener; the account history's rows and balances on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -35,11 +35,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class AccountChartContext : AccountChartDataClassesDataContext
         {
             public AccountChartContext() : base(NamedDatabase) { }
+            public AccountChartContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class AccountChartService : AccountChartDomainService
         {
-            public readonly AccountChartDataClassesDataContext Context = new AccountChartContext();
+            public readonly AccountChartDataClassesDataContext Context;
+            public AccountChartService() : this(new AccountChartContext()) { }
+            public AccountChartService(IDbConnection connection) : this(new AccountChartContext(connection)) { }
+            private AccountChartService(AccountChartDataClassesDataContext context) { Context = context; }
             protected override AccountChartDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -274,6 +278,28 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
                 Assert.Equal("end of month", Parameter(call, "@p6"));
             });
+        }
+
+        [Fact]
+        public void The_account_history_reads_each_row_by_its_id_with_the_balance_after_it()
+        {
+            var postings = Rows<FinPostingDimensionTextWithPrimoResult>(
+                r => { r["Id"] = 1; r["PostId"] = DBNull.Value; r["Amount"] = 100m; r["Balance"] = 100m; },
+                r => { r["Id"] = 2; r["PostId"] = 9001; r["Amount"] = -30m; r["Balance"] = 70m; });
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[FinPostingDimensionTextWithPrimo]") ? postings : OneValue(17) };
+            FinPostingDimensionTextWithPrimoResult[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new AccountChartService(connection))
+                    rows = Query(service, "GetFinPostingHistory", new Dictionary<string, object> { { "compId", 3 }, { "accountNo", "1910" }, { "dateStart", new DateTime(2027, 1, 1) }, { "dateEnd", new DateTime(2027, 1, 31) } })
+                        .Cast<FinPostingDimensionTextWithPrimoResult>().ToArray();
+            });
+
+            Assert.Contains("[t0].[Id]", connection.Commands.Last().CommandText);
+            Assert.Contains("[t0].[Balance]", connection.Commands.Last().CommandText);
+            Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
+            Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
+            Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
         }
     }
 }

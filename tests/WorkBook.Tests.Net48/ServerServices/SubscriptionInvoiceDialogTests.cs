@@ -1,14 +1,20 @@
 // The subscriptions' invoice dialog and contacts (095's SubscriptionDomainService, with the operations of the client's
 // built SubscriptionDomainContext written for issue #29) as the RIA server stand-in describes and runs them: the
-// invoice's e-mail address is its subscription customer's, the employees are the active ones.
+// invoice's e-mail address is its subscription customer's, the employees are the active ones; the created invoices'
+// phase display read as a number on a recording connection (issue #56).
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using SubscriptionJobInvoice = WorkBook.Server.Services.FinanceAdministrator.Subscription.JobInvoice;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -18,11 +24,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class SubscriptionOnNamedDatabaseContext : SubscriptionDataClassesDataContext
         {
             public SubscriptionOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public SubscriptionOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class SubscriptionOnNamedDatabase : SubscriptionDomainService
         {
-            public readonly SubscriptionDataClassesDataContext Context = new SubscriptionOnNamedDatabaseContext();
+            public readonly SubscriptionDataClassesDataContext Context;
+            public SubscriptionOnNamedDatabase() : this(new SubscriptionOnNamedDatabaseContext()) { }
+            public SubscriptionOnNamedDatabase(IDbConnection connection) : this(new SubscriptionOnNamedDatabaseContext(connection)) { }
+            private SubscriptionOnNamedDatabase(SubscriptionDataClassesDataContext context) { Context = context; }
             protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -54,6 +64,22 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_subscription_invoice_dialog_reads_the_invoices_phase_display_as_a_number()
+        {
+            var invoices = Rows<SubscriptionJobInvoice>(r => { r["InvoiceId"] = 7001; r["ShowPhases"] = 2; });
+            var connection = new RecordingConnection { Answer = c => invoices };
+            SubscriptionJobInvoice[] rows = null;
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionOnNamedDatabase(connection))
+                    rows = Query(service, "GetCreatedJobInvoices", new Dictionary<string, object> { { "invId", 7001 } }).Cast<SubscriptionJobInvoice>().ToArray();
+            });
+
+            Assert.Contains("[t0].[ShowPhases]", connection.Commands.Single().CommandText);
+            Assert.Equal(2, Assert.Single(rows).ShowPhases);
         }
     }
 }
