@@ -2,6 +2,7 @@
 // built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
 // makes of their queries.
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -18,11 +19,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class FollowupOnNamedDatabaseContext : ConversationFollowupDataClassesDataContext
         {
             public FollowupOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public FollowupOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class FollowupOnNamedDatabase : ConversationFollowupDomainService
+        // OtherClientCallsTests' time and expense test uses it too, on a recording connection.
+        internal sealed class FollowupOnNamedDatabase : ConversationFollowupDomainService
         {
-            public readonly ConversationFollowupDataClassesDataContext Context = new FollowupOnNamedDatabaseContext();
+            public readonly ConversationFollowupDataClassesDataContext Context;
+            public FollowupOnNamedDatabase() : this(new FollowupOnNamedDatabaseContext()) { }
+            public FollowupOnNamedDatabase(IDbConnection connection) : this(new FollowupOnNamedDatabaseContext(connection)) { }
+            private FollowupOnNamedDatabase(ConversationFollowupDataClassesDataContext context) { Context = context; }
             protected override ConversationFollowupDataClassesDataContext CreateDataContext() => Context;
         }
 

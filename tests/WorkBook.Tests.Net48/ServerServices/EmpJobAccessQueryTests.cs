@@ -1,5 +1,6 @@
 // The expense entry page's job panel query (095's DisbursementDomainService.GetEmpJobAccess, written for the client's
 // DisbursementDomainContext.GetEmpJobAccessQuery) as LINQ to SQL sends it.
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using WorkBook.Server.Services.TimeAndExpense;
@@ -15,11 +16,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class DisbursementOnNamedDatabaseContext : DisbursementDataClassesDataContext
         {
             public DisbursementOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public DisbursementOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class DisbursementOnNamedDatabase : DisbursementDomainService
+        // OtherClientCallsTests' time and expense test uses it too, on a recording connection.
+        internal sealed class DisbursementOnNamedDatabase : DisbursementDomainService
         {
-            public readonly DisbursementDataClassesDataContext Context = new DisbursementOnNamedDatabaseContext();
+            public readonly DisbursementDataClassesDataContext Context;
+            public DisbursementOnNamedDatabase() : this(new DisbursementOnNamedDatabaseContext()) { }
+            public DisbursementOnNamedDatabase(IDbConnection connection) : this(new DisbursementOnNamedDatabaseContext(connection)) { }
+            private DisbursementOnNamedDatabase(DisbursementDataClassesDataContext context) { Context = context; }
             protected override DisbursementDataClassesDataContext CreateDataContext() => Context;
         }
 

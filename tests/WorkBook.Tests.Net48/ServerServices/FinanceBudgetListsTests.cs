@@ -2,6 +2,7 @@
 // FinanceBudgetDomainContext written for issue #29) as the RIA server stand-in runs them: each list through its
 // function with the client's parameters.
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -17,11 +18,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class FinanceBudgetOnNamedDatabaseContext : FinanceBudgetDataClassesDataContext
         {
             public FinanceBudgetOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public FinanceBudgetOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class FinanceBudgetOnNamedDatabase : FinanceBudgetDomainService
+        // OtherClientCallsTests' budget setup uses it too, on a recording connection.
+        internal sealed class FinanceBudgetOnNamedDatabase : FinanceBudgetDomainService
         {
-            public readonly FinanceBudgetDataClassesDataContext Context = new FinanceBudgetOnNamedDatabaseContext();
+            public readonly FinanceBudgetDataClassesDataContext Context;
+            public FinanceBudgetOnNamedDatabase() : this(new FinanceBudgetOnNamedDatabaseContext()) { }
+            public FinanceBudgetOnNamedDatabase(IDbConnection connection) : this(new FinanceBudgetOnNamedDatabaseContext(connection)) { }
+            private FinanceBudgetOnNamedDatabase(FinanceBudgetDataClassesDataContext context) { Context = context; }
             protected override FinanceBudgetDataClassesDataContext CreateDataContext() => Context;
         }
 

@@ -12,14 +12,10 @@ using System.ServiceModel.DomainServices.Server;
 using System.Text.RegularExpressions;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
-using Budgeting = WorkBook.Server.Services.Finance.Budgeting;
-using ConversationCenter = WorkBook.Server.Services.ConversationCenter;
 using Disbursement = WorkBook.Server.Services.TimeAndExpense.Disbursement;
-using Pipeline = WorkBook.Server.Services.PipelineManagement;
 using PipelineReporting = WorkBook.Server.Services.PipelineManagement.PipelineReporting;
 using ProjectSetup = WorkBook.Server.Services.Selvovo.ProjectSetup;
 using ReportServices = WorkBook.Server.Services.Report;
-using RessourceCreation = WorkBook.Server.Services.Selvovo.RessourceCreateion;
 using SimpleTaskView = WorkBook.Server.Services.Home.SimpleTaskView;
 using TaskList = WorkBook.Server.Services.SchedulingBook.TaskList;
 using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
@@ -68,32 +64,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class RessourceCreationContext : RessourceCreation.RessourceCreationDataContext
-        {
-            public RessourceCreationContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class RessourceCreationService : RessourceCreation.RessourceCreationDomainService
-        {
-            private readonly RessourceCreation.RessourceCreationDataContext context;
-            public RessourceCreationService(IDbConnection connection) { context = new RessourceCreationContext(connection); }
-            protected override RessourceCreation.RessourceCreationDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class PipelineContext : Pipeline.PipelineManagementDataClassesDataContext
-        {
-            public PipelineContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class PipelineService : Pipeline.PipelineManagementDomainService
-        {
-            private readonly Pipeline.PipelineManagementDataClassesDataContext context;
-            public PipelineService(IDbConnection connection) { context = new PipelineContext(connection); }
-            protected override Pipeline.PipelineManagementDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class EstimateContext : PipelineReporting.Pipeline12MonthEstimateDataClassesDataContext
         {
             public EstimateContext(IDbConnection connection) : base(connection) { }
@@ -120,45 +90,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class TimeEntryContext : TimeAndExpense.TimeAndExpenseDataClassesDataContext
-        {
-            public TimeEntryContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class TimeEntryService : TimeAndExpense.TimeAndExpenseDomainService
-        {
-            public readonly TimeAndExpense.TimeAndExpenseDataClassesDataContext Context;
-            public TimeEntryService(IDbConnection connection) { Context = new TimeEntryContext(connection); }
-            protected override TimeAndExpense.TimeAndExpenseDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class DisbursementContext : Disbursement.DisbursementDataClassesDataContext
-        {
-            public DisbursementContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class DisbursementService : TimeAndExpense.DisbursementDomainService
-        {
-            private readonly Disbursement.DisbursementDataClassesDataContext context;
-            public DisbursementService(IDbConnection connection) { context = new DisbursementContext(connection); }
-            protected override Disbursement.DisbursementDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class FollowupContext : ConversationCenter.ConversationFollowupDataClassesDataContext
-        {
-            public FollowupContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class FollowupService : ConversationCenter.ConversationFollowupDomainService
-        {
-            public readonly ConversationCenter.ConversationFollowupDataClassesDataContext Context;
-            public FollowupService(IDbConnection connection) { Context = new FollowupContext(connection); }
-            protected override ConversationCenter.ConversationFollowupDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class ReportContext : ReportServices.ReportDataClassesDataContext
         {
             public ReportContext(IDbConnection connection) : base(connection) { }
@@ -169,19 +100,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly ReportServices.ReportDataClassesDataContext context;
             public ReportService(IDbConnection connection) { context = new ReportContext(connection); }
             protected override ReportServices.ReportDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class BudgetContext : Budgeting.FinanceBudgetDataClassesDataContext
-        {
-            public BudgetContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class BudgetService : Budgeting.FinanceBudgetDomainService
-        {
-            private readonly Budgeting.FinanceBudgetDataClassesDataContext context;
-            public BudgetService(IDbConnection connection) { context = new BudgetContext(connection); }
-            protected override Budgeting.FinanceBudgetDataClassesDataContext CreateDataContext() => context;
         }
 
         /// <summary>The command parameter that the SQL names for the column or procedure parameter ("[RegHrs] = @p3").</summary>
@@ -230,7 +148,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         public void The_task_helper_sets_the_users_booking_status_and_favourites_and_the_status_setup_moves_the_bookings_of_deleted_statuses()
         {
             var connection = new RecordingConnection();
-            AsUser("jd", 7, 1033, () =>
+            AsUser("ot59", 7, 1033, () =>
             {
                 using (var service = new SimpleTaskViewService(connection))
                 {
@@ -301,7 +219,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var connection = new RecordingConnection();
             InRequest(() =>
             {
-                using (var service = new RessourceCreationService(connection))
+                using (var service = new RessourceCreationLookupTests.RessourceCreationOnNamedDatabase(connection))
                 {
                     foreach (var custNo in new[] { "1234", "K-12" })
                     {
@@ -338,9 +256,9 @@ namespace WorkBook.Tests.Net48.ServerServices
             groups.Rows.Add(3, "Golf");
             groups.Rows.Add(4, "Sejlads");
             var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[InterestGroup]") ? groups : new DataTable() };
-            AsUser("jd", 7, 1033, () =>
+            AsUser("ot59", 7, 1033, () =>
             {
-                using (var service = new PipelineService(connection))
+                using (var service = new PipelineManagementOperationsTests.PipelineManagementOnNamedDatabase(connection))
                 {
                     var read = ((IQueryable<WorkBook.Server.Services.InterestGroup>)Query(service, "GetInterestGroup", new Dictionary<string, object>())).ToList();
                     Assert.Equal(new[] { 3, 4 }, read.Select(g => g.InterestGroupID));
@@ -374,9 +292,9 @@ namespace WorkBook.Tests.Net48.ServerServices
             var stored = Rows<TimeAndExpense.TimeReg>(r => { r["RecId"] = 9; r["RegHrs"] = 1m; });
             var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("FROM [dbo].[TimeReg]") ? stored : new DataTable() };
             var creditors = new RecordingConnection { Answer = c => Rows<Disbursement.ArpAccount>(r => { r["ArpAccId"] = 5; r["ArpAccNo"] = "K5"; r["ArpAccName"] = "Kontorland"; r["CompId"] = 3; }) };
-            AsUser("jd", 7, 1033, () =>
+            AsUser("ot59", 7, 1033, () =>
             {
-                using (var service = new TimeEntryService(connection))
+                using (var service = new TimeSheetWeekEditOperationsTests.TimeService(connection))
                 {
                     var timeReg = new TimeAndExpense.TimeReg { RecId = 9, RegHrs = 2.5m };
                     Invoke(service, "CustomUpdateTimeReg", new Dictionary<string, object> { { "timeReg", timeReg } });
@@ -385,13 +303,13 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[TimeTariff] AS [t0]", tariffs);
                     Assert.Contains("ORDER BY [t0].[TariffName]", tariffs);
                 }
-                using (var service = new DisbursementService(creditors))
+                using (var service = new EmpJobAccessQueryTests.DisbursementOnNamedDatabase(creditors))
                 {
                     var read = ((IQueryable<TimeAndExpense.ArpAccount>)Query(service, "GetCreditorsByCompanyId", new Dictionary<string, object> { { "companyId", 3 } })).ToList();
                     Assert.Equal(5, Assert.Single(read).ArpAccId);
                     Assert.Equal("Kontorland", read[0].ArpAccName);
                 }
-                using (var service = new FollowupService(new RecordingConnection()))
+                using (var service = new ConversationFollowupOperationsTests.FollowupOnNamedDatabase(new RecordingConnection()))
                 {
                     var missing = service.Context.GetCommand(Query(service, "GetMissingTimeRegFollowupView", new Dictionary<string, object> { { "scope", 2 }, { "includeLastLogin", true } }));
                     Assert.Contains("FROM [dbo].[MissingTimeRegFollowupView] AS [t0]", missing.CommandText);
@@ -416,7 +334,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         public void The_report_tree_loads_every_report_the_user_may_see_without_a_page_uri()
         {
             var connection = new RecordingConnection();
-            AsUser("jd", 7, 1033, () =>
+            AsUser("ot59", 7, 1033, () =>
             {
                 using (var service = new ReportService(connection))
                 {
@@ -439,7 +357,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var connection = new RecordingConnection();
             InRequest(() =>
             {
-                using (var service = new BudgetService(connection))
+                using (var service = new FinanceBudgetListsTests.FinanceBudgetOnNamedDatabase(connection))
                 {
                     Invoke(service, "AddDimensionAccount", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 10, 11 } } });
                     Invoke(service, "AddNewAccountBudget", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 12 } } });

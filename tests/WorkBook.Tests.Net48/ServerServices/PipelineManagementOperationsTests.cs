@@ -2,6 +2,7 @@
 // which came in with issue #29 for the client's PipelineManagementDomainContext) as the RIA server stand-in describes it,
 // and the SQL that LINQ to SQL makes of its overview filter and an activity's attribute values (no database is opened).
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -22,11 +23,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class PipelineManagementOnNamedDatabaseContext : PipelineManagementDataClassesDataContext
         {
             public PipelineManagementOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public PipelineManagementOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class PipelineManagementOnNamedDatabase : PipelineManagementDomainService
+        // OtherClientCallsTests' pipeline reports use it too, on a recording connection.
+        internal sealed class PipelineManagementOnNamedDatabase : PipelineManagementDomainService
         {
-            public readonly PipelineManagementDataClassesDataContext Context = new PipelineManagementOnNamedDatabaseContext();
+            public readonly PipelineManagementDataClassesDataContext Context;
+            public PipelineManagementOnNamedDatabase() : this(new PipelineManagementOnNamedDatabaseContext()) { }
+            public PipelineManagementOnNamedDatabase(IDbConnection connection) : this(new PipelineManagementOnNamedDatabaseContext(connection)) { }
+            private PipelineManagementOnNamedDatabase(PipelineManagementDataClassesDataContext context) { Context = context; }
             protected override PipelineManagementDataClassesDataContext CreateDataContext() => Context;
         }
 

@@ -3,6 +3,7 @@
 // full row and the active price groups read through its LINQ to SQL context, the e-mail check, initials and reopening
 // offered as invokes.
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -19,11 +20,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class RessourceCreationOnNamedDatabaseContext : RessourceCreationDataContext
         {
             public RessourceCreationOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public RessourceCreationOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class RessourceCreationOnNamedDatabase : RessourceCreationDomainService
+        // OtherClientCallsTests' new customer uses it too, on a recording connection.
+        internal sealed class RessourceCreationOnNamedDatabase : RessourceCreationDomainService
         {
-            public readonly RessourceCreationDataContext Context = new RessourceCreationOnNamedDatabaseContext();
+            public readonly RessourceCreationDataContext Context;
+            public RessourceCreationOnNamedDatabase() : this(new RessourceCreationOnNamedDatabaseContext()) { }
+            public RessourceCreationOnNamedDatabase(IDbConnection connection) : this(new RessourceCreationOnNamedDatabaseContext(connection)) { }
+            private RessourceCreationOnNamedDatabase(RessourceCreationDataContext context) { Context = context; }
             protected override RessourceCreationDataContext CreateDataContext() => Context;
         }
 

@@ -24,11 +24,12 @@ namespace WorkBook.Tests.Net48.ServerServices
             public TimeContext(IDbConnection connection) : base(connection) { }
         }
 
-        private sealed class TimeService : TimeAndExpenseDomainService
+        // OtherClientCallsTests' time and expense test uses it too.
+        internal sealed class TimeService : TimeAndExpenseDomainService
         {
-            private readonly TimeAndExpenseDataClassesDataContext context;
-            public TimeService(IDbConnection connection) { context = new TimeContext(connection); }
-            protected override TimeAndExpenseDataClassesDataContext CreateDataContext() => context;
+            public readonly TimeAndExpenseDataClassesDataContext Context;
+            public TimeService(IDbConnection connection) { Context = new TimeContext(connection); }
+            protected override TimeAndExpenseDataClassesDataContext CreateDataContext() => Context;
         }
 
         [Provider(typeof(Sql2008Provider))]
