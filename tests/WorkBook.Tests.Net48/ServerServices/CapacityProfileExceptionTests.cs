@@ -1,15 +1,20 @@
 // The capacity profile exceptions and flex time surcharges (095's CapacityProfileDomainService, with the operations of
 // the client's built CapacityProfileDomainContext written for issue #29) as the RIA server stand-in describes and runs
 // them: an exception and an employee's surcharges read through the LINQ to SQL context, the flex list through its
-// function; the exception procedures are its invokes.
+// function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection
+// (issue #57).
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -19,11 +24,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class CapacityProfileOnNamedDatabaseContext : CapacityProfileDataClassesDataContext
         {
             public CapacityProfileOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public CapacityProfileOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class CapacityProfileOnNamedDatabase : CapacityProfileDomainService
         {
-            public readonly CapacityProfileDataClassesDataContext Context = new CapacityProfileOnNamedDatabaseContext();
+            public readonly CapacityProfileDataClassesDataContext Context;
+            public CapacityProfileOnNamedDatabase() : this(new CapacityProfileOnNamedDatabaseContext()) { }
+            public CapacityProfileOnNamedDatabase(IDbConnection connection) : this(new CapacityProfileOnNamedDatabaseContext(connection)) { }
+            private CapacityProfileOnNamedDatabase(CapacityProfileDataClassesDataContext context) { Context = context; }
             protected override CapacityProfileDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -58,6 +67,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void A_flex_adjustment_is_stored_with_its_comment()
+        {
+            var connection = new RecordingConnection();
+
+            AsUser("setup57capacity", 57, 1030, () =>
+            {
+                using (var service = new CapacityProfileOnNamedDatabase(connection))
+                {
+                    Invoke(service, "ExecuteFlexAdjustUpdate", new Dictionary<string, object> { { "userID", 57 }, { "empID", 9 }, { "flexDate", new DateTime(2026, 12, 1) }, { "newFlexAdjust", 1.5m }, { "flexComment", "Overtime paid out" } });
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            Assert.Contains("[dbo].[FlexAdjustUpdate] @UID = @p0, @EmpId = @p1, @Date = @p2, @Flex = @p3", connection.Commands[0].CommandText);
+            var comment = connection.Commands[1];
+            Assert.Equal("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = @p0 WHERE EmpId = @p1 AND DayDate = @p2", comment.CommandText);
+            Assert.Equal(new object[] { "Overtime paid out", 9, new DateTime(2026, 12, 1) }, Enumerable.Range(0, 3).Select(n => Parameter(comment, "@p" + n)).ToArray());
         }
     }
 }

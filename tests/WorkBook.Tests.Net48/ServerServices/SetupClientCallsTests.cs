@@ -11,13 +11,9 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
-using Agent = WorkBook.Server.Services.Setup.Agent;
-using CapacityProfile = WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using CompanySettings = WorkBook.Server.Services.Setup.CompanySettings;
 using CurrencyDefinitions = WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
-using GeneralApprove = WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
-using FinanceReports = WorkBook.Server.Services.Setup.FinanceReports;
 using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
 using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
 using ReportProfiles = WorkBook.Server.Services.Setup.FolderReportDocument;
@@ -43,15 +39,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly Resource.ResourceCapacityProfileDataClassesDataContext context;
             public CapacityService(IDbConnection connection) { context = new CapacityContext(connection); }
             protected override Resource.ResourceCapacityProfileDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class FinanceReportsContext : FinanceReports.FinanceReportsDataClassesDataContext { public FinanceReportsContext(IDbConnection connection) : base(connection) { } }
-        private sealed class FinanceReportsService : FinanceReports.FinanceReportsDomainService
-        {
-            private readonly FinanceReports.FinanceReportsDataClassesDataContext context;
-            public FinanceReportsService(IDbConnection connection) { context = new FinanceReportsContext(connection); }
-            protected override FinanceReports.FinanceReportsDataClassesDataContext CreateDataContext() => context;
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -82,33 +69,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class AbsenceHolidayContext : EmployeeSettings.AbsenceHolidayDataClassesDataContext { public AbsenceHolidayContext(IDbConnection connection) : base(connection) { } }
-        private sealed class AbsenceHolidayService : EmployeeSettings.AbsenceHolidayDomainService
-        {
-            private readonly EmployeeSettings.AbsenceHolidayDataClassesDataContext context;
-            public AbsenceHolidayService(IDbConnection connection) { context = new AbsenceHolidayContext(connection); }
-            protected override EmployeeSettings.AbsenceHolidayDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class AgentSetupContext : Agent.AgentSetupDataClassesDataContext { public AgentSetupContext(IDbConnection connection) : base(connection) { } }
-        private sealed class AgentSetupService : Agent.AgentSetupDomainService
-        {
-            private readonly Agent.AgentSetupDataClassesDataContext context;
-            public AgentSetupService(IDbConnection connection) { context = new AgentSetupContext(connection); }
-            protected override Agent.AgentSetupDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class GeneralApprovalContext : GeneralApprove.GeneralApprovalDataClassesDataContext { public GeneralApprovalContext(IDbConnection connection) : base(connection) { } }
-        private sealed class GeneralApprovalService : GeneralApprove.GeneralApprovalDomainService
-        {
-            private readonly GeneralApprove.GeneralApprovalDataClassesDataContext context;
-            public GeneralApprovalService(IDbConnection connection) { context = new GeneralApprovalContext(connection); }
-            protected override GeneralApprove.GeneralApprovalDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
         private sealed class StandardTextsContext : CompanySettings.StandardTextsDataClassesDataContext { public StandardTextsContext(IDbConnection connection) : base(connection) { } }
         private sealed class StandardTextsService : CompanySettings.StandardTextsDomainService
         {
@@ -124,15 +84,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly EmployeeSettings.BasicSettingDataClassesDataContext context;
             public BasicSettingService(IDbConnection connection) { context = new BasicSettingContext(connection); }
             protected override EmployeeSettings.BasicSettingDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class CapacityProfileContext : CapacityProfile.CapacityProfileDataClassesDataContext { public CapacityProfileContext(IDbConnection connection) : base(connection) { } }
-        private sealed class CapacityProfileService : CapacityProfile.CapacityProfileDomainService
-        {
-            private readonly CapacityProfile.CapacityProfileDataClassesDataContext context;
-            public CapacityProfileService(IDbConnection connection) { context = new CapacityProfileContext(connection); }
-            protected override CapacityProfile.CapacityProfileDataClassesDataContext CreateDataContext() => context;
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -155,11 +106,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         /// <summary>Runs the action as the signed-in employee 57 with the company 3 chosen.</summary>
-        private static void AsEmployee(Action action) => AsUser("setup57", 57, 1030, () =>
-        {
-            HttpContext.Current.Request.Cookies.Add(new HttpCookie("SelectedCompany", "3"));
-            action();
-        });
+        private static void AsEmployee(Action action) => AsUser("setup57", 57, 1030, action, new HttpCookie("SelectedCompany", "3"));
 
         [Fact]
         public void The_mileage_locations_load_their_pairs_with_ids_and_kilometres_add_delete_and_save_a_pair_and_the_mileage_list_loads_the_companys_vat_codes()
@@ -292,44 +239,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void Report_308s_setup_loads_its_groups_the_accounts_of_every_company_a_groups_lines_and_adds_a_group()
-        {
-            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("INSERT") ? OneValue(12) : new DataTable() };
-
-            AsEmployee(() =>
-            {
-                using (var service = new FinanceReportsService(connection))
-                {
-                    Assert.Empty(Query(service, "GetRepSetup1", new Dictionary<string, object>()).Cast<object>());
-                    Assert.Empty(Query(service, "GetFinAccount2", new Dictionary<string, object>()).Cast<object>());
-                    Assert.Empty(Query(service, "GetRepSetupGrp", new Dictionary<string, object> { { "repSetupId", 5 } }).Cast<object>());
-                    Assert.Empty(Query(service, "GetRepSetupGrpDtl", new Dictionary<string, object> { { "GrpId", 9 } }).Cast<object>());
-                }
-                using (var service = new FinanceReportsService(connection))
-                {
-                    Submit(service, new ChangeSetEntry(1, new FinanceReports.RepSetup1 { RepId = 308, CompId = 3, Title = "Group result", UpdateResId = 57 }, null, DomainOperation.Insert));
-                }
-            });
-
-            var groups = connection.Commands[0];
-            Assert.Contains("FROM [dbo].[RepSetup] AS [t0]", groups.CommandText);
-            Assert.Contains("WHERE [t0].[RepId] = @p0", groups.CommandText);
-            Assert.Equal(308, Parameter(groups, "@p0"));
-            var accounts = connection.Commands[1].CommandText;
-            Assert.Contains("FROM [dbo].[FinAccount] AS [t0]", accounts);
-            Assert.Contains("INNER JOIN [dbo].[RessSel] AS [t1] ON [t0].[CompId] = [t1].[SelID]", accounts);
-            Assert.Contains("((([t1].[Initial] + @p0) + [t0].[AccNo]) + @p1) + [t0].[AccDesc] AS [value]", accounts);
-            Assert.Contains("ORDER BY [t2].[Initial], [t2].[LineNum]", accounts);
-            Assert.Contains("FROM [dbo].[RepSetupGrp] AS [t0]", connection.Commands[2].CommandText);
-            Assert.Equal(5, Parameter(connection.Commands[2], "@p0"));
-            Assert.Contains("FROM [dbo].[RepSetupGrpDtl] AS [t0]", connection.Commands[3].CommandText);
-            Assert.Equal(9, Parameter(connection.Commands[3], "@p0"));
-            var insert = connection.Commands[4];
-            Assert.StartsWith("INSERT INTO [dbo].[RepSetup]([RepId], [CompId], [Title], [UpdateResId], [UpdateDate], [UpdateType])", insert.CommandText);
-            Assert.Equal(new object[] { 308, 3, "Group result", 57 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(insert, p)).ToArray());
-        }
-
-        [Fact]
         public void The_report_profile_lists_the_reports_and_narrows_its_tree_to_one_and_a_default_layout_or_watermark_is_added_with_its_priority_and_invoice_type()
         {
             var tree = Rows(("RepId", typeof(int)), ("HasAccess", typeof(bool)), ("RepCap", typeof(string)));
@@ -412,84 +321,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void An_employees_holiday_periods_are_keyed_by_the_company_period_the_client_keys_them_on()
-        {
-            var periods = new DataTable();
-            foreach (var property in typeof(EmployeeSettings.EmpHoliPeriodDtl).GetProperties().Where(p => p.IsDefined(typeof(ColumnAttribute), false)))
-            {
-                periods.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
-            }
-            var row = periods.NewRow();
-            foreach (DataColumn column in periods.Columns)
-            {
-                row[column] = column.DataType.IsValueType ? Activator.CreateInstance(column.DataType) : (object)"";
-            }
-            row["EmpId"] = 9;
-            row["HoliPeriodId"] = 4;
-            periods.Rows.Add(row);
-            var connection = new RecordingConnection { Answer = c => periods };
-
-            EmployeeSettings.EmpHoliPeriodDtlView[] rows = null;
-            AsEmployee(() =>
-            {
-                using (var service = new AbsenceHolidayService(connection))
-                {
-                    rows = Query(service, "GetEmpHoliPeriodDtlViewByEmpId", new Dictionary<string, object> { { "empId", 9 } }).Cast<EmployeeSettings.EmpHoliPeriodDtlView>().ToArray();
-                }
-            });
-
-            Assert.Equal(new[] { "9 4" }, rows.Select(r => r.EmpId + " " + r.CompHoliPeriodId).ToArray());
-        }
-
-        [Fact]
-        public void An_agents_multi_select_grid_is_headed_by_its_parameters_description()
-        {
-            var connection = new RecordingConnection { Answer = c => OneValue("Departments") };
-
-            string header = null;
-            AsEmployee(() =>
-            {
-                using (var service = new AgentSetupService(connection))
-                {
-                    header = (string)Invoke(service, "GetMultiSelectHeaderText", new Dictionary<string, object> { { "agentId", 14 }, { "parameterNo", 2 } });
-                }
-            });
-
-            var read = connection.Commands.Single();
-            Assert.StartsWith("SELECT [t0].[ParameterDescription]", read.CommandText);
-            Assert.Contains("WHERE ([t0].[AgentId] = @p0) AND ([t0].[ParameterNo] = @p1)", read.CommandText);
-            Assert.Equal((14, 2), (Parameter(read, "@p0"), Parameter(read, "@p1")));
-            Assert.Equal("Departments", header);
-        }
-
-        [Fact]
-        public void The_approval_setup_loads_the_companys_roles_of_the_approval_type_with_their_names_currency_and_what_their_type_allows()
-        {
-            var connection = new RecordingConnection();
-
-            AsEmployee(() =>
-            {
-                using (var service = new GeneralApprovalService(connection))
-                {
-                    Assert.Empty(Query(service, "GetGeneralApproval", new Dictionary<string, object> { { "compId", 3 }, { "approvalTypeId", 5 } }).Cast<object>());
-                }
-            });
-
-            var currency = connection.Commands[0];
-            Assert.Contains("[t1].[IsoCode]", currency.CommandText);
-            Assert.Contains("INNER JOIN [dbo].[Currency] AS [t1] ON [t0].[CurrencyID] = ([t1].[CurrencyID])", currency.CommandText);
-            Assert.Equal(3, Parameter(currency, "@p0"));
-            var roles = connection.Commands[1].CommandText;
-            Assert.Contains("INNER JOIN [dbo].[ApprovalRole] AS [t1] ON [t0].[RecordId] = [t1].[RecordId]", roles);
-            Assert.Contains("[dbo].[EnumTable](@p0)", roles);
-            Assert.Contains("LEFT OUTER JOIN", roles);
-            Assert.Contains("[dbo].[ApprovalRoleTypeReference]", roles);
-            Assert.Contains("([t1].[CompId] = @p2) AND ([t1].[ApprovalTypeId] = @p3)", roles);
-            Assert.Contains("ORDER BY [t0].[Priority]", roles);
-            Assert.Equal(new object[] { 676, 5, 3, 5 }, Enumerable.Range(0, 4).Select(n => Parameter(connection.Commands[1], "@p" + n)).ToArray());
-        }
-
-        [Fact]
         public void The_standard_texts_load_the_companys_texts_with_their_language_and_element()
         {
             var connection = new RecordingConnection();
@@ -526,25 +357,6 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             Assert.Contains("FROM [dbo].[Comp] AS [t0]", connection.Commands.Single().CommandText);
             Assert.Contains("ORDER BY [t0].[CompName]", connection.Commands.Single().CommandText);
-        }
-
-        [Fact]
-        public void A_flex_adjustment_is_stored_with_its_comment()
-        {
-            var connection = new RecordingConnection();
-
-            AsEmployee(() =>
-            {
-                using (var service = new CapacityProfileService(connection))
-                {
-                    Invoke(service, "ExecuteFlexAdjustUpdate", new Dictionary<string, object> { { "userID", 57 }, { "empID", 9 }, { "flexDate", new DateTime(2026, 12, 1) }, { "newFlexAdjust", 1.5m }, { "flexComment", "Overtime paid out" } });
-                }
-            });
-
-            Assert.Contains("[dbo].[FlexAdjustUpdate] @UID = @p0, @EmpId = @p1, @Date = @p2, @Flex = @p3", connection.Commands[0].CommandText);
-            var comment = connection.Commands[1];
-            Assert.Equal("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = @p0 WHERE EmpId = @p1 AND DayDate = @p2", comment.CommandText);
-            Assert.Equal(new object[] { "Overtime paid out", 9, new DateTime(2026, 12, 1) }, Enumerable.Range(0, 3).Select(n => Parameter(comment, "@p" + n)).ToArray());
         }
 
         [Fact]

@@ -2,7 +2,8 @@
 // (with the setup filter's enum table) and keyboard mapping setups, with their LINQ to SQL contexts on a named database
 // (the SQL read as LINQ to SQL generates it; a submit read from the pending changes in place of saving them); the agent's
 // single run and the employee's work day average method run on a recording connection (the row inserted; the method read
-// from the employee, else the company).
+// from the employee, else the company), as are an employee's holiday periods and an agent's multi-select grid header
+// (issue #57).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,6 +13,7 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
+using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Activity = WorkBook.Server.Services.Setup.Activity;
@@ -357,6 +359,45 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(new object[] { 70, 12, 65, 2 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[1], n)).ToArray());
             Assert.StartsWith("INSERT INTO [dbo].[KeyMappingRelation]([KeyMappingSetupId], [ResourceId], [CompanyId], [IsDefault])", inserts[2].CommandText);
             Assert.Equal(new object[] { 70, 5, DBNull.Value, false }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[2], n)).ToArray());
+        }
+
+        [Fact]
+        public void An_employees_holiday_periods_are_keyed_by_the_company_period_the_client_keys_them_on()
+        {
+            var periods = Rows<EmployeeSettings.EmpHoliPeriodDtl>(r => { r["EmpId"] = 9; r["HoliPeriodId"] = 4; });
+            var connection = new RecordingConnection { Answer = c => periods };
+
+            EmployeeSettings.EmpHoliPeriodDtlView[] rows = null;
+            AsUser("setup57share", 57, 1030, () =>
+            {
+                using (var service = new AbsenceService(new AbsenceContext(connection)))
+                {
+                    rows = Query(service, "GetEmpHoliPeriodDtlViewByEmpId", new Dictionary<string, object> { { "empId", 9 } }).Cast<EmployeeSettings.EmpHoliPeriodDtlView>().ToArray();
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            Assert.Equal(new[] { "9 4" }, rows.Select(r => r.EmpId + " " + r.CompHoliPeriodId).ToArray());
+        }
+
+        [Fact]
+        public void An_agents_multi_select_grid_is_headed_by_its_parameters_description()
+        {
+            var connection = new RecordingConnection { Answer = c => OneValue("Departments") };
+
+            string header = null;
+            AsUser("setup57share", 57, 1030, () =>
+            {
+                using (var service = new AgentService(new AgentContext(connection)))
+                {
+                    header = (string)Invoke(service, "GetMultiSelectHeaderText", new Dictionary<string, object> { { "agentId", 14 }, { "parameterNo", 2 } });
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            var read = connection.Commands.Single();
+            Assert.StartsWith("SELECT [t0].[ParameterDescription]", read.CommandText);
+            Assert.Contains("WHERE ([t0].[AgentId] = @p0) AND ([t0].[ParameterNo] = @p1)", read.CommandText);
+            Assert.Equal((14, 2), (Parameter(read, "@p0"), Parameter(read, "@p1")));
+            Assert.Equal("Departments", header);
         }
     }
 }
