@@ -1,7 +1,12 @@
 // The operations that the client's proxies call with other parameters or load as other entity types than 095 had:
-// the SQL that LINQ to SQL makes of the rewritten queries on a named database.
+// the SQL that LINQ to SQL makes of the rewritten queries on a named database; the Gantt's fill and a task's resource
+// dialog run on a recording connection (issue #58).
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
+using System.Linq;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using AbsenceDomainService = WorkBook.Server.Services.TimeAndExpense.AbsenceDomainService;
@@ -33,11 +38,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class JobSchedulingContext : JobSchedulingDataClassesDataContext
         {
             public JobSchedulingContext() : base(NamedDatabase) { }
+            public JobSchedulingContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class JobSchedulingService : JobSchedulingDomainService
         {
-            public readonly JobSchedulingDataClassesDataContext Context = new JobSchedulingContext();
+            public readonly JobSchedulingDataClassesDataContext Context;
+            public JobSchedulingService() : this(new JobSchedulingContext()) { }
+            public JobSchedulingService(IDbConnection connection) : this(new JobSchedulingContext(connection)) { }
+            private JobSchedulingService(JobSchedulingDataClassesDataContext context) { Context = context; }
             protected override JobSchedulingDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -82,6 +91,56 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("ORDER BY [t0].[ArpAccName]", debtors);
                 }
             });
+        }
+
+        [Fact]
+        public void The_gantt_fills_its_task_list_with_the_baseline_date_and_the_users_own_tasks_option()
+        {
+            var connection = new RecordingConnection();
+            object identifier = null;
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new JobSchedulingService(connection))
+                {
+                    identifier = Invoke(service, "TaskListFillData", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "identifier", "g-1" }, { "showActiveTasks", true }, { "showBaseLineFromDate", new DateTime(2026, 11, 1) }, { "showUserTask", true },
+                    });
+                }
+            });
+
+            var fill = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[TaskListFillData] @UID = @p0, @GuidCode = @p1, @PlanId = @p2, @ShowResource = @p3, @HideNonPublicTask = @p4, @ShowOnlyActiveTask = @p5, @ShowBaseLineFromDate = @p6, @ShowOnlyUsersTasks = @p7", fill.CommandText);
+            Assert.Equal(88, Parameter(fill, "@p2"));
+            Assert.Equal(new DateTime(2026, 11, 1), Parameter(fill, "@p6"));
+            Assert.Equal(true, Parameter(fill, "@p7"));
+            Assert.Equal("g-1", identifier);
+        }
+
+        [Fact]
+        public void A_tasks_resource_dialog_reads_the_capacity_at_the_booking_level_and_adds_a_resource_with_its_hours()
+        {
+            var connection = new RecordingConnection { Answer = c => new DataTable() };
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new JobSchedulingService(connection))
+                {
+                    Invoke(service, "GetResourceCapacity", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "resId", 12 }, { "from", new DateTime(2026, 12, 1) }, { "to", new DateTime(2026, 12, 31) }, { "bookingLevel", 2 },
+                    });
+                    Invoke(service, "PlanAddResource", new Dictionary<string, object> { { "taskId", 915 }, { "ressId", 12 }, { "Hours", 7.5m } });
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            var capacity = connection.Commands[0];
+            Assert.Contains("[dbo].[GetPlanResourceCapacityData] @UID = @p0, @PlanId = @p1, @ResourceId = @p2, @StartDate = @p3, @EndDate = @p4, @BookingLevel = @p5", capacity.CommandText);
+            Assert.Equal(2, Parameter(capacity, "@p5"));
+            var add = connection.Commands[1];
+            Assert.Contains("[dbo].[PlanTaskResAdd] @UID = @p0, @TaskId = @p1, @ResId = @p2, @Aid = @p3, @Hrs = @p4, @TaskResId = @p5 OUTPUT", add.CommandText);
+            Assert.Equal(12, Parameter(add, "@p2"));
+            Assert.Equal(7.5m, Parameter(add, "@p4"));
         }
     }
 }

@@ -1,7 +1,8 @@
 // The account chart, project posting, list manager, purchase order approval, job adjustment and cross company queries:
 // the SQL and parameters that LINQ to SQL makes of them on a named database; the job adjustment approval run on a
 // recording connection (the procedure call and parameters it sends, and the number approved from the procedure's
-// returns); the VIES check against a local listener; the account history's rows and balances on a recording connection.
+// returns); the VIES check against a local listener; the account history's rows and balances and the hour move to
+// another job on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -300,6 +301,29 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
             Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
             Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
+        }
+
+        [Fact]
+        public void Moving_hours_to_another_job_passes_the_task_duplication_and_the_target_task()
+        {
+            var connection = new RecordingConnection();
+            AsUser("hj58hourmove", 57, 1030, () =>
+            {
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    Invoke(service, "JobManTimeregMoveHoursExecute", new Dictionary<string, object>
+                    {
+                        { "jobId", 4410 }, { "moveDate", new DateTime(2026, 12, 1) }, { "moveToJobId", 4420 }, { "explantion", "Wrong job" },
+                        { "updateSalePrice", true }, { "duplicateTask", true }, { "targetTaskId", 915 },
+                    });
+                }
+            });
+
+            var move = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[JobManTimeregMoveHoursExecute] @UID = @p0, @JobId = @p1, @MoveDate = @p2, @MoveToJobId = @p3, @Explanation = @p4, @UpdateSalePriceOnTargetJob = @p5, @DublicateTask = @p6, @TargetTaskId = @p7", move.CommandText);
+            Assert.Equal(4420, Parameter(move, "@p3"));
+            Assert.Equal(true, Parameter(move, "@p6"));
+            Assert.Equal(915, Parameter(move, "@p7"));
         }
     }
 }

@@ -1,7 +1,10 @@
 // More operations written with issue #29 into the job book's built domain services for the client's contexts (095's
 // JobInvoice, JobPurchaseOrder, FetchData, JobDetailedDescription, JobPrice and scheduling data copy second pieces) as
-// the RIA server stand-in describes and runs them, their LINQ to SQL contexts on a named database.
+// the RIA server stand-in describes and runs them, their LINQ to SQL contexts on a named database; on a recording
+// connection (issue #58), the price header's phase display option, the receiving debtor's label and the copied tasks.
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -10,6 +13,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using DataCopy = WorkBook.Server.Services.JobBook.Scheduling.DataCopy;
 using Description = WorkBook.Server.Services.JobBook.JobDetailedDescription;
 using FetchData = WorkBook.Server.Services.JobBook.FetchData;
@@ -17,6 +21,8 @@ using Invoice = WorkBook.Server.Services.JobBook.Invoice;
 using JobBook = WorkBook.Server.Services.JobBook;
 using JobPrice = WorkBook.Server.Services.JobBook.JobPrice;
 using PurchaseOrder = WorkBook.Server.Services.JobBook.JobPurchaseOrder;
+using JobPriceRow = WorkBook.Server.Services.JobBook.JobPrice.JobPrice;
+using TaskCopied = WorkBook.Server.Services.JobBook.Scheduling.DataCopy.TaskCopied;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -43,20 +49,33 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class PriceContext : JobPrice.JobPriceDataClassesDataContext { public PriceContext() : base(NamedDatabase) { } }
+        private sealed class PriceContext : JobPrice.JobPriceDataClassesDataContext { public PriceContext() : base(NamedDatabase) { } public PriceContext(IDbConnection connection) : base(connection) { } }
 
         private sealed class PriceService : JobPrice.JobPriceDomainService
         {
-            public readonly PriceContext Context = new PriceContext();
+            public readonly PriceContext Context;
+            public PriceService() : this(new PriceContext()) { }
+            public PriceService(IDbConnection connection) : this(new PriceContext(connection)) { }
+            private PriceService(PriceContext context) { Context = context; }
             protected override JobPrice.JobPriceDataClassesDataContext CreateDataContext() => Context;
         }
 
+        private sealed class PriceDebtorService : JobPrice.DebtorListCustDomainService
+        {
+            private readonly JobPrice.JobPriceDataClassesDataContext context;
+            public PriceDebtorService(IDbConnection connection) { context = new PriceContext(connection); }
+            protected override JobPrice.JobPriceDataClassesDataContext CreateDataContext() => context;
+        }
+
         [Provider(typeof(Sql2008Provider))]
-        private sealed class CopyContext : DataCopy.JobSchedulingTaskDataCopyDataClassesDataContext { public CopyContext() : base(NamedDatabase) { } }
+        private sealed class CopyContext : DataCopy.JobSchedulingTaskDataCopyDataClassesDataContext { public CopyContext() : base(NamedDatabase) { } public CopyContext(IDbConnection connection) : base(connection) { } }
 
         private sealed class CopyService : DataCopy.JobSchedulingTaskDataCopyDomainService
         {
-            public readonly CopyContext Context = new CopyContext();
+            public readonly CopyContext Context;
+            public CopyService() : this(new CopyContext()) { }
+            public CopyService(IDbConnection connection) : this(new CopyContext(connection)) { }
+            private CopyService(CopyContext context) { Context = context; }
             protected override DataCopy.JobSchedulingTaskDataCopyDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -172,6 +191,82 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Equal(3, team.Parameters.Cast<DbParameter>().Single().Value);
                 }
             });
+        }
+
+        [Fact]
+        public void The_price_header_loads_the_price_with_its_phase_display_option()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<JobPriceRow>(r => { r["PriceId"] = 7; r["DisplayPhase"] = 2; }) };
+            JobPriceRow price = null;
+            AsUser("hj58price", 57, 1030, () =>
+            {
+                using (var service = new PriceService(connection))
+                {
+                    price = service.GetJobPrice(7);
+                }
+            });
+
+            var load = Assert.Single(connection.Commands);
+            Assert.Contains("[t0].[DisplayPhase]", load.CommandText);
+            Assert.Contains("WHERE ([t0].[PriceId]) = @p0", load.CommandText);
+            Assert.Equal(7, Parameter(load, "@p0"));
+            Assert.Equal(2, price.DisplayPhase);
+        }
+
+        [Fact]
+        public void The_address_dialog_reads_the_label_of_the_prices_receiving_debtor()
+        {
+            var connection = new RecordingConnection { Answer = c => OneValue("Acme A/S, Main Street 1") };
+            object label = null;
+            AsUser("hj58price", 57, 1030, () =>
+            {
+                using (var service = new PriceDebtorService(connection))
+                {
+                    label = Invoke(service, "GetDebtorLabel", new Dictionary<string, object> { { "priceId", 7 } });
+                }
+            });
+
+            var read = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[DebtorGetLabel]([t0].[RecieverDebtorId], @p0)", read.CommandText);
+            Assert.Contains("FROM [dbo].[JobPrice] AS [t0]", read.CommandText);
+            Assert.Contains("WHERE ([t1].[PriceId]) = @p1", read.CommandText);
+            Assert.Equal(true, Parameter(read, "@p0"));
+            Assert.Equal(7, Parameter(read, "@p1"));
+            Assert.Equal("Acme A/S, Main Street 1", label);
+        }
+
+        [Fact]
+        public void Copying_tasks_from_another_job_returns_each_copied_task_with_its_copy()
+        {
+            var pairs = new DataTable();
+            pairs.Columns.Add("TaskId", typeof(int));
+            pairs.Columns.Add("NewTaskId", typeof(int));
+            pairs.Rows.Add(301, 901);
+            pairs.Rows.Add(302, 902);
+            var connection = new RecordingConnection { Answer = c => pairs };
+            object result = null;
+            AsUser("hj58copy", 57, 1030, () =>
+            {
+                using (var service = new CopyService(connection))
+                {
+                    result = Invoke(service, "CopyDataTaskExecute", new Dictionary<string, object>
+                    {
+                        { "planId", 88 }, { "copyTaskResource", true }, { "NewStartDate", new DateTime(2027, 1, 4) },
+                        { "copyTaskResHours", false }, { "newDateType", 2 }, { "ActivatePlan", true },
+                    });
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            var copy = connection.Commands[0];
+            Assert.Contains("[dbo].[JobPlanCopyDataTaskExecute] @UID = @p0, @PlanId = @p1, @CopyTaskResoure = @p2, @NewStartDate = @p3", copy.CommandText);
+            Assert.Equal(88, Parameter(copy, "@p1"));
+            var copied = connection.Commands[1];
+            Assert.Contains("FROM [dbo].[JobPlanCopyDataTask] AS [t0]", copied.CommandText);
+            Assert.Contains("WHERE ([t0].[UserId] = @p0) AND ([t0].[TaskId] IS NOT NULL) AND ([t0].[NewTaskId] IS NOT NULL)", copied.CommandText);
+            Assert.Equal(57, Parameter(copied, "@p0"));
+            var tasks = Assert.IsType<List<TaskCopied>>(result);
+            Assert.Equal(new[] { "301 901", "302 902" }, tasks.Select(t => t.TaskId + " " + t.NewTaskId).ToArray());
         }
     }
 }

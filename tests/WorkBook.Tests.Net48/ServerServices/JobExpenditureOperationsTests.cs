@@ -1,8 +1,10 @@
 // The job's expenditures (095's JobExpenditureDomainService of the JobExpenditure folder, written with issue #29 for the
 // client's built JobExpenditureDomainContext on the folder's data context) as the RIA server stand-in describes and
 // runs it: the expense lists are the procedures' results, the currencies a table query, the valuation and the
-// voucher move invokes.
+// voucher move invokes; the postings, account sums and billable hours read on a recording connection (issue #58).
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -11,6 +13,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -20,11 +23,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class JobExpenditureOnNamedDatabaseContext : JobExpenditureHourDataClassesDataContext
         {
             public JobExpenditureOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public JobExpenditureOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class JobExpenditureOnNamedDatabase : JobExpenditureDomainService
         {
-            public readonly JobExpenditureHourDataClassesDataContext Context = new JobExpenditureOnNamedDatabaseContext();
+            public readonly JobExpenditureHourDataClassesDataContext Context;
+            public JobExpenditureOnNamedDatabase() : this(new JobExpenditureOnNamedDatabaseContext()) { }
+            public JobExpenditureOnNamedDatabase(IDbConnection connection) : this(new JobExpenditureOnNamedDatabaseContext(connection)) { }
+            private JobExpenditureOnNamedDatabase(JobExpenditureHourDataClassesDataContext context) { Context = context; }
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -73,6 +80,40 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_expenditure_loads_each_posting_and_account_sum_with_its_row_key_and_the_hours_billable_as_a_bit()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("GetJobExpenseTimeEntry01All")
+                    ? Rows<GetJobExpenseTimeEntry01AllResult>(r => r["IsBillable"] = true)
+                    : c.CommandText.Contains("GetJobExpenseFinPostings01All")
+                    ? Rows<GetJobExpenseFinPostings01AllResult>(r => { r["ID"] = 1L; r["PostId"] = 500; }, r => { r["ID"] = 2L; r["PostId"] = 500; })
+                    : Rows<GetJobExpenseFinPostings02AccountSumResult>(r => { r["ID"] = 1L; r["AccNo"] = "1010"; }, r => { r["ID"] = 2L; r["AccNo"] = "1020"; }),
+            };
+            GetJobExpenseFinPostings01AllResult[] postings = null;
+            GetJobExpenseFinPostings02AccountSumResult[] sums = null;
+            GetJobExpenseTimeEntry01AllResult[] hours = null;
+            AsUser("hj58expense", 57, 1030, () =>
+            {
+                using (var service = new JobExpenditureOnNamedDatabase(connection))
+                {
+                    var period = new Dictionary<string, object> { { "jobId", 4410 }, { "fromDate", null }, { "toDate", null }, { "currencyID", null }, { "endDate", null } };
+                    postings = Query(service, "GetJobExpenseFinPostings01All", period).Cast<GetJobExpenseFinPostings01AllResult>().ToArray();
+                    sums = Query(service, "GetJobExpenseFinPostings02AccountSum", period).Cast<GetJobExpenseFinPostings02AccountSumResult>().ToArray();
+                    hours = Query(service, "GetJobExpenseTimeEntry01All", period).Cast<GetJobExpenseTimeEntry01AllResult>().ToArray();
+                }
+            });
+
+            Assert.Contains("[dbo].[GetJobExpenseFinPostings01All] @UID = @p0, @JobId = @p1", connection.Commands[0].CommandText);
+            Assert.Contains("[dbo].[GetJobExpenseFinPostings02AccountSum] @UID = @p0, @JobId = @p1", connection.Commands[1].CommandText);
+            Assert.Contains("[dbo].[GetJobExpenseTimeEntry01All] @UID = @p0, @JobId = @p1", connection.Commands[2].CommandText);
+            Assert.Equal(4410, Parameter(connection.Commands[0], "@p1"));
+            Assert.Equal(new long?[] { 1, 2 }, postings.Select(p => p.ID).ToArray());
+            Assert.Equal(new long?[] { 1, 2 }, sums.Select(p => p.ID).ToArray());
+            Assert.Equal(new bool?[] { true }, hours.Select(h => h.IsBillable).ToArray());
         }
     }
 }
