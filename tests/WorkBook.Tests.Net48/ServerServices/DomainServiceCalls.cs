@@ -19,6 +19,7 @@ using System.Reflection;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.ServiceModel.DomainServices.Hosting;
 using System.Web;
@@ -142,6 +143,10 @@ namespace WorkBook.Tests.Net48.ServerServices
 
         public static object Parameter(DbCommand command, string name) =>
             command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        /// <summary>The command parameter that the SQL names for the column or procedure parameter ("[RegHrs] = @p3").</summary>
+        public static object ValueOf(DbCommand command, string name) =>
+            Parameter(command, Regex.Match(command.CommandText, Regex.Escape(name) + @" = (@p\d+)").Groups[1].Value);
 
         private sealed class Caller : IServiceProvider
         {

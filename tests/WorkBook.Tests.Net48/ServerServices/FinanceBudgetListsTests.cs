@@ -1,14 +1,19 @@
 // The finance budget's lists (095's FinanceBudgetDomainService, with the operations of the client's built
 // FinanceBudgetDomainContext written for issue #29) as the RIA server stand-in runs them: each list through its
-// function with the client's parameters.
+// function with the client's parameters; the budget setup's added and deleted accounts and duplicated budget on a
+// recording connection (issue #59).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using WorkBook.Server.Services.Finance.Budgeting;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -21,8 +26,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             public FinanceBudgetOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        // OtherClientCallsTests' budget setup uses it too, on a recording connection.
-        internal sealed class FinanceBudgetOnNamedDatabase : FinanceBudgetDomainService
+        private sealed class FinanceBudgetOnNamedDatabase : FinanceBudgetDomainService
         {
             public readonly FinanceBudgetDataClassesDataContext Context;
             public FinanceBudgetOnNamedDatabase() : this(new FinanceBudgetOnNamedDatabaseContext()) { }
@@ -50,6 +54,30 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_budget_setup_adds_and_deletes_each_chosen_account_and_duplicates_a_budget()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new FinanceBudgetOnNamedDatabase(connection))
+                {
+                    Invoke(service, "AddDimensionAccount", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 10, 11 } } });
+                    Invoke(service, "AddNewAccountBudget", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 12 } } });
+                    Invoke(service, "DeleteAccountBudget", new Dictionary<string, object> { { "fbId", 4 }, { "accId", new List<int> { 12, 13 } } });
+                    Invoke(service, "DuplicateBudget", new Dictionary<string, object> { { "fbId", 4 }, { "excludeDimensions", true } });
+                }
+            });
+
+            Assert.Equal(
+                new[] { "FinBud_DtlAdd 10", "FinBud_DtlAdd 11", "FinBud_AccAdd 12", "FinBud_AccDel 12", "FinBud_AccDel 13" },
+                connection.Commands.Take(5).Select(c => Regex.Match(c.CommandText, @"\[dbo\]\.\[(\w+)\]").Groups[1].Value + " " + ValueOf(c, "@AccId")));
+            Assert.All(connection.Commands.Take(5), c => Assert.Equal(4, ValueOf(c, "@FbId")));
+            var duplicate = connection.Commands[5];
+            Assert.Contains("[dbo].[FinBud_Duplicate] @UID = @p0, @CopyFbId = @p1, @FbId = @p2 OUTPUT", duplicate.CommandText);
+            Assert.Equal(4, Parameter(duplicate, "@p1"));
         }
     }
 }

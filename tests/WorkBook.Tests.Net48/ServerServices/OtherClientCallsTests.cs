@@ -9,7 +9,6 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
-using System.Text.RegularExpressions;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Disbursement = WorkBook.Server.Services.TimeAndExpense.Disbursement;
@@ -101,10 +100,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public ReportService(IDbConnection connection) { context = new ReportContext(connection); }
             protected override ReportServices.ReportDataClassesDataContext CreateDataContext() => context;
         }
-
-        /// <summary>The command parameter that the SQL names for the column or procedure parameter ("[RegHrs] = @p3").</summary>
-        private static object ValueOf(DbCommand command, string name) =>
-            Parameter(command, Regex.Match(command.CommandText, Regex.Escape(name) + @" = (@p\d+)").Groups[1].Value);
 
         [Fact]
         public void The_task_views_load_the_users_week_list_the_progress_statuses_and_the_task_list_by_booking()
@@ -214,39 +209,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void A_new_customer_is_made_with_the_number_the_client_types_when_it_is_one()
-        {
-            var connection = new RecordingConnection();
-            InRequest(() =>
-            {
-                using (var service = new RessourceCreationLookupTests.RessourceCreationOnNamedDatabase(connection))
-                {
-                    foreach (var custNo in new[] { "1234", "K-12" })
-                    {
-                        Invoke(service, "ResCreateNewCustomer", new Dictionary<string, object>
-                        {
-                            { "resId", null }, { "resName", "Nordlys A/S" }, { "custTypeId", 1 }, { "serverFolderId", null }, { "resFoldername", null },
-                            { "empRespId", 7 }, { "projectName", null }, { "teamID", null }, { "payTermId", null }, { "pricelistId", null }, { "langId", 1030 },
-                            { "currencyID", 1 }, { "jobAdmFeeMatID", null }, { "matGrpID", null }, { "custCode1", null }, { "custCode2", null }, { "custCode3", null },
-                            { "custCode4", null }, { "custCode5", null }, { "custNo", custNo }, { "adrL1", "Havnegade 1" }, { "adrL2", null }, { "postCode", "1058" },
-                            { "countryCode", "DK" }, { "cityName", "København" }, { "tel1", null }, { "tel2", null }, { "fax", null }, { "telMobile", null }, { "webAdr", null },
-                            { "createFileFolders", false }, { "primaryCompId", 3 }, { "stateId", null }, { "countyId", null }, { "publicRegNum", "DK12345678" },
-                            { "debtorCompId", null }, { "creditMaxCheck", 1 }, { "creditMaxAmount", 5000m }, { "custAccountNum", "A-1" },
-                            { "custAccountNumRequiredOnInv", true }, { "custOrderNoRequiredOnInv", false }, { "custOrderNoTitle", "PO" }, { "colorRGB", "#FF0000" },
-                            { "email", "info@nordlys.dk" },
-                        });
-                    }
-                }
-            });
-
-            Assert.Equal(2, connection.Commands.Count);
-            Assert.All(connection.Commands, c => Assert.Contains("[dbo].[ResCreateNewCustomer] @UID = @p0, @ResId = @p1 OUTPUT, @ResName = @p2", c.CommandText));
-            Assert.Equal(1234, ValueOf(connection.Commands[0], "@CustNo"));
-            Assert.Equal(DBNull.Value, ValueOf(connection.Commands[1], "@CustNo"));
-            Assert.Equal("DK12345678", ValueOf(connection.Commands[0], "@PublicRegistrationNumber"));
-        }
-
-        [Fact]
         public void The_pipeline_reports_start_at_the_clients_start_point_and_the_interest_groups_keep_their_keys()
         {
             var start = new DateTime(2026, 7, 1);
@@ -349,30 +311,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(7, Parameter(c, "@p0"));
                 Assert.Equal(DBNull.Value, Parameter(c, "@p2"));
             });
-        }
-
-        [Fact]
-        public void The_budget_setup_adds_and_deletes_each_chosen_account_and_duplicates_a_budget()
-        {
-            var connection = new RecordingConnection();
-            InRequest(() =>
-            {
-                using (var service = new FinanceBudgetListsTests.FinanceBudgetOnNamedDatabase(connection))
-                {
-                    Invoke(service, "AddDimensionAccount", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 10, 11 } } });
-                    Invoke(service, "AddNewAccountBudget", new Dictionary<string, object> { { "fbId", 4 }, { "accIds", new List<int> { 12 } } });
-                    Invoke(service, "DeleteAccountBudget", new Dictionary<string, object> { { "fbId", 4 }, { "accId", new List<int> { 12, 13 } } });
-                    Invoke(service, "DuplicateBudget", new Dictionary<string, object> { { "fbId", 4 }, { "excludeDimensions", true } });
-                }
-            });
-
-            Assert.Equal(
-                new[] { "FinBud_DtlAdd 10", "FinBud_DtlAdd 11", "FinBud_AccAdd 12", "FinBud_AccDel 12", "FinBud_AccDel 13" },
-                connection.Commands.Take(5).Select(c => Regex.Match(c.CommandText, @"\[dbo\]\.\[(\w+)\]").Groups[1].Value + " " + ValueOf(c, "@AccId")));
-            Assert.All(connection.Commands.Take(5), c => Assert.Equal(4, ValueOf(c, "@FbId")));
-            var duplicate = connection.Commands[5];
-            Assert.Contains("[dbo].[FinBud_Duplicate] @UID = @p0, @CopyFbId = @p1, @FbId = @p2 OUTPUT", duplicate.CommandText);
-            Assert.Equal(4, Parameter(duplicate, "@p1"));
         }
     }
 }

@@ -1,8 +1,9 @@
 // The resource creation (095's RessourceCreationDomainService, with the operations of the client's built
 // RessourceCreationDomainContext written for issue #29) as the RIA server stand-in describes and runs it: a resource's
 // full row and the active price groups read through its LINQ to SQL context, the e-mail check, initials and reopening
-// offered as invokes.
+// offered as invokes; a new customer made with the number the client types, on a recording connection (issue #59).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -11,6 +12,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -23,8 +25,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             public RessourceCreationOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
-        // OtherClientCallsTests' new customer uses it too, on a recording connection.
-        internal sealed class RessourceCreationOnNamedDatabase : RessourceCreationDomainService
+        private sealed class RessourceCreationOnNamedDatabase : RessourceCreationDomainService
         {
             public readonly RessourceCreationDataContext Context;
             public RessourceCreationOnNamedDatabase() : this(new RessourceCreationOnNamedDatabaseContext()) { }
@@ -61,6 +62,39 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void A_new_customer_is_made_with_the_number_the_client_types_when_it_is_one()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new RessourceCreationOnNamedDatabase(connection))
+                {
+                    foreach (var custNo in new[] { "1234", "K-12" })
+                    {
+                        Invoke(service, "ResCreateNewCustomer", new Dictionary<string, object>
+                        {
+                            { "resId", null }, { "resName", "Nordlys A/S" }, { "custTypeId", 1 }, { "serverFolderId", null }, { "resFoldername", null },
+                            { "empRespId", 7 }, { "projectName", null }, { "teamID", null }, { "payTermId", null }, { "pricelistId", null }, { "langId", 1030 },
+                            { "currencyID", 1 }, { "jobAdmFeeMatID", null }, { "matGrpID", null }, { "custCode1", null }, { "custCode2", null }, { "custCode3", null },
+                            { "custCode4", null }, { "custCode5", null }, { "custNo", custNo }, { "adrL1", "Havnegade 1" }, { "adrL2", null }, { "postCode", "1058" },
+                            { "countryCode", "DK" }, { "cityName", "København" }, { "tel1", null }, { "tel2", null }, { "fax", null }, { "telMobile", null }, { "webAdr", null },
+                            { "createFileFolders", false }, { "primaryCompId", 3 }, { "stateId", null }, { "countyId", null }, { "publicRegNum", "DK12345678" },
+                            { "debtorCompId", null }, { "creditMaxCheck", 1 }, { "creditMaxAmount", 5000m }, { "custAccountNum", "A-1" },
+                            { "custAccountNumRequiredOnInv", true }, { "custOrderNoRequiredOnInv", false }, { "custOrderNoTitle", "PO" }, { "colorRGB", "#FF0000" },
+                            { "email", "info@nordlys.dk" },
+                        });
+                    }
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            Assert.All(connection.Commands, c => Assert.Contains("[dbo].[ResCreateNewCustomer] @UID = @p0, @ResId = @p1 OUTPUT, @ResName = @p2", c.CommandText));
+            Assert.Equal(1234, ValueOf(connection.Commands[0], "@CustNo"));
+            Assert.Equal(DBNull.Value, ValueOf(connection.Commands[1], "@CustNo"));
+            Assert.Equal("DK12345678", ValueOf(connection.Commands[0], "@PublicRegistrationNumber"));
         }
     }
 }
