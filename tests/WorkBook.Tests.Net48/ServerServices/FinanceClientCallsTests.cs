@@ -36,19 +36,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override GeneralLedgerEntryDataClassesDataContext CreateDataContext() => new JournalEntryContext(Connection);
         }
 
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class ProjectPostingContext : GeneralLedgerProjectPostingDataClassesDataContext
-        {
-            public ProjectPostingContext(IDbConnection connection) : base(connection) { }
-        }
-
         // Its constructor already uses the data context, so the connection is set before the service is made.
-        private sealed class ProjectPostingService : GeneralLedgerProjectPostingDomainService
-        {
-            [ThreadStatic] public static IDbConnection Connection;
-            public GeneralLedgerProjectPostingDataClassesDataContext Context => DataContext;
-            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => new ProjectPostingContext(Connection);
-        }
 
         [Provider(typeof(Sql2008Provider))]
         private sealed class InterCompanyContext : InterCompanySettlementDataClassesDataContext
@@ -287,46 +275,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             var update = connection.Commands.Last();
             Assert.Contains("SET [VoucherFileName] = @p", update.CommandText);
             Assert.Contains("88.pdf", update.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
-        }
-
-        [Fact]
-        public void The_project_posting_page_loads_the_cross_company_vouchers_and_posts_them()
-        {
-            var summaryRows = Rows<FinProjectPosting1>(r => { r["JournEntryId"] = 1; r["AccNo"] = "1910"; r["Amount"] = 75m; });
-            var sent = new Dictionary<System.Data.Common.DbCommand, Dictionary<string, object>>();   // the values sent, before the outputs come back
-            var connection = new RecordingConnection { Answer = c => summaryRows };
-            connection.Returns = c =>
-            {
-                if (!sent.ContainsKey(c))
-                    sent[c] = c.Parameters.Cast<System.Data.Common.DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
-                return 0;
-            };
-            FinProjectPosting1[] summary = null;
-            string vouchers = null;
-            AsUser("fin56", 57, 1030, () =>
-            {
-                ProjectPostingService.Connection = connection;
-                using (var service = new ProjectPostingService())
-                {
-                    vouchers = service.Context.GetCommand(Query(service, "GetFinanceProjectPostingVouchersByCompanyAndPostDate", new Dictionary<string, object> { { "companyId", 3 }, { "date", new DateTime(2027, 1, 31) }, { "isCrossCompany", true } })).CommandText;
-                    summary = Query(service, "GetFinProjectPosting", new Dictionary<string, object> { { "compId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "type", TypePost.PostVouch } }).Cast<FinProjectPosting1>().ToArray();
-                    Invoke(service, "DoPostingProjectFinane", new Dictionary<string, object>
-                    {
-                        { "postType", (int)TypePost.PostCrossCompany }, { "companyId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "outputOnly", false }, { "postVoucher", 0 },
-                        { "postTime", 0 }, { "postMaterial", 0 }, { "postRegular", 0 }, { "postSale", 0 }, { "postJobClosed", 0 }, { "postInterCompany", 0 }, { "ownerCompany", null },
-                        { "outputErrors", false }, { "calledByAgent", false }, { "voucherBankId", null }, { "jobId", null }, { "voucherPreviewMode", null }, { "postCrossCompanyVoucher", 1 }
-                    });
-                }
-            });
-
-            Assert.Contains("FROM [dbo].[FinProjectPostingSuggestionVouch] AS [t0]", vouchers);
-            Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[PostDate] <= @p1) AND ([t0].[IsCrossCompany] = 1)", vouchers);
-            Assert.Contains("[dbo].[FinProjectPosting] @UID = @p0", connection.Commands[0].CommandText);
-            Assert.Equal(1, sent[connection.Commands[0]]["@p4"]);   // PostVouch: the whole posting
-            Assert.Equal("1910 75", string.Join(";", summary.Select(r => r.AccNo + " " + r.Amount)));
-            var posting = connection.Commands[1];
-            Assert.Contains("@VoucherPreviewMode = @p16, @PostCrossCompanyVouchers = @p17 OUTPUT", posting.CommandText);
-            Assert.Equal(1, sent[posting]["@p17"]);
         }
 
         [Fact]

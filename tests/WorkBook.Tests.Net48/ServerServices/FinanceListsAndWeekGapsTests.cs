@@ -1,8 +1,8 @@
 // The account chart, project posting, list manager, purchase order approval, job adjustment and cross company queries:
 // the SQL and parameters that LINQ to SQL makes of them on a named database; the job adjustment approval run on a
 // recording connection (the procedure call and parameters it sends, and the number approved from the procedure's
-// returns); the VIES check against a local listener; the account history's rows and balances and the hour move to
-// another job on a recording connection.
+// returns); the VIES check against a local listener; the account history's rows and balances, the project posting page's
+// cross company vouchers and posting, and the hour move to another job on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,12 +52,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class ProjectPostingContext : GeneralLedgerProjectPostingDataClassesDataContext
         {
             public ProjectPostingContext() : base(NamedDatabase) { }
+            public ProjectPostingContext(IDbConnection connection) : base(connection) { }
         }
 
+        // Its constructor already uses the data context: a test on a recording connection sets it before the service is made
+        // (else the context is on the named database).
         private sealed class ProjectPostingService : GeneralLedgerProjectPostingDomainService
         {
-            public readonly GeneralLedgerProjectPostingDataClassesDataContext Context = new ProjectPostingContext();
-            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => Context;
+            [ThreadStatic] public static IDbConnection Connection;
+            public GeneralLedgerProjectPostingDataClassesDataContext Context => DataContext;
+            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => Connection == null ? new ProjectPostingContext() : new ProjectPostingContext(Connection);
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -324,6 +328,47 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(4420, Parameter(move, "@p3"));
             Assert.Equal(true, Parameter(move, "@p6"));
             Assert.Equal(915, Parameter(move, "@p7"));
+        }
+
+        [Fact]
+        public void The_project_posting_page_loads_the_cross_company_vouchers_and_posts_them()
+        {
+            var summaryRows = Rows<FinProjectPosting1>(r => { r["JournEntryId"] = 1; r["AccNo"] = "1910"; r["Amount"] = 75m; });
+            var sent = new Dictionary<System.Data.Common.DbCommand, Dictionary<string, object>>();   // the values sent, before the outputs come back
+            var connection = new RecordingConnection { Answer = c => summaryRows };
+            connection.Returns = c =>
+            {
+                if (!sent.ContainsKey(c))
+                    sent[c] = c.Parameters.Cast<System.Data.Common.DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
+                return 0;
+            };
+            FinProjectPosting1[] summary = null;
+            string vouchers = null;
+            AsUser("fin56", 57, 1030, () =>
+            {
+                ProjectPostingService.Connection = connection;
+                using (var service = new ProjectPostingService())
+                {
+                    vouchers = service.Context.GetCommand(Query(service, "GetFinanceProjectPostingVouchersByCompanyAndPostDate", new Dictionary<string, object> { { "companyId", 3 }, { "date", new DateTime(2027, 1, 31) }, { "isCrossCompany", true } })).CommandText;
+                    summary = Query(service, "GetFinProjectPosting", new Dictionary<string, object> { { "compId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "type", TypePost.PostVouch } }).Cast<FinProjectPosting1>().ToArray();
+                    Invoke(service, "DoPostingProjectFinane", new Dictionary<string, object>
+                    {
+                        { "postType", (int)TypePost.PostCrossCompany }, { "companyId", 3 }, { "endDate", new DateTime(2027, 1, 31) }, { "outputOnly", false }, { "postVoucher", 0 },
+                        { "postTime", 0 }, { "postMaterial", 0 }, { "postRegular", 0 }, { "postSale", 0 }, { "postJobClosed", 0 }, { "postInterCompany", 0 }, { "ownerCompany", null },
+                        { "outputErrors", false }, { "calledByAgent", false }, { "voucherBankId", null }, { "jobId", null }, { "voucherPreviewMode", null }, { "postCrossCompanyVoucher", 1 }
+                    });
+                }
+                ProjectPostingService.Connection = null;
+            });
+
+            Assert.Contains("FROM [dbo].[FinProjectPostingSuggestionVouch] AS [t0]", vouchers);
+            Assert.Contains("WHERE ([t0].[CompId] = @p0) AND ([t0].[PostDate] <= @p1) AND ([t0].[IsCrossCompany] = 1)", vouchers);
+            Assert.Contains("[dbo].[FinProjectPosting] @UID = @p0", connection.Commands[0].CommandText);
+            Assert.Equal(1, sent[connection.Commands[0]]["@p4"]);   // PostVouch: the whole posting
+            Assert.Equal("1910 75", string.Join(";", summary.Select(r => r.AccNo + " " + r.Amount)));
+            var posting = connection.Commands[1];
+            Assert.Contains("@VoucherPreviewMode = @p16, @PostCrossCompanyVouchers = @p17 OUTPUT", posting.CommandText);
+            Assert.Equal(1, sent[posting]["@p17"]);
         }
     }
 }
