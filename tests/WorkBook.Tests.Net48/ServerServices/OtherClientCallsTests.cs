@@ -14,7 +14,6 @@ using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Disbursement = WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using PipelineReporting = WorkBook.Server.Services.PipelineManagement.PipelineReporting;
 using ProjectSetup = WorkBook.Server.Services.Selvovo.ProjectSetup;
-using ReportServices = WorkBook.Server.Services.Report;
 using SimpleTaskView = WorkBook.Server.Services.Home.SimpleTaskView;
 using TaskList = WorkBook.Server.Services.SchedulingBook.TaskList;
 using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
@@ -86,19 +85,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly PipelineReporting.PipelineSummaryForecastDataClassesDataContext context;
             public ForecastService(IDbConnection connection) { context = new ForecastContext(connection); }
             protected override PipelineReporting.PipelineSummaryForecastDataClassesDataContext CreateDataContext() => context;
-        }
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class ReportContext : ReportServices.ReportDataClassesDataContext
-        {
-            public ReportContext(IDbConnection connection) : base(connection) { }
-        }
-
-        private sealed class ReportService : ReportServices.ReportDomainService
-        {
-            private readonly ReportServices.ReportDataClassesDataContext context;
-            public ReportService(IDbConnection connection) { context = new ReportContext(connection); }
-            protected override ReportServices.ReportDataClassesDataContext CreateDataContext() => context;
         }
 
         [Fact]
@@ -290,27 +276,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             var creditorRead = Assert.Single(creditors.Commands).CommandText;
             Assert.Contains("FROM [dbo].[ArpAccount] AS [t0]", creditorRead);
             Assert.Contains("([t0].[CompId] = @p0) AND ([t0].[ArpAccType] = @p1) AND (NOT ([t0].[IsBlocked] = 1))", creditorRead);
-        }
-
-        [Fact]
-        public void The_report_tree_loads_every_report_the_user_may_see_without_a_page_uri()
-        {
-            var connection = new RecordingConnection();
-            AsUser("ot59", 7, 1033, () =>
-            {
-                using (var service = new ReportService(connection))
-                {
-                    Assert.Empty(Query(service, "GetAvailableGroupReports", new Dictionary<string, object>()));
-                }
-            });
-
-            Assert.NotEmpty(connection.Commands);
-            Assert.All(connection.Commands, c =>
-            {
-                Assert.Contains("[dbo].[RepGetReportListSL] @UID = @p0, @LCID = @p1, @URI = @p2", c.CommandText);
-                Assert.Equal(7, Parameter(c, "@p0"));
-                Assert.Equal(DBNull.Value, Parameter(c, "@p2"));
-            });
         }
     }
 }

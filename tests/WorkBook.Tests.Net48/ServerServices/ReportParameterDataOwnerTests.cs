@@ -1,13 +1,18 @@
 // The report domain service (095's ReportDomainService, which came in with issue #29) run as the RIA server stand-in
 // runs a submit: report parameter data is a user's own, so inserting a row of another user is refused before anything
-// is written (no database is opened).
+// is written (no database is opened); the report tree's procedure call on a recording connection (issue #59).
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
 using System.IO;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Report;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -20,11 +25,20 @@ namespace WorkBook.Tests.Net48.ServerServices
             public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
         }
 
-        // The data context on a named database (never opened: the refusal comes first).
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ReportContext : ReportDataClassesDataContext
+        {
+            public ReportContext(IDbConnection connection) : base(connection) { }
+        }
+
+        // The data context on a named database (never opened: the refusal comes first), or on a recording connection.
         private sealed class ReportOnNamedDatabase : ReportDomainService
         {
+            private readonly IDbConnection connection;
+            public ReportOnNamedDatabase() { }
+            public ReportOnNamedDatabase(IDbConnection connection) { this.connection = connection; }
             protected override ReportDataClassesDataContext CreateDataContext()
-                => new ReportDataClassesDataContext("Data Source=(none);Initial Catalog=wb");
+                => connection == null ? new ReportDataClassesDataContext("Data Source=(none);Initial Catalog=wb") : new ReportContext(connection);
         }
 
         [Fact]
@@ -48,6 +62,27 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_report_tree_loads_every_report_the_user_may_see_without_a_page_uri()
+        {
+            var connection = new RecordingConnection();
+            AsUser("ot59report", 7, 1033, () =>
+            {
+                using (var service = new ReportOnNamedDatabase(connection))
+                {
+                    Assert.Empty(Query(service, "GetAvailableGroupReports", new Dictionary<string, object>()));
+                }
+            });
+
+            Assert.NotEmpty(connection.Commands);
+            Assert.All(connection.Commands, c =>
+            {
+                Assert.Contains("[dbo].[RepGetReportListSL] @UID = @p0, @LCID = @p1, @URI = @p2", c.CommandText);
+                Assert.Equal(7, Parameter(c, "@p0"));
+                Assert.Equal(DBNull.Value, Parameter(c, "@p2"));
+            });
         }
     }
 }
