@@ -106,8 +106,7 @@ namespace System.ServiceModel.DomainServices.Server
         /// <summary>Whether the type is an entity: it has a key member, or a LINQ to SQL primary key column.</summary>
         private static bool IsEntity(Type type)
         {
-            return type.IsClass && type != typeof(string)
-                && type.GetProperties().Any(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true)
+            return type.GetProperties().Any(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true)
                     || p.GetCustomAttributes(typeof(System.Data.Linq.Mapping.ColumnAttribute), true).Cast<System.Data.Linq.Mapping.ColumnAttribute>().Any(c => c.IsPrimaryKey));
         }
 
