@@ -82,7 +82,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
         [System.ServiceModel.DomainServices.Server.Invoke]
         public void JobMatExpRejectSP(int? uid, IEnumerable<int> jobMatExpId, string rejectComment)
         {
-            // The uid parameter is ignored; each rejection is recorded against the logged-in
+            // The uid parameter is ignored; the rejection is always recorded against the logged-in
             // user.
             foreach (int id in jobMatExpId)
             {
