@@ -26,7 +26,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
         }
 
         /// <summary>
-        /// Every field is nullable, including the ids, dates and amounts. A NULL column therefore
+        /// Every field but the key Id is nullable, including the other ids, dates and amounts. A NULL column therefore
         /// arrives as null rather than 0 or DateTime.MinValue. Code that sums amounts must decide
         /// how to treat null. For example, LINQ's Sum over decimal? skips nulls, so 100.00, null
         /// and -40.00 add up to 60.00.
