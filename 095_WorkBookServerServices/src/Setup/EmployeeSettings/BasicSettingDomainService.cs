@@ -120,12 +120,12 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
                         select item;
             return query;
         }
-        //  load all departments
         public IQueryable<Comp> GetAllCompanies()
         {
             return DataContext.Comps.OrderBy(c => c.CompName);
         }
 
+        //  load all departments
         public IQueryable<RessSelAfd> GetRessSelAfdAll()
         {
             var query = from item in DataContext.RessSelAfds
