@@ -161,6 +161,18 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("SET [Distance] = @p", save.CommandText);
             Assert.Contains(20f, save.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
             Assert.Contains(1500L, save.Parameters.Cast<System.Data.Common.DbParameter>().Select(p => p.Value));
+
+            // A new duration alone (the route suggestion's, with the same distance) is saved too.
+            AsEmployee(() =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    var edited = new Mileage.DriveLocationCombination { RecId = 7, LocAId = 5, LocBId = 6, Distance = 16.09344f, AllowEditDistance = true, Duration = 1500 };
+                    Submit(service, new ChangeSetEntry(1, edited, pair, DomainOperation.Update));
+                }
+            });
+            Assert.StartsWith("UPDATE [dbo].[DriveLocationsRef]", connection.Commands.Last().CommandText);
+            Assert.Contains("SET [Duration] = @p", connection.Commands.Last().CommandText);
         }
 
         [Fact]

@@ -23,6 +23,8 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 		
 		private int _RecId;
 		
+		private System.Nullable<long> _Duration;
+		
     #region Extensibility Method Definitions
     partial void OnCreated();
     partial void OnLocAChanging(int value);
@@ -143,8 +145,23 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 		}
 		
 		// The travel time in seconds (the column 008's MileageDirveLocationReference reads).
-		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="BigInt")]
-		public System.Nullable<long> Duration { get; set; }
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Duration", DbType="BigInt")]
+		public System.Nullable<long> Duration
+		{
+			get
+			{
+				return this._Duration;
+			}
+			set
+			{
+				if ((this._Duration != value))
+				{
+					this.SendPropertyChanging();
+					this._Duration = value;
+					this.SendPropertyChanged("Duration");
+				}
+			}
+		}
 		
 		public event PropertyChangingEventHandler PropertyChanging;
 		protected virtual void SendPropertyChanging()
