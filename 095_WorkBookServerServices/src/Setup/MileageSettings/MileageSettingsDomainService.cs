@@ -202,6 +202,18 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
 
     }
 
+    public class DriveLocationCombination2
+    {
+        [Key]
+        public int RecId { get; set; }
+       
+        public string LocADescription { get; set; }
+        public string LocBDescription { get; set; }
+        public float? DistanceKM { get; set; }
+        public bool AllowEditDistance { get; set; }
+        public float? DistanceMiles { get; set; }
+    }
+
 
 
 
