@@ -45,6 +45,11 @@ namespace WorkBook.Server.Services.ConversationCenter
                 .OrderBy(x => x.CustName).ThenBy(x => x.JobID).ThenBy(x => x.TaskDeadline);
         }
 
+        /// <summary>The row itself is not written: the job status it shows was saved by JobChangeStatus (as for TaskWithExpiredEndDate).</summary>
+        public void UpdateTaskWithNotFullyBookedHour(TaskWithNotFullyBookedHour entity)
+        {
+        }
+
         public IQueryable<TicketsWithExpiredEndDate> GetTicketsWithExpiredEndDate()
         {
             DataLoadOptions loadOptions = new DataLoadOptions();
@@ -85,6 +90,11 @@ namespace WorkBook.Server.Services.ConversationCenter
         public IQueryable<TimeEntryStatusPerDayRSResult> GetTimeEntryStatusPerDayRS(DateTime date, int scope)
         {
             return DataContext.TimeEntryStatusPerDayRS(CurrentUser.UserID, date, scope).ToList().AsQueryable();
+        }
+
+        /// <summary>The procedure's row is not written: the totals the check list sets on it are the client's sums.</summary>
+        public void UpdateTimeEntryStatusPerDayRSResult(TimeEntryStatusPerDayRSResult entity)
+        {
         }
 
         /// <summary>The locks of the current user's time entries.</summary>

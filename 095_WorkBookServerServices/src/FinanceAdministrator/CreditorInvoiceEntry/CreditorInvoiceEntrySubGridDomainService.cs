@@ -29,6 +29,28 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
             return DataContext.VendInvApproverAllDetailsLists.Where(x => x.CompId == compId && x.VouchNo == vouchNo).OrderBy(x => x.VouchNo).ThenBy(x => x.Priority).ThenBy(x => x.ApproverName);
         }
 
+        public void UpdateVendInvApproverPrimaryList(VendInvApproverPrimaryList approver)
+        {
+            SetApproverPriority(approver.CompId, approver.VouchNo, approver.ResourceID, approver.Priority);
+        }
+
+        public void UpdateVendInvApproverAllDetailsList(VendInvApproverAllDetailsList approver)
+        {
+            SetApproverPriority(approver.CompId, approver.VouchNo, approver.ResourceID, approver.Priority);
+        }
+
+        /// <summary>
+        /// The approver's priority on the voucher, as the REST creditor invoice service sets it: on the resource's approver
+        /// rows (dbo.VendInvApprover), and on its manual approver row (dbo.VendInvManualApprovers) where it approves as a
+        /// manually added approver (role 17).
+        /// </summary>
+        private void SetApproverPriority(int compId, string vouchNo, int resourceId, int? priority)
+        {
+            DataContext.ExecuteCommand("UPDATE dbo.VendInvApprover SET Priority = {0} WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3}", priority, compId, vouchNo, resourceId);
+            DataContext.ExecuteCommand("UPDATE dbo.VendInvManualApprovers SET Priority = {0} WHERE CompId = {1} AND VouchNo = {2} AND ResourceId = {3}"
+                + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3} AND RoleId = 17)", priority, compId, vouchNo, resourceId);
+        }
+
         public IQueryable<VendInvViewPosting> GetVendInvViewPostings(int compId, string vouchNo)
         {
             var item = DataContext.VendInvViewPostings.Where(x => x.CompId == compId && x.VouchNo == vouchNo);

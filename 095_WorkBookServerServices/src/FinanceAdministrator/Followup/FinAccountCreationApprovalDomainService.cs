@@ -79,6 +79,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
             return this.DataContext.GetAdminFollowUpPersonalExpenseEntry(compId, 1).OrderBy(x => x.ApprovalStatus).ThenBy(x => x.EmpName);
         }
 
+        /// <summary>The receipt file uploaded for the entry, on its dbo.ExpenseEntry row (as the disbursement service's
+        /// AttachVoucherFileNameToExpense sets it); the row's other members are the procedure's.</summary>
+        public void UpdateGetAdminFollowUpPersonalExpenseEntryResult(GetAdminFollowUpPersonalExpenseEntryResult entry)
+        {
+            this.DataContext.ExecuteCommand("UPDATE dbo.ExpenseEntry SET ReceiptFile = {0} WHERE RecID = {1}", entry.ReceiptFile, entry.RecID);
+        }
+
         [System.ServiceModel.DomainServices.Server.Invoke]
         public void JobMatExpRejectSP(int? uid, IEnumerable<int> jobMatExpId, string rejectComment)
         {

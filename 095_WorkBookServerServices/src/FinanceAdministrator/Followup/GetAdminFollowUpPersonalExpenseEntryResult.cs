@@ -402,6 +402,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
             }
         }
 
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType="NVarChar(250)")]
+        public string ReceiptFile { get; set; }
+
         /// <summary>
         /// Partial hooks with no implementation are removed by the compiler, so the setters cost
         /// only the equality check.

@@ -4,17 +4,24 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Reflection;
+using System.ServiceModel.DomainServices.Server;
 
 namespace WorkBook.Server.Services.Home.SimpleTaskView
 {
 	// The task views' reads and writes of the client's SimpleTaskViewDomainContext: the week list (dbo.GetWeekViewList,
-	// rows of the user's task view dbo.TaskViewUser), the progress statuses of a booking (dbo.TaskResProgressStatus) and
-	// the favourite tasks (dbo.TaskFavouriteUpdate, as the REST task service calls it).
+	// rows of the user's task view dbo.TaskViewUser), the progress statuses of a booking (dbo.TaskResProgressStatus, with
+	// their events dbo.TaskResProgressEvents) and the favourite tasks (dbo.TaskFavouriteUpdate, as the REST task service
+	// calls it).
 	public partial class SimpleTaskViewDataClassesDataContext
 	{
 		public Table<TaskResProgressStatus> TaskResProgressStatuses
 		{
 			get { return this.GetTable<TaskResProgressStatus>(); }
+		}
+
+		public Table<TaskResProgressEvent> TaskResProgressEvents
+		{
+			get { return this.GetTable<TaskResProgressEvent>(); }
 		}
 
 		[Function(Name="dbo.GetWeekViewList", IsComposable=true)]
@@ -52,6 +59,36 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 
 		[Column]
 		public string BackgroundColorHex { get; set; }
+
+		/// <summary>The status's events, sent with it (the setup screen's sub-grid shows and edits them).</summary>
+		[System.Data.Linq.Mapping.Association(Name="TaskResProgressStatus_TaskResProgressEvent", ThisKey="TaskResProgressStatusId", OtherKey="TaskResProgressStatusId")]
+		[Include]
+		public EntitySet<TaskResProgressEvent> TaskResProgressEvents { get; set; } = new EntitySet<TaskResProgressEvent>();
+	}
+
+	/// <summary>An event of a progress status, a row of dbo.TaskResProgressEvents (the columns of 008's
+	/// TaskResourceProgressEvents): the status a booking moves to (NewValue) on the event.</summary>
+	[Table(Name="dbo.TaskResProgressEvents")]
+	public class TaskResProgressEvent
+	{
+		[Key]
+		[Column(IsPrimaryKey=true, IsDbGenerated=true)]
+		public int RecId { get; set; }
+
+		[Column]
+		public int? EventCategory { get; set; }
+
+		[Column]
+		public int? EventType { get; set; }
+
+		[Column]
+		public int? TaskResProgressStatusId { get; set; }
+
+		[Column]
+		public int? NewValue { get; set; }
+
+		[Column]
+		public bool IsActive { get; set; }
 	}
 
 	/// <summary>A task of the user's task view (the columns of dbo.TaskViewUser that 008's TaskViewUserDTO names, and the

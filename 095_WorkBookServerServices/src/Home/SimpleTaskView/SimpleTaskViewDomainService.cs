@@ -184,7 +184,43 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 
 		public IQueryable<TaskResProgressStatus> GetTaskResProgressStatus()
 		{
+			DataLoadOptions dlo = new DataLoadOptions();
+			dlo.LoadWith<TaskResProgressStatus>(x => x.TaskResProgressEvents);
+			DataContext.LoadOptions = dlo;
+
 			return DataContext.TaskResProgressStatuses.OrderBy(x => x.SortIndex);
+		}
+
+		public void InsertTaskResProgressStatus(TaskResProgressStatus entity)
+		{
+			DataContext.TaskResProgressStatuses.InsertOnSubmit(entity);
+		}
+
+		public void UpdateTaskResProgressStatus(TaskResProgressStatus entity)
+		{
+			DataContext.TaskResProgressStatuses.Attach(entity, ChangeSet.GetOriginal(entity));
+		}
+
+		public void DeleteTaskResProgressStatus(TaskResProgressStatus entity)
+		{
+			DataContext.TaskResProgressStatuses.Attach(entity);
+			DataContext.TaskResProgressStatuses.DeleteOnSubmit(entity);
+		}
+
+		public void InsertTaskResProgressEvent(TaskResProgressEvent entity)
+		{
+			DataContext.TaskResProgressEvents.InsertOnSubmit(entity);
+		}
+
+		public void UpdateTaskResProgressEvent(TaskResProgressEvent entity)
+		{
+			DataContext.TaskResProgressEvents.Attach(entity, ChangeSet.GetOriginal(entity));
+		}
+
+		public void DeleteTaskResProgressEvent(TaskResProgressEvent entity)
+		{
+			DataContext.TaskResProgressEvents.Attach(entity);
+			DataContext.TaskResProgressEvents.DeleteOnSubmit(entity);
 		}
 
 		/// <summary>The progress status of the user's booking of the task.</summary>

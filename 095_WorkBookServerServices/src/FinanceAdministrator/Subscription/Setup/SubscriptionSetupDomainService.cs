@@ -558,6 +558,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 			return this.DataContext.GetSubsDimensions(subsId ?? 0);
 		}
 
+		/// <summary>The dimension removed from the subscription's grid: the dbo.SubsDim row whose RecId is the row's ID (as DeleteSubsDim deletes it).</summary>
+		public void DeleteGetSubsDimensionsResult(GetSubsDimensionsResult dimension)
+		{
+			this.DataContext.ExecuteCommand("DELETE FROM dbo.SubsDim WHERE RecId = {0}", dimension.ID);
+		}
+
 
 
 	}
