@@ -1,6 +1,6 @@
 // The follow-up lists and actions that 095's ConversationFollowupDomainService gained with issue #29 for the client's
 // built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
-// makes of their queries.
+// makes of their queries; two of its view rows edited in their grids go with a submit and write nothing (issue #62).
 using System;
 using System.Data;
 using System.Data.Linq.Mapping;
@@ -10,6 +10,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.ConversationCenter;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -65,6 +66,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_not_fully_booked_tasks_and_the_time_entry_check_lists_rows_go_with_a_grid_submit_and_write_nothing()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    // The job status JobChangeStatus saved, set on the task's row; the totals the check list sums on an employee's row.
+                    Submit(service,
+                        new ChangeSetEntry(1, new TaskWithNotFullyBookedHour { TaskResId = 21, TaskId = 40, JobID = 12, JobStatusID = 3 }, new TaskWithNotFullyBookedHour { TaskResId = 21, TaskId = 40, JobID = 12, JobStatusID = 1 }, DomainOperation.Update),
+                        new ChangeSetEntry(2, new TimeEntryStatusPerDayRSResult { EmpId = 7, DayDate = new DateTime(2027, 3, 1), TotalHrs = 30m, ProgressTotalProcent = 0.75m },
+                            new TimeEntryStatusPerDayRSResult { EmpId = 7, DayDate = new DateTime(2027, 3, 1) }, DomainOperation.Update));
+                }
+            });
+
+            Assert.Empty(connection.Commands);
         }
     }
 }

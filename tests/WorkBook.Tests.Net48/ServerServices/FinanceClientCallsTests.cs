@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
@@ -175,6 +176,23 @@ namespace WorkBook.Tests.Net48.ServerServices
             // the line of record 2 comes first (same date, then by record id downwards): 1000 + 50, then - 20
             Assert.Equal(new[] { "1:1030", "2:1050" }, updates.Skip(1).Select(u => Parameter(u, "@p0") + ":" + Parameter(u, "@p20")).OrderBy(x => x).ToArray());
             Assert.All(updates.Skip(1), u => Assert.StartsWith("UPDATE [dbo].[ABRImportData]\nSET [BalanceAmount] = @p20", u.CommandText.Replace("\r", "")));
+        }
+
+        [Fact]
+        public void A_dimension_removed_from_the_subscription_setups_grid_deletes_its_subscription_dimension()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionSetupService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new GetSubsDimensionsResult { ID = 31, Subsid = 7, DimId = 2, DimValue = 14, DimName = "Area" }, null, DomainOperation.Delete));
+                }
+            });
+
+            var command = Assert.Single(connection.Commands);
+            Assert.Equal("DELETE FROM dbo.SubsDim WHERE RecId = @p0", command.CommandText);
+            Assert.Equal(31, Parameter(command, "@p0"));
         }
 
         [Fact]

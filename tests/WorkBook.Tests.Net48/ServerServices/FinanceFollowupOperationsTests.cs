@@ -1,7 +1,8 @@
 // The finance follow-up (095's FinAccountCreationApprovalDomainService, with the operations of the client's built
 // FinAccountCreationApprovalDomainContext written for issue #29) as the RIA server stand-in describes and runs it: the
 // unsettled requisitions through their function; mileage, subsistence allowance and requisition status procedures are
-// its invokes; the change log and the rejected material entries on a recording connection (issue #56).
+// its invokes; the change log, the rejected material entries (issue #56) and a receipt set on a personal expense entry
+// (issue #62) on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -82,6 +83,24 @@ namespace WorkBook.Tests.Net48.ServerServices
             var rejects = connection.Commands.Skip(1).ToList();
             Assert.All(rejects, c => Assert.Contains("[dbo].[JobMatExpReject]", c.CommandText));
             Assert.Equal(new[] { "57 501 wrong job", "57 502 wrong job" }, rejects.Select(c => string.Join(" ", c.Parameters.Cast<System.Data.Common.DbParameter>().Where(p => p.Direction == ParameterDirection.Input).Select(p => p.Value))).ToArray());
+        }
+
+        [Fact]
+        public void A_receipt_uploaded_for_a_personal_expense_entry_is_set_on_the_entry()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new GetAdminFollowUpPersonalExpenseEntryResult { RecID = 42, EmpName = "Ann", ReceiptFile = "EXP_42.pdf" },
+                        new GetAdminFollowUpPersonalExpenseEntryResult { RecID = 42, EmpName = "Ann" }, DomainOperation.Update));
+                }
+            });
+
+            var command = Assert.Single(connection.Commands);
+            Assert.Equal("UPDATE dbo.ExpenseEntry SET ReceiptFile = @p0 WHERE RecID = @p1", command.CommandText);
+            Assert.Equal(new object[] { "EXP_42.pdf", 42 }, new[] { "@p0", "@p1" }.Select(p => Parameter(command, p)).ToArray());
         }
     }
 }

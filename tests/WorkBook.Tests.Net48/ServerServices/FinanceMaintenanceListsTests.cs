@@ -1,8 +1,10 @@
 // The finance maintenance lists (095's FollowUpActiveJob, AdminEditApprovedDomainService and EliminationDomainService,
 // with the operations of the client's built contexts written for issue #29) as the RIA server stand-in runs them: the
 // user's expired active jobs and an employee's activities through their functions, the elimination clean-up as an
-// invoke.
+// invoke; the creditor invoice's approver priorities saved from its sub-grid on a recording connection.
 using System;
+using System.Data;
+using System.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -16,6 +18,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Daily;
 using WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExpiredCloseDate;
 using WorkBook.Server.Services.FinanceAdministrator.Maintenance;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -39,6 +42,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly AdminEditApprovedDataClassDataContext Context = new EditApprovedContext();
             protected override AdminEditApprovedDataClassDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubGridContext : CreditorInvoiceEntrySubGridDataClassesDataContext { public SubGridContext(IDbConnection connection) : base(connection) { } }
+
+        private sealed class SubGrid : CreditorInvoiceEntrySubGridDomainService
+        {
+            private readonly CreditorInvoiceEntrySubGridDataClassesDataContext context;
+            public SubGrid(IDbConnection connection) { context = new SubGridContext(connection); }
+            protected override CreditorInvoiceEntrySubGridDataClassesDataContext CreateDataContext() => context;
         }
 
         private sealed class Caller : IServiceProvider
@@ -83,6 +96,28 @@ namespace WorkBook.Tests.Net48.ServerServices
             var description = DomainServiceDescription.GetDescription(typeof(CreditorInvoiceEntrySubGridDomainService));
             Assert.Equal(typeof(LogEntitySet), description.GetQueryMethod("GetVendInvLog").AssociatedType);
             Assert.Equal(typeof(MessageEntitySet), description.GetQueryMethod("GetPreviouslyMessages").AssociatedType);
+        }
+
+        [Fact]
+        public void An_approvers_priority_edited_in_either_grid_is_set_on_its_approver_rows_and_its_manual_approver_row()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new SubGrid(connection))
+                {
+                    Submit(service,
+                        new ChangeSetEntry(1, new VendInvApproverPrimaryList { CompId = 3, VouchNo = "K-104", ResourceID = 57, Priority = 2 }, new VendInvApproverPrimaryList { CompId = 3, VouchNo = "K-104", ResourceID = 57, Priority = 5 }, DomainOperation.Update),
+                        new ChangeSetEntry(2, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = 99 }, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = 1 }, DomainOperation.Update));
+                }
+            });
+
+            Assert.Equal(4, connection.Commands.Count);
+            Assert.All(connection.Commands.Where((c, i) => i % 2 == 0), c => Assert.Equal("UPDATE dbo.VendInvApprover SET Priority = @p0 WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3", c.CommandText));
+            Assert.All(connection.Commands.Where((c, i) => i % 2 == 1), c => Assert.Equal("UPDATE dbo.VendInvManualApprovers SET Priority = @p0 WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceId = @p3"
+                + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3 AND RoleId = 17)", c.CommandText));
+            Assert.Equal(new[] { "2 3 K-104 57", "2 3 K-104 57", "99 3 K-104 61", "99 3 K-104 61" },
+                connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(c, p)))).ToArray());
         }
 
         // The account's translations are joined with the language names in memory; the operation the account chart

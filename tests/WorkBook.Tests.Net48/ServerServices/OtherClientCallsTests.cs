@@ -1,6 +1,7 @@
 // The client's calls outside the finance, set-up and job book areas that 095 answered in another form or not at all
 // (issue #59): each operation is taken from the RIA server stand-in's description and run with the arguments bound by
-// the proxy's parameter names, on a recording connection: the SQL and procedure calls it sends and the rows it reads.
+// the proxy's parameter names, on a recording connection: the SQL and procedure calls it sends and the rows it reads;
+// the progress status setup's submit (issue #62).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -109,6 +110,7 @@ namespace WorkBook.Tests.Net48.ServerServices
 
                     var statuses = service.Context.GetCommand(Query(service, "GetTaskResProgressStatus", new Dictionary<string, object>())).CommandText;
                     Assert.Contains("FROM [dbo].[TaskResProgressStatus] AS [t0]", statuses);
+                    Assert.Contains("[dbo].[TaskResProgressEvents] AS [t1]", statuses);
                     Assert.Contains("ORDER BY [t0].[SortIndex]", statuses);
                 }
 
@@ -155,6 +157,40 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(new object[] { 5, 2 }, new[] { "@p0", "@p1" }.Select(p => Parameter(connection.Commands[4], p)).ToArray());
             Assert.Equal("DELETE FROM dbo.TaskResProgressStatus WHERE TaskResProgressStatusId = @p0", connection.Commands[5].CommandText);
             Assert.Equal(2, Parameter(connection.Commands[5], "@p0"));
+        }
+
+        [Fact]
+        public void The_progress_status_setup_saves_its_statuses_and_their_events()
+        {
+            var connection = new RecordingConnection { Answer = c => c.CommandText.StartsWith("INSERT") ? OneValue(9) : new DataTable() };
+            InRequest(() =>
+            {
+                using (var service = new SimpleTaskViewService(connection))
+                {
+                    // A status added (the id the screen gives it is the identity's), the default flag ticked off another,
+                    // a status removed; in the sub-grid an event added, one's new status changed and one removed.
+                    Submit(service,
+                        new ChangeSetEntry(1, new SimpleTaskView.TaskResProgressStatus { TaskResProgressStatusId = 8, ProgressStatus = "New field", SortIndex = 8 }, null, DomainOperation.Insert),
+                        new ChangeSetEntry(2, new SimpleTaskView.TaskResProgressStatus { TaskResProgressStatusId = 3, ProgressStatus = "Waiting", SortIndex = 2 },
+                            new SimpleTaskView.TaskResProgressStatus { TaskResProgressStatusId = 3, ProgressStatus = "Waiting", SortIndex = 2, IsDefaultStatus = true }, DomainOperation.Update),
+                        new ChangeSetEntry(3, new SimpleTaskView.TaskResProgressStatus { TaskResProgressStatusId = 4, ProgressStatus = "Parked", SortIndex = 3 }, null, DomainOperation.Delete),
+                        new ChangeSetEntry(4, new SimpleTaskView.TaskResProgressEvent { TaskResProgressStatusId = 3 }, null, DomainOperation.Insert),
+                        new ChangeSetEntry(5, new SimpleTaskView.TaskResProgressEvent { RecId = 11, TaskResProgressStatusId = 3, NewValue = 5, IsActive = true },
+                            new SimpleTaskView.TaskResProgressEvent { RecId = 11, TaskResProgressStatusId = 3, NewValue = 2, IsActive = true }, DomainOperation.Update),
+                        new ChangeSetEntry(6, new SimpleTaskView.TaskResProgressEvent { RecId = 12, TaskResProgressStatusId = 3 }, null, DomainOperation.Delete));
+                }
+            });
+
+            var sql = connection.Commands.Select(c => c.CommandText.Replace("\r\n", "\n")).ToList();
+            Assert.Equal(6, sql.Count);
+            Assert.Single(sql, c => c.StartsWith("INSERT INTO [dbo].[TaskResProgressStatus]([ProgressStatus], [SortIndex], [IsDefaultStatus], [IsDoneStatus], [BackgroundColorHex])"));
+            Assert.Single(sql, c => c.StartsWith("UPDATE [dbo].[TaskResProgressStatus]\nSET [IsDefaultStatus] = @p"));
+            Assert.Single(sql, c => c.StartsWith("DELETE FROM [dbo].[TaskResProgressStatus] WHERE ([TaskResProgressStatusId] = @p0)"));
+            Assert.Single(sql, c => c.StartsWith("INSERT INTO [dbo].[TaskResProgressEvents]([EventCategory], [EventType], [TaskResProgressStatusId], [NewValue], [IsActive])"));
+            var newValue = connection.Commands.Single(c => c.CommandText.StartsWith("UPDATE [dbo].[TaskResProgressEvents]"));
+            Assert.Contains("SET [NewValue] = @p", newValue.CommandText);
+            Assert.Equal(5, ValueOf(newValue, "SET [NewValue]"));
+            Assert.Single(sql, c => c.StartsWith("DELETE FROM [dbo].[TaskResProgressEvents] WHERE ([RecId] = @p0)"));
         }
 
         [Fact]
