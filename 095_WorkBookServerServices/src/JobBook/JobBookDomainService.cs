@@ -307,6 +307,11 @@ namespace WorkBook.Server.Services.JobBook
             return query.AsQueryable();
         }
 
+        public void UpdateJobNew(JobNew currentJobNew)
+        {
+            DataContext.JobNews.Attach(currentJobNew, ChangeSet.GetOriginal(currentJobNew));
+        }
+
         #endregion
 
         #region "Cust & Team"

@@ -79,6 +79,8 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
 		
 		private bool _RecCustVis;
 		
+		private bool _IsBillable;
+		
 		public GetJobExpenseTimeEntry12EditViewSettingsResult()
 		{
 		}
@@ -623,6 +625,24 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
 				if ((this._RecCustVis != value))
 				{
 					this._RecCustVis = value;
+				}
+			}
+		}
+		
+		// The procedure's billable mark (008's ExpenditureEditSettingsVisualization reads it as Billable), which the
+		// client's layout 12 grid edits.
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsBillable", DbType="Bit NOT NULL")]
+		public bool IsBillable
+		{
+			get
+			{
+				return this._IsBillable;
+			}
+			set
+			{
+				if ((this._IsBillable != value))
+				{
+					this._IsBillable = value;
 				}
 			}
 		}

@@ -554,6 +554,14 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
             return this.DataContext.GetJobExpenseTimeEntry12EditViewSettings(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
         }
 
+        // The layout 12 grid's billable box: the time entry's dbo.TimeReg.IsBillable (as 029's TimeEntryService writes a
+        // changed Billable); the row itself is the procedure's.
+        [RequiresAuthentication]
+        public void UpdateGetJobExpenseTimeEntry12EditViewSettingsResult(GetJobExpenseTimeEntry12EditViewSettingsResult entry)
+        {
+            this.DataContext.ExecuteCommand("UPDATE dbo.TimeReg SET IsBillable = {0} WHERE RecId = {1}", entry.IsBillable, entry.RecId);
+        }
+
         [RequiresAuthentication]
         public IQueryable<GetJobExpenseTimeEntry13TaskListResult> GetJobExpenseTimeEntry13TaskList(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
         {

@@ -220,6 +220,32 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             return this.DataContext.JobAdjustmentDetails.Where(x => x.JobReservationId == id);
         }
 
+        // A line edited in the adjustment's detail grid (its new adjustment, new TALRATOR or completion rate): the other two
+        // follow from it and the line is saved to dbo.JobAdjustmentDetails, as MonthlyTALRATORAdjustmentDomainService's
+        // UpdateJobAdjustmentDetail saves a line of the monthly adjustment.
+        public void UpdateJobAdjustmentDetail(JobAdjustmentDetail entity)
+        {
+            var original = ChangeSet.GetOriginal(entity);
+            if (original.NewAdjustment != entity.NewAdjustment || original.NewTALRATOR != entity.NewTALRATOR)
+            {
+                if (original.NewAdjustment != entity.NewAdjustment)
+                    entity.NewTALRATOR = (entity.ActualTALRATOR ?? 0) + (entity.NewAdjustment ?? 0);
+                else
+                    entity.NewAdjustment = (entity.NewTALRATOR ?? 0) - (entity.ActualTALRATOR ?? 0);
+                entity.CompletionRate = 0;
+                if (entity.ExpType == 1 && entity.Price > 0)
+                    entity.CompletionRate = (entity.NewTALRATOR ?? 0) / entity.Price;
+                else if (entity.ExpType == 1 && entity.ActualTALRATOR > 0)
+                    entity.CompletionRate = (entity.NewTALRATOR ?? 0) / entity.ActualTALRATOR;
+            }
+            else if (original.CompletionRate != entity.CompletionRate)
+            {
+                entity.NewTALRATOR = entity.Price * entity.CompletionRate;
+                entity.NewAdjustment = entity.NewTALRATOR - entity.ActualTALRATOR;
+            }
+            this.DataContext.JobAdjustmentDetails.Attach(entity, original);
+        }
+
         public IQueryable<JobAdjustmentView> GetAllJobAdjustmentView(int? jobId)
         {
             return this.DataContext.JobAdjustmentViews.Where(q => q.JobID == jobId).OrderByDescending(q => q.AdjustmentDate);

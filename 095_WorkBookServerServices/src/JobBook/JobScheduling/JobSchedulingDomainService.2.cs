@@ -114,6 +114,23 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
             DataContext.CapUseds.DeleteOnSubmit(day);
         }
 
+        // A day of the task's day grid the client edited: the allocation's manual calculation (dbo.TaskRes.DropCapacityCalc,
+        // which the client sets on each edited day) and the resource's hours that day, booked by dbo.CapBookHrs as
+        // UpdateTaskManualHourAllocationList books a day of the allocation (none for 0); the day answers the hours booked.
+        [RequiresRole("Employee")]
+        public void UpdateTaskResourceDayBooking(TaskResourceDayBooking booking)
+        {
+            var original = ChangeSet.GetOriginal(booking);
+            if (original.DropCapacityCalc != booking.DropCapacityCalc)
+                DataContext.ExecuteCommand("UPDATE dbo.TaskRes SET DropCapacityCalc = {0} WHERE TaskResId = {1}", booking.DropCapacityCalc, booking.TaskResId);
+            if (original.HrsUsed == booking.HrsUsed)
+                return;
+            decimal? hrs = booking.HrsUsed == 0 ? null : booking.HrsUsed, hrsMax = null, taskHrsTotal = null, hrsInDb = null, hrsCapFree = null;
+            bool? autoReduceHrs = true;
+            DataContext.CapBookHrs(1, booking.TaskResId, booking.DayDate, booking.ResourceId, ref hrs, ref hrsMax, ref autoReduceHrs, ref taskHrsTotal, ref hrsInDb, ref hrsCapFree);
+            booking.HrsUsed = hrs;
+        }
+
         [RequiresRole("Employee", "Portal")]
         public IQueryable<TaskUsers> GetTaskUsers(int taskId)
         {
