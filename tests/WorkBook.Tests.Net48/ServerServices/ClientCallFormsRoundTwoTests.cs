@@ -1,18 +1,20 @@
 // The operations that the client's proxies call with other parameters or load as other entity types than 095 had:
 // the SQL that LINQ to SQL makes of the rewritten queries on a named database; the Gantt's fill and a task's resource
-// dialog run on a recording connection (issue #58).
+// dialog run on a recording connection (issue #58), and a day edited in a task's day grid (issue #62).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using System.ServiceModel.DomainServices.Server;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using AbsenceDomainService = WorkBook.Server.Services.TimeAndExpense.AbsenceDomainService;
 using AbsenceDataClassesDataContext = WorkBook.Server.Services.TimeAndExpense.AbsenceDataClassesDataContext;
 using JobSchedulingDomainService = WorkBook.Server.Services.JobBook.JobScheduling.JobSchedulingDomainService;
 using JobSchedulingDataClassesDataContext = WorkBook.Server.Services.JobBook.JobScheduling.JobSchedulingDataClassesDataContext;
+using TaskResourceDayBooking = WorkBook.Server.Services.JobBook.JobScheduling.TaskResourceDayBooking;
 using JobPropertyDomainService = WorkBook.Server.Services.Topbar.JobProperty.JobPropertyDomainService;
 using JobPropertyDataClassesDataContext = WorkBook.Server.Services.Topbar.JobProperty.JobPropertyDataClassesDataContext;
 
@@ -141,6 +143,32 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("[dbo].[PlanTaskResAdd] @UID = @p0, @TaskId = @p1, @ResId = @p2, @Aid = @p3, @Hrs = @p4, @TaskResId = @p5 OUTPUT", add.CommandText);
             Assert.Equal(12, Parameter(add, "@p2"));
             Assert.Equal(7.5m, Parameter(add, "@p4"));
+        }
+
+        [Fact]
+        public void A_day_edited_in_a_tasks_day_grid_drops_the_allocations_capacity_calculation_and_books_the_hours()
+        {
+            var day = new DateTime(2026, 12, 3);
+            var edited = new TaskResourceDayBooking { RecId = 8, TaskId = 915, TaskResId = 21, ResourceId = 12, DayDate = day, HrsUsed = 9m, DropCapacityCalc = true };
+            var booked = new Queue<object>(new object[] { 7.5m, null, true, 30m, 7.5m, 0m, 0 });   // the booking's outputs (Hrs first), then its return value
+            var connection = new RecordingConnection { Returns = c => c.CommandText.Contains("CapBookHrs") ? booked.Dequeue() : 0 };
+            AsUser("hj58plan", 57, 1030, () =>
+            {
+                using (var service = new JobSchedulingService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, edited, new TaskResourceDayBooking { RecId = 8, TaskId = 915, TaskResId = 21, ResourceId = 12, DayDate = day, HrsUsed = 4m }, DomainOperation.Update));
+                }
+            });
+
+            Assert.Equal(2, connection.Commands.Count);
+            var manual = connection.Commands[0];
+            Assert.Equal("UPDATE dbo.TaskRes SET DropCapacityCalc = @p0 WHERE TaskResId = @p1", manual.CommandText);
+            Assert.True(Convert.ToBoolean(Parameter(manual, "@p0")));
+            Assert.Equal(21, Parameter(manual, "@p1"));
+            var book = connection.Commands[1];
+            Assert.Contains("[dbo].[CapBookHrs] @RefType = @p0, @RefId = @p1, @DayDate = @p2, @ResId = @p3, @Hrs = @p4 OUTPUT", book.CommandText);
+            Assert.Equal(new object[] { 1, 21, day, 12 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(book, p)).ToArray());
+            Assert.Equal(7.5m, edited.HrsUsed);
         }
     }
 }

@@ -2,7 +2,8 @@
 // the SQL and parameters that LINQ to SQL makes of them on a named database; the job adjustment approval run on a
 // recording connection (the procedure call and parameters it sends, and the number approved from the procedure's
 // returns); the VIES check against a local listener; the account history's rows and balances, the project posting page's
-// cross company vouchers and posting, and the hour move to another job on a recording connection.
+// cross company vouchers and posting, the hour move to another job and a job adjustment's edited line on a recording
+// connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -283,6 +284,26 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
                 Assert.Equal("end of month", Parameter(call, "@p6"));
             });
+        }
+
+        [Fact]
+        public void A_job_adjustment_lines_new_adjustment_saves_its_new_talrator_and_completion_rate()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1,
+                        new JobAdjustmentDetail { RecordId = 14, JobReservationId = 3, JobId = 40, AdjustmentNumber = 2, ExpType = 1, Price = 1000m, ActualTALRATOR = 400m, NewAdjustment = 100m, NewTALRATOR = 400m, CompletionRate = 0.4m },
+                        new JobAdjustmentDetail { RecordId = 14, JobReservationId = 3, JobId = 40, AdjustmentNumber = 2, ExpType = 1, Price = 1000m, ActualTALRATOR = 400m, NewAdjustment = 0m, NewTALRATOR = 400m, CompletionRate = 0.4m },
+                        DomainOperation.Update));
+                }
+            });
+
+            var save = Assert.Single(connection.Commands);
+            Assert.StartsWith("UPDATE [dbo].[JobAdjustmentDetails]", save.CommandText);
+            Assert.Equal(new object[] { 100m, 0.5m, 500m }, new[] { "[NewAdjustment]", "[CompletionRate]", "[NewTALRATOR]" }.Select(c => ValueOf(save, c)).ToArray());
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // The job's expenditures (095's JobExpenditureDomainService of the JobExpenditure folder, written with issue #29 for the
 // client's built JobExpenditureDomainContext on the folder's data context) as the RIA server stand-in describes and
 // runs it: the expense lists are the procedures' results, the currencies a table query, the valuation and the
-// voucher move invokes; the postings, account sums and billable hours read on a recording connection (issue #58).
+// voucher move invokes; the postings, account sums and billable hours read on a recording connection (issue #58); the
+// edit grid's billable box saved to the time entry (issue #62).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -114,6 +115,27 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(new long?[] { 1, 2 }, postings.Select(p => p.ID).ToArray());
             Assert.Equal(new long?[] { 1, 2 }, sums.Select(p => p.ID).ToArray());
             Assert.Equal(new bool?[] { true }, hours.Select(h => h.IsBillable).ToArray());
+        }
+
+        [Fact]
+        public void The_edit_grids_billable_box_is_read_with_the_row_and_saved_to_the_time_entry()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<GetJobExpenseTimeEntry12EditViewSettingsResult>(r => { r["RecId"] = 731; r["IsBillable"] = true; }) };
+            AsUser("hj58expense", 57, 1030, () =>
+            {
+                using (var service = new JobExpenditureOnNamedDatabase(connection))
+                {
+                    var row = Query(service, "GetJobExpenseTimeEntry12EditViewSettings", new Dictionary<string, object> { { "jobId", 4410 }, { "currencyID", null }, { "fromDate", null }, { "endDate", null } })
+                        .Cast<GetJobExpenseTimeEntry12EditViewSettingsResult>().Single();
+                    Assert.True(row.IsBillable);
+                    Submit(service, new ChangeSetEntry(1, new GetJobExpenseTimeEntry12EditViewSettingsResult { RecId = 731, IsBillable = false }, row, DomainOperation.Update));
+                }
+            });
+
+            var save = connection.Commands[1];
+            Assert.Equal("UPDATE dbo.TimeReg SET IsBillable = @p0 WHERE RecId = @p1", save.CommandText);
+            Assert.False(Convert.ToBoolean(Parameter(save, "@p0")));
+            Assert.Equal(731, Parameter(save, "@p1"));
         }
     }
 }

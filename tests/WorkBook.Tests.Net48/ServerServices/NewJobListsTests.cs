@@ -1,7 +1,9 @@
 // The new job dialog's lists of 095's JobBookDomainService (the customers the user may create a job for and the job
 // statuses a new job may take, issue #29) as the RIA server stand-in describes them, with the SQL that LINQ to SQL
-// makes of their queries.
+// makes of their queries; the job copy dialog's reserved job numbers released on a recording connection (issue #62).
 using System;
+using System.Data;
+using System.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -9,6 +11,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.JobBook;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -18,11 +21,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class JobBookOnNamedDatabaseContext : JobBookDataClassesDataContext
         {
             public JobBookOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public JobBookOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class JobBookOnNamedDatabase : JobBookDomainService
         {
-            public readonly JobBookDataClassesDataContext Context = new JobBookOnNamedDatabaseContext();
+            public readonly JobBookDataClassesDataContext Context;
+            public JobBookOnNamedDatabase() : this(new JobBookOnNamedDatabaseContext()) { }
+            public JobBookOnNamedDatabase(IDbConnection connection) : this(new JobBookOnNamedDatabaseContext(connection)) { }
+            private JobBookOnNamedDatabase(JobBookDataClassesDataContext context) { Context = context; }
             protected override JobBookDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -52,6 +59,27 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_copy_dialog_closed_without_copying_releases_the_users_reserved_job_numbers()
+        {
+            var connection = new RecordingConnection();
+            InRequest(() =>
+            {
+                using (var service = new JobBookOnNamedDatabase(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new JobNew { JobID = 4101, SelID = 3 },
+                        new JobNew { JobID = 4101, SelID = 3, RecLockUserID = 57, JobNameText = "Design (Copy from 42)" }, DomainOperation.Update));
+                }
+            });
+
+            var update = Assert.Single(connection.Commands);
+            Assert.StartsWith("UPDATE [dbo].[JobNew]", update.CommandText);
+            Assert.Contains("SET [RecLockUserID] = @p4, [JobNameText] = @p5", update.CommandText);
+            Assert.Contains("WHERE ([JobID] = @p0) AND ([SelID] = @p1) AND ([RecLockUserID] = @p2) AND ([JobNameText] = @p3)", update.CommandText);
+            Assert.Equal(new object[] { 4101, 3, 57, "Design (Copy from 42)", DBNull.Value, DBNull.Value },
+                new[] { "@p0", "@p1", "@p2", "@p3", "@p4", "@p5" }.Select(p => Parameter(update, p)).ToArray());
         }
     }
 }
