@@ -99,7 +99,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void An_approvers_priority_edited_in_either_grid_is_set_on_its_approver_rows_and_its_manual_approver_row()
+        public void An_approvers_priority_edited_or_cleared_in_either_grid_is_set_on_its_approver_rows_and_its_manual_approver_row()
         {
             var connection = new RecordingConnection();
             InRequest(() =>
@@ -108,15 +108,15 @@ namespace WorkBook.Tests.Net48.ServerServices
                 {
                     Submit(service,
                         new ChangeSetEntry(1, new VendInvApproverPrimaryList { CompId = 3, VouchNo = "K-104", ResourceID = 57, Priority = 2 }, new VendInvApproverPrimaryList { CompId = 3, VouchNo = "K-104", ResourceID = 57, Priority = 5 }, DomainOperation.Update),
-                        new ChangeSetEntry(2, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = 99 }, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = 1 }, DomainOperation.Update));
+                        new ChangeSetEntry(2, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = null }, new VendInvApproverAllDetailsList { RecordID = 801, CompId = 3, VouchNo = "K-104", ResourceID = 61, Priority = 1 }, DomainOperation.Update));
                 }
             });
 
             Assert.Equal(4, connection.Commands.Count);
-            Assert.All(connection.Commands.Where((c, i) => i % 2 == 0), c => Assert.Equal("UPDATE dbo.VendInvApprover SET Priority = @p0 WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3", c.CommandText));
-            Assert.All(connection.Commands.Where((c, i) => i % 2 == 1), c => Assert.Equal("UPDATE dbo.VendInvManualApprovers SET Priority = @p0 WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceId = @p3"
+            Assert.All(connection.Commands.Where((c, i) => i % 2 == 0), c => Assert.Equal("UPDATE dbo.VendInvApprover SET Priority = NULLIF(@p0, 0) WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3", c.CommandText));
+            Assert.All(connection.Commands.Where((c, i) => i % 2 == 1), c => Assert.Equal("UPDATE dbo.VendInvManualApprovers SET Priority = NULLIF(@p0, 0) WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceId = @p3"
                 + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3 AND RoleId = 17)", c.CommandText));
-            Assert.Equal(new[] { "2 3 K-104 57", "2 3 K-104 57", "99 3 K-104 61", "99 3 K-104 61" },
+            Assert.Equal(new[] { "2 3 K-104 57", "2 3 K-104 57", "0 3 K-104 61", "0 3 K-104 61" },
                 connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(c, p)))).ToArray());
         }
 

@@ -42,13 +42,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
         /// <summary>
         /// The approver's priority on the voucher, as the REST creditor invoice service sets it: on the resource's approver
         /// rows (dbo.VendInvApprover), and on its manual approver row (dbo.VendInvManualApprovers) where it approves as a
-        /// manually added approver (role 17).
+        /// manually added approver (role 17). A cleared priority (the client clamps any other to 1..99) is written as NULL,
+        /// sent as 0 since LINQ to SQL takes no null parameter.
         /// </summary>
         private void SetApproverPriority(int compId, string vouchNo, int resourceId, int? priority)
         {
-            DataContext.ExecuteCommand("UPDATE dbo.VendInvApprover SET Priority = {0} WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3}", priority, compId, vouchNo, resourceId);
-            DataContext.ExecuteCommand("UPDATE dbo.VendInvManualApprovers SET Priority = {0} WHERE CompId = {1} AND VouchNo = {2} AND ResourceId = {3}"
-                + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3} AND RoleId = 17)", priority, compId, vouchNo, resourceId);
+            DataContext.ExecuteCommand("UPDATE dbo.VendInvApprover SET Priority = NULLIF({0}, 0) WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3}", priority ?? 0, compId, vouchNo, resourceId);
+            DataContext.ExecuteCommand("UPDATE dbo.VendInvManualApprovers SET Priority = NULLIF({0}, 0) WHERE CompId = {1} AND VouchNo = {2} AND ResourceId = {3}"
+                + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = {1} AND VouchNo = {2} AND ResourceID = {3} AND RoleId = 17)", priority ?? 0, compId, vouchNo, resourceId);
         }
 
         public IQueryable<VendInvViewPosting> GetVendInvViewPostings(int compId, string vouchNo)
