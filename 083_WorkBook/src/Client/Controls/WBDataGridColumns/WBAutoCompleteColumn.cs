@@ -17,9 +17,13 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             this.CreateElementCompleted += new CreateElementHandler(OnCreateElementCompleted);
         }
 
-        /// <summary>A dependency property, as the views bind it ({Binding ...} sets only a dependency property).</summary>
+        /// <summary>
+        /// A dependency property, as the views bind it ({Binding ...} sets only a dependency property). The list it is
+        /// given is held wrapped, as the editor's box holds it (WBAutoCompleteComboBox.WrapItemsSource).
+        /// </summary>
         public static readonly System.Windows.DependencyProperty ItemsSourceProperty =
-            System.Windows.DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(WBAutoCompleteColumn), null);
+            System.Windows.DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(WBAutoCompleteColumn),
+                new System.Windows.PropertyMetadata(null, null, (d, value) => WBAutoCompleteComboBox.WrapItemsSource((IEnumerable)value)));
 
         public IEnumerable ItemsSource
         {

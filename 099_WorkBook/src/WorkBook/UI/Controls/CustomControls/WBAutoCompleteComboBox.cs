@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -34,10 +36,34 @@ namespace WorkBook.UI.Controls.CustomControls
 
         private object lastSelectedItem;
 
+        static WBAutoCompleteComboBox()
+        {
+            // The list the box is given (set or bound) is handed on wrapped, as the screens read it back.
+            ItemsSourceProperty.OverrideMetadata(typeof(WBAutoCompleteComboBox),
+                new FrameworkPropertyMetadata(null, null, (d, value) => WrapItemsSource((IEnumerable)value)));
+        }
+
         public WBAutoCompleteComboBox()
         {
             this.IsEditable = true;
             this.IsTextSearchEnabled = true;
+        }
+
+        /// <summary>
+        /// A list that signals its changes (a PagedCollectionView, an entity set, a data source's view) wrapped in an
+        /// AutoCompleteCollectionWrapper of the list's own type, which passes each burst of changes on as one Reset; a
+        /// wrapper, or a list that signals no changes, as it is. The box and the auto-complete column (083) hold their
+        /// ItemsSource so.
+        /// </summary>
+        public static IEnumerable WrapItemsSource(IEnumerable items)
+        {
+            var type = items == null ? null : items.GetType();
+            if (!(items is INotifyCollectionChanged)
+                || (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(AutoCompleteCollectionWrapper<>)))
+            {
+                return items;
+            }
+            return (IEnumerable)Activator.CreateInstance(typeof(AutoCompleteCollectionWrapper<>).MakeGenericType(type), items);
         }
 
         /// <summary>
