@@ -1,7 +1,8 @@
 // Stand-in for the browser-hosted XAML runtime's (Silverlight's) Application members that WPF's Application lacks:
 // ApplicationLifetimeObjects (services made from App.xaml that live as long as the application) and the
 // host page's initialisation parameters (StartupEventArgs.InitParams), and its package's resources (GetResourceStream). A client whose App class names
-// Silverlight's Application is pointed at HostedApplication by a project-level using alias.
+// Silverlight's Application is pointed at HostedApplication by a project-level using alias. From the start, as in that runtime,
+// a selection change (SelectionChanged) is handled only by the list it happens in.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -14,6 +15,20 @@ namespace System.Windows
     public class HostedApplication : Application
     {
         private readonly Collection<object> lifetimeObjects = new Collection<object>();
+
+        // The browser runtime's SelectionChanged is a plain event of the list it happens in; WPF's bubbles, so a row picked in
+        // a grid, or an item in a combo box, inside a tab would also run the tab control's (or grid's) handlers. A class
+        // handler runs before an element's own handlers: the change is marked handled at any selector it did not happen in
+        // (OriginalSource, unlike Source, is not adjusted where the route leaves a template or a control's own tree).
+        static HostedApplication()
+        {
+            EventManager.RegisterClassHandler(typeof(Controls.Primitives.Selector), Controls.Primitives.Selector.SelectionChangedEvent,
+                new Controls.SelectionChangedEventHandler((sender, e) =>
+                {
+                    if (e.OriginalSource != sender)
+                        e.Handled = true;
+                }));
+        }
 
         /// <summary>The running application.</summary>
         public static new HostedApplication Current
