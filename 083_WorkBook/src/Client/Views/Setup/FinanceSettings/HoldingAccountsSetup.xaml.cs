@@ -20,12 +20,12 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             // their own data.
             this.NewLoadDataMethod = true;
             InitializeComponent();
-            (holdingAccTabItem.Content as HoldingAccount).BankDataGrid.SelectionChanged += new SelectionChangedEventHandler(BankDataGrid_SelectionChanged);
+            holdingAccPage.BankDataGrid.SelectionChanged += new SelectionChangedEventHandler(BankDataGrid_SelectionChanged);
         }
 
         void BankDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            Bank selectedEntity = (holdingAccTabItem.Content as HoldingAccount).BankDataGrid.SelectedItem as Bank;
+            Bank selectedEntity = holdingAccPage.BankDataGrid.SelectedItem as Bank;
             if (selectedEntity != null)
             {
                 // The title changes only when a bank is selected; clearing the selection keeps the
@@ -50,8 +50,8 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                     {
                         if (holdingAccTabItem.Content != null)
                         {
-                            (holdingAccTabItem.Content as HoldingAccount).BankDataGrid.CommitEdit();
-                            Bank bank = (holdingAccTabItem.Content as HoldingAccount).BankDataGrid.SelectedItem as Bank;
+                            holdingAccPage.BankDataGrid.CommitEdit();
+                            Bank bank = holdingAccPage.BankDataGrid.SelectedItem as Bank;
                             if (bank != null)
                             {
                                 (ReconciliationRulesTabItem.Content as HoldingAccountReconciliationRules).WBAutoCompleteBox.SelectedItem = null;
