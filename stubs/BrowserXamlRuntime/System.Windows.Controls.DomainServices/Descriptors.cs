@@ -1,5 +1,6 @@
 // Stand-in for WCF RIA Services' DomainDataSource descriptors (System.Windows.Controls.DomainServices): query
-// parameters and sort descriptors, as XAML and code declare them.
+// parameters and sort descriptors, as XAML and code declare them. The query parameters are Freezables in a
+// FreezableCollection, so that WPF gives them their DomainDataSource as inheritance context and their bindings resolve.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Markup;
@@ -9,7 +10,7 @@ using System.Windows.Markup;
 namespace System.Windows.Controls
 {
     /// <summary>A named value handed to the query method of a DomainDataSource.</summary>
-    public class Parameter : DependencyObject
+    public class Parameter : Freezable
     {
         public static readonly DependencyProperty ValueProperty =
             DependencyProperty.Register("Value", typeof(object), typeof(Parameter), new PropertyMetadata(null, OnValueChanged));
@@ -24,6 +25,11 @@ namespace System.Windows.Controls
 
         internal event EventHandler ValueChanged;
 
+        protected override Freezable CreateInstanceCore()
+        {
+            return new Parameter();
+        }
+
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var handler = ((Parameter)d).ValueChanged;
@@ -34,8 +40,12 @@ namespace System.Windows.Controls
         }
     }
 
-    public class ParameterCollection : ObservableCollection<Parameter>
+    public class ParameterCollection : FreezableCollection<Parameter>
     {
+        protected override Freezable CreateInstanceCore()
+        {
+            return new ParameterCollection();
+        }
     }
 
     /// <summary>Sorts the loaded data by a property path.</summary>

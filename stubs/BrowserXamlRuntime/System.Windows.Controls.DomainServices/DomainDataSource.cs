@@ -1,8 +1,10 @@
 // Stand-in for WCF RIA Services' DomainDataSource control (System.Windows.Controls.DomainServices): loads the
 // entities of a domain context's query method (QueryName, with QueryParameters) into a view (Data / DataView),
-// sorts them by its SortDescriptors, submits and rejects the context's changes.
+// sorts them by its SortDescriptors, submits and rejects the context's changes. Its QueryParameters are held by a
+// read-only dependency property, so that WPF gives them the data source as inheritance context.
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
@@ -35,6 +37,11 @@ namespace System.Windows.Controls
         public static readonly DependencyProperty LoadBehaviorProperty =
             DependencyProperty.Register("LoadBehavior", typeof(LoadBehavior), typeof(DomainDataSource), new PropertyMetadata(LoadBehavior.KeepCurrent));
 
+        private static readonly DependencyPropertyKey QueryParametersPropertyKey =
+            DependencyProperty.RegisterReadOnly("QueryParameters", typeof(ParameterCollection), typeof(DomainDataSource), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty QueryParametersProperty = QueryParametersPropertyKey.DependencyProperty;
+
         private readonly DomainDataSourceView view;
         private readonly DispatcherTimer loadTimer;
         private readonly DispatcherTimer refreshTimer;
@@ -44,8 +51,8 @@ namespace System.Windows.Controls
         public DomainDataSource()
         {
             this.view = new DomainDataSourceView(this, new ObservableCollection<object>());
-            this.QueryParameters = new ParameterCollection();
-            this.QueryParameters.CollectionChanged += (s, e) =>
+            this.SetValue(QueryParametersPropertyKey, new ParameterCollection());
+            ((INotifyCollectionChanged)this.QueryParameters).CollectionChanged += (s, e) =>
             {
                 if (e.NewItems != null)
                 {
@@ -130,7 +137,10 @@ namespace System.Windows.Controls
             set { SetValue(LoadBehaviorProperty, value); }
         }
 
-        public ParameterCollection QueryParameters { get; }
+        public ParameterCollection QueryParameters
+        {
+            get { return (ParameterCollection)GetValue(QueryParametersProperty); }
+        }
 
         public SortDescriptorCollection SortDescriptors { get; }
 
