@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.Xpf.Bars.Bar, BarDockInfo and BarContainerType (no registry serves DevExpress): a tool bar of
-// item links that its BarManager docks (shown as a WPF ToolBar).
+// item links that its BarManager docks (shown as a WPF ToolBar, shown or hidden as Visible says). The bar is a logical
+// child of its manager and its links are the bar's, so that its bindings and its items' resolve in the markup.
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Markup;
@@ -29,6 +31,11 @@ namespace DevExpress.Xpf.Bars
 
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
 
+        public Bar()
+        {
+            BarLogicalTree.Follow(itemLinks, AddLogicalChild, RemoveLogicalChild);
+        }
+
         public object Caption { get; set; }
 
         public BarDockInfo DockInfo { get; set; } = new BarDockInfo();
@@ -48,6 +55,11 @@ namespace DevExpress.Xpf.Bars
         BarItemLinkCollection ILinksHolder.Links
         {
             get { return itemLinks; }
+        }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get { return itemLinks.GetEnumerator(); }
         }
     }
 

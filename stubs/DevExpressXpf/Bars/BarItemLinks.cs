@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.Xpf.Bars bar item links (BarItemLinkBase, BarItemLink, separators and typed links, the ItemLinkIndex of bar actions) (no registry serves DevExpress).
+// An item put among links in markup is the logical child of the link made for it, so that its bindings resolve there.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -41,6 +42,19 @@ namespace DevExpress.Xpf.Bars
                 return item;
             }
             set { item = value; }
+        }
+
+        /// <summary>The link of an item put among links in markup: the item is the link's logical child.</summary>
+        internal static BarItemLink Owning(BarItem item)
+        {
+            var link = new BarItemLink { Item = item };
+            link.AddLogicalChild(item);
+            return link;
+        }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get { return (item != null && item.Parent == this ? new object[] { item } : new object[0]).GetEnumerator(); }
         }
 
         /// <summary>Whether the link is shown (a collapsed link is left out of its bar or menu).</summary>
@@ -87,13 +101,14 @@ namespace DevExpress.Xpf.Bars
     {
     }
 
-    /// <summary>The links of a bar, menu or group; an item put among them (in markup) gets a link of its own.</summary>
+    /// <summary>The links of a bar, menu or group; an item put among them (in markup) gets a link of its own, whose logical
+    /// child it is.</summary>
     public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>, IList
     {
         int IList.Add(object value)
         {
             var item = value as BarItem;
-            Add(item != null ? new BarItemLink { Item = item } : (BarItemLinkBase)value);
+            Add(item != null ? BarItemLink.Owning(item) : (BarItemLinkBase)value);
             return Count - 1;
         }
     }

@@ -1,6 +1,8 @@
 // Stand-in for how DevExpress.Xpf.Bars shows bar items (no registry serves DevExpress): the WPF controls for the links of
 // a bar, ribbon group or menu: buttons, check buttons, drop-down menus (sub items and list items), editor drop-downs
-// (edit items and colour items), each running its item's command and raising ItemClick.
+// (edit items and colour items), each running its item's command and raising ItemClick. An item's command runs with the
+// item's CommandParameter, or else (an edit item) its settings' RichEditControl, or else the target its bar, group or
+// menu acts on.
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -10,6 +12,7 @@ using System.Windows.Media;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Office.UI;
 using DevExpress.Xpf.Ribbon;
+using DevExpress.Xpf.RichEdit.UI;
 
 namespace DevExpress.Xpf.Bars
 {
@@ -60,7 +63,8 @@ namespace DevExpress.Xpf.Bars
                 box.SelectionChanged += (s, e) =>
                 {
                     edit.EditValue = box.SelectedItem;
-                    Run(edit, new EditValueCommandParameter(edit.CommandParameter ?? commandTarget, box.SelectedItem));
+                    var control = (edit.EditSettings as RichEditComboBoxEditSettings)?.RichEditControl;
+                    Run(edit, new EditValueCommandParameter(edit.CommandParameter ?? control ?? commandTarget, box.SelectedItem));
                 };
                 return box;
             }

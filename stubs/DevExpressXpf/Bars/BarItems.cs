@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.Xpf.Bars bar items (BarItem, BarButtonItem, BarCheckItem, BarSplitButtonItem, BarSubItem, BarEditItem,
-// BarListItem) (no registry serves DevExpress).
+// BarListItem) (no registry serves DevExpress). A sub item's links are its logical children; an edit item holds its
+// settings in a dependency property, so that WPF gives the settings the item as inheritance context.
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
@@ -110,6 +112,11 @@ namespace DevExpress.Xpf.Bars
     {
         private readonly BarItemLinkCollection links = new BarItemLinkCollection();
 
+        public BarSubItem()
+        {
+            BarLogicalTree.Follow(links, AddLogicalChild, RemoveLogicalChild);
+        }
+
         public BarItemLinkCollection ItemLinks
         {
             get { return links; }
@@ -119,16 +126,28 @@ namespace DevExpress.Xpf.Bars
         {
             get { return links; }
         }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get { return links.GetEnumerator(); }
+        }
     }
 
     public class BarEditItem : BarItem
     {
+        public static readonly DependencyProperty EditSettingsProperty =
+            DependencyProperty.Register("EditSettings", typeof(BaseEditSettings), typeof(BarEditItem), new PropertyMetadata(null));
+
         public object EditValue { get; set; }
 
         /// <summary>Width of the editor shown.</summary>
         public double EditWidth { get; set; } = double.NaN;
 
         /// <summary>The editor shown (a combo box for ComboBoxEditSettings).</summary>
-        public BaseEditSettings EditSettings { get; set; }
+        public BaseEditSettings EditSettings
+        {
+            get { return (BaseEditSettings)GetValue(EditSettingsProperty); }
+            set { SetValue(EditSettingsProperty, value); }
+        }
     }
 }

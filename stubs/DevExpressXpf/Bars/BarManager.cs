@@ -1,6 +1,12 @@
 // Stand-in for DevExpress.Xpf.Bars.BarManager (its items and docked bars), BarManagerHelper and the bar item collection
-// (no registry serves DevExpress).
+// (no registry serves DevExpress). The bars and items are the manager's logical children (and the links of a bar or sub
+// item theirs, an item put among links in markup its link's), so that WPF resolves their bindings (by ElementName, or
+// through the DataContext) in the markup around the manager. The bars' items act on the rich edit control that names the
+// manager when they name no CommandParameter.
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -20,6 +26,8 @@ namespace DevExpress.Xpf.Bars
         public BarManager()
         {
             Loaded += (s, e) => ShowBars();
+            BarLogicalTree.Follow(items, AddLogicalChild, RemoveLogicalChild);
+            BarLogicalTree.Follow(bars, AddLogicalChild, RemoveLogicalChild);
         }
 
         public BarItemCollection Items
@@ -35,6 +43,23 @@ namespace DevExpress.Xpf.Bars
         /// <summary>Whether the manager lays its bars out around its content itself (it always does).</summary>
         public bool CreateStandardLayout { get; set; }
 
+        /// <summary>What the bars' items act on when the item names no parameter (the rich edit control that names this
+        /// manager).</summary>
+        internal object CommandTarget { get; set; }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get
+            {
+                var children = new List<object>(bars);
+                children.AddRange(items);
+                var content = base.LogicalChildren;
+                while (content.MoveNext())
+                    children.Add(content.Current);
+                return children.GetEnumerator();
+            }
+        }
+
         private void ShowBars()
         {
             if (barsShown || bars.Count == 0)
@@ -46,7 +71,7 @@ namespace DevExpress.Xpf.Bars
             foreach (var bar in bars)
             {
                 var toolBar = new ToolBar { Header = bar.Caption };
-                foreach (var element in BarItemPresenter.Elements(bar.ItemLinks, this, null))
+                foreach (var element in BarItemPresenter.Elements(bar.ItemLinks, this, CommandTarget))
                     toolBar.Items.Add(element);
                 toolBar.SetBinding(VisibilityProperty, new Binding("Visible") { Source = bar, Converter = new BooleanToVisibilityConverter() });
                 var side = bar.DockInfo == null ? BarContainerType.Top : bar.DockInfo.ContainerType;
@@ -65,6 +90,23 @@ namespace DevExpress.Xpf.Bars
         public BarItem this[string name]
         {
             get { return this.FirstOrDefault(i => i.Name == name); }
+        }
+    }
+
+    /// <summary>Keeps the members of a collection the logical children of its owner.</summary>
+    internal static class BarLogicalTree
+    {
+        public static void Follow(INotifyCollectionChanged collection, Action<object> add, Action<object> remove)
+        {
+            collection.CollectionChanged += (s, e) =>
+            {
+                if (e.OldItems != null)
+                    foreach (var child in e.OldItems)
+                        remove(child);
+                if (e.NewItems != null)
+                    foreach (var child in e.NewItems)
+                        add(child);
+            };
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Xpf.Editors.Settings (BaseEditSettings, ComboBoxEditSettings): what editor a bar edit item
-// shows (no registry serves DevExpress). Freezable, so that bindings by element name in the markup reach the window.
+// shows (no registry serves DevExpress). Freezable, held by the edit item's EditSettings dependency property, so that WPF
+// gives the settings the item as inheritance context and their bindings (by ElementName) resolve in the markup.
 using System.Collections.ObjectModel;
 using System.Windows;
 

@@ -3,7 +3,7 @@
 // RichEditDocumentServer), kept in step with the box through RTF: edits in the box reach the document when it is next
 // read, and a document changed by code is shown in the box once the code that read it has run (a dispatcher pass).
 // The other formats (HTML, MHT, DOCX, ODT) go through the document server. The commands of RichEditUICommand run
-// through ExecuteCommand.
+// through ExecuteCommand; the items of the BarManager and the Ribbon that name the control act on it.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -25,7 +25,7 @@ namespace DevExpress.Xpf.RichEdit
     public class RichEditControl : ContentControl
     {
         public static readonly DependencyProperty BarManagerProperty =
-            DependencyProperty.Register("BarManager", typeof(BarManager), typeof(RichEditControl), new PropertyMetadata(null));
+            DependencyProperty.Register("BarManager", typeof(BarManager), typeof(RichEditControl), new PropertyMetadata(null, OnBarManagerChanged));
 
         public static readonly DependencyProperty RibbonProperty =
             DependencyProperty.Register("Ribbon", typeof(RibbonControl), typeof(RichEditControl), new PropertyMetadata(null, OnRibbonChanged));
@@ -75,6 +75,12 @@ namespace DevExpress.Xpf.RichEdit
         {
             get { return (RibbonControl)GetValue(RibbonProperty); }
             set { SetValue(RibbonProperty, value); }
+        }
+
+        private static void OnBarManagerChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.NewValue is BarManager manager)
+                manager.CommandTarget = d;
         }
 
         private static void OnRibbonChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

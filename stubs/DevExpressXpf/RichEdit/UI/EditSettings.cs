@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.Xpf.RichEdit.UI editor settings and list items of the rich edit bars (no registry serves
 // DevExpress): the font names (the fonts installed), the font sizes, the paragraph styles of a RichEditControl, and the
-// paper sizes.
+// paper sizes. The value chosen in a RichEditControl's settings acts on that control when the edit item names no
+// CommandParameter.
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
@@ -32,7 +33,8 @@ namespace DevExpress.Xpf.RichEdit.UI
         }
     }
 
-    /// <summary>Settings whose list belongs to a rich edit control.</summary>
+    /// <summary>Settings whose list belongs to a rich edit control; the value chosen acts on that control when the edit item
+    /// names no parameter.</summary>
     public abstract class RichEditComboBoxEditSettings : ComboBoxEditSettings
     {
         public static readonly DependencyProperty RichEditControlProperty =
