@@ -2,7 +2,8 @@
 // ApplicationLifetimeObjects (services made from App.xaml that live as long as the application) and the
 // host page's initialisation parameters (StartupEventArgs.InitParams), and its package's resources (GetResourceStream). A client whose App class names
 // Silverlight's Application is pointed at HostedApplication by a project-level using alias. From the start, as in that runtime,
-// a selection change (SelectionChanged) is handled only by the list it happens in.
+// a selection change (SelectionChanged) is handled only by the list it happens in, and a data grid has no row for a new item
+// and deletes no rows on Delete, which reaches the grid's own key handling.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -28,6 +29,31 @@ namespace System.Windows
                     if (e.OriginalSource != sender)
                         e.Handled = true;
                 }));
+
+            // The browser runtime's DataGrid has no row for a new item and leaves the Delete key to the code; WPF's adds an
+            // item to its source through a new-item row and removes the selected items on Delete (CanUserAddRows and
+            // CanUserDeleteRows are true by default). A class handler reaches every grid, WPF's own and each derived one: on
+            // its layout, before it is drawn, both are turned off where nothing set them (a local value, a style or a binding
+            // wins). WPF's grid marks Delete handled even when it may not delete, so that the key never reached the grid's
+            // KeyDown; where it may not, the key now goes on to the grid's OnKeyDown and KeyDown handlers.
+            EventManager.RegisterClassHandler(typeof(Controls.DataGrid), FrameworkElement.SizeChangedEvent,
+                new SizeChangedEventHandler((sender, e) =>
+                {
+                    TurnOffWhereUnset((Controls.DataGrid)sender, Controls.DataGrid.CanUserAddRowsProperty);
+                    TurnOffWhereUnset((Controls.DataGrid)sender, Controls.DataGrid.CanUserDeleteRowsProperty);
+                }));
+            EventManager.RegisterClassHandler(typeof(Controls.DataGrid), Input.CommandManager.CanExecuteEvent,
+                new Input.CanExecuteRoutedEventHandler((sender, e) =>
+                {
+                    if (e.Command == Controls.DataGrid.DeleteCommand)
+                        e.ContinueRouting = true;
+                }));
+        }
+
+        private static void TurnOffWhereUnset(Controls.DataGrid grid, DependencyProperty property)
+        {
+            if (DependencyPropertyHelper.GetValueSource(grid, property).BaseValueSource == BaseValueSource.Default)
+                grid.SetCurrentValue(property, false);
         }
 
         /// <summary>The running application.</summary>
