@@ -2,8 +2,8 @@
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
 // OnTextInputStart hook (text input before it reaches the grid), IsValid (no row of the grid holds a validation
-// error), CollapseRowGroup and ExpandRowGroup. The class derives from WPF's DataGrid; a
-// project that uses these members names it `DataGrid` through a project-level using alias.
+// error), CollapseRowGroup and ExpandRowGroup. The class derives from WPF's DataGrid; the sdk XML namespace names it, and
+// a project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Threading;

@@ -4,6 +4,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns {
     using System.Windows.Data;
     using WorkBook.UI.Controls.CustomControls;
     using System.Reflection;
+    // The project-level alias is hidden here by the namespace import of System.Windows.Controls above (WPF's column).
+    using DataGridTemplateColumn = System.Windows.Controls.BrowserRuntime.DataGridTemplateColumn;
 
     /// <summary>
     ///WBTemplateColumn
