@@ -47,7 +47,7 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Controls.BrowserRuntime
 {
-    public class DataGrid : System.Windows.Controls.DataGrid
+    public partial class DataGrid : System.Windows.Controls.DataGrid
     {
         private ObservableCollection<Style> rowGroupHeaderStyles;
 
