@@ -19,7 +19,12 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         /// Applied to the text block beside the picture. The constructor defaults it to Wrap.
         /// </summary>
         public TextWrapping TextWrapping { get; set; }
-        public Binding ValueBinding { get; set; }
+        /// <summary>
+        /// The row's value that the check mark shows and a click toggles (WBDataGrid.HandleCheckBox). Where none is set, the
+        /// column's Binding, which the views set.
+        /// </summary>
+        public Binding ValueBinding { get { return _valueBinding ?? Binding; } set { _valueBinding = value; } }
+        private Binding _valueBinding;
         public Binding ButtonVisibility { get; set; }
 
         /// <summary>
@@ -384,7 +389,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             button.Width = 16;
             button.Height = 16;
             button.Tag = true;
-            // Without a ValueBinding, the picture has no Source.
+            // Without a ValueBinding (or Binding), the picture has no Source.
             if (this.ValueBinding != null)
             {
                 if (this.ValueBinding.Converter != null)
