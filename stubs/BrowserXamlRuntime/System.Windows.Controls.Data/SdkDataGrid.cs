@@ -2,8 +2,9 @@
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
 // OnTextInputStart hook (text input before it reaches the grid), IsValid (no row of the grid holds a validation
-// error), CollapseRowGroup and ExpandRowGroup. The class derives from WPF's DataGrid; the sdk XML namespace names it, and
-// a project that uses these members names it `DataGrid` through a project-level using alias.
+// error), CollapseRowGroup and ExpandRowGroup; and LoadingRow raised once the row's cells exist, as there (WPF raises it
+// while it prepares the row, before its cells are made). The class derives from WPF's DataGrid; the sdk XML namespace
+// names it, and a project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Threading;
@@ -50,6 +51,9 @@ namespace System.Windows.Controls.BrowserRuntime
     public class DataGrid : System.Windows.Controls.DataGrid
     {
         private ObservableCollection<Style> rowGroupHeaderStyles;
+
+        /// <summary>The rows whose LoadingRow waits for their cells, each with its handler of the row's LayoutUpdated.</summary>
+        private readonly Dictionary<DataGridRow, EventHandler> rowsLoadingLater = new Dictionary<DataGridRow, EventHandler>();
 
         public event EventHandler<DataGridCellEditEndedEventArgs> CellEditEnded;
 
@@ -209,6 +213,53 @@ namespace System.Windows.Controls.BrowserRuntime
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Raises LoadingRow once the row's cells exist, as the browser runtime does. WPF raises it while it prepares the
+        /// row, before the row's template and cells are made; its panel measures the row right after, which makes them,
+        /// so a new row's LoadingRow follows on the layout pass that measures it (before the row is drawn). A reused row
+        /// has its cells and raises at once; a row that still has none after that pass (a collapsed one) raises all the
+        /// same, and a row cleared before then raises it before its UnloadingRow.
+        /// </summary>
+        protected override void OnLoadingRow(DataGridRowEventArgs e)
+        {
+            var row = e.Row;
+            // A row prepared again (its item replaced) while its LoadingRow waits keeps the one that waits.
+            if (rowsLoadingLater.ContainsKey(row))
+            {
+                return;
+            }
+
+            if (Columns.Any(column => column.GetCellContent(row) != null))
+            {
+                base.OnLoadingRow(e);
+                return;
+            }
+
+            EventHandler layoutUpdated = null;
+            layoutUpdated = (sender, args) =>
+            {
+                // WPF calls the handlers it listed when the pass ended, even one taken off since.
+                row.LayoutUpdated -= layoutUpdated;
+                if (rowsLoadingLater.Remove(row))
+                {
+                    base.OnLoadingRow(e);
+                }
+            };
+            rowsLoadingLater.Add(row, layoutUpdated);
+            row.LayoutUpdated += layoutUpdated;
+        }
+
+        protected override void OnUnloadingRow(DataGridRowEventArgs e)
+        {
+            EventHandler layoutUpdated;
+            if (rowsLoadingLater.TryGetValue(e.Row, out layoutUpdated))
+            {
+                layoutUpdated(null, EventArgs.Empty);
+            }
+
+            base.OnUnloadingRow(e);
         }
 
         public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;
