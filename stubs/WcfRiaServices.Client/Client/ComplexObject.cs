@@ -32,6 +32,7 @@ namespace System.ServiceModel.DomainServices.Client
             remove { errorsChanged -= value; }
         }
 
+        [Display(AutoGenerateField = false)]
         public ICollection<ValidationResult> ValidationErrors
         {
             get
@@ -42,6 +43,7 @@ namespace System.ServiceModel.DomainServices.Client
             }
         }
 
+        [Display(AutoGenerateField = false)]
         public bool HasValidationErrors
         {
             get { return validationErrors != null && validationErrors.Count > 0; }

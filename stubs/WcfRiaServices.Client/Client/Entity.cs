@@ -59,10 +59,12 @@ namespace System.ServiceModel.DomainServices.Client
         }
 
         /// <summary>The set the entity lives in, or null while detached.</summary>
+        [Display(AutoGenerateField = false)]
         public EntitySet EntitySet { get; internal set; }
 
         internal EntitySet LastSet { get; set; }
 
+        [Display(AutoGenerateField = false)]
         public EntityState EntityState
         {
             get { return entityState; }
@@ -79,22 +81,26 @@ namespace System.ServiceModel.DomainServices.Client
             }
         }
 
+        [Display(AutoGenerateField = false)]
         public bool HasChanges
         {
             get { return entityState == EntityState.Modified || entityState == EntityState.New || entityState == EntityState.Deleted; }
         }
 
+        [Display(AutoGenerateField = false)]
         public bool IsReadOnly
         {
             get { return EntitySet != null && !EntitySet.CanEdit && entityState != EntityState.New; }
         }
 
+        [Display(AutoGenerateField = false)]
         public bool HasValidationErrors
         {
             get { return validationErrors != null && validationErrors.Count > 0; }
         }
 
         /// <summary>The validation errors of the entity and its members.</summary>
+        [Display(AutoGenerateField = false)]
         public ICollection<ValidationResult> ValidationErrors
         {
             get
@@ -106,6 +112,7 @@ namespace System.ServiceModel.DomainServices.Client
         }
 
         /// <summary>The operations the server allows on this entity type, by name (custom update methods).</summary>
+        [Display(AutoGenerateField = false)]
         public IEnumerable<EntityAction> EntityActions
         {
             get { return customActions; }
