@@ -478,13 +478,14 @@ namespace WorkBook.Client.Helper
                 SyncDataGrid(target, source);
             };
             // Every loaded row subscribes to size changes of all of its cells, so any cell resize
-            // resyncs the whole column layout. GetCellContent can return null for a column with no
-            // content in that row.
+            // resyncs the whole column layout. A hidden column has no cell, so GetCellContent
+            // gives null for it and that column is passed over.
             source.LoadingRow += (ss, ee) =>
             {
                 for (int i = 0; i < source.Columns.Count; i++)
                 {
                     FrameworkElement w = source.Columns[i].GetCellContent(ee.Row);
+                    if (w == null) continue;
                     w.SizeChanged += (sss, eee) =>
                     {
                         SyncDataGrid(target, source);

@@ -444,6 +444,7 @@ namespace WorkBook.Client.Views.PipelineManagement
             foreach (DataGridColumn column in dg.Columns)
             {
                 DataGridCell _Cell = GUI.GetDataGridCell(dg, row, column.DisplayIndex);
+                if (_Cell == null) continue;
 
                 _Cell.Background = new SolidColorBrush(color);
                 _Cell.IsEnabled = isEnable;

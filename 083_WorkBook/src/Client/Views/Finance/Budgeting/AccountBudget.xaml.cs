@@ -184,6 +184,7 @@ namespace WorkBook.Client.Views.Finance.Budgeting
                 // Cells are looked up by DisplayIndex, so reordering columns still hits every cell
                 // of the row.
                 cell = dg.GetDataGridCell(row, dataGridColumn.DisplayIndex);
+                if (cell == null) continue;
                 cell.Background = new SolidColorBrush(color);
                 cell.IsEnabled = isEnable;
             }

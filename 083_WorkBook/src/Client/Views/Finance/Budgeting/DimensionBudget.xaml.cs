@@ -415,6 +415,7 @@ namespace WorkBook.Client.Views.Finance.Budgeting
             foreach (DataGridColumn datagridColumn in dg.Columns)
             {
                 DataGridCell cell = GUI.GetDataGridCell(dg, row, datagridColumn.DisplayIndex);
+                if (cell == null) continue;
                 cell.Background = new SolidColorBrush(color);
                 cell.IsEnabled = isEnable;
             }

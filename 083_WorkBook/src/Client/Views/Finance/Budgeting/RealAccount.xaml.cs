@@ -180,6 +180,7 @@ namespace WorkBook.Client.Views.Finance.Budgeting
             foreach (var col in dg.Columns)
             {
                 DataGridCell cell = GUI.GetDataGridCell(dg, row, col.DisplayIndex);
+                if (cell == null) continue;
                 cell.Background = new SolidColorBrush(color);
                 cell.IsEnabled = isEnable;
             }

@@ -611,6 +611,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             foreach (DataGridColumn column in dg.Columns)
             {
                 dgcell = Common.Utilities.GUI.GetDataGridCell(dg, row, column.DisplayIndex);
+                if (dgcell == null) continue;
                 dgcell.Background = new SolidColorBrush(color);
                 if (column.DisplayIndex != 0)
                 {

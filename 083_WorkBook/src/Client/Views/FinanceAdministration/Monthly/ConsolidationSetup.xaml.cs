@@ -245,7 +245,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
                 cell = WorkBook.Client.Common.Utilities.GUI.GetDataGridCell(dataGrid, row, col.DisplayIndex);
                 // The first displayed column keeps its own background, so only the remaining cells
                 // are coloured.
-                if (col.DisplayIndex > 0)
+                if (col.DisplayIndex > 0 && cell != null)
                 {
                     cell.Background = new SolidColorBrush(color);
                 }

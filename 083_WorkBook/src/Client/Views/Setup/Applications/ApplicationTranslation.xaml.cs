@@ -105,6 +105,7 @@ namespace WorkBook.Client.Views.Setup.Applications
 
             var obj = dataGridRow.DataContext as ApplicationLangTable;
             DataGridCell dataGridCell = GUI.GetDataGridCell(MainGrid, dataGridRow, 5);
+            if (dataGridCell == null) return;
             dataGridCell.Background = (obj.ChangeStatus == 1) ? new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Transparent) :
                                                    new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Yellow);
         }

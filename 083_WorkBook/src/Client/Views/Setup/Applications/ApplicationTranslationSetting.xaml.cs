@@ -605,6 +605,7 @@ namespace WorkBook.Client.Views.Setup.Applications
             if (dataGridRow == null) return;
             var appLanTable = dataGridRow.DataContext as ApplicationLangTable;
             var dataGridCell = GUI.GetDataGridCell(MainGrid, dataGridRow, 5);
+            if (dataGridCell == null) return;
             // The cell in column index 5 turns yellow when the row's ChangeStatus is anything
             // other than 1, and transparent otherwise.
             dataGridCell.Background = appLanTable.ChangeStatus != 1 ? new SolidColorBrush(Colors.Yellow) : new SolidColorBrush(Colors.Transparent);

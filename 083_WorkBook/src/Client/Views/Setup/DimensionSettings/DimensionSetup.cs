@@ -592,6 +592,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
 		private void SetBackGroundAndLockDatagridCell(bool isLock, WBDataGrid dataGrid, DataGridRow row, string colName)
 		{
 			var cell = GUI.GetDataGridCell(dataGrid, row, dataGrid[colName].DisplayIndex);
+			if (cell == null) return;
 			cell.IsEnabledChanged += SetCellBackground;
 			if (isLock)
 			{

@@ -563,7 +563,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         {
             DataGridCell c = GUI.GetDataGridCell(DisbursementDataGrid, e.Row, 0);
             DisbursementEntry entry = e.Row.DataContext as DisbursementEntry;
-            if (entry != null)
+            if (entry != null && c != null)
             {
                 if (entry.ErrorDescription != null)
                 {

@@ -386,7 +386,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 if (column != null)
                 {
                     DataGridCell cell = GUI.GetDataGridCell(ApprovalGrid, e.Row, column.DisplayIndex);
-                    cell.Background = new SolidColorBrush(backColor);
+                    if (cell != null) cell.Background = new SolidColorBrush(backColor);
                     e.Row.OnApplyTemplate();
                 }
             }
