@@ -31,6 +31,7 @@ using WorkBook.Client.Views.JobSheduling;
 using WorkBook.UI.Controls.CustomControls;
 using System.Windows.Data;
 using System.Windows.Media;
+using System.Windows.Markup; // XamlReader.Load(string): the browser runtime stand-in's form
 // using System.Windows.Controls.DataVisualization.Charting; (namespace held by no part)
 using RadiantQ.Windows.Controls.Gantt;
 using RadiantQ.Windows.Controls.Gantt.Model;
@@ -303,7 +304,7 @@ namespace WorkBook.Client
                     {
                         string text = string.Join(", ", (from x in list
                                                          select x.DayOffName));
-                        DataTemplate dataTemplate = (DataTemplate)System.Windows.Markup.XamlReader.Parse(string.Format(DataCellTemplate, EscapeXamlAttributeValue(text)));
+                        DataTemplate dataTemplate = (DataTemplate)System.Windows.Markup.XamlReader.Load(string.Format(DataCellTemplate, EscapeXamlAttributeValue(text)));
                         args.CustomRanges.Add(new CustomRangeInfo(start.Date, start + new TimeSpan(23, 59, 59), dataTemplate));
                     }
                     start += TimeSpan.FromDays(1.0);
