@@ -18,7 +18,19 @@ namespace System.ServiceModel.DomainServices.Client
             get
             {
                 if (entityContainer == null)
+                {
                     entityContainer = CreateEntityContainer();
+                    // The container tells of each change of its sets and entities; the context tells when HasChanges flips.
+                    var hadChanges = false;
+                    entityContainer.PropertyChanged += (sender, e) =>
+                    {
+                        if (e.PropertyName == "HasChanges" && hadChanges != HasChanges)
+                        {
+                            hadChanges = !hadChanges;
+                            RaisePropertyChanged("HasChanges");
+                        }
+                    };
+                }
                 return entityContainer;
             }
         }

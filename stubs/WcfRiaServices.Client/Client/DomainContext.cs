@@ -7,7 +7,7 @@ namespace System.ServiceModel.DomainServices.Client
     /// <summary>
     /// The client's view of one domain service: it loads entities through its <see cref="DomainClient"/>
     /// and submits their changes, and tells through <see cref="INotifyPropertyChanged"/> whether a load
-    /// or a submit is running.
+    /// or a submit is running, and when its entities come to have changes or have none left.
     /// </summary>
     public abstract partial class DomainContext : INotifyPropertyChanged
     {

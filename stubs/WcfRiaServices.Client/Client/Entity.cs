@@ -74,9 +74,16 @@ namespace System.ServiceModel.DomainServices.Client
                 {
                     var hadChanges = HasChanges;
                     entityState = value;
+                    if (value == EntityState.Modified && EntitySet != null)
+                        EntitySet.TrackChanged(this);
                     RaisePropertyChanged("EntityState");
                     if (hadChanges != HasChanges)
+                    {
                         RaisePropertyChanged("HasChanges");
+                        // The set's container, and so the domain context, hears of it.
+                        if (EntitySet != null && EntitySet.EntityContainer != null)
+                            EntitySet.EntityContainer.OnSetChanged(EntitySet);
+                    }
                 }
             }
         }
