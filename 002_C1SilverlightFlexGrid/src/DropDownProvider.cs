@@ -282,7 +282,7 @@ namespace C1.Silverlight.FlexGrid
             {
                 // Marks this change as programmatic, so _lbSelChanged does not close the
                 // drop-down.
-                _updatingSelection = true;
+                _updatingSelection = _lb.SelectedIndex != index;
                 _lb.SelectedIndex = index;
             }
             if (_lb.SelectedItem != null)
