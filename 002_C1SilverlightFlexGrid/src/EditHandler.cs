@@ -380,6 +380,7 @@ namespace C1.Silverlight.FlexGrid
                 case Key.Multiply:
                 case Key.Add:
                 case Key.Separator:
+                case Key.Divide:
                 case Key.Subtract:
                 case Key.Decimal:
                     return true;
