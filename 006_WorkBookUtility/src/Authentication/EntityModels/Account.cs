@@ -484,7 +484,7 @@ namespace WorkBook.Utility.Authentication.EntityModels
 		/// The property is LDAPLogin but it stores the ActiveDirectoryLogin column; renaming either
 		/// side breaks the mapping.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ActiveDirectoryLogin", DbType="bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="ActiveDirectoryLogin", Storage="_ActiveDirectoryLogin", DbType="bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
 		public bool LDAPLogin
 		{
 			get
