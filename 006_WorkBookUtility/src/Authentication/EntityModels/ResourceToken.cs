@@ -27,7 +27,7 @@ namespace WorkBook.Utility.Authentication.EntityModels
         /// The database assigns the identity. AutoSync.Always reloads the value after both insert
         /// and update, so any value set in code before insert is replaced.
         /// </summary>
-        [Column(Storage = "_Id", AutoSync = AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true)]
+        [Column(Storage = "_Id", AutoSync = AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
         public int Id
         {
             get
