@@ -155,7 +155,7 @@ namespace WorkBook.Utility
                     int.TryParse(strValue, out intValue);
                     // Skips "$$$" plus one more character, which is expected to be a separator.
                     // With "###42$$$ Bad input" this leaves "Bad input".
-                    msg = msg.Substring(endIndex + 4, msg.Length - (endIndex + 4));
+                    msg = msg.Substring(Math.Min(endIndex + 4, msg.Length));
                 }
             }
              
