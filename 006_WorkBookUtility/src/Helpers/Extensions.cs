@@ -21,8 +21,8 @@ namespace WorkBook.Utility.Helpers
                     else
                         combined += " ";
 
-                    // A null element throws NullReferenceException here.
-                    combined += obj.ToString();
+                    // A null element adds an empty value here.
+                    combined += obj?.ToString();
                 }
             }
 
