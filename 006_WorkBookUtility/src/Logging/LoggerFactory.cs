@@ -47,7 +47,13 @@ public sealed class LoggerFactory : ILoggerFactory
         Type loggerType;
         // Only successful lookups are cached; an unknown name is searched again on every call and
         // throws each time.
-        if (!loggerTypes.TryGetValue(categoryName, out loggerType))
+        bool found;
+        lock (loggerTypes)
+        {
+            found = loggerTypes.TryGetValue(categoryName, out loggerType);
+        }
+
+        if (!found)
         {
             foreach (Assembly assembly in assemblies)
             {
@@ -56,7 +62,12 @@ public sealed class LoggerFactory : ILoggerFactory
                 loggerType = assembly.ExportedTypes.FirstOrDefault(ti => ti.FullName == categoryName);
                 if (loggerType != null)
                 {
-                    return loggerTypes[categoryName] = loggerType;
+                    lock (loggerTypes)
+                    {
+                        loggerTypes[categoryName] = loggerType;
+                    }
+
+                    return loggerType;
                 }
             }
         }
