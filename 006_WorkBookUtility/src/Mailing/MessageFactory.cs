@@ -84,14 +84,18 @@ namespace WorkBook.Utility.Mailing
 
 				string redirectTo = await dataContext.GetSysVal("SMTPRedirectMails");
 				if (!string.IsNullOrWhiteSpace(redirectTo))
+				{
 					message.ToRecipients = redirectTo.Split([ ',', ';' ], StringSplitOptions.RemoveEmptyEntries).Select(x => new Recipient { EmailAddress = new EmailAddress { Address = x.Trim() } });
+					message.CcRecipients = null;
+					message.BccRecipients = null;
+				}
 			}
 
 			if (mailMessage.FromAddress != null || mailMessage.ReplyToAddress != null)
 			{
 				string addressToUse = "";
 
-				if (mailMessage.FromAddress != null)
+				if (!string.IsNullOrEmpty(mailMessage.FromAddress))
 				{
 					addressToUse = mailMessage.FromAddress.Split([ ',', ';' ], StringSplitOptions.RemoveEmptyEntries).First();
 				}
@@ -160,6 +164,7 @@ namespace WorkBook.Utility.Mailing
 							Name = contentId,
 							ODataType = "#microsoft.graph.fileAttachment"
 						});
+					tagAttribute.Value = "cid:" + HttpUtility.UrlEncode(contentId);
 				}
 
 				message.Body = new ItemBody
@@ -200,6 +205,10 @@ namespace WorkBook.Utility.Mailing
 					}
 				}
 
+				message.Attachments = attachmentsColl;
+			}
+			else if (attachmentsColl.Count > 0)
+			{
 				message.Attachments = attachmentsColl;
 			}
 
@@ -300,7 +309,7 @@ namespace WorkBook.Utility.Mailing
 			{
 				string addressToUse = "";
 
-				if (message.FromAddress != null)
+				if (!string.IsNullOrEmpty(message.FromAddress))
 				{
 					addressToUse = message.FromAddress.Split([ ',', ';' ], StringSplitOptions.RemoveEmptyEntries).First();
 				}
