@@ -132,7 +132,7 @@ namespace WorkBook.Utility.Mailing
             if (mailMessage.FromAddress != null || mailMessage.ReplyToAddress != null)
             {
                 string bounceAddress = "";
-                if (mailMessage.FromAddress != null)
+                if (!string.IsNullOrEmpty(mailMessage.FromAddress))
                 {
                     bounceAddress = mailMessage.FromAddress.Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).First();
                 }
@@ -361,7 +361,7 @@ namespace WorkBook.Utility.Mailing
             if (message.FromAddress != null || message.ReplyToAddress != null)
             {
                 string bounceAddress = "";
-                if (message.FromAddress != null)
+                if (!string.IsNullOrEmpty(message.FromAddress))
                 {
                     bounceAddress = message.FromAddress.Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).First();
                 }
