@@ -29,7 +29,7 @@ namespace WorkBook.Utility.NotificationMailers
             var query = this.dbConnection.From<AgentScheduleDto>()
                             .Join<AgentScheduleDto, AgentDto>()
                             .Join<AgentDto, AgentSetupDto>()
-                            .Where<AgentScheduleDto>(schedule => schedule.IsActive && schedule.NextRunDate > nextRunAfter && schedule.Agent.AgentSetup.ClassName == agentClassName);
+                            .Where<AgentScheduleDto, AgentSetupDto>((schedule, setup) => schedule.IsActive && schedule.NextRunDate > nextRunAfter && setup.ClassName == agentClassName);
             return await this.dbConnection.ExistsAsync<AgentScheduleDto>(query);
         }
 
