@@ -52,6 +52,7 @@ namespace WorkBook.Utility.NotificationMailers
                     .Where(cr => cr.ResourceId != comment.ResourceId)
                     .ToList();
 
+                var defaultMailSubject = mailSubject;
                 foreach (var resource in activeResources)
                 {
                     if (!await NotificationMailer.ShouldEmailBeSend(resource, comment, connectionFactory))
@@ -59,6 +60,7 @@ namespace WorkBook.Utility.NotificationMailers
                         continue;
                     }
 
+                    mailSubject = defaultMailSubject;
                     string mailBody = string.Empty;
                     var mailText = await mailTextQuerier.GetMailTextAboutNewMessageInConversation(resource.Resource.InterfaceLcid);
                     var url = await NotificationMailer.CreateV9Link
@@ -96,8 +98,7 @@ namespace WorkBook.Utility.NotificationMailers
                             body = body.Replace(fieldValue.FieldTag.Trim(), mailTextFieldValueHtml);
                         }
                         // The template subject replaces the default subject only if it is
-                        // non-empty. Note that mailSubject carries over to later recipients in the
-                        // loop.
+                        // non-empty. mailSubject is reset to the default for each recipient.
                         mailSubject = string.IsNullOrEmpty(subject) ? mailSubject : subject;
                         mailBody = body;
                     }
