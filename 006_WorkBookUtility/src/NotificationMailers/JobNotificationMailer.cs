@@ -70,13 +70,16 @@ namespace WorkBook.Utility.NotificationMailers
                             // into markup.
                             if (!string.IsNullOrEmpty(mailText.BodyHtml) || !string.IsNullOrEmpty(mailText.SubjectText))
                             {
-                                mailSubject = mailText.SubjectText;
+                                mailSubject = mailText.SubjectText ?? string.Empty;
                                 body = mailText.BodyHtml == null ? "" : mailText.BodyHtml.Replace("&lt;", "<").Replace("&gt;", ">");
 
                                 body = body.Replace("<ReplyPageLink>", url);
 
                                 foreach (var value in fieldValues)
                                 {
+                                    if (string.IsNullOrWhiteSpace(value.FieldTag))
+                                        continue;
+
                                     // The subject stays un-encoded as it is not HTML, while the
                                     // body value is HTML-encoded; both turn line breaks into <br
                                     // />, so a CRLF gives two breaks.
