@@ -50,7 +50,7 @@ namespace WorkBook.Utility.NotificationMailers
                     return;
                 }
 
-                string mailSubject = $"{taskConversation.Task.Id}: {taskConversation.Task.Name}";
+                string defaultSubject = $"{taskConversation.Task.Id}: {taskConversation.Task.Name}";
                 var fieldValues = await mailTextQuerier.GetMailTextFieldValuesAsync(comment.Id);
 
                 // The comment's author is left out so people are not mailed about their own
@@ -61,6 +61,7 @@ namespace WorkBook.Utility.NotificationMailers
                     if (await NotificationMailer.ShouldEmailBeSend(resource, comment, connectionFactory))
                     {
                         string mailBody = String.Empty;
+                        string mailSubject = defaultSubject;
 
                         var mailText = await mailTextQuerier.GetMailTextAboutNewMessageInTask(resource.Resource.InterfaceLcid);
                         // Members without a link get no mail at all, and the template lookup above
@@ -72,7 +73,7 @@ namespace WorkBook.Utility.NotificationMailers
                             // non-empty, so a template with only a subject sends an empty body.
                             if (!(string.IsNullOrEmpty(mailText.BodyHtml)) || !(string.IsNullOrEmpty(mailText.SubjectText)))
                             {
-                                string subject = mailText.SubjectText;
+                                string subject = mailText.SubjectText ?? string.Empty;
                                 // Stored bodies keep tags as escaped entities; unescaping first
                                 // lets the literal <ReplyPageLink> placeholder match.
                                 string body = mailText.BodyHtml?.Replace("&lt;", "<")?.Replace("&gt;", ">") ?? "";
