@@ -77,7 +77,7 @@ namespace WorkBook.Utility.NotificationMailers
                             // template over the default message text.
                             if (!(string.IsNullOrEmpty(mailText.BodyHtml)) || !(string.IsNullOrEmpty(mailText.SubjectText)))
                             {
-                                string subject = mailText.SubjectText;
+                                string subject = mailText.SubjectText ?? string.Empty;
                                 // Entity-escaped tags are turned back into markup so the
                                 // <ReplyPageLink> placeholder can be replaced.
                                 string body = mailText.BodyHtml?.Replace("&lt;", "<")?.Replace("&gt;", ">") ?? "";
