@@ -75,7 +75,7 @@ namespace WorkBook.Utility.NotificationMailers
 
 		private System.Nullable<System.DateTime> _TicketStartDate;
 
-		private System.DateTime _TicketEndDate;
+		private System.Nullable<System.DateTime> _TicketEndDate;
 
 		private System.Nullable<int> _TicketCategoryId;
 
@@ -472,7 +472,7 @@ namespace WorkBook.Utility.NotificationMailers
 		}
 
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TicketEndDate", DbType="DateTime")]
-		public System.DateTime TicketEndDate
+		public System.Nullable<System.DateTime> TicketEndDate
 		{
 			get
 			{
