@@ -141,9 +141,9 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
                 // refresh token is passed through unchanged.
                 var json2 = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, token: timeoutAfterFifteenSeconds.Token));
 
-                // Both expirations are set to the maximum date, so callers cannot tell from this
-                // token when the access token runs out.
-                return TokenData.Create(json2["access_token"], settings.RefreshToken, DateTime.MaxValue, DateTime.MaxValue);
+                // The access token expiration is taken from the response's lifetime; the refresh
+                // token expiration is set to the maximum date.
+                return TokenData.Create(json2["access_token"], settings.RefreshToken, DateTime.UtcNow.AddSeconds(int.Parse(json2["expires_in"])), DateTime.MaxValue);
             }
         }
 
