@@ -41,6 +41,10 @@ namespace WorkBook.Utility.Oauth2Connection.Impl
                         new System.Net.Http.Headers.AuthenticationHeaderValue("bearer", tokenDataResult.Value.AccessToken);
                 }));
             var me = await graphClient.Me.Request().GetAsync();
+            if (string.IsNullOrEmpty(me.Mail))
+            {
+                return Result.Error<string>("Could not get the email address of the user.");
+            }
             return Result.Success(me.Mail);
         }
 
