@@ -53,9 +53,8 @@ namespace WorkBook.Utility
 
         public override int GetHashCode()
         {
-            // Includes the type name, so objects of different types with the same id usually hash
-            // apart. Equals, however, does not compare types.
-            return (GetType().ToString() + _id).GetHashCode();
+            // Based on the id alone, matching Equals, which does not compare types.
+            return _id.GetHashCode();
         }
 
         public static bool operator ==(BusinessObject a, BusinessObject b)
