@@ -39,7 +39,6 @@ public class wbEnum
     /// HeaderId typed as wb.EnumType.
     /// </summary>
     [PrimaryKey]
-    [AutoIncrement]
     [Alias("EnumHdrId")]
     [GeneratedTypeOverride("wb.EnumType")]
     [ApiMember(Name = "HeaderId", DataType = "integer", Format = "int32", IsRequired = true, Description = "Enum ID")]
@@ -52,7 +51,6 @@ public class wbEnum
     public int Type { get => (int)HeaderId; set => HeaderId = (WBEnumsEnum)value; }
 
     [PrimaryKey]
-    [AutoIncrement]
     [Alias("EnumVal")]
     [ApiMember(Name = "Value", DataType = "integer", Format = "int32", IsRequired = true, Description = "Value")]
     public int Value { get; set; }
