@@ -27,7 +27,6 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoice
         /// This number identifies the creditor voucher current details linked with this dtl currency
         /// </summary>
         [PrimaryKey]
-        [AutoIncrement]
         [Alias("RecId")]
         [ForeignKeyInformation(typeof(CreditorInvoiceDetail), "Id")]
         public int RecordId { get; set; }
