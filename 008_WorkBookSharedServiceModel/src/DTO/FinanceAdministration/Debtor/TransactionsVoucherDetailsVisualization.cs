@@ -61,7 +61,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
         public decimal? AmountCurrency { get; set; }
         [Alias("Txt")]
         public string Text { get; set; }
-        [Alias("Txt"), ForeignKeyInformation(typeof(FinancePeriod), "Id", "", 0)]
+        [Alias("FinPeriodId"), ForeignKeyInformation(typeof(FinancePeriod), "Id", "", 0)]
         public int? FinancePeriodId { get; set; }
         /// <summary>
         /// FinYearNo is text, while FinPeriodNo is an integer.
@@ -159,7 +159,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
         public int? CustGroupId { get; set; }
         [Alias("SalesManagerEmpId")]
         public int? SalesManagerEmployeeId { get; set; }
-        [Alias("SalesManagerEmpId")]
+        [Alias("ProductionManagerEmpId")]
         public int? ProductionManagerEmployeeId { get; set; }
         [Alias("RespEmpId")]
         public int? ResponsibleEmployeeId { get; set; }
