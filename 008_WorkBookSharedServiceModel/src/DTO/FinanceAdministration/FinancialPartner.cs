@@ -510,14 +510,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration
 		}
 		
 		/// <summary>
-		/// Returns null, so no field filter applies, only when the caller has finance access and no
-		/// BankId is set. Without finance access, or whenever BankId has a value even with finance
-		/// access, only the ten fields listed below are returned. Example: finance access with
-		/// BankId = 5 still yields the restricted set, while finance access with BankId = null
-		/// yields every field.
+		/// Returns null, so no field filter applies, when the caller has finance access. Without
+		/// finance access, only the ten fields listed below are returned. Example: finance access
+		/// yields every field whether or not BankId is set, while no finance access yields the
+		/// restricted set.
 		/// </summary>
 		public override HashSet<string> GetFields(ShouldSerializeEnum flags) => 
-			flags.HasFlag(ShouldSerializeEnum.Finance) && !BankId.HasValue 
+			flags.HasFlag(ShouldSerializeEnum.Finance)
 				? null 
 				: new HashSet<string>
 				{
