@@ -271,7 +271,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         /// every delivery job on the project.
         /// </summary>
         [Alias("DebId")]
-        [ApiMember(Name = "ExpDefaultAccId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The jobs associated debtor. For master and delivery jobs on retainer projects, this debtor must be the same. Updating the master jobs debtor will update the debtor on all delivery jobs on the same project.")]
+        [ApiMember(Name = "DebtorId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The jobs associated debtor. For master and delivery jobs on retainer projects, this debtor must be the same. Updating the master jobs debtor will update the debtor on all delivery jobs on the same project.")]
         [ForeignKeyInformation(typeof(FinanceAdministration.FinancialPartner))]
         public int? DebtorId { get; set; }
         [ApiMember(Name = "ChkListId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The id of the setup checklist associated with the job.")]
@@ -366,7 +366,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         public bool VoucherRegistrationAllowed { get; set; }
         [ApiMember(Name = "MaterialRegAllowed", DataType = "boolean", IsRequired = true, Description = "Flags whether or not the job allows material registration.")]
         public bool MaterialRegAllowed { get; set; }
-        [ApiMember(Name = "QualityLevelId", Format = "int32", DataType = "integer", IsRequired = false, Description = "The id of the customer group the job is associated with.")]
+        [ApiMember(Name = "CustGrpId", Format = "int32", DataType = "integer", IsRequired = false, Description = "The id of the customer group the job is associated with.")]
         [ForeignKeyInformation(typeof(Resources.CustomerGroup))]
         public int? CustGrpId { get; set; }
         [ApiMember(Name = "CustSegmentId", Format = "int32", DataType = "integer", IsRequired = false, Description = "The id of the customer segment the job is associated with.")]
