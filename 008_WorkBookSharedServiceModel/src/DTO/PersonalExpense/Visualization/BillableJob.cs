@@ -12,8 +12,6 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
     [Alias("BillableCustomerJobsReadyForInvoicing")]
     public class BillableJob
     {
-        [PrimaryKey]
-        [AutoIncrement]
         [Alias("CustId")]
         [ForeignKeyInformation(typeof(Customer), nameof(Customer.Id), displayProperty: "")]
         public int CustomerId { get; set; }
