@@ -288,7 +288,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Agent
         /// <summary>
         /// Whether to activate or deactivate the notification
         /// </summary>
-        [ApiMemberAttribute(Name = "Active", DataType = "boolean", IsRequired = true, Description = "Whether to activate or deactivate the notification.")]
+        [ApiMemberAttribute(Name = "Activate", DataType = "boolean", IsRequired = true, Description = "Whether to activate or deactivate the notification.")]
         public bool Activate { get; set; }
     }
 
