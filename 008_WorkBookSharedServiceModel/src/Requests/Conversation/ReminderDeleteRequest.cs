@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
     /// the query or body.
     /// </summary>
     [Route("/conversation/{ReferenceType}/{ReferenceId}/reminder/{Id}", "DELETE")]
-    [Route("/reminder")]
+    [Route("/reminder", "DELETE")]
     public class ReminderDeleteRequest : IReturn<bool>
     {
         /// <summary>
