@@ -58,7 +58,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.Attribute
     /// Both the parent attribute Id and AttributeDetailId are plain ints taken from the query. An
     /// omitted one binds as 0.
     /// </summary>
-    [Route("/core/attribute", Verbs = "DELETE", Summary = "Delete a single attribute")]
+    [Route("/core/attribute/detail", Verbs = "DELETE", Summary = "Delete a single attribute detail")]
     public class AttributeDetailDeleteRequest : IReturn<bool>
     {
         [ApiMember(Name = "Id", Description = "Attribute id", ParameterType = "query", DataType = "integer", Format = "int32",
