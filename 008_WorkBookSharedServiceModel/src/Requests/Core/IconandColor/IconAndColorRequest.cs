@@ -14,7 +14,7 @@ public class IconAndColorRequest : IReturn<ObjectReferenceIconColorSchemeSVGDTO>
     /// <value>
     /// The reference type.
     /// </value>
-    [ApiMember(DataType = "boolean", ParameterType = "path", Name = "ReferenceType", IsRequired = true, Description = "Reference Type")]
+    [ApiMember(DataType = "integer", ParameterType = "path", Name = "ReferenceType", IsRequired = true, Description = "Reference Type")]
     public int? ReferenceType { get; set; }
 
     /// <summary>
@@ -23,6 +23,6 @@ public class IconAndColorRequest : IReturn<ObjectReferenceIconColorSchemeSVGDTO>
     /// <value>
     /// The reference id.
     /// </value>
-    [ApiMember(DataType = "boolean", ParameterType = "path", Name = "ReferenceId", IsRequired = true, Description = "Reference Id")]
+    [ApiMember(DataType = "integer", ParameterType = "path", Name = "ReferenceId", IsRequired = true, Description = "Reference Id")]
     public int? ReferenceId { get; set; }
 }
