@@ -11,9 +11,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
     public class BookConsolidationJournalRequest : IReturn<ConsolidationJournalVisualization>
     {
         /// <summary>
-        /// Sent as JournalId; booking returns the journal's visualization.
+        /// Sent as ConsolidationJournalId; booking returns the journal's visualization.
         /// </summary>
-        [ApiMember(Name = "JournalId", Description = "JournalId of consolidation journal to book", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
+        [ApiMember(Name = "ConsolidationJournalId", Description = "JournalId of consolidation journal to book", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
         public int ConsolidationJournalId { get; set; }
 
         /// <summary>
