@@ -12,9 +12,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
     public class ConsolidationJournalAggregationVisualizationRequest : IReturn<List<ConsolidationJournalAggregationVisualization>>
     {
         /// <summary>
-        /// Sent as JournalId; the same path with POST books the journal.
+        /// Sent as ConsolidationJournalId; the same path with POST books the journal.
         /// </summary>
-        [ApiMember(Name = "JournalId", Description = "JournalId of consolidation journal", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
+        [ApiMember(Name = "ConsolidationJournalId", Description = "JournalId of consolidation journal", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
         public int ConsolidationJournalId { get; set; }
     }
 }
