@@ -13,10 +13,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
     public class ConsolidationJournalPostingsRequest : IReturn<List<ConsolidationJournalPostingVisualization>>
     {
         /// <summary>
-        /// Exposed under the name JournalId, so clients must send that name rather than the
-        /// property name.
+        /// Exposed under the property name, ConsolidationJournalId, which clients send.
         /// </summary>
-        [ApiMember(Name = "JournalId", Description = "Id of consolidation journal", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
+        [ApiMember(Name = "ConsolidationJournalId", Description = "Id of consolidation journal", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
         public int ConsolidationJournalId { get; set; }
         
         /// <summary>
