@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Assets
             ParameterType = "Query")]
         public int Id { get; set; }
 
-        [ApiMember(DataType = "integer", Format = "int32", Description = "Id of the asset being converted to", IsRequired = true, Name = "Id",
+        [ApiMember(DataType = "integer", Format = "int32", Description = "Id of the asset being converted to", IsRequired = true, Name = "AssetId",
             ParameterType = "Query")]
         public int AssetId { get; set; }
     }
