@@ -15,7 +15,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Assets
     [Route("/finance/asset/lines", "GET", Summary = "Get a single asset line")]
     public class AssetLinesRequest : IReturn<List<AssetLine>>
     {
-        [ApiMember(DataType = "integer", Format = "int32", Description = "The id of the asset header", IsRequired = true, Name = "Id",
+        [ApiMember(DataType = "integer", Format = "int32", Description = "The id of the asset header", IsRequired = true, Name = "AssetId",
             ParameterType = "Query")]
         public int AssetId { get; set; }
     }
