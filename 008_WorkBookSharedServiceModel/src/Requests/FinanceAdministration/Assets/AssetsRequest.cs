@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Assets
         /// query string or the body.
         /// </summary>
         [ApiMember(DataType = "integer", Format = "int32", Description = "The id of the assets company", IsRequired = true, Name = "CompanyId",
-            ParameterType = "Path")]
+            ParameterType = "query")]
         public int CompanyId { get; set; }
     }
 
