@@ -4,10 +4,10 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
 {
     /// <summary>
-    /// Visibility None keeps this request off every external endpoint, so only in-process calls can
-    /// send it.
+    /// Access limited to InProcess keeps this request off every external endpoint, so only in-process
+    /// calls can send it; visibility None hides it from metadata.
     /// </summary>
-    [Restrict(VisibilityTo = RequestAttributes.None)]
+    [Restrict(AccessTo = RequestAttributes.InProcess, VisibilityTo = RequestAttributes.None)]
     public class CheckPurchaseOrderRemainingAmountInternalRequest : IReturn<GenericBoolResponse>
     {
         /// <summary>
