@@ -182,7 +182,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
         /// </summary>
         [ApiMember(Description =
             "Creates a new creditor based on an existing supplier with basic information and links new creditor the the existing supplier. Only applicable \"CreateDebtor\" is false. ",
-            IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "path")]
+            IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "body")]
         public int? CopySupplierResourceId { get; set; }
 
         /// <summary>
