@@ -362,7 +362,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FixedAsset
         /// </summary>
         [ApiMember(DataType = "integer",
             Format = "int32",
-            Name = "CompanyId",
+            Name = "AssetIds",
             Description = "Filter on Asset Ids",
             ParameterType = "query",
             IsRequired = true
@@ -397,7 +397,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FixedAsset
         /// </summary>
         [ApiMember(DataType = "integer",
             Format = "int32",
-            Name = "CompanyId",
+            Name = "AssetIds",
             Description = "Filter on Asset Ids",
             ParameterType = "query",
             IsRequired = true
