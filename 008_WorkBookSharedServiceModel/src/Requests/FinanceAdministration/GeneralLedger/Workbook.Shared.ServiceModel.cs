@@ -453,7 +453,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FixedAsset
     /// Get fixed assets by their IDs
     /// </summary>
     [Api("Get fixed assets by their IDs")]
-    [Route("/finance/fixedassets", Verbs = "POST", Summary = "Get fixed assets by their IDs")]
+    [Route("/finance/fixedassets/byids", Verbs = "POST", Summary = "Get fixed assets by their IDs")]
     public class FixedAssetsByIdsRequest : IReturn<List<FixedAssetVisualization>>
     {
         /// <summary>
