@@ -136,7 +136,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscripti
         public int SubscriptionItemId { get; set; }
     }
 
-    [Route("/subscription/item/{Id}", Verbs = "DELETE", Summary = "Delete a single subscription item")]
+    [Route("/subscription/item/list/{Id}", Verbs = "DELETE", Summary = "Delete a single subscription item")]
     public class SubscriptionItemListDeleteRequest : IReturn<bool>
     {
         [ApiMember(DataType = "integer", Format = "int32", Description = "The id of the subscription item", IsRequired = true, Name = "Id", ParameterType = "Path")]
@@ -443,7 +443,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscripti
         public int SubscriptionCustomerId { get; set; }
     }
 
-    [Route("/subscription/customer", Verbs = "PATCH", Summary = "update a single customer subscription")]
+    [Route("/subscription/customer/note", Verbs = "PATCH", Summary = "update a single customer subscription note")]
     public class SubscriptionCustomerNotePatchRequest : IReturn<SubscriptionCustomerNote>
     {
         /// <summary>
