@@ -21,7 +21,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
 		/// <summary>
 		/// Optional; when set, the list narrows to that single invoice.
 		/// </summary>
-		[ApiMember(Name = "Invoice id", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false, Description = "Filter a specific invoice.")]                
+		[ApiMember(Name = "InvoiceId", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false, Description = "Filter a specific invoice.")]                
         public Int32? InvoiceId { get; set; }
 
 		/// <summary>
