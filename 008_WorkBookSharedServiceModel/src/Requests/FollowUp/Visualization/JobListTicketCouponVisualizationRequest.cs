@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization
         /// <summary>
         /// Id is a non-nullable int, so a call without it binds as 0.
         /// </summary>
-        [ApiMember(Name = "Id", DataType = "boolean", Description = "The Id of the record you want",
+        [ApiMember(Name = "Id", DataType = "integer", Description = "The Id of the record you want",
             IsRequired = false, ParameterType = "query")]
         public int Id { get; set; }
     }
