@@ -7,12 +7,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.ConceptShare
     /// <summary>
     /// Get a list of all reviews chained to a reference token
     /// </summary>
-    [Route("/integration/conceptshare/review/{Id}/reviewchain/", "GET", Summary = @"Get a list of chained reivews.")]
+    [Route("/integration/conceptshare/review/{ReviewId}/reviewchain/", "GET", Summary = @"Get a list of chained reivews.")]
     public class ConceptShareGetReviewChainRequest : IReturn<System.Collections.Generic.List<ConceptShareReviewChainVisualization>>
     {
         /// <summary>
-        /// The route template names {Id}, not {ReviewId}, so this property is never filled from the
-        /// path and stays 0 unless the caller sends it separately.
+        /// The review id, filled from the {ReviewId} segment of the route path.
         /// </summary>
         [ApiMember(Name = "ReviewId", IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "Path")]
         public int ReviewId { get; set; }
