@@ -201,7 +201,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.Hmrc
     /// The dictionary maps each obligation id to its rejection comment, so an id can appear only
     /// once.
     /// </summary>
-    [Route("/integration/hmrc/obligation/reject", "POST", Summary = "Reject approval of multiple VAT obligations")]
+    [Route("/integration/hmrc/obligations/reject", "POST", Summary = "Reject approval of multiple VAT obligations")]
     public class HMRCObligationsRejectRequest : IReturn<bool>
     {
         /// <summary>
@@ -211,7 +211,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.Hmrc
         public Dictionary<int, string> RejectionLookup { get; set; }
     }
 
-    [Route("/integration/hmrc/obligation/reject", "POST", Summary = "Revert VAT obligation approval status to under preparation")]
+    [Route("/integration/hmrc/obligation/revert", "POST", Summary = "Revert VAT obligation approval status to under preparation")]
     public class HMRCObligationRevertToUnderPreparationStatusRequest : IReturn<bool>
     {
         [ApiMember(ParameterType = "body", Description = "Id of the Obligation")]
