@@ -81,7 +81,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job
         /// <summary>
         /// Optional field to specify whether a timereg is allowed or not.
         /// </summary>
-        [ApiMemberAttribute(Name = "TimeRegistrationAllow", DataType = "integer", Format = "int32", ParameterType = "body", IsRequired = false, Description = "Is time registration allowed? 1 for allowed, 0 for disallowed. 1 as default.")]
+        [ApiMemberAttribute(Name = nameof(TimeRegistrationAllowed), DataType = "integer", Format = "int32", ParameterType = "body", IsRequired = false, Description = "Is time registration allowed? 1 for allowed, 0 for disallowed. 1 as default.")]
         public int? TimeRegistrationAllowed { get; set; }
 
         /// <summary>
