@@ -71,7 +71,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job
         /// <summary>
         /// Check to see if dimension value exist in a list
         /// </summary>
-        [ApiMember(Name = "DimensionRestricDetailId", ParameterType = "body", Description = "Restrict to this dimension value",
+        [ApiMember(Name = "DimensionRestrictDetailId", ParameterType = "body", Description = "Restrict to this dimension value",
             DataType = "integer", Format = "int32", IsRequired = false)]
         public int? DimensionRestrictDetailId { get; set; }
 
