@@ -14,10 +14,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders
 	}
 
 	/// <summary>
-	/// Hidden from metadata and restricted to external access, the same pattern as the other
+	/// Hidden from metadata and restricted to in-process access, the same pattern as the other
 	/// internal requests here.
 	/// </summary>
-	[Restrict(AccessTo = RequestAttributes.External, VisibilityTo = RequestAttributes.None)]
+	[Restrict(AccessTo = RequestAttributes.InProcess, VisibilityTo = RequestAttributes.None)]
 	public class PurchaseOrderDuplicateInternalRequest : PurchaseOrderDublicateParmaters, IReturn<PurchaseOrder>
 	{
 		[ApiMember(Name = "isCallaNoPurchaseOrderRevision", IsRequired = false, DataType = "boolean", ParameterType = "Query", Description = "Signals if the duplication is a callano revision.")]
