@@ -43,7 +43,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders
 	/// Wraps a full public status request plus a callano flag; hidden from metadata, the same
 	/// as the duplicate internal request.
 	/// </summary>
-	[Restrict(AccessTo = RequestAttributes.External, VisibilityTo = RequestAttributes.None)]
+	[Restrict(AccessTo = RequestAttributes.InProcess, VisibilityTo = RequestAttributes.None)]
 	public class PurchaseOrderInternalStatusRequest : IReturn<PurchaseOrder>
 	{
 		[ApiMember(Name = "StatusRequest", DataType = "Object", ParameterType = "Query", Description = "The basic request to execute")]
