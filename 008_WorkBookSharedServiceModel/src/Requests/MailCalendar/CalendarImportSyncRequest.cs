@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar
     /// </summary>
     [Route("/calendar/sync/", "POST", Summary = "Syncronizes user's calendar with external calendars")]
     [RequiredRole("Agent")]
-    public class CalendarImportSyncRequest : IReturn<Task<bool>>
+    public class CalendarImportSyncRequest : IReturn<bool>
     {
         /// <summary>
         /// The id of the user whose calendar we are to import.
