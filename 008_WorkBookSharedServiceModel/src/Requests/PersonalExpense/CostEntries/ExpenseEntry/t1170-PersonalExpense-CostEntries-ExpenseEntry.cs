@@ -84,10 +84,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Expe
     }
 
     /// <summary>
-    /// Same route and verb as ExpenseEntryImportSpecificationPutRequest, so both map to one PUT
-    /// endpoint; changing either route or verb affects which request type the call binds to.
+    /// Uses the script path, so it does not share a PUT endpoint with
+    /// ExpenseEntryImportSpecificationPutRequest.
     /// </summary>
-    [Route("/personalexpense/expenseentry/import/specification", "PUT", Summary = "Adds a new specification method")]
+    [Route("/personalexpense/expenseentry/import/specification/script", "PUT", Summary = "Adds a new specification script")]
     public class ExpenseEntryImportSpecificationScriptPutRequest : IReturn<FinanceJournalFileImportScript>
     {
         [ApiMember(Name = "ScriptId", Description = "Id of specification script", IsRequired = false)]
