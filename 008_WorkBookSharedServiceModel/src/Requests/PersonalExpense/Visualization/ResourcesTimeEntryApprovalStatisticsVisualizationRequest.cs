@@ -13,10 +13,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
     public class ResourcesTimeEntryApprovalStatisticsVisualizationRequest : IReturn<TimeEntryApprovalStaticisticsOverviewVisualization>
     {
         /// <summary>
-        /// Exposed under the name "ResourceId" though the property is ResourceIds; the ApiMember
+        /// Exposed under the property name ResourceIds; the ApiMember
         /// name must match the name clients actually send.
         /// </summary>
-        [ApiMember(Name = "ResourceId", IsRequired = true, DataType = "Int[]")]
+        [ApiMember(Name = "ResourceIds", IsRequired = true, DataType = "Int[]")]
         public List<int> ResourceIds { get; set; }
 
         [ApiMember(Name = "StrideTimeType", IsRequired = true, DataType = "integer", Format = "int32")]
