@@ -195,7 +195,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources.Capacities
 		/// <summary>
 		/// The start date for recalculations.
 		/// </summary>
-		[ApiMember(Name = "ValidFrom"
+		[ApiMember(Name = "FromDate"
 			, Description = "Recalculation start date"
 			, ParameterType = "body"
 			, DataType = "string"
@@ -206,7 +206,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources.Capacities
 		/// <summary>
 		/// The end date for recalculations.
 		/// </summary>
-		[ApiMember(Name = "ValidTo"
+		[ApiMember(Name = "ToDate"
 			, Description = "Recalcuation end date"
 			, ParameterType = "body"
 			, DataType = "string"
