@@ -39,7 +39,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
         /// <summary>
         /// The id of the CustomerGroupDetail.
         /// </summary>
-        [ApiMember(Name = "Id", DataType = "integer", Format = "int32", IsRequired = true, Description = "Id of CustomerGroupDetail.", ParameterType = "Path")]
+        [ApiMember(Name = "Id", DataType = "integer", Format = "int32", IsRequired = true, Description = "Id of CustomerGroupDetail.", ParameterType = "Query")]
         public int Id { get; set; }
     }
 
