@@ -76,7 +76,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
         /// <summary>
         /// Nullable, so the handler can tell "not sent" apart from an explicit false.
         /// </summary>
-        [ApiMember(Name = "IgnoreDuplicate", DataType = "boolean", IsRequired = false, Description = ".")]
+        [ApiMember(Name = "IgnoreDuplicateError", DataType = "boolean", IsRequired = false, Description = ".")]
         public bool? IgnoreDuplicateError { get; set; }
     }
 
