@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Products
     {
         [ApiMember(Name = "Id", Description = "ID of a given product", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true)]
         public int Id { get; set; }
-        [ApiMember(Name = "ReplacementId", Description = "ID of the product to use instead of given product", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true)]
+        [ApiMember(Name = "ReplacementId", Description = "ID of the product to use instead of given product", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = true)]
         public int ReplacementId { get; set; }
     }
 }
