@@ -15,7 +15,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Report
         /// 1 returns layouts and 2 returns watermarks; both answers use the same reply type and are
         /// told apart only by this number.
         /// </summary>
-        [ApiMember(Name = "LayoutOrWatermark", Description = "what to show 1 for layouts 2 for watermarks", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true)]
+        [ApiMember(Name = "LayoutOrWatermark", Description = "what to show 1 for layouts 2 for watermarks", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = true)]
         public int LayoutOrWatermark { get; set; }
     }
 }
