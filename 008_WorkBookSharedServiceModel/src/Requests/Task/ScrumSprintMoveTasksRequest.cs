@@ -17,7 +17,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         /// When TargetId is null, the tasks are unassigned from any sprint.
         /// </summary>
         [ApiMember(Description = "Id of the scrum sprint to move tasks to. If not supplied, tasks will be unassigned.", IsRequired = false, DataType = "integer",
-            Format = "int32", Name = "Id", ParameterType = ParameterTypeConstants.Query)]
+            Format = "int32", Name = "TargetId", ParameterType = ParameterTypeConstants.Query)]
         public int? TargetId { get; set; }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         /// valid under the target sprint's configuration is unassigned.
         /// </summary>
         [ApiMember(Description = "Id of the new task progress. If not provided, tasks will retain their current progress status, and any invalid status (based on sprint configuration) will be unassigned.", 
-            IsRequired = false, DataType = "integer", Format = "int32", Name = "Id", ParameterType = ParameterTypeConstants.Query)]
+            IsRequired = false, DataType = "integer", Format = "int32", Name = "TaskProgressId", ParameterType = ParameterTypeConstants.Query)]
         public int? TaskProgressId { get; set; }
     }
 }
