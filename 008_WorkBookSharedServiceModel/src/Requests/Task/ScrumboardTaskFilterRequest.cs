@@ -12,10 +12,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
     public class ScrumboardTaskFilterRequest : IReturn<List<int>>
     {
         /// <summary>
-        /// The property is named ScrumId, but the API documentation calls it Id, so clients reading
-        /// the documentation send Id.
+        /// The property is named ScrumId, and the API documentation uses the same name, so clients reading
+        /// the documentation send ScrumId.
         /// </summary>
-        [ApiMember(Name = "Id", DataType = "integer", Format = "int32", ParameterType = "query",
+        [ApiMember(Name = "ScrumId", DataType = "integer", Format = "int32", ParameterType = "query",
             IsRequired = false, Description = "The scrum sprint to load resources from")]
         public int? ScrumId { get; set; }
 
