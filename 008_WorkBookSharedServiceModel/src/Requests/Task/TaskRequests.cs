@@ -37,10 +37,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
     }
 
     /// <summary>
-    /// Restricting visibility to None hides this request from every external endpoint, so it can
-    /// only be executed in-process by other services.
+    /// Restricting visibility to None hides this request from metadata, and restricting access to
+    /// InProcess means it can only be executed in-process by other services.
     /// </summary>
-    [Restrict(VisibilityTo = RequestAttributes.None)]
+    [Restrict(AccessTo = RequestAttributes.InProcess, VisibilityTo = RequestAttributes.None)]
     public class GetTaskJobIdInternalRequest : IReturn<TaskJobIdVisualization>
     {
         public int Id { get; set; }
