@@ -260,7 +260,7 @@ public class CapacityUsedLogic : ICapacityUsedLogic
 
 				// skip this booking layer because hours are too small for distributing 60 minutes (roundeValueToUse)
 				if (availableTimes[index].Hours(availabilityLevelCounter) < Math.Min(outerHoursToBookLeftToUse, roundeValueToUse)
-				    && (!emptyGSROverride || !lastHourRoundingLayerCheckOverbookingCondition))
+				    && !lastHourRoundingLayerCheckOverbookingCondition)
 				{
 					continue;
 				}
