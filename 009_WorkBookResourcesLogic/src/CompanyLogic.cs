@@ -154,7 +154,7 @@ namespace WorkBook.Resources.Logic
                 {
                     var companies = await _dbContext.GetCompaniesByVoucherArchiveStorageProviderId(po.Current.VoucherFileArchivePathStorageProviderId.Value);
                     // An empty or null path is never reported as a duplicate.
-                    if (po.Changed(x => x.VoucherFileArchivePath) && !string.IsNullOrEmpty(po.Current.VoucherFileArchivePath))
+                    if ((po.Changed(x => x.VoucherFileArchivePath) || po.Changed(x => x.VoucherFileArchivePathStorageProviderId)) && !string.IsNullOrEmpty(po.Current.VoucherFileArchivePath))
                     {
                         var sameArchivePaths = companies.Where(x => PathIsEqual(po.Current.VoucherFileArchivePath, x.VoucherFileArchivePath));
                         if (sameArchivePaths.Any())
@@ -163,7 +163,7 @@ namespace WorkBook.Resources.Logic
                             throw _messageProvider.MessageException(MessageEnum.ArchivePathAlreadyUsedByCompanies, companiesWithSameArchivePaths);
                         }
                     }
-                    if (po.Changed(x => x.VoucherHotFolderFilePath) && !string.IsNullOrEmpty(po.Current.VoucherHotFolderFilePath))
+                    if ((po.Changed(x => x.VoucherHotFolderFilePath) || po.Changed(x => x.VoucherFileArchivePathStorageProviderId)) && !string.IsNullOrEmpty(po.Current.VoucherHotFolderFilePath))
                     {
                         var sameHotFolders = companies.Where(x => PathIsEqual(po.Current.VoucherHotFolderFilePath, x.VoucherHotFolderFilePath));
                         if (sameHotFolders.Any())
