@@ -178,17 +178,16 @@ namespace WorkBook.Resources.Logic
         private List<MoveJobFolder> _getDocumentsToMove(List<GetJobFolderUncListResultDTO> oldJobFolders, List<GetJobFolderUncListResultDTO> newJobFolders)
         {
             // Distinct compares all four fields by value, so duplicate rows collapse. The join key
-            // leaves out UNC so a folder pairs with its own new path, but it includes
-            // StorageProviderId, so a folder whose provider changed finds no partner and is not
-            // moved.
+            // leaves out UNC and StorageProviderId so a folder pairs with its own new path and
+            // provider.
             var oldFolders = oldJobFolders.Select(x => new { x.StorageProviderId, x.JobFolderId, x.JobId, x.UNC }).Distinct().ToList();
             var newFolders = newJobFolders.Select(x => new { x.StorageProviderId, x.JobFolderId, x.JobId, x.UNC }).Distinct().ToList();
 
             return oldFolders
                 .Join(
                     newFolders,
-                    x => new { x.StorageProviderId, x.JobFolderId, x.JobId },
-                    y => new { y.StorageProviderId, y.JobFolderId, y.JobId },
+                    x => new { x.JobFolderId, x.JobId },
+                    y => new { y.JobFolderId, y.JobId },
                     (x, y) => new MoveJobFolder { OldUNC = x.UNC, OldStorageProviderId = x.StorageProviderId.Value, NewUNC = y.UNC, NewStorageProviderId = y.StorageProviderId.Value })
                 .Where(x => x.OldUNC != x.NewUNC)
                 .ToList();
