@@ -112,8 +112,11 @@ namespace WorkBook.Agent.Logic
             {
                 // Reading this property may block on loginLock and do a network login, and it
                 // throws if login fails.
-                LoginAgent();
-                return internalClient;
+                lock (loginLock)
+                {
+                    LoginAgent();
+                    return internalClient;
+                }
             }
         }
 
@@ -121,8 +124,11 @@ namespace WorkBook.Agent.Logic
         {
             get
             {
-                LoginAgent();
-                return internalReportClient;
+                lock (loginLock)
+                {
+                    LoginAgent();
+                    return internalReportClient;
+                }
             }
         }
 
