@@ -36,12 +36,13 @@ namespace WorkBook.Agent.Logic
             static AgentManager()
             {
                 // Static setup so every activity uses W3C ids. The listener listens to every
-                // source, yet it has no Sample callback, so StartActivity may return null. jc then
-                // reads activity.Duration without a null check.
+                // source and samples all data, so StartActivity returns an activity that jc can
+                // read activity.Duration from.
                 Activity.DefaultIdFormat = ActivityIdFormat.W3C;
                 ActivitySource.AddActivityListener(new ActivityListener
                                                    {
-                                                       ShouldListenTo = _ => true
+                                                       ShouldListenTo = _ => true,
+                                                       Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.AllData
                                                    });
             }
 
@@ -104,7 +105,7 @@ namespace WorkBook.Agent.Logic
                 this.AgentLogger.LogDebug("Adding self to assembly catalog.");
                 ((AggregateCatalog) this.container.Catalog).Catalogs.Add(new AssemblyCatalog(typeof(AgentManager).Assembly));
 
-                var additionalPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, additionalAgentFolderPath);
+                var additionalPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, additionalAgentFolderPath ?? string.Empty);
                 // The folder is checked against the base directory, yet DirectoryCatalog receives
                 // the path as given, which it resolves on its own.
                 if (string.IsNullOrEmpty(additionalAgentFolderPath) == false && Directory.Exists(additionalPath))
@@ -154,8 +155,8 @@ namespace WorkBook.Agent.Logic
                 using (var dataContext = new AgentDataClassesDataContext(new SqlConnection(this.registeredDatabase.ConnectionString)))
                 {
                     // Clears IsRunning on active schedules flagged running whose LastStartDate is
-                    // earlier than now plus MaxExecutionTime (default 3600 seconds).
-                    dataContext.AgentSchedules.Where(x => x.LastStartDate < DateTime.Now.AddSeconds((double) (x.MaxExecutionTime ?? 3600)) &&
+                    // earlier than now minus MaxExecutionTime (default 3600 seconds).
+                    dataContext.AgentSchedules.Where(x => x.LastStartDate < DateTime.Now.AddSeconds(-(double) (x.MaxExecutionTime ?? 3600)) &&
                                                           x.IsActive &&
                                                           x.IsRunning)
                         .ToList().ForEach(a => a.IsRunning = false);
