@@ -10,7 +10,7 @@ namespace WorkBook.Agent.Logic.DTO
         /// The key is a string name, so AutoIncrement cannot generate its values; callers supply
         /// the name.
         /// </summary>
-        [PrimaryKey, AutoIncrement, Alias("VariableNavn")]
+        [PrimaryKey, Alias("VariableNavn")]
         public string Name { get; set; }
 
         [Alias("Vaerdi")]
