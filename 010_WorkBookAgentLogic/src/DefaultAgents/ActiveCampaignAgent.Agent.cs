@@ -106,7 +106,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         foreach (var subscriber in users)
                         {
                             // Several page workers add to this shared list concurrently.
-                            allSubscribers.Add(subscriber);
+                            lock (allSubscribers)
+                            {
+                                allSubscribers.Add(subscriber);
+                            }
                         }
                     });
                 }
@@ -123,12 +126,12 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                 progressCallback(0, "Handling deletion");
                 // Deletes every remote contact whose email has no row in ActiveCampaignAgentViews.
-                // The check is case-insensitive, but it is not trimmed on the view side.
+                // The check is case-insensitive and ignores surrounding whitespace.
                 if (deleteUnsubscribedUsers)
                 {
                     // Allow people to be deleted
 
-                    foreach (var subscriber in allSubscribers.Where(x => !dc.ActiveCampaignAgentViews.Select(y => y.Email.ToLower()).Contains(x.Email.ToLower())))
+                    foreach (var subscriber in allSubscribers.Where(x => !dc.ActiveCampaignAgentViews.Select(y => y.Email.Trim().ToLower()).Contains(x.Email.ToLower())))
                     {
                         DoGet(CreateUrl("subscriber_delete",
                             new
@@ -162,7 +165,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         // share, not a running total.
                         int totalSize = ressContactInterests.GroupBy(x => x.Email.Trim().ToLower()).Count();
 
-                        foreach (var userToAdd in group.Where(x => !allSubscriberEmails.Contains(x.Key.Trim().ToLower())))
+                        foreach (var userToAdd in group.Where(x => { lock (allSubscriberEmails) { return !allSubscriberEmails.Contains(x.Key.Trim().ToLower()); } }))
                         {
                             var contactIndividual = userToAdd.First();
 
@@ -208,7 +211,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                     // Marking the email as existing sends it through the update
                                     // loop below. Note that allSubscriberEmails is a shared
                                     // HashSet written from parallel batches.
-                                    allSubscriberEmails.Add(contactIndividual.Email.Trim().ToLower());
+                                    lock (allSubscriberEmails)
+                                    {
+                                        allSubscriberEmails.Add(contactIndividual.Email.Trim().ToLower());
+                                    }
                                     continue;
                                 }
                                 else
@@ -218,7 +224,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                         };
 
-                        foreach (var userToCheck in group.Where(x => allSubscriberEmails.Contains(x.Key.Trim().ToLower())))
+                        foreach (var userToCheck in group.Where(x => { lock (allSubscriberEmails) { return allSubscriberEmails.Contains(x.Key.Trim().ToLower()); } }))
                         {
                             // A contact added just above is not in allSubscribers, so subscriber
                             // is null and its lists are not touched again this run.
@@ -248,6 +254,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                         var resourceIds = new List<int>();
 
+                        lock (dc)
+                        {
                         foreach (var userToAdd in group)
                         {
                             var contact = userToAdd.First();
@@ -278,6 +286,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         });
 
                         dc.SubmitChanges();
+                        }
 
                     });
 
