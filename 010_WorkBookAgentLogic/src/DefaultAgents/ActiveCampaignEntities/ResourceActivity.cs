@@ -63,13 +63,6 @@ namespace WorkBook.Agent.Logic.DefaultAgents.ActiveCampaignEntities
 				// marks the row as modified.
 				if ((this._RessourceActivityId != value))
 				{
-					// Once the related type has been loaded or assigned, changing this key
-					// directly would make it disagree with the reference, so the setter throws
-					// instead.
-					if (this._ResourceActivityType.HasLoadedOrAssignedValue)
-					{
-						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-					}
 					this.SendPropertyChanging();
 					this._RessourceActivityId = value;
 					this.SendPropertyChanged("RessourceActivityId");
@@ -121,6 +114,13 @@ namespace WorkBook.Agent.Logic.DefaultAgents.ActiveCampaignEntities
 			{
 				if ((this._ResourceActivityTypeId != value))
 				{
+					// Once the related type has been loaded or assigned, changing this key
+					// directly would make it disagree with the reference, so the setter throws
+					// instead.
+					if (this._ResourceActivityType.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._ResourceActivityTypeId = value;
 					this.SendPropertyChanged("ResourceActivityTypeId");
@@ -336,7 +336,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.ActiveCampaignEntities
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ResourceActivityType_ResourceActivity", Storage="_ResourceActivityType", ThisKey="RessourceActivityId", OtherKey="ResourceActivityTypeId", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ResourceActivityType_ResourceActivity", Storage="_ResourceActivityType", ThisKey="ResourceActivityTypeId", OtherKey="ResourceActivityTypeId", IsForeignKey=true)]
 		public ResourceActivityType ResourceActivityType
 		{
 			get
@@ -359,11 +359,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents.ActiveCampaignEntities
 					if ((value != null))
 					{
 						value.ResourceActivities.Add(this);
-						this._RessourceActivityId = value.ResourceActivityTypeId;
+						this._ResourceActivityTypeId = value.ResourceActivityTypeId;
 					}
 					else
 					{
-						this._RessourceActivityId = default(int);
+						this._ResourceActivityTypeId = default(int);
 					}
 					this.SendPropertyChanged("ResourceActivityType");
 				}
