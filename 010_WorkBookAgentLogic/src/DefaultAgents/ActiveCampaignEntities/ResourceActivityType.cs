@@ -112,7 +112,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.ActiveCampaignEntities
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ResourceActivityType_ResourceActivity", Storage="_ResourceActivities", ThisKey="ResourceActivityTypeId", OtherKey="RessourceActivityId")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ResourceActivityType_ResourceActivity", Storage="_ResourceActivities", ThisKey="ResourceActivityTypeId", OtherKey="ResourceActivityTypeId")]
 		public EntitySet<ResourceActivity> ResourceActivities
 		{
 			get
