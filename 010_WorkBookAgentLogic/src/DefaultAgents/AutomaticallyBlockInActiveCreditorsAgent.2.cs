@@ -22,11 +22,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
         /// <inheritdoc />
         public void Run(int agentId, Dictionary<int, string> parameters, int maxExecutionTime)
         {
-            // PostAsync returns a task that is not awaited, so errors raised after the call
-            // returns are not caught here and Run finishes before the server replies.
+            // PostAsync's task is waited on, so server errors are caught here and Run
+            // finishes only after the server replies.
             try
             {
-                var response = client.PostAsync(new BlockCreditorsWithoutRecentTransactionsRequest());
+                var response = client.PostAsync(new BlockCreditorsWithoutRecentTransactionsRequest()).GetAwaiter().GetResult();
             }
             catch (Exception exception)
             {
