@@ -78,9 +78,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Base
 
             foreach (var u in changedItems.UpdatedItems)
             {
-                UpdateEvent(u);
-                retrieval.UpdateTask(u);
-                CalendarLogger.Log("Item updated: " + u.Subject, null);
+                if (UpdateEvent(u))
+                {
+                    retrieval.UpdateTask(u);
+                    CalendarLogger.Log("Item updated: " + u.Subject, null);
+                }
             }
 
             foreach (var d in changedItems.DeletedItems)
