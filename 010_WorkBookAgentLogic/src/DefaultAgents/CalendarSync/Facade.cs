@@ -183,7 +183,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
 
                     try
                     {
-                        // Set before the provider runs; none of the catch blocks below reset it.
+                        // Set before the provider runs; the catch blocks below reset it.
                         ress1.CalenderImportLastSyncSuccessful = true;
 
                         // A type with no matching case does nothing, yet is logged as a successful
@@ -296,6 +296,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                     }
                     catch (TokenResponseException tokenResponseException)
                     {
+                        ress1.CalenderImportLastSyncSuccessful = false;
                         // This rethrow leaves the loop: finally still saves this resource, but
                         // later resources are not synced in this run.
                         if (tokenResponseException.Error.Error == "invalid_client")
@@ -308,8 +309,9 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                     }
                     catch (System.Net.WebException webException)
                     {
+                        ress1.CalenderImportLastSyncSuccessful = false;
                         // Only 401, 404 and 400 count as failed logins; any other WebException
-                        // ends here with no log and no count change.
+                        // is logged with no count change.
                         if (webException.Response is System.Net.HttpWebResponse httpWebResponse
                             && (httpWebResponse.StatusCode == System.Net.HttpStatusCode.Unauthorized
                             || httpWebResponse.StatusCode == System.Net.HttpStatusCode.NotFound || httpWebResponse.StatusCode == System.Net.HttpStatusCode.BadRequest))
@@ -317,9 +319,14 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                             calendarLogger.Log("Login failed", webException);
                             this.LoginFailed(ress1, conn);
                         }
+                        else
+                        {
+                            calendarLogger.Log("Finish, but with error", webException);
+                        }
                     }
                     catch (Exception exception)
                     {
+                        ress1.CalenderImportLastSyncSuccessful = false;
                         calendarLogger.Log("Finish, but with error", exception);
                         ress1.CalendarImportLastSyncKey = null;
                     }
@@ -344,7 +351,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                                 Console.Write("Customer ID: ");
                                 Console.WriteLine(r.RessID);
 
-                                Console.ReadLine();
+                                rc.Resolve(RefreshMode.KeepChanges);
                             }
                         }
                     }
