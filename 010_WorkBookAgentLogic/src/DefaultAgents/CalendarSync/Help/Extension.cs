@@ -183,7 +183,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help
                 IsTask = item.Transparency == "transparent"
             };
 
-            IDictionary<string, string> privateProperties = item.ExtendedProperties != null ? item.ExtendedProperties.Private : null;
+            IDictionary<string, string> privateProperties = item.ExtendedProperties != null ? item.ExtendedProperties.Private__ : null;
 
             if (privateProperties != null && privateProperties.ContainsKey("TaskId") && !String.IsNullOrEmpty(privateProperties["TaskId"]))
             {
