@@ -47,12 +47,12 @@ namespace Independentsoft.Exchange
             return ReadFindItem(Send(request).Single());
         }
 
-        public FindItemResponse FindItem(StandardFolder folder, PropertyPath[] propertyPaths, IndexedPageView view)
+        public FindItemResponse FindItem(StandardFolderId folderId, PropertyPath[] propertyPaths, IndexedPageView view)
         {
             var request = FindItemRequest(propertyPaths, new XElement(M + "IndexedPageItemView",
                 new XAttribute("MaxEntriesReturned", view.MaxEntriesReturned),
                 new XAttribute("Offset", view.Offset),
-                new XAttribute("BasePoint", view.BasePoint.ToString())), new StandardFolderId(folder));
+                new XAttribute("BasePoint", view.BasePoint.ToString())), folderId);
             return ReadFindItem(Send(request).Single());
         }
 

@@ -269,7 +269,9 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
         protected override bool DeleteWorkBookItems()
         {
             // Defines the folder to search.
-            StandardFolderId folderIdToSearch = new StandardFolderId(StandardFolder.Calendar);
+            StandardFolderId folderIdToSearch = AdminUser.IsUsed
+                ? new StandardFolderId(StandardFolder.Calendar, new Mailbox(Ress.CalendarImportUser ?? Ress.Emp.DomainLoginName))
+                : new StandardFolderId(StandardFolder.Calendar);
             // Define ItemIds with max batch size 300
             ItemIdCollection deleteIds = new ItemIdCollection();
 
@@ -285,7 +287,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
                     IndexedPageView indexedPageView = new IndexedPageView(nextOffset, IndexBasePoint.Beginning, 100);
 
                     // Find the items in the folder.
-                    FindItemResponse findItemResponse = exchService.FindItem(folderIdToSearch.Id, AppointmentPropertyPath.AllPropertyPaths, indexedPageView);
+                    FindItemResponse findItemResponse = exchService.FindItem(folderIdToSearch, AppointmentPropertyPath.AllPropertyPaths, indexedPageView);
 
                     for (int i = 0; i < findItemResponse.Items.Count; i++)
                     {
@@ -388,7 +390,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
             catch (Exception ex)
             {
                 CalendarLogger.Log(ex.Message, ex);
-                throw ex;
+                return false;
             }
             finally
             {
