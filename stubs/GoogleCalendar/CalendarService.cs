@@ -380,11 +380,29 @@ namespace Google.Apis.Calendar.v3
             [RequestParameter("eventId", RequestParameterType.Path)]
             public virtual string EventId { get; private set; }
 
+            /// <summary>Lower bound (exclusive) of an occurrence's end time.</summary>
+            public virtual DateTime? TimeMin { get; set; }
+
+            /// <summary>Upper bound (exclusive) of an occurrence's start time.</summary>
+            public virtual DateTime? TimeMax { get; set; }
+
+            [RequestParameter("timeMin", RequestParameterType.Query)]
+            public virtual string TimeMinRaw => ToRfc3339(TimeMin);
+
+            [RequestParameter("timeMax", RequestParameterType.Query)]
+            public virtual string TimeMaxRaw => ToRfc3339(TimeMax);
+
+            [RequestParameter("pageToken", RequestParameterType.Query)]
+            public virtual string PageToken { get; set; }
+
             protected override void InitParameters()
             {
                 base.InitParameters();
                 AddParameter("calendarId", "path", true);
                 AddParameter("eventId", "path", true);
+                AddParameter("timeMin", "query", false);
+                AddParameter("timeMax", "query", false);
+                AddParameter("pageToken", "query", false);
             }
         }
     }

@@ -319,15 +319,23 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
                             // becomes its own item.
                             if (item.Recurrence != null)
                             {
-                                Events eventsResults = service.Events.Instances(loopCalendarListEntry.Id, item.Id).Execute();
-
-                                foreach (Event rItem in eventsResults.Items)
+                                EventsResource.InstancesRequest instReq = service.Events.Instances(loopCalendarListEntry.Id, item.Id);
+                                instReq.TimeMin = StartDate;
+                                instReq.TimeMax = EndDate.Value.AddDays(1);
+                                do
                                 {
-                                    if (!cEventItems.Any(x => x.EventId == rItem.Id))
+                                    Events eventsResults = instReq.Execute();
+
+                                    foreach (Event rItem in eventsResults.Items)
                                     {
-                                        cEventItems.Add(CalendarExtension.Convert(rItem, Ress.RessID));
+                                        if (!cEventItems.Any(x => x.EventId == rItem.Id))
+                                        {
+                                            cEventItems.Add(CalendarExtension.Convert(rItem, Ress.RessID));
+                                        }
                                     }
-                                }
+
+                                    instReq.PageToken = eventsResults.NextPageToken;
+                                } while (!string.IsNullOrEmpty(instReq.PageToken));
 
                             }
                             else
