@@ -135,6 +135,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Provider
             catch (Exception ex)
             {
                 calendarWorkerEngine.LogReporting("GetEvents", ex, User, SessionId);
+                Error = true;
                 return null;
             }
         }
