@@ -336,6 +336,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                         }
                     }
+                    else
+                    {
+                        loginFailed = true;
+                        loginFailedReason = imap.GetServerResponse();
+                    }
                 }
             }
         }
