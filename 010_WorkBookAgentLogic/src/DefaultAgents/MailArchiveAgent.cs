@@ -175,7 +175,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 {
                                                     // One failing mail is logged and skipped, so the
                                                     // rest of the batch still gets imported.
-                                                    AgentLogger.LogError(ex2, "Failed to import mail: {MessageId}, {Subject}", message.MessageID, message.Subject);
+                                                    AgentLogger.LogError(ex2, "Failed to import mail: {MessageId}, {Subject}", e.MessageID, e.Subject);
 
                                                 }
                                             }
@@ -363,7 +363,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                             }
                                             catch (Exception ex)
                                             {
-                                                AgentLogger.LogError(ex, "Failed to import mail: {MessageId}, {Subject}", message.MessageID, message.Subject);
+                                                AgentLogger.LogError(ex, "Failed to import mail: {MessageId}, {Subject}", e.MessageID, e.Subject);
 
                                             }
                                         }
