@@ -654,13 +654,16 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     }
                 }
 
-                var file = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richText.RichTextStorageId.ToString(), ".docx"));
+                var file = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richText.RichTextStorageId.ToString(), ".html"));
                 var ticketDataContext = new TicketDataClassesDataContext(dataContext.Connection);
-                TicketImportAgentOauth2.CreateRichTextDocument(ticketDataContext, client, 2, TID.Value, file, actuallMail.BodyPlainText, true);
                 using (RichEditDocumentServer server = new RichEditDocumentServer())
                 using (MemoryStream ms = new MemoryStream(file))
+                using (MemoryStream docx = new MemoryStream())
                 {
-                    server.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    server.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                    // CreateRichTextDocument reads the document it is given as OpenXml.
+                    server.SaveDocument(docx, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    TicketImportAgentOauth2.CreateRichTextDocument(ticketDataContext, client, 2, TID.Value, docx.ToArray(), actuallMail.BodyPlainText, true);
                     att.CommentHTML = server.HtmlText;
                     dataContext.SubmitChanges();
                 }
@@ -1012,6 +1015,13 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     dataContext.MailImports.DeleteAllOnSubmit(dataContext.MailImports.Where(x => x.MailImportId == newImport.MailImportId));
                     dataContext.SubmitChanges();
                     // Clearing the reference makes the method return 0 for a rolled-back import.
+                    newImport = null;
+                }
+                else if (newImport != null)
+                {
+                    // The insert itself did not complete, so it is taken out of the pending
+                    // changes before later saves run on this context.
+                    dataContext.MailImports.DeleteOnSubmit(newImport);
                     newImport = null;
                 }
                 dataContext.AgentSetupAddNotificationWarning(null, agentId, ex.ToString());
