@@ -207,7 +207,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         // Set ssl
                         if (server.StartsWith(@"ssl://"))
                         {
-                            imp.SslMode = SslStartupMode.UseStartTls;
+                            imp.SslMode = SslStartupMode.OnConnect;
                             serverAddress = serverAddress.Remove(0, 6);
                             serverPort = 993;
                         }
@@ -624,7 +624,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     }
                 }
 
-                byte[] payLoadContent = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextRecord.RichTextStorageId.ToString(), "docx"));
+                byte[] payLoadContent = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextRecord.RichTextStorageId.ToString(), "html"));
 
                 TicketDataClassesDataContext ticketDb = new TicketDataClassesDataContext(dataContext.Connection);
                 TicketImportAgent.CreateRichTextDocument(ticketDb, client, 2, outStatus.Value, payLoadContent, actuallMail.BodyPlainText, true);
@@ -633,7 +633,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 {
                     using (var richEditDocumentServer = new RichEditDocumentServer())
                     {
-                        richEditDocumentServer.LoadDocument(ms, DocumentFormat.OpenXml);
+                        richEditDocumentServer.LoadDocument(ms, DocumentFormat.Html);
                         conversationComment.CommentHTML = richEditDocumentServer.HtmlText;
                         dataContext.SubmitChanges();
                     }
