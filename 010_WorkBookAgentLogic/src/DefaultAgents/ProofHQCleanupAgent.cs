@@ -19,7 +19,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
         {
             try
             {
-                client.PostAsync(new ProofHQCleanupRequest());
+                client.PostAsync(new ProofHQCleanupRequest()).GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
