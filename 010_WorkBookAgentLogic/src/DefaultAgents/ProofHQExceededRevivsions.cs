@@ -18,7 +18,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
         {
             try
             {
-                client.PostAsync<bool>(new Notification173ProofHQExceedingRevisionsRequest());
+                client.PostAsync<bool>(new Notification173ProofHQExceedingRevisionsRequest()).GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
