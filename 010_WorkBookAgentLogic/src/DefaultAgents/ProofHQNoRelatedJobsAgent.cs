@@ -19,7 +19,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
         {
             try
             {
-                client.PostAsync<bool>(new Notification180ProofHQNoJobRelationsRequest());
+                client.PostAsync<bool>(new Notification180ProofHQNoJobRelationsRequest()).GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
