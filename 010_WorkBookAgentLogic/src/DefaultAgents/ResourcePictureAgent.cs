@@ -169,7 +169,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                 g.DrawImage(imgToResize, new Rectangle(0, 0, sourceWidth, sourceWidth), new Rectangle(xOffset, yOffset, sourceWidth, sourceWidth), GraphicsUnit.Pixel);
 
-                return ResizeImage((Image)cropBitmap.Clone(), new Size(size, size));
+                using (var cropClone = (Image)cropBitmap.Clone())
+                {
+                    return ResizeImage(cropClone, new Size(size, size));
+                }
             }
 
         }
