@@ -40,9 +40,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         }
                         catch (Exception e)
                         {
-                            // The message is stored unchanged in an NVarChar(255) column, so a
-                            // longer message can make SubmitChanges fail for the whole batch.
-                            doc.ErrorDescription = e.Message;
+                            // The message is cut to fit the NVarChar(255) column.
+                            doc.ErrorDescription = e.Message.Length > 255 ? e.Message.Substring(0, 255) : e.Message;
                         }
                         finally
                         {
