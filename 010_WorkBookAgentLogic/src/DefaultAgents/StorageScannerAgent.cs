@@ -51,9 +51,9 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     }
                     catch (Exception ex)
                     {
-                        // The exception is passed as a format argument, and the message has no
-                        // placeholder for it.
-                        AgentLogger.LogError("Exception", ex);
+                        // The exception is passed as the exception argument, so its details are
+                        // logged with the message.
+                        AgentLogger.LogError(ex, "Exception");
                     }
                 }
 
@@ -75,7 +75,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         }
                         catch (Exception ex)
                         {
-                            AgentLogger.LogError("Exception", ex);
+                            AgentLogger.LogError(ex, "Exception");
                         }
                     }
                 }
@@ -92,7 +92,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     }
                     catch (Exception ex)
                     {
-                        AgentLogger.LogError("Exception", ex);
+                        AgentLogger.LogError(ex, "Exception");
                     }
                 }
             }
