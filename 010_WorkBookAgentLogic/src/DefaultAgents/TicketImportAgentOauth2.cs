@@ -257,6 +257,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 catch (Exception ex)
                                                 {
                                                     AgentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                                    dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
                                                     continue;
                                                 }
 
