@@ -97,10 +97,16 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                     {
                                         AgentLogger.LogInformation("Importing mail: {Subject} From: {From}", envelope.Subject, envelope.From);
                                         MailBee.Mime.MailMessage message = imap.DownloadEntireMessage(envelope.Uid, true);
+                                        if (message == null)
+                                        {
+                                            AgentLogger.LogError("Failed to download message" + Environment.NewLine + imap.GetErrorDescription());
+                                            continue;
+                                        }
 
                                         // conversationId is never assigned from the mail, so it is
                                         // null when the attachment code below uses it.
                                         int? conversationId = null;
+                                        bool importFailed = false;
 
                                         if (message.HasAttachments)
                                         {
@@ -127,6 +133,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 catch (Exception ex)
                                                 {
                                                     AgentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                                    dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
+                                                    importFailed = true;
                                                     continue;
                                                 }
 
@@ -135,8 +143,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 // the id.
                                                 string fileNameOnStorage = string.Format("{0}_{1}", newAttachment.AttachmentId, newAttachment.FileName);
 
-                                                // An upload failure is only logged; the attachment
-                                                // row stays in the database without a stored file.
+                                                // An upload failure removes the attachment row again
+                                                // and keeps the mail for the next run.
                                                 try
                                                 {
                                                     client.UploadMultipartFile(defaultProviderId, defaultProviderSubFolder, fileNameOnStorage, attachment.GetData(), 0);
@@ -144,9 +152,16 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 catch (Exception ex)
                                                 {
                                                     AgentLogger.LogError("Failed to upload attachement, Upload", ex);
+                                                    dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
+                                                    dataContext.SubmitChanges();
+                                                    importFailed = true;
                                                 }
                                             }
                                         }
+
+                                        // A failed attachment keeps the mail in place for the next run.
+                                        if (importFailed)
+                                            continue;
 
                                         // Values other than 0 and 1 leave the mail in place, so it
                                         // is processed again on the next run.
