@@ -144,7 +144,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
             if (!imap.Connect(hostName, portNumber))
             {
-                if (imap.IsConnected)
+                if (!imap.IsConnected)
                 {
                     AgentLogger.LogError("The server address is incorrect or it cannot connect to the server" + Environment.NewLine + imap.GetErrorDescription());
                     throw new Exception("The server address is incorrect or it cannot connect to the server" + Environment.NewLine + imap.GetErrorDescription());
@@ -153,7 +153,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
             if (!imap.Login(paramters[5], paramters[6]))
             {
-                if (imap.IsLoggedIn && imap.IsConnected)
+                if (!imap.IsLoggedIn)
                 {
                     AgentLogger.LogError("Unable to login" + Environment.NewLine + imap.GetErrorDescription());
                     throw new Exception("Unable to login" + Environment.NewLine + imap.GetErrorDescription());
