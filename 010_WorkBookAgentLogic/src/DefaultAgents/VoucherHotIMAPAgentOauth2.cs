@@ -297,6 +297,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             else
             {
                 var voucherHelper = new VoucherHelper(AgentLogger, dataContext, client);
+                var addedVoucherNos = new List<string>();
                 foreach (var attachment in attachments)
                 {
                     // Empty attachments are skipped before AddFileVoucher, so they never create an
@@ -342,13 +343,14 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         DescriptionId = AgentParameterHelper.ParseInt(paramters[7])
                     };
                     // A failure here removes the invoice created for this attachment, then
-                    // rethrows. Attachments of the same mail that succeeded earlier keep their
-                    // vouchers, and the mail is not moved.
+                    // rethrows. Invoices created for earlier attachments of the same mail are
+                    // removed too, and the mail is not moved.
                     try
                     {
                         voucherHelper.SetVoucherComment( processFileItem, voucherNo);
                         voucherHelper.ProcessVoucherFile( processFileItem, voucherNo );
                         vouchersAdded++;
+                        addedVoucherNos.Add(voucherNo);
                     }
                     catch (Exception e)
                     {
@@ -358,9 +360,12 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                 message.From, message.Subject);
                             // AddFileVoucher returns a file name; the invoice row is keyed by the
                             // name without its extension, so "1234.pdf" gives "1234".
-                            var vouchNo = Path.GetFileNameWithoutExtension(voucherNo);
-                            var orphanInvoice = dataContext.VendInvs.Single(x => x.CompId == company.CompID && x.VouchNo == vouchNo);
-                            dataContext.VendInvs.DeleteOnSubmit(orphanInvoice);
+                            foreach (var addedNo in addedVoucherNos.Concat(new[] { voucherNo }))
+                            {
+                                var vouchNo = Path.GetFileNameWithoutExtension(addedNo);
+                                var orphanInvoice = dataContext.VendInvs.Single(x => x.CompId == company.CompID && x.VouchNo == vouchNo);
+                                dataContext.VendInvs.DeleteOnSubmit(orphanInvoice);
+                            }
                         }
                         dataContext.SubmitChanges();
 
