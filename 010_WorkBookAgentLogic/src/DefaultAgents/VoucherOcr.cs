@@ -37,7 +37,7 @@ public class VoucherOcr
 
     /// <summary>
     /// Files are read from the company hot folder. A source file is deleted only after ProcessFile
-    /// returns, whatever its result.
+    /// returns true; otherwise it stays in the hot folder.
     /// </summary>
     public void CreateVoucherWithSelvomex(IList<FileDTO> files, Comp company)
     {
@@ -71,14 +71,17 @@ public class VoucherOcr
                     continue;
                 }
 
-                ProcessFile(new ProcessFileItem
+                if (!ProcessFile(new ProcessFileItem
                 {
                     FileName = fileName,
                     FileData = fileData,
                     UniqueFolderId = uniqueId,
                     Company = company,
                     StorageProviderId = voucherFileArchiveProvider,
-                });
+                }))
+                {
+                    continue;
+                }
 
                 try
                 {
@@ -138,7 +141,7 @@ public class VoucherOcr
                 Company = company,
                 StorageProviderId = voucherFileArchiveProvider,
                 Sender = message.From.EmailAddress.Address,
-                Receiver = message.ToRecipients.First().EmailAddress.Address,
+                Receiver = message.ToRecipients?.FirstOrDefault()?.EmailAddress?.Address,
                 Subject = message.Subject,
                 DescriptionId = descriptionId,
             });
