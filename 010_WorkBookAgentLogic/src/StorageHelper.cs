@@ -37,9 +37,9 @@ namespace WorkBook.Agent.Logic
 
             // These settings are static and apply to every ServiceStack JSON serializer in the
             // process, not only this client. A value serializes like 2024-01-05T09:03:07.120Z.
-            JsConfig<DateTime>.SerializeFn = dt => dt.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            JsConfig<DateTime>.SerializeFn = dt => (dt.Kind == DateTimeKind.Local ? dt.ToUniversalTime() : dt).ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             // A null DateTime? becomes an empty string rather than being left out.
-            JsConfig<DateTime?>.SerializeFn = dt => !dt.HasValue ? string.Empty : dt.Value.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            JsConfig<DateTime?>.SerializeFn = dt => !dt.HasValue ? string.Empty : (dt.Value.Kind == DateTimeKind.Local ? dt.Value.ToUniversalTime() : dt.Value).ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 
             this.agentLogger = agentLogger ?? throw new ArgumentNullException(nameof(agentLogger));
 
