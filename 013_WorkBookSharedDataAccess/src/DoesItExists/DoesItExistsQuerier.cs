@@ -21,11 +21,11 @@ namespace WorkBook.Shared.DataAccess.DoesItExists
         private readonly ICompanyQuerier _companyQuerier;
 
         /// <summary>
-        /// The active argument is not passed on: the company check always runs with null.
+        /// The active argument is passed on to the company check.
         /// </summary>
         public async Task<bool> CompanyExists(int companyId, bool? active = null)
         {
-            var exist = await _companyQuerier.CompanyExists(companyId, null);
+            var exist = await _companyQuerier.CompanyExists(companyId, active);
 
             return exist;
         }
