@@ -36,12 +36,20 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
             foreach (var param in source.Params)
             {
+                if (int.TryParse(param.ParameterName.Replace("@", ""), out var sourceParamNumber) && sourceParamNumber > maxParam)
+                {
+                    maxParam = sourceParamNumber;
+                }
+            }
+
+            foreach (var param in source.Params)
+            {
                 // Only purely numeric names such as "@3" are considered; others are copied
                 // unchanged.
                 if (int.TryParse(param.ParameterName.Replace("@", ""), out var oldParamNumber) && paramSet.Contains(oldParamNumber))
                 {
-                    // New numbers start above destination's highest, e.g. destination max 4 turns
-                    // a clashing "@2" into "@5".
+                    // New numbers start above the highest on either side, e.g. a highest of 4
+                    // turns a clashing "@2" into "@5".
                     maxParam++;
                     param.ParameterName = $"@{maxParam}";
                     paramSet.Add(maxParam);
