@@ -105,9 +105,9 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     {
                         throw new WorkBookServerException("Cannot write to property " + property);
                     }
-                    else if (propertyInfo.PropertyType != value.GetType())
+                    else if (value == null ? (propertyInfo.PropertyType.IsValueType && Nullable.GetUnderlyingType(propertyInfo.PropertyType) == null) : (Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType) != value.GetType())
                     {
-                        throw new WorkBookServerException("Property " + property + " was of type " + propertyInfo.PropertyType.ToString() + ", but expected a " + value.GetType().ToString());
+                        throw new WorkBookServerException("Property " + property + " was of type " + propertyInfo.PropertyType.ToString() + ", but expected a " + (value == null ? "null" : value.GetType().ToString()));
                     }
                     else
                     {
