@@ -581,15 +581,15 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public LikeType Like7 { get; set; }
 
         /// <summary>
-        /// The seven values are combined with bitwise AND, so this is true only when one bit is set
-        /// in all seven values. A single column left at 0 makes it false.
+        /// The seven values are combined with bitwise OR, so this is true when any column holds a
+        /// non-zero value.
         /// </summary>
-        public bool HasCustomLikeType => (Like1 &
-                                          Like2 &
-                                          Like3 &
-                                          Like4 &
-                                          Like5 &
-                                          Like6 &
+        public bool HasCustomLikeType => (Like1 |
+                                          Like2 |
+                                          Like3 |
+                                          Like4 |
+                                          Like5 |
+                                          Like6 |
                                           Like7) != 0;
 
 
@@ -602,15 +602,15 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public OperatorType Operator7 { get; set; }
 
         /// <summary>
-        /// Uses the same AND rule as HasCustomLikeType: one column at 0 makes the whole result
-        /// false.
+        /// Uses the same OR rule as HasCustomLikeType: any column not at 0 makes the whole result
+        /// true.
         /// </summary>
-        public bool HasCustomOperatorType => (Operator1 &
-                                              Operator2 &
-                                              Operator3 &
-                                              Operator4 &
-                                              Operator5 &
-                                              Operator6 &
+        public bool HasCustomOperatorType => (Operator1 |
+                                              Operator2 |
+                                              Operator3 |
+                                              Operator4 |
+                                              Operator5 |
+                                              Operator6 |
                                               Operator7) != 0;
 
 
