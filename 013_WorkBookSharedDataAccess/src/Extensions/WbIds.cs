@@ -44,8 +44,9 @@ namespace WorkBook.Shared.DataAccess.Extensions
 				else
 					toParameter = dbCmd.AddParam(parameter.ParameterName, parameter.Value, parameter.Direction, parameter.DbType, parameter.Precision, parameter.Scale, parameter.Size);
 
-				// When AddParam is used, this adds toParameter a second time.
-				dbCmd.Parameters.Add(toParameter);
+				// AddParam already adds its parameter, so only the rebuilt SqlParameter is added here.
+				if (parameter is SqlParameter)
+					dbCmd.Parameters.Add(toParameter);
 			}
 		}
 
