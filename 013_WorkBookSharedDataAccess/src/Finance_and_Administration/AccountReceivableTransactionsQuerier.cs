@@ -25,9 +25,9 @@ namespace WorkBook.Shared.DataAccess.Finance_and_Administration
         public async Task<List<DebtorBalanceVisualization>> GetDebtorBalanceAsync(DateTime today, IEnumerable<int> accountIds)
         {
             // remaining amount calc
-            var getRemAmt = "[ART].[Amount] - (SELECT SUM (ISNULL([Amount], 0))" +
+            var getRemAmt = "[ART].[Amount] - ISNULL((SELECT SUM (ISNULL([Amount], 0))" +
                             " FROM [dbo].[fnAccountsReceivableTransactionAllocations] ([ART].[AccountsReceivableTransactionID], " +
-                            today.SqlActualQuotedString() + "))";
+                            today.SqlActualQuotedString() + ")), 0)";
 
             // Cancelled transactions and those with a balance date after the given day are
             // excluded before the remaining amount is computed.
@@ -50,8 +50,8 @@ namespace WorkBook.Shared.DataAccess.Finance_and_Administration
                 RemainingAmount = Sql.Custom(getRemAmt)
             });
 
-            // When a transaction has no allocations the SUM yields NULL, so its remaining amount
-            // comes back NULL rather than the full amount.
+            // When a transaction has no allocations the SUM counts as 0, so its remaining amount
+            // comes back as the full amount.
             var dbRows = await _dbConnector.Db.SelectAsync<DebtorBalanceVisualization>(q);
 
 
@@ -72,10 +72,10 @@ namespace WorkBook.Shared.DataAccess.Finance_and_Administration
         /// </summary>
         public async Task<List<DebtorBalanceVisualization>> GetDebtorStatementOfAccountsDataAsync(DateTime date, int accountId)
         {
-            // The outer ISNULL turns a missing allocation sum into 0 outstanding instead of NULL.
-            var getRemAmt = "ISNULL(([ART].[Amount] - (SELECT SUM (ISNULL([Amount], 0))" +
+            // A missing allocation sum counts as 0, so the full amount is reported outstanding.
+            var getRemAmt = "ISNULL(([ART].[Amount] - ISNULL((SELECT SUM (ISNULL([Amount], 0))" +
                             " FROM [dbo].[fnAccountsReceivableTransactionAllocations] ([ART].[AccountsReceivableTransactionID], " + date.SqlActualQuotedString() +
-                            @") AS ""PaymentAllocations"")), 0) AS ""OutStandingAMT""";
+                            @") AS ""PaymentAllocations""), 0)), 0) AS ""OutStandingAMT""";
 
             var q = _dbConnector.Db.From<AccountsReceivableTransaction>()
                  .Join<FinancialPartner>()
