@@ -89,7 +89,7 @@ namespace WorkBook.Shared.DataAccess.Helpers
             // The grants cover only the listed functions and the enum table, and the denies hide
             // token and secret columns from the reader role.
             string sqlScript =
-                @"IF NOT EXISTS(SELECT '' FROM sys.sysusers WHERE [name] = {0} AND [islogin] = 1)
+                @"IF NOT EXISTS(SELECT '' FROM sys.sysusers WHERE [name] = {0})
                                     BEGIN
                                     CREATE USER {1} WITHOUT LOGIN
                                     END
