@@ -70,7 +70,7 @@ public static class DbAccess
         var query = ResourceDb.GetResourceQueryFilteredByJob(dbConnector.Db, jobExpession, accessResourceId);
 
         // accessUser may be null here when the agent is not found.
-        if (accessUser.AddJobAccessOnContactInJob.GetValueOrDefault(false))
+        if (accessUser != null && accessUser.AddJobAccessOnContactInJob.GetValueOrDefault(false))
         {
             if (resourceIdsWhereUserHasAccessTo.Any())
                 query.Where(x => Sql.In(x.Id, resourceIdsWhereUserHasAccessTo) || x.Id == accessResourceId);
