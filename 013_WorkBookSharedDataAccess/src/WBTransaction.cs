@@ -10,7 +10,7 @@ namespace WorkBook.Shared.DataAccess;
 /// Wraps an OrmLite transaction so commit triggers queued background tasks and disposal releases
 /// the connection.
 /// </summary>
-public class WBTransaction : OrmLiteTransaction
+public class WBTransaction : OrmLiteTransaction, IDbTransaction
 {
     // Track whether Dispose has been called.
     private bool m_disposed = false;
