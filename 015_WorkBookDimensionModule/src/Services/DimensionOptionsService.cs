@@ -545,15 +545,17 @@ public class DimensionOptionsService : WorkBookService
         /*
          * Set
          */
+        var copies = new List<DimensionValue>();
         foreach (var value in values)
         {
-            // One source value is copied to every target line id by rewriting the same object; the
-            // Id and Key left on it are those of the last target, and all targets share the same
-            // Data.
+            // One source value is copied to every target line id as a separate object with its own
+            // Id and Key; all targets share the same Data.
             foreach (var id in request.LineIdDictionary[value.Id])
             {
-                value.Id = id;
-                value.Key = request.ToLineType.Value;
+                var copy = value.CreateCopy();
+                copy.Id = id;
+                copy.Key = request.ToLineType.Value;
+                copies.Add(copy);
 
                 // Override values replace the copied value for the given dimension numbers only;
                 // dimensions not in the override keep the source value.
@@ -575,7 +577,7 @@ public class DimensionOptionsService : WorkBookService
         {
             CompanyId = request.CompanyId,
             Active = true,
-            Values = values
+            Values = copies
         });
 
         /*
