@@ -1125,6 +1125,7 @@ namespace WorkBook.Dimension.Module.Services
             return request;
         }
 
+        [RequiredRole("2")]
         public async Task<bool> Delete(DimensionsDetailRolesDeleteRequest request)
         {
             var dimensionDetailRole = await Db.SingleByIdAsync<DimensionDetailRole>(request.Id);
