@@ -96,9 +96,9 @@ namespace WorkBook.Dimension.Module.Services
                 throw new WorkBookServerException($"Dimension configuration error: Reference key {request.DimensionConfiguration.Id} has neither reference column nor normalized column defined");
             }
             // The conditions are joined with OR, so a structure qualifies if it has a value in the
-            // reference column or is flagged in the normalized column. A single UnsafeWhere keeps
-            // the OR group together before the optional filter is ANDed on.
-            query.UnsafeWhere(string.Join(" OR ", wheres));
+            // reference column or is flagged in the normalized column. Parentheses keep the OR
+            // group together before the optional filter is ANDed on.
+            query.UnsafeWhere("(" + string.Join(" OR ", wheres) + ")");
             if (request.OnlyOptional && request.DimensionConfiguration.OptionalColumnName != null)
             {
                 // This is applied only when both OnlyOptional is set and the configuration names
