@@ -31,8 +31,8 @@ public class GetEmployeeWhereAboutsQueryHandler : Handler<GetEmployeeWhereAbouts
         {
             query.Where((EmployeeWhereaboutModel x) =>((x.From <= request.DateTimeRange.From.Value.Date  && x.To >= request.DateTimeRange.To.Value.Date.AddDays(1).AddMinutes(-1)) ||
                      (x.From >= request.DateTimeRange.From.Value.Date && x.To <= request.DateTimeRange.To.Value.Date.AddDays(1).AddSeconds(-1)) ||
-                     (x.From >= request.DateTimeRange.From.Value.Date && x.To >= request.DateTimeRange.To.Value.Date.AddDays(1)) ||
-                     (x.From <= request.DateTimeRange.From.Value.Date && x.To <= request.DateTimeRange.To.Value.Date.AddDays(1))));
+                     (x.From >= request.DateTimeRange.From.Value.Date && x.From < request.DateTimeRange.To.Value.Date.AddDays(1) && x.To >= request.DateTimeRange.To.Value.Date.AddDays(1)) ||
+                     (x.From <= request.DateTimeRange.From.Value.Date && x.To >= request.DateTimeRange.From.Value.Date && x.To <= request.DateTimeRange.To.Value.Date.AddDays(1))));
             
         }
         
