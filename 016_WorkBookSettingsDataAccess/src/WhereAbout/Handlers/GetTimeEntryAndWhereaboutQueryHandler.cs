@@ -25,9 +25,10 @@ public class GetTimeEntryAndWhereaboutQueryHandler : Handler<GetTimeEntryAndWher
 
     public override async Task<IReadOnlyCollection<TimeEntryAndWhereaboutHours>> Handle(GetTimeEntryAndWhereaboutQuery query)
     {
-        // Reads every time entry with no date or employee filter; StartTime and EndTime are read
+        // Reads time entries that overlap the requested range, with no employee filter; StartTime and EndTime are read
         // through Value.
         var queryResult = await _dbConnector.Db.From<TimeEntryModel>()
+            .Where(x => x.StartTime <= query.DateTimeRange.To.Value && x.EndTime >= query.DateTimeRange.From.Value)
             .Select(x => new
             {
                 Id = x.Id,
@@ -37,10 +38,10 @@ public class GetTimeEntryAndWhereaboutQueryHandler : Handler<GetTimeEntryAndWher
                 Type = TimeEntryAndWhereaboutHoursEnum.TimeEntry
             }).WBSelectAsync();
 
-        // Only public whereabouts are included, and an entry matches if it starts at or after From
-        // or ends at or before To.
+        // Only public whereabouts are included, and an entry matches if it starts at or before To
+        // and ends at or after From.
         var eamployeeWhereaboutresult = await _dbConnector.Db.From<EmployeeWhereaboutModel>().Where(b => b.AccessabilityTypeId == (int)AccessabilityTypeEnum.Public
-                                                                                   && (b.StartTime >= query.DateTimeRange.From.Value || b.EndTime <= query.DateTimeRange.To.Value))
+                                                                                   && (b.StartTime <= query.DateTimeRange.To.Value && b.EndTime >= query.DateTimeRange.From.Value))
             .Select(x => new
             {
                 Id = x.Id,
