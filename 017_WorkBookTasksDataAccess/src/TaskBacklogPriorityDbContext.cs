@@ -121,8 +121,8 @@ public class TaskBacklogPriorityDbContext : ITaskBacklogPriorityDbContext
         // The window always takes one extra row on the side named by isAbove. For example, order
         // 10 and neighbourCount 2 gives 7..12 when above and 8..13 when below. The item itself is
         // included.
-        int aboveCheck = isAbove ? 0 : 1;
-        int belowCheck = isAbove ? 1 : 0;
+        int aboveCheck = isAbove ? 1 : 0;
+        int belowCheck = isAbove ? 0 : 1;
         var sqlExpression = _dbConnector.Db.From<TaskBacklogPriorityOrderView>()
             .Where(x => x.BacklogPriorityOrder >= (backlogItem.BacklogPriorityOrder - neighbourCount - aboveCheck) &&
                         x.BacklogPriorityOrder <= (backlogItem.BacklogPriorityOrder + neighbourCount + belowCheck))
