@@ -348,9 +348,9 @@ public partial class TaskDbContext : ITaskDbContext
                                                                   .Select(x => x.TaskResId);
                             
                             // Candidates not under this approver's task resources and whose
-                            // activity id is 0 are dropped.
+                            // activity id is not 0 are dropped.
                             var taskResMissingActivity = taskResMissingActivityIds.Where(r => !taskIds.Contains(r.ParentId)
-                                                                                && r.TaskActivityId == 0)
+                                                                                && r.TaskActivityId != 0)
                                                                                 .Select(a => a.TaskResId).ToList();
                             taskResourcesToDeleteIds.UnionWith(taskResMissingActivity);
                             break;
