@@ -14,9 +14,12 @@ public class TaskNumberDbContext(IDbConnector dbConnector) : ITaskNumberDbContex
                                      .WBWhere(x => x.TaskType != (int)TaskType.SummaryTask, (x, v) => x.TaskType != v)
                                      .WBIn(x => x.PlanId, planIds, WBMultiOption.AND)
                                      .WBSelectAsync();
-        // This yields one pair per non-summary task, so a plan repeats once per task. A null
-        // TaskNumber on any such row makes Value throw.
-        var taskWithHighestTaskNumber = tasks.Select(t => (t.PlanId, t.TaskNumber!.Value)).ToList();
+        // This yields one pair per plan, holding the highest TaskNumber among its non-summary tasks.
+        // Rows without a TaskNumber are skipped.
+        var taskWithHighestTaskNumber = tasks.Where(t => t.TaskNumber.HasValue)
+                                             .GroupBy(t => t.PlanId)
+                                             .Select(g => (g.Key, g.Max(t => t.TaskNumber!.Value)))
+                                             .ToList();
         return taskWithHighestTaskNumber;
     }
 }
