@@ -112,8 +112,8 @@ namespace WorkBook.FinanceAdministration.DataAccess.DbContext.ProjectPosting
                                    $" {nameof(VisualizationProjectPostingModel.OriginalCurreny)}," +
                                    $" {nameof(VisualizationProjectPostingModel.OriginalCurrencyRate)}," +
 
-                                   $" {nameof(VisualizationProjectPostingModel.BankAccountId)}," +
-                                   $" {nameof(VisualizationProjectPostingModel.InterimAccountId)}" +
+                                   $" {nameof(VisualizationProjectPostingModel.InterimAccountId)}," +
+                                   $" {nameof(VisualizationProjectPostingModel.Amount)}" +
                                    
                                    $" FROM {jobAllPostings}";
             
@@ -131,7 +131,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.DbContext.ProjectPosting
                       $" {nameof(VisualizationProjectPostingModel.CreditorInvoiceNumber)}," +
                       $" {nameof(VisualizationProjectPostingModel.OriginalCurreny)}," +
                       $" {nameof(VisualizationProjectPostingModel.OriginalCurrencyRate)}," +
-                      $" SUM({nameof(VisualizationProjectPostingModel.Amount)})" +
+                      $" SUM({nameof(VisualizationProjectPostingModel.Amount)}) AS {nameof(VisualizationProjectPostingModel.Amount)}" +
 
                       $" FROM (SELECT * FROM ({sqlNoJobPostings}) as Allpo WHERE Allpo.Amount <> 0 UNION (SELECT * FROM ({selectAllPostings}) as Alp WHERE Alp.Amount <> 0)) as Posting_diff" +
 
