@@ -24,7 +24,7 @@ public static class IDbConnectionExtensions
 		{
 			// The create statement may carry a {{Collation}} placeholder; it is filled with the
 			// current database collation so text columns compare without collation conflicts.
-			cmd.CommandText = "SELECT CAST(DATABASEPROPERTYEX(DB_NAME(), 'Collation') AS NVARCHAR)";
+			cmd.CommandText = "SELECT CAST(DATABASEPROPERTYEX(DB_NAME(), 'Collation') AS SYSNAME)";
 			return await cmd.ScalarAsync<string>();
 		});
 
