@@ -24,7 +24,6 @@ namespace WorkBook.FinanceAdministration.DataAccess.Models.Enums
         /// Accessor for <see cref="HeaderId"/>.
         /// </summary>
         [PrimaryKey]
-        [AutoIncrement]
         [Alias("EnumHdrId")]
         [ApiMember(Name = "HeaderId", DataType = "integer", Format = "int32", IsRequired = true, Description = "Enum ID")]
         [GeneratedTypeOverride("wb.EnumType")]
@@ -34,7 +33,6 @@ namespace WorkBook.FinanceAdministration.DataAccess.Models.Enums
         /// Accessor for <see cref="Value"/>.
         /// </summary>
         [PrimaryKey]
-        [AutoIncrement]
         [Alias("EnumVal")]
         [ApiMember(Name = "Value", DataType = "integer", Format = "int32", IsRequired = true, Description = "Value")]
         public int Value { get; set; }
