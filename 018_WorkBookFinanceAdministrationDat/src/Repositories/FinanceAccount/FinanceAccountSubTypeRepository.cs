@@ -64,10 +64,9 @@ public class FinanceAccountSubTypeRepository : Repository<FinanceAccountSubTypeS
       }
 
       var missingIds = ids.Except(subtypes.Select(x => x.Id));
-      // Defaults are rows with no company or from a company outside companyIds, so a missing id
-      // may still resolve to another company's row.
+      // Defaults are rows with no company, so a missing id only resolves to a shared default row.
       var defaultQuery = Db.From<FinanceAccountSubTypeState>()
-                           .Where(x => (x.CompanyId == null || !companyIds.Contains((int)x.CompanyId)) && missingIds.Contains(x.Id) && x.LCID == lcid)
+                           .Where(x => x.CompanyId == null && missingIds.Contains(x.Id) && x.LCID == lcid)
                            .Select(x => x);
 
       var defaultValues = await Db.SelectAsync(defaultQuery);
