@@ -73,7 +73,7 @@ public class SPExecutor : ISPExecutor
 
 		// The output parameter is named after the DTO's Comment property, so renaming that
 		// property changes the procedure parameter name.
-		var commentParam = cmd.AddParam(nameof(VendInvCommentDTO.Comment), direction: ParameterDirection.Output);
+		var commentParam = cmd.AddParam(nameof(VendInvCommentDTO.Comment), direction: ParameterDirection.InputOutput);
 		commentParam.Value = command.InitialCommentValue;
 		await cmd.ExecuteNonQueryAsync();
 		// Reads the value only after execution; a DBNull result becomes an empty string here.
