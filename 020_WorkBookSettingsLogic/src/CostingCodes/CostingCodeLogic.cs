@@ -260,10 +260,10 @@ namespace WorkBook.Settings.Logic.CostingCodes
                     {
                         // A parent without access rows counts as an empty set.
                         var parentCodeAccess = costingCodeAccesses.GetValueOrDefault(parentCode.Id, new HashSet<int>());
-                        // Despite the subset name, access must equal the parent's exactly: child
-                        // {1,2} under parent {1,2,3} fails. A child with no access rows is skipped
+                        // Access must be a subset of the parent's: child {1,2} under parent
+                        // {1,2,3} passes. A child with no access rows is skipped
                         // here, since it is reported as having no access.
-                        if (costingCodeAccesses.TryGetValue(codeId, out var codeAccess) && !codeAccess.SetEquals(parentCodeAccess))
+                        if (costingCodeAccesses.TryGetValue(codeId, out var codeAccess) && !codeAccess.IsSubsetOf(parentCodeAccess))
                         {
                             failures.Add(new CostingCodeSetupFailure(validationType, costingCode.Id, costingCode.ParentId.Value));
                         }
@@ -320,7 +320,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
                 // Duplicate entries for the same job and task collapse into one failure.
                 usingTimeEntry.Add((timeEntry.JobId, timeEntry.TaskId));
             }
-            return GetExpenseTypeIssues(usingTimeEntry, affectedData, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingTimeEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowTimeEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnTask);
         }
 
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeExpenseVendorCostEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
@@ -339,7 +339,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingVendorCost.Add((vendorCost.JobId, vendorCost.TaskId));
             }
-            return GetExpenseTypeIssues(usingVendorCost, affectedData, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnTask);
+            return GetExpenseTypeIssues(usingVendorCost, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowVendorCost).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnTask);
         }
       
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodePersonalExpenseEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
@@ -360,7 +360,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
                 // id.
                 usingExpenseEntry.Add((expenseEntry.JobId!.Value, expenseEntry.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowPersonalExpense).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnTask);
         }
 
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeMaterialsEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
@@ -379,7 +379,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingExpenseEntry.Add((material.JobId!.Value, material.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowMaterialEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnTask);
         }
         
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeMileageEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
@@ -398,7 +398,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingExpenseEntry.Add((mileage.JobId!.Value, mileage.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowMileageEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnTask);
             
         }
 
