@@ -69,7 +69,7 @@ public class CreditorInvoiceVoucherNumber
 
 	public static implicit operator string(CreditorInvoiceVoucherNumber voucherNumber)
 	{
-		return voucherNumber._value;
+		return voucherNumber?._value;
 	}
 
 	public override string ToString()
