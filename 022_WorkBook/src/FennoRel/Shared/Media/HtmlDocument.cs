@@ -72,7 +72,7 @@ public class HtmlDocument : IDisposable
     public void ReplaceHugeImages(string altText)
     {
         Document document = _documentServer.Document;
-        for (var i = 0; i < document.Images.Count; i++)
+        for (var i = document.Images.Count - 1; i >= 0; i--)
         {
             DocumentImage image = document.Images[i];
             var imageSize = image.Image.SizeInOriginalUnits;
