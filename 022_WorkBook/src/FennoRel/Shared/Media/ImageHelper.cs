@@ -138,7 +138,7 @@ public static class ImageHelper
     public static byte[] ResizeAndGetBytes(this Stream imageSource, uint size)
     {
         using var imgToResize = new MagickImage(imageSource);
-        TakeCenterAndResizeImage(imgToResize, size);
+        ResizeImage(imgToResize, size, size);
 
         using var streamOut = new MemoryStream();
         imgToResize.Write(streamOut, MagickFormat.Png);
