@@ -96,7 +96,6 @@ public static class PdfDocumentStamper
 
         // Measured before drawing so that the right alignment can subtract the width.
         SizeF contentSize = graphics.MeasureString(options.TextContent, stringFont, PdfStringFormat.GenericDefault);
-        currentPosition.Y -= ConvertFromPdfUnits(options.DefaultMargin, 96);
         graphics.DrawString(options.TextContent, stringFont, stringBrush, new PointF(currentPosition.X - contentSize.Width, currentPosition.Y));
         currentPosition.Y += contentSize.Height;
     }
