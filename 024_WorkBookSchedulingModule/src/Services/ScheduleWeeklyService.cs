@@ -31,7 +31,7 @@ namespace WorkBook.Scheduling.Module.Services
             {
                 int id = 0, scope = 0;
                 string[] extended = request.ExtendedFilter.Split(';');
-                if (int.TryParse(extended[1], out id)) request.ScopeReferenceId = id;
+                if (extended.Length > 1 && int.TryParse(extended[1], out id)) request.ScopeReferenceId = id;
                 if (int.TryParse(extended[0], out scope)) request.Scope = scope;
             }
 
