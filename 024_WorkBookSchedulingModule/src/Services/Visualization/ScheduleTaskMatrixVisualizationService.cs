@@ -202,10 +202,10 @@ public partial class ScheduleTaskMatrixVisualizationService : WorkBookService
             // Spreads TaskHours in slices of sys_minDistributeMinutes across StartDate..EndDate,
             // cycling over the dates until nothing remains. Example: 5 hours, 60 minutes, three
             // days gives 2, 2 and 1 hours; the last slice is capped at what remains.
-            while (remainingHours > 0)
+            while (remainingHours > 0 && data.StartDate <= data.EndDate)
             {
-                // If EndDate is before StartDate this loop never runs and the outer while never
-                // ends while remainingHours is positive.
+                // If EndDate is before StartDate the outer while does not run, so no hours are
+                // distributed.
                 for (DateTime date = data.StartDate; date <= data.EndDate; date = date.AddDays(1))
                 {
                     if (remainingHours <= 0)
