@@ -81,7 +81,7 @@ namespace WorkBook.Report.WebSite
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            Page.LoadComplete += new EventHandler(Page_LoadComplete);
+            Page.PreRenderComplete += new EventHandler(Page_LoadComplete);
 
             RegisterAsyncTask(new PageAsyncTask(PageLoadAsync));
         }
@@ -114,7 +114,7 @@ namespace WorkBook.Report.WebSite
                     var parameters = (Dictionary<string, object>)serializer.DeserializeObject(oneTimeToken.TokenValue1);
                     UserId = (int)parameters["UserId"];
                     ReportId = (int)parameters["ReportId"];
-                    CopyLayoutId = parameters.ContainsKey("LayoutId") ? (int)parameters["LayoutId"] : 0;
+                    CopyLayoutId = parameters.ContainsKey("LayoutId") ? (int)parameters["LayoutId"] : (int?)null;
                     CopyTheLayout = (bool)parameters["Copy"];
                     Custom = (bool)parameters["Custom"];
 
