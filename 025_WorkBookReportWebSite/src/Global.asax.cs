@@ -22,7 +22,7 @@ namespace WorkBook.Report.WebSite
     {
         /// <summary>
         /// These paths are the only ones served without an authenticated session, so each must
-        /// check its own single-use token. The match is a case-insensitive suffix of the path.
+        /// check its own single-use token. The match is a case-insensitive comparison with the file name of the handler path.
         /// </summary>
         private readonly HashSet<string> allowedPaths = new HashSet<string>() { "Export.ashx", "Document.aspx", "PDF.aspx", "PDFExport.ashx", "PDFExportZip.ashx", "ServerHealth.ashx", "Waiting.html" };
         private ILoggerFactory loggerFactory;
@@ -31,9 +31,10 @@ namespace WorkBook.Report.WebSite
         {
             IRequest request = HostContext.GetCurrentRequest();
 
-            // A request whose path ends with any listed name passes through here even when
+            // A request whose handler file name is a listed name passes through here even when
             // unauthenticated. Every other path needs an authenticated user.
-            if (!allowedPaths.Any(x => request.PathInfo.EndsWithIgnoreCase(x)) && !request.IsAuthenticated())
+            string handlerFileName = VirtualPathUtility.GetFileName(Context.Request.FilePath);
+            if (!allowedPaths.Any(x => string.Equals(handlerFileName, x, StringComparison.OrdinalIgnoreCase)) && !request.IsAuthenticated())
             {
                 Context.Response.StatusCode = 401;
                 // CompleteRequest skips the rest of the pipeline, so the 401 goes back with no
