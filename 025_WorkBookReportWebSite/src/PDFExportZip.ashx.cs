@@ -135,8 +135,10 @@ namespace WorkBook.Report.WebSite
             // CreateBitmap takes a one-based page number, so the zero-based index is shifted by
             // one.
             using (var bitmap = processor.CreateBitmap(pageNumber + 1, largestEdgeLength))
+            using (var buffer = new MemoryStream())
             {
-                bitmap.Save(stream, ImageFormat.Png);
+                bitmap.Save(buffer, ImageFormat.Png);
+                buffer.WriteTo(stream);
             }
         }
 
@@ -149,7 +151,11 @@ namespace WorkBook.Report.WebSite
                 {
                     graphics.Clear(Color.White);
                 }
-                bitmap.Save(stream, ImageFormat.Png);
+                using (var buffer = new MemoryStream())
+                {
+                    bitmap.Save(buffer, ImageFormat.Png);
+                    buffer.WriteTo(stream);
+                }
             }
         }
     }
