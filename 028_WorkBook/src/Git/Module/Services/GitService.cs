@@ -86,9 +86,12 @@ namespace WorkBook.Git.Module.Services
             var taskList = CreateTaskList(title);
 
             // This lookup throws if the git user is unmapped and no bot user is configured with a
-            // matching resource. When it returns null instead, the later creator.Id dereference
-            // fails.
+            // matching resource. When it returns null instead, the call returns false.
             var creatorResource = await GetCreator(creatorGitUser);
+            if (creatorResource == null)
+            {
+                return false;
+            }
             var assignedResource = await GetAssignee(assignee);
 
             // Routing checks the key on the root object, not which lookup matched, so both
@@ -309,10 +312,18 @@ namespace WorkBook.Git.Module.Services
 
         private async Task<string> SentryShortIssueId(string body)
         {
-            // When "/issues/" is absent, IndexOf returns -1 and position becomes 7. A missing
-            // trailing '/' makes end -1, and Substring throws.
+            // When the body is empty, "/issues/" is absent or the trailing '/' is missing, no id
+            // is returned.
+            if (string.IsNullOrEmpty(body) || body.IndexOf("/issues/") < 0)
+            {
+                return null;
+            }
             var position = body.IndexOf("/issues/") + 8;
             var end = body.IndexOf("/", position);
+            if (end < 0)
+            {
+                return null;
+            }
 
             var issueNumber = body.Substring(position, end - position);
 
@@ -498,10 +509,9 @@ namespace WorkBook.Git.Module.Services
                 // senders that send lowercase hex.
                 var output = BitConverter.ToString(hash).Replace("-", string.Empty);
 
-                return string.Equals(
-                    output,
-                    splitter[1],
-                    StringComparison.OrdinalIgnoreCase);
+                return CryptographicOperations.FixedTimeEquals(
+                    Encoding.ASCII.GetBytes(output.ToLowerInvariant()),
+                    Encoding.ASCII.GetBytes(splitter[1].ToLowerInvariant()));
             }
         }
     }
