@@ -75,9 +75,9 @@ namespace WorkBook.PersonalExpense.Module.Services
                     throw new WorkBookMessageException(GetMessage(MessageEnum.TimeRegistrationDescRequired), MessageEnum.TimeRegistrationDescRequired);
             }
 
-            // This is true when any of Description, Hours, TaskId or Billable differs from the
+            // This is true when none of Description, Hours, TaskId or Billable differs from the
             // stored value. It is passed on as the accounting-period flag for the allowed check.
-            var skipAccountingPeriodCheck = po.AnyChanged(x => new { x.Description, x.Hours, x.TaskId, x.Billable });
+            var skipAccountingPeriodCheck = !po.AnyChanged(x => new { x.Description, x.Hours, x.TaskId, x.Billable });
 
             // We're trying to delay some calls here to the last possible moment, in case we do not need them or invoke them multiple times
 
