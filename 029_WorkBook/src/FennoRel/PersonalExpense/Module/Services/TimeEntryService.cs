@@ -129,7 +129,7 @@ namespace FennoRel.PersonalExpense.Module.Services
                 }
             }
 
-            existEq.Where(x => (x.StartDate <= earliestDate && x.EndDate >= earliestDate) || (x.StartDate <= latestDate && x.EndDate >= latestDate));
+            existEq.Where(x => x.StartDate <= latestDate && x.EndDate >= earliestDate);
             existEq.Select(x => new
             {
                 x.Id,
@@ -146,7 +146,7 @@ namespace FennoRel.PersonalExpense.Module.Services
                 bool exist = false;
                 if (checks[i].CheckWeek)
                 {
-                    var firstDay = dic_firstDays[checks[i].EmployeeId].FirstOrDefault(x => x.OriginalDate == checks[i].Date);
+                    var firstDay = dic_firstDays.ContainsKey(checks[i].EmployeeId) ? dic_firstDays[checks[i].EmployeeId].FirstOrDefault(x => x.OriginalDate == checks[i].Date) : null;
                     if (firstDay == null)
                     {
                         ret.Add(new TimeEntryAllowedDetailsVisualization()
@@ -215,7 +215,7 @@ namespace FennoRel.PersonalExpense.Module.Services
             {
                 var taskProgress = item;
 
-                var data = await Db.SqlScalarAsync<int>("SELECT ProgressStatusId FROM TaskRes WHERE TaskId = @taskId AND ResId = @resId", new { taskId = item.TaskId, resId = UserSession.UserId });
+                var data = await Db.SqlScalarAsync<int>("SELECT ProgressStatusId FROM TaskRes WHERE TaskId = @taskId AND ResId = @resId", new { taskId = item.TaskId, resId = item.ResourceId });
                 taskProgress.ProgressStatusId = data;
             }
 
