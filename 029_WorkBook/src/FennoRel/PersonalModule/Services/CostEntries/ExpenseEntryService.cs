@@ -137,7 +137,7 @@ namespace FennoRel.PersonalModule.Services.CostEntries
                 FileName = fileName,
                 RequestStream = this.Request.Files.First().InputStream
             }, "PUT");
-            var items = new Dictionary<string, string>(); items.Add("Id", request.Id.ToString()); items.Add("ReceiptFile", fileName); items.Add("ReciptFileId", null);
+            var items = new Dictionary<string, string>(); items.Add("Id", request.Id.ToString()); items.Add("ReceiptFile", fileName); items.Add("ReceiptFileId", null);
             await (await ((PelreTiaService)this).PatchObject<ExpenseEntry>(this._userSessionProvider, items)).Execute();
             return fileName;
         }
