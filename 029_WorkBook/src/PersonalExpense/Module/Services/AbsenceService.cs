@@ -153,7 +153,7 @@ namespace WorkBook.PersonalExpense.Module.Services
             }
 
             var q = Db.From<AbsenceRequest>();
-            q.LeftJoin<AbsenceCode>((x, y) => x.Id == y.Id);
+            q.LeftJoin<AbsenceCode>((x, y) => x.AbsenceID == y.Id);
             q.Where<AbsenceRequest>(x => x.ResourceId == request.ResourceId && x.Deleted != true && x.ApprovalStatus == 20);
             if (request.Start.HasValue)
             {
@@ -203,7 +203,7 @@ namespace WorkBook.PersonalExpense.Module.Services
             }
 
             var q = Db.From<AbsenceRequest>();
-            q.LeftJoin<AbsenceCode>((x, y) => x.Id == y.Id);
+            q.LeftJoin<AbsenceCode>((x, y) => x.AbsenceID == y.Id);
             q.Where<AbsenceRequest>(x => x.ResourceId == request.ResourceId && x.Deleted != true && x.ApprovalStatus == 20 && x.Id == request.Id);
 
             return await Db.SingleAsync<AbsenceRequestAndCodeVisualization>(q);
