@@ -262,7 +262,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
         public int Post(ApproveExpenseEntryRequest request)
         {
-            Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryApprove] @UID,@ExpenseEntryRecId ", new { UID = request.ResourceId, ExpenseEntryRecId = request.Id });
+            Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryApprove] @UID,@ExpenseEntryRecId ", new { UID = UserSession.UserId, ExpenseEntryRecId = request.Id });
             return request.Id;
         }
 
@@ -270,7 +270,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
         public int Post(RejectExpenseEntryRequest request)
         {
-            Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryReject] @UID,@ExpenseEntryRecId,@RejectComment ", new { UID = request.ResourceId, ExpenseEntryRecId = request.Id, RejectComment= request.RejectComment });
+            Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryReject] @UID,@ExpenseEntryRecId,@RejectComment ", new { UID = UserSession.UserId, ExpenseEntryRecId = request.Id, RejectComment= request.RejectComment });
             return request.Id;
         }
 
@@ -279,7 +279,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         {
             var fileStore = ServiceStack.HostContext.Resolve<WorkBook.Storage.Module.Services.StorageManagerService>();
 
-            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @CompId", new { CompId = request.CompanyId });
+            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = {0}", request.CompanyId);
             if (request2 == null) throw new Exception("CompanyId is not valid");
 
             if (Request.Files.Count() == 0) throw new Exception("No file provided");
@@ -308,7 +308,9 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             var t = Db.UpdateOnly(FileUpdate2.ConvertTo<ReciptFileDTO>(), ev => ev.Update(update).Where(x => x.Id == FileUpdate2.Id));
 
             //Step 2 is to update the ExpenseEntryTable
-            Db.UpdateOnly(new ExpenseEntryDTO { ReciptFileId = t }, p => p.ReciptFileId, p => p.Id == request.Id);
+            var dbFile = Db.Single<ReciptFileDTO>(x => x.Id == request.Id);
+            if (dbFile != null && dbFile.ExpenseEntryRecId != null)
+                Db.UpdateOnly(new ExpenseEntryDTO { ReciptFileId = request.Id }, p => p.ReciptFileId, p => p.Id == dbFile.ExpenseEntryRecId);
 
             return newFilename;
         }
@@ -318,7 +320,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             var fileStore = ServiceStack.HostContext.Resolve<WorkBook.Storage.Module.Services.StorageManagerService>(); //FileStore
 
-            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @CompId", new { CompId = request.CompanyId });
+            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = {0}", request.CompanyId);
             if (request2 == null) throw new Exception("CompanyId is not valid");
 
             var filename = Db.ScalarFmt<string>("SELECT ReceiptFileName FROM ExpenseEntryReciptFile WHERE ExpenseEntryReciptFileId= {0} order by UploadDate", request.Id);
@@ -336,7 +338,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         {
             var fileStore = ServiceStack.HostContext.Resolve<WorkBook.Storage.Module.Services.StorageManagerService>(); //FileStore
 
-            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @CompId", new { CompId = request.CompanyId });
+            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = {0}", request.CompanyId);
             if (request2 == null) throw new Exception("CompanyId is not valid");
 
             var filename = Db.ScalarFmt<string>("SELECT ReceiptFileName FROM ExpenseEntryReciptFile WHERE ExpenseEntryReciptFileId= {0} order by UploadDate", request.Id);
@@ -356,7 +358,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         {
             var fileStore = ServiceStack.HostContext.Resolve<WorkBook.Storage.Module.Services.StorageManagerService>();
 
-            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @CompId", new { CompId = request.CompanyId });
+            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = {0}", request.CompanyId);
             if (request2 == null) throw new Exception("CompanyId is not valid");
 
             if (Request.Files.Count() == 0) throw new Exception("No file provided");
@@ -407,7 +409,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         {
             var fileStore = ServiceStack.HostContext.Resolve<WorkBook.Storage.Module.Services.StorageManagerService>(); //FileStore
 
-            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @CompId", new { CompId = request.CompanyId });
+            var request2 = Db.SingleFmt<VoucherFolderUncList>("SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = {0}", request.CompanyId);
             if (request2 == null) throw new Exception("CompanyId is not valid");
 
             var filename = Db.ScalarFmt<string>("SELECT ReceiptFile FROM ExpenseEntry WHERE ExpenseEntry.RecID= {0}", request.Id);
