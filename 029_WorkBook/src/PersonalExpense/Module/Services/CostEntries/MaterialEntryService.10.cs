@@ -97,6 +97,13 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 throw new WorkBookMessageException("Material entry with id " + request.Id + " not found");
             }
 
+            Employee resource = await _materialEntryLogic.ValidateMaterialEntryEmployee(materialEntry.ResourceId);
+
+            if (materialEntry.ResourceId != UserSession.UserId && (resource == null || resource.ManagerResourceId != UserSession.UserId))
+            {
+                throw MessageException(MessageEnum.MaterialNotAllowedToCreateOrEditExpensesForTheEmployee);
+            }
+
             materialEntry.Id = 0;
             materialEntry.UpdateDate = DateTime.Now;
             materialEntry.ApprovalStatus = 10;
