@@ -27,7 +27,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             var mainEntry = await Get(new MaterialEntryRequest { Id = request.Id });
             await Db.SqlScalarAsync<int>("exec JobMatExpReopen @UID, @JobMatExpId, @ReopenComment", new
             {
-                this.UserSession.UserId,
+                UID = this.UserSession.UserId,
                 JobMatExpId = request.Id,
                 ReopenComment = request.Comment
             });
@@ -93,7 +93,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             var mainEntry = await Get(new MaterialEntryRequest { Id = request.Id });
             await Db.SqlScalarAsync<int>("exec JobMatExpReject @UID, @JobMatExpId, @RejectComment", new
             {
-                this.UserSession.UserId,
+                UID = this.UserSession.UserId,
                 JobMatExpId = request.Id,
                 RejectComment = request.Comment
             });
