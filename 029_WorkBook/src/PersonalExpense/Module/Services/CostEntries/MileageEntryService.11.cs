@@ -49,7 +49,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             if ((request.JobMode ?? (int)MileageEntryJobMode.All) == (int)MileageEntryJobMode.All) jbrequest.AlwaysLoadedTabels = new List<JobAccessAlwaysJoinTabel>() { JobAccessAlwaysJoinTabel.answers };
             SqlExpression<Shared.ServiceModel.DTO.Job.Job> sqlQuery;
 
-            if (request.ResourceId == UserSession.UserId) sqlQuery = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(jbrequest);
+            if (resource == UserSession.UserId) sqlQuery = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(jbrequest);
             else
             {
                 var employee = await _mileageEntryLogic.ValidateMileageEntryEmployee((int)request.ResourceId);
@@ -222,7 +222,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             FROM            CPH_PunchResource P  WHERE P.ResourceId=@resourceId
             Union
             SELECT P.ResourceEmplID AS Id,P.ConsumerName AS ElementName
-            From CPH_PunchResourceEmpl P Where P.UnionConsmerCompany != null) KK Left Outer Join ( SELECT 2 AS UsedInJobPlan,2 AS HasTasks,2 AS Hasreporting ) SS on KK.id =999",
+            From CPH_PunchResourceEmpl P Where P.UnionConsmerCompany IS NOT NULL) KK Left Outer Join ( SELECT 2 AS UsedInJobPlan,2 AS HasTasks,2 AS Hasreporting ) SS on KK.id =999",
              new { resourceId = request.ResourceReference });
             }
             else
@@ -233,7 +233,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             FROM            CPH_PunchResource P  WHERE P.ResourceId=@resourceId
             Union
             SELECT 2 AS Id,P.ConsumerName AS ElementName
-            From CPH_PunchResourceEmpl P Where P.UnionConsmerCompany != null
+            From CPH_PunchResourceEmpl P Where P.UnionConsmerCompany IS NOT NULL
             Union 
             SELECT UsedInJobPlan AS Id,HasTasks AS ElementName
             From Timereg2 Where EntityId=2 AND ResourceId=@resourceId AND EntityIdKey=@entryId ) KK 
@@ -290,6 +290,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             }
             else
             {
+                ValidateAccess(Shared.Constants.CompanyEmployeeAccess.mileageentry);
                 var resourceReferanceEntity = request.ConvertTo<MileageDirveLocationReference>();
                 var refereces = new MileageDirveLocationReference() { ResourceReference = resourceReferanceEntity.ResourceReference, DistanceToWork = resourceReferanceEntity.DistanceToWork, AddressLong = resourceReferanceEntity.AddressLong, Code = resourceReferanceEntity.Code, Description = resourceReferanceEntity.Description, ResRefRefrenceType = resourceReferanceEntity.ResRefRefrenceType, RefrenceId = resourceReferanceEntity.RefrenceId, State = resourceReferanceEntity.State, Zip = resourceReferanceEntity.Zip, Id = resourceReferanceEntity.Id, Distance = resourceReferanceEntity.Distance, City = resourceReferanceEntity.City, Address = resourceReferanceEntity.Address };
                 switch (refereces.ResRefRefrenceType)
@@ -505,9 +506,11 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             await Db.DeleteAllAsync(meartics2delete);
         }
 
-        public Task<MileageEntry> Get(MileageEntryReferenceIdRequest request)
+        public async Task<MileageEntry> Get(MileageEntryReferenceIdRequest request)
         {
-            return Db.SingleAsync<MileageEntry>(x => x.Where(y => y.Id == request.Id && y.MileageEntryStatus != MileageEntryStatus.IsDeleted).OrderByDescending(y => y.Id));
+            var mileageEntry = await Db.SingleAsync<MileageEntry>(x => x.Where(y => y.Id == request.Id && y.MileageEntryStatus != MileageEntryStatus.IsDeleted).OrderByDescending(y => y.Id));
+            if (mileageEntry != null) await _mileageEntryLogic.ValidateMileageEntryEmployee(mileageEntry.ResourceReference);
+            return mileageEntry;
         }
 
         public async Task Get(RemoveMileageEntriesWithStatusRequest request)
