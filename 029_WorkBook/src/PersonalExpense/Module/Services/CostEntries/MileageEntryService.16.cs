@@ -86,7 +86,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             }
 
             // Check activity if changed
-            if (po.Changed(x => x.ActivityId))
+            if (po.Changed(x => x.ActivityId) && po.Current.ActivityId.HasValue)
             {
                 // The lookup is filtered by company and AllowMileageEntry, so an activity from
                 // another company, or one that does not allow mileage entry, returns an empty
