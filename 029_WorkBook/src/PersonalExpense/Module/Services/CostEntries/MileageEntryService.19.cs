@@ -58,6 +58,15 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                     await Db.UpdateAsync(mApprover);
                 }
 
+                newId = (int)await Db.InsertAsync(new MileageApprover
+                {
+                    MileageId = request.EntryId,
+                    ResourceId = request.ResourceId,
+                    RoleId = 30,
+                    Priority = 1,
+                    AddedByResourceId = UserSession.UserId
+                }, selectIdentity: true);
+
                 await RunInProcessAsync(() => NotificationReceipientUtils.PreparePendingMileageApproverNotification(
                     string.Empty, request.EntryId, Db));
             }
