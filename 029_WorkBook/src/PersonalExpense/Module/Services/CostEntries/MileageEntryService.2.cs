@@ -71,9 +71,9 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             var mandatoryAddresses = this.GetSystemVariable<bool>(SystemVariableEnum.MileageAddressMandatory);
             
-            // This check runs only while the MileageAddressMandatory variable is false. It refuses
+            // This check runs only while the MileageAddressMandatory variable is true. It refuses
             // a patch that clears the start or end location.
-            if (!mandatoryAddresses && 
+            if (mandatoryAddresses && 
                 (changes.Contains("StartLocationId") && po.Current.StartLocationId == null ||
                 changes.Contains("EndLocationId") && po.Current.EndLocationId == null))
             {
@@ -85,10 +85,10 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 throw new WorkBookServerException($"Invalid input. {nameof(po.Current.EmployeePaymentSettlementType)} value is {po.Current.EmployeePaymentSettlementType}. Supported values are 1,2 and 3 (See enum 123)");
             }
 
-            // A change of job or employee on an entry that has a job clears the task unless the
-            // same patch sets it, then checks job access and takes the company, currency and
-            // default end address from the job.
-            if (po.Current.JobId != null && (changes.Contains("JobId") || changes.Contains("EmployeeId")))
+            // A change of job or employee on an entry that has or had a job clears the task unless
+            // the same patch sets it, then checks job access and takes the company, currency and
+            // default end address from the job, or clears the company when the job is removed.
+            if ((po.Current.JobId != null || po.Original.JobId != null) && (changes.Contains("JobId") || changes.Contains("EmployeeId")))
             {
                 if (!changes.Contains("TaskId"))
                 {
