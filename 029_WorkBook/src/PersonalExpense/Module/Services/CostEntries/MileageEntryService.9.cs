@@ -177,7 +177,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                      EmployeeIsManager = mh.Employee.IsManager,
                      ExchangeRate = mh.ExchangeRate,
                      Id = mh.Id,
-                     MasterDocumentId = mh.Id,
+                     MasterDocumentId = mh.MasterDocumentId,
                      ActivityId = mh.Id,                   
                      MerchantCode = mh.Merchant.Code,
                      MerchantCompanyName = mh.Merchant.CompanyName,
