@@ -64,7 +64,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             }
 
             if (!GetSystemVariable<bool>(SystemVariableEnum._799) &&
-                (changes.Contains(nameof(MileageDTO.StartLocationId)) && !po.Current.StartLocationId.HasValue || changes.Contains(nameof(MileageDTO.EndLocationId)) && !po.Current.StartLocationId.HasValue))
+                (changes.Contains(nameof(MileageDTO.StartLocationId)) && !po.Current.StartLocationId.HasValue || changes.Contains(nameof(MileageDTO.EndLocationId)) && !po.Current.EndLocationId.HasValue))
             {
                 throw MessageException(MessageEnum._66324);
             }
