@@ -74,7 +74,7 @@ namespace WorkBook.Server.Shared
                 if (messageSeparator > 0)
                 {
                     int.TryParse(newMessage.Substring(messageIdx + 3, messageSeparator - messageIdx - 3), out messageId);
-                    newMessage = newMessage.Substring(messageSeparator + 4, newMessage.Length - (messageSeparator + 4)); //+4 skips the end tag and the following space
+                    newMessage = newMessage.Substring(System.Math.Min(messageSeparator + 4, newMessage.Length)); //+4 skips the end tag and the following space
                 }
             
             }
