@@ -115,7 +115,7 @@ namespace WorkBook.Server.Shared
 
                     // Skips the three "$" signs and the single space after them: end + 4 = 9 gives
                     // "Not allowed".
-                    searchMessage = searchMessage.Substring(end + 4, searchMessage.Length - (end + 4));
+                    searchMessage = searchMessage.Substring(Math.Min(end + 4, searchMessage.Length));
                 }
             }
 
