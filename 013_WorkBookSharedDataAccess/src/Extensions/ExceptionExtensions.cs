@@ -182,7 +182,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
                     // Skips "$$$" plus one more character, so the message is expected to start one
                     // character after the delimiter, usually a space.
-                    cleanMessage = cleanMessage.Substring(messageIndex + 4, cleanMessage.Length - (messageIndex + 4));
+                    cleanMessage = cleanMessage.Substring(System.Math.Min(messageIndex + 4, cleanMessage.Length));
                 }
             }
 
