@@ -1534,7 +1534,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                         if (idy > 0)
                         {
                             int.TryParse(infoErr.Substring(idx + 3, idy-idx-3), out err);
-                            infoErr = infoErr.Substring(idy + 4, infoErr.Length - (idy + 4));
+                            infoErr = infoErr.Substring(Math.Min(idy + 4, infoErr.Length));
                         }
                     }
                     errMsg = string.Format("Error: {0} - {1}", err, infoErr);
