@@ -118,12 +118,14 @@ namespace WorkBook.Utility.Mailing
 
                 var redirects = await dataContext.GetSysVal("SMTPRedirectMails");
                 // Outside production a non-empty SMTPRedirectMails list replaces the To
-                // recipients; unlike the SMTP path, Cc and Bcc are kept here.
+                // recipients; as in the SMTP path, Cc and Bcc are cleared.
                 if (!string.IsNullOrWhiteSpace(redirects) && !dataContext.IsProd)
                 {
                     message.ToRecipients = redirects
                         .Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
                         .Select(x => new Recipient { EmailAddress = new EmailAddress { Address = x.Trim() } });
+                    message.CcRecipients = null;
+                    message.BccRecipients = null;
                 }
             }
 
@@ -207,12 +209,13 @@ namespace WorkBook.Utility.Mailing
                                     Name = stringToReplace,
                                     ODataType = "#microsoft.graph.fileAttachment"
                                 });
+                                imgSourceAttribute.Value = "cid:" + HttpUtility.UrlEncode(stringToReplace);
                             }
                         }
                     }
                 }
 
-                // The img src is left unchanged here, so the HTML still carries the data URI.
+                // Each img src now points to its inline picture by content id.
                 message.Body = new ItemBody
                 {
                     Content = htmlInstance.Dom.OuterHtml,
@@ -227,7 +230,6 @@ namespace WorkBook.Utility.Mailing
             #endregion
 
             #region attachments
-            // The inline pictures are attached only when Attachments is non-null.
             // AttachmentsFileNames must be at least as long as Attachments, or indexing it throws.
             if (mailMessage.Attachments != null)
             {
@@ -254,6 +256,10 @@ namespace WorkBook.Utility.Mailing
                     }
                 }
 
+                message.Attachments = messageAttachmentsCollectionPage;
+            }
+            else if (messageAttachmentsCollectionPage.Count > 0)
+            {
                 message.Attachments = messageAttachmentsCollectionPage;
             }
             #endregion attachments
