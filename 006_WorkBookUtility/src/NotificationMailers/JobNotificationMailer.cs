@@ -41,7 +41,7 @@ namespace WorkBook.Utility.NotificationMailers
 
                 // Used as the subject only when the template has neither subject nor body, e.g.
                 // "42: Roof repair".
-                var mailSubject = $"{jobConversation.Job.Id}: {jobConversation.Job.Name}";
+                var defaultSubject = $"{jobConversation.Job.Id}: {jobConversation.Job.Name}";
 
                 // Loaded once for the comment and reused for every recipient.
                 var fieldValues = await mailTextQuerier.GetMailTextFieldValuesAsync(comment.Id).ConfigureAwait(false);
@@ -53,6 +53,7 @@ namespace WorkBook.Utility.NotificationMailers
                     if (await NotificationMailer.ShouldEmailBeSend(resource, comment, connectionFactory).ConfigureAwait(false))
                     {
                         var body = string.Empty;
+                        var mailSubject = defaultSubject;
                         // Fetched per recipient because each may have a different interface
                         // language.
                         var mailText = await mailTextQuerier.GetMailTextAboutNewMessageInJob(resource.Resource.InterfaceLcid).ConfigureAwait(false);
