@@ -57,7 +57,7 @@ namespace WorkBook.Utility.NotificationMailers
                     return;
                 }
 
-                string mailSubject = $"{ticketConversation.Task.Id}: {ticketConversation.Task.Name}";
+                string defaultSubject = $"{ticketConversation.Task.Id}: {ticketConversation.Task.Name}";
                 var fieldValues = await mailTextQuerier.GetMailTextFieldValuesAsync(comment.Id);
 
                 // Members are filtered by resource so the comment's author is never mailed.
@@ -67,6 +67,7 @@ namespace WorkBook.Utility.NotificationMailers
                     if (await NotificationMailer.ShouldEmailBeSend(resource, comment, connectionFactory))
                     {
                         string mailBody = String.Empty;
+                        string mailSubject = defaultSubject;
 
                         var mailText = await mailTextQuerier.GetMailTextAboutNewMessageInTicket(resource.Resource.InterfaceLcid);
 
