@@ -81,6 +81,9 @@ namespace WorkBook.Utility.NotificationMailers
                                 body = body.Replace("<ReplyPageLink>", url);
                                 foreach (var fieldValue in fieldValues)
                                 {
+                                    if (string.IsNullOrWhiteSpace(fieldValue.FieldTag))
+                                        continue;
+
                                     // The subject gets raw values with line breaks as <br />,
                                     // while the body gets HTML-encoded values.
                                     string format = (fieldValue.FieldValue ?? string.Empty).Replace("\r", "<br />").Replace("\n", "<br />");
