@@ -86,6 +86,9 @@ namespace WorkBook.Utility.NotificationMailers
                                 body = body.Replace("<ReplyPageLink>", url);
                                 foreach (var fieldValue in fieldValues)
                                 {
+                                    if (string.IsNullOrWhiteSpace(fieldValue.FieldTag))
+                                        continue;
+
                                     // The subject takes raw field values and the body takes
                                     // HTML-encoded ones; both turn CR and LF into <br />.
                                     string format = (fieldValue.FieldValue ?? string.Empty).Replace("\r", "<br />").Replace("\n", "<br />");
