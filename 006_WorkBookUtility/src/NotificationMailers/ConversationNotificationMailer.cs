@@ -88,6 +88,9 @@ namespace WorkBook.Utility.NotificationMailers
                         body = body.Replace("<ReplyPageLink>", url);
                         foreach (var fieldValue in fieldValues)
                         {
+                            if (string.IsNullOrWhiteSpace(fieldValue.FieldTag))
+                                continue;
+
                             //change KeyValue found in the database into htmlBreaks for reading purpose
                             var fieldValueText = fieldValue.FieldValue ?? string.Empty;
                             // The plain version is used in the subject. Only the body gets the
