@@ -34,9 +34,8 @@ namespace WorkBook.Utility.Abstractions {
 		}
 
 		public override int GetHashCode() {
-			// The hash mixes in the runtime type, so a Customer and an Order sharing id 5 usually
-			// land in different buckets.
-			return (GetType().ToString() + _id.ToString()).GetHashCode();
+			// Based on the id alone, matching Equals, which does not compare types.
+			return _id.GetHashCode();
 		}
 
 		public static bool operator ==(BusinessObject a, BusinessObject b) {
