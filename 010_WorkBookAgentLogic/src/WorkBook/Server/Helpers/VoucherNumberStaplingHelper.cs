@@ -47,7 +47,6 @@ namespace WorkBook.Server.Helpers
                         {
                             var stampFont = new DXFont("Arial Black", 36f, DXFontStyle.Bold, DXGraphicsUnit.Point);
                             var size = graphics.MeasureString(voucherNumber, stampFont, PdfStringFormat.GenericDefault);
-                            position.Y -= margin;
                             graphics.DrawString(voucherNumber, stampFont, brush, new PointF(position.X - size.Width, position.Y));
                             position.Y += size.Height;
                         }
