@@ -32,6 +32,19 @@ namespace WorkBook.Tests.Utility
         }
     }
 
+    /// <summary>Reading a server message marked "###id$$$ text".</summary>
+    public class ServerMessageTests
+    {
+        [Fact]
+        public void A_marked_message_that_ends_at_the_end_marker_gives_its_id_and_no_text()
+        {
+            var parsed = WorkBook.Utility.ExceptionExtensions.ParseServerMessage("###64200$$$");
+
+            Assert.Equal(64200, parsed.Key);
+            Assert.Equal(string.Empty, parsed.Value);
+        }
+    }
+
     /// <summary>Reading the token endpoint's answer into token data.</summary>
     public class TokenDataUtilsTests
     {
