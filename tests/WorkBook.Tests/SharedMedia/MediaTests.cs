@@ -172,6 +172,22 @@ public class MediaTests
     }
 
     [Fact]
+    public void HugeImagesOneAfterAnotherAreAllReplaced()
+    {
+        using var png = new MagickImage(MagickColors.White, 5001, 1);
+        var img = $"<img src=\"data:image/png;base64,{System.Convert.ToBase64String(png.ToByteArray(MagickFormat.Png))}\" />";
+        using var html = new HtmlDocument();
+        html.Append(Html($"<p>{img}{img}</p>"));
+        html.ReplaceHugeImages("[too large]");
+        using var output = new MemoryStream();
+        html.SaveToStream(output);
+
+        var text = Encoding.UTF8.GetString(output.ToArray());
+        Assert.DoesNotContain("<img", text);
+        Assert.Equal(2, text.Split("[too large]").Length - 1);
+    }
+
+    [Fact]
     public async Task PdfLoadsIntoAHtmlDocumentAsOnePageImageEach()
     {
         using var html = new HtmlDocument();
