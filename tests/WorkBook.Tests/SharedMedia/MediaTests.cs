@@ -188,6 +188,15 @@ public class MediaTests
     }
 
     [Fact]
+    public void ResizingKeepsTheAspectRatio()
+    {
+        using var source = new MagickImage(MagickColors.Blue, 200, 100);
+        using var resized = new MagickImage(new MemoryStream(source.ToByteArray(MagickFormat.Png)).ResizeAndGetBytes(64));
+
+        Assert.Equal((64u, 32u), (resized.Width, resized.Height));
+    }
+
+    [Fact]
     public async Task PdfLoadsIntoAHtmlDocumentAsOnePageImageEach()
     {
         using var html = new HtmlDocument();
