@@ -15,13 +15,11 @@ public class wbEnum
     public int Id { get; set; }
 
     [PrimaryKey]
-    [AutoIncrement]
     [Alias("EnumHdrId")]
     [GeneratedTypeOverride("wb.EnumType")]
     public WBEnumsEnum HeaderId { get; set; }
 
     [PrimaryKey]
-    [AutoIncrement]
     [Alias("EnumVal")]
     public int Value { get; set; }
 }
