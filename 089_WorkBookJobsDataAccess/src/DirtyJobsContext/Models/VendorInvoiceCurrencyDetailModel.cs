@@ -11,11 +11,9 @@ namespace WorkBook.Jobs.DataAccess.DirtyJobsContext.Models
     public class VendorInvoiceCurrencyDetailModel
     {
         /// <summary>
-        /// Marked AutoIncrement yet part of a composite key whose value comes from
-        /// VendorInvoiceDetailsModel.Id.
+        /// Part of a composite key whose value comes from VendorInvoiceDetailsModel.Id.
         /// </summary>
         [PrimaryKey]
-        [AutoIncrement]
         [Alias("RecId")]
         [ForeignKeyInformation(typeof(VendorInvoiceDetailsModel), nameof(VendorInvoiceDetailsModel.Id))]
         public int Id { get; set; }
