@@ -42,4 +42,19 @@ public class ShouldSerializeFilterTests
         Assert.Equal("{\"Id\":1,\"IBAN\":\"DK5000400440116243\"}", JsonSerializer.SerializeToString(financeCompanyBank));
         Assert.Equal("{\"Id\":2}", JsonSerializer.SerializeToString(otherCompanyBank));
     }
+
+    [Fact]
+    public async Task A_finance_user_gets_every_field_of_a_financial_partner_that_has_a_bank()
+    {
+        var partner = new FinancialPartner { Id = 7, CompanyId = 10, BankId = 3, InvoicingEmail = "pay@example.com" };
+        var request = new BasicRequest(new object());
+        var response = new BasicResponse(request) { Dto = new List<FinancialPartner> { partner } };
+        var session = new WorkBookUserSession { UserId = 5, UserAccountType = 3 };
+        session.CompaniesAccess.Add(new EmployeeCompany { EmployeeId = 5, CompanyId = 10, AllowFinance = true });
+        var context = new GlobalResponseFiltersContext { HttpRequest = request, HttpResponse = response, UserSession = session };
+
+        await new ShouldSerializeFilter().Handle(context, _ => Task.CompletedTask);
+
+        Assert.Contains("pay@example.com", JsonSerializer.SerializeToString(partner));
+    }
 }
