@@ -80,6 +80,17 @@ public class CapacityRulesTests
     }
 
     [Fact]
+    public void BookEvenDistribution_overbooks_days_with_less_than_one_chunk_free_instead_of_dropping_the_hours()
+    {
+        var logic = new CapacityUsedLogic(null, null, null, null, null, null, null);
+        var days = Enumerable.Range(0, 3).Select(i => new LayeredHoursInDay { Date = March1.AddDays(i), HoursIdeal = 0.5m }).ToList();
+
+        var result = logic.BookEvenDistribution(days, 3, 60, false, false, false, 1, false, false, out _);
+
+        Assert.Equal(new[] { 1m, 1m, 1m }, result.Select(d => d.Hours));
+    }
+
+    [Fact]
     public void Capacities_on_the_same_calendar_day_are_the_same_day_whatever_the_time_or_resource()
     {
         var comparer = new CapacityComparer();
