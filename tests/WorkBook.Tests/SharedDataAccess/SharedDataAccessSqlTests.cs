@@ -33,6 +33,22 @@ public class SharedDataAccessSqlTests
     }
 
     [Fact]
+    public void CopyParamsToKeepsTwoSourceParametersApartWhenARenameMeetsTheOtherSourceName()
+    {
+        var dialect = OrmLiteConfig.DialectProvider;
+        var source = dialect.SqlExpression<Row>().Where(x => x.Name == "a" && x.Id == 3);
+        var destination = dialect.SqlExpression<Row>().Where(x => x.Id == 7);
+
+        source.CopyParamsTo(destination);
+
+        var name = destination.Params.Single(p => Equals(p.Value, "a")).ParameterName;
+        var id = destination.Params.Single(p => Equals(p.Value, 3)).ParameterName;
+        Assert.NotEqual(name, id);
+        Assert.Contains("\"Name\" = " + name + " ", source.WhereExpression);
+        Assert.Contains("\"Id\" = " + id + ")", source.WhereExpression);
+    }
+
+    [Fact]
     public void IsolationLevelFilterRunsTheSqlUnderTheLevelAndRestoresTheDefault()
     {
         var sql = "SELECT 1".IsolationLevelSqlFilter(IsolationLevel.Snapshot, 2);
