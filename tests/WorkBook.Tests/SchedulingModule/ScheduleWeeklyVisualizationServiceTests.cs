@@ -38,4 +38,16 @@ public class ScheduleWeeklyVisualizationServiceTests
         Assert.Contains(new DateTime(2026, 3, 1), query.Values.Values);
         Assert.Equal(new object[] { 7, 8 }, query.Values.Values.Where(v => v is int).ToArray());
     }
+
+    [Fact]
+    public async Task A_weekly_user_list_whose_extended_filter_holds_only_the_scope_runs_with_that_scope()
+    {
+        using var host = new ModuleTestHost(new ResourceModule());
+
+        var users = await host.SendAsync<List<ScheduleWeeklyUserList>>(
+            new ScheduleWeeklyUserListRequest { FromDate = new DateTime(2026, 3, 16), ExtendedFilter = "3" });
+
+        Assert.Empty(users);
+        Assert.Equal(3, host.Connection.Commands.Single(c => c.CommandText.Contains("ScheduleWeeklyList")).Values["Scope"]);
+    }
 }
