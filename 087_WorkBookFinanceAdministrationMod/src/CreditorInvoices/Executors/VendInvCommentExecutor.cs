@@ -31,9 +31,9 @@ public class VendInvCommentExecutor
             InvoiceNumber = invoiceNumber
         });
         
-        // Comment is an output parameter seeded with initialCommentValue, so the procedure
+        // Comment is an input-output parameter seeded with initialCommentValue, so the procedure
         // receives that text and may replace it.
-        IDbDataParameter commentParam = cmd.AddParam("Comment", direction: ParameterDirection.Output);
+        IDbDataParameter commentParam = cmd.AddParam("Comment", direction: ParameterDirection.InputOutput);
         commentParam.Value = initialCommentValue;
         
         await cmd.ExecuteNonQueryAsync();
