@@ -152,8 +152,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help
                 {
                     Body = item.Description,
                     Subject = item.Summary,
-                    StartDate = item.Start.DateTime,
-                    EndDate = item.End.DateTime,
+                    StartDate = item.Start.DateTime ?? DateTime.Parse(item.Start.Date),
+                    EndDate = item.End.DateTime ?? DateTime.Parse(item.End.Date),
                     ResourceId = ressId,
                     EventId = item.Id
                 })
