@@ -324,12 +324,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
             {
                 Console.WriteLine("Error: " + e.Message);
                 Console.WriteLine("Error: " + e.XmlMessage);
-                Console.Read();
             }
             catch (WebException e)
             {
                 Console.WriteLine("Error: " + e.Message);
-                Console.Read();
             }
 
 
