@@ -2,10 +2,12 @@
 // Guards how the agent manager (as the agents' start creates it) schedules the next run of an agent from its schedule
 // and its agent setup (AgentManager.UpdateNextRun, which jc calls after each run): the schedule moves on by whole
 // intervals of its repeat level until it lies past now plus the setup's minimum repeat minutes; a repeating schedule
-// without a positive interval becomes a one-off run and is switched off with the reason.
+// without a positive interval becomes a one-off run and is switched off with the reason. And that each run starts its
+// activity (jc reads its baggage and duration).
 extern alias agents;
 
 using System;
+using System.Diagnostics;
 using System.Reflection;
 using Microsoft.Extensions.Logging.Abstractions;
 using agents::WorkBook.Agent.Logic;
@@ -58,6 +60,19 @@ namespace WorkBook.Tests.Net48.Agents
             Assert.Equal((int)RepetitionLevel.None, schedule.RepeatLevel);
             Assert.Equal(due, schedule.NextRunDate);
             Assert.Contains("positive repeat interval", schedule.ErrorDescription);
+        }
+
+        [Fact]
+        public void An_agent_run_starts_its_activity_with_the_agent_and_schedule()
+        {
+            // jc starts each run's activity and reads its Duration once the run is over.
+            var agent = new Agent { AgentId = 3, AgentName = "Backup", AgentSetupId = 2 };
+            var start = typeof(AgentManager).GetMethod("StartAgentRunActivity", BindingFlags.Static | BindingFlags.NonPublic);
+            using (var activity = (Activity)start.Invoke(null, new object[] { agent, new AgentSchedule { AgentExecId = 9 }, new AgentExecutionHistory(), Guid.NewGuid() }))
+            {
+                Assert.Equal("Backup", activity.GetBaggageItem("agent.name"));
+                Assert.Equal("9", activity.GetBaggageItem("agent.schedule_id"));
+            }
         }
     }
 }
