@@ -6,8 +6,8 @@
 // items into sync events, and an event to create goes to the calendar with the category, the reminder and the
 // free/busy status, the server's id coming back. And the Gmail provider's calendar read (Google Calendar v3 stand-in,
 // stubs/GoogleCalendar, against a local listener): only this system's calendars and the primary one are read,
-// cancelled events are skipped, a recurring event is read as its occurrences, and an event carrying a task id in its
-// private properties counts as this system's.
+// cancelled events are skipped, a recurring event is read as its occurrences (every page of them, within the sync's
+// dates), and an event carrying a task id in its private properties counts as this system's.
 extern alias agents;
 
 using System;
@@ -144,6 +144,61 @@ namespace WorkBook.Tests.Net48.Agents
                 Assert.Equal(55, events["e1"].TaskId);
                 Assert.False(events["r1_2"].IsWorkBook);
                 Assert.DoesNotContain("/calendar/v3/calendars/hol/events", paths);
+            }
+        }
+
+        [Fact]
+        public void The_gmail_provider_reads_every_page_of_a_recurring_events_occurrences_in_the_sync_dates()
+        {
+            var queries = new List<string>();
+            var port = FreePort();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://localhost:{port}/");
+                listener.Start();
+                var serving = Task.Run(() =>
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context;
+                        try { context = listener.GetContext(); } catch (Exception) { return; }
+                        var path = context.Request.Url.AbsolutePath;
+                        var json = "{}";
+                        if (path == "/calendar/v3/users/me/calendarList")
+                            json = "{\"items\":[{\"id\":\"prim\",\"summary\":\"anna\",\"primary\":true}]}";
+                        else if (path == "/calendar/v3/calendars/prim/events")
+                            json = "{\"items\":[{\"id\":\"r1\",\"summary\":\"Standup\",\"recurrence\":[\"RRULE:FREQ=DAILY\"],\"start\":{\"dateTime\":\"2026-12-15T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-15T08:15:00Z\"}}]}";
+                        else if (path == "/calendar/v3/calendars/prim/events/r1/instances")
+                        {
+                            lock (queries) queries.Add(context.Request.Url.Query);
+                            json = context.Request.QueryString["pageToken"] == "p2"
+                                ? "{\"items\":[{\"id\":\"r1_2\",\"summary\":\"Standup\",\"start\":{\"dateTime\":\"2026-12-16T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-16T08:15:00Z\"}}]}"
+                                : "{\"items\":[{\"id\":\"r1_1\",\"summary\":\"Standup\",\"start\":{\"dateTime\":\"2026-12-15T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-15T08:15:00Z\"}}],\"nextPageToken\":\"p2\"}";
+                        }
+
+                        var body = Encoding.UTF8.GetBytes(json);
+                        context.Response.ContentType = "application/json";
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                });
+
+                var ress = new Ress { RessID = 7, CalendarImportSyncAction = 1 };
+                var providerType = typeof(Facade).Assembly.GetType("WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider.Gmail");
+                var gmail = Activator.CreateInstance(providerType, null, new CalendarLogger(NullLogger.Instance) { Ress = ress });
+                providerType.GetProperty("Ress").SetValue(gmail, ress);
+                providerType.GetProperty("StartDate").SetValue(gmail, (DateTime?)new DateTime(2026, 12, 14));
+                providerType.GetProperty("EndDate").SetValue(gmail, (DateTime?)new DateTime(2026, 12, 20));
+                providerType.GetField("service", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(gmail, new CalendarService(new BaseClientService.Initializer { BaseUri = $"http://localhost:{port}/calendar/v3/" }));
+
+                Invoke(providerType, gmail, "GetExternalEvents", out var read);
+                listener.Stop();
+                serving.Wait(5000);
+
+                Assert.Equal(new[] { "r1_1", "r1_2" }, ((List<CalendarEvent>)read).Select(x => x.EventId).OrderBy(x => x));
+                Assert.All(queries, q => Assert.Contains("timeMin=", q));
+                Assert.All(queries, q => Assert.Contains("timeMax=", q));
             }
         }
 
