@@ -506,17 +506,22 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         }
                     }
                 }
-                // The ".docx" file named after the RichTextStorageId is read from the mail import
-                // storage folder to build the ticket text and the comment HTML.
-                var byteData = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextStorage.RichTextStorageId.ToString(), ".docx"));
-
-                TicketImportAgentOauth2.CreateRichTextDocument(new TicketDataClassesDataContext(dataContext.Connection), client, 2, taskNo.Value, byteData, actuallMail.BodyPlainText, true);
+                // The ".html" file named after the RichTextStorageId (as TryImportMessage stores the
+                // body) is read from the mail import storage folder to build the ticket text and the
+                // comment HTML.
+                var byteData = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextStorage.RichTextStorageId.ToString(), ".html"));
 
                 using (DevExpress.DalratraRichEdit.RichEditDocumentServer editor = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
                 {
                     using (MemoryStream stream = new MemoryStream(byteData))
                     {
-                        editor.LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        editor.LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                    }
+                    // CreateRichTextDocument reads the document it is given as OpenXml.
+                    using (MemoryStream stream = new MemoryStream())
+                    {
+                        editor.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        TicketImportAgentOauth2.CreateRichTextDocument(new TicketDataClassesDataContext(dataContext.Connection), client, 2, taskNo.Value, stream.ToArray(), actuallMail.BodyPlainText, true);
                     }
                     // The comment HTML comes from the downloaded document, not from the mail body.
                     conversation.CommentHTML = editor.HtmlText;
