@@ -860,6 +860,13 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     import = null;
 
                 }
+                else if (import != null)
+                {
+                    // The insert itself did not complete, so it is taken out of the pending
+                    // changes before later saves run on this context.
+                    dataContext.MailImports.DeleteOnSubmit(import);
+                    import = null;
+                }
                 dataContext.AgentSetupAddNotificationWarning(null, agentId, exp.ToString());
                 if (ownerId.HasValue)
                     dataContext.SendSessionNotificationToUser(ownerId.Value, "ScreenNotification", "Mail import failed, please try again");
