@@ -492,6 +492,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             catch (Exception exc)
                             {
                                 agentLogger.LogError("Failed to upload attachment, Database error", exc);
+                                dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(att);
                                 continue;
                             }
                             try
