@@ -640,6 +640,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             catch (Exception ex)
                             {
                                 agentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(conversationAttachment);
                                 continue;
                             }
                             try
