@@ -608,6 +608,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             catch (Exception ex)
                             {
                                 agentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(commentAttachment);
                                 continue;
                             }
 
