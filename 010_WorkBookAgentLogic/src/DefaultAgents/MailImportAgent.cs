@@ -950,7 +950,6 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 agentLogger.LogError(ex, "Failed to import mail from server: {MessageId}", msg.MessageID);
 
                 // The cleanup runs only when the MailImport row was already saved and has an id.
-                // Otherwise nothing has been written yet.
                 if (item != null && item.MailImportId > 0)
                 {
                     //Cleanup
@@ -1004,6 +1003,13 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     dataContext.MailImports.DeleteAllOnSubmit(
                         dataContext.MailImports.Where(x => x.MailImportId == item.MailImportId));
                     dataContext.SubmitChanges();
+                    item = null;
+                }
+                else if (item != null)
+                {
+                    // The insert itself did not complete, so it is taken out of the pending
+                    // changes before later saves run on this context.
+                    dataContext.MailImports.DeleteOnSubmit(item);
                     item = null;
                 }
 
