@@ -303,6 +303,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             else
             {
                 var voucherHelper = new VoucherHelper(AgentLogger, dataContext, client);
+                var addedVoucherNos = new List<string>();
 
                 foreach (Attachment item in attachments)
                 {
@@ -354,17 +355,22 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         voucherHelper.SetVoucherComment(pfItem, voucherNo);
                         voucherHelper.ProcessVoucherFile(pfItem, voucherNo);
                         attachmentsProcessed++;
+                        addedVoucherNos.Add(voucherNo);
                     }
                     catch (Exception ex)
                     {
                         AgentLogger.LogError(ex, "Failed to attach file to creditor invoice, invoice will be deleted again. From: {MessageFrom} Subject: {MessageSubject}", message.From, message.Subject);
-                        // Any extension on the returned voucher number is stripped to match
-                        // VouchNo, e.g. "1234.pdf" becomes "1234".
-                        var voucherNo2 = System.IO.Path.GetFileNameWithoutExtension(voucherNo);
-                        // Single throws unless exactly one invoice matches this company and
-                        // number.
-                        var invoice = dataContext.VendInvs.Single(x => x.CompId == company.CompID && x.VouchNo == voucherNo2);
-                        dataContext.VendInvs.DeleteOnSubmit(invoice);
+                        // The invoices of earlier attachments of this mail are deleted too, as the
+                        // mail stays to be imported again. Any extension on the returned voucher
+                        // number is stripped to match VouchNo, e.g. "1234.pdf" becomes "1234".
+                        foreach (var addedNo in addedVoucherNos.Concat(new[] { voucherNo }))
+                        {
+                            var voucherNo2 = System.IO.Path.GetFileNameWithoutExtension(addedNo);
+                            // Single throws unless exactly one invoice matches this company and
+                            // number.
+                            var invoice = dataContext.VendInvs.Single(x => x.CompId == company.CompID && x.VouchNo == voucherNo2);
+                            dataContext.VendInvs.DeleteOnSubmit(invoice);
+                        }
                         dataContext.SubmitChanges();
 
                         // Throwing here stops the remaining attachments of this message and leaves
