@@ -94,6 +94,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                     // attachments to the new ticket.
                                     int? conversationId;
                                     MailMessage message = imap.DownloadEntireMessage(envelope.Uid, true);
+                                    if (message == null)
+                                    {
+                                        AgentLogger.LogError("Failed to download message" + Environment.NewLine + imap.GetErrorDescription());
+                                        continue;
+                                    }
 
                                     AgentLogger.LogInformation("Importing mail: {Subject} From: {From}", message.Subject, message.From);
 
