@@ -491,7 +491,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                             catch (Exception exc)
                             {
-                                agentLogger.LogError("Failed to upload attachment, Database error", exc);
+                                agentLogger.LogError(exc, "Failed to upload attachment, Database error");
                                 dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(att);
                                 continue;
                             }
@@ -501,7 +501,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                             catch (Exception exc)
                             {
-                                agentLogger.LogError("Failed to upload attachement, Upload", exc);
+                                agentLogger.LogError(exc, "Failed to upload attachement, Upload");
                                 continue;
                             }
                         }
