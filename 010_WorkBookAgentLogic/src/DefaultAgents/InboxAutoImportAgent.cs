@@ -215,7 +215,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                             catch (Exception ex)
                             {
-                                AgentLogger.LogWarning("Unable to search for message, will download all", ex);
+                                AgentLogger.LogWarning(ex, "Unable to search for message, will download all");
                             }
 
                             // A successful search with no matches yields an empty range; nothing
