@@ -178,7 +178,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                             warningDataContext.AgentSetupAddNotificationWarning(null, agentId, ex.Message, ref mailId);
                                         }
 
-                                        AgentLogger.LogError("Failed to import ticket", ex);
+                                        AgentLogger.LogError(ex, "Failed to import ticket");
                                         // A failed import leaves the mail unflagged and undeleted,
                                         // so the next run tries it again.
                                         continue;
@@ -194,7 +194,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                         }
                                         catch (Exception ex)
                                         {
-                                            AgentLogger.LogWarning("Failed to use html text, using plain text instead", ex);
+                                            AgentLogger.LogWarning(ex, "Failed to use html text, using plain text instead");
                                             richEditDocumentServer.Text = message.BodyPlainText;
                                         }
 
@@ -235,7 +235,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                             catch (Exception ex)
                                             {
                                                 forbiddenFileExtension = true;
-                                                AgentLogger.LogError("Failed to upload attachement, Upload", ex);
+                                                AgentLogger.LogError(ex, "Failed to upload attachement, Upload");
                                             }
 
                                             if (forbiddenFileExtension)
@@ -261,7 +261,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    AgentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                                    AgentLogger.LogError(ex, "Failed to upload attachment, Database error");
                                                     dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
                                                     continue;
                                                 }
