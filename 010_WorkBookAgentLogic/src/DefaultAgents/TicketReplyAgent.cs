@@ -65,7 +65,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     }
                     catch (Exception ex)
                     {
-                        AgentLogger.LogError("Bad server configuration", ex);
+                        AgentLogger.LogError(ex, "Bad server configuration");
                         return;
                     }
 
@@ -132,7 +132,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    AgentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                                    AgentLogger.LogError(ex, "Failed to upload attachment, Database error");
                                                     dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
                                                     importFailed = true;
                                                     continue;
@@ -151,7 +151,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    AgentLogger.LogError("Failed to upload attachement, Upload", ex);
+                                                    AgentLogger.LogError(ex, "Failed to upload attachement, Upload");
                                                     dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(newAttachment);
                                                     dataContext.SubmitChanges();
                                                     importFailed = true;
