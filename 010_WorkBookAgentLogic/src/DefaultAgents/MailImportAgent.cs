@@ -607,7 +607,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                             catch (Exception ex)
                             {
-                                agentLogger.LogError("Failed to upload attachment, Database error", ex);
+                                agentLogger.LogError(ex, "Failed to upload attachment, Database error");
                                 dataContext.ConversationsCommentsAttachments.DeleteOnSubmit(commentAttachment);
                                 continue;
                             }
@@ -619,7 +619,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             }
                             catch (Exception ex)
                             {
-                                agentLogger.LogError("Failed to upload attachement, Upload", ex);
+                                agentLogger.LogError(ex, "Failed to upload attachement, Upload");
                             }
                         }
                     }
