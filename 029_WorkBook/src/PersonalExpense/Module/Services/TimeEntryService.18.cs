@@ -71,7 +71,7 @@ namespace WorkBook.PersonalExpense.Module.Services
 
             foreach (var timeEntry in timeEntries)
             {
-                timeEntry.ProgressStatusId = await Db.SqlScalarAsync<int>("SELECT ProgressStatusId FROM TaskRes WHERE TaskId = @taskId AND ResId = @resId", new { taskId = timeEntry.TaskId, resId = UserSession.UserId });
+                timeEntry.ProgressStatusId = await Db.SqlScalarAsync<int>("SELECT ProgressStatusId FROM TaskRes WHERE TaskId = @taskId AND ResId = @resId", new { taskId = timeEntry.TaskId, resId = timeEntry.ResourceId });
             }
 
             return timeEntries;
