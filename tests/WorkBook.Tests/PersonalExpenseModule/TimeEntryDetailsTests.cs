@@ -28,4 +28,19 @@ public class TimeEntryDetailsTests
         Assert.Equal(2, Assert.Single(rows).ProgressStatusId);
         Assert.Equal(new object[] { 12, 1 }, host.Connection.Commands[0].Values.Values.ToArray());
     }
+
+    [Fact]
+    public async Task Another_resources_rows_carry_the_progress_status_of_that_resource_on_the_task()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Connection.Answer = cmd =>
+            cmd.CommandText.Contains("\"QuickTimeEntryInformation\"") ? RecordingConnection.Table(new[] { "JobId", "TaskId", "ResourceId" }, new object[] { 12, 30, 7 })
+            : cmd.CommandText.Contains("FROM TaskRes") ? RecordingConnection.Table(new[] { "ProgressStatusId" }, new object[] { 2 })
+            : null;
+
+        await host.SendAsync<List<QuickTimeEntryInformationDTO>>(new TimeEntryDetailsRequest { JobId = 12, ResourceId = 7 }, "GET");
+
+        var progress = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM TaskRes"));
+        Assert.Equal(new object[] { 30, 7 }, progress.Values.Values.ToArray());
+    }
 }
