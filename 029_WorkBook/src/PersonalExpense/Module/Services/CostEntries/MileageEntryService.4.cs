@@ -73,10 +73,10 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                     throw MessageException(MessageEnum.Conf_Account_Currency_Invalid);
             }
 
-            if (po.Changed(x => x.ActivityId))
+            if (po.Changed(x => x.ActivityId) && po.Current.ActivityId.HasValue)
             {
-                // ActivityId.Value throws if the patch clears ActivityId; the activity must belong
-                // to the same company and allow mileage entry.
+                // A cleared ActivityId needs no lookup; a set activity must belong to the same
+                // company and allow mileage entry.
                 var activities = await ResolveAsync<List<Activity>>(new ActivitiesRequest { ActivityId = po.Current.ActivityId.Value, CompanyId = po.Current.CompanyId, AllowMileageEntry = true });
                 if (activities == null || activities.Count == 0)
                 {
