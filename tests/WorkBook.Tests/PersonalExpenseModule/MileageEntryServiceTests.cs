@@ -27,4 +27,24 @@ public class MileageEntryServiceTests
         Assert.Matches("\"LocA\".*\"LocB\".*OR.*\"LocB\".*\"LocA\"", select.CommandText);
         Assert.Equal(new object[] { 5, 8, 5, 8 }, new System.Collections.Generic.List<object>(select.Values.Values).ToArray());
     }
+
+    [Fact]
+    public async Task A_rate_patch_that_clears_the_activity_is_written_without_an_activity_lookup()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Session.Roles = new System.Collections.Generic.List<string> { "2" };
+        host.Connection.Answer = cmd =>
+            cmd.CommandText.Contains("FROM \"MileageRate\"") ? RecordingConnection.Table(new[] { "MileageRateId", "CompId", "Active", "ActivityId" }, new object[] { 5, 1, true, 40 })
+            : cmd.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "CompId" }, new object[] { 1 })
+            : cmd.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "CompId" }, new object[] { 1 })
+            : null;
+
+        await host.SendAsync<MileageRate>(new MileageRatePatchRequest
+        {
+            Patch = new System.Collections.Generic.Dictionary<string, string> { ["Id"] = "5", ["ActivityId"] = null }
+        }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"MileageRate\""));
+        Assert.True(update.Values["ActivityId"] is null or System.DBNull);
+    }
 }
