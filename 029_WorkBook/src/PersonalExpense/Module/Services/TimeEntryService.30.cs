@@ -116,10 +116,10 @@ namespace WorkBook.PersonalExpense.Module.Services
                 }
             }
 
-            // && binds tighter than ||, so this keeps periods that contain either the earliest or
-            // the latest date. Both bounds come from the loops above; with at least one check, at
-            // least one check list fills them.
-            query.Where(x => x.StartDate <= earliestDate && x.EndDate >= earliestDate || x.StartDate <= latestDate && x.EndDate >= latestDate);
+            // This keeps every period that overlaps the range from the earliest to the latest date.
+            // Both bounds come from the loops above; with at least one check, at least one check
+            // list fills them.
+            query.Where(x => x.StartDate <= latestDate && x.EndDate >= earliestDate);
 
             // Only the columns used in the matching below are read.
             query.Select(x => new {Id = x.Id, StartDate = x.StartDate, EndDate = x.EndDate, CompanyId = x.CompanyId});
@@ -137,7 +137,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 {
                     // The weeks are keyed by ResourceId and looked up by EmployeeId, so the first
                     // entry for the employee gives the first day of that week.
-                    var day = weeks[checks[i].EmployeeId].FirstOrDefault(x => x.ResourceId == checks[i].EmployeeId);
+                    var day = weeks.ContainsKey(checks[i].EmployeeId) ? weeks[checks[i].EmployeeId].FirstOrDefault(x => x.ResourceId == checks[i].EmployeeId) : null;
                     if (day == null)
                     {
                         // Type 3 marks the entry as an error. The check is skipped because no week
