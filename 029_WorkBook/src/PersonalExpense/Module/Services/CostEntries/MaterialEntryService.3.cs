@@ -31,6 +31,10 @@ public partial class MaterialEntryService : WorkBookService
 			throw new WorkBookMessageException($"Material entry with id {request.Id} not found");
 		}
 
+		var employee = await _materialEntryLogic.ValidateMaterialEntryEmployee(duplicate.ResourceId);
+		if (duplicate.ResourceId != UserSession.UserId && employee.ManagerResourceId != UserSession.UserId)
+			throw MessageException(MessageEnum.PermissionDenied);
+
 		duplicate.Id = 0;
 		duplicate.UpdateDate = System.DateTime.Now;
 		duplicate.ApprovalStatus = 10;
