@@ -214,14 +214,14 @@ namespace WorkBook.PersonalExpense.Module.Services
 		
 		public int Post(ApproveExpenseEntryRequest request)
 		{
-			Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryApprove] @UID,@ExpenseEntryRecId ", new { UID = request.ResourceId, ExpenseEntryRecId = request.Id });
+			Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryApprove] @UID,@ExpenseEntryRecId ", new { UID = UserSession.UserId, ExpenseEntryRecId = request.Id });
 			
 			return request.Id;
 		}
 		
 		public int Post(RejectExpenseEntryRequest request)
 		{
-			Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryReject] @UID,@ExpenseEntryRecId,@RejectComment ", new { UID = request.ResourceId, ExpenseEntryRecId = request.Id,RejectComment=request.RejectComment });
+			Db.SqlScalar<int>("EXEC [dbo].[ExpenseEntryReject] @UID,@ExpenseEntryRecId,@RejectComment ", new { UID = UserSession.UserId, ExpenseEntryRecId = request.Id,RejectComment=request.RejectComment });
 			
 			return request.Id;
 		}
@@ -259,7 +259,9 @@ namespace WorkBook.PersonalExpense.Module.Services
 			Db.UpdateOnly(request2.TranslateTo<ReciptFileDTO>(), ev => ev.Update(update).Where(x=>x.Id == request2.Id));
 			
 			// add receiptfileid to expenseentry
-			Db.UpdateOnly(new ExpenseEntryDTO{ReciptFileId= (int)Db.GetLastInsertId()},p=>p.ReciptFileId,p=>p.Id == request.Id);
+			var receiptFile = Db.Single<ReciptFileDTO>(x => x.Id == request.Id);
+			if (receiptFile != null && receiptFile.ExpenseEntryRecId != null)
+				Db.UpdateOnly(new ExpenseEntryDTO{ReciptFileId= request.Id},p=>p.ReciptFileId,p=>p.Id == receiptFile.ExpenseEntryRecId);
 
 			return attachmentName;
 			
