@@ -75,10 +75,10 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 throw new WorkBookServerException($"Invalid input. {nameof(MileageDTO.EmployeePaymentSettlementType)} value is {po.Current.EmployeePaymentSettlementType}. Supported values are 1,2 and 3 (See enum 123)");
             }
 
-            // Runs only when the entry ends up with a job and either the job or the employee
+            // Runs only when the entry has or had a job and either the job or the employee
             // changed; the task is cleared unless it was changed in the same request, since the
             // old task may not belong to the new job.
-            if (po.Current.JobId != null && (changes.Contains(nameof(MileageDTO.JobId)) || changes.Contains(nameof(MileageDTO.EmployeeId))))
+            if ((po.Current.JobId != null || po.Original.JobId != null) && (changes.Contains(nameof(MileageDTO.JobId)) || changes.Contains(nameof(MileageDTO.EmployeeId))))
             {
                 if (!changes.Contains(nameof(po.Current.TaskId)))
                 {
@@ -151,7 +151,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 }
                 else
                 {
-                    // Never reached, because the enclosing check already requires a job.
+                    // The job was removed, so the company taken from it is cleared.
                     po.Current.CompanyId = null;
                 }
 
