@@ -1,4 +1,7 @@
 using System.Threading.Tasks;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Tests.Support;
@@ -46,5 +49,32 @@ public class MileageEntryServiceTests
 
         var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"MileageRate\""));
         Assert.True(update.Values["ActivityId"] is null or System.DBNull);
+    }
+
+    [Fact]
+    public async Task A_patch_that_removes_the_job_clears_the_task_and_the_company_taken_from_it()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());   // where SendToChannel's notifications go
+        host.Connection.Answer = cmd => cmd.CommandText.StartsWith("SELECT") && cmd.CommandText.Contains("FROM \"JobMileage\"")
+            ? RecordingConnection.Table(new[] { "JobMileageId", "EmployeeId", "JobID", "TaskId", "CompID", "ApprovalStatus", "EmployeePaymentSettlementType" }, new object[] { 5, 1, 12, 30, 3, 10, 1 })
+            : cmd.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
+            : cmd.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
+            : null;
+
+        await host.SendAsync<MileageDTO>(new MileagePatchRequest
+        {
+            Patch = new System.Collections.Generic.Dictionary<string, string> { ["Id"] = "5", ["JobId"] = null }
+        }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"JobMileage\""));
+        Assert.True(update.Values["TaskId"] is null or System.DBNull);
+        Assert.True(update.Values["CompID"] is null or System.DBNull);
+    }
+
+    private sealed class Channels : INotificationSinkFactory, INotificationSink
+    {
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, System.Collections.Generic.List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }
