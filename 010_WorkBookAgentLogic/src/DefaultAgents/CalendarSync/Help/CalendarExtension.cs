@@ -283,7 +283,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help
 
 				if (ex != null)
 				{
-					logger.LogError("Exception", ex);
+					logger.LogError(ex, "Exception");
 				}
 
 				if (!string.IsNullOrEmpty(exToString))
