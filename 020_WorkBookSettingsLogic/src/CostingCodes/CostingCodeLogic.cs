@@ -304,13 +304,15 @@ namespace WorkBook.Settings.Logic.CostingCodes
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeExpenseTimeEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
         {
             // Collects whole jobs, so entries on any task of that job are fetched;
-            // GetExpenseTypeIssues then keeps only pairs that are in affectedData.
+            // GetExpenseTypeIssues then keeps only pairs whose code forbids time entry.
             var jobIds = new HashSet<int>();
+            var forbiddingData = new Dictionary<(int jobid, int? taskId), int>();
             foreach (var data in affectedData)
             {
                 if (allCodes.ContainsKey(data.Value) && !allCodes[data.Value].AllowTimeEntry)
                 {
                     jobIds.Add(data.Key.jobid);
+                    forbiddingData.Add(data.Key, data.Value);
                 }
             }
             var timeEntries = await _costingCodeDbContext.GetTimeEntries(jobIds);
@@ -320,17 +322,19 @@ namespace WorkBook.Settings.Logic.CostingCodes
                 // Duplicate entries for the same job and task collapse into one failure.
                 usingTimeEntry.Add((timeEntry.JobId, timeEntry.TaskId));
             }
-            return GetExpenseTypeIssues(usingTimeEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowTimeEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingTimeEntry, forbiddingData, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveTimeEntryButUsedOnTask);
         }
 
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeExpenseVendorCostEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
         {
             var jobIds = new HashSet<int>();
+            var forbiddingData = new Dictionary<(int jobid, int? taskId), int>();
             foreach (var data in affectedData)
             {
                 if (allCodes.ContainsKey(data.Value) && !allCodes[data.Value].AllowVendorCost)
                 {
                     jobIds.Add(data.Key.jobid);
+                    forbiddingData.Add(data.Key, data.Value);
                 }
             }
             var vendorCosts = await _costingCodeDbContext.GetVendorCosts(jobIds);
@@ -339,17 +343,19 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingVendorCost.Add((vendorCost.JobId, vendorCost.TaskId));
             }
-            return GetExpenseTypeIssues(usingVendorCost, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowVendorCost).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnTask);
+            return GetExpenseTypeIssues(usingVendorCost, forbiddingData, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveVendorCostsButUsedOnTask);
         }
       
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodePersonalExpenseEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
         {
             var jobIds = new HashSet<int>();
+            var forbiddingData = new Dictionary<(int jobid, int? taskId), int>();
             foreach (var data in affectedData)
             {
                 if (allCodes.ContainsKey(data.Value) && !allCodes[data.Value].AllowPersonalExpense)
                 {
                     jobIds.Add(data.Key.jobid);
+                    forbiddingData.Add(data.Key, data.Value);
                 }
             }
             var expenseEntries = await _costingCodeDbContext.GetExpenseEntries(jobIds);
@@ -360,17 +366,19 @@ namespace WorkBook.Settings.Logic.CostingCodes
                 // id.
                 usingExpenseEntry.Add((expenseEntry.JobId!.Value, expenseEntry.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowPersonalExpense).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, forbiddingData, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHavePersonalExpenseButUsedOnTask);
         }
 
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeMaterialsEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
         {
             var jobIds = new HashSet<int>();
+            var forbiddingData = new Dictionary<(int jobid, int? taskId), int>();
             foreach (var data in affectedData)
             {
                 if (allCodes.ContainsKey(data.Value) && !allCodes[data.Value].AllowMaterialEntry)
                 {
                     jobIds.Add(data.Key.jobid);
+                    forbiddingData.Add(data.Key, data.Value);
                 }
             }
             var materials = await _costingCodeDbContext.GetMaterials(jobIds);
@@ -379,17 +387,19 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingExpenseEntry.Add((material.JobId!.Value, material.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowMaterialEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, forbiddingData, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMaterialEntryButUsedOnTask);
         }
         
         private async Task<IReadOnlyCollection<CostingCodeUsageFailure>> ValidateCodeMileageEntry(Dictionary<int, CostingCode> allCodes, Dictionary<(int jobid, int? taskId), int> affectedData)
         {
             var jobIds = new HashSet<int>();
+            var forbiddingData = new Dictionary<(int jobid, int? taskId), int>();
             foreach (var data in affectedData)
             {
                 if (allCodes.ContainsKey(data.Value) && !allCodes[data.Value].AllowMileageEntry)
                 {
                     jobIds.Add(data.Key.jobid);
+                    forbiddingData.Add(data.Key, data.Value);
                 }
             }
             var mileages = await _costingCodeDbContext.GetMileages(jobIds);
@@ -398,7 +408,7 @@ namespace WorkBook.Settings.Logic.CostingCodes
             {
                 usingExpenseEntry.Add((mileage.JobId!.Value, mileage.TaskId));
             }
-            return GetExpenseTypeIssues(usingExpenseEntry, affectedData.Where(d => allCodes.ContainsKey(d.Value) && !allCodes[d.Value].AllowMileageEntry).ToDictionary(d => d.Key, d => d.Value), CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnTask);
+            return GetExpenseTypeIssues(usingExpenseEntry, forbiddingData, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnJob, CostingCodeValidationFailureType.CodeCannotHaveMileageEntryButUsedOnTask);
             
         }
 
