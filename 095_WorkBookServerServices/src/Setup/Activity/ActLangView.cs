@@ -10,9 +10,9 @@ namespace WorkBook.Server.Services.Setup.Activity
 	using System;
 
 	/// <summary>
-	/// An activity's text in one language, joined with that language's name. LCID is the only key,
-	/// so two rows sharing an LCID but differing in Aid are taken as the same entity during
-	/// identity tracking.
+	/// An activity's text in one language, joined with that language's name. Aid and LCID together
+	/// form the key, so two rows sharing an LCID but differing in Aid are kept as distinct entities
+	/// during identity tracking.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="")]
 	public class ActLangView : INotifyPropertyChanging, INotifyPropertyChanged
@@ -37,7 +37,7 @@ namespace WorkBook.Server.Services.Setup.Activity
 		{
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Aid", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Aid", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int Aid
 		{
 			get
@@ -96,7 +96,7 @@ namespace WorkBook.Server.Services.Setup.Activity
 		}
 		
 		/// <summary>
-		/// The key is LCID alone. Aid takes no part in identity.
+		/// The key is LCID together with Aid.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LCID", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int LCID
