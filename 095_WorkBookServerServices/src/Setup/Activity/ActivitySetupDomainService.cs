@@ -313,7 +313,7 @@ namespace WorkBook.Server.Services.Setup.Activity
             {
 
                 // When no translation row matches, or the save fails, the exception is caught and
-                // dropped, so the client sees success without a change.
+                // thrown again, so the client learns that nothing was saved.
                 ActLang actLangItem = DataContext.ActLangs.Where(t => t.LCID == currentActLangView.LCID && t.Aid == currentActLangView.Aid).FirstOrDefault();
                 actLangItem.ActTxt = currentActLangView.ActTxt;
                 DataContext.SubmitChanges();
@@ -322,6 +322,7 @@ namespace WorkBook.Server.Services.Setup.Activity
             catch (Exception ex)
             {
                 string msg = ex.Message;
+                throw;
             }
 
         }
