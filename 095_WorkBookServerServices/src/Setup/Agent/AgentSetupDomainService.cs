@@ -52,8 +52,12 @@ namespace WorkBook.Server.Services.Setup.Agent
                     // reloads; they only tie children to parents within one result.
                     var childKey = Guid.NewGuid();
                     // FirstOrDefault can return null when the tree-view row has no matching agent
-                    // (including a null RefId); the property reads below would then throw.
+                    // (including a null RefId); such rows get no child item.
                     var subAgent = this.DataContext.Agents.FirstOrDefault(p => p.AgentId == x.RefId);
+                    if (subAgent == null)
+                    {
+                        continue;
+                    }
 
                     var item = new AgentItemEx()
                     {
@@ -116,11 +120,12 @@ namespace WorkBook.Server.Services.Setup.Agent
             try
             {
                 // Submits immediately instead of waiting for the change set; any exception here is
-                // swallowed, so the client sees success either way.
+                // passed on to the client.
                 this.DataContext.SubmitChanges();
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -141,6 +146,7 @@ namespace WorkBook.Server.Services.Setup.Agent
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
