@@ -580,7 +580,7 @@ namespace WorkBook.Server.Services.Setup.Applications
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="", Storage="_RecId", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecId", IsPrimaryKey=true)]
 		public int RecId
 		{
 			get
