@@ -35,7 +35,9 @@ using WorkBook.Server.Shared;
                     // Load the data from the adapter
                     dataAdapter.Fill(dt);
 
-                    Stream fs = File.Open(Path.GetTempFileName(), FileMode.Create);
+                    string tempPath = Path.GetTempFileName();
+                    Stream fs = File.Open(tempPath, FileMode.Create);
+                    try {
                     Stream s = fs;
                     if (compressFile)
                         s = new GZipStream(s, CompressionMode.Compress, true);
@@ -54,7 +56,10 @@ using WorkBook.Server.Shared;
                     if (!provider.SaveFile(fs, filename, "text/xml").Value) {
                         throw new WorkBookError("Unable to save file to storage provider");
                     }
-                    fs.Close();
+                    } finally {
+                        fs.Close();
+                        File.Delete(tempPath);
+                    }
                 }
             }
 
