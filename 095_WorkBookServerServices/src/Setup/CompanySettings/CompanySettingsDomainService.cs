@@ -144,14 +144,16 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
                 {
                     PayModeCrType.PayModeNo = currentPayModeCrNewResult.PayModeNo;
                     PayModeCrType.PayModeName = currentPayModeCrNewResult.PayModeName;
-                    PayModeCrType.PayFileProcedure = PayModeCrType.PayFileProcedure.Substring(0, 10) + currentPayModeCrNewResult.PayFileProcedure;
+                    PayModeCrType.PayFileProcedure = PayModeCrType.PayFileProcedure == null
+                        ? currentPayModeCrNewResult.PayFileProcedure
+                        : PayModeCrType.PayFileProcedure.Substring(0, Math.Min(10, PayModeCrType.PayFileProcedure.Length)) + currentPayModeCrNewResult.PayFileProcedure;
                     PayModeCrType.DefinitionFileCreate = currentPayModeCrNewResult.DefinitionFileCreate;
                     PayModeCrType.DefaultFilePath = currentPayModeCrNewResult.DefaultFilePath;
                     PayModeCrType.DefaultEntryFileName = currentPayModeCrNewResult.DefaultEntryFileName;
                     PayModeCrType.DefaultDefinitionFileName = currentPayModeCrNewResult.DefaultDefinitionFileName;
                 }
 
-                var comp = this.DataContext.PayModeCrComps.Where(c => c.PayModeId == currentPayModeCrNewResult.PayModeTypeId && c.CompId == currentPayModeCrNewResult.CompId).FirstOrDefault();
+                var comp = this.DataContext.PayModeCrComps.Where(c => c.PayModeTypeId == currentPayModeCrNewResult.PayModeTypeId && c.CompId == currentPayModeCrNewResult.CompId).FirstOrDefault();
                 if (comp != null)
                 {
                     comp.DefaultPayMethodId = currentPayModeCrNewResult.DefaultPayMethodId;
