@@ -133,9 +133,8 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment {
 		public string ArpAccountName { get; set; }
 
 		public override string ToString() {
-			// Uses ArpAccountName, not the mapped ArpAccName, so a record read from the database
-			// shows null here until code sets this property.
-			return ArpAccountName;
+			// Uses ArpAccountName when code has set it, otherwise the mapped ArpAccName.
+			return ArpAccountName ?? ArpAccName;
 		}
 
 		/// <summary>
