@@ -71,7 +71,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="", Storage="_DriveRegArpAccId")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DriveRegArpAccId")]
 		public System.Nullable<int> DriveRegArpAccId
 		{
 			get
