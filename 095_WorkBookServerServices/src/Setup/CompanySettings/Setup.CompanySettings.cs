@@ -345,9 +345,9 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
 
         private bool _InterCompanySettlementEnableDefault;
 
-        private int _JobNumberBegin;
+        private System.Nullable<int> _JobNumberBegin;
 
-        private int _JobNumberEnd;
+        private System.Nullable<int> _JobNumberEnd;
 
 
         public Company()
@@ -827,11 +827,11 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
 
 
         /// <summary>
-        /// A new Company holds 0 for both JobNumberBegin and JobNumberEnd until they are set, and
-        /// an insert writes those zeros.
+        /// A new Company holds NULL for both JobNumberBegin and JobNumberEnd until they are set, and
+        /// a NULL column reads as NULL.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_JobNumberBegin", DbType = "Int")]
-        public int JobNumberBegin
+        public System.Nullable<int> JobNumberBegin
         {
             get
             {
@@ -851,7 +851,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
 
 
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_JobNumberEnd", DbType = "Int")]
-        public int JobNumberEnd
+        public System.Nullable<int> JobNumberEnd
         {
             get
             {
