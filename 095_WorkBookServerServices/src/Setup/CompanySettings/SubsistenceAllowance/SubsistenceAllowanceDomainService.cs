@@ -82,11 +82,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.SubsistenceAllowance
 
         public void UpdateSubsistenceAllowanceGrpDataVws(SubsistenceAllowanceGrpDataVw entity)
         {
-            if ( (entity.UnitRateSale == this.ChangeSet.GetOriginal(entity).UnitRateSale) &&
-                 (entity.DefaultCost == this.ChangeSet.GetOriginal(entity).DefaultCost))
-            { 
-                this.DataContext.SubsistenceAllowanceGrpDataVws.Attach(entity, this.ChangeSet.GetOriginal(entity));
-            }
+            this.DataContext.SubsistenceAllowanceGrpDataVws.Attach(entity, this.ChangeSet.GetOriginal(entity));
         }
 
         [Invoke]
