@@ -15,12 +15,12 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 	public class wbMat : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
-		/// Throws NullReferenceException when MatDescription is null, which the nvarchar(200)
+		/// Returns an empty string when MatDescription is null, which the nvarchar(200)
 		/// column without NOT NULL allows.
 		/// </summary>
 		public override string ToString()
 		{
-			return MatDescription.ToString();
+			return MatDescription ?? String.Empty;
 		}
 		/// <summary>
 		/// One shared instance serves every changing notification, so handlers never learn which
