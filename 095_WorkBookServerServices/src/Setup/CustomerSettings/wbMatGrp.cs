@@ -96,7 +96,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 			}
 			set
 			{
-				// Changing CurrencyID does not update Currencies, and setting Currencies does not
+				// Changing CurrencyID does not update Currencies, but setting Currencies does
 				// update CurrencyID.
 				if ((this._CurrencyID != value))
 				{
@@ -135,9 +135,14 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 					this._Currencies.Entity = value;
 					if ((value != null))
 					{
+						this._CurrencyID = value.CurrencyID;
 						// The back reference on Currency is one group, so linking this group
 						// replaces any other group the currency pointed to.
 						value.wbMatGrp = this;
+					}
+					else
+					{
+						this._CurrencyID = default(System.Nullable<int>);
 					}
 					this.SendPropertyChanged("Currencies");
 				}
