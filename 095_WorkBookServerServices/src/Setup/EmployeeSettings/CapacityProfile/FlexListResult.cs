@@ -282,7 +282,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile
         }
 
 
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Name = "", Storage = "_ResId", DbType = "INT NOT NULL")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ResId", DbType = "INT NOT NULL")]
         public int ResId
         {
             get
