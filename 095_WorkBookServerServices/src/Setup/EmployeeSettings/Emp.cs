@@ -847,7 +847,14 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
 
         public override string ToString()
         {
-            return this.CompName.ToString();
+            if(this.CompName == null)
+            {
+                return "";
+            }
+            else
+            {
+                return this.CompName.ToString();
+            }
         }
         
         /// <summary>
