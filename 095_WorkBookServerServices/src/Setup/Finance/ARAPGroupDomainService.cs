@@ -76,7 +76,7 @@ namespace WorkBook.Server.Services.Setup.Finance
                 DataContext.FinBasicAddSetting(CurrentUser.UserID, currentArpGrp.CompId, "ArpReportingGroup", null, currentArpGrp.ArpGrpDesc, ref inopKey);
                 if (inopKey != null)
                 {
-                    currentArpGrp.ArpAccGrpId = inopKey.Value;
+                    currentArpGrp.ArpGrpId = inopKey.Value;
                 }
             }
             catch (System.Data.Linq.ChangeConflictException)
