@@ -332,8 +332,13 @@ namespace WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions
         public int AddCurrencyTable(int baseCurrencyId, string name)
         {
             int? currencyTableId = 0;
-            // The procedure's return value is not checked, unlike CurrencyAddRate.
-            DataContext.CurrencyTableAdd(CurrentUser.UserID, baseCurrencyId, name, ref currencyTableId);
+            // The procedure's return value is checked, as in CurrencyAddRate.
+            int returnValue = DataContext.CurrencyTableAdd(CurrentUser.UserID, baseCurrencyId, name, ref currencyTableId);
+
+            if (returnValue != 0)
+            {
+                ThrowExceptionFromErrorID(returnValue);
+            }
 
             return (int)currencyTableId;
         }
