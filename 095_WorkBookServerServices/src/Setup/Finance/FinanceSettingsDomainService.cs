@@ -185,7 +185,13 @@ namespace WorkBook.Server.Services.Setup.Finance
                 int errorID = 0;
                 // The error number is the text from index 3 up to the first "$$$" in the message.
                 // If it does not parse, errorID stays 0.
-                int.TryParse(ex.Message.Substring(3, (ex.Message.IndexOf("$$$") - 3)), out errorID);
+                int markerIdx = ex.Message.IndexOf("$$$");
+                if (markerIdx < 3)
+                {
+                    throw;
+                }
+
+                int.TryParse(ex.Message.Substring(3, (markerIdx - 3)), out errorID);
                 this.ThrowExceptionFromErrorID(errorID);
             }
         }
