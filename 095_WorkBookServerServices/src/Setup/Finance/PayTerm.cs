@@ -20,12 +20,12 @@ namespace WorkBook.Server.Services.Setup.Finance
         private string _Descr;
 
         /// <summary>
-        /// Gives "code - description", for example "N30 - Net 30 days". PayTermCd.ToString() throws
-        /// NullReferenceException while the code is still null.
+        /// Gives "code - description", for example "N30 - Net 30 days". A code that is still null
+        /// shows as empty text.
         /// </summary>
         public override string ToString()
         {
-            return string.Format("{0} - {1}", PayTermCd.ToString(), Descr);
+            return string.Format("{0} - {1}", PayTermCd, Descr);
         }
 
 
