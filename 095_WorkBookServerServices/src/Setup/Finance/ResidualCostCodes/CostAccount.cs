@@ -16,9 +16,9 @@ namespace WorkBook.Server.Services.Setup.Finance.ResidualCostCodes
 
         public override string ToString()
         {
-            // Throws if AccDescription is still null, which is the case on a new object before it
-            // is filled.
-            return AccDescription.ToString();
+            // AccDescription is still null on a new object before it is filled, so an empty string
+            // is returned then.
+            return AccDescription ?? String.Empty;
         }
 
         private int _AccId;
