@@ -27,9 +27,9 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public override string ToString()
         {
-            // Requires an associated Comp. With none, reading CompInitial throws
-            // NullReferenceException.
-            return this.AfdNavn + " (" + this.Comp.CompInitial + ")";
+            // Without an associated Comp, the initials part is left empty.
+            Comp comp = this.Comp;
+            return this.AfdNavn + " (" + (comp != null ? comp.CompInitial : null) + ")";
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public RessSelAfd()
