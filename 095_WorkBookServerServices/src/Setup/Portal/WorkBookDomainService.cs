@@ -49,6 +49,8 @@ namespace WorkBook.Server.Services.Setup.Portal
         [Invoke]
         public string ResetPassword(string userLogin)
         {
+            var isPortalUser = DataContext.Resses.Any(r => r.UserLogin == userLogin && r.RessTypeID == 10 && r.PortalId != null && r.RessAktiv == true);
+            if (!isPortalUser) throw new WorkBookMessageException(string.Format("'{0}' is not an active portal user", userLogin));
             return System.Web.Security.Membership.Provider.ResetPassword(userLogin, null);
         }
 
