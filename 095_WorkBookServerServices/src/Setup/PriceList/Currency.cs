@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.Setup.PriceList
     {
 public override string ToString()
 {
- return this.CurrencyName.ToString();
+ return this.CurrencyName ?? String.Empty;
 }
 
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
