@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.Setup.PriceList
 
         public override string ToString()
         {
-            return this.RefText.ToString();
+            return this.RefText ?? string.Empty;
         }
 
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_RecordId", AutoSync = global::System.Data.Linq.Mapping.AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true)]
