@@ -6,7 +6,7 @@ namespace WorkBook.Server.Services.Setup.PriceList
 	{
 		public override string ToString()
 		{
-			return this.ActTxt.ToString();
+			return this.ActTxt ?? string.Empty;
 		}
 
 		/// <summary>
