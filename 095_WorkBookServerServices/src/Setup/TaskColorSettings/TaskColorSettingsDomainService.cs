@@ -62,9 +62,13 @@ namespace WorkBook.Server.Services.Setup.TaskColorSettings
             catch (Exception ex)
             {
                 // Database errors arrive as a message where the error ID starts at the fourth
-                // character and ends before "$$$". If the ID does not parse, rVal becomes 0 and
-                // the add is treated as successful.
-                int.TryParse(ex.Message.Substring(3, ex.Message.IndexOf("$$$") - 3), out rVal);
+                // character and ends before "$$$". If the marker is missing or the ID does not
+                // parse, the original error is rethrown.
+                int marker = ex.Message.IndexOf("$$$");
+                if (marker < 3 || !int.TryParse(ex.Message.Substring(3, marker - 3), out rVal) || rVal == 0)
+                {
+                    throw;
+                }
 
             }
 
@@ -95,7 +99,11 @@ namespace WorkBook.Server.Services.Setup.TaskColorSettings
             catch (Exception ex)
             {
                 // The error ID is parsed from the same message layout as in SysTaskColorAdd.
-                int.TryParse(ex.Message.Substring(3, ex.Message.IndexOf("$$$") - 3), out rVal);
+                int marker = ex.Message.IndexOf("$$$");
+                if (marker < 3 || !int.TryParse(ex.Message.Substring(3, marker - 3), out rVal) || rVal == 0)
+                {
+                    throw;
+                }
 
             }
 
