@@ -446,7 +446,7 @@ namespace WorkBook.Server.Services.Setup.Tax
     }
     /// <summary>
     /// Maps dbo.SalesTaxCode. Non-nullable int and bit members that are never set are inserted as 0
-    /// or false. Nullable members that are never set are inserted as NULL.
+    /// or false. Nullable members other than TotalTaxType that are never set are inserted as NULL.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.SalesTaxCode")]
     public class SalesTaxCode : INotifyPropertyChanging, INotifyPropertyChanged
@@ -466,7 +466,7 @@ namespace WorkBook.Server.Services.Setup.Tax
         private System.Nullable<int> _CountyId;
         private bool _HasRates;
         private System.Nullable<int> _SalesTaxMethodId;
-        private System.Nullable<bool> _TotalTaxType;
+        private System.Nullable<bool> _TotalTaxType = false;
         public SalesTaxCode()
         {
         }
@@ -781,10 +781,10 @@ namespace WorkBook.Server.Services.Setup.Tax
             }
             set
             {
-                if ((this._TotalTaxType != value))
+                if ((this._TotalTaxType != value.GetValueOrDefault()))
                 {
                     this.SendPropertyChanging();
-                    this._TotalTaxType = value;
+                    this._TotalTaxType = value.GetValueOrDefault();
                     this.SendPropertyChanged("TotalTaxType");
                 }
             }
