@@ -97,6 +97,10 @@ namespace WorkBook.Server.Services.StorageProvider
                                         {
                                             // Read the data in buffer
                                             var length = videoStream.Read(buffer, 0, 10000);
+                                            if (length <= 0)
+                                            {
+                                                break;
+                                            }
 
                                             // Write the data to the current output stream.
                                             Response.OutputStream.Write(buffer, 0, length);
