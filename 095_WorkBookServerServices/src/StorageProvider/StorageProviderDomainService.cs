@@ -666,7 +666,11 @@ namespace WorkBook.Server.Services.StorageProvider
                     if (!provider.DirectoryExist(basePath).Value)
                         provider.CreateDirectory(basePath);
 
-                    provider.SaveFile(new MemoryStream(documentData), doc.StorageProviderFilename, "application/vnd.openxmlformats-officedocument.wordprocessingml.document");
+                    var saveResult = provider.SaveFile(new MemoryStream(documentData), doc.StorageProviderFilename, "application/vnd.openxmlformats-officedocument.wordprocessingml.document");
+                    if (saveResult.HasError)
+                    {
+                        throw new WorkBookMessageException(saveResult.ErrorMessage);
+                    }
                 }
 
                 this.RichTextLogEntry(rts.RichTextStorageId, 1, false);
@@ -902,12 +906,14 @@ namespace WorkBook.Server.Services.StorageProvider
                     if (targetStorageProvider.FileExist(attachmentFilename).Value)
                     {
                         attachmentExists = true;
+                        continue;
                     }
 
                     var length = mailAttProvider.GetFile(Path.Combine(basePath, string.Format("{0}_{1}{2}", att.MailImportId, att.AttachmentId, Path.GetExtension(att.Filename))));
                     if (length.HasError)
                     {
                         writeError = true;
+                        continue;
                     }
 
                     var deRes = mailAttProvider.LoadFile(Path.Combine(basePath, string.Format("{0}_{1}{2}", att.MailImportId, att.AttachmentId, Path.GetExtension(att.Filename))));
@@ -915,6 +921,7 @@ namespace WorkBook.Server.Services.StorageProvider
                     if (deRes.HasError)
                     {
                         writeError = true;
+                        continue;
                     }
                     using (deRes.Value)
                     {
@@ -1005,7 +1012,11 @@ namespace WorkBook.Server.Services.StorageProvider
             if (saveToStorageProvider)
             {
                 var storageProvider = GetStorageProvider(draft.StorageProviderId);
-                storageProvider.SaveFile(new MemoryStream(draft.DocumentData.ToArray()), draft.StorageProviderFilename, "application/vnd.openxmlformats-officedocument.wordprocessingml.document");
+                var saveResult = storageProvider.SaveFile(new MemoryStream(draft.DocumentData.ToArray()), draft.StorageProviderFilename, "application/vnd.openxmlformats-officedocument.wordprocessingml.document");
+                if (saveResult.HasError)
+                {
+                    throw new WorkBookMessageException(saveResult.ErrorMessage);
+                }
 
                 if (draft.RichTextStorageId != null)
                 {
