@@ -386,13 +386,12 @@ namespace WorkBook.Server.Services.StorageProvider
         {
             BaseStorageProvider provider = GetStorageProvider(providerId);
             Operation<FileInfo> op = provider.GetFile(fullPath);
+            if (op.HasError)
+                throw new WorkBookError(op.ErrorMessage);
             op.Value.ProviderId = providerId;
             if (op.Value.Properties == null)
                 op.Value.Properties = new Dictionary<string, object>();
-            if (op.HasError)
-                throw new WorkBookError(op.ErrorMessage);
-            else
-                return op.Value;
+            return op.Value;
         }
 
         public void RenameFile(int providerId, string fullPath, string newFullPath)
@@ -452,7 +451,7 @@ namespace WorkBook.Server.Services.StorageProvider
 
                     System.IO.Directory.CreateDirectory(Path.GetDirectoryName(tempFileName));
                     using (FileStream fs = File.Open(
-                        tempFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                        tempFileName, index == 0 ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                     {
                         fs.Seek(index, SeekOrigin.Begin);
                         fs.Write(buffer, 0, buffer.Length);
