@@ -440,7 +440,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="StateName", Storage="_LocationName")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LocationName")]
 		public string LocationName
 		{
 			get
