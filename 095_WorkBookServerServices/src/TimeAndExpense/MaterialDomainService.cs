@@ -81,6 +81,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
                     select p);
         }
 
+        [RequiresAuthentication]
         public IQueryable<wbMatGrpDataView> GetWbMatGrpDataByMatGrpId()
         {
             var query = from grpData in DataContext.wbMatGrpDatas
