@@ -133,7 +133,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Materials
                 int retVal = 0;
                 retVal = base.DataContext.JobMatExpDelete(CurrentUser.UserID, id);
                 if (retVal != 0)
-                    return;
+                    ThrowExceptionFromErrorID(retVal);
             }
         }
 
