@@ -95,7 +95,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage
                 ret = 0;
                 ret = DataContext.JobMileageDelete(userId, jobMileageId);
                 if (ret != 0)
-                    return;
+                    ThrowExceptionFromErrorID(ret);
             }
         }
 
@@ -293,7 +293,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage
                 employeeMileage.TaxId = entity.TaxId;
                 employeeMileage.MileageRateId = entity.MileageRateId;
                 employeeMileage.CreditorID = entity.CreditorID;
-                employeeMileage.AllowEditDistance = isDriveLocationDataMissing ?? true;
+                employeeMileage.AllowEditDistance = isDriveLocationDataMissing ?? employeeMileage.AllowEditDistance;
                 this.DataContext.SubmitChanges();
             }
         }
