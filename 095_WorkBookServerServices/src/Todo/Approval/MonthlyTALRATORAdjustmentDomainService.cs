@@ -133,7 +133,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         {
             List<int> conversations = DataContext.Conversations.Where(y => y.RefType == (int)ApprovalFolder.MonthlyTalratorAdjustment).Select(h => h.ConversationId).ToList();
 
-            var subscriptions = DataContext.ConversationsResources.Where(x => x.ShowInInbox == true &&  conversations.Contains(x.ConversationId));
+            var subscriptions = DataContext.ConversationsResources.Where(x => x.ShowInInbox == true && x.ResourceId == CurrentUser.UserID && conversations.Contains(x.ConversationId));
                
             foreach(var item in subscriptions)
             {
