@@ -28,6 +28,10 @@ namespace WorkBook.Server.Services.Todo.Approval
             foreach (int recid in recIds)
             {
                 result= this.DataContext.ExpenseEntryApprove(this.CurrentUser.UserID,recid);
+                if (result != 0)
+                {
+                    this.ThrowExceptionFromErrorID(result);
+                }
             }
 
             return result;
