@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<JobRequisitionForApproval> GetJobRequisitionForApproval(int userId)
         {
-            return this.DataContext.GetJobRequisitionForApproval(userId);
+            return this.DataContext.GetJobRequisitionForApproval(this.CurrentUser.UserID);
 
         }
 
