@@ -26,7 +26,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         #region Time Approval
         public IQueryable<TimeRegForApproval> GetTimeSheetApprovalByCurrentUser(int? recID, int currentUserId)
         {
-            var list = this.DataContext.TimeRegForApprovals.Where(t=>(recID == null || t.RecId == recID)&&t.ProjectApproved == false).Where(t=>t.EmpId != t.ApprovalProjectManagerResourceId).OrderBy(t=>t.CustName).ThenBy(t => t.JobID).ThenBy(t => t.RegDate).ToList();
+            var list = this.DataContext.TimeRegForApprovals.Where(t=>(recID == null || t.RecId == recID)&&t.ProjectApproved == false).Where(t=>t.EmpId != t.ApprovalProjectManagerResourceId && t.ApprovalProjectManagerResourceId == currentUserId).OrderBy(t=>t.CustName).ThenBy(t => t.JobID).ThenBy(t => t.RegDate).ToList();
 
             return list.AsQueryable();
         }
@@ -157,7 +157,7 @@ namespace WorkBook.Server.Services.Todo.Approval
                 i = 0;
                 i = this.DataContext.AdministrativeApproval(UserId, Approvertype, item);
                 if (i != 0)
-                    return;
+                    ThrowExceptionFromErrorID(i);
                 
             }
         }
