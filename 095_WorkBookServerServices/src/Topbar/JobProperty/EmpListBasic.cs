@@ -47,7 +47,7 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
 		
         //Summary:
         //    Gets or sets the EmpId value.
-        [Column(Storage="_EmpId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true)]
+        [Column(Storage="_EmpId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int EmpId
 		{
 			get
