@@ -268,6 +268,8 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
         }
 
         public int RessourceAccessUserUpdate(int userID, int? custId, int action) {
+            if (userID != CurrentUser.UserID)
+                throw new UnauthorizedAccessException();
             return DataContext.ResAccessUserUpdate(userID, userID, custId, action);
         }
 
@@ -282,7 +284,10 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
         #region ResAccess
 
         public void UpdateResAccess(ResAccess resupdated) {
-            DataContext.ResAccesses.Attach(resupdated, ChangeSet.GetOriginal(resupdated));
+            var resOriginal = ChangeSet.GetOriginal(resupdated);
+            if (resupdated.ResId != CurrentUser.UserID || (resOriginal != null && resOriginal.ResId != CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
+            DataContext.ResAccesses.Attach(resupdated, resOriginal);
             DataContext.SubmitChanges();
         }
 
@@ -427,6 +432,8 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
         }
 
         public void UpdateMileageEmployeeCar(MileageEmployeeCar entity) {
+            if (entity.EmpId != CurrentUser.UserID || !DataContext.MileageEmployeeCars.Any(x => x.RecordId == entity.RecordId && x.EmpId == CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
             DataContext.MileageEmployeeCars.Attach(entity, ChangeSet.GetOriginal(entity));
         }
 
@@ -435,6 +442,8 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
         }
 
         public void DeleteMileageEmployeeCar(MileageEmployeeCar entity) {
+            if (!DataContext.MileageEmployeeCars.Any(x => x.RecordId == entity.RecordId && x.EmpId == CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
             DataContext.MileageEmployeeCars.Attach(entity);
             DataContext.MileageEmployeeCars.DeleteOnSubmit(entity);
         }
@@ -442,8 +451,10 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
         public void MultiDeleteMileageEmployeeCar(List<int> MileageEmployeeCarIds) {
             foreach (var MileageEmployeeCarId in MileageEmployeeCarIds) {
                 var entity = DataContext.MileageEmployeeCars.Where(x => x.RecordId == MileageEmployeeCarId && x.EmpId == CurrentUser.UserID).FirstOrDefault();
-                DeleteMileageEmployeeCar(entity);
+                if (entity != null)
+                    DataContext.MileageEmployeeCars.DeleteOnSubmit(entity);
             }
+            DataContext.SubmitChanges();
         }
     }
 }
