@@ -141,6 +141,8 @@ namespace WorkBook.Server.Services.Translation
                 // up again.
                 DataContext.SubmitChanges();
                 languageLayerBasic = GetLanguageLayerBasic(currentTranslation.WorkBookLCID, currentTranslation.TranslationKey);
+                if (languageLayerBasic == null)
+                    throw new WorkBookError("The language is not activated.");
             }
 
             languageLayerBasic.UserComment = currentTranslation.Comment;
