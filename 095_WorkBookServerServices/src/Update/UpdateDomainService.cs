@@ -202,7 +202,7 @@ namespace WorkBook.Server.Services.Update
 
                                 expenseEntry.ReceiptFile = newFileName;
                             }
-                            else
+                            else if (expenseEntry.ReceiptFile != newFileName || !provider.FileExist(newPath).Value)
                             {
                                 expenseEntry.ReceiptFile = null;
                             }
