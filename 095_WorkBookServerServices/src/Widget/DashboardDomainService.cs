@@ -267,10 +267,14 @@ namespace WorkBook.Server.Services.Widget {
         }
         
         public void UpdateDashboard(Dashboard currentDashboard) {
+            if (!this.DataContext.Dashboards.Any(x => x.DashBoardId == currentDashboard.DashBoardId && x.ResourceId == CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
             this.DataContext.Dashboards.Attach(currentDashboard, this.ChangeSet.GetOriginal(currentDashboard));
         }
         
         public void DeleteDashboard(Dashboard dashboard) {
+            if (!this.DataContext.Dashboards.Any(x => x.DashBoardId == dashboard.DashBoardId && x.ResourceId == CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
             this.DataContext.Dashboards.Attach(dashboard);
             this.DataContext.Dashboards.DeleteOnSubmit(dashboard);
         }
@@ -304,7 +308,7 @@ namespace WorkBook.Server.Services.Widget {
         
         public void DeleteDashboardDetail(DashboardDetail dashboardDetail) {
            Dashboard dashboard= this.DataContext.Dashboards.FirstOrDefault(x=>x.DashBoardId==dashboardDetail.DashboadId);
-           if (dashboard == null) return;
+           if (dashboard == null || dashboard.ResourceId != CurrentUser.UserID) return;
            if (dashboard.ResourceId==CurrentUser.UserID && dashboard.ResourceId!=null)
            {
                foreach (DashboardParameterData data in this.DataContext.DashboardParameterDatas.Where(x => x.DashboardDetailId == dashboardDetail.DashboardDetailId))
@@ -424,7 +428,7 @@ namespace WorkBook.Server.Services.Widget {
             }
             
             foreach(var widget in this.DataContext.DashboardDetails.Where(x => x.DashboardWidgetId == dashboardWidgetParameter.DashboardWidgetId)){
-                if (widget.DashboardParameterDatas == null)
+                if (!widget.DashboardParameterDatas.Any(x => x.DashboardWidgetParameterId == dashboardWidgetParameter.DashboardWidgetParameterId))
                 {
                     DashboardParameterData data = new DashboardParameterData();
                     data.DashboardDetailId = widget.DashboardDetailId;
@@ -501,7 +505,8 @@ namespace WorkBook.Server.Services.Widget {
                 {
                     DashboardParameterData newdata = new DashboardParameterData();
                     newdata.DashboardDetailId = newdet.DashboardDetailId;
-                    newdata.Value = item.DefaultValue;
+                    var stored = details.DashboardParameterDatas.FirstOrDefault(x => x.DashboardWidgetParameterId == item.DashboardWidgetParameterId);
+                    newdata.Value = stored != null ? stored.Value : item.DefaultValue;
                     newdata.DashboardWidgetParameterId = item.DashboardWidgetParameterId;
                     this.DataContext.DashboardParameterDatas.InsertOnSubmit(newdata);
                                         
