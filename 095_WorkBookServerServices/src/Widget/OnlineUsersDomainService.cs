@@ -71,6 +71,7 @@ namespace WorkBook.Server.Services.Widget
                     using (var sourceStream = new System.IO.MemoryStream())
                     {
                         sourceStream.Write(sourceBytes, 0, sourceBytes.Length);
+                        sourceStream.Position = 0;
                         using (var img = new System.Drawing.Bitmap(sourceStream))
                         {
                             var thumb = img.GetThumbnailImage(36, 36, null, IntPtr.Zero);
