@@ -46,21 +46,30 @@ namespace WorkBook.Server.API2.FormatHandler
         public Dictionary<string, string> Parse(Stream stream)
         {
             var result = new Dictionary<string, string>();
+            string elementName = null;
 
             using (XmlReader reader = XmlReader.Create(stream))
             {
                 while (reader.Read())
                 {
+                    if (reader.NodeType == XmlNodeType.Element)
+                    {
+                        elementName = reader.LocalName;
+                    }
+
                     if (reader.AttributeCount > 0)
                     {
                         for (int i = 0; i < reader.AttributeCount; i++)
                         {
-                            result.Add(reader.LocalName, reader.GetAttribute(i));
+                            reader.MoveToAttribute(i);
+                            result.Add(reader.LocalName, reader.Value);
                         }
+
+                        reader.MoveToElement();
                     }
-                    else
+                    else if (reader.NodeType == XmlNodeType.Text || reader.NodeType == XmlNodeType.CDATA)
                     {
-                        result.Add(reader.LocalName, reader.ReadContentAsString());
+                        result.Add(elementName, reader.Value);
                     }
                 }
             }
