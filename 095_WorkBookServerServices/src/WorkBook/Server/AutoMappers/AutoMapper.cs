@@ -28,9 +28,9 @@ namespace WorkBook.Server.AutoMappers {
             to.NextStepDato = from.NextStepDato;
             to.JobStatusID = (int)from.JobStatus;
             to.LeveringsDato = from.LeveringsDato;
-            // The stored column is not nullable, so .Value throws InvalidOperationException when
-            // the DTO has no AfslutningsDato.
-            to.AfslutningsDato = from.AfslutningsDato.Value;
+            // The stored column is not nullable, so when the DTO has no AfslutningsDato the
+            // target keeps its current value.
+            to.AfslutningsDato = from.AfslutningsDato ?? to.AfslutningsDato;
             to.SelID = from.SelID;
             to.JobAnsvarID = from.JobAnsvarID;
             return to;
