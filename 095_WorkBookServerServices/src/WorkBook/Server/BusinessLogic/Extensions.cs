@@ -94,10 +94,12 @@ namespace WorkBook.Server.BusinessLogic
                     sb.Append(words[0]);
                 }
 
+                var hundreds = 0;
                 if (int1.Length == 15)
                 {
                     //hundred trillions
                     index = int.Parse(int1.Substring(0, 1));
+                    hundreds = index;
                     // A single leading digit becomes its hundreds key, for example 3 maps to 300.
                     index *= 100;
                     sb.Append(words[index]);
@@ -113,25 +115,32 @@ namespace WorkBook.Server.BusinessLogic
                 if (int1.Length == 14)
                 {
                     // The leading two digits of a 14-digit value are the trillions count. Its
-                    // scale word is appended even when the count is 0, because a digit above this
-                    // group already exists.
+                    // scale word is also appended when the count is 0 but the hundreds digit
+                    // above it is not.
                     index = int.Parse(int1.Substring(0, 2));
                     if (index > 0)
                     {
                         sb.Append(words[index]);
                         sb.Append(" ");
                     }
-                    sb.Append(words[1012]);
-                    sb.Append(" ");
+                    if (index > 0 || hundreds > 0)
+                    {
+                        sb.Append(words[1012]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 2);
                 }
                 if (int1.Length == 12)
                 {
                     //hundred billions
                     index = int.Parse(int1.Substring(0, 1));
+                    hundreds = index;
                     index *= 100;
-                    sb.Append(words[index]);
-                    sb.Append(" ");
+                    if (index > 0)
+                    {
+                        sb.Append(words[index]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 1);
                 }
 
@@ -147,17 +156,24 @@ namespace WorkBook.Server.BusinessLogic
                         sb.Append(words[index]);
                         sb.Append(" ");
                     }
-                    sb.Append(words[1009]);
-                    sb.Append(" ");
+                    if (index > 0 || hundreds > 0)
+                    {
+                        sb.Append(words[1009]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 2);
                 }
                 if (int1.Length == 9)
                 {
                     //hundred milions
                     index = int.Parse(int1.Substring(0, 1));
+                    hundreds = index;
                     index *= 100;
-                    sb.Append(words[index]);
-                    sb.Append(" ");
+                    if (index > 0)
+                    {
+                        sb.Append(words[index]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 1);
                 }
 
@@ -173,17 +189,24 @@ namespace WorkBook.Server.BusinessLogic
                         sb.Append(words[index]);
                         sb.Append(" ");
                     }
-                    sb.Append(words[1006]);
-                    sb.Append(" ");
+                    if (index > 0 || hundreds > 0)
+                    {
+                        sb.Append(words[1006]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 2);
                 }
                 if (int1.Length == 6)
                 {
                     //hundred thousands
                     index = int.Parse(int1.Substring(0, 1));
+                    hundreds = index;
                     index *= 100;
-                    sb.Append(words[index]);
-                    sb.Append(" ");
+                    if (index > 0)
+                    {
+                        sb.Append(words[index]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 1);
                 }
 
@@ -199,8 +222,11 @@ namespace WorkBook.Server.BusinessLogic
                         sb.Append(words[index]);
                         sb.Append(" ");
                     }
-                    sb.Append(words[1003]);
-                    sb.Append(" ");
+                    if (index > 0 || hundreds > 0)
+                    {
+                        sb.Append(words[1003]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 2);
                 }
                 if (int1.Length == 3)
@@ -208,8 +234,11 @@ namespace WorkBook.Server.BusinessLogic
                     //hundredsw
                     index = int.Parse(int1.Substring(0, 1));
                     index *= 100;
-                    sb.Append(words[index]);
-                    sb.Append(" ");
+                    if (index > 0)
+                    {
+                        sb.Append(words[index]);
+                        sb.Append(" ");
+                    }
                     int1 = int1.Remove(0, 1);
                 }
                 if (int1.Length == 1)
