@@ -93,7 +93,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
             //Handle adding & removing subscriptions
 
             List<int> existingSubs = this.dataContext.CommentSubscriptions.Where(s => s.CommentParentType == (int)CommentParentType.Blog &&
-                            s.CommentParentID == entry.ParentID).Select(s => s.SubscriberResourceID.GetValueOrDefault()).ToList();
+                            s.CommentParentID == entry.BlogEntryID).Select(s => s.SubscriberResourceID.GetValueOrDefault()).ToList();
 
             // Inserts only subscribers not already stored, so no duplicate rows are added.
             foreach (int subscriberId in modified.SubscriberResourceIDs)
@@ -103,7 +103,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
                     this.dataContext.CommentSubscriptions.InsertOnSubmit(new CommentSubscription()
                     {
                         CommentParentType = (int)CommentParentType.Blog,
-                        CommentParentID = entry.ParentID,
+                        CommentParentID = entry.BlogEntryID,
                         SubscriberResourceID = subscriberId
                     });
                 }
@@ -112,7 +112,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
             // Removes the stored subscribers absent from the edited list, which completes the
             // sync.
             this.dataContext.CommentSubscriptions.DeleteAllOnSubmit(this.dataContext.CommentSubscriptions.Where(s => s.CommentParentType == (int)CommentParentType.Blog &&
-                            s.CommentParentID == modified.ParentID && !modified.SubscriberResourceIDs.Contains(s.SubscriberResourceID.Value)));
+                            s.CommentParentID == modified.BlogEntryID && !modified.SubscriberResourceIDs.Contains(s.SubscriberResourceID.Value)));
 
 
             //Handle Tags
@@ -235,7 +235,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
             // ParentType and ParentID must be non-null, since .Value throws. The other nullable
             // fields fall back to defaults.
             return new DataModel.Blog.BlogEntry((BlogParentType)data.ParentType.Value, data.ParentID.GetValueOrDefault(), data.Headline, data.Content, data.CreatorResourceID.GetValueOrDefault(),
-                        data.CreationDate.GetValueOrDefault(), GetSubscriberIDs(data.ParentID.Value), GetTags(data.BlogEntryID))
+                        data.CreationDate.GetValueOrDefault(), GetSubscriberIDs(data.BlogEntryID), GetTags(data.BlogEntryID))
             {
                 BlogEntryID = data.BlogEntryID
             };
