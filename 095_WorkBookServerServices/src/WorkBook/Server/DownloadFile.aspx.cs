@@ -32,8 +32,10 @@ namespace WorkBook.Server
 
                         strSPFileName = HttpUtility.UrlDecode(ctx.Request.Params["FileName"]);
 
-                        strSPFilePath = HttpUtility.UrlDecode(Request.Form["SPDirectoryPath"]);
-                        strSPFileName = HttpUtility.UrlDecode(Request.Form["SPFileName"]);
+                        if (!String.IsNullOrEmpty(Request.Form["SPDirectoryPath"]))
+                            strSPFilePath = HttpUtility.UrlDecode(Request.Form["SPDirectoryPath"]);
+                        if (!String.IsNullOrEmpty(Request.Form["SPFileName"]))
+                            strSPFileName = HttpUtility.UrlDecode(Request.Form["SPFileName"]);
                     }
                     catch
                     {
