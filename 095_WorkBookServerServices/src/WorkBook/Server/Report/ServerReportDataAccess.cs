@@ -158,7 +158,7 @@ namespace WorkBook.Server.Report
         {
             int? watermarkId;
             if (!UseNewLoad)
-                watermarkId = dc.RepParmDatas.SingleOrDefault(x => x.RepId == reportID && x.UID == userID).WatermarkID;
+                watermarkId = dc.RepParmDatas.Where(x => x.RepId == reportID && x.UID == userID).Select(x => x.WatermarkID).SingleOrDefault();
             else
             {
                 Report_Output reportOutput = dc.Report_Outputs.Single(x => x.ReportOutputId == ReportOutputId);
