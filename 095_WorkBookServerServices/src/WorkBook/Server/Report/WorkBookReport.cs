@@ -133,9 +133,9 @@ namespace WorkBook.Server.Report
                         // Each subreport gets its own data access, so it never shares the parent's
                         // ReportOutputId.
                         sr.DataAccess = new ServerReportDataAccess((DataAccess as ServerReportDataAccess).WorkBookConnectionString);
-                        // A freshly built data access has UseNewLoad false, so this branch is
-                        // never entered and subreports use the old load.
-                        if ((sr.DataAccess as ServerReportDataAccess).UseNewLoad)
+                        // Subreports follow the parent's load mode and get their own output id
+                        // when the new load is used.
+                        if ((DataAccess as ServerReportDataAccess).UseNewLoad)
                         {
                             (sr.DataAccess as ServerReportDataAccess).ReportOutputId = DataAccess.GetSubReportOutputId(sr.ReportTag);
                             (sr.DataAccess as ServerReportDataAccess).UseNewLoad = true;    
@@ -154,7 +154,7 @@ namespace WorkBook.Server.Report
         public bool LoadData(int reportID)
         {
             ReportID = reportID;
-            // With UseNewLoad off this may return null, and the row count check below then throws.
+            // With UseNewLoad off this may return null, which counts as no data.
             DataTable dataTable = DataAccess.GetReportDataSource(ReportID, UserID);
             // Load Binding
             DataSource = dataTable;
@@ -162,7 +162,7 @@ namespace WorkBook.Server.Report
             // exist even when the report is empty.
             LoadParameters();
 
-            if (dataTable.Rows.Count > 0)
+            if (dataTable != null && dataTable.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -418,8 +418,9 @@ namespace WorkBook.Server.Report
                 using (MemoryStream ms = new MemoryStream(wm.ImageData.ToArray()))
                 {
                     // Image.FromStream expects its stream to stay open for the life of the image,
-                    // yet this one is disposed right after loading.
-                    Watermark.Image = Image.FromStream(ms);
+                    // so a copy that does not depend on the stream is kept.
+                    using (Image img = Image.FromStream(ms))
+                        Watermark.Image = new Bitmap(img);
                 }
             }
         }
