@@ -431,9 +431,32 @@ namespace WorkBook.Server.Report
             // DataAccess and UserID must be set before printing; they are not designer properties
             // and nothing here assigns them, so an unset DataAccess fails on this first call.
             var repParmData = DataAccess.GetRepParmDataFull(UserID, ReportID);
-            // Chk10 to Chk15, Txt1 to Txt8, Num1 to Num6, List1 to List4, ListMulti1 to ListMulti3
-            // and FormRecordSet1 to FormRecordSet5 are not copied, so whatever the stored record
-            // already holds for those stays unchanged.
+            repParmData.Txt1 = Txt1;
+            repParmData.Txt2 = Txt2;
+            repParmData.Txt3 = Txt3;
+            repParmData.Txt4 = Txt4;
+            repParmData.Txt5 = Txt5;
+            repParmData.Txt6 = Txt6;
+            repParmData.Txt7 = Txt7;
+            repParmData.Txt8 = Txt8;
+            repParmData.Num1 = Num1;
+            repParmData.Num2 = Num2;
+            repParmData.Num3 = Num3;
+            repParmData.Num4 = Num4;
+            repParmData.Num5 = Num5;
+            repParmData.Num6 = Num6;
+            repParmData.List1 = List1?.ToString();
+            repParmData.List2 = List2?.ToString();
+            repParmData.List3 = List3?.ToString();
+            repParmData.List4 = List4?.ToString();
+            repParmData.ListMulti1 = ListMulti1;
+            repParmData.ListMulti2 = ListMulti2;
+            repParmData.ListMulti3 = ListMulti3;
+            repParmData.FormRecordSet1 = FormRecordSet1;
+            repParmData.FormRecordSet2 = FormRecordSet2;
+            repParmData.FormRecordSet3 = FormRecordSet3;
+            repParmData.FormRecordSet4 = FormRecordSet4;
+            repParmData.FormRecordSet5 = FormRecordSet5;
             repParmData.Chk1 = Chk1;
             repParmData.Chk2 = Chk2;
             repParmData.Chk3 = Chk3;
@@ -443,6 +466,12 @@ namespace WorkBook.Server.Report
             repParmData.Chk7 = Chk7;
             repParmData.Chk8 = Chk8;
             repParmData.Chk9 = Chk9;
+            repParmData.Chk10 = Chk10;
+            repParmData.Chk11 = Chk11;
+            repParmData.Chk12 = Chk12;
+            repParmData.Chk13 = Chk13;
+            repParmData.Chk14 = Chk14;
+            repParmData.Chk15 = Chk15;
             // Money values are kept as double for designer binding and go through decimal for
             // storage; a null value stays null rather than becoming zero. The cast from double to
             // decimal throws for NaN, infinity or magnitudes beyond the decimal range.
