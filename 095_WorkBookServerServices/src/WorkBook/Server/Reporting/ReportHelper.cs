@@ -55,6 +55,8 @@ namespace WorkBook.Server.Reporting {
                 string commandString = "exec " + dc.RepUserReportList(repdata.UID).SingleOrDefault(x => x.RepId == repdata.RepId).RepStoredProcedure + " " + repdata.RepParmDataId;
                 var sda = new SqlDataAdapter(commandString, con);
                 sda.Fill(ds, "Table");
+                sda.Dispose();
+                con.Dispose();
 
             } else {
                 var con = new SqlConnection(connectionString);
@@ -72,6 +74,9 @@ namespace WorkBook.Server.Reporting {
                 var sda = new SqlDataAdapter();
                 sda.SelectCommand = new SqlCommand(commandString, con);
                 sda.Fill(ds);
+                sda.SelectCommand.Dispose();
+                sda.Dispose();
+                con.Dispose();
             }
 
             report.DataSource = ds;
@@ -189,13 +194,13 @@ namespace WorkBook.Server.Reporting {
                     break;
             }
             wm.ImageTransparency = repWatermark.Transparency;
-            using (MemoryStream memoryStream = new MemoryStream(repWatermark.ImageData.ToArray()))
-                wm.Image = Image.FromStream(memoryStream);
+            MemoryStream memoryStream = new MemoryStream(repWatermark.ImageData.ToArray());
+            wm.Image = Image.FromStream(memoryStream);
         }
 
         /// <summary>
         /// Records the static texts of a layout's controls for translation, reusing existing rows
-        /// matched by control name so their ControlId and translations survive.
+        /// of this layout matched by control name so their ControlId and translations survive.
         /// </summary>
         public static void ScanAndLocalizeReport(ReportingDataClassesDataContext dc, DalratraReport report, int layoutId) {
             var newRecords = new List<RepLayoutControlText>();
@@ -207,7 +212,7 @@ namespace WorkBook.Server.Reporting {
                     // data rather than the layout.
                     if (control.DataBindings.Cast<DevExpress.DalratraReports.UI.XRBinding>().Where(x => x.PropertyName.ToLower() == "text").Count() > 0) continue;
 
-                    var record = dc.RepLayoutControlTexts.SingleOrDefault(x=>x.ControlName==control.Name);
+                    var record = dc.RepLayoutControlTexts.SingleOrDefault(x=>x.ControlName==control.Name && x.LayoutId==layoutId);
                     if (record == null) {
                         record = new RepLayoutControlText();
                     }
@@ -218,7 +223,7 @@ namespace WorkBook.Server.Reporting {
                 }
             }
             // Rows whose control name no longer appears in the layout are deleted.
-            dc.RepLayoutControlTexts.DeleteAllOnSubmit(from y in dc.RepLayoutControlTexts where !(from x in newRecords select x.ControlName).Contains(y.ControlName) select y);
+            dc.RepLayoutControlTexts.DeleteAllOnSubmit(from y in dc.RepLayoutControlTexts where y.LayoutId == layoutId && !(from x in newRecords select x.ControlName).Contains(y.ControlName) select y);
             // Only records still at ControlId 0, the ones created above, are inserted; reused rows
             // are updated by SubmitChanges through change tracking.
             dc.RepLayoutControlTexts.InsertAllOnSubmit(newRecords.Where(x => x.ControlId==0));
@@ -230,11 +235,11 @@ namespace WorkBook.Server.Reporting {
         public static void LocalizeReport(ReportingDataClassesDataContext dc, DevExpress.DalratraReports.UI.DalratraReport report, int lcid, int layoutId) {
             // Only translations for the requested LCID with non-empty text are used, so a missing
             // or blank translation keeps the layout's own text.
-            var query = from c in dc.RepLayoutControlTexts join o in dc.RepLayoutControlTextLangs on c.ControlId equals o.ControlId select new { c, o } into ph where ((ph.o.LCID == lcid) && (ph.o.LangText != string.Empty)) && (ph.o.LangText != null) select new { ph.c.ControlName, ph.c.SourceText, ph.o.LangText };
+            var query = from c in dc.RepLayoutControlTexts join o in dc.RepLayoutControlTextLangs on c.ControlId equals o.ControlId select new { c, o } into ph where (ph.c.LayoutId == layoutId) && ((ph.o.LCID == lcid) && (ph.o.LangText != string.Empty)) && (ph.o.LangText != null) select new { ph.c.ControlName, ph.c.SourceText, ph.o.LangText };
             var bands = report.Bands;
             foreach (Band band in bands) {
                 foreach (XRControl control in band.Controls) {
-                    // Matching is by control name only; SingleOrDefault throws if more than one
+                    // Matching is by control name within the layout; SingleOrDefault throws if more than one
                     // row matches a name for this LCID.
                     var result = query.SingleOrDefault(x => x.ControlName == control.Name);
                     if (result != null) {
