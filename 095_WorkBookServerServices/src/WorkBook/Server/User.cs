@@ -236,7 +236,7 @@ namespace WorkBook.Server
             {
                 CheckMembershipUser();
                 // Unlike the other numeric properties, the fallback here is 5 rather than 0.
-                return membershipUser == null ? 5 : this.membershipUser.UserReleaseState;
+                return membershipUser == null ? 5 : (int)this.membershipUser.UserReleaseState;
             }
         }
 
