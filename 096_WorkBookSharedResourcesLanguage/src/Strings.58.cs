@@ -54,7 +54,7 @@ namespace WorkBook.SharedResources.Language {
         public static string IDS_VIEWS_FINANCEADMINISTRATION_SUBSCRIPTIONMANAGEMENT_WBCHECKBOXCOLUMN_ISACTIVE {
             get {
                 if(Translations == null) {
-                    return "Expired";
+                    return "Active";
                 }
                 return Translations["IDS_VIEWS_FINANCEADMINISTRATION_SUBSCRIPTIONMANAGEMENT_WBCHECKBOXCOLUMN_ISACTIVE"];
             }
