@@ -57,8 +57,8 @@ namespace WorkBook.StorageProvider.Base
                     if (str.Length == 0)
                         continue;
                     if (
-                        (str[str.Length - 1] == '*' && str[0] == '*' && fileName.ToLower().Contains(str.ToLower()))
-                        || (str[str.Length - 1] == '*' && fileName.ToLower().StartsWith(str.Substring(0, str.IndexOf('*')).ToLower()))
+                        (str[str.Length - 1] == '*' && str[0] == '*' && fileName.ToLower().Contains(str.Trim('*').ToLower()))
+                        || (str[str.Length - 1] == '*' && str[0] != '*' && fileName.ToLower().StartsWith(str.Substring(0, str.IndexOf('*')).ToLower()))
                         || (str[0] == '*' && fileName.ToLower().EndsWith(str.Substring(str.IndexOf('*') + 1).ToLower()))
                         || (fileName.ToLower().Equals(str.ToLower()))
                         )
