@@ -35,7 +35,7 @@ namespace WorkBook.StorageProvider.FTP
         /// <param name="recursive">是否递归搜索并包含子目录内包含的文件列表</param>
         public override Operation<Directory> GetRootDirectory(bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false)
         {
-            return GetDirectory("/", includeSubDirectories, includeFiles, recursive);
+            return GetDirectory(".", includeSubDirectories, includeFiles, recursive);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace WorkBook.StorageProvider.FTP
 
                     var items = relativePath.Trim('\\', '/').Split('\\', '/');
                     //can't find a method to get the directory base info, so we guess it from trimed full path
-                    directory.Name = items[0];
+                    directory.Name = items[items.Length - 1];
                     directory.LastWrite = ftpClient.GetFileModificationTime(relativePath).GetValueOrDefault();
                     //first load all files from current directory
                     var currentItems = ftpClient.GetDirectoryList(relativePath);
@@ -73,7 +73,7 @@ namespace WorkBook.StorageProvider.FTP
                             if (includeSubDirectories)
                             {
                                 //include all subkind of directories
-                                var dirResult = GetDirectory(Path.Combine(relativePath, item.Name), includeSubDirectories, includeFiles, recursive);
+                                var dirResult = GetDirectory(CombineFtpPath(relativePath, item.Name), includeSubDirectories, includeFiles, recursive);
                                 if (dirResult.HasError)
                                 {
                                     throw new Exception(dirResult.ErrorMessage);
@@ -85,7 +85,7 @@ namespace WorkBook.StorageProvider.FTP
                                 directory.SubDirectoris.Add(new Directory
                                 {
                                     Name = item.Name,
-                                    FullRelativePath = Path.Combine(relativePath, item.Name)
+                                    FullRelativePath = CombineFtpPath(relativePath, item.Name)
                                 });
                             }
                         }
@@ -94,7 +94,7 @@ namespace WorkBook.StorageProvider.FTP
                             directory.Files.Add(new FileInfo
                             {
                                 Name = item.Name,
-                                FullRelativePath = Path.Combine(relativePath, item.Name)
+                                FullRelativePath = CombineFtpPath(relativePath, item.Name)
                             });
                         }
                     }
@@ -206,8 +206,18 @@ namespace WorkBook.StorageProvider.FTP
             var client = new FTPSClient();
 
             client.Connect(ServerName, new NetworkCredential(Username, Password), ESSLSupportMode.ClearText);
+            client.SetCurrentDirectory(RootDirectory);
 
             return client;
+        }
+
+        private static string CombineFtpPath(string basePath, string name)
+        {
+            if (string.IsNullOrEmpty(basePath) || basePath == ".")
+            {
+                return name;
+            }
+            return basePath.TrimEnd('/', '\\') + "/" + name;
         }
     }
 }
