@@ -101,7 +101,8 @@ namespace WorkBook.StorageProvider.Office365
                         // Child paths always use '/', whatever separator relativePath uses.
                         // Trailing separators are trimmed first, so "Docs\" plus "a.txt" gives
                         // "Docs/a.txt".
-                        string fullpath = relativePath.TrimEnd(new char[] { '\\', '/' }) + "/" + item.Name;
+                        string parentPath = relativePath.TrimEnd(new char[] { '\\', '/' });
+                        string fullpath = (parentPath.Length > 0 ? parentPath + "/" : "") + item.Name;
                         if (includeSubDirectories && item is Folder)
                         {
                             var iFolder = (Folder)item;
@@ -140,12 +141,12 @@ namespace WorkBook.StorageProvider.Office365
                             dic[iFile.ParentReference.Id].Files.Add(fileInfo);
                         }
                     }
-                    // GetNextPageAsync is awaited without reassigning pgChildren, and the loop
-                    // reads CurrentPage again. It ends once MorePagesAvailable is false.
+                    // The next page replaces pgChildren, and the loop reads its CurrentPage.
+                    // It ends once MorePagesAvailable is false.
                     if (!pgChildren.MorePagesAvailable)
                         break;
 
-                    pgChildren.GetNextPageAsync().Wait();
+                    pgChildren = pgChildren.GetNextPageAsync().Result;
                 } while (true);
             }
 
@@ -382,7 +383,7 @@ namespace WorkBook.StorageProvider.Office365
         private string GetAuthHeader()
         {
             var authContext = new AuthenticationContext(new Uri(new Uri(AuthorizationUri), "common").AbsoluteUri);
-            if (this.authResult == null || DateTimeOffset.UtcNow.AddMinutes(-5) > authResult.ExpiresOn)
+            if (this.authResult == null || DateTimeOffset.UtcNow.AddMinutes(5) > authResult.ExpiresOn)
             {
                 authResult = authContext.AcquireTokenByRefreshToken(this.RefreshToken, new ClientCredential(ClientId, ClientSecret), this.ServiceResourceId);
                 if (authResult.RefreshToken != null)
