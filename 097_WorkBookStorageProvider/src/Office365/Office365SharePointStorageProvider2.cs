@@ -401,8 +401,14 @@ namespace WorkBook.StorageProvider.Office365
         /// </summary>
         private async Task<List<(DriveItem, List<DriveItem>)>> GetDirectoryWithChildrenAsync(string driveId, DriveItem directory, bool recursive, List<(DriveItem, List<DriveItem>)> driveItems)
         {
-            // Reads one page of children per folder, as returned by a single GetAsync call.
-            var driveItemsRequest = await GetGraphClient().Drives[driveId].Items[directory.Id].Children.Request().GetAsync();
+            // Reads every page of children per folder, following NextPageRequest until none is left.
+            var driveItemsPage = await GetGraphClient().Drives[driveId].Items[directory.Id].Children.Request().GetAsync();
+            var driveItemsRequest = new List<DriveItem>(driveItemsPage);
+            while (driveItemsPage.NextPageRequest != null)
+            {
+                driveItemsPage = await driveItemsPage.NextPageRequest.GetAsync();
+                driveItemsRequest.AddRange(driveItemsPage);
+            }
 
             var childrenItems = new List<DriveItem>();
 

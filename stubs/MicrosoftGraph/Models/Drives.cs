@@ -75,9 +75,16 @@ namespace Microsoft.Graph
         public string NextLink { get; set; }
     }
 
-    public interface IDriveItemChildrenCollectionPage : IList<DriveItem> { }
+    public interface IDriveItemChildrenCollectionPage : IList<DriveItem>
+    {
+        /// <summary>The request of the next page, null on the last page.</summary>
+        DriveItemChildrenCollectionRequest NextPageRequest { get; }
+    }
 
-    public class DriveItemChildrenCollectionPage : CollectionPage<DriveItem>, IDriveItemChildrenCollectionPage { }
+    public class DriveItemChildrenCollectionPage : CollectionPage<DriveItem>, IDriveItemChildrenCollectionPage
+    {
+        public DriveItemChildrenCollectionRequest NextPageRequest { get; set; }
+    }
 
     public interface ISiteDrivesCollectionPage : IList<Drive> { }
 

@@ -124,7 +124,7 @@ namespace Microsoft.Graph
     {
         public DriveItemChildrenCollectionRequest(string requestUrl, IBaseClient client) : base(requestUrl, client) { }
 
-        /// <summary>One page of the children.</summary>
+        /// <summary>One page of the children; the next page's request follows the answer's @odata.nextLink.</summary>
         public async Task<IDriveItemChildrenCollectionPage> GetAsync(CancellationToken cancellationToken = default)
         {
             Method = "GET";
@@ -132,6 +132,12 @@ namespace Microsoft.Graph
             var page = new DriveItemChildrenCollectionPage();
             if (response?.Value != null)
                 page.AddRange(response.Value);
+            if (!string.IsNullOrEmpty(response?.NextLink))
+            {
+                var next = new DriveItemChildrenCollectionRequest(response.NextLink, Client);
+                next.Headers.AddRange(Headers);
+                page.NextPageRequest = next;
+            }
             return page;
         }
 
