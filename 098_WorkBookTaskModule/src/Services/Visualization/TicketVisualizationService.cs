@@ -52,9 +52,11 @@ namespace WorkBook.Task.Module.Services.Visualization
 
             var now = DateTime.Now;
             var fromDate = request.StartDate ?? new DateTime(now.Year, now.Month, 01);
-            var toDate = request.EndDate ?? new DateTime(now.Year, now.Month,
-                DateTime.DaysInMonth(now.Year, now.Month));
-            query.Where(x=>x.CreateDate >= fromDate && x.CreateDate <= toDate);
+            var toDate = request.EndDate ?? new DateTime(now.Year, now.Month, 01).AddMonths(1);
+            if (request.EndDate.HasValue)
+                query.Where(x=>x.CreateDate >= fromDate && x.CreateDate <= toDate);
+            else
+                query.Where(x=>x.CreateDate >= fromDate && x.CreateDate < toDate);
             
             return Db.Select<TicketVisualizationStatistic>(query);
         } 
