@@ -63,10 +63,10 @@ namespace Infrastructure.Helper {
                 Source = element
             };
 
-            // A new attached property is registered on every call, so calling twice with the same
-            // property name on any element tries to register the same name again.
+            // A new attached property is registered on every call, each under its own unique name,
+            // so the same property name can be registered for any number of elements.
             var property = DependencyProperty.RegisterAttached(
-                    "ListenAttached" + propertyName,
+                    "ListenAttached" + propertyName + System.Guid.NewGuid().ToString("N"),
                     typeof(object),
                     typeof(UserControl),
                      new PropertyMetadata(callback)
