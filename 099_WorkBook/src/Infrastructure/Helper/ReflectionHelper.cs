@@ -97,10 +97,9 @@ namespace Infrastructure.Helper {
             if (pt == typeof(bool)) {
                 pi.SetValue(target, Convert.ToBoolean(value), null);
             }
-            // A nullable int is filled through Convert.ToInt32, so a null value stores 0, not
-            // null.
+            // A nullable int is filled through Convert.ToInt32, and a null value stores null.
             if (pt == typeof(int?)) {
-                pi.SetValue(target, Convert.ToInt32(value), null);
+                pi.SetValue(target, value == null ? (int?)null : Convert.ToInt32(value), null);
             }
             if (pt == typeof(string)) {
                 // value.ToString() throws when value is null.
@@ -163,7 +162,7 @@ namespace Infrastructure.Helper {
         public static bool Implements(object obj, Type ifaceType) {
             // Matching is by the interface's full name, not by type identity, so a same-named
             // interface from another assembly also counts.
-            return Implements(obj, ifaceType.FullName);
+            return Implements(obj, ifaceType.FullName) || obj.GetType().GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
         }
 
         ///<summary>
