@@ -187,7 +187,7 @@ namespace Infrastructure.Helper {
             foreach (var element in root.GetChildren()) {
                 #region process Items Control
                 ItemsControl ictrl = element as ItemsControl;
-                if (ictrl != null) {
+                if (ictrl != null && !(element is DataGrid)) {
                     continue;
                 }
                 #endregion
