@@ -305,10 +305,9 @@ namespace Infrastructure.View
         }
 
         /// <summary>
-        /// Defaults to null metadata, so reading IsBusy before it is first set fails the unboxing
-        /// cast to bool.
+        /// Defaults to false, so reading IsBusy before it is first set returns false.
         /// </summary>
-        public static readonly DependencyProperty IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(BaseUserControlView), new PropertyMetadata(null));
+        public static readonly DependencyProperty IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(BaseUserControlView), new PropertyMetadata(false));
 
         public bool IsReadOnly
         {
