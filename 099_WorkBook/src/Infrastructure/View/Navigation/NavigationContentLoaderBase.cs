@@ -47,10 +47,6 @@ namespace Infrastructure.View.Navigation
             {
                 // ForceLoad is one-shot and is cleared as soon as it is used.
                 ForceLoad = false;
-                lock (LastNavigationUri)
-                {
-                    LastNavigationUri.Push(new KeyValuePair<DateTime, string>(DateTime.Now, targetUri.OriginalString));
-                }
 
                 string oldUri = CurrentUri;
                 // CurrentUri is updated before loading so the menu and page lookups use the new
@@ -70,10 +66,21 @@ namespace Infrastructure.View.Navigation
                 PageContenLoader<IPageView, PageViewInfo> pageLoader = new PageContenLoader<IPageView, PageViewInfo>();
                 IPageView content = pageLoader.LoadContent(PageFactory, CurrentUri);
 
-                // If no page is mapped the callback is never invoked, so navigation does not
-                // complete.
+                // If no page is mapped the previous address is restored and the load fails.
+                if (content == null)
+                {
+                    CurrentUri = oldUri;
+                    IsNavigating = false;
+                    throw new InvalidOperationException("No page is mapped to " + targetUri.OriginalString);
+                }
+
                 if (content != null)
                 {
+                    lock (LastNavigationUri)
+                    {
+                        LastNavigationUri.Push(new KeyValuePair<DateTime, string>(DateTime.Now, targetUri.OriginalString));
+                    }
+
                     content.UriMapping = pageLoader.PageURI;
 
                     PageViewInfo currentViewInfor = this.PageFactory.GetViewInfo(pageLoader.GetUriWithoutTabInfo(CurrentUri));
