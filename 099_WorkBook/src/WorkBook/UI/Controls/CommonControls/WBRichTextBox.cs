@@ -38,9 +38,9 @@ namespace WorkBook.UI.Controls.CommonControls {
                 from = Selection.End;
                 to = Selection.End.GetPositionAtOffset(2, LogicalDirection.Backward);
             }
-            // A non-empty selection overrides the caret range for any key, since typing over it
-            // replaces the selected content.
-            if (!string.IsNullOrEmpty(Selection.Text)) {
+            // A non-empty selection overrides the caret range for any key that replaces the
+            // selected content, such as typing over it.
+            if (!string.IsNullOrEmpty(Selection.Text) && ReplacesSelection(e.Key)) {
                 from = Selection.Start;
                 to = Selection.End;
             }
@@ -67,6 +67,19 @@ namespace WorkBook.UI.Controls.CommonControls {
             }
 
             base.OnKeyDown(e);
+        }
+
+        private bool ReplacesSelection(Key key) {
+            if (Keyboard.Modifiers.HasFlag(ModifierKeys.Control) || Keyboard.Modifiers.HasFlag(ModifierKeys.Apple))
+                return key == Key.V || key == Key.Back || key == Key.Delete || (key == Key.X && AllowCopy);
+            switch (key) {
+                case Key.Left: case Key.Right: case Key.Up: case Key.Down:
+                case Key.Home: case Key.End: case Key.PageUp: case Key.PageDown:
+                case Key.LeftShift: case Key.RightShift: case Key.LeftCtrl: case Key.RightCtrl:
+                case Key.LeftAlt: case Key.RightAlt: case Key.System: case Key.Escape:
+                    return false;
+            }
+            return true;
         }
 
        
