@@ -128,6 +128,11 @@ namespace WorkBook.UI.Controls.CommonControls
         private void OnNullableItemsSourceChanged(object oldValue, object newValue)
         {
             IList newList = newValue as IList;
+            if (newValue == null)
+            {
+                ItemsSource = null;
+                return;
+            }
 
             IList destinationList = Activator.CreateInstance(newValue.GetType()) as IList;
             if (newList != null && newList.Count > 0)
@@ -147,7 +152,11 @@ namespace WorkBook.UI.Controls.CommonControls
                     {
                         if (ev.NewItems != null)
                             foreach (var item in ev.NewItems)
+                            {
+                                if (destinationList.Count == 0)
+                                    destinationList.Add(Activator.CreateInstance(item.GetType()));
                                 destinationList.Add(item);
+                            }
                         if (ev.OldItems != null)
                             foreach (var item in ev.OldItems)
                                 destinationList.Remove(item);
