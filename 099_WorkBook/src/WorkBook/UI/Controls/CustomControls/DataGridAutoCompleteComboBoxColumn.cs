@@ -73,6 +73,7 @@ namespace WorkBook.UI.Controls.CustomControls
                     // SelectedValuePath at creation time.
                     ac.SelectedValue = this.SelectedValue;
                     ac.SelectedValuePath = this.SelectedValuePath;
+                    ac.ItemsSource = this.ItemsSource as System.Collections.IEnumerable;
                     ac.HorizontalAlignment = System.Windows.HorizontalAlignment.Right;
                 }
             }
