@@ -38,9 +38,9 @@ namespace WorkBook.UI.Controls.CustomControls
                 // alters the column's shared Binding.
                 Binding b = CopyBinding(this.Binding);  // Copy current Binding so that multiple controls can bind to this template without interferring
 
-                // Only a binding that already has a converter gets the decimal formatter; a
-                // binding with no converter shows raw values without Format.
-                if (b.Converter != null)                // If a binding converter is set we replace it with ours, the format string will be passed as a parameter
+                // Only a binding without a converter gets the decimal formatter; a binding
+                // that already has a converter keeps it.
+                if (b.Converter == null)                // If no binding converter is set we use ours, the format string will be passed as a parameter
                 {
                     b.Converter = new Converters.DecimalFormatConverter();
                     b.ConverterParameter = Format;
