@@ -140,17 +140,20 @@ namespace WorkBook.UI.Controls.CustomControls
             result.NotifyOnValidationError = binding.NotifyOnValidationError;
             result.Path = binding.Path;
 
-            if (result.RelativeSource != null)
+            if (binding.RelativeSource != null)
             {
                 result.RelativeSource = binding.RelativeSource;
             }
 
-            if (result.ElementName != null)
+            if (binding.ElementName != null)
             {
                 result.ElementName = binding.ElementName;
             }
 
-            result.Source = binding.Source;
+            if (binding.Source != null)
+            {
+                result.Source = binding.Source;
+            }
             result.StringFormat = binding.StringFormat;
             result.TargetNullValue = binding.TargetNullValue;
             result.UpdateSourceTrigger = binding.UpdateSourceTrigger;
