@@ -41,7 +41,11 @@ namespace WorkBook.UI.Controls.CustomControls.Validation
             // property.
             if (frameworkElement is DatePicker)
             {
+                // The binding replaces the picker's own value, so the selected date is put back.
+                System.DateTime? selectedDate = ((DatePicker)frameworkElement).SelectedDate;
+                ValidationBinding.Mode = BindingMode.OneWayToSource;
                 frameworkElement.SetBinding(DatePicker.SelectedDateProperty, ValidationBinding);
+                ((DatePicker)frameworkElement).SelectedDate = selectedDate;
 
             }
             else
