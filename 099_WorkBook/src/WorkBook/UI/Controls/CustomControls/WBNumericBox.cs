@@ -240,6 +240,16 @@ namespace WorkBook.UI.Controls.CustomControls
                         newValue = "0" + newValue;
                     }
                 }
+                // A group separator that is not followed by exactly three digits, in text with no
+                // decimal separator, was meant as the decimal separator, so "1,5" is read as 1.5.
+                var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
+                int lastGroup = numberFormat.NumberGroupSeparator.Length > 0 ? newValue.LastIndexOf(numberFormat.NumberGroupSeparator) : -1;
+                if (lastGroup >= 0 && !newValue.Contains(numberFormat.NumberDecimalSeparator)
+                    && newValue.Length - lastGroup - numberFormat.NumberGroupSeparator.Length != 3)
+                {
+                    newValue = newValue.Substring(0, lastGroup) + numberFormat.NumberDecimalSeparator
+                        + newValue.Substring(lastGroup + numberFormat.NumberGroupSeparator.Length);
+                }
                 decimal d = 0;
                 // A failed parse leaves d at 0, so unparsable text such as "-" alone becomes 0,
                 // then is clamped.
