@@ -75,10 +75,15 @@ namespace WorkBook.UI.Controls.CustomControls
 
             if (numberbox == null) { return; }
 
+            // Editing and navigation keys always pass so the text can be corrected.
+            if ((e.Key == Key.Back) || (e.Key == Key.Delete) || (e.Key == Key.Left) || (e.Key == Key.Right)
+                || (e.Key == Key.Up) || (e.Key == Key.Down) || (e.Key == Key.Home) || (e.Key == Key.End) || (e.Key == Key.Tab))
+            { return; }
+
             decimal temp = 0;
             bool isNumeric = decimal.TryParse(numberbox.Text, out temp);
 
-            // Once the text fails to parse, every further key is swallowed. A lone "-" is exempt
+            // Once the text fails to parse, every further key other than the editing keys above is swallowed. A lone "-" is exempt
             // so a negative number can be started.
             if ((!isNumeric) && (numberbox.Text.Length > 0) && (numberbox.Text != "-"))
             { e.Handled = true; return; }
