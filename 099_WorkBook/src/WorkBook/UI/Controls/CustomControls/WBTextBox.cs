@@ -128,7 +128,7 @@ namespace WorkBook.UI.Controls.CustomControls
         /// </summary>
         void searchListBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Enter)
+            if (e.Key == Key.Enter && searchListBox.SelectedItem != null)
             {
                 int AttPosition = this.Text.IndexOf(SearchListKey, (int)AttStart);
                 this.Text = this.Text.Remove(AttPosition, searchKeys.Length + SearchListKey.Length);
@@ -212,6 +212,7 @@ namespace WorkBook.UI.Controls.CustomControls
                     if (!string.IsNullOrEmpty(searchKeys))
                     {
                         searchKeys = searchKeys.Remove(searchKeys.Length - 1);
+                        searchPCV.Refresh();
                     }
                     else
                     {
@@ -271,10 +272,12 @@ namespace WorkBook.UI.Controls.CustomControls
 
                     searchPopup.IsOpen = true;
                 }
-                // searchText is only ever set to empty here, so this branch never adds keys.
-                if (!string.IsNullOrEmpty(searchText))
+                // While a search is active, typed text after the trigger extends the search keys.
+                else if (BeginSearch)
                 {
                     searchKeys += e.Text;
+                    searchPCV.Filter = filterSearch;
+                    searchPCV.Refresh();
                 }
             }
             base.OnPreviewTextInput(e);
