@@ -9,12 +9,12 @@ namespace WorkBook.UI.Controls.Widget
     public abstract class BaseWidget : UserControl
     {
         /// <summary>
-        /// The default in PropertyMetadata is null while the type is int.
+        /// The default in PropertyMetadata is 0, matching the int type.
         /// </summary>
-        public static DependencyProperty SizeXProperty = DependencyProperty.Register("SizeX", typeof(int), typeof(BaseWidget), new PropertyMetadata(null));
-        public static DependencyProperty SizeYProperty = DependencyProperty.Register("SizeY", typeof(int), typeof(BaseWidget), new PropertyMetadata(null));
-        public static DependencyProperty CordXProperty = DependencyProperty.Register("CordX", typeof(int), typeof(BaseWidget), new PropertyMetadata(null));
-        public static DependencyProperty CordYProperty = DependencyProperty.Register("CordY", typeof(int), typeof(BaseWidget), new PropertyMetadata(null));
+        public static DependencyProperty SizeXProperty = DependencyProperty.Register("SizeX", typeof(int), typeof(BaseWidget), new PropertyMetadata(0));
+        public static DependencyProperty SizeYProperty = DependencyProperty.Register("SizeY", typeof(int), typeof(BaseWidget), new PropertyMetadata(0));
+        public static DependencyProperty CordXProperty = DependencyProperty.Register("CordX", typeof(int), typeof(BaseWidget), new PropertyMetadata(0));
+        public static DependencyProperty CordYProperty = DependencyProperty.Register("CordY", typeof(int), typeof(BaseWidget), new PropertyMetadata(0));
 
         //properties that can/should be set by the developer of the widget in the constructor or previous to calling the constructor =IMPORTANT
 		public object SideContent {get;set;}
