@@ -249,7 +249,7 @@ namespace WorkBook.UI.Controls.Widget
         /// </summary>
         private void Border_MouseEnter(object sender, MouseEventArgs e)
         {
-            if (!DrawingCanvas.AllowMove)
+            if (!DrawingCanvas.AllowMove || !Widget.AllowMove)
             {
                 return;
             }
@@ -258,7 +258,7 @@ namespace WorkBook.UI.Controls.Widget
 
         private void Border_MouseLeave(object sender, MouseEventArgs e)
         {
-            if (!DrawingCanvas.AllowMove)
+            if (!DrawingCanvas.AllowMove || !Widget.AllowMove)
             {
                 return;
             }
@@ -267,7 +267,7 @@ namespace WorkBook.UI.Controls.Widget
 
         private void Border_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (!DrawingCanvas.AllowMove)
+            if (!DrawingCanvas.AllowMove || !Widget.AllowMove)
             {
                 return;
             }
