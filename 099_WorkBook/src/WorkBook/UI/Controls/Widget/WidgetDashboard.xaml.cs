@@ -98,18 +98,18 @@ namespace WorkBook.UI.Controls.Widget
         private void SquareCanvas_MouseRightButtonDown(object sender,
             System.Windows.Input.MouseButtonEventArgs e)
         {
-            // The position is taken relative to the dashboard, so it includes the toolbar row
+            // The position is taken relative to the canvas, so it excludes the toolbar row
             // above the canvas.
-            double x = e.GetPosition(this).X;
-            double y = e.GetPosition(this).Y;
+            double x = e.GetPosition(this.SquareCanvas).X;
+            double y = e.GetPosition(this.SquareCanvas).Y;
             // Square size is the canvas size split by the grid array's length in each dimension,
             // e.g. 600 / 10 = 60.
-            int individualXSquareWidth = (int)Math.Round(SquareCanvas.ActualWidth / SquareCanvas.GridSquareArray.GetLength(0));
-            int individualYSquareWidth = (int)Math.Round(SquareCanvas.ActualHeight / SquareCanvas.GridSquareArray.GetLength(1));
-            // The position is divided by one less than the square size, e.g. x 130 with width 60
-            // gives 130 / 59 = column 2.
-            this.newWidgetX = (int)(x / (individualXSquareWidth - 1));
-            this.newWidgetY = (int)(y / (individualYSquareWidth - 1));
+            double individualXSquareWidth = SquareCanvas.ActualWidth / SquareCanvas.GridSquareArray.GetLength(0);
+            double individualYSquareWidth = SquareCanvas.ActualHeight / SquareCanvas.GridSquareArray.GetLength(1);
+            // The position is divided by the square size, e.g. x 130 with width 60
+            // gives 130 / 60 = column 2.
+            this.newWidgetX = (int)(x / individualXSquareWidth);
+            this.newWidgetY = (int)(y / individualYSquareWidth);
         }
     }
 }
