@@ -89,7 +89,7 @@ namespace WorkBook.UI.Controls.WizardControls
                     this.CurrentStepIndex--;
                 }
                 else
-                    this.CurrentStepIndex -= this.ActiveStep.NextStepIndex;
+                    this.CurrentStepIndex = Math.Max(0, this.CurrentStepIndex - this.ActiveStep.NextStepIndex);
             }
 
             this.ActiveStep = Orderedsteps[this.CurrentStepIndex];
