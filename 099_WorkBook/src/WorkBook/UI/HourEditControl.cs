@@ -282,7 +282,7 @@ namespace WorkBook.UI
         // позиция попап
         private void SetPopUpPosition()
         {
-            double v = 0;
+            double v = ArrangePopup(mainGrid.ActualWidth);
             if ((Application.Current != null) && (Application.Current.Host != null) && (Application.Current.Host.Content != null))
             {
                 double pageHeight = Application.Current.Host.Content.ActualHeight;       //высота головного окна
@@ -353,8 +353,8 @@ namespace WorkBook.UI
 
         private void SetPopUpPosition(double popupWidth)
         {
-           // v is the leftward shift ArrangePopup computes for the given editor width. The other
-           // overloads use 0, so they apply no right-edge shift.
+           // v is the leftward shift ArrangePopup computes for the given editor width. The
+           // overload for typing uses 0, so it applies no right-edge shift.
            double v = ArrangePopup(popupWidth); 
            if ((Application.Current != null) && (Application.Current.Host != null) && (Application.Current.Host.Content != null))
             {
