@@ -120,7 +120,8 @@ namespace WorkBook.UI.TranslationLayer
                         // The main row height is fixed in pixels once, when the control loads. It
                         // is the host height minus the toolbar height, so later resizes do not
                         // change this row.
-                        translationLayerHeight = (Application.Current.Host.Content.ActualHeight - this.toolbar.ActualHeight); 
+                        this.toolbar.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                        translationLayerHeight = (Application.Current.Host.Content.ActualHeight - this.toolbar.DesiredSize.Height); 
                         // The Application host uses a sidebar for editing, while Childwindow opens
                         // a TranslationDialog for each clicked box.
                         this.translationSidebar = SidebarFactory.CreateSidebar(new SidebarType { Class = typeof(TranslationSidebar) }, this) as TranslationSidebar;
@@ -553,7 +554,10 @@ namespace WorkBook.UI.TranslationLayer
                                     tooltips.ToString());
                                 // If the provider has no translated text, the original text goes
                                 // back onto the tooltip.
-                                ToolTipService.SetToolTip(element, tooltipTranslation.TranslatedText ?? tooltipTranslation.OriginalText);
+                                if (tooltipTranslation != null)
+                                {
+                                    ToolTipService.SetToolTip(element, tooltipTranslation.TranslatedText ?? tooltipTranslation.OriginalText);
+                                }
                             }
 
                             // Recording the element keeps later incremental passes from
@@ -565,6 +569,7 @@ namespace WorkBook.UI.TranslationLayer
                         {
                             // Any failure here, including GetPath not being able to guess a path,
                             // is rethrown with the element type and key in the message.
+                            this.isTranslating = false;
                             throw new NotImplementedException(
                         string.Format(
                         CultureInfo.CurrentCulture,
