@@ -186,7 +186,12 @@ namespace WorkBook.UI.TranslationLayer
         /// </param>
         private void OnBingClientTranslateArrayCompleted(object sender, TranslateArrayCompletedEventArgs e)
         {
-            // Reading Result rethrows the call's error if the service request failed.
+            if (e.Error != null || e.Cancelled)
+            {
+                this.BingTranslateButton.IsEnabled = true;
+                return;
+            }
+
             ObservableCollection<TranslateArrayResponse> translations = e.Result;
 
             // Copy provider result to dialog collection of TranslationEntity
