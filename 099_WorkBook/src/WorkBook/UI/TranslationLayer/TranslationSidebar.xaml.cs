@@ -184,7 +184,12 @@ namespace WorkBook.UI.TranslationLayer
         /// </param>
         private void OnBingClientTranslateArrayCompleted(object sender, TranslateArrayCompletedEventArgs e)
         {
-           // Reading Result rethrows the service error if the call failed.
+            if (e.Error != null || e.Cancelled)
+            {
+                this.TranslateButton.IsEnabled = true;
+                return;
+            }
+
            ObservableCollection<TranslateArrayResponse> translations = e.Result;
 
             // Copy provider result to sidebar collection of TranslationEntity
