@@ -281,7 +281,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 		public override string ToString()
 		{
             // Display text is the description alone.
-            return MatDescription.ToString();
+            return MatDescription ?? string.Empty;
         }
 	}
 
