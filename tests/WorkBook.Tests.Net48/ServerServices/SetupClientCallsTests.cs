@@ -18,6 +18,7 @@ using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
 using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
 using ReportProfiles = WorkBook.Server.Services.Setup.FolderReportDocument;
 using Resource = WorkBook.Server.Services.Setup.CustomerSettings.Resource;
+using Subsistence = WorkBook.Server.Services.Setup.CompanySettings.SubsistenceAllowance;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -93,6 +94,15 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly CurrencyDefinitions.CurrencyDefinitionsDataClassesDataContext context;
             public CurrencyDefinitionsService(IDbConnection connection) { context = new CurrencyDefinitionsContext(connection); }
             protected override CurrencyDefinitions.CurrencyDefinitionsDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubsistenceContext : Subsistence.SubsistenceAllowanceDataClassesDataContext { public SubsistenceContext(IDbConnection connection) : base(connection) { } }
+        private sealed class SubsistenceService : Subsistence.SubsistenceAllowanceDomainService
+        {
+            private readonly Subsistence.SubsistenceAllowanceDataClassesDataContext context;
+            public SubsistenceService(IDbConnection connection) { context = new SubsistenceContext(connection); }
+            protected override Subsistence.SubsistenceAllowanceDataClassesDataContext CreateDataContext() => context;
         }
 
         private static DataTable Rows(params (string Name, Type Type)[] columns)
@@ -395,6 +405,30 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.All(connection.Commands.Skip(1), c => Assert.Contains("[dbo].[CurrencyAddRate] @UID = @p0, @CurrencyTableId = @p1, @CurrencyID = @p2, @Rate = @p3, @StartDate = @p4", c.CommandText));
             Assert.Equal(new object[] { 1, 31, 68.5m, 2, 31, 9.2m }, connection.Commands.Skip(1).SelectMany(c => new[] { Parameter(c, "@p1"), Parameter(c, "@p2"), Parameter(c, "@p3") }).ToArray());
             Assert.Equal(DateTime.Today, Parameter(connection.Commands[1], "@p4"));
+        }
+
+        [Fact]
+        public void The_price_rows_edited_in_a_subsistence_allowance_list_are_saved_whether_the_sale_rate_or_the_cost_changed()
+        {
+            Subsistence.SubsistenceAllowanceGrpDataVw Row(int recId, decimal unitRateSale, decimal cost) => new Subsistence.SubsistenceAllowanceGrpDataVw
+            {
+                RecId = recId, compid = 3, SubsistenceId = 4, SubsistenceName = "Breakfast", SubsistenceAllowanceGrpID = 2, DefaultCost = 10m, UnitRateSale = unitRateSale, Cost = cost, CalculatorUnit = 1, Active = true
+            };
+            var connection = new RecordingConnection();
+
+            AsEmployee(() =>
+            {
+                using (var service = new SubsistenceService(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, Row(8, 95m, 40m), Row(8, 90m, 40m), DomainOperation.Update),
+                        new ChangeSetEntry(2, Row(9, 90m, 45m), Row(9, 90m, 40m), DomainOperation.Update));
+                }
+            });
+
+            var updates = connection.Commands.Where(c => c.CommandText.Contains("UPDATE") && c.CommandText.Contains("SubsistenceAllowanceGrpDataVw")).ToList();
+            Assert.Equal(2, updates.Count);
+            Assert.Contains(updates, c => c.CommandText.Contains("UnitRateSale") && c.Parameters.Cast<System.Data.Common.DbParameter>().Any(p => Equals(p.Value, 95m)));
+            Assert.Contains(updates, c => c.CommandText.Contains("Cost") && c.Parameters.Cast<System.Data.Common.DbParameter>().Any(p => Equals(p.Value, 45m)));
         }
     }
 }
