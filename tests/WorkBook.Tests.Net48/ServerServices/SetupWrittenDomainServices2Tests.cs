@@ -278,5 +278,17 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("[t0].[type] = @p0", sql);
             Assert.Contains("[t0].[name] LIKE @p1", sql);
         }
+
+        [Fact]
+        public void A_currency_given_to_a_material_group_becomes_its_currency_id()
+        {
+            var currency = new WorkBook.Server.Services.Topbar.JobProperty.Currency { CurrencyID = 2 };
+            var group = new CustomerSettings.wbMatGrp { MatGrpName = "Steel", CurrencyID = 1 };
+
+            group.Currencies = currency;
+
+            Assert.Equal(2, group.CurrencyID);
+            Assert.Equal(2, currency.CurrencyID);
+        }
     }
 }
