@@ -201,7 +201,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
         /// </summary>
         /// <returns></returns>
         public override string ToString() {
-            return this.CompName.ToString();
+            return this.CompName ?? string.Empty;
         }
     }
     
