@@ -133,12 +133,13 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument {
         }
 
         /// <summary>
-        /// Throws if no Comp with CompID equal to SelID is loaded. Example: "Sales (AB)" when
-        /// CompInitial is "AB".
+        /// Example: "Sales (AB)" when CompInitial is "AB". If no Comp with CompID equal to SelID
+        /// is loaded, the initials part is left empty.
         /// </summary>
         public override string ToString()
         {
-            return AfdNavn + " (" + Comp.CompInitial + ")";
+            Comp comp = Comp;
+            return AfdNavn + " (" + (comp != null ? comp.CompInitial : null) + ")";
         }
     }
 }
