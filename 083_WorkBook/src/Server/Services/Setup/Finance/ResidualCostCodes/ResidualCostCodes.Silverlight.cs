@@ -187,10 +187,9 @@ namespace WorkBook.Server.Services.Setup.Finance.ResidualCostCodes
         /// <returns>A string that represents the 'AccDescription' value of this 'CostAccount'.</returns>
         public override string ToString()
         {
-            // Relies on AccDescription having been set. Until then the backing field holds null
-            // and this call throws, so a CostAccount should not be displayed before it is loaded
-            // or filled in.
-            return this.AccDescription.ToString();
+            // AccDescription is still null on a new object before it is filled, so an empty string
+            // is returned then.
+            return this.AccDescription ?? string.Empty;
         }
     }
     
