@@ -27,7 +27,11 @@ namespace WorkBook.Server.Services.PurchaseOrderApporval
             }
             catch (Exception e)
             {
-                int.TryParse(e.Message.Substring(3, e.Message.IndexOf("$$$") - 3), out result);
+                int marker = e.Message.IndexOf("$$$");
+                if (marker < 3 || !int.TryParse(e.Message.Substring(3, marker - 3), out result) || result == 0)
+                {
+                    throw;
+                }
             }
             if (result != 0)
             {
@@ -46,7 +50,11 @@ namespace WorkBook.Server.Services.PurchaseOrderApporval
             }
             catch (Exception e)
             {
-                int.TryParse(e.Message.Substring(3, e.Message.IndexOf("$$$") - 3), out result);
+                int marker = e.Message.IndexOf("$$$");
+                if (marker < 3 || !int.TryParse(e.Message.Substring(3, marker - 3), out result) || result == 0)
+                {
+                    throw;
+                }
             }
             if (result != 0)
             {
