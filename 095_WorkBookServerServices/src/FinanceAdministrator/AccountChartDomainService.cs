@@ -257,7 +257,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
             try {
                 return this.DataContext.GetDimensionNameList();
             } catch (Exception e) {
-                int.TryParse(e.Message.Substring(3, e.Message.IndexOf("$$$") - 3), out errNo);
+                int marker = e.Message.IndexOf("$$$");
+                if (marker < 3) {
+                    throw;
+                }
+                int.TryParse(e.Message.Substring(3, marker - 3), out errNo);
             }
             ThrowExceptionFromErrorID(errNo);     
             return null;
