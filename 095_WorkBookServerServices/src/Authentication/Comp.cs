@@ -333,12 +333,11 @@ namespace WorkBook.Server.Services.Authentication
         private int _WeekStart;
 
         /// <summary>
-        /// Precondition: CompName must be set. A freshly constructed Comp has a null name, and
-        /// ToString then throws a NullReferenceException. Rows loaded from the table always carry a
-        /// name because the column is NOT NULL.
+        /// A freshly constructed Comp has a null name and then gives an empty string. Rows loaded
+        /// from the table always carry a name because the column is NOT NULL.
         /// </summary>
         public override string ToString() {
-            return this.CompName.ToString();
+            return this.CompName ?? string.Empty;
         }
 
         /// <summary>
