@@ -2990,11 +2990,11 @@ namespace WorkBook.Server.Services.Authentication {
             // flag itself.
             if (this.IsActive == true)
             {
-                return this.CompName.ToString();
+                return this.CompName ?? string.Empty;
             }
             else
             {
-                return "(" + this.CompName.ToString() + ")";
+                return "(" + this.CompName + ")";
             }
         }
 
