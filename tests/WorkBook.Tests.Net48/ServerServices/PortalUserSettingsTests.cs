@@ -1,14 +1,18 @@
 // The portal setup's user settings and contacts (095's Setup.Portal PortalDomainService, with the operations of the
-// client's built PortalDomainContext written for issue #29) as the RIA server stand-in describes and runs them.
+// client's built PortalDomainContext written for issue #29) as the RIA server stand-in describes and runs them; a
+// password reset is refused for a login that is no active portal user (issue #87).
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
+using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup.Portal;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -18,11 +22,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class PortalOnNamedDatabaseContext : PortalDataClassesDataContext
         {
             public PortalOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public PortalOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class PortalOnNamedDatabase : PortalDomainService
         {
-            public readonly PortalDataClassesDataContext Context = new PortalOnNamedDatabaseContext();
+            public readonly PortalDataClassesDataContext Context;
+            public PortalOnNamedDatabase() : this(new PortalOnNamedDatabaseContext()) { }
+            public PortalOnNamedDatabase(IDbConnection connection) : this(new PortalOnNamedDatabaseContext(connection)) { }
+            private PortalOnNamedDatabase(PortalDataClassesDataContext context) { Context = context; }
             protected override PortalDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -50,6 +58,24 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void A_password_is_not_reset_for_a_login_that_is_no_active_portal_user()
+        {
+            var connection = new RecordingConnection { Answer = c => OneValue(0) };
+
+            Exception error = null;
+            AsUser("setup57portal", 57, 1030, () =>
+            {
+                using (var service = new PortalOnNamedDatabase(connection))
+                {
+                    error = Record.Exception(() => Invoke(service, "ResetPassword", new Dictionary<string, object> { { "userLogin", "admin" } }));
+                }
+            });
+
+            Assert.Contains("'admin' is not an active portal user", Assert.IsType<WorkBookMessageException>(error).Message);
+            Assert.Contains("FROM [dbo].[Ress] AS [t0]", Assert.Single(connection.Commands).CommandText);
         }
     }
 }
