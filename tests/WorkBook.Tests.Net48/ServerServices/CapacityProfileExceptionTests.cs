@@ -2,7 +2,7 @@
 // the client's built CapacityProfileDomainContext written for issue #29) as the RIA server stand-in describes and runs
 // them: an exception and an employee's surcharges read through the LINQ to SQL context, the flex list through its
 // function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection
-// (issue #57).
+// (issue #57); the flex days keep the resource of each row of the flex list procedure (issue #87).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -86,6 +86,34 @@ namespace WorkBook.Tests.Net48.ServerServices
             var comment = connection.Commands[1];
             Assert.Equal("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = @p0 WHERE EmpId = @p1 AND DayDate = @p2", comment.CommandText);
             Assert.Equal(new object[] { "Overtime paid out", 9, new DateTime(2026, 12, 1) }, Enumerable.Range(0, 3).Select(n => Parameter(comment, "@p" + n)).ToArray());
+        }
+
+        [Fact]
+        public void The_flex_days_keep_the_resource_of_each_row_of_the_flex_list()
+        {
+            var rows = new DataTable();
+            foreach (var name in new[] { "CompId", "DayTypeId", "ResId" })
+                rows.Columns.Add(name, typeof(int));
+            rows.Columns.Add("DayDate", typeof(DateTime));
+            rows.Columns.Add("DayTypeName", typeof(string));
+            rows.Columns.Add("EmpName", typeof(string));
+            foreach (var name in new[] { "HrsNorm", "HrsReg", "flexToday", "Flex", "FlexAjust", "HrsHoli", "HrsIdeal", "HrsBooked" })
+                rows.Columns.Add(name, typeof(decimal));
+            rows.Rows.Add(3, 1, 8, new DateTime(2026, 12, 1), "Work day", "Jane Doe", 7.5m, 8m, 0.5m, 0.5m, null, null, 7.5m, 8m);
+            var connection = new RecordingConnection { Answer = c => rows };
+
+            FlexDay day = null;
+            AsUser("setup57capacity", 57, 1030, () =>
+            {
+                using (var service = new CapacityProfileOnNamedDatabase(connection))
+                {
+                    day = service.GetFlexDays(8).Single();
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            Assert.Contains("[dbo].[EmpCalcFlexList]", connection.Commands[0].CommandText);
+            Assert.Equal(8, day.ResId);
+            Assert.Equal("Jane Doe", day.EmpName);
         }
     }
 }
