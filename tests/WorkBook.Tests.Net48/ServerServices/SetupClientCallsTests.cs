@@ -1,6 +1,6 @@
 // The setup screens' calls that 095 did not answer as the client's contexts read them (issue #57), run as the RIA server
 // stand-in runs them (the proxy's parameter names) on a recording connection as a signed-in user: the procedure calls
-// and SQL each sends, and the rows it reads.
+// and SQL each sends, and the rows it reads; a new AR/AP reporting group takes the key its procedure gives (issue #87).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,6 +14,7 @@ using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using CompanySettings = WorkBook.Server.Services.Setup.CompanySettings;
 using CurrencyDefinitions = WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
 using EmployeeSettings = WorkBook.Server.Services.Setup.EmployeeSettings;
+using Finance = WorkBook.Server.Services.Setup.Finance;
 using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
 using Mileage = WorkBook.Server.Services.Setup.MileageSettings;
 using ReportProfiles = WorkBook.Server.Services.Setup.FolderReportDocument;
@@ -103,6 +104,15 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly Subsistence.SubsistenceAllowanceDataClassesDataContext context;
             public SubsistenceService(IDbConnection connection) { context = new SubsistenceContext(connection); }
             protected override Subsistence.SubsistenceAllowanceDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ArapGroupContext : Finance.ARAPGroupDataClassesDataContext { public ArapGroupContext(IDbConnection connection) : base(connection) { } }
+        private sealed class ArapGroupService : Finance.ARAPGroupDomainService
+        {
+            private readonly Finance.ARAPGroupDataClassesDataContext context;
+            public ArapGroupService(IDbConnection connection) { context = new ArapGroupContext(connection); }
+            protected override Finance.ARAPGroupDataClassesDataContext CreateDataContext() => context;
         }
 
         private static DataTable Rows(params (string Name, Type Type)[] columns)
@@ -429,6 +439,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(2, updates.Count);
             Assert.Contains(updates, c => c.CommandText.Contains("UnitRateSale") && c.Parameters.Cast<System.Data.Common.DbParameter>().Any(p => Equals(p.Value, 95m)));
             Assert.Contains(updates, c => c.CommandText.Contains("Cost") && c.Parameters.Cast<System.Data.Common.DbParameter>().Any(p => Equals(p.Value, 45m)));
+        }
+
+        [Fact]
+        public void A_new_reporting_group_takes_the_key_its_procedure_gives_and_keeps_its_account_group()
+        {
+            var connection = new RecordingConnection { Returns = c => 41 };
+            var group = new Finance.ArpGrp { CompId = 3, ArpGrpDesc = "Export", ArpAccGrpId = 7 };
+
+            AsEmployee(() =>
+            {
+                using (var service = new ArapGroupService(connection))
+                {
+                    service.InsertArpGrp(group);
+                }
+            });
+
+            Assert.Contains("[dbo].[FinBasicAddSetting]", Assert.Single(connection.Commands).CommandText);
+            Assert.Equal(41, group.ArpGrpId);
+            Assert.Equal(7, group.ArpAccGrpId);
         }
     }
 }
