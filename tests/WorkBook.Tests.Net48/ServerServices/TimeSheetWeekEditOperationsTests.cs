@@ -2,13 +2,15 @@
 // (GetJobDriveRegApproveds for PersonalEntry/Mileage) run on a recording connection as a signed-in user: the procedure
 // call and parameters the week rows send (the user, the employee, the week's start read as an invariant date, the user's
 // interface language) and the rows they return; the periods' query (the employee's approved periods, newest first) and
-// the open period (ID 0) put before the rows it answers.
+// the open period (ID 0) put before the rows it answers; a mileage saved with its locations unchanged keeps its distance
+// lock; a mileage delete that the procedure refuses stops the deletes and reports the refusal.
 using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using System.Reflection;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using Xunit;
@@ -109,6 +111,53 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(12, Parameter(query, "@p0"));
             Assert.Equal(0, Parameter(query, "@p1"));
             Assert.Equal(new[] { "0 12 ", "31 12 February", "24 12 January" }, periods.Select(p => p.DriveRegApprovedID + " " + p.RessID + " " + p.Description).ToArray());
+        }
+
+        [Fact]
+        public void A_mileage_saved_with_its_locations_unchanged_keeps_its_distance_locked()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => Rows<JobMileage>(r => { r["JobMileageId"] = 77; r["StartLocationId"] = 5; r["EndLocationId"] = 6; r["DistanceOneWay"] = 12m; r["AllowEditDistance"] = false; })
+            };
+
+            AsUser("ht2week", 57, 1030, () =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    service.UpdateGetMileage(new JobMileageList { JobMileageId = 77, StartLocationId = 5, EndLocationId = 6, DistanceOneWay = 12m, Comment = "Customer visit" });
+                }
+            });
+
+            var update = connection.Commands.Last();
+            Assert.Contains("UPDATE [dbo].[JobMileage]", update.CommandText);
+            Assert.DoesNotContain("[AllowEditDistance] = ", update.CommandText.Substring(0, update.CommandText.IndexOf("WHERE")));
+        }
+
+        [Fact]
+        public void A_mileage_delete_that_the_procedure_refuses_stops_the_deletes_and_is_reported()
+        {
+            var connection = new RecordingConnection
+            {
+                Returns = c => c.CommandText.Contains("JobMileageDelete") ? 64320 : 0,
+                Answer = c => OneValue("The mileage is approved")
+            };
+
+            WorkBook.Server.Shared.WorkBookError error = null;
+            AsUser("ht2week", 57, 1030, () =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    // The service's message lookup reads the same recording connection.
+                    typeof(WorkBook.Server.Services.WorkBookDomainService<MileageDataClassesDataContext>).GetField("utilityContext", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(service, new WorkBook.Server.Services.UtilityDataClassesDataContext(connection));
+                    error = Assert.IsType<WorkBook.Server.Shared.WorkBookError>(Record.Exception(() => service.MultiMileageDelete(57, new System.Collections.Generic.List<int> { 31, 32 })));
+                }
+            });
+
+            Assert.Contains("The mileage is approved", error.Message);
+            var delete = Assert.Single(connection.Commands, c => c.CommandText.Contains("JobMileageDelete"));
+            Assert.Equal(31, ValueOf(delete, "@JobMileageId"));
         }
     }
 }
