@@ -47,7 +47,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<AbsenceRequestForApproval> GetAbsenceRequestForApproval(int userId)
         {
-            return base.DataContext.GetAbsenceRequestForApproval(userId);
+            return base.DataContext.GetAbsenceRequestForApproval(CurrentUser.UserID);
         }
     }
 }
