@@ -29,7 +29,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<GetFinCreationApproval> GetFinCreationApproval(int userId)
         {
-            return base.DataContext.GetFinCreationApproval(userId);
+            return base.DataContext.GetFinCreationApproval(CurrentUser.UserID);
         }
     }
 }
