@@ -48,7 +48,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<FinJournalForApproval> GetFinJournalForApporval(int uId)
         {
-            return base.DataContext.GetFinJournalForApporval(uId);
+            return base.DataContext.GetFinJournalForApporval(CurrentUser.UserID);
         }
     }
 }
