@@ -16,7 +16,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     {
         public IQueryable<JobPriceForApproval> GetJobPriceForApproval(int resourceId)
         {
-            return DataContext.GetJobPriceForApproval(resourceId);
+            return DataContext.GetJobPriceForApproval(CurrentUser.UserID);
         }
 
         [Invoke]
