@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     {
         public IQueryable<GetJobInvoiceForApprovalResult> GetJobInvoiceForApproval(int userId)
         {
-            return base.DataContext.GetJobInvoiceForApproval(userId);
+            return base.DataContext.GetJobInvoiceForApproval(CurrentUser.UserID);
         }
 
         [Invoke]
