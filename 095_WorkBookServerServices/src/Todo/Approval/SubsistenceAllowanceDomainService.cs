@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<GetJobSubsistenceForApproval> GetJobSubsistenceaAllowanceApprover(int userid)
         {
-            return base.DataContext.GetJobSubsistenceaAllowanceApprover(userid);
+            return base.DataContext.GetJobSubsistenceaAllowanceApprover(CurrentUser.UserID);
         }
 
         // The row is a read of dbo.GetJobSubsistenceaAllowanceApprover that the client edits in place; nothing is written back for it (as
