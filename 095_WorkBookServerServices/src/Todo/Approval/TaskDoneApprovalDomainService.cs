@@ -25,7 +25,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<TaskDoneApprovalListResult> GetTaskDoneApprovalList(int? resourceId)
         {
-            return base.DataContext.GetTaskDoneApprovalList(resourceId);
+            return base.DataContext.GetTaskDoneApprovalList(CurrentUser.UserID);
         }
 
         [Invoke]
