@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 
         public IQueryable<ExpenseEntryForApprovalList> GetExpenseEntryForApprovalEmpId(int employeeId)
         {
-            return this.DataContext.GetExpenseEntryForApprovalList(employeeId);
+            return this.DataContext.GetExpenseEntryForApprovalList(this.CurrentUser.UserID);
 
         }
 
