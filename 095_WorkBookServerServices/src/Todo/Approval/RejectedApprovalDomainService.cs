@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     {
         public IQueryable<RejectionSummary> GetRejectionSummary(int userId)
         {
-            return DataContext.RejectionSummaries.Where(r => r.RejectResourceId == userId);
+            return DataContext.RejectionSummaries.Where(r => r.RejectResourceId == CurrentUser.UserID);
         }
 
         public IQueryable<RejectionSummary> GetRejectionSummaryCompany(int compId)
