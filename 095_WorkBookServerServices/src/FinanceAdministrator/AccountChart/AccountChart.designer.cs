@@ -33,7 +33,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 			this._FinanceAccounts = new EntitySet<FinanceAccount>(new Action<FinanceAccount>(this.attach_FinanceAccounts), new Action<FinanceAccount>(this.detach_FinanceAccounts));
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int EmpId
 		{
 			get
