@@ -44,7 +44,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
         /// <summary>
         /// This is an identity column, so the database assigns the value on insert.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
         public int EmpId
         {
             get
