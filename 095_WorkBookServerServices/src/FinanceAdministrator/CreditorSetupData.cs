@@ -394,10 +394,9 @@ public override string ToString()
             }
 
             /// <summary>
-            /// Marked IDENTITY in DbType but not IsDbGenerated, so LINQ to SQL sends the key value
-            /// itself on insert instead of reading one back.
+            /// An identity column, so the database assigns the value on insert.
             /// </summary>
-            [Column(Storage = "_EmpId", DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true)]
+            [Column(Storage = "_EmpId", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
             public int EmpId
             {
                 get
