@@ -1,7 +1,10 @@
 // The domain services of 095 written with issue #29 for the client's built time and expense, task list, approval and
 // scheduling book contexts, as the RIA server stand-in describes them to the clients, and their data contexts' reads
-// on a named database (the SQL as LINQ to SQL makes it; nothing is sent).
+// on a named database (the SQL as LINQ to SQL makes it; nothing is sent); a project manager's pending time entries on a
+// recording connection.
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -10,6 +13,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using Disbursement = WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using Mileage = WorkBook.Server.Services.TimeAndExpense.Mileage;
 using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
@@ -58,6 +62,19 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly WeeklySchedule.WeeklyScheduleDataClassesDataContext Context = new WeeklyScheduleContext();
             protected override WeeklySchedule.WeeklyScheduleDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class TimeApprovalContext : Approval.TimeApprovalDataContext
+        {
+            public TimeApprovalContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class TimeApprovalService : Approval.TimeApprovalDomainService
+        {
+            private readonly Approval.TimeApprovalDataContext context;
+            public TimeApprovalService(IDbConnection connection) { context = new TimeApprovalContext(connection); }
+            protected override Approval.TimeApprovalDataContext CreateDataContext() => context;
         }
 
         private static void InRequest(Action action)
@@ -164,6 +181,21 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[Ress] AS [t0]", resources);
                 }
             });
+        }
+
+        [Fact]
+        public void A_project_manager_is_shown_the_time_entries_awaiting_that_manager()
+        {
+            var connection = new RecordingConnection();
+            AsUser("pm87", 57, 1030, () =>
+            {
+                using (var service = new TimeApprovalService(connection))
+                {
+                    Query(service, "GetTimeSheetApprovalByCurrentUser", new Dictionary<string, object> { { "recID", null }, { "currentUserId", 57 } });
+                }
+            });
+
+            Assert.Equal(57, ValueOf(connection.Commands.Single(), "[ApprovalProjectManagerResourceId]"));
         }
     }
 }
