@@ -1,7 +1,7 @@
 // The domain services of 095 written with issue #29 for the client's built time and expense, task list, approval and
 // scheduling book contexts, as the RIA server stand-in describes them to the clients, and their data contexts' reads
-// on a named database (the SQL as LINQ to SQL makes it; nothing is sent); a project manager's pending time entries on a
-// recording connection.
+// on a named database (the SQL as LINQ to SQL makes it; nothing is sent); a project manager's pending time entries and
+// the monthly adjustment's inbox unsubscribe on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -75,6 +75,19 @@ namespace WorkBook.Tests.Net48.ServerServices
             private readonly Approval.TimeApprovalDataContext context;
             public TimeApprovalService(IDbConnection connection) { context = new TimeApprovalContext(connection); }
             protected override Approval.TimeApprovalDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class MonthlyAdjustmentContext : Approval.MonthlyTALRATORAdjustmentDataClassesDataContext
+        {
+            public MonthlyAdjustmentContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class MonthlyAdjustmentService : Approval.MonthlyTALRATORAdjustmentDomainService
+        {
+            private readonly Approval.MonthlyTALRATORAdjustmentDataClassesDataContext context;
+            public MonthlyAdjustmentService(IDbConnection connection) { context = new MonthlyAdjustmentContext(connection); }
+            protected override Approval.MonthlyTALRATORAdjustmentDataClassesDataContext CreateDataContext() => context;
         }
 
         private static void InRequest(Action action)
@@ -196,6 +209,22 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
 
             Assert.Equal(57, ValueOf(connection.Commands.Single(), "[ApprovalProjectManagerResourceId]"));
+        }
+
+        [Fact]
+        public void Unsubscribing_the_monthly_adjustment_notifications_reads_only_the_users_own_subscriptions()
+        {
+            var connection = new RecordingConnection { Answer = c => c.CommandText.Contains("[dbo].[Conversations] ") ? OneValue(9) : new DataTable() };
+            AsUser("pm87", 57, 1030, () =>
+            {
+                using (var service = new MonthlyAdjustmentService(connection))
+                {
+                    Invoke(service, "UnsubscribeNotification", new Dictionary<string, object>());
+                }
+            });
+
+            var subscriptions = connection.Commands.Single(c => c.CommandText.Contains("[dbo].[ConversationsResource]"));
+            Assert.Equal(57, ValueOf(subscriptions, "[ResourceId]"));
         }
     }
 }
