@@ -185,13 +185,13 @@ namespace WorkBook.StorageProvider.FTP
                     var fileName = item.Name;
                     if (item.IsDirectory)
                     {
-                        CopyDirectoryInternal(Path.Combine(from, fileName), Path.Combine(to, fileName));
+                        CopyDirectoryInternal(CombineFtpPath(from, fileName), CombineFtpPath(to, fileName));
                     }
                     else
                     {
-                        using (var originalStream = ftpClient.GetFile(Path.Combine(from, fileName)))
+                        using (var originalStream = ftpClient.GetFile(CombineFtpPath(from, fileName)))
                         {
-                            using (var copiedStream = ftpClient.PutFile(Path.Combine(to, fileName)))
+                            using (var copiedStream = ftpClient.PutFile(CombineFtpPath(to, fileName)))
                             {
                                 originalStream.CopyTo(copiedStream);
                             }
