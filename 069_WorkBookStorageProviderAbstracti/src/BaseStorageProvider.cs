@@ -47,7 +47,7 @@ namespace WorkBook.StorageProvider.Abstractions
             if (OmitList != null && OmitList.Length > 0) { 
                 foreach (var item in OmitList.Split(new char[] { ';' },StringSplitOptions.RemoveEmptyEntries))
                 {
-                    if (item[item.Length-1]=='*' && item[0]=='*' && fileName.ToLower().Contains(item.ToLower()))
+                    if (item[item.Length-1]=='*' && item[0]=='*' && fileName.ToLower().Contains(item.Trim('*').ToLower()))
                     {
                         truth = true;
                     }
@@ -55,7 +55,7 @@ namespace WorkBook.StorageProvider.Abstractions
                     {
                         // "tmp*" matches names that start with the text before the first '*', e.g.
                         // "TMP_1.txt".
-                        if (item[item.Length - 1] == '*' && fileName.ToLower().StartsWith(item.Substring(0, item.IndexOf('*')).ToLower()))
+                        if (item[item.Length - 1] == '*' && item[0] != '*' && fileName.ToLower().StartsWith(item.Substring(0, item.IndexOf('*')).ToLower()))
                         {
                             truth = true;
                         }
