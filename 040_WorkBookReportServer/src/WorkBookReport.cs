@@ -185,7 +185,7 @@ namespace WorkBook.Report.Server
             this.LoadParameters();
 
             // Returns false when no rows came back, but the empty table is still the data source.
-            return dataTable.Rows.Count > 0;
+            return dataTable != null && dataTable.Rows.Count > 0;
         }
 
         /// <summary>
