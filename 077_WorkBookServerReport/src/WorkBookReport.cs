@@ -118,7 +118,7 @@ namespace WorkBook.Server.Report
             this.DataSource = dataSource;
             LoadParameters();
 
-            if (dataSource.Rows.Count > 0) return true;
+            if (dataSource != null && dataSource.Rows.Count > 0) return true;
             else return false;
         }
 
