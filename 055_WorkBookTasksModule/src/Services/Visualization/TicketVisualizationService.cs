@@ -66,14 +66,16 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 
             var now = DateTime.Now;
             // An unset start date falls back to the first day of the current month, and an unset
-            // end date to its last day; for a month with 30 days the defaults are the 1st and the
-            // 30th.
+            // end date to the whole of its last day.
             var fromDate = request.StartDate ?? new DateTime(now.Year, now.Month, 1);
-            // The default end date is midnight at the start of the last day, so tickets created
-            // later on that day fall outside the range unless an end date is passed.
-            var toDate = request.EndDate ?? new DateTime(now.Year, now.Month, DateTime.DaysInMonth(now.Year, now.Month));
+            // The default end bound is midnight at the start of the next month, taken exclusively,
+            // so tickets created on the last day count.
+            var toDate = request.EndDate ?? new DateTime(now.Year, now.Month, 1).AddMonths(1);
 
-            q.Where(x => x.CreateDate >= fromDate && x.CreateDate <= toDate);
+            if (request.EndDate.HasValue)
+                q.Where(x => x.CreateDate >= fromDate && x.CreateDate <= toDate);
+            else
+                q.Where(x => x.CreateDate >= fromDate && x.CreateDate < toDate);
 
             var result = await Db.SelectAsync<TicketVisualizationStatistic>(q);
 
