@@ -11,8 +11,8 @@ namespace WorkBook.Tests.StorageProvider
 {
     /// <summary>
     /// The provider API with operation results that the application server (095) reaches through
-    /// Utilities.GetStorageProvider: a provider made by class name and settings, its nested folder create, and an
-    /// operation's failure answered as the result's error instead of thrown.
+    /// Utilities.GetStorageProvider: a provider made by class name and settings, its nested folder create, an
+    /// operation's failure answered as the result's error instead of thrown, and its omit list's "*text*" pattern.
     /// </summary>
     public class BaseStorageProviderOperationTests
     {
@@ -78,6 +78,16 @@ namespace WorkBook.Tests.StorageProvider
             Assert.Equal(Base.ErrorType.UnauthorizedAccessException, result.ErrorType);
             Assert.Equal("Access to Locked is denied", result.ErrorMessage);
             Assert.Equal(new[] { "Jobs" }, FolderStore.Created);
+        }
+
+        [Fact]
+        public void An_omit_pattern_with_a_star_at_both_ends_omits_only_the_names_that_hold_its_text()
+        {
+            var provider = Provider();
+            provider.OmitList = "*draft*";
+
+            Assert.True(provider.OmitFile("Offer DRAFT 2.docx"));
+            Assert.False(provider.OmitFile("Offer.docx"));
         }
     }
 }
