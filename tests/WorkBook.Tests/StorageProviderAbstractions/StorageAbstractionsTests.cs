@@ -77,6 +77,15 @@ namespace WorkBook.Tests.StorageProvider
             Assert.False(provider.Omits("report.docx"));
         }
 
+        [Fact]
+        public void An_omit_pattern_with_a_star_at_both_ends_omits_only_the_names_that_hold_its_text()
+        {
+            var provider = new RecordingProvider { OmitList = "*draft*" };
+
+            Assert.True(provider.Omits("Offer DRAFT 2.docx"));
+            Assert.False(provider.Omits("Offer.docx"));
+        }
+
         /// <summary>Records the directories the base class asks it to create.</summary>
         private sealed class RecordingProvider : BaseStorageProvider
         {
