@@ -193,7 +193,7 @@ namespace WorkBook.UI.Controls.CustomControls
             {
                 value = null;
             }
-            else if (decimal.TryParse(Separators.Any(separator => Text.StartsWith(separator)) ? "0" + Text : Text, NumberStyles.Number, CultureInfo.CurrentCulture, out parsed))
+            else if (decimal.TryParse(GroupAsDecimalSeparator(Separators.Any(separator => Text.StartsWith(separator)) ? "0" + Text : Text), NumberStyles.Number, CultureInfo.CurrentCulture, out parsed))
             {
                 value = parsed;
             }
@@ -240,16 +240,7 @@ namespace WorkBook.UI.Controls.CustomControls
                         newValue = "0" + newValue;
                     }
                 }
-                // A group separator that is not followed by exactly three digits, in text with no
-                // decimal separator, was meant as the decimal separator, so "1,5" is read as 1.5.
-                var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
-                int lastGroup = numberFormat.NumberGroupSeparator.Length > 0 ? newValue.LastIndexOf(numberFormat.NumberGroupSeparator) : -1;
-                if (lastGroup >= 0 && !newValue.Contains(numberFormat.NumberDecimalSeparator)
-                    && newValue.Length - lastGroup - numberFormat.NumberGroupSeparator.Length != 3)
-                {
-                    newValue = newValue.Substring(0, lastGroup) + numberFormat.NumberDecimalSeparator
-                        + newValue.Substring(lastGroup + numberFormat.NumberGroupSeparator.Length);
-                }
+                newValue = GroupAsDecimalSeparator(newValue);
                 decimal d = 0;
                 // A failed parse leaves d at 0, so unparsable text such as "-" alone becomes 0,
                 // then is clamped.
@@ -286,6 +277,23 @@ namespace WorkBook.UI.Controls.CustomControls
                 // "N2" shows as "1,234.50" under an English culture.
                 tbx.Text = d.ToString(format);
             }
+        }
+
+        /// <summary>
+        /// A group separator that is not followed by exactly three digits, in text with no
+        /// decimal separator, was meant as the decimal separator, so "1,5" is read as 1.5.
+        /// </summary>
+        private static string GroupAsDecimalSeparator(string text)
+        {
+            var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
+            int lastGroup = numberFormat.NumberGroupSeparator.Length > 0 ? text.LastIndexOf(numberFormat.NumberGroupSeparator) : -1;
+            if (lastGroup >= 0 && !text.Contains(numberFormat.NumberDecimalSeparator)
+                && text.Length - lastGroup - numberFormat.NumberGroupSeparator.Length != 3)
+            {
+                text = text.Substring(0, lastGroup) + numberFormat.NumberDecimalSeparator
+                    + text.Substring(lastGroup + numberFormat.NumberGroupSeparator.Length);
+            }
+            return text;
         }
 
         /// <summary>
