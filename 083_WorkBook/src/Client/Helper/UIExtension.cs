@@ -86,9 +86,9 @@ namespace WorkBook.Client.Helper
             {
                 Source = element
             };
-            // A new attached property is registered on every call, named from the property name.
-            // Registering the same name twice may throw, so call this once per property name.
-            var prop = DependencyProperty.RegisterAttached("ListenAttached" + propertyName, typeof(System.Object), typeof(UserControl), new PropertyMetadata(callback));
+            // A new attached property is registered on every call, each under its own unique name,
+            // so the same property name can be registered for any number of elements.
+            var prop = DependencyProperty.RegisterAttached("ListenAttached" + propertyName + System.Guid.NewGuid().ToString("N"), typeof(System.Object), typeof(UserControl), new PropertyMetadata(callback));
             element.SetBinding(prop, b);
         }
 
