@@ -124,7 +124,7 @@ namespace WorkBook.Client.Helper
         /// </summary>
         public static bool Implements(object obj, Type ifaceType)
         {
-            return Implements(obj, ifaceType.FullName);
+            return Implements(obj, ifaceType.FullName) || obj.GetType().GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace WorkBook.Client.Helper
         /// </summary>
         public static bool Implements(Type type, Type ifaceType)
         {
-            return (type.GetInterface(ifaceType.FullName, false) != null);
+            return (type.GetInterface(ifaceType.FullName, false) != null) || type.GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
         }
 
         /// <summary>
