@@ -186,7 +186,7 @@ namespace Infrastructure.Helper {
         /// <param name="iface"></param>
         /// <returns></returns>
         public static bool Implements(Type type, Type ifaceType) {
-            return !(type.GetInterface(ifaceType.FullName, false) == null);
+            return !(type.GetInterface(ifaceType.FullName, false) == null) || type.GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
         }
 
 
