@@ -162,7 +162,7 @@ namespace WorkBook.Client
         /// </summary>
         static MainPage()
         {
-            IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(MainPage), new PropertyMetadata(null));
+            IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(MainPage), new PropertyMetadata(false));
             instance = new MainPage();
             (Application.Current as App).MainPageInstanceCreated = true;
             Instance.PageFactory.Initialize();
