@@ -616,7 +616,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         }
         #endregion
 
-        public static readonly DependencyProperty LockedToOwnerProperty = DependencyProperty.Register("LockedToOwner", typeof(bool), typeof(SearchResults), new PropertyMetadata(null));
+        public static readonly DependencyProperty LockedToOwnerProperty = DependencyProperty.Register("LockedToOwner", typeof(bool), typeof(SearchResults), new PropertyMetadata(false));
 
 	}
 }
