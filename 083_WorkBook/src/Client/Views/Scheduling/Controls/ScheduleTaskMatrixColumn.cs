@@ -88,15 +88,18 @@ namespace WorkBook.Client.Views.Scheduling.Controls
             newBinding.Mode = binding.Mode;
             newBinding.NotifyOnValidationError = binding.NotifyOnValidationError;
             newBinding.Path = binding.Path;
-            if (newBinding.RelativeSource != null)
+            if (binding.RelativeSource != null)
             {
                 newBinding.RelativeSource = binding.RelativeSource;
             }
-            if (newBinding.ElementName != null)
+            if (binding.ElementName != null)
             {
                 newBinding.ElementName = binding.ElementName;
             }
-            newBinding.Source = binding.Source;
+            if (binding.Source != null)
+            {
+                newBinding.Source = binding.Source;
+            }
             newBinding.StringFormat = binding.StringFormat;
             newBinding.TargetNullValue = binding.TargetNullValue;
             newBinding.UpdateSourceTrigger = binding.UpdateSourceTrigger;
