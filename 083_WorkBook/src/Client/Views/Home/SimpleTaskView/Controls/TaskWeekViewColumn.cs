@@ -42,8 +42,8 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Controls
 
         /// <summary>
         /// Produces a fresh Binding per element so each can get its own converter parameter without
-        /// changing the column's shared Binding. RelativeSource and ElementName are set only when
-        /// the new binding already has them.
+        /// changing the column's shared Binding. RelativeSource, ElementName and Source are copied
+        /// when the original binding has them.
         /// </summary>
         protected Binding CopyBinding(Binding binding)
         {
@@ -58,15 +58,18 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Controls
                 b.Mode = binding.Mode;
                 b.NotifyOnValidationError = binding.NotifyOnValidationError;
                 b.Path = binding.Path;
-                if (b.RelativeSource != null)
+                if (binding.RelativeSource != null)
                 {
                     b.RelativeSource = binding.RelativeSource;
                 }
-                if (b.ElementName != null)
+                if (binding.ElementName != null)
                 {
                     b.ElementName = binding.ElementName;
                 }
-                b.Source = binding.Source;
+                if (binding.Source != null)
+                {
+                    b.Source = binding.Source;
+                }
                 b.StringFormat = binding.StringFormat;
                 b.TargetNullValue = binding.TargetNullValue;
                 b.UpdateSourceTrigger = binding.UpdateSourceTrigger;
