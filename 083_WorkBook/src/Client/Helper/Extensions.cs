@@ -92,8 +92,12 @@ namespace WorkBook.Client.Helper
             var datePicker = frameworkElement as DatePicker;
             if (datePicker != null)
             {
-                // This replaces any existing SelectedDate binding on the date picker.
+                // This replaces any existing SelectedDate binding on the date picker; the binding
+                // only writes to the error source, and the selected date is put back.
+                DateTime? selectedDate = datePicker.SelectedDate;
+                binding.Mode = BindingMode.OneWayToSource;
                 frameworkElement.SetBinding(DatePicker.SelectedDateProperty, binding);
+                datePicker.SelectedDate = selectedDate;
             }
             else
             {
