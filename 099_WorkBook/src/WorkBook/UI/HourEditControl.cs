@@ -353,8 +353,7 @@ namespace WorkBook.UI
 
         private void SetPopUpPosition(double popupWidth)
         {
-           // v is the leftward shift ArrangePopup computes for the given editor width. The
-           // overload for typing uses 0, so it applies no right-edge shift.
+           // v is the leftward shift ArrangePopup computes for the given editor width.
            double v = ArrangePopup(popupWidth); 
            if ((Application.Current != null) && (Application.Current.Host != null) && (Application.Current.Host.Content != null))
             {
@@ -414,7 +413,7 @@ namespace WorkBook.UI
 
         private void SetPopUpPosition(bool isHoursSelected, string hourValue)
         {
-            double v = 0;
+            double v = ArrangePopup(mainGrid.ActualWidth);
             if ((Application.Current != null) && (Application.Current.Host != null) && (Application.Current.Host.Content != null))
             {
                 double pageHeight = Application.Current.Host.Content.ActualHeight;       //высота головного окна
