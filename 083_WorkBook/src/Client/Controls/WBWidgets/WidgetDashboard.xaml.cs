@@ -279,23 +279,21 @@ namespace WorkBook.Client.Controls.WBWidgets
 
         private void SquareCanvas_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            int squareWidth, squareHeight;
-
             // The pixel size of one square comes from the canvas's actual size divided by the
-            // number of columns and rows, rounded. For example, 800 px across 8 columns gives 100.
-            squareWidth = Convert.ToInt32(Math.Round(this.SquareCanvas.ActualWidth / SquareCanvas.GridSquareArray.GetLength(0)));
-            squareHeight = Convert.ToInt32(Math.Round(this.SquareCanvas.ActualHeight / SquareCanvas.GridSquareArray.GetLength(1)));
+            // number of columns and rows. For example, 800 px across 8 columns gives 100.
+            double squareWidth = this.SquareCanvas.ActualWidth / SquareCanvas.GridSquareArray.GetLength(0);
+            double squareHeight = this.SquareCanvas.ActualHeight / SquareCanvas.GridSquareArray.GetLength(1);
 
 
-            Point point = e.GetPosition(this);
+            Point point = e.GetPosition(this.SquareCanvas);
             double x = point.X;
-            double y = e.GetPosition(this).Y;
+            double y = point.Y;
 
-            // The pointer position is divided by the square size minus one to get the column and
-            // row. With 100 px squares, x = 250 gives 250 / 99, truncated to column 2. The
-            // position is taken relative to the whole control, not the canvas.
-            newWidgetX = (int)(x / (squareWidth - 1));
-            newWidgetY = (int)(y / (squareHeight - 1));
+            // The pointer position is divided by the square size to get the column and row. With
+            // 100 px squares, x = 250 gives 250 / 100, truncated to column 2. The position is
+            // taken relative to the canvas, so the toolbar row above it is not counted.
+            newWidgetX = (int)(x / squareWidth);
+            newWidgetY = (int)(y / squareHeight);
 
 
         }
