@@ -720,7 +720,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
 		/// notices and hooks use the property name UpdateByName, so any listener that matches on
 		/// "UpdateResId" will never fire.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="", Storage="_UpdateResId")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateResId")]
 		public string UpdateByName
 		{
 			get
