@@ -589,7 +589,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="", Storage="_OrgAmtCurrOpenForEdit")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrgAmtCurrOpenForEdit")]
 		public bool OrgAmtCurrOpenForEdit
 		{
 			get
