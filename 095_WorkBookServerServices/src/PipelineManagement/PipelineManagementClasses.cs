@@ -738,7 +738,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         /// <summary>
         /// With no DbType, the column type is inferred from the CLR type, here a nullable decimal.
         /// </summary>
-        [Column(Name = "", Storage = "_RevenueValue")]
+        [Column(Storage = "_RevenueValue")]
         public System.Nullable<decimal> RevenueValue
         {
             get
