@@ -112,11 +112,11 @@ namespace WorkBook.Server.Services.Setup.CompanySettings {
         }
         
         /// <summary>
-        /// ToString calls CompName.ToString(), so it throws NullReferenceException when CompName is
-        /// null, which is possible on a fresh instance before the Required rule has been checked.
+        /// ToString gives an empty string while CompName is null, which is possible on a fresh
+        /// instance before the Required rule has been checked.
         /// </summary>
         public override string ToString() {
-            return this.CompName.ToString();
+            return this.CompName ?? string.Empty;
         }
     }
     
