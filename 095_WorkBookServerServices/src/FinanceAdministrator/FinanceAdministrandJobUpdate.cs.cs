@@ -280,8 +280,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         /// <returns>Company name will be displayed</returns>
         public override string ToString()
         {
-            // Throws NullReferenceException while CompName is null.
-            return CompName.ToString();
+            return CompName ?? string.Empty;
         }
     }
 
