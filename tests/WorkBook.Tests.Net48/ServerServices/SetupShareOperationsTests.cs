@@ -3,7 +3,7 @@
 // (the SQL read as LINQ to SQL generates it; a submit read from the pending changes in place of saving them); the agent's
 // single run and the employee's work day average method run on a recording connection (the row inserted; the method read
 // from the employee, else the company), as are an employee's holiday periods and an agent's multi-select grid header
-// (issue #57).
+// (issue #57); the user's selected cars deleted on a recording connection (issue #87).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -359,6 +359,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(new object[] { 70, 12, 65, 2 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[1], n)).ToArray());
             Assert.StartsWith("INSERT INTO [dbo].[KeyMappingRelation]([KeyMappingSetupId], [ResourceId], [CompanyId], [IsDefault])", inserts[2].CommandText);
             Assert.Equal(new object[] { 70, 5, DBNull.Value, false }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[2], n)).ToArray());
+        }
+
+        [Fact]
+        public void Deleting_the_users_selected_cars_deletes_each_of_them()
+        {
+            var connection = new RecordingConnection();
+            connection.Answer = c => c.CommandText.Contains("[dbo].[MileageEmployeeCar]")
+                ? Rows<MySettings.MileageEmployeeCar>(r => { r["RecordId"] = Parameter(c, "@p0"); r["EmpId"] = 57; })
+                : new DataTable();
+            AsUser("mysettings87", 57, 1030, () =>
+            {
+                using (var service = new MySettingsService(new MySettingsContext(connection)))
+                {
+                    Invoke(service, "MultiDeleteMileageEmployeeCar", new Dictionary<string, object> { { "MileageEmployeeCarIds", new List<int> { 3, 4 } } });
+                }
+            });
+
+            var deletes = connection.Commands.Where(c => c.CommandText.StartsWith("DELETE FROM [dbo].[MileageEmployeeCar]")).ToList();
+            Assert.Equal(new object[] { 3, 4 }, deletes.Select(c => ValueOf(c, "[RecordId]")).ToArray());
         }
 
         [Fact]
