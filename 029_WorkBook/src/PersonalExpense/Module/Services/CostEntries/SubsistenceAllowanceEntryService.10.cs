@@ -54,6 +54,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             var item = await Db.SingleByIdAsync<JobSubsistenceAllowance>(request.SubsistenceId);
 
             if (item == null) { throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.SubsistenceNotFound), Shared.Constants.MessageEnum.SubsistenceNotFound); }
+            if (item.ResourceId.HasValue) { await employeeAccessCheck(item.ResourceId.Value); }
             if (item.ApprovalStatus > 10) { throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.CannotModifyStatusAlreadyCommitted), Shared.Constants.MessageEnum.CannotModifyStatusAlreadyCommitted); }
             if (await Db.ExistsAsync<SubsistenceAllowanceApprover>(
                 x => x.SubsistenceId == request.SubsistenceId
