@@ -22,7 +22,11 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             if (request.ResourceIds.Count() == 0)
                 query.Where(x => x.ResourceId == UserSession.UserId);
             else
+            {
+                foreach (var resourceId in request.ResourceIds)
+                    await employeeAccessCheck(resourceId);
                 query.WBIn(x => x.ResourceId, request.ResourceIds);
+            }
             if (request.ApprovalStatus.HasValue)
                 query.Where(x => x.ApprovalStatus == request.ApprovalStatus);
             var jobSubsistenceAllowance = await Db.WBSelectAsync(query);
