@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Auth;
@@ -253,7 +254,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         /// <returns>Returns task with <see cref="SubsistenceAllowance"/> containing subsistence allowance entry</returns>
         public async Task<SubsistenceAllowance> Get(SubsistenceAllowanceEntryUpdateRequest request)
         {
-            var subsistenceEntry = await Db.LoadSelectAsync<SubsistenceAllowance>(x => x.Id == request.JobSubsistenceAllowanceId);
+            var subsistenceEntry = (await Db.LoadSelectAsync<SubsistenceAllowance>(x => x.Id == request.JobSubsistenceAllowanceId)).FirstOrDefault();
 
             if (subsistenceEntry.ReferentialLineId != null)
             {
