@@ -102,7 +102,7 @@ public partial class SubsistenceAllowanceEntryService : WorkBookService
                 await ResolveAsync(new JobAccessCheckRequest { Id = patchObject.Current.JobId!.Value, AccessType = CompanyEmployeeAccess.JobSubsistenceAllowanceWrite });
         }
 
-        if (patchObject.Changed(x => x.JobId))
+        if (patchObject.Changed(x => x.JobId) && patchObject.Current.JobId != null)
         {
             var job = await Db.SingleByIdAsync<Job>(patchObject.Current.JobId!);
             if (job == null)
