@@ -29,7 +29,12 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             if (request.ResourceIds.Count() == 0)
                 q.Where(x => x.ResourceId == UserSession.UserId);
             else
+            {
+                foreach (var resourceId in request.ResourceIds)
+                    await employeeAccessCheck(resourceId);
+
                 q.WBIn(x => x.ResourceId, request.ResourceIds);
+            }
 
             if (request.ApprovalStatus != null)
                 q.Where(x => x.ApprovalStatus == request.ApprovalStatus);
@@ -39,7 +44,12 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
         public async Task<JobSubsistenceAllowance> Get(SubsistenceAllowanceEntryRequest request)
         {
-            return await Db.SingleAsync<JobSubsistenceAllowance>(x => x.Id == request.Id);
+            var entry = await Db.SingleAsync<JobSubsistenceAllowance>(x => x.Id == request.Id);
+
+            if (entry?.ResourceId != null)
+                await employeeAccessCheck(entry.ResourceId.Value);
+
+            return entry;
         }
 
         #endregion
