@@ -136,6 +136,8 @@ namespace WorkBook.PersonalExpense.Module.Services.FollowUp
             var timeEntryIds = new HashSet<int>() { request.Id };
             await TimeEntryApproverApprove(timeEntryIds, skipTimeEntriesUpdatedNotification: true);
 
+            timeEntry = await Db.SingleAsync(Db.From<TimeRegDTO>().Where(x => x.Id == request.Id)) ?? timeEntry;
+
             SendToChannel("TimeEntryUpdated", new { timeEntry.Id, timeEntry.SequenceNumber, timeEntry.RegistrationDate, timeEntry.JobId, timeEntry.TaskId, timeEntry.ApprovalStatus, Event = "Update" });
 
             return true;
@@ -306,20 +308,20 @@ namespace WorkBook.PersonalExpense.Module.Services.FollowUp
             if (!skipTimeEntriesUpdatedNotification)
             {
                 SendToChannel("TimeEntriesUpdated", new { Id = fullyApprovedEntriesByRecordId, ResourceId = fullyApprovedEntriesByResourceId, JobId = fullyApprovedEntriesByJobId, Event = "Update" });
+            }
 
-                foreach (var timeEntry in approvedList)
+            foreach (var timeEntry in approvedList)
+            {
+                var eventData = new { Id = timeEntry.Id, AddedBy = currentUserId, UpdatedBy = currentUserId, Event = "Update", ApprovalStatus = timeEntry.ApprovalStatus };
+
+                await Webhooks.Send(new WebhookEventData()
                 {
-                    var eventData = new { Id = timeEntry.Id, AddedBy = currentUserId, UpdatedBy = currentUserId, Event = "Update", ApprovalStatus = timeEntry.ApprovalStatus };
-
-                    await Webhooks.Send(new WebhookEventData()
-                    {
-                        Event = "TimeEntryUpdated",
-                        Id = timeEntry.Id.ToString(),
-                        Type = NotificationType.New,
-                        Data = eventData.ToSafeJson(),
-                        UserId = currentUserId.ToString()
-                    });
-                }
+                    Event = "TimeEntryUpdated",
+                    Id = timeEntry.Id.ToString(),
+                    Type = NotificationType.New,
+                    Data = eventData.ToSafeJson(),
+                    UserId = currentUserId.ToString()
+                });
             }
 
             await RemoveConversationFollowUp();
