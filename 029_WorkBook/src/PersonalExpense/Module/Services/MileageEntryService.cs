@@ -133,7 +133,7 @@ namespace WorkBook.PersonalExpense.Module.Services
             if (request.CompanyId == null)
                 request.CompanyId = UserSession.CompId;
 
-            return Db.Select<MileageRateSimpleDTO>(x => x.Active == true && x.CompId == UserSession.CompId);
+            return Db.Select<MileageRateSimpleDTO>(x => x.Active == true && x.CompId == request.CompanyId);
         }
 
         public List<MileageCreditorDTO> Get(MileageCreditorRequest request)
