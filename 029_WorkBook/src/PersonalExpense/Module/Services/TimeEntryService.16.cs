@@ -66,9 +66,9 @@ namespace WorkBook.PersonalExpense.Module.Services
                         .Select(x => x.TaskId);
                 var validTasks = (await Db.WBSelectAsync<TaskResDTO, int>(validTasksExpr)).ToWBHashSet();
 
-                // This also drops non-external tasks that lack an assignment row, so the whole
-                // list is filtered by validTasks once any external task exists.
-                tasks = tasks.Where(x => validTasks.Contains(x.Id)).ToList();
+                // Only external tasks are checked against validTasks; non-external tasks are
+                // kept as they are.
+                tasks = tasks.Where(x => !x.FromExternal || validTasks.Contains(x.Id)).ToList();
             }
 
             // Costing-code filtering needs a job, so it only runs when a positive JobId was given.
