@@ -247,7 +247,7 @@ public partial class TimeEntryService : WorkBookService
 
                 // Requested hours may not exceed the normal hours for FromDate. Null hours compare
                 // false, so ranged entries pass this check.
-                var dailyNormalHours = (await Db.SingleAsync<Capacity>(x => x.ResourceId == request.ResourceId && x.DayDate == request.FromDate)).HoursNormal;
+                var dailyNormalHours = (await Db.SingleAsync<Capacity>(x => x.ResourceId == request.ResourceId && x.DayDate == request.FromDate))?.HoursNormal;
                 if (dailyNormalHours < request.Hours) throw new WorkBookMessageException(GetMessage(MessageEnum.AbsenceEntryCannotBeDoneBecauseRequestExceedsTheDailyNormalWorkingHours, [GetMessage(MessageEnum.BookableAbsenceDays), $"{GetMessage(MessageEnum.RequestedAbsenceHours)}: {request.Hours ?? 0:F}", $"{GetMessage(MessageEnum.DailyNormalWorkingHours)}: {dailyNormalHours:F}"]), MessageEnum.AbsenceEntryCannotBeDoneBecauseRequestExceedsTheDailyNormalWorkingHours);
 
                 // A null ValidFrom or ValidThru leaves that side of the code's validity open.
