@@ -171,6 +171,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 await command.ExecuteNonQueryAsync();
             if (timeregDto != null)
             {
+                timeregDto = await Db.SingleByIdAsync<TimeRegDTO>(request.Id.Value) ?? timeregDto;
                 SendToUser(UserSession.UserId, "TimeEntryUpdated",
                     new { timeregDto.Id, timeregDto.SequenceNumber, timeregDto.RegistrationDate, timeregDto.JobId, timeregDto.TaskId, timeregDto.ApprovalStatus, Action = "Approve" });
                 await ResolveAsync(new JobKeyFiguresNotificationRequest { JobId = timeregDto.JobId });
