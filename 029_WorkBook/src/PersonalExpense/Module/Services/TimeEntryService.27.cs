@@ -41,8 +41,7 @@ namespace WorkBook.PersonalExpense.Module.Services
             List<TimeEntryAllowedDetailsVisualization> details = new List<TimeEntryAllowedDetailsVisualization>();
             Dictionary<MessageEnum, String> dictMessages = new Dictionary<MessageEnum, string>();
             // This loop only records elements that have neither a JobId nor a TaskId. Those
-            // elements still go through every later pass, where the JobId is cast with (int) and
-            // would throw when it has no value.
+            // elements are left out of the later passes that need a JobId.
             for (int i=0; i<checks.Count; i++)
             {
                 if(!checks[i].JobId.HasValue)
@@ -264,12 +263,29 @@ namespace WorkBook.PersonalExpense.Module.Services
                     jobPlanDictionary = null;
                     taskResDictionary = null;
                 }
+                else
+                {
+                    for (int i = 0; i < checks.Count; i++)
+                    {
+                        if (checks[i].TaskId != null)
+                        {
+                            details.Add(new TimeEntryAllowedDetailsVisualization()
+                            {
+                                Element = checks[i],
+                                Type = 2,
+                                Details = getMessageCached(dictMessages, MessageEnum.msgtask_not_found),
+                                MessageId = MessageEnum.msgtask_not_found
+                            });
+                        }
+                    }
+                }
                 taskList = null;
             }
 
-            // This cast throws if any element still has no JobId at this point. That happens for
-            // an element with neither id set, or one with only a TaskId whose task or plan could
-            // not be found.
+            // Elements that still have no JobId at this point are left out of the passes below.
+            // That happens for an element with neither id set, or one with only a TaskId whose
+            // task or plan could not be found.
+            checks = checks.Where(x => x.JobId.HasValue).ToList();
             HashSet<int> jobIds = new HashSet<int>();
             for (int i = 0; i < checks.Count; i++)
             {
@@ -390,13 +406,14 @@ namespace WorkBook.PersonalExpense.Module.Services
                 }
             }
 
+            checks = checks.Where(x => jobDictionary.ContainsKey((int)x.JobId) && companyDictionary.ContainsKey(jobDictionary[(int)x.JobId].CompanyId)).ToList();
             var q5 = Db.From<EmployeeCompany>();
             List<WBMultiIds> ws = new List<WBMultiIds>();
             for (int i = 0; i < checks.Count; i++)
             {
-                // This indexer throws KeyNotFoundException for a JobId that was reported as not
-                // existing above. The same applies to every later pass that indexes jobDictionary
-                // or companyDictionary directly.
+                // Elements whose job or company was reported as not found above were left out,
+                // so this and every later pass can index jobDictionary and companyDictionary
+                // directly.
                 var job = jobDictionary[(int)checks[i].JobId];
                 ws.Add(new WBMultiIds() { Id1 = job.CompanyId, Id2 = checks[i].ResourceId });
             }
@@ -584,8 +601,10 @@ namespace WorkBook.PersonalExpense.Module.Services
             for (int i = 0; i < checks.Count; i++)
             {
                 var job = jobDictionary[(int)checks[i].JobId];
-                // This indexer throws when the job's project was not loaded, even though the
-                // earlier pass only recorded that case.
+                // A job whose project was not loaded was recorded by the earlier pass and is
+                // skipped here.
+                if (!projectDictionary.ContainsKey(job.ProjectId))
+                    continue;
                 var project = projectDictionary[job.ProjectId];
                 var resourceAccessDTOList = dictResourceAccessDTO.ContainsKey(project.ResourceId) ? dictResourceAccessDTO[project.ResourceId].FirstOrDefault(x => x.ResourceId == checks[i].ResourceId) : null;
                 if (resourceAccessDTOList == null)
@@ -676,12 +695,11 @@ namespace WorkBook.PersonalExpense.Module.Services
 
                     var tmpDate = firstDayList[i].Date;
                     int j;
-                    // This adds the same week-start date seven times, so the query only asks for
-                    // the first day of the week. Fewer approvals may come back than the check
-                    // below expects.
+                    // This adds each of the seven days of the week, starting at the week-start
+                    // date, so the query asks for every day of the week.
                     for (j = 0; j < 7; j++)
                     {
-                        timeRegistrationDailyApproval.Add(new WBMultiValues() { Id1 = firstDayList[i].ResourceId, Date2 = tmpDate });
+                        timeRegistrationDailyApproval.Add(new WBMultiValues() { Id1 = firstDayList[i].ResourceId, Date2 = tmpDate.AddDays(j) });
                     }
                 }
 
@@ -726,9 +744,8 @@ namespace WorkBook.PersonalExpense.Module.Services
                             // The week counts as approved when, starting at the first day of the
                             // week, seven consecutive days are found. In that case the element
                             // gets a type 3 entry. A gap anywhere in those days clears it. The
-                            // guard position + 7 < Count also needs at least one more entry after
-                            // that run.
-                            if (position != null && ( position + 7) < aprovalDates.Count)
+                            // guard position + 7 <= Count makes sure the seven entries exist.
+                            if (position != null && ( position + 7) <= aprovalDates.Count)
                             {
                                 bool ok = false;
                                 var expectedDate = aprovalDates[(int)position];
