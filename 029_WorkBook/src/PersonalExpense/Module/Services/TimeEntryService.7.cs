@@ -94,7 +94,7 @@ public partial class TimeEntryService : WorkBookService
 
         foreach (var entry in entries)
         {
-            if (entries.Any(x => x.RegistrationDate == entry.RegistrationDate))
+            if (entries.TakeWhile(x => !ReferenceEquals(x, entry)).Any(x => x.RegistrationDate == entry.RegistrationDate))
             {
                 continue;
             }
@@ -152,7 +152,7 @@ public partial class TimeEntryService : WorkBookService
 
         var employee = Query<Employee>.ById(po.Current.ResourceId);
 
-        if(task.JobId != po.Current.JobId)
+        if(task != null && task.JobId != po.Current.JobId)
         {
             po = await TimeEntryJobChange(po, task);
         }
