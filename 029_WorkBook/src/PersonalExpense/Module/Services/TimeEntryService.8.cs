@@ -28,7 +28,7 @@ public partial class TimeEntryService : WorkBookService
 {
     /// <summary>
     /// Applies one edit to a work-time entry by comparing the original and current values in po.
-    /// The approval is withdrawn first, then each changed field is checked and written. Finally the
+    /// An activity change is checked first, then the approval is withdrawn, then each changed field is written. Finally the
     /// worker is linked to the task when needed.
     /// </summary>
     public async Task Put(TimeRegUpdateInternalRequest request)
@@ -36,6 +36,34 @@ public partial class TimeEntryService : WorkBookService
         ReuseConnection();
 
         var ts = po.Current;
+
+        if (po.Changed(x => x.ActivityId))
+        {
+            // An activity change is rejected outright unless allowActivityChange is nonzero.
+            // Nothing has been written yet at this point, and no withdrawal has been posted.
+            if (allowActivityChange == 0)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.M1039515), MessageEnum.M1039515);
+            }
+
+            var q = Db.From<Activity>();
+            // The company's own setting wins when it is non-null. Only a null company value falls
+            // back to the activity's global flag, for both the active and the time-registration
+            // checks.
+            q.Join<CompanyActivity>((act, compAct) => act.Id == compAct.ActivityId
+                                                       && compAct.CompanyId == employee.CompanyId);
+            q.Where<Activity, CompanyActivity>((act, compAct) => act.Id == po.Current.ActivityId
+                                                                  && (compAct.IsActive == true || (compAct.IsActive == null && act.Active == true))
+                                                                  && (compAct.AllowTimeRegistration == true || (compAct.AllowTimeRegistration == null && act.AllowTimeRegistration == true)));
+
+            // No matching row means the activity is missing, inactive or closed to time
+            // registration for this company.
+            var exists = await ServiceStackHacks.ExistsAsync(Db, q);
+            if (!exists)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.M1035852), MessageEnum.M1035852);
+            }
+        }
 
         // Only entries with approval status above 10 are withdrawn. A description-only change
         // triggers withdrawal only while editDescWithoutResetting is 0. Hours, rate, billable,
@@ -76,32 +104,6 @@ public partial class TimeEntryService : WorkBookService
 
         if (po.Changed(x => x.ActivityId))
         {
-            // An activity change is rejected outright unless allowActivityChange is nonzero.
-            // Nothing has been written yet at this point, but a withdrawal above may already have
-            // been posted.
-            if (allowActivityChange == 0)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.M1039515), MessageEnum.M1039515);
-            }
-
-            var q = Db.From<Activity>();
-            // The company's own setting wins when it is non-null. Only a null company value falls
-            // back to the activity's global flag, for both the active and the time-registration
-            // checks.
-            q.Join<CompanyActivity>((act, compAct) => act.Id == compAct.ActivityId
-                                                       && compAct.CompanyId == employee.CompanyId);
-            q.Where<Activity, CompanyActivity>((act, compAct) => act.Id == po.Current.ActivityId
-                                                                  && (compAct.IsActive == true || (compAct.IsActive == null && act.Active == true))
-                                                                  && (compAct.AllowTimeRegistration == true || (compAct.AllowTimeRegistration == null && act.AllowTimeRegistration == true)));
-
-            // No matching row means the activity is missing, inactive or closed to time
-            // registration for this company.
-            var exists = await ServiceStackHacks.ExistsAsync(Db, q);
-            if (!exists)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.M1035852), MessageEnum.M1035852);
-            }
-
             await RunInProcessAsync(async () =>
                 await Post(new TimeEntryChangeActivityInternalRequest()
                 {
