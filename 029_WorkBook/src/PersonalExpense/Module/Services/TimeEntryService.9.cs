@@ -416,10 +416,10 @@ Where	Id = {0}",
                     ToDate = mainRequest.ToDate.Value,
                     SkipPaging = true
                 });
-                // A period is kept if it spans the whole range or if it contains the end date.
+                // A period is kept if it contains the start date or if it contains the end date.
                 // With ToDate null, the end is the same as FromDate.
                 periodes = periodes.Where(x =>
-                        (x.FromDate <= mainRequest.FromDate && x.ToDate >= (mainRequest.ToDate ?? mainRequest.FromDate)) ||
+                        (x.FromDate <= mainRequest.FromDate && x.ToDate >= mainRequest.FromDate) ||
                         (x.FromDate <= (mainRequest.ToDate ?? mainRequest.FromDate) && x.ToDate >= (mainRequest.ToDate ?? mainRequest.FromDate)))
                     .DefaultIfEmpty(mainRequest)
                     .ToList();
