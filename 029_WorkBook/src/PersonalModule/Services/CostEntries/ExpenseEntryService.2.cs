@@ -173,7 +173,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             // so Amount and CurrencyAmount must match exactly. For example, 100 in the company
             // currency must be sent as Amount 100 and CurrencyAmount 100. The company used here is
             // the original one, before any creditor change below.
-            if (originalExpenseCostEntry.Changed(x => x.Amount))
+            if (originalExpenseCostEntry.Changed(x => x.Amount) && originalExpenseCostEntry.Original.CompanyId != null)
             {
                 var targetCompany = (await ResolveAsync<Company>(new CompanyRequest { Id = originalExpenseCostEntry.Original.CompanyId.Value }));
                 if (targetCompany.CurrencyID == originalExpenseCostEntry.Current.CurrencyId)
@@ -201,7 +201,9 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                     originalExpenseCostEntry.Changed(x => x.TaskId) && originalExpenseCostEntry.Current.TaskId != null);
             }
 
-            if (originalExpenseCostEntry.Changed(x => x.CreditorId))
+            DocumentsFileModifyRequest pendingReceiptMove = null;
+
+            if (originalExpenseCostEntry.Changed(x => x.CreditorId) && originalExpenseCostEntry.Current.CreditorId != null)
             {
                 // Changing the creditor can override the currency and company from the patch. When
                 // the company moves, the job, task and purchase order links that were not set in
@@ -229,7 +231,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                     }
 
                     // The receipt lives in the old company's voucher archive. It is moved to the
-                    // new company's archive before the entry is saved, and both archives must be
+                    // new company's archive after the entry is saved, and both archives must be
                     // configured or the update fails. A file that does not exist in the source
                     // archive is skipped without an error.
                     if(originalExpenseCostEntry.Current.ReceiptFile != null)
@@ -257,14 +259,14 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
                         if (fileExistsResult) 
                         {
-                            await ResolveAsync(new DocumentsFileModifyRequest
+                            pendingReceiptMove = new DocumentsFileModifyRequest
                             {
                                 Id = originCompany.VoucherFileArchivePathStorageProviderId.Value,
                                 DirectoryPath = originCompany.VoucherFileArchivePath,
                                 FileName = originalExpenseCostEntry.Current.ReceiptFile,
                                 Destination = $"{targetCompany.VoucherFileArchivePath}/{originalExpenseCostEntry.Current.ReceiptFile}",
                                 DestinationProviderId = targetCompany.VoucherFileArchivePathStorageProviderId
-                            }, "MOVE");
+                            };
                         }
                     }
                 }
@@ -643,6 +645,11 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             // Save first, then notify the job's key figures and the channel listeners, so they see
             // the stored values.
             var output = await originalExpenseCostEntry.Execute(true);
+
+            if (pendingReceiptMove != null)
+            {
+                await ResolveAsync(pendingReceiptMove, "MOVE");
+            }
 
 
             if (originalExpenseCostEntry.Current.JobId != null)
