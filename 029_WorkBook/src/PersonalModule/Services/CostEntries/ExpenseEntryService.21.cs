@@ -36,11 +36,9 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             if (card == null)
                 return null;
 
-            // Cards with no company skip the finance check and are returned to any caller.
-            if (card.CompanyId.HasValue)
-            {
-                await CheckAccessToFinance(card.CompanyId.Value, true);
-            }
+            // Cards with no company are listed for every company, so finance access to any company
+            // is checked for them.
+            await CheckForFinanceAccessInAnyCompanyAsync(card.CompanyId, true);
 
             // The card is read a second time after the access check rather than reusing the first
             // result.
