@@ -201,7 +201,7 @@ public partial class ExpenseEntryService : WorkBookService
         // Choosing a creditor takes over that creditor's currency and company. When the company
         // changes, job, task and purchase order values not set in this same patch are cleared,
         // because they belong to the old company.
-        if (patchDataObject.Changed(x => x.CreditorId))
+        if (patchDataObject.Changed(x => x.CreditorId) && patchDataObject.Current.CreditorId != null)
         {
             var financialPartner = await this.ResolveAsync<FinancialPartner>(new CreditorRequest() { Id = (int)patchDataObject.Current.CreditorId! });
             if(financialPartner.CurrencyID != null)
@@ -414,7 +414,7 @@ public partial class ExpenseEntryService : WorkBookService
         #region After save events
 
         //Reset the approvals of the other approvers
-        if ((!string.IsNullOrEmpty(patchDataObject.Current.ReceiptFile) || patchDataObject.Original.ReceiptFile != null) && patchDataObject.Original.ApprovalStatus > 10 && this.UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin )
+        if ((patchDataObject.Changed(x => x.ReceiptFile) || patchDataObject.Changed(x => x.ReciptFileId)) && (!string.IsNullOrEmpty(patchDataObject.Current.ReceiptFile) || patchDataObject.Original.ReceiptFile != null) && patchDataObject.Original.ApprovalStatus > 10 && this.UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin )
         {
             List<ExpenseEntryApprover>? approvedApprovers = await this.Db.SelectAsync(this.Db.From<ExpenseEntryApprover>().Where(x => x.ExpenseEntryId == patchDataObject.Current.Id && x.Deleted == false && x.ResourceId != this.UserSession.UserId));
             var resource = await this.Db.SingleByIdAsync<Employee>(this.UserSession.UserId);
