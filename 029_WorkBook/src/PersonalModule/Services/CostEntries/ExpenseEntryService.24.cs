@@ -33,7 +33,9 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
             int[] expenseEntryTypesToFill = new int[] { (int)ExpenseEntryTypeEnumDTO.PURCHASE_ORDER, (int)ExpenseEntryTypeEnumDTO.EXPENDITURE };
 
-            if (!Array.Exists(expenseEntryTypesToFill, e => e == request.ExpenseEntryId))
+            var entryToFill = await Db.SingleByIdAsync<ExpenseEntry>(request.ExpenseEntryId);
+
+            if (entryToFill != null && !Array.Exists(expenseEntryTypesToFill, e => e == entryToFill.ExpenseEntryTypeId))
             {
                 string types = "";
 
