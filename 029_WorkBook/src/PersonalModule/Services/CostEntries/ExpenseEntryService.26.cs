@@ -102,10 +102,14 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                               .Replace("¤T1¤", expenseEntry.Description)
                               .Replace("¤T2¤", String.Concat(jobOwnerResource.Name, " (@", jobOwnerResource.Initials, ")"));
 
-                    // Without a comment the "¤T3¤" placeholder stays in the message text as it is.
+                    // Without a comment the "¤T3¤" placeholder is replaced with an empty text.
                     if (!string.IsNullOrEmpty(request.RejectComment))
                     {
                         message = message.Replace("¤T3¤", request.RejectComment);
+                    }
+                    else
+                    {
+                        message = message.Replace("¤T3¤", string.Empty);
                     }
 
                     // Reference type 1001 ties the conversation to this one entry through
