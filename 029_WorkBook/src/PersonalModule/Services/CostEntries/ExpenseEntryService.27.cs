@@ -131,7 +131,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 // Only rows that are neither deleted nor approved are collected; approvers who
                 // have already approved get no notification.
                 var approververify = await Db.SelectAsync<ExpenseEntryApprover>(x => x.ExpenseEntryId == request.EntryId && x.Deleted == false && x.Approved == false);
-                var approversId = (await approververify.SelectAsync(async i => i.Id)).ToWBHashSet();
+                var approversId = (await approververify.SelectAsync(async i => i.ResourceId)).ToWBHashSet();
                 // The caller is always added to the recipient set, even when the caller holds no
                 // open approver row.
                 if (!approversId.Contains(UserSession.UserId))
@@ -171,7 +171,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 }
 
                 // Recipients are the set built above; the payload marks the change as an insert.
-                SendToUser(approversId.ToList(), "ExpenseApproverUpdated", new { TransId = addedApprover.Id, EntryId = addedApprover.ResourceId, Event = "Insert" });
+                SendToUser(approversId.ToList(), "ExpenseApproverUpdated", new { TransId = addedApprover.Id, EntryId = addedApprover.ExpenseEntryId, Event = "Insert" });
                 return addedApprover;
             }
 
