@@ -219,6 +219,10 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             if (request.EmployeeId.HasValue)
             {
                 targetEmployeeId = request.EmployeeId.Value;
+                if (targetEmployeeId != UserSession.UserId && !Request.IsInProcessRequest())
+                {
+                    await ResolveAsync<bool>(new ExpenseEntryAllowedCheckResourceRequest { Id = targetEmployeeId });
+                }
             }
             else
             {
