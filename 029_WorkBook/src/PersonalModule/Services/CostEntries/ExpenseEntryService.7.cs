@@ -75,8 +75,8 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
             if(expenseEntry.ApprovalStatus > 10 && 
               (expenseEntry.ApprovalStatus != 20 || 
-                !string.IsNullOrEmpty(expenseEntry.ReceiptFile) ||
-                GetSystemVariable<bool>(SystemVariableEnum.UserMayReplaceApprovedReceipts)
+                (!string.IsNullOrEmpty(expenseEntry.ReceiptFile) &&
+                !GetSystemVariable<bool>(SystemVariableEnum.UserMayReplaceApprovedReceipts))
               )
             )
             {
