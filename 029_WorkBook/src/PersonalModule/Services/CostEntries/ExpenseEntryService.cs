@@ -429,11 +429,15 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             if (companyId != null)
             {
                 q.LeftJoin<ExpenseEntryTypeCompany>((x, y) => x.Id == y.ExpenseEntryTypeId && y.CompanyId == companyId);
-            }
 
-            // The filter also reads ExpenseEntryTypeCompany.Active, so a company-level row that is
-            // active is required alongside the type's own Active flag.
-            q.Where<ExpenseEntryType, ExpenseEntryTypeCompany>((eet, eetc) => eet.Id == expenseEntryTypeId && (eet.Active &&eetc.Active ));
+                // With a company, the filter also reads ExpenseEntryTypeCompany.Active, so a company-level row that is
+                // active is required alongside the type's own Active flag.
+                q.Where<ExpenseEntryType, ExpenseEntryTypeCompany>((eet, eetc) => eet.Id == expenseEntryTypeId && (eet.Active &&eetc.Active ));
+            }
+            else
+            {
+                q.Where(eet => eet.Id == expenseEntryTypeId && eet.Active);
+            }
 
             if (await this.Db.ExistsAsync(q))
             {
