@@ -270,6 +270,7 @@ namespace WorkBook.Documents.Module.Services
 
         private async Task MoveDirectoryWithinSingleStorageProvider(DocumentsModifyRequestParameters request, BaseStorageProvider storageProvider)
         {
+            CheckMoveDirectories(request.DirectoryPath, request.Destination);
             ValidatePath(request.Destination, storageProvider);
             // The destination is created before the move, so the storage-level move lands in an
             // existing directory.
@@ -510,6 +511,7 @@ namespace WorkBook.Documents.Module.Services
 
         private async Task CopyDirectoryWithinSingleStorageProvider(DocumentsModifyRequestParameters request, BaseStorageProvider storageProvider)
         {
+            CheckCopyDirectories(request.DirectoryPath, request.Destination);
             ValidatePath(request.Destination, storageProvider);
             await storageProvider.CreateDirectoryAsync(request.Destination, true, true);
 
