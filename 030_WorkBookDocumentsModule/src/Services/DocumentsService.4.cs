@@ -77,7 +77,7 @@ namespace WorkBook.Documents.Module.Services
                     var fileRelativePath = CleanPath(file.FullRelativePath).Remove(0, CleanPath(sourceDirectory.FullRelativePath).Length);
                     while (await destinationStorageProvider.FileExistAsync(DocumentStaticMethods.PathCombine(request.Destination, fileRelativePath)))
                     {
-                        fileRelativePath = GetFileNameWithoutExtension(fileRelativePath) + " - Moved" + GetExtension(file.Name);
+                        fileRelativePath = fileRelativePath.Substring(0, fileRelativePath.Length - GetExtension(fileRelativePath).Length) + " - Moved" + GetExtension(file.Name);
                     }                    
 
                     var item = new DocumentsFileModifyRequest
@@ -283,6 +283,7 @@ namespace WorkBook.Documents.Module.Services
 
             string contentType = StorageProvider.MimeTypes.Resolve(GetExtension(returnFileName));
             HttpResult result;
+            long contentLength = fileInfo.Size;
             if (directDownload)
             {
                 result = new HttpResult(await storageProvider.LoadFileAsync(filePath), contentType);
@@ -340,6 +341,7 @@ namespace WorkBook.Documents.Module.Services
 
                 streamFile = await this.StampFile(streamFile, id, directoryPath, fileName, false, "");
                 result = new HttpResult(streamFile, contentType);
+                contentLength = streamFile.Length;
                 result.Headers.Add("ETag", md5hash);
             }
 
@@ -348,7 +350,7 @@ namespace WorkBook.Documents.Module.Services
                 HttpHelpers.DisableBuffering(this.Response);
             }
 
-            result.Headers.Add("Content-Length", fileInfo.Size.ToString());
+            result.Headers.Add("Content-Length", contentLength.ToString());
             result.LastModified = fileInfo.LastWrite;
             result.Headers.Add("Content-Disposition", string.Format("attachment; filename=\"{0}\";", HttpUtility.UrlPathEncode(returnFileName)) + " filename*=UTF-8''" + Uri.EscapeDataString(returnFileName));
             return result;
