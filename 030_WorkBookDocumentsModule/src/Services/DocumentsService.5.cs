@@ -461,12 +461,12 @@ public partial class DocumentsService : WorkBookService
             var document = await this.Db.SingleByIdAsync<Document>(directory.UniqueId);
 
             // No job folder is assigned during recursive syncs or to the default file-area folder.
-            // Otherwise the id is matched by UniqueId, which stays null until a row exists.
+            // Otherwise the id is matched by the directory's UniqueId.
             var jobFolderId =
                 recursive || directory.Name.Equals(JobDtoExtensions.DefaultFileAreaFolderName,
                                                    StringComparison.InvariantCultureIgnoreCase)
                     ? default
-                    : jobFolderIds?.FirstOrDefault(x => x.UniqueId == document?.UniqueId)?.JobFolderId;
+                    : jobFolderIds?.FirstOrDefault(x => x.UniqueId == directory.UniqueId)?.JobFolderId;
 
             if (document == null)
             {
@@ -524,7 +524,7 @@ public partial class DocumentsService : WorkBookService
             // does not.
             var jobFolderId = recursive
                 ? default
-                : jobFolderIds?.FirstOrDefault(x => x.UniqueId == document?.UniqueId)?.JobFolderId;
+                : jobFolderIds?.FirstOrDefault(x => x.UniqueId == file.UniqueId)?.JobFolderId;
 
             if (document == null)
             {
