@@ -403,7 +403,7 @@ public partial class DocumentsService : WorkBookService
     public async Task<DocumentContent> Put(DocumentContent request)
     {
         // Inserts the row and reads it back by the new id, so the caller gets the stored values.
-        var newId = (int)await Db.InsertAsync(request, false);
+        var newId = (int)await Db.InsertAsync(request, true);
         return await Get(new DocumentContentByIdRequest { Id = newId });
     }
 
