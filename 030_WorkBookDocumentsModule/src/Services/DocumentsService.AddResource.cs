@@ -246,9 +246,8 @@ namespace WorkBook.Documents.Module.Services
 
         public async Task Put(DocumentsFileUploadSimpleRequest request)
         {
-            // When the body carries no name, the FileName query value is used after HTML encoding,
-            // so characters like "&" reach validation as entities.
-            string filenameQueryEncoded = HttpUtility.HtmlEncode(Request.QueryString["FileName"]);
+            // When the body carries no name, the FileName query value is used as sent.
+            string filenameQueryEncoded = Request.QueryString["FileName"];
             request.FileName = request.FileName ?? filenameQueryEncoded;
             if (request.Id <= 0)
             {
