@@ -148,16 +148,17 @@ namespace WorkBook.Documents.Module.Services
         private async Task<Document?> CreateDocument(DocumentsFileModifyRequest request, WorkBook.StorageProvider.Abstractions.FileInfo newFileInfo)
         {
             string pathDestinationDirectory = GetDirectoryName(request.Destination!)!;
-            // The parent is looked up using the source provider id, while the saved row carries
-            // the destination provider id.
+            var destinationProviderId = request.DestinationProviderId ?? request.Id;
+            // The parent is looked up using the destination provider id, which the saved row
+            // also carries.
             Document? parentDirectory =
                 await Db.SingleAsync<Document>(x =>
-                    x.StorageProviderId == request.Id &&
+                    x.StorageProviderId == destinationProviderId &&
                     x.FullRelativePath == PathCombine(pathDestinationDirectory) && x.Deleted == null);
 
             if (parentDirectory is not null)
             {
-                Document? result = await Db.SingleAsync<Document>(x => x.StorageProviderId == request.Id && x.FullRelativePath == PathCombine(request.Destination!) && x.Deleted == null);
+                Document? result = await Db.SingleAsync<Document>(x => x.StorageProviderId == destinationProviderId && x.FullRelativePath == PathCombine(request.Destination!) && x.Deleted == null);
 
                 var document = result ?? new Document();
 
