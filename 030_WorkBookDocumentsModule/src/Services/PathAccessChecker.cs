@@ -424,7 +424,7 @@ internal class PathAccessChecker
                 return false;
             }
 
-            if (action != FileAction.Create)
+            if (fileName != null && action != FileAction.Create)
             {
                 return false;
             }
@@ -969,7 +969,7 @@ internal class PathAccessChecker
                         var expenseEntryId = await DocumentsService.GetExpenseEntryIdFromFileName(_db, voucherNumber, expenseEntryImportPrefix);
 
                         // For imported entries, the id parsed from the name is the import id. The
-                        // GET below uses the same number as an expense entry id.
+                        // GET below checks access on the expense entry found for that import.
                         var expenseEntry = await _db.SingleAsync<ExpenseEntry>(x =>
                             x.ImportId == expenseEntryId);
 
@@ -977,7 +977,7 @@ internal class PathAccessChecker
                         {
                             await ResolveAsync(new ExpenseEntryRequest()
                             {
-                                Id = expenseEntryId
+                                Id = expenseEntry.Id
                             }, "GET");
 
                             return action != FileAction.Create || expenseEntry.ApprovalStatus != (int)WorkflowApprovalStatusEnum.Approved;
