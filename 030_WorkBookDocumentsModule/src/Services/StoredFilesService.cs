@@ -108,7 +108,8 @@ public class StoredFilesService : WorkBookService
         ValidateSystemVariables();
         IPatchDataObject<StoredFile> patch = await this.PatchObject<StoredFile>(_userSessionProvider, request.Data);
 
-        // Access is checked against the stored reference, not the values sent in the patch.
+        // Access is checked against the reference of the patched record; the stored reference is
+        // checked again when approval is validated by id below.
         var hasAccess = await ResolveAsync<bool>(new DocumentAccessRequest { ReferenceId = patch.Current.ReferenceId, ReferenceType = patch.Current.ReferenceType }, "GET");
         if (!hasAccess)
         {
@@ -116,6 +117,10 @@ public class StoredFilesService : WorkBookService
         }
 
         await ValidateBriefingApproval(patch.Current.Id);
+        if (patch.Changed(x => x.ReferenceId) || patch.Changed(x => x.ReferenceType))
+        {
+            await ValidateBriefingApproval(patch.Current);
+        }
 
         // Existence and size are checked only when UploadedDate changes, which is how a client
         // reports that an upload has finished. Other patches skip the provider calls.
