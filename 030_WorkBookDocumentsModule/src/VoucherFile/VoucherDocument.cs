@@ -87,6 +87,7 @@ public static class VoucherDocumentExtensions
         {
             throw new InvalidOperationException("Stream is not able to seek");
         }
+        fileStream.Seek(0, SeekOrigin.Begin);
 
         return extension switch
         {
