@@ -93,7 +93,9 @@ namespace WorkBook.Settings.Module.Services.Absence
                     // the 10th of a month give a start date of the 3rd.
                     var startDate = holidayCalendarHeader.Min(x => x.DayOff);
 
-                    await ResolveAsync(new HolidayCalendarHeaderRecalculateRequest { Id = holidayCalendarHeader.Key, StartDate = startDate }, "POST", null).ConfigureAwait(false);
+                    var endDate = holidayCalendarHeader.Max(x => x.DayOff);
+
+                    await ResolveAsync(new HolidayCalendarHeaderRecalculateRequest { Id = holidayCalendarHeader.Key, StartDate = startDate, EndDate = endDate }, "POST", null).ConfigureAwait(false);
                 }
 
                 // The inserted rows are read back by their (calendar, day) pairs, because the
