@@ -115,13 +115,16 @@ namespace WorkBook.Settings.Module.Services.Absence
       {
         // Удаляем перио из календаря EmployeeDayTp
         var employeeHolidayPeriodsQuery = Db.From<EmployeeHolidayPeriod>()
-          .Where(x => x.CompanyHolidayPeriodId == request.Id);
+          .Where(x => Sql.In(x.CompanyHolidayPeriodId,
+            Db.From<CompanyHolidayPeriod>()
+              .Where(p => p.CalendarId == request.Id)
+              .Select(p => p.Id)));
 
         await Db.DeleteAsync(employeeHolidayPeriodsQuery);
 
         // Удаляем сам период
         var companyHolidayPeriodQuery = Db.From<CompanyHolidayPeriod>()
-          .Where(x => x.Id == request.Id);
+          .Where(x => x.CalendarId == request.Id);
 
         await Db.DeleteAsync(companyHolidayPeriodQuery);
 
@@ -132,7 +135,7 @@ namespace WorkBook.Settings.Module.Services.Absence
         await Db.DeleteAsync(holidayCalendarQuery);
 
         // Удаляем заголовок календаря
-        await Db.DeleteAsync<HolidayCalendarHeader>(request.Id);
+        await Db.DeleteByIdAsync<HolidayCalendarHeader>(request.Id);
 
         dataBaseTransaction.Commit();
       }
