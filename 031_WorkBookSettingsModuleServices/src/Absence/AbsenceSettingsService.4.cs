@@ -104,8 +104,8 @@ namespace WorkBook.Settings.Module.Services.Absence
                                   .Where(x => x.Deleted == false)
                                   .Where<CompanyHolidayPeriod>(chp => chp.Id == request.Id)
                                   .Where<ResourceHoliday, CompanyHolidayPeriod, EmployeeHolidayPeriod>((rh, chp, ehp) => rh.EmployeeHolidayPeriodId != null && rh.EmployeeHolidayPeriodId == ehp.Id || rh.EmployeeHolidayPeriodId == null && 
-                                              ((rh.StartDate > chp.StartDate && rh.StartDate < chp.EndDate) || 
-                                               (rh.EndDate > chp.StartDate && rh.EndDate < chp.EndDate)));
+                                              (rh.StartDate <= chp.EndDate && 
+                                               rh.EndDate >= chp.StartDate));
             
             var arSqlExpression = Db.From<AbsenceRequest>()
                                   .Join<Employee>((ar, e) => ar.ResourceId == e.Id)
@@ -114,8 +114,8 @@ namespace WorkBook.Settings.Module.Services.Absence
                                   .Where(x => x.Deleted == false)
                                   .Where<CompanyHolidayPeriod>(chp => chp.Id == request.Id)
                                   .Where<AbsenceRequest, CompanyHolidayPeriod, EmployeeHolidayPeriod>((ar, chp, ehp) => ar.EmployeeHolidayPeriodId != null && ar.EmployeeHolidayPeriodId == ehp.Id || ar.EmployeeHolidayPeriodId == null && 
-                                              ((ar.StartDate > chp.StartDate && ar.StartDate < chp.EndDate) || 
-                                               (ar.EndDate > chp.StartDate && ar.EndDate < chp.EndDate)));
+                                              (ar.StartDate <= chp.EndDate && 
+                                               ar.EndDate >= chp.StartDate));
 
 
             if ((await Db.ExistsAsync<ResourceHoliday>(rhSqlExpression)) || (await Db.ExistsAsync<AbsenceRequest>(arSqlExpression)))
