@@ -147,6 +147,8 @@ namespace WorkBook.Settings.Module.Services.Absence
 		/// <returns></returns>
 		public async Task<HolidayCalendarHeader> Post(HolidayCalendarHeaderPatchRequest request)
 		{
+			await CheckAccessToSettings();
+
 			var existingCalendar = await GetExistingObject(request.Id) as HolidayCalendar;
 			var updatedCalendar = GetUpdatedObject(request, existingCalendar);
 			var isNew = !updatedCalendar.Id.HasValue;
