@@ -136,6 +136,7 @@ namespace WorkBook.Settings.Module.Services.Absence
         public async Task<HolidayCalendar> Post(HolidayCalendar request)
         {
             var patch = new PatchDataObject<HolidayCalendar>(request) { BusinessModel = new HolidayCalendarBm(this) };
+            await CheckAccessToSettings();
             return await patch.Execute();
         }
 
