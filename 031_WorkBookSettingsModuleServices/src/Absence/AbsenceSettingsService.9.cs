@@ -151,7 +151,7 @@ namespace WorkBook.Settings.Module.Services.Absence
 
                         foreach (var newNonWorkingDay in newNonWorkingDays)
                         {
-                            if (newNonWorkingDay.endDate > nextEntryHP)
+                            if (newNonWorkingDay.endDate > edDateHP)
                                 continue;
 
                             var newNWD = new CompanyNonWorkingDay
