@@ -128,8 +128,9 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
             var generalapprovers = new List<Shared.ServiceModel.DTO.FinanceAdministration.Debtor.FinanceGeneralApprover>();
             foreach (var batch in batches)
             {
-                arquery.WBIn(x => x.ReferenceId, batch);
-                var fetchedbatch = await Db.WBSelectAsync(arquery);
+                var batchquery = arquery.Clone();
+                batchquery.WBIn(x => x.ReferenceId, batch);
+                var fetchedbatch = await Db.WBSelectAsync(batchquery);
                 if (fetchedbatch != null)
                     generalapprovers.AddRange(fetchedbatch);
             }
