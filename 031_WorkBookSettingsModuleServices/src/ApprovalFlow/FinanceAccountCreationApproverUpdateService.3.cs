@@ -173,7 +173,7 @@ public partial class FinanceAccountCreationApproverUpdateService : WorkBookServi
     {
         // This flags every approver row of this type for the requested ids, including rows just
         // marked deleted or inserted. That is why it runs after both of those steps.
-        return Db.UpdateAsync(new FinanceGeneralApprover { HasApprovalStatusChanged = true }, x => x.ApproveType == (int)approvalType && Sql.In(x.ReferenceId, ids));
+        return Db.UpdateOnlyAsync(() => new FinanceGeneralApprover { HasApprovalStatusChanged = true }, x => x.ApproveType == (int)approvalType && Sql.In(x.ReferenceId, ids));
 
     }
 
@@ -240,7 +240,7 @@ public partial class FinanceAccountCreationApproverUpdateService : WorkBookServi
 
     Task financeAccountCreationUpdateApprovalStatus(HashSet<int> ids)
     {
-        return Db.UpdateAsync(new FinanceGeneralApprover { HasApprovalStatusChanged = true }, x => x.ApproveType == (int)ApprovalType.FinancialAccountCreation && Sql.In(x.ReferenceId, ids));
+        return Db.UpdateOnlyAsync(() => new FinanceGeneralApprover { HasApprovalStatusChanged = true }, x => x.ApproveType == (int)ApprovalType.FinancialAccountCreation && Sql.In(x.ReferenceId, ids));
 
     }
 
