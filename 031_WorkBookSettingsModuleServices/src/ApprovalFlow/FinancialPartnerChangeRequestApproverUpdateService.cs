@@ -41,9 +41,10 @@ public partial class FinancialPartnerChangeRequestApproverUpdateService : WorkBo
         });
 
         // Groups the pending requests by AccountType. Ids that are not awaiting the financial
-        // controller drop out here, but later steps still use the full id set.
+        // controller drop out here, and only handled ids have their approver rows updated.
         var grps = (await Db.WBSelectAsync(query)).GroupBy(x => x.AccountType).ToDictionary(x => x.Key, x => x.Select(x => x.Id).ToWBHashSet());
         IEnumerable<GenericApprover> approvers = [];
+        var handledIds = new HashSet<int>();
         foreach (var kvpair in grps)
         {
             ApprovalType approvalType;
@@ -55,18 +56,19 @@ public partial class FinancialPartnerChangeRequestApproverUpdateService : WorkBo
                 case 1:
                     approvalType = ApprovalType.FinParSupplier;
                     break;
-                // An account type other than 0 or 1 gets no approvers. Its existing rows are still
-                // deleted or retired below, since the full id set is passed on.
+                // An account type other than 0 or 1 gets no approvers. Its existing rows are left
+                // as they are.
                 default:
                     continue;
             }
+            handledIds.UnionWith(kvpair.Value);
             var newApprovers = await ApproverUpdateStaticMethods.GetGenericApprovers(Db, approvalType, kvpair.Value, getFinancialPartnerChangeRequestApprovalItems, filterFinancialPartnerChangeRequestApprovalRoles, getFinancialPartnerChangeRequestApprovers);
             approvers = approvers.Union(newApprovers);
         }
 
         await CreateTransactionAsync(async () =>
         {
-            await updateFinancialPartnerChangeRequestApproverTable(approvers, ids);
+            await updateFinancialPartnerChangeRequestApproverTable(approvers, handledIds);
             // This must run after the table update, so approvers that already have a live row are
             // not inserted a second time.
             approvers = await filterExistingFinancialPartnerChangeRequestApprovers(approvers);
