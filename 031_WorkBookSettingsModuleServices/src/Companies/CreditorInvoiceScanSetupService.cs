@@ -402,6 +402,7 @@ namespace WorkBook.Settings.Module.Services.Companies
 
             }
 
+            sql.Select<FinanceAccountApprover>(x => new { x });
             return await this.Db.SelectAsync<FinanceAccountApprover>(sql);
         }
 
@@ -545,7 +546,10 @@ namespace WorkBook.Settings.Module.Services.Companies
         {
             CreditorInvoiceAuthorityApprovalSetupVisualization visualization = await this.Db.SingleByIdAsync<CreditorInvoiceAuthorityApprovalSetupVisualization>(request.Id);
             // Access is checked against the company stored on the row that was read.
-            await this.CheckAccessToFinance(visualization.CompanyId);
+            if (visualization != null)
+            {
+                await this.CheckAccessToFinance(visualization.CompanyId);
+            }
             return visualization;
         }
         #endregion
