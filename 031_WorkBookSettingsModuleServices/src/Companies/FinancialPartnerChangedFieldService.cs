@@ -84,7 +84,12 @@ namespace WorkBook.Settings.Module.Services.Companies
                 return;
 
             await CheckAccessToSettings(existing.CompanyId, true);
-            if(await Db.ExistsAsync<FinancialPartnerChangeRequestField>(x => x.FieldId == existing.FieldId))
+            var pendingExpression = Db.From<FinancialPartnerChangeRequestField>()
+                .Join<FinancialPartnerChangeRequest>((f, r) => f.RequestId == r.Id)
+                .Join<FinancialPartnerChangeRequest, FinancialPartner>((r, p) => r.AccountId == p.Id)
+                .Where<FinancialPartnerChangeRequestField, FinancialPartnerChangeRequest, FinancialPartner>((f, r, p) =>
+                    f.FieldId == existing.FieldId && r.ApprovalStatus < 40 && r.AccountType == existing.AccountType && p.CompanyId == existing.CompanyId);
+            if(await Db.ExistsAsync(pendingExpression))
                 throw new WorkBookMessageException(GetMessage(MessageEnum.TheFinancialPartnerChangeRequestMustBeApprovedOrRejectedBeforeTheSettingCanBeRemoved), MessageEnum.TheFinancialPartnerChangeRequestMustBeApprovedOrRejectedBeforeTheSettingCanBeRemoved);
 
             await Db.DeleteByIdAsync<FinancialPartnerChangedFieldSetup>(request.Id);
@@ -336,6 +341,10 @@ namespace WorkBook.Settings.Module.Services.Companies
             var rec = await Db.SingleByIdAsync<FinancialPartner>(requestInfo.AccountId);
             if (rec == null || rec.AccountType != requestInfo.AccountType)
                 throw new WorkBookServerException(GetMessage(MessageEnum.NoFinancialPartnerRecordFoundForTheSpecifiedInformation));
+
+            if (!await Db.ExistsAsync<FinancialPartnerChangeRequestApprover>(x =>
+                    x.RequestId == request.Id && x.Deleted == false && x.ResourceId == this.UserSession.UserId))
+                await CheckAccessToFinance(rec.CompanyId, true);
             
             await CreateTransactionAsync(async () =>
             {
