@@ -111,8 +111,8 @@ public partial class CostingCodeService : WorkBookService
                 }
                 
                 // The select already filters on ParentId equal to the job's Item1, so this only
-                // tests whether any matching access row has Id equal to that same value.
-                hasParentAccess = _client.Any(x => x.Id == jobData.Item1);
+                // tests whether any matching access row exists.
+                hasParentAccess = _client.Any();
             });
 
             if (hasParentAccess)
