@@ -34,8 +34,12 @@ public partial class CostingCodeService : WorkBookService
 
         var (resourceId, companyId, currentId) = await GetJobData(jobId);
 
-        // Ids with no matching row are simply absent from costDb, so requesting a code that does
-        // not exist raises no error here.
+        // Ids with no matching row are absent from costDb, so each requested id must be found.
+        if (requests.Any(r => !costDb.Any(c => c.Id == r.Id)))
+        {
+            throw MessageException(MessageEnum.ALLOWED_COSTING_CODE_NOT_EXISTS);
+        }
+
         foreach (var cost in costDb)
         {
             if (cost is null)
