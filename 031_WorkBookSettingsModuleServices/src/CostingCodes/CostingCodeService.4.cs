@@ -134,7 +134,7 @@ public partial class CostingCodeService : WorkBookService
                                                      // This is the id of one access row for this client,
                                                      // converted to text so it can be compared with
                                                      // RecordId.
-                                                     string includeId = db.From<CostingCodeClientAccess>().Where(x => x.ClientId == request.Id).Select(x => x.Id).First().ToString();
+                                                     string includeId = (await db.ScalarAsync<CostingCodeClientAccess, int?>(x => x.Id, x => x.ClientId == request.Id))?.ToString() ?? string.Empty;
 
                                                      // The five branches are ORed together. A log row is
                                                      // kept if it matches any of them.
