@@ -61,14 +61,25 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             });
 
             // A grant inserted by another caller between the lookup and this insert raises error
-            // 2627; that is ignored because the row exists either way.
+            // 2627; the grants are then inserted one by one, skipping rows that already exist.
             try
             {
                 await Db.InsertAllAsync(dict.Values);
             }
             catch (SqlException ex) when (ex.Number == 2627)  //Violation of UNIQUE KEY constraint. so someone early add this
             {
-                //done nothing, just careless about this error
+                //insert each grant alone so the other new grants are still added
+                foreach (var access in dict.Values)
+                {
+                    try
+                    {
+                        await Db.InsertAsync(access);
+                    }
+                    catch (SqlException rowEx) when (rowEx.Number == 2627)
+                    {
+                        //this grant already exists
+                    }
+                }
             }
 
             // Marks only codes whose grants were new here; if every pair already existed the id
