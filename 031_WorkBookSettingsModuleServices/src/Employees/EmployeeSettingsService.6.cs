@@ -173,7 +173,7 @@ public partial class EmployeeSettingsService : WorkBookService
             // If no company ids are found, the In filter is given an empty list.
             var ids = await Db.ColumnAsync<int>(empFilterQuery, x => x.CompanyId);
 
-            query.Where(x => Sql.In(x.CompanyId, ids));
+            query.Where(x => Sql.In(x.CompanyId, ids) && x.EmployeeId == request.EmployeeId);
         }
 
         var data = await Db.SelectAsync<EmployeeCompanyVisualization>(query);
