@@ -140,7 +140,7 @@ namespace WorkBook.Settings.Module.Services.Employees
 
                     // The row is re-pointed at request.CompanyId and is never left as the default
                     // company.
-                    employeeCompany.Id = request.CompanyId;
+                    employeeCompany.CompanyId = request.CompanyId;
                     employeeCompany.IsDefaultCompany = false;
                     // Both properties are cleared so that Apply below does not write them again.
                     patch.ClearPropertyToPatch(x => x.Id);
@@ -154,7 +154,7 @@ namespace WorkBook.Settings.Module.Services.Employees
                 patch.Apply();
 
                 // Reads by employeeCompany.Id after any change above, so the result reflects the
-                // re-pointed Id.
+                // re-pointed company.
                 return await Db.SingleByIdAsync<EmployeeCompanyVisualization>(employeeCompany.Id);
             }
 
