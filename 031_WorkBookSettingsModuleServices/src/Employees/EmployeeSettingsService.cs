@@ -486,7 +486,6 @@ namespace WorkBook.Settings.Module.Services.Employees
             expr.Join<EmployeeCompany, Employee>((ec, em) => ec.EmployeeId == em.Id);
             expr.Join<Employee, EmployeeTitle>((em, et) => em.EmployeePosition == et.Id);
             expr.LeftJoin<Employee, EmployeeAdditionals>((em, ea) => em.Id == ea.EmployeeId && ea.DisplayName == "DepartmentNumber");
-            expr.LeftJoin<EmployeeCompany, Employee, EmployeeAdditionals>((ec, em, ea) => em.Id == ea.EmployeeId && ea.DisplayName == "DepartmentNumber");
             // This inner join drops access rows whose access role has no matching record.
             expr.Join<EmployeeCompany, EmployeeCompanyAccessRole>((ec, ecar) => ec.AccessRoleId == ecar.Id);
 
