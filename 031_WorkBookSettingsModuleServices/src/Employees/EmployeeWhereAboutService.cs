@@ -446,6 +446,17 @@ public class EmployeeWhereAboutService : WorkBookService
             throw new WorkBookMessageException(GetMessage(MessageEnum.EWhereAbout1), MessageEnum.EWhereAbout1);
         }
 
+        await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest
+        {
+            ResourceId = request.Id
+        });
+
+        if (UserSession.UserAccountType > 2 &&
+            UserSession.UserId != request.Id)
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.EWhereAbout17), MessageEnum.EWhereAbout17);
+        }
+
         await updateUsersWhereabouts(request.Id);
 
         return await Db.DeleteAsync<EmployeeCurrentWhereabout>(x => x.Id == request.Id);
@@ -457,6 +468,17 @@ public class EmployeeWhereAboutService : WorkBookService
             || await Db.SingleByIdAsync<Employee>(request.Id) == null)
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.EWhereAbout1), MessageEnum.EWhereAbout1);
+        }
+
+        await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest
+        {
+            ResourceId = request.Id
+        });
+
+        if (UserSession.UserAccountType > 2 &&
+            UserSession.UserId != request.Id)
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.EWhereAbout17), MessageEnum.EWhereAbout17);
         }
 
         var existing = await Db.SingleByIdAsync<EmployeeCurrentWhereabout>(request.Id);
