@@ -54,6 +54,11 @@ public partial class PostSpecificationService : FennoRelService
     public async Task<bool> Delete(PostSpecificationDeleteRequest request)
     {
         await CheckAccess(request.CompanyId, CompanyEmployeeAccess.PermissionPostingConfiguration);
+        PostSpecification spec = await Db.SingleByIdAsync<PostSpecification>(request.Id);
+        if (spec != null && spec.CompanyId != request.CompanyId)
+        {
+            await CheckAccess(spec.CompanyId, CompanyEmployeeAccess.PermissionPostingConfiguration);
+        }
 
         await CreateTransactionAsync(async () =>
         {
