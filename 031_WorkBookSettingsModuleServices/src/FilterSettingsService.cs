@@ -137,7 +137,7 @@ public class FilterSettingsService : WorkBookService
         else
             expression.Where(x => x.ResourceId == UserSession.UserId || x.ResourceId == null);
 
-        expression.Select(x => new { x.Id, x.ResourceId });
+        expression.Select(x => new { x.Id, x.ResourceId, x.LastUsed, x.Control, x.Name });
         var existing = await Db.SingleAsync(expression);
         // Changing a shared row always needs settings access, even when the request does not ask
         // for a shared scope.
