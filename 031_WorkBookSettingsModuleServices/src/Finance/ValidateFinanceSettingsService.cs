@@ -30,7 +30,7 @@ namespace WorkBook.Settings.Module.Services.Finance
             {
                 UserID = UserSession.UserId,
                 CompanyID = request.CompanyId,
-                RaiseError = !request.RaiseError
+                RaiseError = request.RaiseError
             });
 
             // Each row the procedure returns becomes one error message. No rows gives an empty
