@@ -138,7 +138,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         public async Task Delete(ContactNewJobTemplateCustomCodeRequest request)
         {
             await CheckAccessToSettings(permissionCheck: true);
-            await Db.DeleteByIdAsync<ContactNewCustomCode>(request.Id);
+            await Db.DeleteByIdAsync<ContactNewJobCustomCode>(request.Id);
         }
 
         /// <summary>
