@@ -217,6 +217,11 @@ internal class JobSettingsService : WorkBookService
             // defined statuses {0,1,2,3,4,5} and the variable "1,3,9" give {1,3}.
             statuses = statuses.Intersect(allowedStatuses).ToWBHashSet();
         }
+        else if (empComp is null)
+        {
+            // Without an employee-company row the user holds no status permissions in this company
+            return new List<int>();
+        }
         else
         {
             // Remove job statuses from the set based on user permission
