@@ -145,6 +145,15 @@ namespace WorkBook.Settings.Module.Services
 
             await CheckAccess(existingItem.CompanyId, CompanyEmployeeAccess.PipelineSettingsWrite);
 
+            var checkForExisting = await Get(new PipelineForecastSummaryFinanceAccountsRequest
+            {
+                CompanyId = existingItem.CompanyId,
+                AccountId = existingItem.AccountId
+            });
+
+            if (checkForExisting != null && checkForExisting.Any(x => x.Id != existingItem.Id && x.FinanceBudgetId == request.FinanceBudgetId))
+                throw new WorkBookMessageException(GetMessage(WorkBook.Shared.Constants.MessageEnum.Settings_Pipeline_FinanceAccount_AlreadyLinked), MessageEnum.Settings_Pipeline_FinanceAccount_AlreadyLinked);
+
             // save
 
             existingItem.FinanceBudgetId = request.FinanceBudgetId;
