@@ -103,6 +103,8 @@ namespace WorkBook.Settings.Module.Services.Report
 
       public async Task<ReportSetupGroupDetail> Patch(ReportSetupGroupDetailPatchRequest request)
       {
+         await CheckAccessToSettings();
+
          IPatchDataObject<ReportSetupGroupDetail> patch = await PatchObject(_userSessionProvider, request.Patch);
          patch.CheckForAllowedChanges(x => new
          {
