@@ -67,9 +67,9 @@ namespace WorkBook.Settings.Module.Services.Report
                     {
                         case "Priority":
                             this.CheckPriority(patchObject.Current.Priority);
-                            // A clash is an active layout for the same report at the new priority,
+                            // A clash is an active watermark setup for the same report at the new priority,
                             // either under the same reference or under any other reference type.
-                            if (await this.Db.CountAsync<ReportDefaultLayoutSetup>(x => x.ReportId == patchObject.Current.ReportId && x.Active && ((x.ReferenceTypeId == patchObject.Current.ReferenceTypeId && x.ReferenceId == patchObject.Current.ReferenceId && x.Priority == patchObject.Current.Priority)
+                            if (await this.Db.CountAsync<ReportDefaultWatermarkSetup>(x => x.ReportId == patchObject.Current.ReportId && x.Active && ((x.ReferenceTypeId == patchObject.Current.ReferenceTypeId && x.ReferenceId == patchObject.Current.ReferenceId && x.Priority == patchObject.Current.Priority)
                                  || (x.ReferenceTypeId != patchObject.Current.ReferenceTypeId && x.Priority == patchObject.Current.Priority))) > 0)
                                 throw new WorkBookMessageException(this.GetMessage(MessageEnum.ORDER_REPORT_002), MessageEnum.ORDER_REPORT_002);
                             break;
