@@ -71,6 +71,8 @@ namespace WorkBook.Settings.Module.Services.Report
 
         public async Task<ReportSetupGroupDetail> Put(ReportSetupGroupDetail request)
         {
+            _ = await CheckAccessToSettings();
+
             int? id = null;
 
             await CreateTransactionAsync(() =>
