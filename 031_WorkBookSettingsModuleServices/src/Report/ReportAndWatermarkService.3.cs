@@ -255,6 +255,8 @@ namespace WorkBook.Settings.Module.Services.Report
 	  [RequiredRole("2")]
 	  public async Task<ReportSetupGroupDetail> Put(ReportSetupGroupDetail request)
 	  {
+		  await CheckAccessToSettings();
+
 		  ReportSetupGroupDetail newObj = null;
 		  await CreateTransactionAsync(async () =>
 		  {
@@ -268,6 +270,8 @@ namespace WorkBook.Settings.Module.Services.Report
 	  [RequiredRole("2")]
 	  public async Task<ReportSetupGroupDetail> Patch(ReportSetupGroupDetailPatchRequest request)
 	  {
+		  await CheckAccessToSettings();
+
 		  var patch = await this.PatchObject<ReportSetupGroupDetail>(_userSessionProvider, request.Patch);
 
 		  await CreateTransactionAsync(async () =>
