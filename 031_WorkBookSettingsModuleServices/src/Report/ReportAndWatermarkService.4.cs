@@ -144,6 +144,8 @@ internal partial class ReportAndWatermarkService : WorkBookService
 
     private object Delete(ReportSetupDeleteRequest request)
     {
+        CheckScope(Scopes.Delete_Reports);
+
         // Setups whose id falls in the fixed watermark range, inclusive at both ends, are refused
         // before any row is touched.
         if (request.Id >= ReportSetupIds.Watermark_Id_FixedRange.From && request.Id <= ReportSetupIds.Watermark_Id_FixedRange.To)
@@ -348,7 +350,7 @@ internal partial class ReportAndWatermarkService : WorkBookService
 
         // A finance posting setup can only be copied when the caller has confirmed it, because its
         // lines refer to a ledger.
-        if (template.ReportId == ReportIds.Id_FinancePosting && !request.ConfirmUpdateLedger.Value)
+        if (template.ReportId == ReportIds.Id_FinancePosting && request.ConfirmUpdateLedger != true)
         {
             return new WorkBookHttpException("Lines refer to a ledger. Cannot copy to other ledgers.");
         }
