@@ -147,7 +147,7 @@ namespace WorkBook.Settings.Module.Services.Report
 
         public async Task<bool> Any(ReportSetupDeleteRequest request) {
             var reportSetup = await Db.SingleByIdAsync<ReportSetup>(request.Id);
-            if (reportSetup != null && reportSetup.ReferenceTypeId == (int)ReportReferenceType.Company) {
+            if ((reportSetup != null && reportSetup.ReferenceTypeId == (int)ReportReferenceType.Company) || request.ReferenceTypeId == (int)ReportReferenceType.Company) {
                 _ = await CheckAccessToSettings();
             }
 
