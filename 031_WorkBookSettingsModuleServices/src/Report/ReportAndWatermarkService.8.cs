@@ -96,18 +96,18 @@ namespace WorkBook.Settings.Module.Services.Report
             // Leaves out names that also appear among this user's unsaved files, so those are
             // listed only once, through the unsaved list below.
             var selectedFileNamesQuery = $"{getUnsavedFileNamesSql} SELECT * FROM ({getAllFilesNamesSql}) AS all_files WHERE FileName NOT IN (SELECT FileName FROM unsaved_files)";
-            var selectedFileNamesCmd = Db.SqlListAsync<InitialDeleteDTO>(selectedFileNamesQuery, new { UserId = UserSession.UserId, UserCompanyId = UserSession.CompanyId });
-            var reports = await Db.SelectAsync<ReportsWithCustomGraphics>("SELECT ID AS ReportId, Name AS ReportName FROM RepReportSetup WHERE Removed = 0 AND Active = 1");
+            var selectedFileNamesCmd = await Db.SqlListAsync<InitialDeleteDTO>(selectedFileNamesQuery, new { UserId = UserSession.UserId, UserCompanyId = UserSession.CompanyId }).ConfigureAwait(false);
+            var reports = await Db.SelectAsync<ReportsWithCustomGraphics>("SELECT ID AS ReportId, Name AS ReportName, CustomLayoutFileName, WatermarkFileName, ID AS ReferenceId FROM RepReportSetup WHERE Removed = 0 AND Active = 1").ConfigureAwait(false);
             // Empty and null names are dropped, so only real file names are returned for removal.
             var unsavedFileNamesToDeleteQuery = getUnsavedFileNamesSql + " SELECT FileName FROM unsaved_files WHERE FileName IS NOT NULL AND FileName <> ''";
-            var unsavedFileNamesToDeleteCmd = Db.SqlListAsync<string>(unsavedFileNamesToDeleteQuery, new { UserId = UserSession.UserId });
+            var unsavedFileNamesToDeleteCmd = await Db.SqlListAsync<string>(unsavedFileNamesToDeleteQuery, new { UserId = UserSession.UserId }).ConfigureAwait(false);
 
-            // The file name queries are started before this procedure runs, and the report list is
+            // The file name queries are read before this procedure runs, and the report list is
             // already read by this point.
             using (var cmd = Db.SqlProc("[RepWatermarkAndCustomLayoutDelete]", new { request.ExtraParam }))
                 await cmd.ExecuteNonQueryAsync().ConfigureAwait(false);
 
-            var selectedFileNames = await selectedFileNamesCmd.ConfigureAwait(false);
+            var selectedFileNames = selectedFileNamesCmd;
 
             foreach (var r in reports)
             {                
@@ -131,14 +131,13 @@ namespace WorkBook.Settings.Module.Services.Report
                     // Watermark / image files
                     if (selectedFileNames.Any(x => x.FileName == r.WatermarkFileName && x.ReferenceId == r.ReferenceId && x.LayoutOrWatermark == 2))
                     {
-                        r.LayoutOrWatermark = 2;
-                        resultList.Add(r);
+                        resultList.Add(new ReportsWithCustomGraphics { ReportId = r.ReportId, ReportName = r.ReportName, CustomLayoutFileName = r.CustomLayoutFileName, WatermarkFileName = r.WatermarkFileName, ReferenceId = r.ReferenceId, LayoutOrWatermark = 2 });
                     }
                 }
             }
 
             // Delete also any unsaved files
-            var unsavedFileNamesToDelete = await unsavedFileNamesToDeleteCmd.ConfigureAwait(false);
+            var unsavedFileNamesToDelete = unsavedFileNamesToDeleteCmd;
             foreach (var fileName in unsavedFileNamesToDelete)
             {
                 // Unsaved names are returned in CustomLayoutFileName whatever their kind, with no
