@@ -137,12 +137,12 @@ namespace WorkBook.Settings.Module.Services.Report
                     {
                         case "Priority":
                             CheckPriority(patchObject.Current.Priority);
-                            // The uniqueness check queries the layout table, not the watermark
-                            // table, so a watermark priority is tested against layout rows. The
+                            // The uniqueness check queries the watermark table, so a watermark
+                            // priority is tested against watermark rows. The
                             // rule is the same as in the layout add: an active row for the same
                             // report clashes when it has the same type and reference, or any other
                             // type, with the same priority.
-                            bool check = !(await Db.ExistsAsync<ReportDefaultLayoutSetup>(x => x.ReportId == patchObject.Current.ReportId && x.Active == true && ((x.ReferenceTypeId == patchObject.Current.ReferenceTypeId && x.ReferenceId == patchObject.Current.ReferenceId && x.Priority == patchObject.Current.Priority) ||
+                            bool check = !(await Db.ExistsAsync<ReportDefaultWatermarkSetup>(x => x.ReportId == patchObject.Current.ReportId && x.Active == true && ((x.ReferenceTypeId == patchObject.Current.ReferenceTypeId && x.ReferenceId == patchObject.Current.ReferenceId && x.Priority == patchObject.Current.Priority) ||
                                 (x.ReferenceTypeId != patchObject.Current.ReferenceTypeId && x.Priority == patchObject.Current.Priority))));
                             if (!(check))
                             {
