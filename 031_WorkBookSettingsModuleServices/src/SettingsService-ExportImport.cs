@@ -169,15 +169,15 @@ public partial class SettingsService
                             var existingDiv = AllSegments!.Divisions!.Where(x => x.Name == mapping.WBTypeCode).FirstOrDefault();
                             if (existingDiv?.Id != null)
                             {
-                                // Add throws if "DIV"+code is already in the map. Two mappings
-                                // with the same WB code but different companies would collide
-                                // here.
-                                MissingBackwardCompatibilityReferences.Add("DIV" + mapping.WBTypeCode, (int)existingDiv!.Id!);
+                                // Divisions are not per company, so a repeated WB code maps to
+                                // the same entry and is simply overwritten.
+                                MissingBackwardCompatibilityReferences["DIV" + mapping.WBTypeCode] = (int)existingDiv!.Id!;
                             }
-                            else
+                            // A division created for an earlier company in this import is reused.
+                            else if (!MissingBackwardCompatibilityReferences.ContainsKey("DIV" + mapping.WBTypeCode))
                             {
                                 var newCustomerDivision = await Post(new SettingsDivisionPutRequest() { Name = mapping.WBTypeCode });
-                                MissingBackwardCompatibilityReferences.Add("DIV" + mapping.WBTypeCode, newCustomerDivision.Id);
+                                MissingBackwardCompatibilityReferences["DIV" + mapping.WBTypeCode] = newCustomerDivision.Id;
                             }
                         }
                         else if (mapping.TypeCode == "CustSeg")
