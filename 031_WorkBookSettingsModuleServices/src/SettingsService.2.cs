@@ -44,7 +44,7 @@ public partial class SettingsService : WorkBookService
         var divisionExistsQuery = Db.From<SettingsDivisionDTO>();
 
         // The name checked for duplicates is the one after the patch has been applied.
-        divisionExistsQuery.Where(x => x.Name == patch.Current.Name);
+        divisionExistsQuery.Where(x => x.Name == patch.Current.Name && x.Id != patch.Current.Id);
 
         if (await Db.ExistsAsync(divisionExistsQuery))
         {
