@@ -152,7 +152,7 @@ namespace WorkBook.Settings.Module.Services
                 return true;
             });
 
-            return false;
+            return true;
         }
     }
 }
