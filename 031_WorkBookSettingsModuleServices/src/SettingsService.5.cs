@@ -133,6 +133,8 @@ public partial class SettingsService : WorkBookService
         // the rest of the work.
         await CreateTransactionAsync(async () =>
         {
+            await DeleteExportByIdAsync(export, request.Id);
+
             #region Logs
 
             await CreateLogOperationAsync(operatorPrefix =>
@@ -168,6 +170,11 @@ public partial class SettingsService : WorkBookService
 
         // Reached only if no step above threw.
         return true;
+    }
+
+    private Task<int> DeleteExportByIdAsync<T>(T export, object id)
+    {
+        return Db.DeleteByIdAsync<T>(id);
     }
 
     #endregion
