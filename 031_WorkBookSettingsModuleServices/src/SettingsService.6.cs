@@ -120,9 +120,8 @@ namespace WorkBook.Settings.Module.Services
           
             if (bUpdateResult)
             {
-                // The saved setting is re-read by the request's Id, not by the identifier on the
-                // built setting, so the two must name the same row.
-                return await Db.SingleByIdAsync<ExportSettings>(request.Id);
+                // The saved setting is re-read by the identifier on the built setting.
+                return await Db.SingleByIdAsync<ExportSettings>(exportSetting.ExportSettingIdentifier);
             }
             else
             {
