@@ -104,6 +104,8 @@ namespace WorkBook.Settings.Module.Services
 
         public async Task<DTO.Settings.Task.TaskColor> Put(DTO.Settings.Task.TaskColor request)
         {
+            await CheckAccessToSettings();
+
             var result = await Db.InsertAsync(request, selectIdentity: true);
 
             SendToChannel(MessageMetadata.TaskColorUpdated);
@@ -113,6 +115,8 @@ namespace WorkBook.Settings.Module.Services
 
         public async Task<DTO.Settings.Task.TaskColor> Post(DTO.Settings.Task.TaskColor request)
         {
+            await CheckAccessToSettings();
+
             await Db.UpdateAsync(request);
 
             SendToChannel(MessageMetadata.TaskColorUpdated);
@@ -325,7 +329,7 @@ namespace WorkBook.Settings.Module.Services
 
             var result = await this.PatchObject<CustomerSegment>(_userSessionProvider, request.Patch);
 
-            if (string.IsNullOrWhiteSpace(request.Patch["Title"]))
+            if (result.Changed((CustomerSegment x) => x.Title) && string.IsNullOrWhiteSpace(result.Current.Title))
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.SegmentNameMandatory), MessageEnum.SegmentNameMandatory);
             }
