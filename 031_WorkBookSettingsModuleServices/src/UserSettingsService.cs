@@ -433,6 +433,9 @@ internal partial class UserSettingsService : WorkBookService
                 // Override leaves the lock as it is.
                 if (request.Override == true && record.Override == false)
                 {
+                    if (!setting.CompanyId.HasValue)
+                        throw new WorkBookMessageException("Override can only be set on a company level setting");
+
                     // Insert override
                     await Db.InsertAsync(new UserSettingOverrideDTO
                     {
