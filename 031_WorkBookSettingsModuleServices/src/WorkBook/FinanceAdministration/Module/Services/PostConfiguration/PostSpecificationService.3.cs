@@ -26,6 +26,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
         public async Task<PostSpecification> Get(PostSpecificationRequest request)
         {
             var postSpecification = await Db.SingleByIdAsync<PostSpecification>(request.Id);
+            if (postSpecification != null)
+                await CheckAccess(postSpecification.CompanyId, CompanyEmployeeAccess.AccessLevel);
 
             return postSpecification;
         }
