@@ -198,7 +198,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 
         public async Task<FinancePostingConfigurationDimension> Get(FinancePostingConfigurationDimensionRequest request)
         {
-            return await Db.SingleByIdAsync<FinancePostingConfigurationDimension>(request.Id);
+            var data = await Db.SingleByIdAsync<FinancePostingConfigurationDimension>(request.Id);
+            if (data != null)
+            {
+                await CheckAccessToFinance(data.CompanyId, true);
+            }
+            return data;
         }
 
         public async Task<List<FinancePostingConfigurationDimension>> Get(FinancePostingConfigurationDimensionsRequest request)
