@@ -71,12 +71,9 @@ public static class DevExpressExtensions
                         count_other++;
                     }
 
-                    if (count_strings >= count_other)
-                    {
-                        // The flag is never reset. A first text cell followed by 50 numbers still
-                        // marks the column as text.
-                        column_is_strings = true;
-                    }
+                    // The flag follows the running count, so after sampling it reflects all
+                    // sampled cells.
+                    column_is_strings = count_strings >= count_other;
                 }
             }
             else
