@@ -35,8 +35,7 @@ namespace WorkBook.Import.Module.Helpers
                 sb.Append(string.Format("[{0}]", row["ColumnName"].ToString().Replace("]", "]]")));
                 sb.Append(" ");
 
-                // A .NET type not listed here adds no SQL type, so that column line carries only
-                // its name and flags.
+                // A .NET type not listed here is written as sql_variant.
                 switch (((Type)row["DataType"]).FullName)
                 {
                     case "System.Int16":
@@ -78,6 +77,15 @@ namespace WorkBook.Import.Module.Helpers
                         // gives MAX and 200 gives varbinary(200).
                         sb.Append(string.Format("varbinary({0})",
                             ((int)row["ColumnSize"] > 8000 || ((int)row["ColumnSize"] < 0)) ? "MAX" : row["ColumnSize"]));
+                        break;
+                    case "System.Guid":
+                        sb.Append("uniqueidentifier");
+                        break;
+                    case "System.TimeSpan":
+                        sb.Append("time");
+                        break;
+                    default:
+                        sb.Append("sql_variant");
                         break;
                 }
 
