@@ -232,9 +232,9 @@ namespace WorkBook.Import.Module.Services
                             case "bigint":
                             case "smallint":
                             case "tinyint":
-                                // NumberStyles.None accepts digits only, so signs, separators and
-                                // decimals fail here, e.g. "-5" or "1,000" are rejected.
-                                if (!int.TryParse(item.Value, NumberStyles.None, CultureInfo.InvariantCulture, out var intValue))
+                                // NumberStyles.Integer accepts an optional sign but no separators or
+                                // decimals, e.g. "-5" is accepted while "1,000" is rejected.
+                                if (!long.TryParse(item.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out var intValue))
                                 {
                                     parseError(item.Key, "int");
                                 }
@@ -247,9 +247,9 @@ namespace WorkBook.Import.Module.Services
                             case "money":
                             case "smallmoney":
                             case "float":
-                                // With NumberStyles.None a decimal point is not allowed either, so
-                                // "12.5" fails and only whole numbers such as "12" get through.
-                                if (!decimal.TryParse(item.Value, NumberStyles.None, CultureInfo.InvariantCulture, out var decimalValue))
+                                // A sign and a decimal point are allowed but no separators, e.g.
+                                // "-12.5" is accepted while "1,000" is rejected.
+                                if (!decimal.TryParse(item.Value, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var decimalValue))
                                 {
                                     parseError(item.Key, "decimal");
                                 }
