@@ -60,7 +60,7 @@ namespace WorkBook.Report.Server.Handlers
                     }
 
                     // Accepts only the exact UTC form with three millisecond digits.
-                    DateTime.TryParseExact(value, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out DateTime dateTime);
+                    var dateTime = DateTime.ParseExact(value, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None);
                     return dateTime;
                 }
 
