@@ -16,7 +16,7 @@ namespace WorkBook.Report.Server.Handlers
             .Where(x => x.IsActive == true 
                      && (x.CompId == null || x.CompId == reportParameterData.ActiveCompId) 
                      && x.RepId == reportParameterData.RepId)
-            .OrderByDescending(x => x.RepId)
+            .OrderByDescending(x => x.CompId != null)
             .Select(x => x.LayoutId)
             .First();
       }
