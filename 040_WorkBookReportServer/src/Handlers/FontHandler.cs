@@ -25,12 +25,12 @@ namespace WorkBook.Report.Server.Handlers
       var regularFamily = fontFamilies.First();
       FontFamily boldFamily;
       // Uses a separate family whose name ends in Bold, then Black, when the chosen family has no
-      // bold style. SingleOrDefault throws if two names share that suffix.
+      // bold style. The shortest name with that suffix is taken.
       if (regularFamily.IsStyleAvailable(FontStyle.Bold))
         boldFamily = regularFamily;
       else
-        boldFamily = fontFamilies.SingleOrDefault(x => x.Name.EndsWith("Bold"))
-          ?? fontFamilies.SingleOrDefault(x => x.Name.EndsWith("Black"))
+        boldFamily = fontFamilies.FirstOrDefault(x => x.Name.EndsWith("Bold"))
+          ?? fontFamilies.FirstOrDefault(x => x.Name.EndsWith("Black"))
           ?? regularFamily;
 
       UpdateFont(report, regularFamily, boldFamily);
