@@ -157,11 +157,11 @@ namespace WorkBook.Report.Server.Handlers
 					filename = Regex.Replace(filename, "%reportname%", reportName, RegexOptions.IgnoreCase);
 
 					int position;
-					// The test is "> 0", so a %date token at the very start of the mask is never
-					// replaced and stays as literal text. Each pass replaces every copy of the
+					// A %date token is replaced wherever it occurs, including at the very start
+					// of the mask. Each pass replaces every copy of the
 					// matched token. A token with no closing % makes the Substring length negative
 					// and throws.
-					while ((position = filename.IndexOf("%date", 0, StringComparison.InvariantCultureIgnoreCase)) > 0)
+					while ((position = filename.IndexOf("%date", 0, StringComparison.InvariantCultureIgnoreCase)) >= 0)
                     {
 						// The token runs from %date to the next %, for example "%date:yyyyMMdd%".
 						// The part after the colon is the format. A token with no colon, or more
@@ -257,9 +257,9 @@ namespace WorkBook.Report.Server.Handlers
 							filename = Regex.Replace(filename, "%invoicenumber%", jobInvoice.InvoiceNumber, RegexOptions.IgnoreCase);
 						}
 
-						// Same "> 0" rule and token parsing as %date. The value is the current
+						// Same search and token parsing as %date. The value is the current
 						// date, not a date read from the invoice.
-						while ((position = filename.IndexOf("%invoicedate", 0, StringComparison.InvariantCultureIgnoreCase)) > 0)
+						while ((position = filename.IndexOf("%invoicedate", 0, StringComparison.InvariantCultureIgnoreCase)) >= 0)
 						{
 							var datepattern = filename.Substring(position, filename.IndexOf('%', position + 1) - position + 1);
                             var parameters = datepattern.Split(':');
