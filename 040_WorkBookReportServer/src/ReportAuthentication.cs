@@ -53,10 +53,12 @@ public class ReportAuthentication
 		{
 			throw new Exception("System variable 911 is not a valid link");
 		}
-		if (!apiUri.AbsolutePath.EndsWith("/api"))
+		var apiPath = apiUri.AbsolutePath.TrimEnd('/');
+		if (!apiPath.EndsWith("/api"))
 		{
-			apiUri = new Uri(apiUri, "api");
+			apiPath += "/api";
 		}
+		apiUri = new UriBuilder(apiUri) { Path = apiPath }.Uri;
 
 		var tokenId = Guid.NewGuid();
 		// All 128 bits come from the crypto RNG, and the same value is reused on every retry.
