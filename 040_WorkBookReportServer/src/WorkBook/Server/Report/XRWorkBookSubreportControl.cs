@@ -723,6 +723,12 @@ namespace WorkBook.Server.Report
             parms.Chk7 = Chk7;
             parms.Chk8 = Chk8;
             parms.Chk9 = Chk9;
+            parms.Chk10 = Chk10;
+            parms.Chk11 = Chk11;
+            parms.Chk12 = Chk12;
+            parms.Chk13 = Chk13;
+            parms.Chk14 = Chk14;
+            parms.Chk15 = Chk15;
             parms.Txt1 = Txt1;
             parms.Txt2 = Txt2;
             parms.Txt3 = Txt3;
