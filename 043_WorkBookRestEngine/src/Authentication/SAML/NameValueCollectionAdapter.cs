@@ -73,12 +73,18 @@ namespace WorkBook.RestEngine.Authentication.SAML
 
         public void Add(string key, StringValues value)
         {
-            _nameValues.Add(key, value);
+            foreach (var v in value)
+            {
+                _nameValues.Add(key, v);
+            }
         }
 
         public void Add(KeyValuePair<string, StringValues> item)
         {
-            _nameValues.Add(item.Key, item.Value);
+            foreach (var v in item.Value)
+            {
+                _nameValues.Add(item.Key, v);
+            }
         }
 
         public void Clear()
