@@ -44,19 +44,15 @@ namespace WorkBook.RestEngine.Authentication.SAML
 
         public void AddHeader(string headerName, StringValues headerValues)
         {
-            // Each value is added as its own header entry under the same name.
-            foreach (string headerValue in headerValues)
-            {
-                result.Headers.Add(headerName, headerValue);
-            }
+            // The values are combined into a single comma-separated header entry.
+            result.Headers[headerName] = string.Join(", ", headerValues.ToArray());
         }
 
         public void Redirect(string url)
         {
             result.Headers.Add("Location", url);
-            // This uses status 307, so the client repeats the same method and body at the Location
-            // URL.
-            result.StatusCode = System.Net.HttpStatusCode.RedirectKeepVerb;
+            // This uses status 302, so the client follows the Location URL with a plain GET.
+            result.StatusCode = System.Net.HttpStatusCode.Redirect;
         }
     }
 #pragma warning restore CS0649
