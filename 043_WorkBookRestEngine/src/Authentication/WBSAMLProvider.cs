@@ -211,7 +211,7 @@ namespace WorkBook.RestEngine.Authentication
                 {
                     SsoSignInResult.Success => string.Empty,
                     SsoSignInResult.InvalidUsername => t(username),
-                    SsoSignInResult.PasswordExpired => authenticationService.GetMessage(MessageEnum.AdminUserCannotBeBlank),
+                    SsoSignInResult.PasswordExpired => t(username) + " Password has expired. Contact your system administrator.",
                     SsoSignInResult.UserAlreadyLoggedIn => t(username) +
                                                            " More than one user match this name. Contact your system administrator.",
                     SsoSignInResult.LicenseExceeded => authenticationService.GetMessage(MessageEnum.LoginFailedZeroRequestsLeft),
