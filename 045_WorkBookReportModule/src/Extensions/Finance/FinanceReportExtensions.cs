@@ -93,7 +93,7 @@ namespace WorkBook.Report.Module.Extensions.Finance
 				fat.SummationLineNumberFrom <= fa.LineNumber &&
 				fa.LineNumber <= fat.SummationLineNumberTo &&
 				fat.CompanyId == fa.CompanyId &&
-				fa.AccountType == (int)FinanceAccountType.Resultat);
+				fa.AccountType == (int)FinanceAccountType.Result);
 
 			sumQuery.SelectDistinct<FinanceAccountSummationVisualization, FinanceAccount>((fat, fa) =>
 				new
@@ -449,7 +449,7 @@ namespace WorkBook.Report.Module.Extensions.Finance
 
 			var add = await service.GetAccountsGrouping(accountIds, companyId, new List<FinanceAccountType>
 				{
-					FinanceAccountType.Finance,
+					FinanceAccountType.Result,
 				});
 
 			var allAccountIds = new HashSet<int>(accountIds);
