@@ -41,8 +41,12 @@ namespace WorkBook.Report.Module.Extensions
 
         public async static Task<Dictionary<int, decimal>> GetFinancePostingSumAmount(this WorkBookService service, InputParameters inputParameters)
         {
-            var balanceLookup = await service.GetAccountBalanceLookup(inputParameters);
             var summationAccounts = await service.SummationAccountsBalance(inputParameters.AccountIds);
+            // The posting accounts under the requested summation accounts are looked up as well,
+            // so that each summation total has all of its postings.
+            var lookupParameters = inputParameters;
+            lookupParameters.AccountIds = inputParameters.AccountIds.Concat(summationAccounts.Values.SelectMany(x => x)).Distinct().ToList();
+            var balanceLookup = await service.GetAccountBalanceLookup(lookupParameters);
             // Each requested id is treated as a possible summation account. Ids that have no
             // posting accounts under them keep whatever balance the lookup already gave.
             foreach (var summationAccount in inputParameters.AccountIds)
@@ -103,9 +107,9 @@ namespace WorkBook.Report.Module.Extensions
         public async static Task<Dictionary<int, List<int>>> SummationAccountsBalance(this WorkBookService service, IEnumerable<int> accountIds)
         {
             var query = service.Db.From<FinanceAccountSummationVisualization>();
-            // Filtering on the posting account means a summation account is found only when one of
-            // the requested ids is among its posting accounts.
-            query.WBIn(x => x.PostingAccountId, accountIds);
+            // Filtering on the summation account returns every posting account under each
+            // requested summation id.
+            query.WBIn(x => x.SummationAccountId, accountIds);
             query.Select(x => new { x.SummationAccountId, x.PostingAccountId });
 
             // Groups the mapping rows into summation id → posting ids. For example, rows (100,1)

@@ -222,8 +222,9 @@ namespace WorkBook.Report.Module.Services
             if (parameters.FromDate.HasValue && parameters.FromDate.Value.Date >= parameters.ToDate.Date)
                 parameters.FromDate = null;
             var balances = await this.GetAccountBalanceLookup(parameters);
-            foreach (var summation in await this.SummationAccountsBalance(parameters.AccountIds))
-                balances[summation.Key] = decimal.Round(summation.Value.Sum(x => balances.TryGetValue(x, out var amount) ? amount : 0m), 2);
+            var summations = await Db.SelectAsync(Db.From<FinanceAccountSummationVisualization>().Where(x => Sql.In(x.PostingAccountId, parameters.AccountIds)));
+            foreach (var summation in summations.GroupBy(x => x.SummationAccountId))
+                balances[summation.Key] = decimal.Round(summation.Sum(x => balances.TryGetValue(x.PostingAccountId, out var amount) ? amount : 0m), 2);
             return balances;
         }
 
@@ -364,7 +365,7 @@ namespace WorkBook.Report.Module.Services
                 .Select(x => x.AccountId)
                 .ToList();
 
-            var summations = await Extensions.FinancePostingFixedAccountSum.SummationAccountsBalance(this, retainedEarningAccountIds);
+            var summations = await Extensions.FinancePostingFixedAccountSum.SummationAccountsBalance(this, rowIds);
             var retainedRowIds = rowIds
                 .Where(id => retainedEarningAccountIds.Contains(id) || (summations.ContainsKey(id) && summations[id].Any(retainedEarningAccountIds.Contains)))
                 .ToList();
