@@ -92,10 +92,11 @@ namespace WorkBook.Report.Module.Services
 
             // Employee ids are sent as one comma-separated string. An empty scope sends an empty
             // string.
-            employeeLines.AddRange(await Db.SqlListAsync<Report123DTO>(@"EXEC [dbo].[GetReport123] @ScopeId, @Start, 0, @EmployeeIds", new
+            employeeLines.AddRange(await Db.SqlListAsync<Report123DTO>(@"EXEC [dbo].[GetReport123] @ScopeId, @Start, @End, @EmployeeIds", new
             {
                 ScopeId = scopeId,
                 Start = start,
+                End = end,
                 EmployeeIds = string.Join(",", employeesId)
             }).ConfigureAwait(false));
 
