@@ -236,7 +236,7 @@ namespace WorkBook.Report.Module.Services
                 }
                 else
                 {
-                    outputItem.ExchRate = Decimal.Parse(UiUtilities.FormatNumberUsingCurrencyDecimalFormat(item.CompanyCurrencyId.Value, await new ExchangeRateService(Db, UserSession).ExchangeRateForDate(item.MileageCurrencyId.Value, item.CompanyCurrencyId.Value, mileageApprovers.FirstOrDefault(ma => ma.MileageId == outputItem.ExpenseRecId)!.ApprovalDate, (ExchangeRateSource?)null, null), false, true));
+                    outputItem.ExchRate = Decimal.Parse(UiUtilities.FormatNumberUsingCurrencyDecimalFormat(item.CompanyCurrencyId.Value, await new ExchangeRateService(Db, UserSession).ExchangeRateForDate(item.MileageCurrencyId.Value, item.CompanyCurrencyId.Value, mileageApprovers.FirstOrDefault(ma => ma.MileageId == outputItem.ExpenseRecId)?.ApprovalDate ?? DateTime.Parse(item.TripDate), (ExchangeRateSource?)null, null), false, true));
                     outputItem.LocCurrencyCode = item.IsoCode;
                     outputItem.CompAmount = ((item.IsoCode == item.CompanyCurrencyCode) ? item.Cost : (item.Cost * outputItem.ExchRate));
                 }
@@ -271,7 +271,7 @@ namespace WorkBook.Report.Module.Services
                     outputItem.PaidCost = 0;
                 } else if(vouchNumber.StartsWith("AR") && item.Cost < 0 && item.RemAmt < 0)
                 {
-                    outputItem.NonPaidCost = item.Cost + item.RemAmt.Value;
+                    outputItem.NonPaidCost = item.Cost - item.RemAmt.Value;
                     outputItem.PaidCost = item.Cost - outputItem.NonPaidCost;
                 }
                 else if (vouchNumber.StartsWith("AR") && item.Cost > 0)
