@@ -45,7 +45,7 @@ namespace WorkBook.Report.Module.Services
                     .LeftJoin<JobActivity>((a, ja) => a.JobActivityId == ja.Id)
                     .LeftJoin<Resource>((a, r) => a.DeliveryResourceId == r.Id)
                     .LeftJoin<Employee, ResourceSchedule>((e, rs) => e.Id == rs.ResourceId && rs.DateFrom <= fromDate && rs.DateTo >= toDate)
-                    .Where(x => x.DateRegistered > fromDate == true && x.DateRegistered < toDate == true && x.FromTime < x.ToTime && x.AttendanceType == logType && x.IsDeleted == false && (empId.HasValue ? x.EmployeeId == empId : x.CompanyId == compId))
+                    .Where(x => x.DateRegistered >= fromDate == true && x.DateRegistered <= toDate == true && x.FromTime < x.ToTime && x.AttendanceType == logType && x.IsDeleted == false && (empId.HasValue ? x.EmployeeId == empId : x.CompanyId == compId))
                     .Select<Attendance, Employee, ProjectGroup, JobActivity, Resource>((a, e, pg, ja, r) => new
                     {
                         ActivityId = a.Id,
@@ -144,7 +144,7 @@ namespace WorkBook.Report.Module.Services
                 .Join<LanguageLayer, LanguageLayerLookup>((Expression<Func<LanguageLayer, LanguageLayerLookup, bool>>)((ll, lll) => ll.Id == lll.LanguageLayerId))
                 .Where<wbEnum>((Expression<Func<wbEnum, bool>>)((wbEnum x) => (int)x.HeaderId == 790 && x.Value == logType))
                 .Where<LanguageLayerLookup>((Expression<Func<LanguageLayerLookup, bool>>)((LanguageLayerLookup x) => x.InterfaceId == (lcidValue ?? UserSession.InterfaceLCID)));
-            return (await Db.SingleAsync(val)).Description;
+            return (await Db.SingleAsync(val))?.Description ?? string.Empty;
         }
     }
 }
