@@ -130,11 +130,17 @@ public class Report500DataService : TemplateReportService
             YearlyBalance = true
         });
 
-        // Runs whether or not the comparison column is shown. inputParameters still has
-        // YearlyBalance false, so only the dates change here; StartDate remains this year's yearly
-        // start date.
+        // Runs whether or not the comparison column is shown. YearlyBalance is switched on and
+        // StartDate is moved to last year's yearly start date, giving last year's year-to-date balance.
         inputParameters.FromDate = lastYearFromDate;
         inputParameters.ToDate = lastYearToDate;
+        inputParameters.StartDate = await this.GetYearlyStartDate(new FinanceReportExtensions.GeneralFinanceMethodParameters
+        {
+            CompanyId = this.parameters.CompanyId,
+            FromDate = lastYearFromDate,
+            ToDate = lastYearToDate
+        });
+        inputParameters.YearlyBalance = true;
         this.lastYearUltBalanceLookup = await this.GetFinancePostingSumAmount(inputParameters);
 
         foreach (var account in accounts)
