@@ -119,7 +119,7 @@ namespace WorkBook.Report.Module.Services
             DateTime maxDate = default;
             var oneDay = 0;
 
-            if (parameters.ShowMiniGantt)
+            if (parameters.ShowMiniGantt && result.Count > 0)
             {
                 minDate = result.Min(x => x.TStartDate);
                 maxDate = result.Max(x => x.TEndDate);
@@ -127,7 +127,7 @@ namespace WorkBook.Report.Module.Services
                 // Scales the mini Gantt width across the whole date span using integer division.
                 // For example, 23760 * 7 = 166320; a 30-day span gives 166320 / 30 - 1 = 5543 per
                 // day.
-                oneDay = 23760 * 7 / ((maxDate - minDate).Days) - 1;
+                oneDay = 23760 * 7 / Math.Max((maxDate - minDate).Days, 1) - 1;
             }
 
             // Phase ranges are keyed by (PlanId, PhsNo) and built from the same rows that are
@@ -344,7 +344,7 @@ namespace WorkBook.Report.Module.Services
         {
             return new InputParameters
             {
-                ActiveJobPlanId = inputParameters.Get<int>("ActiveJobPlanId"),
+                ActiveJobPlanId = inputParameters.Get<int?>("ActiveJobPlanId"),
                 ShowHours = inputParameters.Get<bool?>("ShowHours") ?? true,
                 ShowRes = inputParameters.Get<bool?>("ShowRes") ?? true,
                 ShowTaskNote = inputParameters.Get<bool?>("ShowTaskNote") ?? true,
@@ -354,7 +354,7 @@ namespace WorkBook.Report.Module.Services
                 ShowLowPriority = inputParameters.Get<bool?>("ShowLowPriority") ?? true,
                 ResLimitId = inputParameters.Get<int?>("ResLimitId") ?? 0,
                 HideResDone = inputParameters.Get<bool?>("HideResDone") ?? true,
-                ActiveJobId = inputParameters.Get<int>("ActiveJobId")
+                ActiveJobId = inputParameters.Get<int?>("ActiveJobId")
             };
         }
     }
