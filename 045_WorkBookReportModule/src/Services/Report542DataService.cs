@@ -255,6 +255,8 @@ namespace WorkBook.Report.Module.Services
                 };
 
                 t.PQtotal = cl.Sum(c => c.PQtotal);
+                t.ProductPipeline = cl.Sum(c => c.ProductPipeline);
+                t.ForecastProductPipeline = cl.Sum(c => c.ForecastProductPipeline);
                 t.ForecastMonth = cl.Sum(c => c.ForecastMonth);
                 t.ExpenditureMonth = cl.Sum(c => c.ExpenditureMonth);
                 t.ExpenditureDate = cl.Sum(c => c.ExpenditureDate);
