@@ -45,12 +45,12 @@ namespace WorkBook.Report.Module.Services
                 .GetResourceEntities(request.ResidenceId);
 
             // Descriptions are filled in before filtering, so rows dropped below still get looked
-            // up; the value-based lookups fail on a null account type or residence id.
+            // up; a null account type or residence id leaves that description unset.
             foreach (var iter in data)
             {
                 // A missing key leaves the description null rather than throwing.
-                userAccountTypes.TryGetValue(iter.UserAccountType!.Value, out var type);
-                companyDict.TryGetValue(iter.ResidenceId!.Value, out var company);
+                var type = iter.UserAccountType.HasValue && userAccountTypes.TryGetValue(iter.UserAccountType.Value, out var foundType) ? foundType : default;
+                var company = iter.ResidenceId.HasValue && companyDict.TryGetValue(iter.ResidenceId.Value, out var foundCompany) ? foundCompany : default;
 
                 iter.UserAccountTypeDescription = type;
                 iter.ResidenceDescription = company;
