@@ -56,8 +56,10 @@ namespace WorkBook.Report.Module.Services
                 )
                 .GetResourceEntities(request.ResidenceId);
 
-            // Min throws on an empty list, so a report with no rows fails here instead of
-            // returning empty.
+            // Min throws on an empty list, so a report with no rows returns empty before it.
+            if (data.Count == 0)
+                return data;
+
             var oldest = data.Min(m => m.Day);
 
             // ConvertAll changes the fetched rows in place and returns them in a new list.
