@@ -174,16 +174,18 @@ public class Report572DataService : TemplateReportService
         }
 
         // The current-year result is added to each row the retained-earnings account sums from.
-        // Adding to a null UltBal keeps it null in C#, so only rows that already have a balance
-        // change.
+        // A null UltBal counts as zero when the added result is non-zero.
         groupCalcAccountList.Where(x => sumFromIdsOfRetainedEarningsAccount.Contains(x.AccId))
             .ToList()
             .ForEach(item =>
             {
-                item.UltBal += operatingAccountsBalanceSum;
-                if (parameters.ShowComparisonColumn)
+                if (operatingAccountsBalanceSum != decimal.Zero)
                 {
-                    item.UltBalLastYear += lastYearOperatingAccountsBalanceSum;
+                    item.UltBal = (item.UltBal ?? decimal.Zero) + operatingAccountsBalanceSum;
+                }
+                if (parameters.ShowComparisonColumn && lastYearOperatingAccountsBalanceSum != decimal.Zero)
+                {
+                    item.UltBalLastYear = (item.UltBalLastYear ?? decimal.Zero) + lastYearOperatingAccountsBalanceSum;
                 }
             });
 
