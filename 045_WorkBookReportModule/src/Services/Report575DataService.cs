@@ -61,7 +61,7 @@ public class Report575DataService : TemplateReportService
 
     private Dictionary<int, decimal> balanceLookup;
 
-    private Dictionary<int, string> accountDescriptionsLookup;
+    private Dictionary<int, string> accountDescriptionsLookup = new Dictionary<int, string>();
 
     private Dictionary<int, decimal> comparisonBalanceLookup;
 
@@ -79,9 +79,9 @@ public class Report575DataService : TemplateReportService
         // below read them.
         parameters = SetReport575Parameters(await GetParameterValues(request));
         await CheckAccessToFinance(parameters.CompanyId);
-        // CurrentDate must be on or before ComparisonDate; a later CurrentDate is rejected before
+        // CurrentDate must be on or after ComparisonDate; an earlier CurrentDate is rejected before
         // any data is read.
-        if (parameters.CurrentDate > parameters.ComparisonDate)
+        if (parameters.CurrentDate < parameters.ComparisonDate)
         {
             throw MessageException(WorkBook.Shared.Constants.MessageEnum.BOK_valid_Rapport27);
         }

@@ -28,7 +28,7 @@ public class Report575DataServiceTests
                 return RecordingConnection.Table(new[] { "RepId" }, new object[] { 575 });
             if (sql.Contains("FROM \"RepParmData\""))
                 return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "ActiveCompId", "Date1", "Date2", "Num1", "Num2" },
-                    new object[] { 7, 1, 575, 1033, 5, new DateTime(2024, 3, 31), new DateTime(2024, 12, 31), 1, 0 });
+                    new object[] { 7, 1, 575, 1033, 5, new DateTime(2024, 12, 31), new DateTime(2024, 3, 31), 1, 0 });
             if (sql.Contains("FROM \"RepParm\""))
                 return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
                     new object[] { 1, 575, "ActiveCompId", "CompId" }, new object[] { 2, 575, "Date1", "CurrentDate" },
