@@ -108,7 +108,7 @@ namespace WorkBook.Report.Module.Services
             var taxCodesTask = SQL.SelectAsync(Db.From<SalesTaxCodeDTO>());
 
             // fetch matching Transactions, used for eliminations           
-            var transactions = (await SQL.SelectAsync<(int, int, DateTime, string, decimal)>(
+            var transactionsExpression =
                 Db
                 .From<AccountTransactions>()
                 .Select(x => new
@@ -120,9 +120,11 @@ namespace WorkBook.Report.Module.Services
                     x.VoucherAmount
                 })
                 .Where(x => 
-                    x.CompanyId == parameters.CompanyId
-                    && parameters.PostingGroups.Contains(x.PostingGroupId))
-            ))
+                    x.CompanyId == parameters.CompanyId);
+            // -1 selects all posting groups, so no posting group filter is applied.
+            if (!parameters.PostingGroups.Contains(-1))
+                transactionsExpression.WBIn(x => x.PostingGroupId, parameters.PostingGroups);
+            var transactions = (await SQL.SelectAsync<(int, int, DateTime, string, decimal)>(transactionsExpression))
             .Select(x => new EliminationValuesVisualization
             {
                 TransactionId = x.Item1,
@@ -303,7 +305,7 @@ namespace WorkBook.Report.Module.Services
                 new Report577DTO(){
                     Total = true,
                     AccountReceivableName = "Total",
-                    PaymentAmount = totals.PaymentAmountTotal,
+                    PaymentAmount = output.Where(x => x.SubTotal == true).Sum(x => x.PaymentAmount),
                     InvoiceAmount = output.Where(x => x.SubTotal == true).Sum(x => x.InvoiceAmount),
                     NetSalesAmount = output.Where(x => x.SubTotal == true).Sum(x => x.NetSalesAmount),
                     TaxAmount = output.Where(x => x.SubTotal == true).Sum(x => x.TaxAmount)
@@ -479,6 +481,7 @@ namespace WorkBook.Report.Module.Services
                 totals.NetSalesAmountTotal += line.NetSalesAmount;
                 totals.InvoiceAmountTotal += line.InvoiceAmount;
                 totals.TaxAmountTotal += line.TaxAmount;
+                totals.PaymentAmountTotal += invoiceLine.PaymentAmount ?? 0M;
 
                 if (taxCode != null)
                 {
@@ -546,13 +549,14 @@ namespace WorkBook.Report.Module.Services
 
             // if some (or all) eliminations wasn't distributed using exact amount matching
             // distribute remaining lines
-            var remainingInvoiceLines = invoiceLinesUsed.SelectMany(x => x.Value.Select(y => y)).ToList();
+            var remainingInvoiceLines = invoiceLinesUsed.SelectMany(x => x.Value.Select(y => y)).Where(x => !eliminationToExactInvoiceLine.ContainsValue(x)).ToList();
 
             foreach (var elimination in eliminationTransactions)
             {
-                // Once every line is used up, later eliminations for this invoice add no rows.
-                if (remainingInvoiceLines.Count == 0) // finished, break out.
-                    break;
+                // Once every line is used up, later eliminations for this invoice without an exact
+                // line add no rows.
+                if (remainingInvoiceLines.Count == 0 && !eliminationToExactInvoiceLine.ContainsKey(elimination.EliminationTransactionId)) // finished, skip.
+                    continue;
 
                 // setup new Collection
                 var distributedInvoiceLines = new List<ValuesHolder>();
