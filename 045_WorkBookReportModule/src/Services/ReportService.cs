@@ -303,8 +303,7 @@ namespace WorkBook.Report.Module.Services
                 }, Verbs.Put);
 
                 // If registering the attachment fails, the uploaded file is deleted so that no
-                // orphan file is left. The exception is swallowed, and the caller sees success
-                // either way.
+                // orphan file is left. The exception is then passed on to the caller.
                 try
                 {
                     await ResolveAsync(new MailAttachments
@@ -325,6 +324,7 @@ namespace WorkBook.Report.Module.Services
                         DirectoryPath = attachmentFolder,
                         FileName = attachmentFileName
                     }, Verbs.Delete);
+                    throw;
                 }
             }
         }
