@@ -228,7 +228,7 @@ namespace WorkBook.Mail.Module.Services
       {
          if (!string.IsNullOrEmpty(request.DomainLogin))
          {
-            SqlExpression<CalendarImportResource> query = Db.From<CalendarImportResource>().Join<Employee>((x, y) => x.Id == y.Id).Where<Employee>(x => x.DomainLoginName == request.DomainLogin);
+            SqlExpression<CalendarImportResource> query = Db.From<CalendarImportResource>().Join<Employee>((x, y) => x.Id == y.Id).Where<Employee>(x => x.DomainLoginName == request.DomainLogin && x.Id != request.Id);
 
             if (await Db.ExistsAsync(query))
             {
