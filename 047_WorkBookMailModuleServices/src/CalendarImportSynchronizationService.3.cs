@@ -227,6 +227,8 @@ namespace WorkBook.Mail.Module.Services
                 await SetSystemVariable(SystemVariableEnum.TimeRegAllowVacationHoursForProject, 1);
 
             int successCount = 0;
+            try
+            {
             foreach (ImportData import in newTaskInfo)
             {
                 int jobPlanIdToUse = jobPlanId;
@@ -314,8 +316,12 @@ namespace WorkBook.Mail.Module.Services
                 string jobs = string.Join(",", ids);
                 await insertLog("Warning: Cannot add time entries to the tasks imported to the following jobs, as the user does not have access to them: " + jobs, userId, sessionId);
             }
-            if (sys_allowTask != 1)
-                await SetSystemVariable(SystemVariableEnum.TimeRegAllowVacationHoursForProject, sys_allowTask);
+            }
+            finally
+            {
+                if (sys_allowTask != 1)
+                    await SetSystemVariable(SystemVariableEnum.TimeRegAllowVacationHoursForProject, sys_allowTask);
+            }
             return successCount;
         }
 
