@@ -93,7 +93,7 @@ namespace WorkBook.Mail.Module.Services
                     // gone, so only future entries are removed. Past entries stay as history. For
                     // example, with today 2024-05-10, an entry ending on 2024-05-11 is deleted and
                     // one ending on 2024-05-10 is kept.
-                    if (import.EndDate.Value.Date > today || task == null || taskResource == null)
+                    if (import.EndDate.Value.Date > today)
                     {
                         linksToDelete.Add(link.Id);
                         ret.Add(import.Id);
