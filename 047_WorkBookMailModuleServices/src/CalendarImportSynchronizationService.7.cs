@@ -459,7 +459,7 @@ if (unknownAbsIds.Count > 0)
     abs.WBIn(x => x.Id, unknownAbsIds);
     //Expirered entries are deleted
     //Does also honor deleted entries
-    var absences = await Db.WBSelectAsync(abs);
+    var absences = (await Db.WBSelectAsync(abs)).OrderBy(x => x.Id).ToList();
 
     foreach (var link in unknownLinks)
     {
