@@ -406,7 +406,7 @@ namespace WorkBook.Mail.Module.Services
             logEntry.ExceptionMessage = exceptionMessage;
             // The identity returned by the insert is stored back so the caller receives the entry
             // with its database Id.
-            var resId = (int)await Db.InsertAsync(logEntry);
+            var resId = (int)await Db.InsertAsync(logEntry, selectIdentity: true);
             logEntry.Id = resId;
             return logEntry;
         }
