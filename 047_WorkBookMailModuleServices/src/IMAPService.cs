@@ -89,8 +89,11 @@ namespace WorkBook.Mail.Module.Services
                     return retVal;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (ex is WorkBookMessageException)
+                { throw; }
+
                 throw new WorkBookMessageException(GetMessage(Message.ImapServerNotResponding), Message.ImapServerNotResponding);
             }
         }
@@ -145,8 +148,8 @@ namespace WorkBook.Mail.Module.Services
                 }
             }
 
-            request.PublicSourceFolder = !string.IsNullOrWhiteSpace(request.PublicSourceFolder) ? request.PublicSourceFolder : resource.PublicSourceFolder;
-            request.SourceFolder = !string.IsNullOrWhiteSpace(request.SourceFolder) ? request.SourceFolder : resource.SourceFolder;
+            request.PublicSourceFolder = !string.IsNullOrWhiteSpace(request.PublicSourceFolder) ? request.PublicSourceFolder : resource?.PublicSourceFolder;
+            request.SourceFolder = !string.IsNullOrWhiteSpace(request.SourceFolder) ? request.SourceFolder : resource?.SourceFolder;
 
             if (string.IsNullOrEmpty(request.SourceFolder) && string.IsNullOrEmpty(request.PublicSourceFolder))
             {
@@ -184,7 +187,8 @@ namespace WorkBook.Mail.Module.Services
                             throw new WorkBookMessageException($"{GetMessage(Message.ImapUnableToRetrieveMessages)} - {request.PublicSourceFolder}", Message.ImapUnableToRetrieveMessages);
                         }
                     }
-                    await Db.UpdateOnlyFieldsAsync(new MailImportSettings { EmailImportFailedLoginAttemptCount = 0 }, so => new { so.EmailImportFailedLoginAttemptCount }, where: x => x.Id == resource.Id);
+                    if (resource != null)
+                        await Db.UpdateOnlyFieldsAsync(new MailImportSettings { EmailImportFailedLoginAttemptCount = 0 }, so => new { so.EmailImportFailedLoginAttemptCount }, where: x => x.Id == resource.Id);
 
                     return new TestFolderResponse { Message = retVal.Select(x => x.Message).Join(Environment.NewLine + Environment.NewLine), MailCount = retVal.Select(x => x.MailCount).Sum() };
                 }
