@@ -79,7 +79,10 @@ namespace WorkBook.Mail.Module.Services
             // guard.
             DTOMail.MailImport mailImport = await this.Db.SingleByIdAsync<DTOMail.MailImport>(request.Id);
 
-            await checkMailAccess(mailImport);
+            if (mailImport != null)
+            {
+                await checkMailAccess(mailImport);
+            }
 
             return mailImport;
         }
@@ -548,9 +551,8 @@ namespace WorkBook.Mail.Module.Services
                                                             ORDER BY Ress.REssTypeID, Ress.RessNavn");
                         break;
                     case 4:
-                        // Type 4 lists active pipelines of active resources. The second column
-                        // carries no alias.
-                        data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Pipeline.PipelineId as Id, Ress.RessNavn + ' - ' + Pipeline.Title
+                        // Type 4 lists active pipelines of active resources.
+                        data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Pipeline.PipelineId as Id, Ress.RessNavn + ' - ' + Pipeline.Title as Text
                                                             FROM Pipeline
                                                             INNER JOIN Ress ON Ress.RessID = Pipeline.ResourceId
                                                             WHERE Pipeline.IsActive = 1 AND Ress.RessAktiv = 1
@@ -571,8 +573,8 @@ namespace WorkBook.Mail.Module.Services
                     case 1:
                         // With a customer id, type 1 lists that customer's jobs that the user has
                         // access level 1 to. Jobs with status above 4 are wrapped in parentheses,
-                        // for example "(1234 - Website)". The id column is named JobID, not Id.
-                        data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Job.JobID, CASE WHEN Job.JobStatusID > 4 THEN ('('+CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn+')') ELSE (CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn) END as Text
+                        // for example "(1234 - Website)". The id column is aliased as Id.
+                        data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Job.JobID AS Id, CASE WHEN Job.JobStatusID > 4 THEN ('('+CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn+')') ELSE (CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn) END as Text
                                                                 FROM ResAccess
                                                                 INNER JOIN RessProjekter ON RessProjekter.RessId = @refid AND RessProjekter.RessID = ResAccess.CustId
                                                                 INNER JOIN Job ON RessProjekter.ProjektID = Job.ProjektID
@@ -586,8 +588,9 @@ namespace WorkBook.Mail.Module.Services
                         data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Task.TaskId AS Id, CAST(Task.Tno as nvarchar) + ' - ' + Task.TName + ' #'+ CAST(Task.TaskId as nvarchar) AS Text
                                                                 FROM JobPlan
                                                                 INNER JOIN Task ON Task.PlanId = JobPlan.PlanId
+                                                                INNER JOIN EmpJobAccess AS eja ON eja.JobID = JobPlan.JobId AND eja.EmpId = @userid
                                                                 WHERE JobPlan.JobId = @refid
-                                                                ORDER BY Task.PhsNo, TNo", new { refid = request.ReferenceId });
+                                                                ORDER BY Task.PhsNo, TNo", new { refid = request.ReferenceId, userid = this.UserSession.UserId });
                         break;
                 }
             }
