@@ -68,7 +68,7 @@ namespace WorkBook.Mail.Module.Services
                 sqlExpression.Where<Oauth2Settings>(x => x.WbScopeIds.Contains(((int)WbScope.MailCalendar).ToString()) || x.WbScopeIds == null);
                 sqlExpression.Where<Employee,EmployeeCompany>((e,ec) => ec.EmployeeId == UserSession.UserId && (ec.AllowEmployeeSetup == true || e.Id == UserSession.UserId));
             } else {
-                sqlExpression.LeftJoin<Employee, Oauth2UserSettings>((e, oauth2) => e.Id == oauth2.ResourceId);
+                sqlExpression.LeftJoin<MailImportSettingsView, Oauth2UserSettings>((e, oauth2) => e.Id == oauth2.ResourceId);
                 sqlExpression.LeftJoin<Oauth2UserSettings, Oauth2ProviderScope>((x, y) => x.ScopeProviderId == y.Id);
                 sqlExpression.LeftJoin<Oauth2UserSettings, Oauth2Settings>((x, y) => x.Oauth2SettingsId == y.Id);
                 sqlExpression.Where<Oauth2ProviderScope>(x => x.WorkBookScopeId == (int)WbScope.MailCalendar || x.WorkBookScopeId == null);
@@ -106,20 +106,20 @@ namespace WorkBook.Mail.Module.Services
             // Validates Sync folders are not the same.
             if (changedFields.Contains("PublicSourceFolder") && !string.IsNullOrEmpty(patchObject.Current.PublicSourceFolder))
             {
-                if (patchObject.Current.PublicSourceFolder == patchObject.Original.SourceFolder ||
-                    patchObject.Current.PublicSourceFolder == patchObject.Original.DestinationFolder)
+                if (patchObject.Current.PublicSourceFolder == patchObject.Current.SourceFolder ||
+                    patchObject.Current.PublicSourceFolder == patchObject.Current.DestinationFolder)
                     throw new WorkBookMessageException(GetMessage(MessageEnum.IntegrationFoldernamesCannotBeAlike), MessageEnum.IntegrationFoldernamesCannotBeAlike);
             }
             if (changedFields.Contains("SourceFolder") && !string.IsNullOrEmpty(patchObject.Current.SourceFolder))
             {
-                if (patchObject.Current.SourceFolder == patchObject.Original.PublicSourceFolder ||
-                    patchObject.Current.SourceFolder == patchObject.Original.DestinationFolder)
+                if (patchObject.Current.SourceFolder == patchObject.Current.PublicSourceFolder ||
+                    patchObject.Current.SourceFolder == patchObject.Current.DestinationFolder)
                     throw new WorkBookMessageException(GetMessage(MessageEnum.IntegrationSourceFoldernameCannotBeAlike), MessageEnum.IntegrationSourceFoldernameCannotBeAlike);
             }
             if (changedFields.Contains("DestinationFolder") && !string.IsNullOrEmpty(patchObject.Current.DestinationFolder))
             {
-                if(patchObject.Current.DestinationFolder == patchObject.Original.PublicSourceFolder ||
-                   patchObject.Current.DestinationFolder == patchObject.Original.SourceFolder)
+                if(patchObject.Current.DestinationFolder == patchObject.Current.PublicSourceFolder ||
+                   patchObject.Current.DestinationFolder == patchObject.Current.SourceFolder)
                     throw new WorkBookMessageException(GetMessage(MessageEnum.IntegrationDestinationFoldernameCannotBeAlike), MessageEnum.IntegrationDestinationFoldernameCannotBeAlike);
             }
             
