@@ -143,9 +143,11 @@ namespace WorkBook.DevelopmentTesting.Module.Services
         {
             var url = request.Url;
 
-            if (url.IndexOf("http://") != 0)
+            var baseUrl = Request.GetBaseUrl();
+            if (url.IndexOf("http://") != 0
+                || !Uri.TryCreate(url, UriKind.Absolute, out var absoluteUri)
+                || !string.Equals(absoluteUri.Authority, new Uri(baseUrl).Authority, StringComparison.OrdinalIgnoreCase))
             {
-                var baseUrl = Request.GetBaseUrl();
                 url = baseUrl.Substring(0, baseUrl.IndexOf("api")) + url;
             }
 
