@@ -45,9 +45,9 @@ public class EmployeeWhereAbout : IEquatable<EmployeeWhereAbout>
                 return (To - From).TotalHours;
             }
 
-            // TimeSpan.Days truncates, so any time-of-day part in From or To is ignored for
+            // Only the date parts of From and To are compared, so any time-of-day part is ignored for
             // all-day records.
-            var numberOfDays = (To - From).Days + 1;
+            var numberOfDays = (To.Date - From.Date).Days + 1;
             return numberOfDays * 24;
         }
     }
