@@ -104,6 +104,14 @@ public partial class CallaNoService : WorkBookService
 
         CallaNoBuyOrderExecutedDataVisualization? dataVisualization = null;
 
+        int claimedRows = await Db.UpdateOnlyAsync(() => new CallaNoBuyOrderImport { StatusId = (int)CallaNoBuyOrderImportStatusEnum.Approving },
+            where: x => x.Id == import.Id && x.StatusId == import.StatusId);
+        if (claimedRows == 0)
+        {
+            throw MessageException(MessageEnum.ImportFileAlreadyApproving);
+        }
+        import.StatusId = (int)CallaNoBuyOrderImportStatusEnum.Approving;
+
         try
         {
             // Access is checked for every project number before anything is written, so a user
@@ -129,10 +137,14 @@ public partial class CallaNoService : WorkBookService
                         .And(x => x.ProjectNumber == lineGroup.Key)
                         .And(x => x.Status == lineOpenStatus));
 
+                    if (existingLinkLine == null)
+                    {
+                        throw MessageException(MessageEnum.CannotFindExecutedBuyOrder);
+                    }
+
                     var priceQuote = await Db.ScalarAsync<CallaNoPriceQuote>(Db.From<CallaNoPriceQuote>()
                         .Where(x => x.Id == existingLinkLine.CallaNoPriceQuoteId));
-                    // A missing quote stops the process here. A missing link line is not checked
-                    // before its id is read above.
+                    // A missing quote stops the process here, as a missing link line does above.
                     if (priceQuote == null)
                     {
                         throw MessageException(MessageEnum.CannotFindExecutedBuyOrder);
@@ -222,12 +234,11 @@ public partial class CallaNoService : WorkBookService
 
                         int preventCreationOfPaymentIn = (int)WorkBook.Shared.ServiceModel.DTO.Finance.Bills.PreventCreateInvoiceEnum.PreventAll;
                         // Marks the job links of this activity ("ao" objects) so no credits are
-                        // generated for it. The match uses dataVisualization.ActivityId as it was
-                        // read, not the activityId just created.
+                        // generated for it. The match uses the activityId just created.
                         await Db.UpdateAsync<WorkBook.Shared.ServiceModel.DTO.Job.JobLink>(new WorkBook.Shared.ServiceModel.DTO.Job.JobLink
                         {
                             PreventCreditsGenerationInMF = preventCreationOfPaymentIn
-                        }, where: x => x.ObjectId == dataVisualization.ActivityId && x.ObjectType == "ao");
+                        }, where: x => x.ObjectId == activityId && x.ObjectType == "ao");
 
                         var serialDocumentCommand = new SerialDocumentCommand(this, DbActivities, DbLogged, Db);
                         serialDocumentCommand.Init(activityId, WorkBook.Shared.ServiceModel.Constants.SerialGetEnum.ActivityFinantialApprove);
@@ -259,10 +270,10 @@ public partial class CallaNoService : WorkBookService
                         }
                         dataVisualizations.Add(dataVisualization);
                     }
-                    // The link is marked approved only in memory here; no write of these changes
-                    // appears in this method.
+                    // The link is marked approved and written together with its execution log.
                     callaNoPriceQuoteLineLink.IsApproved = true;
                     callaNoPriceQuoteLineLink.Status = CallaNoPriceQuoteLineStatusEnum.Approved.ToStatus();
+                    await Db.UpdateAsync(callaNoPriceQuoteLineLink);
                 }
                 // Only the last group's visualization is returned; with no groups the result is
                 // null.
@@ -283,7 +294,10 @@ public partial class CallaNoService : WorkBookService
             throw;
         }
 
-        // The status is unchanged after a successful run, so these notifications always go out
+        import.StatusId = (int)CallaNoBuyOrderImportStatusEnum.Approved;
+        await Db.UpdateAsync(import);
+
+        // The status is Approved after a successful run, so these notifications always go out
         // when no exception occurred.
         if (import.StatusId != (int)CallaNoBuyOrderImportStatusEnum.ApproveError)
         {
