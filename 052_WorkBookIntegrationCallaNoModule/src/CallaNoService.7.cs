@@ -55,10 +55,11 @@ public partial class CallaNoService : WorkBookService
             throw MessageException(MessageEnum.CallaNoCreditorInvoiceImportDetailNoRecords);
         }
 
-        var groupByKey = details.GroupBy(x => x.InvoiceNumber);
+        var groupByKey = details.GroupBy(x => (x.InvoiceNumber, x.SupplierId));
         var supplierIds = new HashSet<int>();
-        var invoiceNumberSupplierLookup = new Dictionary<string, int>();
-        var invoiceNumberCurrencyLookup = new Dictionary<string, string>();
+        var invoiceNumberSupplierLookup = new Dictionary<VendorInvoiceCreateRequest, int>();
+        var invoiceNumberCurrencyLookup = new Dictionary<VendorInvoiceCreateRequest, string>();
+        var groupKeyRequestLookup = new Dictionary<(string, int), VendorInvoiceCreateRequest>();
         var creditorInvoiceRequests = new List<VendorInvoiceCreateRequest>();
         var creditorInvoiceDetailrequestsDictionary = new Dictionary<VendorInvoiceCreateRequest, List<CreditorInvoiceAddLineRequest>>();
 
@@ -84,10 +85,6 @@ public partial class CallaNoService : WorkBookService
             var invoiceNumber = first.InvoiceNumber;
             var totalAmount = first.TotalInvoiceAmount;
             supplierIds.Add(first.SupplierId);
-            // Keys are unique because each group has a distinct invoice number, so Add cannot
-            // throw on a duplicate here.
-            invoiceNumberSupplierLookup.Add(invoiceNumber, first.SupplierId);
-            invoiceNumberCurrencyLookup.Add(invoiceNumber, first.CurrencyCode);
             var creditorInvoiceRequest = new VendorInvoiceCreateRequest
             {
                 CompanyId = callaNoCreditorInvoiceImport.CompanyId,
@@ -97,6 +94,11 @@ public partial class CallaNoService : WorkBookService
                 CreateInitialLine = false
             };
 
+            // Keys are unique because each group has its own request and a distinct invoice
+            // number and supplier pair, so Add cannot throw on a duplicate here.
+            invoiceNumberSupplierLookup.Add(creditorInvoiceRequest, first.SupplierId);
+            invoiceNumberCurrencyLookup.Add(creditorInvoiceRequest, first.CurrencyCode);
+            groupKeyRequestLookup.Add(kvp.Key, creditorInvoiceRequest);
             creditorInvoiceRequests.Add(creditorInvoiceRequest);
 
             foreach (var detailLine in kvp)
@@ -180,12 +182,12 @@ public partial class CallaNoService : WorkBookService
         // invoice is created.
         foreach (var creditorInvoiceRequest in creditorInvoiceRequests)
         {
-            if (!invoiceNumberCurrencyLookup.ContainsKey(creditorInvoiceRequest.InvoiceNumber))
+            if (!invoiceNumberCurrencyLookup.ContainsKey(creditorInvoiceRequest))
             {
                 throw new WorkBookServerException("Could not find invoice number for CurrencyCode lookup");
             }
 
-            var currencyCode = invoiceNumberCurrencyLookup[creditorInvoiceRequest.InvoiceNumber];
+            var currencyCode = invoiceNumberCurrencyLookup[creditorInvoiceRequest];
 
             if (string.IsNullOrWhiteSpace(currencyCode))
             {
@@ -200,12 +202,12 @@ public partial class CallaNoService : WorkBookService
             var currencyId = currencyCodeCurrency[currencyCode];
             creditorInvoiceRequest.CurrencyId = currencyId;
 
-            if (!invoiceNumberSupplierLookup.ContainsKey(creditorInvoiceRequest.InvoiceNumber))
+            if (!invoiceNumberSupplierLookup.ContainsKey(creditorInvoiceRequest))
             {
                 throw new WorkBookServerException("Could not find supplier for this invoice number.");
             }
 
-            var supplierId = invoiceNumberSupplierLookup[creditorInvoiceRequest.InvoiceNumber];
+            var supplierId = invoiceNumberSupplierLookup[creditorInvoiceRequest];
 
             if (!supplierCreditorLookup.ContainsKey(supplierId))
             {
@@ -271,8 +273,8 @@ public partial class CallaNoService : WorkBookService
             throw MessageException(MessageEnum.ExportVATsNotSupported, creditorInvoices.Where(x => x.ExportVAT).Select(x => x.VendorId).Join(","));
         }
 
-        // Invoice numbers are unique across the results because each invoice came from one group.
-        var invoiceIdDictionary = creditorInvoices.ToDictionary(x => x.InvoiceNumber, y => y);
+        // Each result is matched to the request it was created from; both lists share one order.
+        var invoiceIdDictionary = creditorInvoiceRequests.Zip(creditorInvoices, (r, i) => (Request: r, Invoice: i)).ToDictionary(x => x.Request, y => y.Invoice);
 
         foreach (var creditorInvoiceRequest in creditorInvoiceRequests)
         {
@@ -283,12 +285,12 @@ public partial class CallaNoService : WorkBookService
 
             var detailsList = creditorInvoiceDetailrequestsDictionary[creditorInvoiceRequest];
 
-            if (!invoiceIdDictionary.ContainsKey(creditorInvoiceRequest.InvoiceNumber))
+            if (!invoiceIdDictionary.ContainsKey(creditorInvoiceRequest))
             {
                 throw new WorkBookServerException("Could not find invoiceNumber for mapping to invoice id.");
             }
 
-            var invoiceId = invoiceIdDictionary[creditorInvoiceRequest.InvoiceNumber].Id;
+            var invoiceId = invoiceIdDictionary[creditorInvoiceRequest].Id;
 
             // Setting Id to the new invoice id tells each add-line request which invoice to attach
             // to.
@@ -342,8 +344,9 @@ public partial class CallaNoService : WorkBookService
 
             detail.PurchaseOrderId = callaNoPurchaseOrderLinksDictionary[spotlinkId];
 
-            // Each detail's invoice number was a group key, so this index always has an entry.
-            detail.VoucherNumber = invoiceIdDictionary[detail.InvoiceNumber].VoucherNumber;
+            // Each detail's invoice number and supplier pair was a group key, so this index always
+            // has an entry.
+            detail.VoucherNumber = invoiceIdDictionary[groupKeyRequestLookup[(detail.InvoiceNumber, detail.SupplierId)]].VoucherNumber;
         }
 
         var groups = creditorInvoiceDetails.GroupBy(x => x.InvoiceId);
