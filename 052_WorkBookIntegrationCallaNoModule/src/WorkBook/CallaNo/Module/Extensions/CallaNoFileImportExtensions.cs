@@ -24,7 +24,7 @@ public static class CallaNoFileImportExtensions
     // Every file is read with the same parser and mapping, and rows from all files are flattened
     // into one list in file order, so the result does not show which file a row came from.
     var parsed = files.SelectMany(file =>
-      csvParser.ReadFromStream(file.InputStream, System.Text.Encoding.ASCII)
+      csvParser.ReadFromStream(file.InputStream, System.Text.Encoding.UTF8)
     ).ToList();
     var errors = parsed.Where(parse => !parse.IsValid);
     if (errors.Any())
