@@ -34,7 +34,7 @@ public class FrontendTranslationsLogic : IFrontendTranslationsLogic
     }
     
     /// <summary>
-    /// Drops the milliseconds, e.g. 14:15:30.750 becomes 14:15:30, so the date matches an "R"
+    /// Drops the fraction of the second, e.g. 14:15:30.7505 becomes 14:15:30, so the date matches an "R"
     /// header value, which cannot hold them.
     /// </summary>
     public async Task<DateTime> LastModified(int? languageId)
@@ -42,7 +42,7 @@ public class FrontendTranslationsLogic : IFrontendTranslationsLogic
         var val = await _dbContext.LastModifiedDate(languageId);
         
         //Fix for caluclation like 2015-01-23 14:15:30
-        return val.AddMilliseconds(val.Millisecond * -1);
+        return val.AddTicks(-(val.Ticks % TimeSpan.TicksPerSecond));
     }
     
     /// <summary>
