@@ -107,7 +107,7 @@ namespace WorkBook.Tasks.Module.Services
 
 			var query = Db.From<TaskResDTO>()
 							.WBMultiIn(x => x.ResId, x => x.TaskId, originalResourceHours.Select(x => new WBMultiIds { Id1 = x.ResourceId, Id2 = x.TaskId }))
-							.Select(x => new { x.Id, x.TaskId, x.ResId });
+							.Select(x => new { x.Id, x.TaskId, x.ResId, x.TaskResTypeId });
 
 			var originalTaskResources = await Db.WBSelectAsync(query);
 
@@ -134,7 +134,7 @@ namespace WorkBook.Tasks.Module.Services
 
 			query = Db.From<TaskResDTO>()
 							.WBMultiIn(x => x.ResId, x => x.TaskId, originalResourceHours.Select(x => new WBMultiIds { Id1 = x.ResourceId, Id2 = x.TaskId }))
-							.Select(x => new { x.Id, x.ResId, x.TaskId });
+							.Select(x => new { x.Id, x.ResId, x.TaskId, x.StartDate, x.EndDate });
 
 			List<TaskResDTO> verifyResources = await Db.WBSelectAsync(query);
 
