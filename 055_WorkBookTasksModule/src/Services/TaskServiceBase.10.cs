@@ -29,6 +29,8 @@ public abstract partial class TaskServiceBase : WorkBookService
         var roots = sources.Except(targets).ToList();
 
         var taskIdsWithError = new List<int>();
+        if (roots.Count == 0 && targets.Count > 0)
+            taskIdsWithError.AddRange(targets);
 
         var updateItems = new List<TaskLink>();
 
@@ -85,7 +87,10 @@ public abstract partial class TaskServiceBase : WorkBookService
         {
             var r = items.FirstOrDefault(x => x.Source == t);
             if (r != null)
+            {
+                root = r;
                 findChildsFunc(r);
+            }
         });
             
         taskIdsWithError.Count().ShouldBe(0);
