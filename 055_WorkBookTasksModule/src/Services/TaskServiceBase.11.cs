@@ -98,7 +98,7 @@ namespace WorkBook.Tasks.Module.Services
 
             // Only open assignments with positive hours take part in planning. Done ones,
             // zero-hour ones and ones without a resource skip the recalculation.
-            if (taskRes.ResId.HasValue && taskRes.Hours > 0 && taskRes.Done == false)
+            if (task != null && taskRes.ResId.HasValue && taskRes.Hours > 0 && taskRes.Done == false)
             {
                 int? recalcPlanningResources = null;
 
