@@ -23,11 +23,11 @@ namespace WorkBook.Tasks.Module.Services
         {
             await ResolveAsync(new TaskAccessRequest() { Id = id });
 
-            // Only plan and period are loaded, and they are read before the delete because later
+            // Only plan, period and booking type are loaded, and they are read before the delete because later
             // steps still need them.
             var task = await Db.SingleAsync(Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>()
                 .Where(x => x.Id == id)
-                .Select(x => new { x.PlanId, x.StartDate, x.EndDate }));
+                .Select(x => new { x.PlanId, x.StartDate, x.EndDate, x.SoftHardBookings }));
 
             // A task that no longer exists counts as deleted, so repeating the call succeeds.
             if (task == null)
