@@ -72,7 +72,7 @@ public abstract partial class TaskServiceBase : WorkBookService
                 taskResQuery.Where(x => x.Id == taskResourceId);
             }
 
-            taskResQuery.Select(x => new { x.Id, x.ResId });
+            taskResQuery.Select(x => new { x.Id, x.ResId, x.HoursNotBooked });
 
             var taskResWithResId = await Db.SelectAsync(taskResQuery);
 
