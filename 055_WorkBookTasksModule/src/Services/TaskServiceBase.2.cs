@@ -381,7 +381,7 @@ public abstract partial class TaskServiceBase : WorkBookService
 
         await taskResExpresssion.ScanCanUpdateTaskResAsync(Db, (Boolean?)false);
 
-        if (allowExternalEdit)
+        if (!allowExternalEdit)
         {
             taskResExpresssion.UnsafeWhere("(TaskRes.StateParm & @state) = 0", DbParameterHelper.CreateDbParameter("@state", (int)TaskResStateCondition.DeleteUpdateFromPortalOrSM));
         }
@@ -443,10 +443,10 @@ public abstract partial class TaskServiceBase : WorkBookService
         // We need to log Logic BEFORE deleting to get correct values
         if (ViewLogic.Enabled)
         {
-            // This runs before the delete so the row still exists. The UPDATE stamps CreateId with
-            // the current user, and the returned values are passed to ViewLogic.Insert.
-            var lRows = Db.Column<long>("UPDATE [WorkBook].dbo.TaskRes SET CreateId = @userId WHERE TaskResId = @taskResId",
-                                       new { userId = UserSession.UserId, taskResId = taskRes.Id }).ToList();
+            // This runs before the delete so the row still exists. The SELECT reads the booking
+            // id, and the returned values are passed to ViewLogic.Insert.
+            var lRows = Db.Column<long>("SELECT TaskResId FROM [WorkBook].dbo.TaskRes WHERE TaskResId = @taskResId",
+                                       new { taskResId = taskRes.Id }).ToList();
 
             await ViewLogic.Insert(ViewLogicConstants.EntityType.TaskRes, lRows);
         }
