@@ -151,8 +151,9 @@ namespace WorkBook.Tasks.Module.Services
                 startDates.Add(newStartDate);
                 endDates.Add(newEndDate);
             }
-            // Max throws on an empty list, so this method needs at least one incoming link whose
-            // source task still exists. Links dropped at 57 add no entry.
+            // Max throws on an empty list, so with no incoming link whose source task still exists
+            // the task keeps its dates. Links dropped at 57 add no entry.
+            if (!startDates.Any()) return targetTask;
             newStartDate = startDates.Max();
             // The end date comes from the same link that gave the latest start, so start and end
             // always come from one link. If several links give that start, IndexOf takes the first
