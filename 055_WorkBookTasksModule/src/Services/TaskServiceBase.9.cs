@@ -697,7 +697,7 @@ namespace WorkBook.Tasks.Module.Services
 
                 var deleteBookings = false;
 
-                var startDateFieldChanges = po.GetChangedFields().FirstOrDefault(x => x.Name.Contains("startdate"));
+                var startDateFieldChanges = po.GetChangedFields().FirstOrDefault(x => x.Name.Contains("startdate", StringComparison.OrdinalIgnoreCase));
                 // The booking rescan only runs when no start date field changed and no hours
                 // change was found.
                 if (startDateFieldChanges is null && hoursStart.Key == 0)
@@ -770,7 +770,7 @@ namespace WorkBook.Tasks.Module.Services
                     // When every booking lies outside the period, the end falls back to the
                     // earliest booking's day; with no bookings at all this throws.
                     if (latestBooking == null) //no more bookings, so we should only start the movement.
-                        periodEnd = earliestBooking!.Date.Date;
+                        periodEnd = resourceCapacitiesUsed.MinBy(x => x.Date)!.Date.Date;
 
                     // The end is never allowed before the task's start date.
                     if (task.StartDate is not null)
@@ -798,7 +798,7 @@ namespace WorkBook.Tasks.Module.Services
                             bookingsOutsideTasksPeriodBound = await CapacityBookingsOutsideTasksPeriodBound(taskId);
 
                             hoursInRange = resourceAllocations
-                                .Where(x => x.Date >= task.PeriodFrom && x.Date <= periodEnd && !bookingsOutsideTasksPeriodBound.Contains(x.Id))
+                                .Where(x => x.Date >= periodFrom && x.Date <= periodEnd && !bookingsOutsideTasksPeriodBound.Contains(x.Id))
                                 .Sum(x => x.DurationHours) ?? 0;
                         }
 
@@ -814,7 +814,7 @@ namespace WorkBook.Tasks.Module.Services
                             while (excessHours > 0)
                             {
                                 var earliestCapacity = resourceAllocations
-                                    .Where(x => x.Date >= periodFrom && x.Date <= periodEnd && x.DurationHours != 0)
+                                    .Where(x => x.Date >= periodFrom && x.Date <= periodEnd && (x.DurationHours ?? 0) != 0)
                                     .OrderBy(x => x.Date)
                                     .FirstOrDefault();
 
