@@ -719,6 +719,7 @@ namespace WorkBook.Tasks.Module.Services
         {
             var query = Db.From<TicketCategory>();
             query.Join<Shared.ServiceModel.DTO.Task.Task>((x, y) => x.Id == y.TicketCategoryId);
+            query.Where<Shared.ServiceModel.DTO.Task.Task>(x => x.Id == request.Id);
             return await Db.SingleAsync(query);
         }
 
