@@ -46,7 +46,7 @@ namespace WorkBook.Tasks.Module.Services.Visualization
             List<GanttItemVisualization> items = new List<GanttItemVisualization>();
 
             var query = Db.From<Shared.ServiceModel.DTO.Task.Task>();
-            if (request.PlanId == null  && request.TaskIds == null)
+            if (request.PlanId == null  && (request.TaskIds == null || request.TaskIds.Count == 0))
                 throw new WorkBookServerException("PlanId or TaskIds should be set");
             if (request.PlanId != null)
 			    query.Where(x => x.PlanId == request.PlanId.Value);
