@@ -112,7 +112,7 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Code;
         }
-        return GetListOfItemsToConvert(dataToGet, idToName);
+        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "CostingCodeId" ? x : (x.columnName, (string)null, (string)null)), idToName);
     }
 
     private async Task<Dictionary<int, (string oldValue, string value)>> SetScrumSprintNames(List<(string columnName, string oldValue, string value)> dataToGet)
@@ -133,7 +133,7 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Title;
         }
-        return GetListOfItemsToConvert(dataToGet, idToName);
+        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "ScrumSprintId" ? x : (x.columnName, (string)null, (string)null)), idToName);
     }
 
     private async Task<Dictionary<int, (string oldValue, string value)>> SetTaskProgressNames(List<(string columnName, string oldValue, string value)> dataToGet)
@@ -154,13 +154,13 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Title;
         }
-        return GetListOfItemsToConvert(dataToGet, idToName);
+        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "TaskProgressId" ? x : (x.columnName, (string)null, (string)null)), idToName);
     }
 
     /// <summary>
     /// The index key matches the row position in the caller's list. Any row whose old or new value
-    /// parses as an int is included, whatever its column, so ids from other resolvers' columns pass
-    /// through DetermineValue too.
+    /// parses as an int is included, whatever its column, so callers blank the values of rows from
+    /// other columns before passing them in.
     /// </summary>
     private Dictionary<int, (string oldValue, string value)> GetListOfItemsToConvert(List<(string columnName, string oldValue, string value)> dataToGet, Dictionary<int, string> IdToNameDictionary)
     {
