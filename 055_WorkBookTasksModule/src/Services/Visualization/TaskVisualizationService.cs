@@ -128,6 +128,7 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 
 			jobSql.Join<Job, ExpiredTaskVisualization>((j, et) => j.Id == et.JobId);
 			jobSql.Join<ExpiredTaskVisualization, Task>((x, y) => x.Id == y.Id);
+			if (request.ProjectManagerId != null || request.TaskResponsibleId != null || request.ProductionManagerId != null || request.AssignedResourceId != null)
 			jobSql.Where<ExpiredTaskVisualization, Task>((x, y) => (request.ProjectManagerId != null && x.ProjectManagerId == request.ProjectManagerId) ||
 																				 (request.TaskResponsibleId != null && x.ResponsibleResouceId == request.TaskResponsibleId) ||
 																				 (request.ProductionManagerId != null && x.ProductionManagerId == request.ProductionManagerId) ||
