@@ -80,7 +80,7 @@ namespace WorkBook.Resources.DataAccess.Access
                     }
                     // The company name must already be in the dictionary, which holds the
                     // companies of all filtered resources, or the lookup throws.
-                    var company = new Company(resource.Id, companiesNameDictionary[resource.CompanyId.Value], rre);
+                    var company = new Company(resource.CompanyId.Value, companiesNameDictionary[resource.CompanyId.Value], rre);
                     accessModel = new EmployeeAccess(resource.Id, company);
                     break;
                 case ResourceTypes.Client:
