@@ -132,7 +132,7 @@ public class CapacityUsedHistoryDbContext : ICapacityUsedHistoryDbContext
         var queryCapacityLess = query.Clone();
         
         query.Where<CapacityUsedHistory, TaskEntity>((cuh, task) => cuh.Date > task.EndDate);
-        queryCapacityLess.Where<CapacityUsedHistory, TaskEntity>((cuh, task) => cuh.Date < task.EndDate);
+        queryCapacityLess.Where<CapacityUsedHistory, TaskEntity>((cuh, task) => cuh.Date < task.StartDate);
 
         await _dbConnector.Db.ParameterizeDeleteAsync<CapacityUsedHistory>(query);
         await _dbConnector.Db.ParameterizeDeleteAsync<CapacityUsedHistory>(queryCapacityLess);
