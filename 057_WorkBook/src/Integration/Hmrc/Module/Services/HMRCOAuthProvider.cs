@@ -244,8 +244,7 @@ namespace WorkBook.Integration.Hmrc.Module.Services
                 logger.LogFailedToAuthenticate(hmrcHttpException);
                 var parseErrorResponse = hmrcHttpException.HandleErrors();
                 logger.LogParsedError(parseErrorResponse?.GetType().ToString());
-                var parseError = await ParseErrorAsync(authService, session, tokens, parseErrorResponse, acceptedObligationErrorCodes);
-                if (parseError == null)
+                if (IsAcceptedError(parseErrorResponse, acceptedObligationErrorCodes))
                 {
                     logger.LogExpectedError();
                     // An accepted obligation error still completes authentication as if the
@@ -401,6 +400,12 @@ namespace WorkBook.Integration.Hmrc.Module.Services
             var code = error2?.code ?? error?.error ?? "unknown";
             logger.LogParseErrorExpected(code);
             return null;
+        }
+
+        private static bool IsAcceptedError(HMRCAbstractErrorResponse parsed, string[] acceptedErrorCodes)
+        {
+            var code = (parsed as HMRCOAuth2RFCErrorResponse)?.code ?? (parsed as HMRCErrorResponse)?.error;
+            return code != null && acceptedErrorCodes.Contains(code);
         }
 
         private async Task<object> CheckForHMRCErrorCodeAsync(IServiceBase authService, IAuthSession session, IRequest httpRequest)
