@@ -143,8 +143,8 @@ namespace WorkBook.Conversation.Module.Services {
 
 			var conversations = await Db.WBSelectByIdsAsync<ConversationDTO>(requests.Select(x => x.ConversationId));
 
-			// Only the distinct resource and conversation pairs are loaded. These rows are later
-			// modified and written back as the update set.
+			// Only the distinct resource and conversation pairs are loaded. These rows are used
+			// for membership checks; full rows are read again for the update set.
 			var resources = await Db.WBSelectAsync<ConversationsResource>(Db.From<ConversationsResource>().WBIn(x => x.ConversationId, conversations.Select(x => x.Id)).Select(x => new { x.ResourceId, x.ConversationId }).GroupBy(x => new { x.ResourceId, x.ConversationId }));
 
 			foreach (var conversation in conversations) {
@@ -209,7 +209,7 @@ namespace WorkBook.Conversation.Module.Services {
 							var access = false;
 							try {
 								// JobId is preferred and ReferenceId is the fallback for the
-								// check, but the team request below reads JobId directly.
+								// check and for the team request below.
 								access = await ResolveAsync<bool>(new JobAccessCheckRequest {
 									Id = conversation.JobId ?? conversation.ReferenceId.Value,
 									ResourceId = request.ResourceId.Value,
@@ -222,7 +222,7 @@ namespace WorkBook.Conversation.Module.Services {
 
 							if (access) {
 								jobTeamBatchRequests.Add(new JobTeamAddRequest {
-									JobId = conversation.JobId.Value,
+									JobId = conversation.JobId ?? conversation.ReferenceId.Value,
 									ResourceId = request.ResourceId.Value,
 									JobAccess = true,
 									PortalAccessType = (int) PortalAccessType.NoAuth
@@ -280,10 +280,10 @@ namespace WorkBook.Conversation.Module.Services {
 
 
 			if (resourcesToUpdate.Count != 0) {
-				// Single is safe because of the GroupBy above, which ensures each pair appears
-				// once. The query is deferred, but it yields the same tracked instances that are
-				// mutated here and then saved.
-				var updateResources = resourcesToUpdate.Select(x => resources.Single(q => q.ResourceId == x.Key && q.ConversationId == x.Value));
+				// Full rows are read for the pairs being updated, so the instances mutated here
+				// carry their keys and all other columns when saved.
+				var updateResources = (await Db.WBSelectAsync<ConversationsResource>(Db.From<ConversationsResource>().WBIn(x => x.ConversationId, resourcesToUpdate.Values.Distinct())))
+					.Where(q => resourcesToUpdate.Any(r => r.Key == q.ResourceId && r.Value == q.ConversationId)).ToList();
 
 				foreach (var updateResource in updateResources) {
 					// Re-adding clears any unsubscribe or removal, and puts the conversation back
