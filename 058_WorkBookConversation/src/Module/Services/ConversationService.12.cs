@@ -46,7 +46,7 @@ public partial class ConversationService : WorkBookService
                                                 .Where(x => x.ConversationId == request.Conversation.Id && x.UnsubscribeDate == null)
                                                 .Where<ConversationsResource, ConversationDTO>((x, y) => y.LastCommentId == y.LastPublicCommentId || x.AccessToPrivateComments)
                                                 .And<ConversationsCommentsDTO>(x => x.HiddenDate == null)
-                                                .Select(x => x.ResourceId));
+                                                .SelectDistinct(x => x.ResourceId));
         }
 
         return new ConversationResourceListing { Employees = employeeIds, PortalUsers = portalUserIds };
@@ -225,7 +225,7 @@ public partial class ConversationService : WorkBookService
         var exp = Db.From<ConversationGroupSubscriber>();
         exp.Join<ConversationsGroupDTO>((cgs, cg) =>
                                             cgs.GroupId == cg.Id && cg.GroupType == request.GroupType);
-        exp.Where(x => x.GroupId == request.GroupReferenceId);
+        exp.Where<ConversationsGroupDTO>(cg => cg.GroupReferenceId == request.GroupReferenceId);
         return await Db.SelectAsync(exp);
     }
 
