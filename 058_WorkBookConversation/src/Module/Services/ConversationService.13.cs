@@ -164,7 +164,7 @@ public partial class ConversationService : WorkBookService
 			       "ConversationsDelete",
 			       new
 			       {
-				       UserResourceId = this.UserSession.UserId, HasAccess = request.Id, request.ForceDelete
+				       UserResourceId = this.UserSession.UserId, ConversationId = request.Id, request.ForceDelete
 			       },
 			       excludeDefaults: false))
 		{
