@@ -121,7 +121,7 @@ namespace WorkBook.Conversation.Module.Services
             }
 
             var attachment = await Db.SingleByIdAsync<ConversationsCommentsAttachmentDTO>(request.Id);
-            if (attachment == null)
+            if (attachment == null || attachment.ConversationId != request.ConversationId)
             {
                 throw new WorkBookMessageException("Please provide a valid attachment Id.");
             }
@@ -166,7 +166,7 @@ namespace WorkBook.Conversation.Module.Services
             q.Join<ConversationsResource>((x, y) => x.ConversationId == y.ConversationId && y.ResourceId == UserSession.UserId);
             q.Join<ConversationsCommentsDTO>((x, y) => x.ConvComId == y.Id);
             q.Where<ConversationDTO, ConversationsResource>((x, y) => x.IsPrivate == false || x.ReferenceType != (int)ReferenceTypesEnum.ContentManagement || y != null);
-            if (UserSession.ResourceTypeId != (int)ResourceTypesEnum.ClientType)
+            if (UserSession.PortalUser)
             {
                 q.Where<ConversationsCommentsDTO, ConversationsResource>((x, y) => x.IsPrivate == false || y.AccessToPrivateComments == true);
             }
