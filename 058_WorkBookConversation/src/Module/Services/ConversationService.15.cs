@@ -175,9 +175,10 @@ public partial class ConversationService : WorkBookService
 
             foreach (var attachment in movedAttachments)
             {
-                // Single throws if no old attachment, or more than one, has this file name, for
-                // example when the same file was attached twice to the source comment.
-                var oldAttachment = oldAttachments.Single(x => x.FileName == attachment.FileName);
+                // First throws if no old attachment has this file name. Each old attachment is
+                // used once, so a file attached twice to the source comment is copied twice.
+                var oldAttachment = oldAttachments.First(x => x.FileName == attachment.FileName);
+                oldAttachments.Remove(oldAttachment);
 
                 // Copy
                 var moveRequest = new DocumentsFileModifyRequest();
