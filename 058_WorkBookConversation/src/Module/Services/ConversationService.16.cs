@@ -296,6 +296,10 @@ namespace WorkBook.Conversation.Module.Services
                 // Checked a second time against the patched values, so a change cannot leave an
                 // empty or too long name, or move the collection into a type the caller may not
                 // edit.
+                if (!EnumValueCheck(WBEnumsEnum.ConversationCollectionTypes, po.Current.Type))
+                {
+                    throw new WorkBookServerException("See enum 1018 for valid types");
+                }
                 checkEditConversationCollection(po.Current);
                 // Resources are read from the original before Execute, so users who lose access
                 // through the change are notified as well.
