@@ -93,6 +93,18 @@ namespace WorkBook.Conversation.Module.Services
             // another collection this way is not permitted.
             po.CheckForAllowedChanges(x => new { x.ReferenceType, x.ReferenceId });
 
+            checkEditConversationCollection(collection);
+
+            if (!this.EnumValueCheck(WBEnumsEnum.ConversationCollectionSettingReferenceType, po.Current.ReferenceType))
+            {
+                throw new WorkBookServerException("See enum 1017 for valid reference types");
+            }
+
+            if (po.Current.ReferenceType == (int)ConversationCollectionSettingReferenceType.Job)
+            {
+                await ResolveAsync<bool>(new JobAccessCheckRequest { Id = po.Current.ReferenceId });
+            }
+
             // When no field changed, the current object is returned without a database write or a
             // client notification.
             if (po.GetChangedFields().Count == 0) { return po.Current; }
@@ -421,9 +433,9 @@ namespace WorkBook.Conversation.Module.Services
                 throw new NullReferenceException("list");
             }
 
-            if (!request.OnlyToCurrentUser && int.TryParse(GetSystemVariable<string>(SystemVariableEnum.TidyActivityBotAccountId), out sender))
+            if (!request.OnlyToCurrentUser)
             {
-                sender = (int)WorkBookResourceCodesNumberEnum.WorkBookAutoActivity;
+                sender = int.TryParse(GetSystemVariable<string>(SystemVariableEnum.TidyActivityBotAccountId), out var botId) ? botId : (int)WorkBookResourceCodesNumberEnum.WorkBookAutoActivity;
             }
 
             // Entries that do not parse as integers, including empty ones from a trailing ';', are
