@@ -114,7 +114,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 }
             }
 
-            if (po.Changed(x => x.JobId))
+            if (po.Changed(x => x.JobId) && po.Current.JobId != null)
             {
                 var j = await Db.SingleByIdAsync<Job>(po.Current.JobId);
                 if (j == null)
