@@ -36,6 +36,8 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         public async Task<JobSubsistenceAllowance> Post(SubsistenceAllowanceEntryRequest request)
         {
             var jobSubsistenceAllowance = await Db.SingleAsync<JobSubsistenceAllowance>(x => x.Id == request.Id);
+            if (jobSubsistenceAllowance?.ResourceId != null)
+                await employeeAccessCheck(jobSubsistenceAllowance.ResourceId.Value);
 
             return jobSubsistenceAllowance;
         }
