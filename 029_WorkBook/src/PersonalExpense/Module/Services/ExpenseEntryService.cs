@@ -243,7 +243,9 @@ namespace WorkBook.PersonalExpense.Module.Services
 				throw new Exception("No file provided");
 			}
 			
-			string attachmentName = "PER_" + request.Id + base.RequestContext.Files.FirstOrDefault().FileName.Substring(base.RequestContext.Files.FirstOrDefault().FileName.LastIndexOf(@"."));
+			string uploadName = base.RequestContext.Files.FirstOrDefault().FileName;
+			int dotIndex = uploadName.LastIndexOf(@".");
+			string attachmentName = "PER_" + request.Id + (dotIndex >= 0 ? uploadName.Substring(dotIndex) : "");
 
 			store.UploadFile(uncList.StorageProviderId,uncList.UNC + @"\", attachmentName, base.RequestContext.Files.FirstOrDefault(), this.Request.ContentType);
 
@@ -338,7 +340,9 @@ namespace WorkBook.PersonalExpense.Module.Services
 				throw new Exception("No file provided");
 			}
 			
-			string attachmentName = "PE_" + request.Id + base.RequestContext.Files.FirstOrDefault().FileName.Substring(base.RequestContext.Files.FirstOrDefault().FileName.LastIndexOf(@"."));
+			string uploadName = base.RequestContext.Files.FirstOrDefault().FileName;
+			int dotIndex = uploadName.LastIndexOf(@".");
+			string attachmentName = "PE_" + request.Id + (dotIndex >= 0 ? uploadName.Substring(dotIndex) : "");
 
 			store.UploadFile(uncList.StorageProviderId,uncList.UNC + @"\", attachmentName, base.RequestContext.Files.FirstOrDefault(), this.Request.ContentType);
 
