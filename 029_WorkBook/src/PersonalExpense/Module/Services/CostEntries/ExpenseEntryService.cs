@@ -284,7 +284,9 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             if (Request.Files.Count() == 0) throw new Exception("No file provided");
 
-            var newFilename = ArchiveFileName("PER_" + request.Id + Request.Files.FirstOrDefault().FileName.Substring(Request.Files.FirstOrDefault().FileName.LastIndexOf(".")));
+            var uploadName = Request.Files.FirstOrDefault().FileName;
+            var dotIndex = uploadName.LastIndexOf(".");
+            var newFilename = ArchiveFileName("PER_" + request.Id + (dotIndex >= 0 ? uploadName.Substring(dotIndex) : ""));
 
             fileStore.UploadFile(request2.StorageProviderId, request2.UNC + @"\", newFilename, Request.Files.FirstOrDefault(), Request.ContentType);
 
@@ -363,7 +365,9 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             if (Request.Files.Count() == 0) throw new Exception("No file provided");
 
-            var newFilename = ArchiveFileName("PE_" + request.Id + Request.Files.FirstOrDefault().FileName.Substring(Request.Files.FirstOrDefault().FileName.LastIndexOf(".")));
+            var uploadName = Request.Files.FirstOrDefault().FileName;
+            var dotIndex = uploadName.LastIndexOf(".");
+            var newFilename = ArchiveFileName("PE_" + request.Id + (dotIndex >= 0 ? uploadName.Substring(dotIndex) : ""));
 
             fileStore.UploadFile(request2.StorageProviderId, request2.UNC + @"\", newFilename, Request.Files.FirstOrDefault(), Request.ContentType);
 
