@@ -129,7 +129,9 @@ namespace FennoRel.PersonalModule.Services.CostEntries
                 throw new Exception("No file provided");
             }
 
-            string fileName = "PE_" + request.Id + Request.Files.FirstOrDefault().FileName.Substring(Request.Files.FirstOrDefault().FileName.LastIndexOf("."));
+            string uploadName = Request.Files.FirstOrDefault().FileName;
+            int dotIndex = uploadName.LastIndexOf(".");
+            string fileName = "PE_" + request.Id + (dotIndex >= 0 ? uploadName.Substring(dotIndex) : "");
             await this.ResolveAsync(new DocumentsFileUploadSimpleRequest
             {
                 Id = vfpuList.StorageProviderId,
