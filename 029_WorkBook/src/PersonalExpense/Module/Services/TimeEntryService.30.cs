@@ -135,9 +135,9 @@ namespace WorkBook.PersonalExpense.Module.Services
 
                 if (checks[i].CheckWeek)
                 {
-                    // The weeks are keyed by ResourceId and looked up by EmployeeId, so the first
-                    // entry for the employee gives the first day of that week.
-                    var day = weeks.ContainsKey(checks[i].EmployeeId) ? weeks[checks[i].EmployeeId].FirstOrDefault(x => x.ResourceId == checks[i].EmployeeId) : null;
+                    // The weeks are keyed by ResourceId and looked up by EmployeeId, so the entry
+                    // for the employee whose week holds the check date gives the first day of that week.
+                    var day = weeks.ContainsKey(checks[i].EmployeeId) ? weeks[checks[i].EmployeeId].FirstOrDefault(x => x.Date.Date <= checks[i].Date.Date && x.Date.Date.AddDays(6) >= checks[i].Date.Date) : null;
                     if (day == null)
                     {
                         // Type 3 marks the entry as an error. The check is skipped because no week
