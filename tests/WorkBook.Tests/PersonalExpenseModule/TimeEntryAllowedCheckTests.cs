@@ -81,6 +81,21 @@ public class TimeEntryAllowedCheckTests
         Assert.Null(skipped);
     }
 
+    [Theory]
+    [InlineData(99, null, MessageEnum.msgjob_not_exists)]      // a job that does not exist
+    [InlineData(null, 77, MessageEnum.msgtask_not_found)]      // only a task, which does not exist
+    public async Task The_details_answer_a_job_or_task_that_is_not_found_with_its_message(int? jobId, int? taskId, MessageEnum message)
+    {
+        using var host = NewHost(jobStatus: 1, periodOpen: true);
+        var answer = host.Connection.Answer;
+        host.Connection.Answer = cmd => cmd.CommandText.Contains("FROM \"Job\"") ? null : answer(cmd);
+
+        var refused = await host.SendAsync<TimeEntryAllowedDetailsVisualization>(
+            new TimeEntryAllowedCheckDetailsRequest { EmployeeId = 1, JobId = jobId, TaskId = taskId, Date = new DateTime(2026, 3, 2) }, "GET");
+
+        Assert.Equal(message, refused.MessageId);
+    }
+
     [Fact]
     public async Task The_agents_automatic_approval_runs_when_the_system_variable_enables_it()
     {
