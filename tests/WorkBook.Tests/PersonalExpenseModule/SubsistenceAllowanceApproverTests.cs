@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Tests.Support;
@@ -8,8 +10,8 @@ using Xunit;
 
 namespace WorkBook.Tests.PersonalExpenseModule;
 
-/// <summary>029's subsistence allowance approver delete and employee jobs list, as PersonalExpenseModule registers
-/// SubsistenceAllowanceEntryService.</summary>
+/// <summary>029's subsistence allowance approver delete, employee jobs list and entry patch, as PersonalExpenseModule
+/// registers SubsistenceAllowanceEntryService.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class SubsistenceAllowanceApproverTests
 {
@@ -32,6 +34,27 @@ public class SubsistenceAllowanceApproverTests
             await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<bool>(request, "DELETE"));
 
         Assert.Equal(deleted, host.Connection.Commands.Exists(c => c.CommandText.StartsWith("DELETE")));
+    }
+
+    [Fact]
+    public async Task A_patch_that_clears_the_job_clears_the_rate_of_the_users_entry()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Session.Roles = new List<string> { "Employee" };
+        host.Container.Register<INotificationSinkFactory>(new NoNotifications());
+        host.Connection.Answer = cmd => cmd.CommandText.StartsWith("SELECT") && cmd.CommandText.Contains("FROM \"JobSubsistenceAllowance\"")
+            ? RecordingConnection.Table(new[] { "JobSubsistenceAllowanceId", "EmployeeId", "JobId", "SubsistenceId", "UnitRate", "ApprovalStatus" },
+                new object[] { 40, 1, 12, 5, 100m, 10 })
+            : null;
+
+        await host.SendAsync<JobSubsistenceAllowance>(new SubsistenceAllowanceEntryUpdateRequest
+        {
+            Patch = new Dictionary<string, string> { { "Id", "40" }, { "JobId", null } }
+        }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+        Assert.Contains("\"JobId\"", update.CommandText);
+        Assert.Contains("\"UnitRate\"", update.CommandText);
     }
 
     [Fact]
