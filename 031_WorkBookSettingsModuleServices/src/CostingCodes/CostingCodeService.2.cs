@@ -242,9 +242,12 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             var costingCodeQuery = Db.WBFrom<CostingCode>();
             costingCodeQuery.WBIn(x => x.Id, requests.Select(x => x.Id));
             costingCodeQuery.Select(x => new { x.Id, x.Level, x.AllowTaskUse, x.ParentId, x.Active });
-            // Ids with no matching row return no record, so the loop below cannot report them as
-            // not found.
+            // Ids with no matching row return no record, so each requested id must be found here.
             var costingCodes = await Db.WBSelectAsync(costingCodeQuery);
+            if (requests.Any(r => !costingCodes.Any(c => c.Id == r.Id)))
+            {
+                throw MessageException(MessageEnum.Settings_CostingCode_AllowedJobCheck_NotFound);
+            }
 
             // All requests are checked against the job of the first request; a JobId on any later
             // request is not read.
