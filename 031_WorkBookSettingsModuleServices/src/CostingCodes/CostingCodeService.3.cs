@@ -101,8 +101,18 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 }
                 catch (SqlException ex) when (ex.Number == 2627)
                 {
-                    //unique constraint violation error
-                    //proceed after catch
+                    //unique constraint violation error: insert each link alone so the other new links are still added
+                    foreach (var access in dict.Values)
+                    {
+                        try
+                        {
+                            await Db.InsertAsync(access);
+                        }
+                        catch (SqlException rowEx) when (rowEx.Number == 2627)
+                        {
+                            //this link already exists
+                        }
+                    }
                 }
 
 
