@@ -137,12 +137,23 @@ public partial class CostingCodeService : WorkBookService
         try
         {
             // Error 2627 is a unique-key violation. It can still happen when another request
-            // inserts the same pair between the check and this insert, and it is ignored.
+            // inserts the same pair between the check and this insert; the grants are then
+            // inserted one by one, skipping those that already exist.
             await Db.BulkInsertAsync(dict.Values.ToList(), SqlBulkCopyOptions.FireTriggers, false);
         }
         catch (SqlException e) when (e.Number == 2627)
         {
-            // ignore for duplicate keys
+            foreach (var access in dict.Values)
+            {
+                try
+                {
+                    await Db.InsertAsync(access);
+                }
+                catch (SqlException rowEx) when (rowEx.Number == 2627)
+                {
+                    // ignore for duplicate keys
+                }
+            }
         }
 
         // Only codes from pairs that were actually new are marked as updated. An empty list is
