@@ -34,6 +34,23 @@ public class SettingsModuleServicesTests
     }
 
     [Fact]
+    public async Task The_finance_settings_validation_passes_the_asked_raise_error_flag_to_its_procedure()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+
+        await host.SendAsync<List<WorkBook.Shared.ServiceModel.DTO.Settings.Finance.ValidatedFinanceErrors>>(
+            new WorkBook.Shared.ServiceModel.Requests.Settings.Finance.ValidateFinanceSettingsRequest { CompanyId = 3, RaiseError = true }, "GET");
+        await host.SendAsync<List<WorkBook.Shared.ServiceModel.DTO.Settings.Finance.ValidatedFinanceErrors>>(
+            new WorkBook.Shared.ServiceModel.Requests.Settings.Finance.ValidateFinanceSettingsRequest { CompanyId = 3, RaiseError = false }, "GET");
+
+        var procs = host.Connection.Commands.Where(c => c.CommandText == "FinProjectCheckSetup").ToArray();
+        Assert.Equal(2, procs.Length);
+        Assert.Equal(3, procs[0].Values["CompanyID"]);
+        Assert.Equal(true, procs[0].Values["RaiseError"]);
+        Assert.Equal(false, procs[1].Values["RaiseError"]);
+    }
+
+    [Fact]
     public async Task A_new_subsistence_price_list_is_inserted_with_its_name_and_currency_and_an_empty_name_is_refused()
     {
         using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
