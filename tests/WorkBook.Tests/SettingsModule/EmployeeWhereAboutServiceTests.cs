@@ -91,6 +91,36 @@ public class EmployeeWhereAboutServiceTests
         Assert.Single(host.Connection.Commands);
     }
 
+    [Fact]
+    public async Task An_employee_without_setup_rights_cannot_delete_or_set_another_employees_current_whereabout()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule(), new ResourceAccessPlugin());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Session.UserAccountType = 3;
+        // Employee 7 exists and is visible to the caller.
+        host.Connection.Answer = c => RecordingConnection.Table(new[] { "Id" }, new object[] { 7 });
+
+        var delete = await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() =>
+            host.SendAsync<int>(new CurrentWhereAboutDeleteRequest { Id = 7 }, "DELETE"));
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.EWhereAbout17, delete.MessageEnum);
+        var put = await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() =>
+            host.SendAsync<EmployeeCurrentWhereabout>(new CurrentWhereAboutRequest { Id = 7, WhereType = 2 }, "PUT"));
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.EWhereAbout17, put.MessageEnum);
+
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE") || c.CommandText.StartsWith("INSERT"));
+    }
+
+    /// <summary>The resources module's access check: the caller can see every employee asked about.</summary>
+    public class ResourceAccess : ServiceStack.Service
+    {
+        public WorkBook.Shared.ServiceModel.DTO.Core.GenericBoolResponse Get(WorkBook.Shared.ServiceModel.Requests.Resources.ResourceAccessCheckRequest request) => new() { Value = true };
+    }
+
+    private sealed class ResourceAccessPlugin : ServiceStack.IPlugin
+    {
+        public void Register(ServiceStack.IAppHost appHost) => appHost.RegisterService(typeof(ResourceAccess));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
