@@ -68,6 +68,20 @@ public class EmployeeSettingsServiceTests
     }
 
     [Fact]
+    public async Task An_employees_cross_company_accesses_join_each_table_once()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+
+        await host.SendAsync<List<EmployeeCompanyVisualization>>(new EmployeeCrossCompanyAccessRequest { EmployeeId = 7 }, "GET");
+
+        var command = Assert.Single(host.Connection.Commands);
+        // SQL Server refuses a table joined twice under the same name.
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(command.CommandText, "JOIN \"Emp\" "));
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(command.CommandText, "JOIN \"EmployeeAdditionals\" "));
+        Assert.Contains(7, command.Values.Values);
+    }
+
+    [Fact]
     public async Task The_company_filter_lists_each_company_the_caller_sets_up_with_its_active_employees()
     {
         using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
