@@ -51,6 +51,20 @@ public class CostingCodeServiceTests
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
     }
 
+    [Fact]
+    public async Task A_task_costing_code_that_does_not_exist_is_refused()
+    {
+        using var host = NewHost(new Channels());
+        // Job 9 belongs to client 4 in company 1 and uses costing code 6; no costing code row has id 99.
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"Job\"")
+            ? RecordingConnection.Table(new[] { "ResourceId", "CompanyId", "CostingCodeId" }, new object[] { 4, 1, 6 })
+            : RecordingConnection.Table(new[] { "Id" });
+
+        var missing = await Assert.ThrowsAsync<WorkBookMessageException>(() =>
+            host.SendAsync<bool>(new CostingCodeAllowedTaskCheckRequest { Id = 99, JobId = 9 }, "GET", inProcess: true));
+        Assert.Equal(MessageEnum.Settings_CostingCode_AllowedJobCheck_NotFound, missing.MessageEnum);
+    }
+
     private static ModuleTestHost NewHost(Channels channels)
     {
         var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
