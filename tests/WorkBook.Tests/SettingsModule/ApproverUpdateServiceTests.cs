@@ -51,6 +51,19 @@ public class ApproverUpdateServiceTests
         Assert.Empty(channels.Sent);
     }
 
+    [Fact]
+    public async Task The_approvers_of_a_change_request_that_no_longer_awaits_the_financial_controller_are_left_as_they_are()
+    {
+        using var host = NewHost(new Channels());
+        // Change request 5 is not awaiting the financial controller: the pending-request query finds nothing.
+        host.Connection.Answer = c => RecordingConnection.Table(new[] { "Id" });
+
+        Assert.True(await host.SendAsync<bool>(new FinancialPartnerChangeRequestApproverUpdateRequest { Id = 5 }, "POST"));
+
+        Assert.DoesNotContain(host.Connection.Commands, c => (c.CommandText.StartsWith("DELETE") || c.CommandText.StartsWith("UPDATE"))
+            && c.CommandText.Contains("\"ArpAccountChangeRequestApprover\"") && c.Values.Values.Contains(5));
+    }
+
     private static ModuleTestHost NewHost(Channels channels)
     {
         var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
