@@ -269,11 +269,9 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             var cc = await this.Db.SingleByIdAsync<EmployeeCreditCard>(request.Id);
             if (cc!=null)
             {
-                // Cards without a company are returned without the finance access check.
-                if (cc.CompanyId.HasValue)
-                {
-                    await this.CheckAccessToFinance(cc.CompanyId.Value, true);
-                }
+                // Cards without a company are listed for every company, so finance access to any
+                // company is checked for them.
+                await this.CheckForFinanceAccessInAnyCompanyAsync(cc.CompanyId, true);
 
                 // The card is read a second time after the access check and that second read is
                 // what gets returned.
