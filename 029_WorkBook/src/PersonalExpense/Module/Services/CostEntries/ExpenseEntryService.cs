@@ -254,6 +254,8 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
         {
 
             var eid = request.EmployeeId.HasValue ? request.EmployeeId.Value : UserSession.UserId;
+            if (eid != UserSession.UserId)
+                ResolveAsync<bool>(new ExpenseEntryAllowedCheckResourceRequest { Id = eid }).GetAwaiter().GetResult();
 
             Db.SqlScalar<int>("EXEC ExpenseEntryRecieptFileDelete @UID,@RecId", new { UID = eid, RecId = request.Id });
             return 1;
