@@ -439,10 +439,10 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 }
             }
 
-            // This condition holds when a receipt is present or an existing one is being removed.
+            // This condition holds when the receipt is changed and is present or is being removed.
             // In that case, once the entry is past WaitingForApprove, approvals by other approvers
             // are reset with a comment naming the current user. Admin users skip this reset.
-            if(!string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) || (string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) && originalExpenseCostEntry.Original.ReceiptFile != null))
+            if((originalExpenseCostEntry.Changed(x => x.ReceiptFile) || originalExpenseCostEntry.Changed(x => x.ReciptFileId)) && (!string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) || (string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) && originalExpenseCostEntry.Original.ReceiptFile != null)))
             {
                 if (originalExpenseCostEntry.Original.ApprovalStatus > (int)ApprovalStatusEnum.WaitingForApprove)
                 {
