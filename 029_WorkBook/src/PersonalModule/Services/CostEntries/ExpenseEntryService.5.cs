@@ -361,13 +361,12 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 {
                     var resource = await Db.SingleAsync<Resource>(x => x.Id == UserSession.UserId);
                     // The placeholders are filled with the entry description and the rejecting
-                    // user's name and initials. ¤T3¤ is replaced only when a comment was given,
-                    // otherwise it stays in the text.
+                    // user's name and initials. ¤T3¤ takes the comment, or an empty text when no
+                    // comment was given.
                     var message = GetMessage(MessageEnum.PEExpenseEntryRejected)
                         .Replace("¤T1¤", expenseEntry.Description)
-                        .Replace("¤T2¤", $"{resource.Name} (@{resource.Initials})");
-                    if (!string.IsNullOrEmpty(request.RejectComment))
-                        message = message.Replace("¤T3¤", request.RejectComment);
+                        .Replace("¤T2¤", $"{resource.Name} (@{resource.Initials})")
+                        .Replace("¤T3¤", request.RejectComment ?? string.Empty);
 
                     var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
                     {
