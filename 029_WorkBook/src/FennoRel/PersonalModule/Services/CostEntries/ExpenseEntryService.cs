@@ -171,7 +171,7 @@ namespace FennoRel.PersonalModule.Services.CostEntries
 
             if (expenseEntry.ApprovalStatus > 10)
             {
-                if (expenseEntry.ApprovalStatus != 20 || !String.IsNullOrEmpty(expenseEntry.ReceiptFile) || GetSystemVariable<Boolean>(SystemVariableEnum._1102))
+                if (expenseEntry.ApprovalStatus != 20 || (!String.IsNullOrEmpty(expenseEntry.ReceiptFile) && !GetSystemVariable<Boolean>(SystemVariableEnum._1102)))
                     throw new FennoRelMessageException(GetMessage(MessageEnum._65702), MessageEnum._65702);
             }
 
