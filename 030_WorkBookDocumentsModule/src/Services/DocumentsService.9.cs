@@ -128,7 +128,7 @@ public partial class DocumentsService : WorkBookService
 
                         if (importedExpenseEntry != null)
                         {
-                            await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntry>(new ExpenseEntryRequest { Id = expenseEntryId });
+                            await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntry>(new ExpenseEntryRequest { Id = importedExpenseEntry.Id });
                             // As with ordinary expense entries, an unapproved imported entry stops
                             // the loop and leaves the token null.
                             if (importedExpenseEntry.IsApproved)
