@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ImageMagick;
+using WorkBook.Documents.Module.VoucherFile;
 using WorkBook.Shared.Constants;
 using DocumentRow = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document.Document;
+using DocumentContent = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document.DocumentContent;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
@@ -65,5 +68,37 @@ public class DocumentsServiceTests
 
         Assert.Equal(MessageEnum.VALUE_MUST_BE_BOOLEAN, ex.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task A_new_document_content_row_is_read_back_by_its_new_id()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Documents.Module.DocumentsModule());
+        host.Session.Roles = new() { "Agent" };
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 42 })
+            : c.CommandText.StartsWith("SELECT") && c.Values.Values.Contains(42) ? RecordingConnection.Table(new[] { "Id", "DocumentId", "Content" }, new object[] { 42, 7, "Offer text" })
+            : null;
+
+        var content = await host.SendAsync<DocumentContent>(new DocumentContent { DocumentId = 7, Content = "Offer text" }, "PUT");
+
+        Assert.Equal(42, content.Id);
+        Assert.Equal("Offer text", content.Content);
+    }
+
+    [Fact]
+    public void A_voucher_image_is_stamped_from_a_stream_left_at_its_end()
+    {
+        using var written = new System.IO.MemoryStream();
+        using (var image = new MagickImage(MagickColors.White, 40, 20))
+        {
+            image.Write(written, MagickFormat.Png);
+        }
+
+        using var stamped = new VoucherDocument("receipt.png") { FileStream = written }.Stamp();
+
+        using var result = new MagickImage(stamped);
+        Assert.Equal(40, (int)result.Width);
+        Assert.Equal(20, (int)result.Height);
     }
 }
