@@ -133,7 +133,7 @@ namespace WorkBook.Document.Module.Services
                                                             ORDER BY Ress.REssTypeID, Ress.RessNavn");
                         break;
                     case 4:
-                        list = Db.Select<MailImportMoveDTO>(@"SELECT Pipeline.PipelineId as Id, Ress.RessNavn + ' - ' + Pipeline.Title
+                        list = Db.Select<MailImportMoveDTO>(@"SELECT Pipeline.PipelineId as Id, Ress.RessNavn + ' - ' + Pipeline.Title as Text
                                                             FROM Pipeline
                                                             INNER JOIN Ress ON Ress.RessID = Pipeline.ResourceId
                                                             WHERE Pipeline.IsActive = 1 AND Ress.RessAktiv = 1
@@ -151,7 +151,7 @@ namespace WorkBook.Document.Module.Services
                 switch (request.Id)
                 {
                     case 1:
-                        list = Db.Select<MailImportMoveDTO>(String.Format(@"SELECT Job.JobID, CASE WHEN Job.JobStatusID > 4 THEN ('('+CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn+')') ELSE (CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn) END as Text
+                        list = Db.Select<MailImportMoveDTO>(String.Format(@"SELECT Job.JobID AS Id, CASE WHEN Job.JobStatusID > 4 THEN ('('+CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn+')') ELSE (CAST(Job.JobId as nvarchar) + ' - ' + Job.JobNavn) END as Text
                                                                 FROM ResAccess
                                                                 INNER JOIN RessProjekter ON RessProjekter.RessId = {0} AND RessProjekter.RessID = ResAccess.CustId
                                                                 INNER JOIN Job ON RessProjekter.ProjektID = Job.ProjektID
@@ -163,8 +163,9 @@ namespace WorkBook.Document.Module.Services
                         list = Db.Select<MailImportMoveDTO>(String.Format(@"SELECT Task.TaskId AS Id, CAST(Task.Tno as nvarchar) + ' - ' + Task.TName + ' #'+ CAST(Task.TaskId as nvarchar) AS Text
                                                                 FROM JobPlan
                                                                 INNER JOIN Task ON Task.PlanId = JobPlan.PlanId
+                                                                INNER JOIN EmpJobAccess AS eja ON eja.JobID = JobPlan.JobId AND eja.EmpId = @userid
                                                                 WHERE JobPlan.JobId = {0}
-                                                                ORDER BY Task.PhsNo, TNo", request.RefId));
+                                                                ORDER BY Task.PhsNo, TNo", request.RefId), new { userid = UserSession.UserId });
 
                         break;
 
