@@ -163,8 +163,8 @@ namespace WorkBook.Server.Services.Setup.DataImport
                 case "bigint":
                 case "smallint":
                 case "tinyint":
-                    int intValue;
-                    if (!int.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out intValue)) throw ParseError(key, "int");
+                    long intValue;
+                    if (!long.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out intValue)) throw ParseError(key, "int");
                     return intValue;
                 case "decimal":
                 case "numeric":
@@ -172,7 +172,7 @@ namespace WorkBook.Server.Services.Setup.DataImport
                 case "smallmoney":
                 case "float":
                     decimal decimalValue;
-                    if (!decimal.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out decimalValue)) throw ParseError(key, "decimal");
+                    if (!decimal.TryParse(value, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimalValue)) throw ParseError(key, "decimal");
                     return decimalValue;
                 case "datetime":
                 case "datetime2":
