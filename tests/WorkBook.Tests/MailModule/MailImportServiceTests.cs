@@ -53,6 +53,31 @@ public class MailImportServiceTests
         Assert.Contains(12, team.Values.Values);
     }
 
+    [Fact]
+    public async Task Deleting_a_mail_that_does_not_exist_says_so()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+
+        var ex = await Assert.ThrowsAsync<System.InvalidOperationException>(() => host.SendAsync<object>(new MailImport { Id = 5 }, "DELETE"));
+
+        Assert.Equal("The mail does not exist", ex.Message);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task The_tasks_to_file_a_mail_under_are_read_only_from_a_job_the_user_has_access_to()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+
+        await host.SendAsync<List<MailImportMoveVisualization>>(
+            new WorkBook.Shared.ServiceModel.Requests.MailCalendar.MailImportMoveTypeRequest { ReferenceType = 2, ReferenceId = 12 }, "GET");
+
+        var read = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM JobPlan"));
+        Assert.Contains("EmpJobAccess", read.CommandText);
+        Assert.Equal(12, read.Values["refid"]);
+        Assert.Equal(1, read.Values["userid"]);
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public List<string> Sent { get; } = new();
