@@ -43,4 +43,35 @@ public class MailImportSettingsServiceTests
 
         Assert.Equal(MessageEnum.NoAuthorised, ex.MessageEnum);
     }
+
+    [Fact]
+    public async Task A_supervisor_lists_own_settings_joined_to_the_oauth2_sign_in_of_the_listed_resource()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+        host.Session.UserAccountType = 3;
+
+        await host.SendAsync<System.Collections.Generic.List<MailImportSettingsView>>(new MailImportSettingsRequest(), "GET");
+
+        var read = host.Connection.Commands.Single(c => c.CommandText.Contains("FROM \"Ress\""));
+        Assert.Contains("LEFT JOIN \"Oauth2UserSettings\" ON \"Ress\".\"RessID\" = \"Oauth2UserSettings\".\"ResourceId\"", read.CommandText);
+        Assert.DoesNotContain("\"Emp\"", read.CommandText);
+    }
+
+    [Fact]
+    public async Task One_patch_giving_source_and_destination_the_same_new_folder_is_refused()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"Ress\"")
+            ? RecordingConnection.Table(new[] { "RessID", "RessAktiv", "EmailImportFolder", "EmailImportActionDestination" },
+                new object[] { 1, true, "Inbox", "Done" })
+            : null;
+
+        var ex = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<MailImportSettings>(new MailImportSettingPatchRequest
+        {
+            Patch = new System.Collections.Generic.Dictionary<string, string> { { "Id", "1" }, { "SourceFolder", "Archive" }, { "DestinationFolder", "Archive" } }
+        }, "PATCH"));
+
+        Assert.Equal(MessageEnum.IntegrationSourceFoldernameCannotBeAlike, ex.MessageEnum);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
 }
