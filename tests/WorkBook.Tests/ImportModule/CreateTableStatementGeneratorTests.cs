@@ -37,5 +37,23 @@ namespace WorkBook.Import.Module.Tests
                 "[Blob] varbinary(MAX) NULL)",
                 sql);
         }
+
+        [Fact]
+        public void ScriptTableCreate_gives_a_column_of_an_unlisted_type_a_sql_type()
+        {
+            var schema = Schema();
+            schema.Rows.Add("Ref", typeof(Guid), 16, false, true);
+            schema.Rows.Add("Span", typeof(TimeSpan), 8, false, true);
+            schema.Rows.Add("Char", typeof(char), 2, false, true);
+
+            var sql = CreateTableStatementGenerator.ScriptTableCreate(schema, "Import", "Latin1_General_CI_AS");
+
+            var nl = Environment.NewLine;
+            Assert.EndsWith(
+                "[Ref] uniqueidentifier NULL," + nl +
+                "[Span] time NULL," + nl +
+                "[Char] sql_variant NULL)",
+                sql);
+        }
     }
 }
