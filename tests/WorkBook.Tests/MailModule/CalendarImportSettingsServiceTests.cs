@@ -38,6 +38,24 @@ public class CalendarImportSettingsServiceTests
     }
 
     [Fact]
+    public async Task A_user_saves_their_own_unchanged_domain_login()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+        host.RegisterService<EmployeePatches>();
+        EmployeePatches.Asked = null;
+        // Employee 7 is the only one with the login CORP\anna; the duplicate check finds a row unless it leaves out employee 7.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("\"DomainLoginName\" =") && !c.Values.Values.Contains(7)
+                ? RecordingConnection.Table(new[] { "RessId" }, new object[] { 7 })
+            : null;
+
+        await host.SendAsync<CalendarImportVisualizationSetting>(new CalendarImportUpdateDomainLogin { Id = 7, DomainLogin = @"CORP\anna" });
+
+        Assert.Equal("7", EmployeePatches.Asked.Patch["Id"]);
+        Assert.Equal(@"CORP\anna", EmployeePatches.Asked.Patch["DomainLoginName"]);
+    }
+
+    [Fact]
     public async Task A_supervisor_sees_no_calendar_import_logs_of_another_resource()
     {
         using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
@@ -47,5 +65,16 @@ public class CalendarImportSettingsServiceTests
 
         Assert.Empty(logs);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("CalendarImportLog"));
+    }
+
+    public class EmployeePatches : ServiceStack.Service
+    {
+        public static WorkBook.Shared.ServiceModel.Requests.Resources.Employee.EmployeePatchRequest Asked;
+
+        public object Patch(WorkBook.Shared.ServiceModel.Requests.Resources.Employee.EmployeePatchRequest request)
+        {
+            Asked = request;
+            return new WorkBook.Shared.ServiceModel.DTO.Core.Employee();
+        }
     }
 }
