@@ -83,7 +83,7 @@ public class ResourcePictureService : WorkBookService
 	public async Task<object> Get(ResourcePictureRequest request)
 	{
 		var imageTuple = await getImageFromResource(request.Id, request.Size);
-		if (Request.Headers["If-Modified-Since"] == null || imageTuple.LastUpdated.AddMilliseconds(-imageTuple.LastUpdated.Millisecond).ToUniversalTime() > DateTime.ParseExact(Request.Headers["If-Modified-Since"], "r", CultureInfo.InvariantCulture))
+		if (Request.Headers["If-Modified-Since"] == null || imageTuple.LastUpdated.AddTicks(-(imageTuple.LastUpdated.Ticks % TimeSpan.TicksPerSecond)).ToUniversalTime() > DateTime.ParseExact(Request.Headers["If-Modified-Since"], "r", CultureInfo.InvariantCulture))
 		{
 			Response.RemoveHeader("Cache-Control");
 			return new HttpResult(imageTuple.Image, "image/png") { CacheControl = CacheControl.Private, MaxAge = TimeSpan.FromHours(8) };
