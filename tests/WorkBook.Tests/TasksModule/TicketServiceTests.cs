@@ -36,6 +36,17 @@ public class TicketServiceTests
         Assert.Equal(new[] { "TicketTypeUpdated" }, sink.Channels);
     }
 
+    [Fact]
+    public async Task The_category_by_ticket_id_is_read_for_that_ticket()
+    {
+        using var host = new ModuleTestHost(new TaskModule());
+
+        await host.SendAsync<object>(new TicketCategoryByTicketIdRequest { Id = 7 }, "GET");
+
+        var read = Assert.Single(host.Connection.Commands);
+        Assert.Contains(7, read.Values.Values);
+    }
+
     /// <summary>Keeps the channels the service notifies.</summary>
     private sealed class RecordingSink : INotificationSinkFactory, INotificationSink
     {
