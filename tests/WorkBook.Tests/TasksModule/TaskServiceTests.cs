@@ -72,4 +72,16 @@ public class TaskServiceTests
 
         Assert.Empty(host.Connection.Commands);
     }
+
+    [Fact]
+    public async Task Gantt_with_an_empty_task_list_and_no_plan_is_refused_before_any_read()
+    {
+        using var host = new ModuleTestHost(new TaskModule());
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() =>
+            host.SendAsync<System.Collections.Generic.List<GanttItemVisualization>>(new GanttItemsVisualizationRequest { TaskIds = new() }, "POST"));
+
+        Assert.Contains("PlanId or TaskIds", refused.Message);
+        Assert.Empty(host.Connection.Commands);
+    }
 }
