@@ -42,4 +42,17 @@ public class TaskVisualizationServiceTests
         Assert.Contains("\"TicketTypeId\" IS NULL", read.CommandText);
         Assert.Equal(4, read.Values.Values.Count(v => Equals(v, 42)));
     }
+
+    [Fact]
+    public async Task Expired_tasks_of_an_account_manager_are_not_narrowed_by_the_unset_person_filters()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
+        host.Session.UserId = 42;
+
+        await host.SendAsync<IEnumerable<int>>(new ExpiredTasksFilterVisualizationRequest { AccountManagerId = 5 }, "GET");
+
+        var read = Assert.Single(host.Connection.Commands);
+        Assert.Contains(5, read.Values.Values);
+        Assert.DoesNotContain("(1=0)", read.CommandText);
+    }
 }
