@@ -31,6 +31,14 @@ public class WhereAboutRulesTests
     }
 
     [Fact]
+    public void HoursLoggedOfAnAllDayRecordCountsEveryCalendarDayWhateverItsTimesOfDay()
+    {
+        var allDay = EmployeeWhereAbout.Create(1, 2, "", new DateTime(2025, 3, 3, 12, 0, 0), new DateTime(2025, 3, 5, 8, 0, 0), null, false, 0).Value;
+
+        Assert.Equal(72, allDay.HoursLogged);
+    }
+
+    [Fact]
     public void MissingTimeTrackingKeepsPositiveDifferencesGroupedByEmployee()
     {
         var rows = new[]
