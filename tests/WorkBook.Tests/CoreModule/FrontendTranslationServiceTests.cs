@@ -29,4 +29,18 @@ public class FrontendTranslationServiceTests
         Assert.Contains(1030, select.Values.Values);
         Assert.Contains(2279, select.Values.Values);
     }
+
+    [Fact]
+    public async Task The_last_modified_time_of_the_texts_is_cut_to_the_whole_second_of_the_header()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        var stored = new System.DateTime(2015, 1, 23, 14, 15, 30, 750).AddTicks(1234);
+        host.Connection.Answer = c => c.CommandText.Contains("MAX(CHANGED_DATE)")
+            ? RecordingConnection.Table(new[] { "LastModified" }, new object[] { stored })
+            : null;
+
+        var response = await host.SendAsync<FrontendTranslationsResponse>(new FrontendTranslationRequest { LCID = 1030, PageId = 2279 }, "GET");
+
+        Assert.Equal(new System.DateTime(2015, 1, 23, 14, 15, 30), response.LastModified);
+    }
 }
