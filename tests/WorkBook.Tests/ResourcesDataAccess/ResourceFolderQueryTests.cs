@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using ServiceStack.OrmLite;
 using WorkBook.Resources.DataAccess;
 using WorkBook.Shared.DataAccess;
 using Xunit;
@@ -134,5 +135,21 @@ public class ResourceFolderQueryTests
 
         Assert.Contains("GetContactFolderUncList(@resourceId)", Assert.Single(connection.Commands).CommandText);
         Assert.Null(folder);
+    }
+
+    [Fact]
+    public async Task HistoryCleanUpOfATaskDeletesTheRowsAfterItsEndAndBeforeItsStart()
+    {
+        var db = new WorkBook.Tests.Support.RecordingConnection();
+        // The deletes run in OrmLite's transaction, which wants OrmLite's own connection around the recording one.
+        var orm = new OrmLiteConnectionFactory("Data Source=recording", SqlServer2016Dialect.Provider, false)
+            { AutoDisposeConnection = false, ConnectionFilter = _ => db }.OpenDbConnection();
+
+        await new CapacityUsedHistoryDbContext(new Connector(orm)).CleanOutsideTaskBookings(new List<int> { 7 });
+
+        var deletes = db.Sql.Where(s => s.Contains("DELETE")).ToList();
+        Assert.Equal(2, deletes.Count);
+        Assert.Contains("\"EndDate\"", deletes[0]);
+        Assert.Contains("\"StartDate\"", deletes[1]);
     }
 }
