@@ -29,7 +29,13 @@ public partial class PostSpecificationService : FennoRelService
 {
     public async Task<PostSpecification> Get(PostSpecificationRequest request)
     {
-        return await Db.SingleByIdAsync<PostSpecification>(request.Id);
+        PostSpecification spec = await Db.SingleByIdAsync<PostSpecification>(request.Id);
+        if (spec != null)
+        {
+            await CheckAccess(spec.CompanyId, CompanyEmployeeAccess.AccessLevel);
+        }
+
+        return spec;
     }
 
     [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
