@@ -40,7 +40,7 @@ namespace WorkBook.Settings.Module.Services
             var patchDataObject = await this.PatchObject<Shared.ServiceModel.DTO.Settings.Dimensions.SettingsDivisionDTO>(_userSessionProvider, request.Patch);
 
             var existingDivision = ServiceStackHacks.ExistsAsync(Db, Db.From<Shared.ServiceModel.DTO.Settings.Dimensions.SettingsDivisionDTO>()
-                .Where(x => x.Name == patchDataObject.Current.Name));
+                .Where(x => x.Name == patchDataObject.Current.Name && x.Id != patchDataObject.Current.Id));
 
             if (await existingDivision)
             {
