@@ -51,8 +51,8 @@ public partial class SettingsService : WorkBookService
             throw new WorkBookMessageException(GetMessage(MessageEnum.SettingsService_Division_Exists), MessageEnum.SettingsService_Division_Exists);
         }
 
-        // The raw patch value is checked, so a patch that blanks the name is refused.
-        if (string.IsNullOrWhiteSpace(request.Patch["Name"]))
+        // A patch that blanks the name is refused.
+        if (patch.Changed(x => x.Name) && string.IsNullOrWhiteSpace(patch.Current.Name))
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.EditUser_NameTooSmall_Error), MessageEnum.EditUser_NameTooSmall_Error);
         }
@@ -138,7 +138,7 @@ public partial class SettingsService : WorkBookService
         var patch = await this.PatchObject<SettingsTechnology>(_userSessionProvider, request.Patch);
 
         // Only the name in the patch is validated for technologies. There is no duplicate check.
-        if (string.IsNullOrWhiteSpace(request.Patch["Name"]))
+        if (patch.Changed(x => x.Name) && string.IsNullOrWhiteSpace(patch.Current.Name))
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.EditUser_NameTooSmall_Error), MessageEnum.EditUser_NameTooSmall_Error);
         }
