@@ -47,7 +47,7 @@ namespace WorkBook.Settings.Module.Services
                 throw new WorkBookMessageException(GetMessage(MessageEnum.ADMINISTRATION_CANNOT_SAVE_DIVISION_WITH_SAME_NAME), MessageEnum.ADMINISTRATION_CANNOT_SAVE_DIVISION_WITH_SAME_NAME);
             }
 
-            if (string.IsNullOrWhiteSpace(request.Patch["Name"]))
+            if (patchDataObject.Changed(x => x.Name) && string.IsNullOrWhiteSpace(patchDataObject.Current.Name))
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.ADMINISTRATION_CANNOT_SAVE_DIVISION_WITHOUT_NAME), MessageEnum.ADMINISTRATION_CANNOT_SAVE_DIVISION_WITHOUT_NAME);
             }
