@@ -92,4 +92,23 @@ public class PostSpecificationServiceTests
         Assert.Contains("different company", company.Message);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("INSERT"));
     }
+
+    [Fact]
+    public async Task A_specification_or_dimension_rule_is_read_only_for_a_company_the_user_has_access_to()
+    {
+        var companiesOfUser = new[] { 1 };
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"PostSpecification\"") || c.CommandText.Contains("FROM \"FinancePostingConfigurationDimension\"")
+            ? RecordingConnection.Table(new[] { "Id", "CompanyId" }, new object[] { 3, 2 })
+            : c.CommandText.Contains("FROM \"EmpComp\"")
+                ? RecordingConnection.Table(new[] { "Id" }, companiesOfUser.Select(x => new object[] { x }).ToArray())
+                : RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 });
+
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecification>(new PostSpecificationRequest { Id = 3 }, "GET"));
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<FinancePostingConfigurationDimension>(new FinancePostingConfigurationDimensionRequest { Id = 3 }, "GET"));
+
+        companiesOfUser = new[] { 1, 2 };
+        Assert.Equal(3, (await host.SendAsync<PostSpecification>(new PostSpecificationRequest { Id = 3 }, "GET")).Id);
+        Assert.Equal(3, (await host.SendAsync<FinancePostingConfigurationDimension>(new FinancePostingConfigurationDimensionRequest { Id = 3 }, "GET")).Id);
+    }
 }
