@@ -55,4 +55,27 @@ public class ReportSetupGroupServiceTests
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ReportSetupGroup>(new ReportSetupGroup { ReportingSetupId = 4, GroupName = " " }, "PUT"));
         Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("INSERT"));
     }
+
+    [Fact]
+    public async Task A_group_detail_is_inserted_or_patched_only_by_a_user_with_settings_access()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"RepSetupGrpDtl\"")
+            ? RecordingConnection.Table(new[] { "RecId", "GrpId", "RefId1" }, new object[] { 6, 2, 40 })
+            : c.CommandText.Contains("INSERT")
+                ? RecordingConnection.Table(new[] { "x" }, new object[] { 6 })
+                : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+        var patch = new ReportSetupGroupDetailPatchRequest { Patch = new System.Collections.Generic.Dictionary<string, string> { { "Id", "6" }, { "ReferenceId1", "41" } } };
+
+        host.Session.UserAccountType = 2;
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ReportSetupGroupDetail>(new ReportSetupGroupDetail { GroupId = 2, ReferenceId1 = 40 }, "PUT"));
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ReportSetupGroupDetail>(patch, "PATCH"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") || c.CommandText.StartsWith("UPDATE"));
+
+        host.Session.UserAccountType = 1;
+        await host.SendAsync<ReportSetupGroupDetail>(new ReportSetupGroupDetail { GroupId = 2, ReferenceId1 = 40 }, "PUT");
+        await host.SendAsync<ReportSetupGroupDetail>(patch, "PATCH");
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"RepSetupGrpDtl\""));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"RepSetupGrpDtl\""));
+    }
 }
