@@ -35,6 +35,19 @@ public class SettingsServiceTests
         Assert.Equal(new[] { "TaskColorUpdated" }, channels.Sent);
     }
 
+    [Fact]
+    public async Task A_task_colour_is_not_inserted_or_changed_by_a_user_without_settings_access()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c => RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+        host.Session.UserAccountType = 2;
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<TaskColor>(new TaskColor { Name = "Red", BarColourRed = 255 }, "PUT"));
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<TaskColor>(new TaskColor { Id = 12, Name = "Red", BarColourRed = 255 }, "POST"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") || c.CommandText.StartsWith("UPDATE"));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public readonly List<string> Sent = new();
