@@ -44,4 +44,21 @@ public class PipelineSettingServiceTests
 
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
     }
+
+    [Fact]
+    public async Task A_link_is_not_moved_to_a_budget_another_link_of_the_account_already_has()
+    {
+        using var host = Host(approver: 2);
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"PipelineForecastSummaryFinanceAccount\"") ? RecordingConnection.Table(new[] { "RecId", "CompId", "AccId", "FinBudId" }, new object[] { 7, 1, 40, null }, new object[] { 9, 1, 40, 5 })
+            : c.CommandText.Contains("FROM \"FinBud\"") ? RecordingConnection.Table(new[] { "FbId", "CompId", "IsActive", "ApprResId" }, new object[] { 5, 1, true, 2 })
+            : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+
+        await Assert.ThrowsAsync<WorkBookMessageException>(() =>
+            host.SendAsync<PipelineForecastSummaryFinanceAccount>(new PipelineForecastSummaryFinanceAccountUpdateRequest { Id = 7, FinanceBudgetId = 5 }, "POST"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+
+        await host.SendAsync<PipelineForecastSummaryFinanceAccount>(new PipelineForecastSummaryFinanceAccountUpdateRequest { Id = 7, FinanceBudgetId = null }, "POST");
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"PipelineForecastSummaryFinanceAccount\""));
+    }
 }
