@@ -62,4 +62,28 @@ public class ReportAndWatermarkServiceTests
         Assert.Contains("InvoiceTypeId", refused.Message);
         Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
+
+    [Fact]
+    public async Task A_watermark_priority_clashes_with_another_watermark_setup_not_with_a_layout()
+    {
+        var watermarkTaken = false;
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT TOP 1 1")
+            ? (c.CommandText.Contains("\"ReportDefaultLayoutSetup\"") || watermarkTaken ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 }) : RecordingConnection.Table(new[] { "x" }))
+            : c.CommandText.Contains("\"ReportDefaultWatermarkSetup\"") && c.CommandText.StartsWith("SELECT")
+                ? RecordingConnection.Table(new[] { "ReferenceId", "ReportId", "ReferenceTypeId", "WatermarkId", "Priority", "IsActive", "InvoiceTypeId" }, new object[] { 1, 20, 2, 9, 1, true, 0 })
+                : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+        ReportDefaultWatermarkPatchRequest Patch() => new()
+        {
+            Patch = new Dictionary<string, string> { { "ReferenceId", "1" }, { "ReportId", "20" }, { "ReferenceTypeId", "2" }, { "InvoiceTypeId", "0" }, { "Priority", "3" } }
+        };
+
+        await host.SendAsync<ReportDefaultWatermarkSetup>(Patch(), "PATCH");
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+        Assert.Contains(3, update.Values.Values);
+
+        watermarkTaken = true;
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ReportDefaultWatermarkSetup>(Patch(), "PATCH"));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
 }
