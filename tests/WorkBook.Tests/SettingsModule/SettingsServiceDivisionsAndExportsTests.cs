@@ -56,6 +56,24 @@ public class SettingsServiceDivisionsAndExportsTests
     }
 
     [Fact]
+    public async Task A_division_patch_that_keeps_its_name_is_saved_and_one_to_another_divisions_name_is_refused()
+    {
+        using var host = Host();
+        // The stored divisions are 3 "Sales" and 4 "Service": the duplicate check finds "Service" unless it leaves out division 4.
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT TOP 1 1")
+            ? (c.Values.Values.Contains("Service") && !(c.CommandText.Contains("<>") && c.Values.Values.Contains(4)) ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 }) : RecordingConnection.Table(new[] { "x" }))
+            : c.CommandText.Contains("\"Division\"") && c.CommandText.StartsWith("SELECT")
+                ? (c.Values.Values.Contains(3) ? RecordingConnection.Table(new[] { "DivisionId", "DivisionName" }, new object[] { 3, "Sales" }) : RecordingConnection.Table(new[] { "DivisionId", "DivisionName" }, new object[] { 4, "Service" }))
+                : Access();
+
+        await host.SendAsync<SettingsDivisionDTO>(new SettingsDivisionPatchRequest { Patch = new Dictionary<string, string> { { "Id", "4" }, { "Name", "Service" }, { "ExternalNumber", "12" } } }, "PATCH");
+        Assert.Contains(12, Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE")).Values.Values);
+
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<SettingsDivisionDTO>(new SettingsDivisionPatchRequest { Patch = new Dictionary<string, string> { { "Id", "3" }, { "Name", "Service" } } }, "PATCH"));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
     public async Task A_required_field_needs_a_known_property_that_no_other_field_uses()
     {
         bool known = false, used = false;
