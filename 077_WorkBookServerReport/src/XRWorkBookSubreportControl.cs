@@ -62,6 +62,12 @@ namespace WorkBook.Server.Report
             dc.Chk7 = Chk7;
             dc.Chk8 = Chk8;
             dc.Chk9 = Chk9;
+            dc.Chk10 = Chk10;
+            dc.Chk11 = Chk11;
+            dc.Chk12 = Chk12;
+            dc.Chk13 = Chk13;
+            dc.Chk14 = Chk14;
+            dc.Chk15 = Chk15;
             // Strings are copied as they are. A null here stays null in the set, and it is not
             // turned into an empty string.
             dc.Txt1 = Txt1;
