@@ -165,10 +165,10 @@ namespace WorkBook.Agent.Logic
                     throw new Exception("System variable 911 is not a valid link");
 
                 var reportUri = new Uri(baseUri, "report/api");
-                // A base already ending in "/api" is used as is; otherwise "api" replaces the last
-                // segment unless the path ends with a slash.
-                if (!baseUri.AbsolutePath.EndsWith("/api"))
-                    baseUri = new Uri(baseUri, "api");
+                // A base already ending in "/api" is used as is; otherwise "/api" is appended to its
+                // path, with or without a trailing slash.
+                var apiPath = baseUri.AbsolutePath.TrimEnd('/');
+                baseUri = new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
 
                 // transport token
                 var tokenId = Guid.NewGuid();
