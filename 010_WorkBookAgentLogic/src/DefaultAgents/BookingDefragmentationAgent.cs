@@ -93,10 +93,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                         throw new Exception("Booking defragmentation: Basic URL agent paramter is not a valid link");
                     }
-                    // Ensures every endpoint below resolves under the api path. The relative "api"
-                    // replaces the last path segment unless the base ends with a slash.
-                    if (!baseUri.AbsolutePath.EndsWith("/api"))
-                        baseUri = new Uri(baseUri, "api");
+                    // Ensures every endpoint below resolves under the api path. "/api" is appended
+                    // to the base path, with or without a trailing slash, unless it ends with it.
+                    var apiPath = baseUri.AbsolutePath.TrimEnd('/');
+                    baseUri = new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
                     var tokenId = Guid.NewGuid();
                     var ott = new OneTimeToken()
                     {
