@@ -69,10 +69,10 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                         throw new Exception("Cleanup empty approval notifications agent: Basic URL agent paramter is not a valid link");
                     }
-                    // Ensures the endpoints resolve under the api path; without a trailing slash
-                    // the last base segment is replaced by "api".
-                    if (!baseUri.AbsolutePath.EndsWith("/api"))
-                        baseUri = new Uri(baseUri, "api");
+                    // Ensures the endpoints resolve under the api path; "/api" is appended to the
+                    // base path, with or without a trailing slash, unless it ends with it.
+                    var apiPath = baseUri.AbsolutePath.TrimEnd('/');
+                    baseUri = new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
                     var tokenId = Guid.NewGuid();
                     var ott = new OneTimeToken()
                     {
