@@ -198,8 +198,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                         throw new Exception("CalendarImportSync: Basic URL agent paramter is not a valid link");
                     }
 
-                    if (!calculateBasicUrl.AbsolutePath.EndsWith("/api"))
-                        calculateBasicUrl = new Uri(calculateBasicUrl, "api");
+                    var apiPath = calculateBasicUrl.AbsolutePath.TrimEnd('/');
+                    calculateBasicUrl = new UriBuilder(calculateBasicUrl) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
 
                     if (detailLogging)
                         calendarLogger.Log("CalendarImportSync: Creating one time token");
