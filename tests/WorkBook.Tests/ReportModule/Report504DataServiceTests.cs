@@ -81,4 +81,36 @@ public class Report504DataServiceTests
         Assert.Contains(3, tasks.Values.Values);
         Assert.Contains(5, tasks.Values.Values);
     }
+
+    [Fact]
+    public async Task A_plan_report_without_plan_or_job_and_without_tasks_is_empty_with_the_mini_gantt_shown()
+    {
+        using var host = new ModuleTestHost(new Report.Module.ReportModule(), new AccessQueriesPlugin());
+        host.Connection.Answer = cmd =>
+        {
+            var sql = cmd.CommandText;
+            if (sql.StartsWith("SELECT \"RepId\""))
+                return RecordingConnection.Table(new[] { "RepId" }, new object[] { 504 });
+            if (sql.Contains("FROM \"RepParmData\""))
+                return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "Num1", "Num2", "Num3", "Chk1", "Chk2", "Chk3", "Chk4", "Chk5", "Chk6", "Chk7", "Chk8" },
+                    new object[] { 7, 1, 504, null, null, 0, true, true, false, true, false, false, true, true });
+            if (sql.Contains("FROM \"RepParm\""))
+                return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
+                    new object[] { 1, 504, "Num1", "ActiveJobPlanId" }, new object[] { 2, 504, "Num2", "ActiveJobId" },
+                    new object[] { 3, 504, "Num3", "ResLimitId" }, new object[] { 4, 504, "Chk1", "ShowHours" },
+                    new object[] { 5, 504, "Chk2", "ShowRes" }, new object[] { 6, 504, "Chk3", "ShowTaskNote" },
+                    new object[] { 7, 504, "Chk4", "ShowMiniGantt" }, new object[] { 8, 504, "Chk5", "ShowTaskDone" },
+                    new object[] { 9, 504, "Chk6", "ShowTaskStandby" }, new object[] { 10, 504, "Chk7", "ShowLowPriority" },
+                    new object[] { 11, 504, "Chk8", "HideResDone" });
+            if (sql.Contains("DevStatus"))
+                return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 504, "Job plan" });
+            return null;
+        };
+
+        var rows = await host.SendAsync<List<Report504DTO>>(new Report504DataRequest { ReportParameterDataId = 7 }, "GET");
+
+        Assert.Empty(rows);
+        var tasks = host.Connection.Commands.First(x => x.CommandText.Contains("FROM \"Job\""));
+        Assert.DoesNotContain(0, tasks.Values.Values);
+    }
 }
