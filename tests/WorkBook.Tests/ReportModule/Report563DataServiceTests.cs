@@ -48,4 +48,29 @@ public class Report563DataServiceTests
         Assert.All(rows, x => Assert.Equal(new DateTime(2024, 3, 3), x.Oldest));
         Assert.Contains("ORDER BY \"Day\"", host.Connection.Commands.Single(x => x.CommandText.Contains("FROM \"Report563DTO\"")).CommandText);
     }
+
+    [Fact]
+    public async Task A_period_without_day_types_gives_an_empty_report()
+    {
+        using var host = new ModuleTestHost(new Report.Module.ReportModule());
+        host.Connection.Answer = cmd =>
+        {
+            var sql = cmd.CommandText;
+            if (sql.StartsWith("SELECT \"RepId\""))
+                return RecordingConnection.Table(new[] { "RepId" }, new object[] { 563 });
+            if (sql.Contains("FROM \"RepParmData\""))
+                return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "Date1", "Date2" },
+                    new object[] { 7, 1, 563, 1033, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31) });
+            if (sql.Contains("FROM \"RepParm\""))
+                return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
+                    new object[] { 1, 563, "Date1", "Start" }, new object[] { 2, 563, "Date2", "End" });
+            if (sql.Contains("DevStatus"))
+                return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 563, "Day types" });
+            return null;
+        };
+
+        var rows = await host.SendAsync<List<Report563DTO>>(new Report563DataRequest { ReportParameterDataId = 7 }, "GET");
+
+        Assert.Empty(rows);
+    }
 }
