@@ -57,5 +57,12 @@ namespace WorkBook.Tests.Net48.ReportServer
             var misfit = Assert.Throws<ArgumentException>(() => JsonObject.ParseArray("[{\"JobId\":\"twelve\"}]").ToDataTable(Columns()));
             Assert.Contains("Failed to convert twelve to type Int32", misfit.Message);
         }
+
+        [Fact]
+        public void A_date_not_in_the_exact_utc_form_is_refused()
+        {
+            var misfit = Assert.Throws<ArgumentException>(() => JsonObject.ParseArray("[{\"JobId\":\"12\",\"Amount\":\"1.5\",\"Booked\":\"2026-03-15T10:30:00Z\"}]").ToDataTable(Columns()));
+            Assert.Contains("Failed to convert 2026-03-15T10:30:00Z to type DateTime", misfit.Message);
+        }
     }
 }
