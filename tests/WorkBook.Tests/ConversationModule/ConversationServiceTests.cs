@@ -92,6 +92,30 @@ public class ConversationServiceTests
     }
 
     [Fact]
+    public async Task Re_adding_a_resource_that_is_on_the_conversation_updates_its_own_row_and_keeps_its_other_columns()
+    {
+        using var host = Host(new Channels());
+        // Conversation 42 on job 7; resource 5 is on it already (row 9, a favourite with link key "k5").
+        host.Connection.Answer = c =>
+            !c.CommandText.StartsWith("SELECT") ? null
+            : c.CommandText.Contains("FROM \"Conversations\"")
+                ? RecordingConnection.Table(ConversationColumns, new object[] { 42, (int)ConversationReferenceType.Job, 7, 1, false, 1 })
+            : c.CommandText.Contains("FROM \"ConversationsResource\"") && c.CommandText.Contains("GROUP BY")
+                ? RecordingConnection.Table(new[] { "ResourceId", "ConversationId" }, new object[] { 5, 42 })
+            : c.CommandText.Contains("FROM \"ConversationsResource\"")
+                ? RecordingConnection.Table(new[] { "ConvResId", "ConversationId", "ResourceId", "Favorite", "LinkKey" }, new object[] { 9, 42, 5, true, "k5" })
+            : null;
+
+        var added = await host.SendAsync<Dictionary<int, bool>>(new[] { new ConversationAddResourceRequest { ConversationId = 42, ResourceId = 5 } }, "PUT");
+
+        Assert.True(added[5]);
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"ConversationsResource\""));
+        Assert.Equal(9, update.Values["ConvResId"]);
+        Assert.Equal(true, update.Values["Favorite"]);
+        Assert.Equal("k5", update.Values["LinkKey"]);
+    }
+
+    [Fact]
     public async Task Conversation_groups_that_the_system_variables_do_not_allow_are_left_out()
     {
         using var host = Host(new Channels());
