@@ -116,6 +116,22 @@ public class ConversationServiceTests
     }
 
     [Fact]
+    public async Task Attachments_of_private_comments_are_filtered_for_a_portal_user_and_not_for_an_employee()
+    {
+        using var host = Host(new Channels());
+        // A portal user (resource type 10) sees a private comment's attachment only with AccessToPrivateComments; an
+        // employee (type 2) sees it without.
+        host.Session.ResourceTypeId = 10;
+        await host.SendAsync<ConversationsCommentsAttachmentDTO>(new ConversationCommentAttachmentRequest { Id = 3 }, "GET");
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("\"ConversationsComments\".\"IsPrivate\""));
+
+        host.Connection.Commands.Clear();
+        host.Session.ResourceTypeId = 2;
+        await host.SendAsync<ConversationsCommentsAttachmentDTO>(new ConversationCommentAttachmentRequest { Id = 3 }, "GET");
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("\"ConversationsComments\".\"IsPrivate\""));
+    }
+
+    [Fact]
     public async Task Conversation_groups_that_the_system_variables_do_not_allow_are_left_out()
     {
         using var host = Host(new Channels());
