@@ -17,7 +17,7 @@ public class CallaNoFileImportTests
         public string FileName => "import.csv";
         public long ContentLength => text.Length;
         public string ContentType => "text/csv";
-        public Stream InputStream { get; } = new MemoryStream(Encoding.ASCII.GetBytes(text));
+        public Stream InputStream { get; } = new MemoryStream(Encoding.UTF8.GetBytes(text));
     }
 
     private const string Header = "a;order;b;spot;supplier;supplierId;invoice;date;currency;total;job;activity;gross;net\n";
@@ -41,5 +41,16 @@ public class CallaNoFileImportTests
             new CsvFile(Header + "x;B-3;y;S3;Media C;9;INV-3;2026-03-03;DKK;not a number;1;Print;1;1\n")
         }.ParseCSVFiles<CallaNoCreditorInvoiceImportDetail, CallaNoCreditorInvoiceCSVMapping>(';'));
         Assert.Contains("not a number", bad.Message);
+    }
+
+    [Fact]
+    public void Accented_letters_of_a_UTF8_file_are_read_as_they_stand()
+    {
+        var lines = new IHttpFile[]
+        {
+            new CsvFile(Header + "x;B-1;y;S1;M\u00e9di\u00e1 \u00d8st;7;INV-1;2026-03-01;DKK;10;42;Print;10;9\n")
+        }.ParseCSVFiles<CallaNoCreditorInvoiceImportDetail, CallaNoCreditorInvoiceCSVMapping>(';');
+
+        Assert.Equal("M\u00e9di\u00e1 \u00d8st", Assert.Single(lines).SupplierName);
     }
 }
