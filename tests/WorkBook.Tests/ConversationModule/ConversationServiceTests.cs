@@ -132,6 +132,29 @@ public class ConversationServiceTests
     }
 
     [Fact]
+    public async Task A_user_who_may_not_edit_a_global_collection_cannot_change_its_settings()
+    {
+        using var host = Host(new Channels());
+        // An advanced user (not an administrator); setting 4 of global collection 3, made by resource 9.
+        host.Session.UserAccountType = 2;
+        host.Connection.Answer = c =>
+            !c.CommandText.StartsWith("SELECT") ? null
+            : c.CommandText.Contains("FROM \"ConversationCollectionSetting\"")
+                ? RecordingConnection.Table(new[] { "Id", "ConversationCollectionId", "ReferenceType", "ReferenceId" }, new object[] { 4, 3, 1, 5 })
+            : c.CommandText.Contains("FROM \"ConversationCollection\"")
+                ? RecordingConnection.Table(new[] { "Id", "Name", "CreateResourceId", "Type" }, new object[] { 3, "Everyone", 9, (int)ConversationCollectionTypes.Global })
+            : null;
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<ConversationCollectionSetting>(new ConversationCollectionSettingPatchRequest
+        {
+            Patch = new Dictionary<string, string> { { "Id", "4" }, { "ReferenceId", "6" } }
+        }, "PATCH"));
+
+        Assert.Contains("Only administrators", refused.Message);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
     public async Task Conversation_groups_that_the_system_variables_do_not_allow_are_left_out()
     {
         using var host = Host(new Channels());
