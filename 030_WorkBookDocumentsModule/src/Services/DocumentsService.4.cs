@@ -77,7 +77,7 @@ namespace WorkBook.Documents.Module.Services
                     var fileRelativePath = CleanPath(file.FullRelativePath).Remove(0, CleanPath(sourceDirectory.FullRelativePath).Length);
                     while (await destinationStorageProvider.FileExistAsync(DocumentStaticMethods.PathCombine(request.Destination, fileRelativePath)))
                     {
-                        fileRelativePath = fileRelativePath.Substring(0, fileRelativePath.Length - GetExtension(fileRelativePath).Length) + " - Moved" + GetExtension(file.Name);
+                        fileRelativePath = fileRelativePath.Substring(0, fileRelativePath.Length - GetFileName(fileRelativePath).Length) + GetFileNameWithoutExtension(fileRelativePath) + " - Moved" + GetExtension(file.Name);
                     }                    
 
                     var item = new DocumentsFileModifyRequest
