@@ -133,7 +133,7 @@ public partial class SettingsService : WorkBookService
         // the rest of the work.
         await CreateTransactionAsync(async () =>
         {
-            await DeleteExportByIdAsync(export, request.Id);
+            await Db.DeleteByIdAsync<ExportSettings>(request.Id);
 
             #region Logs
 
@@ -170,11 +170,6 @@ public partial class SettingsService : WorkBookService
 
         // Reached only if no step above threw.
         return true;
-    }
-
-    private Task<int> DeleteExportByIdAsync<T>(T export, object id)
-    {
-        return Db.DeleteByIdAsync<T>(id);
     }
 
     #endregion

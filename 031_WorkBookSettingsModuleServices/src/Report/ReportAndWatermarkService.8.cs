@@ -96,18 +96,16 @@ namespace WorkBook.Settings.Module.Services.Report
             // Leaves out names that also appear among this user's unsaved files, so those are
             // listed only once, through the unsaved list below.
             var selectedFileNamesQuery = $"{getUnsavedFileNamesSql} SELECT * FROM ({getAllFilesNamesSql}) AS all_files WHERE FileName NOT IN (SELECT FileName FROM unsaved_files)";
-            var selectedFileNamesCmd = await Db.SqlListAsync<InitialDeleteDTO>(selectedFileNamesQuery, new { UserId = UserSession.UserId, UserCompanyId = UserSession.CompanyId }).ConfigureAwait(false);
+            var selectedFileNames = await Db.SqlListAsync<InitialDeleteDTO>(selectedFileNamesQuery, new { UserId = UserSession.UserId, UserCompanyId = UserSession.CompanyId }).ConfigureAwait(false);
             var reports = await Db.SelectAsync<ReportsWithCustomGraphics>("SELECT ID AS ReportId, Name AS ReportName, CustomLayoutFileName, WatermarkFileName, ID AS ReferenceId FROM RepReportSetup WHERE Removed = 0 AND Active = 1").ConfigureAwait(false);
             // Empty and null names are dropped, so only real file names are returned for removal.
             var unsavedFileNamesToDeleteQuery = getUnsavedFileNamesSql + " SELECT FileName FROM unsaved_files WHERE FileName IS NOT NULL AND FileName <> ''";
-            var unsavedFileNamesToDeleteCmd = await Db.SqlListAsync<string>(unsavedFileNamesToDeleteQuery, new { UserId = UserSession.UserId }).ConfigureAwait(false);
+            var unsavedFileNamesToDelete = await Db.SqlListAsync<string>(unsavedFileNamesToDeleteQuery, new { UserId = UserSession.UserId }).ConfigureAwait(false);
 
             // The file name queries are read before this procedure runs, and the report list is
             // already read by this point.
             using (var cmd = Db.SqlProc("[RepWatermarkAndCustomLayoutDelete]", new { request.ExtraParam }))
                 await cmd.ExecuteNonQueryAsync().ConfigureAwait(false);
-
-            var selectedFileNames = selectedFileNamesCmd;
 
             foreach (var r in reports)
             {                
@@ -137,7 +135,6 @@ namespace WorkBook.Settings.Module.Services.Report
             }
 
             // Delete also any unsaved files
-            var unsavedFileNamesToDelete = unsavedFileNamesToDeleteCmd;
             foreach (var fileName in unsavedFileNamesToDelete)
             {
                 // Unsaved names are returned in CustomLayoutFileName whatever their kind, with no

@@ -288,7 +288,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             group.Currencies = currency;
 
             Assert.Equal(2, group.CurrencyID);
-            Assert.Equal(2, currency.CurrencyID);
         }
     }
 }

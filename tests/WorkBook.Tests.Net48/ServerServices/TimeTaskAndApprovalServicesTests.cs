@@ -90,21 +90,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override Approval.MonthlyTALRATORAdjustmentDataClassesDataContext CreateDataContext() => context;
         }
 
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
         [Fact]
         public void The_personal_expense_service_reads_a_companys_creditors_and_approves_and_edits_entries()
         {

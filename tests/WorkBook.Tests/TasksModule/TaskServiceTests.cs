@@ -60,28 +60,18 @@ public class TaskServiceTests
         Assert.Equal(2, create.Values["TicketStatusId"]);
     }
 
-    [Fact]
-    public async Task Gantt_without_plan_or_tasks_is_refused_before_any_read()
+    [Theory]
+    [InlineData(false)]   // no task list
+    [InlineData(true)]    // an empty task list
+    public async Task Gantt_without_plan_or_tasks_is_refused_before_any_read(bool emptyTaskList)
     {
         using var host = new ModuleTestHost(new TaskModule());
 
         var refused = await Assert.ThrowsAnyAsync<System.Exception>(() =>
-            host.SendAsync<System.Collections.Generic.List<GanttItemVisualization>>(new GanttItemsVisualizationRequest(), "POST"));
+            host.SendAsync<System.Collections.Generic.List<GanttItemVisualization>>(new GanttItemsVisualizationRequest { TaskIds = emptyTaskList ? new() : null }, "POST"));
 
         Assert.Contains("PlanId or TaskIds", refused.Message);
 
-        Assert.Empty(host.Connection.Commands);
-    }
-
-    [Fact]
-    public async Task Gantt_with_an_empty_task_list_and_no_plan_is_refused_before_any_read()
-    {
-        using var host = new ModuleTestHost(new TaskModule());
-
-        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() =>
-            host.SendAsync<System.Collections.Generic.List<GanttItemVisualization>>(new GanttItemsVisualizationRequest { TaskIds = new() }, "POST"));
-
-        Assert.Contains("PlanId or TaskIds", refused.Message);
         Assert.Empty(host.Connection.Commands);
     }
 }

@@ -81,10 +81,7 @@ namespace WorkBook.RestEngine.Authentication.SAML
 
         public void Add(KeyValuePair<string, StringValues> item)
         {
-            foreach (var v in item.Value)
-            {
-                _nameValues.Add(item.Key, v);
-            }
+            Add(item.Key, item.Value);
         }
 
         public void Clear()

@@ -112,7 +112,7 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Code;
         }
-        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "CostingCodeId" ? x : (x.columnName, (string)null, (string)null)), idToName);
+        return GetListOfItemsToConvert(dataToGet, "CostingCodeId", idToName);
     }
 
     private async Task<Dictionary<int, (string oldValue, string value)>> SetScrumSprintNames(List<(string columnName, string oldValue, string value)> dataToGet)
@@ -133,7 +133,7 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Title;
         }
-        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "ScrumSprintId" ? x : (x.columnName, (string)null, (string)null)), idToName);
+        return GetListOfItemsToConvert(dataToGet, "ScrumSprintId", idToName);
     }
 
     private async Task<Dictionary<int, (string oldValue, string value)>> SetTaskProgressNames(List<(string columnName, string oldValue, string value)> dataToGet)
@@ -154,19 +154,19 @@ public class TaskLogVisualizationService : WorkBookService
         {
             idToName[costing.Id] = costing.Title;
         }
-        return GetListOfItemsToConvert(dataToGet.Map(x => x.columnName == "TaskProgressId" ? x : (x.columnName, (string)null, (string)null)), idToName);
+        return GetListOfItemsToConvert(dataToGet, "TaskProgressId", idToName);
     }
 
     /// <summary>
     /// The index key matches the row position in the caller's list. Any row whose old or new value
-    /// parses as an int is included, whatever its column, so callers blank the values of rows from
-    /// other columns before passing them in.
+    /// parses as an int is included, but only rows of the given column.
     /// </summary>
-    private Dictionary<int, (string oldValue, string value)> GetListOfItemsToConvert(List<(string columnName, string oldValue, string value)> dataToGet, Dictionary<int, string> IdToNameDictionary)
+    private Dictionary<int, (string oldValue, string value)> GetListOfItemsToConvert(List<(string columnName, string oldValue, string value)> dataToGet, string columnName, Dictionary<int, string> IdToNameDictionary)
     {
         var dataToUpdate = new Dictionary<int, (string oldValue, string value)>();
         for (int i = 0; i < dataToGet.Count; i++)
         {
+            if (dataToGet[i].columnName != columnName) continue;
             var oldValue = GetParsedValue(dataToGet[i].oldValue);
             var newValue = GetParsedValue(dataToGet[i].value);
             if (oldValue != null || newValue != null)

@@ -124,7 +124,7 @@ namespace WorkBook.Client.Helper
         /// </summary>
         public static bool Implements(object obj, Type ifaceType)
         {
-            return Implements(obj, ifaceType.FullName) || obj.GetType().GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
+            return Implements(obj.GetType(), ifaceType);
         }
 
         /// <summary>

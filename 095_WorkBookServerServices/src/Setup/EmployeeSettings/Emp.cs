@@ -847,14 +847,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
 
         public override string ToString()
         {
-            if(this.CompName == null)
-            {
-                return "";
-            }
-            else
-            {
-                return this.CompName.ToString();
-            }
+            return this.CompName ?? string.Empty;
         }
         
         /// <summary>

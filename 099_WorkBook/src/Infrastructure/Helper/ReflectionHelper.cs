@@ -162,7 +162,7 @@ namespace Infrastructure.Helper {
         public static bool Implements(object obj, Type ifaceType) {
             // Matching is by the interface's full name, not by type identity, so a same-named
             // interface from another assembly also counts.
-            return Implements(obj, ifaceType.FullName) || obj.GetType().GetInterfaces().Any(i => i.FullName == ifaceType.FullName);
+            return Implements(obj.GetType(), ifaceType);
         }
 
         ///<summary>

@@ -379,7 +379,7 @@ namespace WorkBook.Integration.Hmrc.Module.Services
             // acceptedErrorCodes counts as unexpected. That path clears and saves the refresh
             // token through HandleParsedError and returns a failed login. Only an accepted code
             // returns null, which callers read as "expected, carry on".
-            if (parsed == null || (error2 == null && error == null) || (error2 != null && !acceptedErrorCodes.Contains(error2.code)) || (error != null && !acceptedErrorCodes.Contains(error.error)))
+            if (!IsAcceptedError(parsed, acceptedErrorCodes))
             {
                 logger.LogParseErrorNotCredentialsRelated();
                 var reason = new Dictionary<string, string>();
