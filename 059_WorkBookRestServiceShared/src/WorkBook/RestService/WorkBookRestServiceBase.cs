@@ -189,6 +189,8 @@ namespace WorkBook.RestService
 
         public static void ConfigureServices(IServiceCollection services, Microsoft.Extensions.Configuration.IConfiguration configuration)
         {
+            OrmLiteConfiguration.Configure();
+
             services.AddSingleton<IMessageService>(c => new BackgroundMqService());
 
             string connectionString = configuration.GetConnectionString("ConnectionString");
