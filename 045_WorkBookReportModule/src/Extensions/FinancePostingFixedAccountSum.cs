@@ -76,16 +76,18 @@ namespace WorkBook.Report.Module.Extensions
 
         /// <summary>
         /// The balance of each account: the sum of the company's postings on it with a posting date up to ToDate (from
-        /// FromDate when given), in the company currency, times the currency rate factor when a CurrencyId is given.
-        /// Accounts without postings are not in the lookup. (Declared by no file of the first commit; written from its
-        /// callers here and in FinanceReportExtensions.)
+        /// FromDate when given, or for a YearlyBalance from StartDate when given), in the company currency, times the
+        /// currency rate factor when a CurrencyId is given. Accounts without postings are not in the lookup. (Declared by
+        /// no file of the first commit; written from its callers here and in FinanceReportExtensions.)
         /// </summary>
         public async static Task<Dictionary<int, decimal>> GetAccountBalanceLookup(this WorkBookService service, InputParameters inputParameters)
         {
             var query = service.Db.From<FinancePosting>();
             query.Where(x => x.CompanyId == inputParameters.CompanyId && x.PostDate <= inputParameters.ToDate);
-            if (inputParameters.FromDate != null)
-                query.Where(x => x.PostDate >= inputParameters.FromDate);
+            // A year-to-date balance counts from the year's start, with no lower bound when it is not given.
+            var fromDate = inputParameters.YearlyBalance ? inputParameters.StartDate : inputParameters.FromDate;
+            if (fromDate != null)
+                query.Where(x => x.PostDate >= fromDate);
             query.WBIn(x => x.FinanceAccountId, inputParameters.AccountIds);
             query.GroupBy(x => x.FinanceAccountId);
             query.Select(x => new { x.FinanceAccountId, Amount = Sql.Sum(x.Amount) });
