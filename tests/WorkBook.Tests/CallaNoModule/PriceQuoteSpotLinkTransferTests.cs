@@ -32,7 +32,7 @@ public class PriceQuoteSpotLinkTransferTests
         var quoteLink = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("CallaNoJobPriceLinks"));
         Assert.Contains(6, quoteLink.Values.Values);
         Assert.Contains(3, quoteLink.Values.Values);
-        Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("DELETE") && c.CommandText.Contains("CallaNoPriceQuoteLineLinks"));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE") && c.CommandText.Contains("CallaNoPriceQuoteLineLinks"));
         var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("CallaNoPriceQuoteLineLinks"));
         Assert.Contains("s1", insert.Values.Values);
         Assert.Contains(21, insert.Values.Values);

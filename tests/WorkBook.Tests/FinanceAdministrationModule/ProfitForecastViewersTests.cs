@@ -31,7 +31,7 @@ public class ProfitForecastViewersTests
         var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"ProfitForecastDataResponsibleEmployee\""));
         Assert.Contains(insert.Values.Values, v => v is int i && i == 7);
         Assert.DoesNotContain(insert.Values.Values, v => v is int i && i == 8);
-        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("DELETE"));
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         Assert.Contains("ProfitForecastDataResponsibleEmployee", delete.CommandText);
     }
 

@@ -44,7 +44,7 @@ public class JobPricePhaseServiceTests
         var select = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("SELECT DISTINCT \"RecId\""));
         Assert.Contains(1, select.Values.Values);
         Assert.Contains(9, select.Values.Values);
-        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("DELETE"));
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         Assert.Contains("\"JobPricePhase\"", delete.CommandText);
         // The ids go as one table-valued parameter.
         var ids = Assert.IsType<System.Data.DataTable>(Assert.Single(delete.Values.Values));

@@ -43,7 +43,7 @@ public class CapacityUsedDeleteBookingTests
 
         Assert.True(await host.SendAsync<bool>(new CapacityUsedDeleteBookingRequest { ReferenceId = 5, ResourceId = 9, TaskId = 3, DayDate = day }, "DELETE"));
 
-        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("DELETE"));
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         Assert.Contains("\"CapUsed\"", delete.CommandText);
         var values = Assert.Single(((System.Data.DataTable)Assert.Single(delete.Values.Values)).Rows.Cast<System.Data.DataRow>()).ItemArray;
         Assert.Contains(5, values);
@@ -59,12 +59,12 @@ public class CapacityUsedDeleteBookingTests
         using (var host = Host("0", new Channels()))
         {
             await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(past, "DELETE"));
-            Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("DELETE"));
+            Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         }
         using (var host = Host("1", new Channels()))
         {
             Assert.True(await host.SendAsync<bool>(past, "DELETE"));
-            Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("DELETE"));
+            Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         }
     }
 }

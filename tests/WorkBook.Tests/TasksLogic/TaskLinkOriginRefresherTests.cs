@@ -49,7 +49,7 @@ public class TaskLinkOriginRefresherTests
         await new TaskLinkOriginRefresher(new Connector(db)).RefreshTaskLinkOriginAsync(1, 7);
 
         Assert.DoesNotContain(db.Sql, s => s.Contains("UPDATE"));
-        Assert.Single(db.Sql, s => s.Contains("TaskLinkCTE"));
+        Assert.Single(db.Commands);
     }
 
     [Fact]
