@@ -145,6 +145,13 @@ namespace WorkBook.Agent.Logic
             }
         }
 
+        /// <summary>"/api" is appended to the base path, with or without a trailing slash, unless it already ends with it.</summary>
+        internal static Uri ToApiBaseUri(Uri baseUri)
+        {
+            var apiPath = baseUri.AbsolutePath.TrimEnd('/');
+            return new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
+        }
+
         private void LoginAgent()
         {
             lock (loginLock)
@@ -165,10 +172,7 @@ namespace WorkBook.Agent.Logic
                     throw new Exception("System variable 911 is not a valid link");
 
                 var reportUri = new Uri(baseUri, "report/api");
-                // A base already ending in "/api" is used as is; otherwise "/api" is appended to its
-                // path, with or without a trailing slash.
-                var apiPath = baseUri.AbsolutePath.TrimEnd('/');
-                baseUri = new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
+                baseUri = ToApiBaseUri(baseUri);
 
                 // transport token
                 var tokenId = Guid.NewGuid();

@@ -222,7 +222,7 @@ namespace WorkBook.Mail.Module.Services
             HashSet<int> allowedJobsTimeEntry = new HashSet<int>();
 
             // The system variable is set to 1 for the duration of the import and put back to its
-            // previous value after the loop.
+            // previous value when the method ends, also when the import fails.
             if (sys_allowTask != 1)
                 await SetSystemVariable(SystemVariableEnum.TimeRegAllowVacationHoursForProject, 1);
 

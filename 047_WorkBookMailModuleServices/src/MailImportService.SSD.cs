@@ -583,8 +583,9 @@ namespace WorkBook.Mail.Module.Services
                                                                 ORDER BY Job.JobStatusID, Job.JobID", new { refid = request.ReferenceId, userid = this.UserSession.UserId });
                         break;
                     case 2:
-                        // With a job id, type 2 lists the tasks in the job's plans as "task number
-                        // - name #task id", ordered by phase and task number.
+                        // With a job id, type 2 lists the tasks in the job's plans when the user has
+                        // job access (EmpJobAccess), as "task number - name #task id", ordered by
+                        // phase and task number.
                         data = await this.Db.SelectAsync<MailImportMoveVisualization>(@"SELECT Task.TaskId AS Id, CAST(Task.Tno as nvarchar) + ' - ' + Task.TName + ' #'+ CAST(Task.TaskId as nvarchar) AS Text
                                                                 FROM JobPlan
                                                                 INNER JOIN Task ON Task.PlanId = JobPlan.PlanId

@@ -114,7 +114,7 @@ public partial class CallaNoService : WorkBookService
 
         try
         {
-            // Access is checked for every project number before anything is written, so a user
+            // Access is checked for every project number before any group is written, so a user
             // lacking access to any one of them stops the whole approval with no group approved.
             await this.CheckUserAccessImportToJobIds((linesByProjectNumber
                 .Select(line => line.Key))

@@ -78,8 +78,9 @@ public partial class CallaNoService : WorkBookService
         foreach (var kvp in groupByKey)
         {
             // A group from GroupBy always has at least one element, so first is never null. The
-            // date, total, supplier and currency of the whole invoice come from its first line
-            // only. Values on the other lines of the same invoice are ignored.
+            // date, total and currency of the whole invoice come from its first line only (the
+            // supplier is part of the group key, so all lines share it). Values on the other lines
+            // of the same invoice are ignored.
             var first = kvp.FirstOrDefault();
             var invoiceDate = first.InvoiceDate;
             var invoiceNumber = first.InvoiceNumber;

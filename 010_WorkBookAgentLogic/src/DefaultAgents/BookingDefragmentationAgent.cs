@@ -93,10 +93,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                         throw new Exception("Booking defragmentation: Basic URL agent paramter is not a valid link");
                     }
-                    // Ensures every endpoint below resolves under the api path. "/api" is appended
-                    // to the base path, with or without a trailing slash, unless it ends with it.
-                    var apiPath = baseUri.AbsolutePath.TrimEnd('/');
-                    baseUri = new UriBuilder(baseUri) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
+                    // Ensures every endpoint below resolves under the api path.
+                    baseUri = ToApiBaseUri(baseUri);
                     var tokenId = Guid.NewGuid();
                     var ott = new OneTimeToken()
                     {

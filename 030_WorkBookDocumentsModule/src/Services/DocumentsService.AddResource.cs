@@ -246,9 +246,8 @@ namespace WorkBook.Documents.Module.Services
 
         public async Task Put(DocumentsFileUploadSimpleRequest request)
         {
-            // When the body carries no name, the FileName query value is used as sent.
-            string filenameQueryEncoded = Request.QueryString["FileName"];
-            request.FileName = request.FileName ?? filenameQueryEncoded;
+            // A request without FileName falls back to the raw FileName query value.
+            request.FileName ??= Request.QueryString["FileName"];
             if (request.Id <= 0)
             {
                 throw new ArgumentOutOfRangeException(nameof(request.Id), request.Id, GetMessage(MessageEnum.ArgIdRequired));

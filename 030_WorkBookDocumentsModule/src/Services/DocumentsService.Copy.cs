@@ -162,7 +162,7 @@ namespace WorkBook.Documents.Module.Services
 
                 var document = result ?? new Document();
 
-                document.StorageProviderId = request.DestinationProviderId ?? request.Id;
+                document.StorageProviderId = destinationProviderId;
                 document.UniqueId = newFileInfo.UniqueId;
                 document.Name = GetFileName(request.Destination!);
                 document.FullRelativePath = PathCombine(request.Destination!);

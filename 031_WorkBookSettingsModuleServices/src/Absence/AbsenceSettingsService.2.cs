@@ -89,8 +89,8 @@ namespace WorkBook.Settings.Module.Services.Absence
 
                 foreach (var holidayCalendarHeader in holidayCalendarHeaders)
                 {
-                    // Each calendar is recalculated from its earliest new day. Days on the 3rd and
-                    // the 10th of a month give a start date of the 3rd.
+                    // Each calendar is recalculated from its earliest new day through its latest new
+                    // day. Days on the 3rd and the 10th of a month give a start date of the 3rd.
                     var startDate = holidayCalendarHeader.Min(x => x.DayOff);
 
                     var endDate = holidayCalendarHeader.Max(x => x.DayOff);

@@ -77,7 +77,7 @@ public partial class CostingCodeService : WorkBookService
             
         }
 
-        // Access checks run after the hierarchy checks and cover only the codes that were found.
+        // Access checks run after the hierarchy checks.
         await ClientAccessCheck(costDb.Select(x => x.Id).ToList(), resourceId, false);
         await CompanyAccessCheck(costDb.Select(x => x.Id).ToList(), companyId, false);
 

@@ -153,8 +153,7 @@ namespace WorkBook.Settings.Module.Services.Employees
 
                 patch.Apply();
 
-                // Reads by employeeCompany.Id after any change above, so the result reflects the
-                // re-pointed company.
+                // Reads the row back by its Id, which the branch above leaves unchanged.
                 return await Db.SingleByIdAsync<EmployeeCompanyVisualization>(employeeCompany.Id);
             }
 

@@ -42,9 +42,8 @@ namespace WorkBook.Settings.Module.Services.PriceLists
             // validating its value.
             if (changedFields.Count == 0) return po.Current;
 
-            // ParameterValue must be among the changed fields, and any other changed field is
-            // rejected here.
-            if (!changedFields.Contains("ParameterValue") || changedFields.Any(f => f != "ParameterValue")) throw new WorkBookServerException("Only ParameterValue is allowed to be changed");
+            // Only ParameterValue may change; any other changed field is rejected.
+            if (changedFields.Any(f => f != "ParameterValue")) throw new WorkBookServerException("Only ParameterValue is allowed to be changed");
 
             // An empty value or a parameter without a data type skips format checks and is stored
             // as given.

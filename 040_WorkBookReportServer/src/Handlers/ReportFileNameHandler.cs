@@ -159,8 +159,8 @@ namespace WorkBook.Report.Server.Handlers
 					int position;
 					// A %date token is replaced wherever it occurs, including at the very start
 					// of the mask. Each pass replaces every copy of the
-					// matched token. A token with no closing % makes the Substring length negative
-					// and throws.
+					// matched token. A token with no closing % throws: the Substring length is negative,
+					// or zero at the very start of the mask, which Replace rejects.
 					while ((position = filename.IndexOf("%date", 0, StringComparison.InvariantCultureIgnoreCase)) >= 0)
                     {
 						// The token runs from %date to the next %, for example "%date:yyyyMMdd%".

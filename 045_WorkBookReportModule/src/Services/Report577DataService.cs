@@ -553,11 +553,6 @@ namespace WorkBook.Report.Module.Services
 
             foreach (var elimination in eliminationTransactions)
             {
-                // Once every line is used up, later eliminations for this invoice without an exact
-                // line add no rows.
-                if (remainingInvoiceLines.Count == 0 && !eliminationToExactInvoiceLine.ContainsKey(elimination.EliminationTransactionId)) // finished, skip.
-                    continue;
-
                 // setup new Collection
                 var distributedInvoiceLines = new List<ValuesHolder>();
 

@@ -198,8 +198,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
                         throw new Exception("CalendarImportSync: Basic URL agent paramter is not a valid link");
                     }
 
-                    var apiPath = calculateBasicUrl.AbsolutePath.TrimEnd('/');
-                    calculateBasicUrl = new UriBuilder(calculateBasicUrl) { Path = apiPath.EndsWith("/api") ? apiPath : apiPath + "/api" }.Uri;
+                    calculateBasicUrl = AgentAuthentication.ToApiBaseUri(calculateBasicUrl);
 
                     if (detailLogging)
                         calendarLogger.Log("CalendarImportSync: Creating one time token");

@@ -34,10 +34,7 @@ namespace WorkBook.RestEngine.Authentication.SAML
                 // The setter replaces every value for the key, one Add per value, so an empty
                 // value removes the key.
                 _nameValues.Remove(key);
-                foreach (var v in value)
-                {
-                    _nameValues.Add(key, v);
-                }
+                Add(key, value);
             }
         }
 

@@ -19,8 +19,8 @@ public class TaskLogVisualizationService : WorkBookService
         var ret = await Db.SelectAsync(Db.From<TaskLogDayVisualization>()
             .Where(x => x.TaskId == request.Id)
             .OrderByDescending(x => x.LogDate));
-        // The order matters: once a pass turns an id into a name, later passes no longer parse
-        // that value as an int and leave it as it is.
+        // Each pass converts only the rows of its own column (CostingCodeId, ScrumSprintId,
+        // TaskProgressId).
         await SetTaskLogDayData(ret, SetCostinCodeNames);
         await SetTaskLogDayData(ret, SetScrumSprintNames);
         await SetTaskLogDayData(ret, SetTaskProgressNames);

@@ -33,8 +33,10 @@ namespace WorkBook.PersonalExpense.Module.Services
         /// <summary>
         /// Runs every rule against the whole batch and returns one entry per failed rule. An
         /// element can appear several times, because the passes are separate and a failure in one
-        /// pass does not stop the later passes for that element. The passes mutate the input: an
-        /// element given only a TaskId gets its JobId filled in from the task's job plan.
+        /// pass does not stop the later passes for that element, except that an element still
+        /// without a JobId, or whose job or company is not found, is left out of the later passes.
+        /// The passes mutate the input: an element given only a TaskId gets its JobId filled in
+        /// from the task's job plan.
         /// </summary>
         public async System.Threading.Tasks.Task<IEnumerable<TimeEntryAllowedDetailsVisualization>> timeEntryAllowedCheck(List<ElementPostRegistrationRequest> checks)
         {
@@ -695,8 +697,8 @@ namespace WorkBook.PersonalExpense.Module.Services
 
                     var tmpDate = firstDayList[i].Date;
                     int j;
-                    // This adds each of the seven days of the week, starting at the week-start
-                    // date, so the query asks for every day of the week.
+                    // Each listed day and the six days after it are asked for; the list has one
+                    // entry per day of the check date's month, so dates are added more than once.
                     for (j = 0; j < 7; j++)
                     {
                         timeRegistrationDailyApproval.Add(new WBMultiValues() { Id1 = firstDayList[i].ResourceId, Date2 = tmpDate.AddDays(j) });

@@ -135,8 +135,8 @@ namespace WorkBook.PersonalExpense.Module.Services
 
                 if (checks[i].CheckWeek)
                 {
-                    // The weeks are keyed by ResourceId and looked up by EmployeeId, so the entry
-                    // for the employee whose week holds the check date gives the first day of that week.
+                    // The weeks are keyed by ResourceId and looked up by EmployeeId. The list has one
+                    // entry per day, so this is the employee's first listed day within the six days up to the check date.
                     var day = weeks.ContainsKey(checks[i].EmployeeId) ? weeks[checks[i].EmployeeId].FirstOrDefault(x => x.Date.Date <= checks[i].Date.Date && x.Date.Date.AddDays(6) >= checks[i].Date.Date) : null;
                     if (day == null)
                     {

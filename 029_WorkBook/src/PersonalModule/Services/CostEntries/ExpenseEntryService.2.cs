@@ -442,7 +442,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             // This condition holds when the receipt is changed and is present or is being removed.
             // In that case, once the entry is past WaitingForApprove, approvals by other approvers
             // are reset with a comment naming the current user. Admin users skip this reset.
-            if((originalExpenseCostEntry.Changed(x => x.ReceiptFile) || originalExpenseCostEntry.Changed(x => x.ReciptFileId)) && (!string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) || (string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) && originalExpenseCostEntry.Original.ReceiptFile != null)))
+            if(originalExpenseCostEntry.AnyChanged(x => new { x.ReceiptFile, x.ReciptFileId }) && (!string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) || (string.IsNullOrEmpty(originalExpenseCostEntry.Current.ReceiptFile) && originalExpenseCostEntry.Original.ReceiptFile != null)))
             {
                 if (originalExpenseCostEntry.Original.ApprovalStatus > (int)ApprovalStatusEnum.WaitingForApprove)
                 {

@@ -414,7 +414,7 @@ public partial class ExpenseEntryService : WorkBookService
         #region After save events
 
         //Reset the approvals of the other approvers
-        if ((patchDataObject.Changed(x => x.ReceiptFile) || patchDataObject.Changed(x => x.ReciptFileId)) && (!string.IsNullOrEmpty(patchDataObject.Current.ReceiptFile) || patchDataObject.Original.ReceiptFile != null) && patchDataObject.Original.ApprovalStatus > 10 && this.UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin )
+        if (patchDataObject.AnyChanged(x => new { x.ReceiptFile, x.ReciptFileId }) && (!string.IsNullOrEmpty(patchDataObject.Current.ReceiptFile) || patchDataObject.Original.ReceiptFile != null) && patchDataObject.Original.ApprovalStatus > 10 && this.UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin )
         {
             List<ExpenseEntryApprover>? approvedApprovers = await this.Db.SelectAsync(this.Db.From<ExpenseEntryApprover>().Where(x => x.ExpenseEntryId == patchDataObject.Current.Id && x.Deleted == false && x.ResourceId != this.UserSession.UserId));
             var resource = await this.Db.SingleByIdAsync<Employee>(this.UserSession.UserId);

@@ -98,19 +98,11 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                     // (@Initials)".
                     Resource jobOwnerResource = await Db.SingleAsync<Resource>(x => x.Id == UserSession.UserId);
                     // This is done to send a message in a conversation, which is independant of there being any approvel rules or actual approvals
+                    // "¤T3¤" takes the reject comment, or an empty text without one.
                     string message = GetMessage(MessageEnum.ExpenseRejectConversationMessage)
                               .Replace("¤T1¤", expenseEntry.Description)
-                              .Replace("¤T2¤", String.Concat(jobOwnerResource.Name, " (@", jobOwnerResource.Initials, ")"));
-
-                    // Without a comment the "¤T3¤" placeholder is replaced with an empty text.
-                    if (!string.IsNullOrEmpty(request.RejectComment))
-                    {
-                        message = message.Replace("¤T3¤", request.RejectComment);
-                    }
-                    else
-                    {
-                        message = message.Replace("¤T3¤", string.Empty);
-                    }
+                              .Replace("¤T2¤", String.Concat(jobOwnerResource.Name, " (@", jobOwnerResource.Initials, ")"))
+                              .Replace("¤T3¤", request.RejectComment ?? string.Empty);
 
                     // Reference type 1001 ties the conversation to this one entry through
                     // ReferenceId, so each entry keeps its own private thread for rejection notes.

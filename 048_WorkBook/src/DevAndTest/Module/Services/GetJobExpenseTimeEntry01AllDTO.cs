@@ -40,7 +40,6 @@ namespace WorkBook.DevAndTest.Module.Services
         public decimal? CostTotal { get; set; }
         public decimal? SaleTotal { get; set; }
 
-        [Alias("JournNo")]
         public Int32? JournNo { get; set; }
         public DateTime PostDate { get; set; }
         public String EmpCompName { get; set; }

@@ -585,7 +585,6 @@ namespace WorkBook.DevelopmentTesting.Module.Services
 
         public decimal? SaleTotal { get; set; }
 
-        [ServiceStack.DataAnnotations.Alias("JournNo")]
         public int? JournNo { get; set; }
 
         public DateTime PostDate { get; set; }

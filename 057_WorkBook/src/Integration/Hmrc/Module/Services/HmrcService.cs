@@ -376,9 +376,9 @@ namespace WorkBook.Integration.Hmrc.Module.Services
                 // overlap at a boundary; grouping keeps the first status and received date, so the
                 // lookup cannot throw.
                 var newStatusLookup = obligations.GroupBy(x => x.periodKey).ToDictionary(x => x.Key, x => new { x.First().status, x.First().received });
-                // Grouping by period key keeps one obligation per periodKey, so a periodKey returned
+                // DistinctBy keeps the first obligation per periodKey, so a periodKey returned
                 // in two slices is inserted only once.
-                var nonExistent = obligations.Where(obligation => !lookup.ContainsKey(obligation.periodKey)).GroupBy(x => x.periodKey).Select(x => x.First());
+                var nonExistent = obligations.Where(obligation => !lookup.ContainsKey(obligation.periodKey)).DistinctBy(x => x.periodKey);
                 // New obligations still have Id 0 at this point, so they never match a processed
                 // return in the status pass below. They end up as VATReturnRequired unless they
                 // are already filed.
