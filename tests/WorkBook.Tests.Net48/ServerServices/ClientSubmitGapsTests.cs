@@ -2,17 +2,16 @@
 // runs a submit: the change set goes through the service's update/delete methods, and what LINQ to SQL would write is read
 // from the data context's pending changes in place of saving them (no database is opened).
 using System;
-using System.IO;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.SchedulingBook.ResourceBooking;
 using WorkBook.Server.Services.TaskControl;
 using WorkBook.Server.Services.Todo.Approval;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -56,22 +55,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public System.Data.Linq.ChangeSet Pending;
             protected override MonthlyTALRATORAdjustmentDataClassesDataContext CreateDataContext() => Context;
             protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
-        }
-
-        // The service is made within a request (its constructor reads the site's connection string).
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         private static void Submit(DomainService service, params ChangeSetEntry[] entries)

@@ -6,17 +6,16 @@ using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly.CurrencyRealizedGainLoss;
 using WorkBook.Server.Services.Home.QuickTimeReg;
 using WorkBook.Server.Services.Search;
 using WorkBook.Server.Services.Selvovo;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -82,21 +81,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly ResourceTicketDataClassesDataContext Context = new ResourceTicketContext();
             protected override ResourceTicketDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]

@@ -4,13 +4,12 @@
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.FinanceAdministrator.Weekly;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -34,14 +33,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly DebtorReminderManagementDataClassesDataContext Context = new RemindersContext();
             protected override DebtorReminderManagementDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action action)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try { action(); } finally { HttpContext.Current = null; }
         }
 
         // The service opens a general ledger context from the configured connection when it is made, so only its

@@ -8,10 +8,8 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 using DataCopy = WorkBook.Server.Services.JobBook.Scheduling.DataCopy;
@@ -77,21 +75,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             public CopyService(IDbConnection connection) : this(new CopyContext(connection)) { }
             private CopyService(CopyContext context) { Context = context; }
             protected override DataCopy.JobSchedulingTaskDataCopyDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action run)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                run();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]

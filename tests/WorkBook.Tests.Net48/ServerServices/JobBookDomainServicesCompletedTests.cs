@@ -6,14 +6,13 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
-using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
-using System.Web;
 using Xunit;
 using JobBook = WorkBook.Server.Services.JobBook;
 using JobList = WorkBook.Server.Services.JobBook.JobList;
 using JobScheduling = WorkBook.Server.Services.JobBook.JobScheduling;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -46,21 +45,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly BookContext Context = new BookContext();
             protected override JobBook.JobBookDataClassesDataContext CreateDataContext() => Context;
-        }
-
-        private static void InRequest(Action run)
-        {
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                run();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
         }
 
         [Fact]

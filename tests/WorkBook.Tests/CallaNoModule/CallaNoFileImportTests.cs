@@ -27,12 +27,14 @@ public class CallaNoFileImportTests
     {
         var lines = new IHttpFile[]
         {
-            new CsvFile(Header + "x;B-1;y;S1;Media A;7;INV-1;2026-03-01;DKK;125.50;42;Print;100.25;90\n"),
+            new CsvFile(Header + "x;B-1;y;S1;M\u00e9di\u00e1 \u00d8st;7;INV-1;2026-03-01;DKK;125.50;42;Print;100.25;90\n"),
             new CsvFile(Header + "x;B-2;y;S2;Media B;8;INV-2;2026-03-02;EUR;10;;Radio;10;9\n")
         }.ParseCSVFiles<CallaNoCreditorInvoiceImportDetail, CallaNoCreditorInvoiceCSVMapping>(';');
 
         Assert.Equal(new[] { "B-1", "B-2" }, lines.ConvertAll(x => x.CallaNoOrderNumber));
         Assert.Equal(125.50m, lines[0].TotalInvoiceAmount);
+        // The accented letters of the UTF-8 file are read as they stand.
+        Assert.Equal("M\u00e9di\u00e1 \u00d8st", lines[0].SupplierName);
         Assert.Equal(42, lines[0].JobId);
         Assert.Null(lines[1].JobId);
 
@@ -41,16 +43,5 @@ public class CallaNoFileImportTests
             new CsvFile(Header + "x;B-3;y;S3;Media C;9;INV-3;2026-03-03;DKK;not a number;1;Print;1;1\n")
         }.ParseCSVFiles<CallaNoCreditorInvoiceImportDetail, CallaNoCreditorInvoiceCSVMapping>(';'));
         Assert.Contains("not a number", bad.Message);
-    }
-
-    [Fact]
-    public void Accented_letters_of_a_UTF8_file_are_read_as_they_stand()
-    {
-        var lines = new IHttpFile[]
-        {
-            new CsvFile(Header + "x;B-1;y;S1;M\u00e9di\u00e1 \u00d8st;7;INV-1;2026-03-01;DKK;10;42;Print;10;9\n")
-        }.ParseCSVFiles<CallaNoCreditorInvoiceImportDetail, CallaNoCreditorInvoiceCSVMapping>(';');
-
-        Assert.Equal("M\u00e9di\u00e1 \u00d8st", Assert.Single(lines).SupplierName);
     }
 }

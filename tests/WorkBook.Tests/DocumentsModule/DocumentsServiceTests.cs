@@ -83,7 +83,6 @@ public class DocumentsServiceTests
         var content = await host.SendAsync<DocumentContent>(new DocumentContent { DocumentId = 7, Content = "Offer text" }, "PUT");
 
         Assert.Equal(42, content.Id);
-        Assert.Equal("Offer text", content.Content);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Report;
@@ -20,19 +21,9 @@ public class Report563DataServiceTests
     public async Task The_day_types_carry_the_oldest_day_and_the_weekday_text_with_sunday_as_seven()
     {
         using var host = new ModuleTestHost(new Report.Module.ReportModule());
-        host.Connection.Answer = cmd =>
+        host.Connection.Answer = Answer(cmd =>
         {
             var sql = cmd.CommandText;
-            if (sql.StartsWith("SELECT \"RepId\""))
-                return RecordingConnection.Table(new[] { "RepId" }, new object[] { 563 });
-            if (sql.Contains("FROM \"RepParmData\""))
-                return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "Date1", "Date2" },
-                    new object[] { 7, 1, 563, 1033, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31) });
-            if (sql.Contains("FROM \"RepParm\""))
-                return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
-                    new object[] { 1, 563, "Date1", "Start" }, new object[] { 2, 563, "Date2", "End" });
-            if (sql.Contains("DevStatus"))
-                return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 563, "Day types" });
             if (sql.Contains("FROM \"wbEnum\""))
                 return RecordingConnection.Table(new[] { "EnumHdrId", "EnumVal", "EnumDesc" },
                     new object[] { 85, 1, "Monday" }, new object[] { 85, 7, "Sunday" });
@@ -40,7 +31,7 @@ public class Report563DataServiceTests
                 return RecordingConnection.Table(new[] { "DayTypeId", "EmpName", "Day" },
                     new object[] { 1, "Adams", new DateTime(2024, 3, 4) }, new object[] { 2, "Adams", new DateTime(2024, 3, 3) });
             return null;
-        };
+        });
 
         var rows = await host.SendAsync<List<Report563DTO>>(new Report563DataRequest { ReportParameterDataId = 7 }, "GET");
 
@@ -53,24 +44,27 @@ public class Report563DataServiceTests
     public async Task A_period_without_day_types_gives_an_empty_report()
     {
         using var host = new ModuleTestHost(new Report.Module.ReportModule());
-        host.Connection.Answer = cmd =>
-        {
-            var sql = cmd.CommandText;
-            if (sql.StartsWith("SELECT \"RepId\""))
-                return RecordingConnection.Table(new[] { "RepId" }, new object[] { 563 });
-            if (sql.Contains("FROM \"RepParmData\""))
-                return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "Date1", "Date2" },
-                    new object[] { 7, 1, 563, 1033, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31) });
-            if (sql.Contains("FROM \"RepParm\""))
-                return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
-                    new object[] { 1, 563, "Date1", "Start" }, new object[] { 2, 563, "Date2", "End" });
-            if (sql.Contains("DevStatus"))
-                return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 563, "Day types" });
-            return null;
-        };
+        host.Connection.Answer = Answer(_ => null);
 
         var rows = await host.SendAsync<List<Report563DTO>>(new Report563DataRequest { ReportParameterDataId = 7 }, "GET");
 
         Assert.Empty(rows);
     }
+
+    /// <summary>Report 563 for March 2024; the day types and weekday texts come from data.</summary>
+    private static Func<RecordingCommand, DataTable> Answer(Func<RecordingCommand, DataTable> data) => cmd =>
+    {
+        var sql = cmd.CommandText;
+        if (sql.StartsWith("SELECT \"RepId\""))
+            return RecordingConnection.Table(new[] { "RepId" }, new object[] { 563 });
+        if (sql.Contains("FROM \"RepParmData\""))
+            return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "Date1", "Date2" },
+                new object[] { 7, 1, 563, 1033, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31) });
+        if (sql.Contains("FROM \"RepParm\""))
+            return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
+                new object[] { 1, 563, "Date1", "Start" }, new object[] { 2, 563, "Date2", "End" });
+        if (sql.Contains("DevStatus"))
+            return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 563, "Day types" });
+        return data(cmd);
+    };
 }

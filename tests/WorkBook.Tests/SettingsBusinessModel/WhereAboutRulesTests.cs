@@ -21,21 +21,14 @@ public class WhereAboutRulesTests
     [Fact]
     public void HoursLoggedCountsWholeDaysForAllDayAndExactSpanOtherwise()
     {
-        var allDay = EmployeeWhereAbout.Create(1, 2, "", new DateTime(2025, 3, 3), new DateTime(2025, 3, 5), null, false, 0).Value;
+        // An all-day record counts every calendar day whatever its times of day.
+        var allDay = EmployeeWhereAbout.Create(1, 2, "", new DateTime(2025, 3, 3, 12, 0, 0), new DateTime(2025, 3, 5, 8, 0, 0), null, false, 0).Value;
         var timed = EmployeeWhereAbout.Create(1, 2, "", new DateTime(2025, 3, 3, 8, 0, 0), new DateTime(2025, 3, 3, 11, 30, 0), null, false, 0, allDay: false).Value;
 
         Assert.True(allDay.AllDay);
         Assert.Equal(72, allDay.HoursLogged);
         Assert.Equal(3.5, timed.HoursLogged);
         Assert.Null(allDay.Comment);
-    }
-
-    [Fact]
-    public void HoursLoggedOfAnAllDayRecordCountsEveryCalendarDayWhateverItsTimesOfDay()
-    {
-        var allDay = EmployeeWhereAbout.Create(1, 2, "", new DateTime(2025, 3, 3, 12, 0, 0), new DateTime(2025, 3, 5, 8, 0, 0), null, false, 0).Value;
-
-        Assert.Equal(72, allDay.HoursLogged);
     }
 
     [Fact]

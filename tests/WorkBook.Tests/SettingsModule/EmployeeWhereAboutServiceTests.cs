@@ -94,8 +94,8 @@ public class EmployeeWhereAboutServiceTests
     [Fact]
     public async Task An_employee_without_setup_rights_cannot_delete_or_set_another_employees_current_whereabout()
     {
-        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule(), new ResourceAccessPlugin());
-        host.Container.Register<INotificationSinkFactory>(new Channels());
+        using var host = NewHost();
+        host.RegisterService<ResourceAccess>();
         host.Session.UserAccountType = 3;
         // Employee 7 exists and is visible to the caller.
         host.Connection.Answer = c => RecordingConnection.Table(new[] { "Id" }, new object[] { 7 });
@@ -114,11 +114,6 @@ public class EmployeeWhereAboutServiceTests
     public class ResourceAccess : ServiceStack.Service
     {
         public WorkBook.Shared.ServiceModel.DTO.Core.GenericBoolResponse Get(WorkBook.Shared.ServiceModel.Requests.Resources.ResourceAccessCheckRequest request) => new() { Value = true };
-    }
-
-    private sealed class ResourceAccessPlugin : ServiceStack.IPlugin
-    {
-        public void Register(ServiceStack.IAppHost appHost) => appHost.RegisterService(typeof(ResourceAccess));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink
