@@ -87,7 +87,7 @@ public partial class ConversationService : WorkBookService
                     LEFT OUTER JOIN Teams team ON team.ResourceId = c.TeamId
                     LEFT OUTER JOIN TeamMember tm ON tm.TeamResourceId = c.TeamId
                     JOIN ResourceAclUser acluser ON acluser.ResourceId = con.ConversationResourceId 
-                        AND acluser.ResourceRole != '{ResourceUserRole.None}'
+                        AND acluser.ResourceRole != {(int)ResourceUserRole.None}
                     JOIN SCHEMA_3.func_GetResourcesWithUserPermissions() pset ON (pset.ResourceId = con.ConversationResourceId
                         AND pset.RequestId = {request.Id} AND pset.UserResourceId = {UserAuthId} AND pset.View = 1 
                         {_sqlByQueryString(request.SearchCriteria)}
@@ -175,7 +175,7 @@ public partial class ConversationService : WorkBookService
                     r.ConversationResourceReferenceTypeId,
                     r.ParentResourceId,
                     Active = r.ConversationResourceReferenceTypeId == ConversationResourceReferenceTypes.Team &&
-                             Sql.Custom($"COALESCE((Select IsActive from TeamUsers where TeamResourceId = {Sql.Cast(conversationItems.First().TeamId, Sql.INT)} and ResourceId = {Sql.Cast(ConversationResourceReferenceTypes.Team + ":" + DataSource.Id + ":" + UserAuthId + ":" + conversationItems.First().TeamId, Sql.INT)}), {(int)TeamMemberStatus.Active}) = {(int)TeamMemberStatus.Active}")
+                             Sql.Custom($"COALESCE((Select tu.IsActive from TeamUsers tu join Conversations cv on cv.ConversationResourceId = ConversationsResources.ConversationResourceId where tu.TeamResourceId = cv.TeamId and tu.ResourceId = CONCAT('{ConversationResourceReferenceTypes.Team}:{DataSource.Id}:{UserAuthId}:', cv.TeamId)), {(int)TeamMemberStatus.Active}) = {(int)TeamMemberStatus.Active}")
                 })
         )).ToLookup(r => r.ConversationResourceId);
 
@@ -245,7 +245,7 @@ public partial class ConversationService : WorkBookService
         int accessRole;
         if (!sharePoints)
         {
-            var otherUs = await Db.LoadSelectAsync<User>(x => x.Id == request.CreatedBy);
+            var otherUs = await Db.LoadSelectAsync<User>(x => x.ResourceId == request.CreatedBy);
             var o = otherUs.FirstOrDefault();
             if (o != null)
                 userResourceId = o.ResourceId;
@@ -408,7 +408,7 @@ public partial class ConversationService : WorkBookService
                     originalInviteeAccessList = null; // Use access role IDs from resource ACL for public
 
                 if (resource.AccessMask == ResourceUserRole.PublicRole)
-                    originalInviteeAccessList = await Db.SelectAsync<KeyValuePair<int, int>>(Db
+                    originalInviteeAccessList = await Db.KeyValuePairsAsync<int, int>(Db
                         .From<ResourceAclUser>()
                         .Where(x => x.ResourceId == convId.GetValueOrDefault())
                         .Select(x => new { x.ResourceId, Value = x.AccessRole }));
@@ -433,7 +433,7 @@ public partial class ConversationService : WorkBookService
                 else
                 {
                     // Process the resource access list if the conversation is private 
-                    if (request.ToPublic == false && request.ToEveryone == false)
+                    if (!request.ToPublic.GetValueOrDefault() && !request.ToEveryone.GetValueOrDefault())
                         await _insertIntoConversationsResourcesAsync(request, convId.GetValueOrDefault(), sharePoints,
                             ignoreAccess, ignoreResourceMentions, currentUserMarkUnread, convRef);
                 }
@@ -465,6 +465,7 @@ public partial class ConversationService : WorkBookService
             {
                 AccessRole = currentAccessRole,
                 ParentResourceId = null,
+                Public = list?.Public,
                 PublicConversation =
                     list?.PublicConversation ?? (request.ToPublic.GetValueOrDefault() || !string.IsNullOrEmpty(publicToken) ? true : (bool?)null),
                 PublicToken = request.PublicToken ?? publicToken ?? null,
