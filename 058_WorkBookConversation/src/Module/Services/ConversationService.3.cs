@@ -317,7 +317,7 @@ namespace WorkBook.Conversation.Module.Services
                 }
                 // Someone leaving a private conversation must leave at least one other valid user
                 // on it, so the conversation is never left with no one subscribed.
-                if (request.ResourceId == UserSession.UserId)
+                if (unsubscriberes == UserSession.UserId)
                 {
                     if (!await AnyOtherValidUserOnConversation(conversation.Id))
                     {
