@@ -271,7 +271,7 @@ namespace WorkBook.Conversation.Module.Services {
                 }
                 else {
                     sqlFrom += "ConversationsComments.ConvComId = Conversations.LastConvComId AND ((Conversations.IsPrivate = 0 AND Conversations.RefType != 16) OR EXISTS (\r\n" +
-                                    "                                    SELECT ConvResId FROM ConversationsResource WHERE ConversationsResource.ResourceId = @ResourceId\r\n" +
+                                    "                                    SELECT ConvResId FROM ConversationsResource WHERE ConversationsResource.ResourceId = @ResourceId AND ConversationsResource.ConversationId = Conversations.ConversationId\r\n" +
                                     "                                ))";
                     query.Params.Add(new OrmLiteDataParameter { DbType = DbType.Int32, Value = UserSession.UserId, ParameterName = "ResourceId" });
                 }
