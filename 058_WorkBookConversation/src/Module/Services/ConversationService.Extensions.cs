@@ -84,13 +84,16 @@ public partial class ConversationService
 
 		await SetCommentVisibility(request.ConversationId, request.CommentId, async (comment) =>
 		{
+			comment.HiddenDate = DateTime.UtcNow;
+			comment.HiddenByResourceId = UserSession.UserId;
+
 			// Passes only the changed columns, so other fields of the comment keep their stored
 			// values.
 			await Db.ParameterizeUpdateAsync<ConversationsCommentsDTO>(new
 			{
-				Id = request.CommentId,
-				HiddenDate = DateTime.UtcNow,
-				HiddenByResourceId = UserSession.UserId
+				comment.Id,
+				comment.HiddenDate,
+				comment.HiddenByResourceId
 			}, null, true);
 		});
 
