@@ -306,7 +306,7 @@ namespace WorkBook.Core.Module.Services
         public async Task<bool> Post(ReminderPushRequest request)
         {
             // Runs first so reminders on closed tasks become dated reminders; they are also added
-            // to the list by hand because the due query reads with its own snapshot.
+            // to the list by hand when the due query does not already return them.
             var remindersOnClosedTasks = await ConvertTaskClosureReminders();
 
             var reminderQuery = Db.From<Reminder>();
@@ -332,7 +332,7 @@ namespace WorkBook.Core.Module.Services
                 // Clone keeps the select from changing reminderQuery before it is reused for the
                 // delete.
                 var due = await Db.SelectAsync(reminderQuery.Clone());
-                due.AddRange(remindersOnClosedTasks);
+                due.AddRange(remindersOnClosedTasks.Where(c => due.All(d => d.Id != c.Id)).ToList());
                 foreach (var r in due) 
                 {
                     try
