@@ -148,9 +148,9 @@ namespace WorkBook.RestService.Shared.ExceptionHandlers
 
         private async Task HandleConversation(Exception exception, IRequest req)
         {
-            // The cast throws unless the item was set, which the notification fallback does; a
-            // Conversation error type sent directly needs the item set elsewhere.
-            var repetitive = (bool)req.Items["OnlyMessageToCurrentUser"];
+            // The item is set by the notification fallback; a Conversation error type sent
+            // directly without it is treated as not repetitive.
+            var repetitive = req.Items.ContainsKey("OnlyMessageToCurrentUser") && (bool)req.Items["OnlyMessageToCurrentUser"];
             var messageOnlyToUser = false;
 
             var playBookLineExecutionString = "";
