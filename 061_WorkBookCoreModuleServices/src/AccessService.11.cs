@@ -23,7 +23,7 @@ public partial class AccessService : WorkBookService
 		if (request.AccessRoleId is not null)
 		{
 			var accessRole = await Db.SingleByIdAsync<ApplicationAccessRole>(request.AccessRoleId);
-			var userType = accessRole.UserType;
+			var userType = accessRole?.UserType;
 
 			var result = Db.From<AccessRequest>();
 
