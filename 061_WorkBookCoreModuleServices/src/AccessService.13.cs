@@ -25,7 +25,7 @@ namespace WorkBook.Core.Module.Services
     /// Service responsible for all actions related to application accesses.
     /// </summary>
     [Authenticate]
-    public class AccessService : WorkBookService
+    public partial class AccessService : WorkBookService
     {
         /// <summary>
         /// Generates a version Id value.
