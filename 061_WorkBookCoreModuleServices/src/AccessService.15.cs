@@ -128,11 +128,11 @@ namespace WorkBook.Core.Module.Services
             // inserted and recalculated.
             if (await Db.ExistsAsync(sq))
             {
-                // Joining the query builder itself relies on its string form; the ids are not
-                // fetched first.
-                string inClause = string.Join(",", Db.From<WorkBook.Shared.ServiceModel.DTO.Core.Access.ApplicationElementApplicationGroupStructure>()
+                // The element ids are fetched first and then joined into the id list.
+                var elementIds = await Db.ColumnAsync<int?>(Db.From<WorkBook.Shared.ServiceModel.DTO.Core.Access.ApplicationElementApplicationGroupStructure>()
                                                                       .Where(x => request.GroupIds!.Contains(x.ApplicationGroupStructureId!.Value))
                                                                       .SelectDistinct(x => x.ApplicationElementId));
+                string inClause = string.Join(",", elementIds.Where(x => x != null));
                 await Db.ExecuteAsync($"DELETE asa FROM ApplicationStructureAccess AS asa INNER JOIN ApplicationStructure as2 ON asa.Structureid = as2.id WHERE asa.AccessRoleId = {request.AccessRoleId} AND as2.ElementId IN ({inClause})");
             }
             else
