@@ -176,6 +176,9 @@ namespace WorkBook.Core.Module.Services
                 var l10N = AppHost.ResolveService<WorkBook.Resources.DataAccess.L10N>(Request);
                 var l10nUi = l10N.L10nUi;
 
+                //Save the role, so we have it's id
+                Db.Save(role);
+
                 int destinationApplicationGroupId;
                 // This branch tests request.UserType, not role.UserType, so for a copied role the
                 // branch taken here can differ from the ResourceType chosen above.
@@ -188,8 +191,8 @@ namespace WorkBook.Core.Module.Services
                     var suppliersApplicationGroupId = Db.Single(Db.From<ApplicationGroup>().Where(group => group.ResourceEntityTableName == "suppliers"))?.Id ?? (int)ApplicationGroupEnum.View;
 
                     // Most presentation fields are copied from the View group so the new page
-                    // group looks and orders like it. PassRule is formatted with role.Id, and the
-                    // role is only saved further down.
+                    // group looks and orders like it. PassRule is formatted with role.Id, which
+                    // was saved above.
                     var applicationGroup = new ApplicationGroup
                     {
                         Name = role.Name,
@@ -273,9 +276,6 @@ namespace WorkBook.Core.Module.Services
                 }
 
                 var modules = Db.Select<ApplicationModule>(Db.From<ApplicationModule>());
-
-                //Save the role, so we have it's id
-                Db.Save(role);
 
                 if (request.Workbook)
                 {
