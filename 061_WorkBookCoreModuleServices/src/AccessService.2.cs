@@ -74,8 +74,8 @@ namespace WorkBook.Core.Module.Services
         {
             WbMasterCheck();
             var po = await this.PatchObject<ApplicationGroupStructure>(_userSessionProvider, request.Patch);
-            // Only a direct self-reference is rejected here; longer loops are caught later by
-            // groupRecurse when the tree is walked.
+            // A direct self-reference is rejected here; a parent taken from the group's own
+            // descendants is rejected below when the parent field changes.
             if (po.Current.ApplicationGroupStructureId == po.Current.Id)
             {
                 throw new WorkBookMessageException("The element can not be the parent of it self.");
@@ -94,6 +94,10 @@ namespace WorkBook.Core.Module.Services
                 if (po.Current.ApplicationGroupStructureId == null)
                 {
                     throw new WorkBookMessageException("The parent can not be null.");
+                }
+                if ((await recurseGroupsFromId(po.Current.Id)).Contains(po.Current.ApplicationGroupStructureId.Value))
+                {
+                    throw new WorkBookMessageException("The parent can not be one of the element's own descendants.");
                 }
             }
             await CreateTransactionAsync(async () =>
