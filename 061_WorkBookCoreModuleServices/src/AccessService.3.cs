@@ -39,7 +39,8 @@ namespace WorkBook.Core.Module.Services
         [RequiredRole("1")]
         public async Task<ApplicationAccessRole?> Post(ApplicationAccessRole role)
         {
-            if (role.UserType == (int)UserTypeEnum.SystemAdmin)
+            var storedRole = await Db.SingleByIdAsync<ApplicationAccessRole>(role.Id);
+            if (role.UserType == (int)UserTypeEnum.SystemAdmin || storedRole?.UserType == (int)UserTypeEnum.SystemAdmin)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.AccessRoleCannotBeSystemAdminToEdit), MessageEnum.AccessRoleCannotBeSystemAdminToEdit);
 
             // Only null and "" are rejected; a name made only of whitespace passes.
@@ -218,10 +219,10 @@ namespace WorkBook.Core.Module.Services
 
 
                 var applicationGroupStructureExpression = Db.From<ApplicationGroupStructure>();
-                // The switch is on request.UserType, not role.UserType. When copying, these can
-                // differ, and the group structures are chosen by the requested type. A type
+                // The switch is on role.UserType, so when copying the group structures follow the
+                // source role's type. A type
                 // matched by no case adds no filter, so every group structure is linked.
-                switch (request.UserType)
+                switch (role.UserType)
                 {
                     case ((int)UserTypeEnum.AdvancedUser):
                         applicationGroupStructureExpression.Where(x => x.AdvancedUserAccess == true);
