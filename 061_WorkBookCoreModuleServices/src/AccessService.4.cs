@@ -97,8 +97,10 @@ namespace WorkBook.Core.Module.Services
                     quickRequestsExp.Where<ApplicationAccessRoleAccessRequest>(x => x.ApplicationAccessRoleId == fromAccessRoleId);
                     var quickRequests = await Db.SelectAsync<ApplicationAccessRoleAccessRequest>(quickRequestsExp);
 
-                    // The target role's existing requests are not cleared first, so repeating a
-                    // copy can add the same requests again.
+                    // The target's rows for the copied requests are cleared first, so repeating a
+                    // copy does not add the same requests again.
+                    var copiedRequestIds = quickRequests.Select(x => x.AccessRequestId).ToList();
+                    await Db.DeleteAsync<ApplicationAccessRoleAccessRequest>(x => x.ApplicationAccessRoleId == toAccessRoleId && copiedRequestIds.Contains(x.AccessRequestId));
                     foreach (var qr in quickRequests)
                     {
                         qr.ApplicationAccessRoleId = toAccessRoleId;
