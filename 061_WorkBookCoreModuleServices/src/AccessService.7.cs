@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 namespace WorkBook.Core.Module.Services
 {
     [Authenticate]
-    public class AccessService : WorkBookService
+    public partial class AccessService : WorkBookService
     {
         #region Service Methods
 
