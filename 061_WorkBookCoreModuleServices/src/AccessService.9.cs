@@ -27,7 +27,7 @@ namespace WorkBook.Core.Module.Services
     /// WbMasterCheck first.
     /// </summary>
     [Authenticate]
-    public class AccessService : WorkBookService
+    public partial class AccessService : WorkBookService
     {
         private async Task CopyAccessRoleAsync(int fromAccessRoleId, int toAccessRoleId, bool copyGroups, bool copyRequests, bool copyOverrides)
         {
