@@ -155,11 +155,11 @@ public partial class ActivityService : WorkBookService
                     var addedIds = newIds.Except(oldIds).ToArray();
                     var nonModifiedIds = oldIds.Intersect(newIds).ToArray();
 
-                    // Removing any relation flagged NoDelete is not applied; the message is only
-                    // collected here and the remaining steps for this activity still run.
+                    // Removing any relation flagged NoDelete is refused, and the whole batch is
+                    // rolled back.
                     if (oldCompanyActivities.Any(x => x.NoDelete == true && removedIds.Contains(x.CompanyId)))
                     {
-                        validationMessages.Add(MessageEnum.ActivityCannotUnlinkCreditor);
+                        throw new WorkBookMessageException(this.GetMessage(MessageEnum.ActivityCannotUnlinkCreditor), MessageEnum.ActivityCannotUnlinkCreditor);
                     }
                     else if (removedIds.Any())
                     {
@@ -169,14 +169,15 @@ public partial class ActivityService : WorkBookService
                     }
 
 
-                    // Additions are inserted even when removals were refused for this activity.
+                    // Additions are inserted after any removals for this activity.
                     if (addedIds.Any())
                     {
                         await Db.InsertAllAsync(addedIds.Select(x =>
                             new ActivityCompanyRelation
                             {
                                 ActivityId = patch.Current.Id,
-                                CompanyId = x
+                                CompanyId = x,
+                                IsDefaultTaxSupplier = patch.Current.CompanyActivities.First(y => y.CompanyId == x).IsDefaultTaxSupplier
                             })).ConfigureAwait(false);
                     }
 
