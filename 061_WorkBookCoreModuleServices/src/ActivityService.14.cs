@@ -80,7 +80,7 @@ public partial class ActivityService : WorkBookService
 
     public async Task<bool> Post(ActivityReplaceRequest request)
     {
-        using var cmd = Db.SqlProc("ActReplace", new { UserId = UserSession.UserId, Id = request.Id, NewId = request.NewId, IsUpdated = 0 });
+        using var cmd = Db.SqlProc("ActReplace", new { UserId = UserSession.UserId, Id = request.Id, NewId = request.NewId });
         // Registers IsUpdated as an output parameter so the procedure can report whether the
         // replacement took effect; its value is read back after execution.
         var updated = cmd.AddParam("IsUpdated", direction: ParameterDirection.Output, dbType: DbType.Boolean);
