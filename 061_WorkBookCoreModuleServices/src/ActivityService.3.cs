@@ -200,7 +200,7 @@ namespace WorkBook.Core.Module.Services
                         .WBMultiIn(
                             x => x.ActivityId,
                             x => x.CompanyId,
-                            disallowMaterialPatches.Select(x => new WBMultiIds(x.Current.Id, x.Current.CompanyId)
+                            disallowMaterialPatches.Select(x => new WBMultiIds(x.Current.ActivityId, x.Current.CompanyId)
                             ))
                         ;
                     // A single existence query covers all patches, so one match adds one message
@@ -221,7 +221,7 @@ namespace WorkBook.Core.Module.Services
                         .WBMultiIn(
                             x => x.CreditorActivityId,
                             x => x.CompanyId,
-                            disallowExpensePatches.Select(x => new WBMultiIds(x.Current.Id, x.Current.CompanyId)
+                            disallowExpensePatches.Select(x => new WBMultiIds(x.Current.ActivityId, x.Current.CompanyId)
                             ))
                         ;
                     if (await ServiceStackHacks.ExistsAsync(Db, financialPartnerQuery))
