@@ -150,9 +150,9 @@ namespace WorkBook.Core.Module.Services
             }).ToList();
             var companyPatches = (await Task.WhenAll(companyRequests.Select(async x => await this.PatchObject(_userSessionProvider, x.Patch)))).ToList();
 
-            // Only company rows whose ActivityId is absent from the activity list are executed
+            // Only company rows whose ActivityId is present in the activity list are executed
             // here; the others pass through without being written in this loop.
-            var syncPatches = companyPatches.Where(x => !originalActivitesDictionary.ContainsKey(x.Original.ActivityId));
+            var syncPatches = companyPatches.Where(x => originalActivitesDictionary.ContainsKey(x.Original.ActivityId));
 
             foreach (var patch in syncPatches)
             {
@@ -174,7 +174,7 @@ namespace WorkBook.Core.Module.Services
             // with no value of its own follows the parent. The dictionary lookup throws if the
             // ActivityId is not in the activity list.
             var companyActivatePatches = companyPatches.Where(x => x.Changed<bool?>(y => y.IsActive) &&
-                !(x.Current.IsActive ?? originalActivitesDictionary[x.Original.ActivityId].Active));
+                (x.Current.IsActive ?? originalActivitesDictionary[x.Original.ActivityId].Active));
             foreach (var activatePatch in companyActivatePatches)
             {
                 var companyPatch = await this.PatchObject(_userSessionProvider, activatePatch.Current);
