@@ -87,7 +87,7 @@ namespace WorkBook.Core.Module.Services
             // UpdatedTime, and the job must have at least one matching row.
             if (request.ResourceId != null || request.ResourceGroupId != null || request.DimensionId != null || request.DimensionGroupId != null)
             {
-                var query2 = Db.From<JobCostCenter>().Select(x => x.Quantity)
+                var query2 = Db.From<JobCostCenter>().Select(x => x.JobId)
                                                      .Join<JobCostCenter, CostCenter>((x, y) => x.CostCenterId == y.Id);
 
                 if (request.ResourceId != null)
@@ -97,7 +97,7 @@ namespace WorkBook.Core.Module.Services
                 else if (request.ResourceGroupId != null)
                 {
                     query2.Join<CostCenter, Resource>((x, y) => x.ResourceId == y.Id)
-                          .Join<Resource, ResourceGroup>((x, y) => y.ResourceGroupId == y.ResourceGroupId)
+                          .Join<Resource, ResourceGroup>((x, y) => x.ResourceGroupId == y.ResourceGroupId)
                           .Where<ResourceGroup>(x => x.ResourceGroupId == request.ResourceGroupId);
                 }
                 else if (request.DimensionId != null)
@@ -107,7 +107,7 @@ namespace WorkBook.Core.Module.Services
                 else if (request.DimensionGroupId != null)
                 {
                     query2.Join<CostCenter, Dimension>((x, y) => x.DimensionId == y.Id)
-                          .Join<Dimension, DimensionGroup>((x, y) => y.DimensionGroupId == y.DimensionGroupId)
+                          .Join<Dimension, DimensionGroup>((x, y) => x.DimensionGroupId == y.DimensionGroupId)
                           .Where<DimensionGroup>(x => x.DimensionGroupId == request.DimensionGroupId);
                 }
 
@@ -134,9 +134,9 @@ namespace WorkBook.Core.Module.Services
 
                 var existingInvoice = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>(job.InvoiceId);
                 // The ParameterTotal, PriceListId and ActivityTime casts throw when those values
-                // are null. So do the member accesses here and on the invoice when the job or
-                // invoice row is missing.
-                var existingCalc = await _priceListCalculationRepository.GetPriceListCalculationForClosedInvoiceByPriceListIdAndLocationCodeAsync(existingInvoice.Name, (int)job.PriceListId, (double)item.ParameterTotal, job.LocationCode, existingInvoice.CreatedTime);
+                // are null. So do the member accesses here when the job row is missing. Without
+                // an invoice row no closed-invoice calculation is looked up.
+                var existingCalc = existingInvoice != null && await _priceListCalculationRepository.GetPriceListCalculationForClosedInvoiceByPriceListIdAndLocationCodeAsync(existingInvoice.Name, (int)job.PriceListId, (double)item.ParameterTotal, job.LocationCode, existingInvoice.CreatedTime);
 
                 // Radius is false when the activity's location code differs from the job's
                 // effective location at the activity time, or when a closed-invoice calculation
