@@ -212,6 +212,10 @@ namespace WorkBook.Core.Module.Services.CheckList
 			var selectList = new List<string>();
 
 			selectList.Add($"{q.Column<Company>(x => x.Id, true)} AS Company");
+			if (request.ReferenceType == (int)CheckListReferenceEnum.Company)
+			{
+				q.Where(x => x.Id == request.ReferenceId);
+			}
 
 			if (request.ReferenceType >= 10)
 			{
@@ -267,6 +271,10 @@ namespace WorkBook.Core.Module.Services.CheckList
 			q.Select(selectList.Join(","));
 
 			var referenceResults = await Db.SingleAsync<Dictionary<string, object>>(q);
+			if (referenceResults == null)
+			{
+				return true;
+			}
 
 			var query = Db.From<WorkBook.Shared.ServiceModel.DTO.Core.CheckList.CheckListReference>();
 			foreach (var item in referenceResults)
@@ -365,7 +373,7 @@ namespace WorkBook.Core.Module.Services.CheckList
 		// inserts new checklistitem and returns it
 		public async Task<CheckListItem> Put(CheckListItem request)
 		{
-			await checkLocked(checklistItemId: request.Id);
+			await checkLocked(checklistId: request.CheckListId);
 
 			request.CreateDate = DateTime.UtcNow;
 			request.CreateResourceId = UserSession.UserId;
@@ -470,8 +478,8 @@ namespace WorkBook.Core.Module.Services.CheckList
 
 			// creates a query joining all options to checklist table
 			var query = Db.From<WorkBook.Shared.ServiceModel.DTO.Core.CheckList.CheckList>();
-			query.Join<CheckListItem>((x, y) => x.Id == y.CheckListId);
-			query.Join<CheckListItem, CheckListItemSub>((x, y) => x.Id == y.CheckListItemId);
+			query.LeftJoin<CheckListItem>((x, y) => x.Id == y.CheckListId);
+			query.LeftJoin<CheckListItem, CheckListItemSub>((x, y) => x.Id == y.CheckListItemId);
 
 			// if we are checking a specific part 
 			if (checklistId != null)
