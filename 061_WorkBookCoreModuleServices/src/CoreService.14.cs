@@ -94,6 +94,11 @@ public partial class CoreService : WorkBookService
 	{
 		DTO.Core.CustomCode.CustomCodeReference? customCodeReference = await OrmLiteReadApiAsync.SingleByIdAsync<DTO.Core.CustomCode.CustomCodeReference>(Db, request.Id);
 
+		if (customCodeReference == null)
+		{
+			throw HttpError.NotFound($"Custom code reference {request.Id} not found");
+		}
+
 		SqlExpression<DTO.Core.CustomCode.CustomCode> expression = OrmLiteReadExpressionsApi.From<DTO.Core.CustomCode.CustomCode>(Db)
 			.Where(x => x.CodeId == customCodeReference.CustomCodeTypeId && x.ReferenceType == customCodeReference.ReferenceType);
 
