@@ -284,7 +284,7 @@ namespace WorkBook.Core.Module.Services
                     """;
                    // The temp table rows carry no type, so ReferenceType is fixed to
                    // SYSTEM_VARIABLE_INSTANCE for this block.
-                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.SYSTEM_VARIABLE_INSTANCE, ReferenceId = a.Id, IconId = a.ReferenceId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
+                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.SYSTEM_VARIABLE_INSTANCE, ReferenceId = a.Id, IconId = a.IconId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
                });
             }
             
@@ -296,6 +296,7 @@ namespace WorkBook.Core.Module.Services
                    // This is the same query as the system variable block, but the definition join
                    // goes through ComponentVariablesDefinitions and ComponentVariableId.
                    req.CommandText = $"""
+                    IF OBJECT_ID('tempdb..#SystemVariableInstances') IS NOT NULL DROP TABLE #SystemVariableInstances
                     CREATE TABLE #SystemVariableInstances (Id int,IconId int,TextColor  nvarchar(50),BackgroundColor  nvarchar(50))
                            INSERT INTO #SystemVariableInstances (Id,IconId,TextColor,BackgroundColor)
                            SELECT svi.Id,svi.IconId,svi.TextColor,svi.BackgroundColor 
@@ -313,7 +314,7 @@ namespace WorkBook.Core.Module.Services
                            LEFT JOIN StorageObjects epd WITH(NOLOCK) ON epd.Id=a.IconId
                            LEFT JOIN JsonSchemes s WITH(NOLOCK) ON s.Id=a.BackgroundColor
                     """;
-                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.COMPONENT_VARIABLE_INSTANCE, ReferenceId = a.Id, IconId = a.ReferenceId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
+                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.COMPONENT_VARIABLE_INSTANCE, ReferenceId = a.Id, IconId = a.IconId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
                });
             }
 
@@ -329,7 +330,7 @@ namespace WorkBook.Core.Module.Services
                            LEFT JOIN JsonSchemes s WITH(NOLOCK) ON s.Id=a.BackgroundColor
                             WHERE a.SvgContent IS NOT NULL AND a.Id IN ({requests.Where(x => x.ReferenceType == (int)ECM.Core.ObjectReference.ObjectTypeEnum.EXTERNAL_PROVIDER_INSTANCE && x.ReferenceId.HasValue).Select(x => x.ReferenceId!.Value).TableIdsX()})
                     """;
-                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.EXTERNAL_PROVIDER_INSTANCE, ReferenceId = a.Id, IconId = a.ReferenceId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
+                   req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)ECM.Core.ObjectReference.ObjectTypeEnum.EXTERNAL_PROVIDER_INSTANCE, ReferenceId = a.Id, IconId = a.IconId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
                });
             }
 
@@ -352,7 +353,7 @@ namespace WorkBook.Core.Module.Services
                         """;
                     // Unlike the blocks above, ReferenceType here comes from each row's
                     // StorageObjectType.
-                    req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)a.StorageObjectType, ReferenceId = a.ReferenceId, IconId = a.ReferenceId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
+                    req.JoinResultSets<ObjectReferenceIconColorSchemeSVGDTO, string?, string?, StorageObject?, SchemeDTO?>((a, b, c, d, e) => result.Add(new() { ReferenceType = (int)a.StorageObjectType, ReferenceId = a.ReferenceId, IconId = a.IconId, BackgroundColor = b, TextColor = c, Icon = d, Scheme = e }));
                 });
             }
 
