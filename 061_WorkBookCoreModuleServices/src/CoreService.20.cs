@@ -128,7 +128,8 @@ namespace WorkBook.Core.Module.Services
                 // The id found for the country code replaces any CountryId the caller sent, and it
                 // narrows every lookup below.
                 var country = await Db.SingleAsync<CountryDTO>(x => x.CountryCode == request.CountryCode);//same country
-                request.CountryId = country.Id;
+                if (country != null)
+                    request.CountryId = country.Id;
             }
 
             if (request.PostCode != null)
