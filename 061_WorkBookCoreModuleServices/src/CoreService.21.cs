@@ -79,7 +79,7 @@ public partial class CoreService : WorkBookService
                         request.CountryChanged = true;
                     }
 
-                    var state = await Db.SingleAsync<StateDTO>(x => x.StateCode == postCode.StateCode).ConfigureAwait(false);
+                    var state = await Db.SingleAsync<StateDTO>(x => x.StateCode == postCode.StateCode && x.CountryId == country.Id).ConfigureAwait(false);
 
                     if (state is not null)
                     {
