@@ -60,7 +60,7 @@ using Task = System.Threading.Tasks.Task;
 namespace WorkBook.Core.Module.Services
 {
     [Authenticate]
-    public class CoreService : WorkBookService
+    public partial class CoreService : WorkBookService
     {
         #region 8. Custom Code Services
 
