@@ -159,21 +159,20 @@ namespace WorkBook.Core.Module.Services
             var dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
             
             // This is a lazy query over the loaded list. It is evaluated again by Any() and by the
-            // Select below, and holds only attributes whose DataType is in the formatting list.
+            // loop below, and holds only attributes whose DataType is in the formatting list.
             var attributesToFormat = multipleAttributes.Where(x => dataTypesFormatting.Contains(x.DataType));
 
             if (attributesToFormat.Any())
             {
-                // The tuples passed here are built from each attribute's DefaultValue and
-                // DataType, so only what the helper receives is formatted. The list returned below
-                // is the one read from the database.
-                Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
-                    .ApplyCorrectFormatToCollection(
-                        false,
-                        attributesToFormat
-                            .Select(x => (x.DefaultValue, x.DataType))
-                            .ToArray()
-                    );
+                // Each matching attribute is formatted in place, so the list returned below
+                // carries the reformatted default values.
+                foreach (var attribute in attributesToFormat)
+                {
+                    attribute.DefaultValue = Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
+                        .GetCorrectFormat(
+                            attribute.DefaultValue,
+                            attribute.DataType);
+                }
             }
 
             return multipleAttributes;
