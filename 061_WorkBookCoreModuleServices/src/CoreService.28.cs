@@ -118,7 +118,7 @@ namespace WorkBook.Core.Module.Services
                         // points to an inactive value. This update is written straight to the
                         // table ahead of item.Execute(), not through the patch.
                         await Db.UpdateOnlyFieldsAsync(new AttributeDetail { Active = true }, x => x.Active, x => x.Id == item.Current.DefaultValue.ToInt());
-                        SendToChannel("PipelineAttributeDetailUpdated", new { AttributeId = item.Current.DefaultValue.ToInt(), Action = "Update" });
+                        SendToChannel("PipelineAttributeDetailUpdated", new { AttributeId = attributeDetail.AttributeId, Action = "Update" });
                     }
                 }
             }
@@ -146,7 +146,7 @@ namespace WorkBook.Core.Module.Services
         {
             var item = await this.PatchObject(_userSessionProvider, request.Patch);
 
-            if (!item.Changed(x => x.Active))
+            if (item.Changed(x => x.Active) && item.Current.Active == false)
             {
                 var attribute = await Get(new AttributeRequest { Id = item.Current.AttributeId });
 
