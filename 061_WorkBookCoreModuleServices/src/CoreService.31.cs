@@ -121,10 +121,9 @@ namespace WorkBook.Core.Module.Services
                             long lastInsertMapId = Db.Insert(materialActivityMap, true);
 
                             //create activitydefault
-                            var activityTypedByIdCurrent = Db.SingleById<ActivityTypedDTO>((int)request.Id);
+                            var activityTypedByIdCurrent = mActivityTyp;
                             // The default copies duration, units and name from the
-                            // ActivityTypedDTO whose id is request.Id, not from the row created
-                            // above.
+                            // activity typed row created above.
                             ActivityDefault activityDefault = new ActivityDefault
                             {
                                 ActivityTypedId = activityTypedByIdCurrent.Id,
