@@ -85,6 +85,7 @@ namespace WorkBook.Core.Module.Services
 
 		public async Task<CustomCodeReference> Post(CustomCodeReference request)
 		{
+			await this.CheckAccessToSettings(new int?(), true);
 			if ((object) await this.Db.SingleByIdAsync<CustomCodeType>((object) request.CustomCodeTypeId, new CancellationToken()) == null)
 			  throw new WorkBookMessageException((WorkBookMessage) "You cannot reference to a type that is not there!");
 			long lastCustomCodeReferenceId = await this.Db.InsertAsync<CustomCodeReference>(request, true, false, new CancellationToken());
@@ -115,6 +116,8 @@ namespace WorkBook.Core.Module.Services
 			  var db = this.Db;
 			  Expression<Func<Customer, bool>> predicate = (Expression<Func<Customer, bool>>) (x => x.CompanyId == request.CompanyId);
 			  customer = await db.SingleAsync<Customer>(predicate, new CancellationToken());
+			  if (customer == null)
+				throw new WorkBookMessageException(this.GetMessage(MessageEnum.CUSTOMER_NOT_FOUND, Array.Empty<string>()), MessageEnum.CUSTOMER_NOT_FOUND);
 			  customerId = customer.Id;
 			}
 			else
