@@ -176,7 +176,7 @@ public partial class CoreService : WorkBookService
             }
         }
 
-        await ThrowResellerNotAuthorized((int)SecurityFunction.CustomCodes, ((ReferenceType)request.ReferenceTypeId).Description(), (int)request.ReferenceId);
+        await ThrowResellerNotAuthorized((int)SecurityFunction.CustomCodes, ((ReferenceType)request.ReferenceTypeId).Description(), request.ReferenceId.GetValueOrDefault());
 
         return Convert.ToInt32(await Db.InsertAsync(request, true));
     }
