@@ -108,8 +108,8 @@ namespace WorkBook.Core.Module.Services
 				}
 				else
 				{
-					// A request with no fields set switches off the prefetch below. The final
-					// query is then limited only by access.
+					// A request with no fields set makes the prefetch below load every record. The
+					// final query is then limited only by access.
 					selectAll = true;
 				}
 			}
@@ -176,6 +176,13 @@ namespace WorkBook.Core.Module.Services
 					sq.WBIn(x => x.CodeId, codeIds);
 					customCodes.AddRange(await Db.WBSelectAsync(sq));
 				}
+			}
+			else
+			{
+				var sq = Db.From<CustomCode>();
+				sq.PrefixFieldWithTableName = true;
+				sq.Select(x => new { x.Id, x.ReferenceType, x.ReferenceId });
+				customCodes.AddRange(await Db.WBSelectAsync(sq));
 			}
 
 			// GATHER ALL PERMITTED CUSTOM CODE RECORDS
