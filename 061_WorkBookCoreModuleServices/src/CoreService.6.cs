@@ -504,7 +504,12 @@ namespace WorkBook.Core.Module.Services
                     throw new WorkBookMessageException(GetMessage(MessageEnum.ERROR_65235), MessageEnum.ERROR_65235);
                 }
             }            
-            // Access is checked on the reference held in item.Current before anything is written.
+            // Access is checked on the stored reference and on the reference held in item.Current before anything is written.
+            var storedCode = await Db.SingleByIdAsync<CustomCode>(item.Current.Id);
+            if (storedCode != null)
+            {
+                await CheckCustomCode(storedCode.ReferenceType, storedCode.ReferenceId);
+            }
             await CheckCustomCode(item.Current.ReferenceType, item.Current.ReferenceId);
             await item.Execute(true);     
 
