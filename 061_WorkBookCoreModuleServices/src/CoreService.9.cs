@@ -454,7 +454,7 @@ namespace WorkBook.Core.Module.Services
                 }
 
             // Send reminder of whats left back
-            IEnumerable<IconAndColorRequest> returnUnknown = requests.Where(x => ArrayExtensions.Contains(x.ReferenceType.GetValueOrDefault(), new uint[] { 1, 2, 4 }));
+            IEnumerable<IconAndColorRequest> returnUnknown = requests.Where(x => ArrayExtensions.Contains(x.ReferenceType.GetValueOrDefault(), new uint[] { 1, 2, 4 }) == false);
             return Tuple.Create(result, returnUnknown.Select(x => new ExpandoObject()
             {
                 { "BackgroundColor", "#00b300" },
@@ -686,7 +686,7 @@ namespace WorkBook.Core.Module.Services
 
             int newGroupNr;
             if (request.GroupNumber is Constants.CalculatedMaterialGroupIdFromHeader or null ||
-                request.GroupNumber < maxGroupNumber)
+                (request.MaterialGroupId is null && request.GroupNumber < maxGroupNumber))
             {
                 newGroupNr = maxGroupNumber + 1 < 0 ? 1 : maxGroupNumber + 1;
             }
@@ -952,11 +952,11 @@ namespace WorkBook.Core.Module.Services
 
                 if (request.UseCurrency is not null)
                 {
-                    value = (int)await Db.InsertAsync(group, selectIdentity: true);
+                    group.MaterialGroupId = value = (int)await Db.InsertAsync(group, selectIdentity: true);
 
                     // Add currency information, if user gave any
                     wbc = new WBCurrency(request.UseCurrency);
-                    await Db.UpdateAsync(new MaterialGroupDetail()
+                    await Db.UpdateOnlyAsync(() => new MaterialGroupDetail()
                     {
                         CurrencyUnitID = wbc.CurrencyId,
                     }, x => x.MaterialGroupId == value);
@@ -970,7 +970,7 @@ namespace WorkBook.Core.Module.Services
                 {
                     // Add unit information, if user gave any
                     wbu = new WBUnit(request.DefaultUnit);
-                    await Db.UpdateAsync(new MaterialGroupDetail()
+                    await Db.UpdateOnlyAsync(() => new MaterialGroupDetail()
                     {
                         DefUnitId = wbu.UnitId,
                     }, x => x.MaterialGroupId == value);
@@ -1053,7 +1053,7 @@ namespace WorkBook.Core.Module.Services
                 }
 
                 // Move all materials to correct location
-                await Db.UpdateAsync(new Materials() { MaterialGroupId = request.MoveMaterialsToGroupId.Value }, x => x.MaterialGroupId == request.MaterialGroupId);
+                await Db.UpdateOnlyAsync(() => new Materials() { MaterialGroupId = request.MoveMaterialsToGroupId.Value }, x => x.MaterialGroupId == request.MaterialGroupId);
             }
 
             // Delete open postings first, due to FK
