@@ -219,13 +219,14 @@ public partial class CoreService : WorkBookService
     {
         var po = await this.PatchObject<AttributeDetail>(_userSessionProvider, request.Patch);
 
-        // Deactivating an option clears the attribute's default whenever the default is non-empty,
-        // whichever option it names. This write happens before po.Execute and outside any
+        // Deactivating an option clears the attribute's default when the default names that
+        // option. This write happens before po.Execute and outside any
         // transaction.
         if (po.Changed(x => x.Active) && po.Current.Active == false)
         {
             var attribute = await Get(new AttributeRequest { Id = po.Current.AttributeId });
-            if (attribute != null && !string.IsNullOrEmpty(attribute.DefaultValue))
+            if (attribute != null && !string.IsNullOrEmpty(attribute.DefaultValue)
+                && attribute.DefaultValue == po.Current.Id.ToString())
             {
                 await Db.UpdateOnlyFieldsAsync(new Attribute { DefaultValue = null },
                                             x => x.DefaultValue,
