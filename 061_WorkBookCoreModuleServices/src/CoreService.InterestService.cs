@@ -38,7 +38,7 @@ public partial class CoreService
 			var result_id = await Db.InsertAsync(interestGroup, true);
 
 			interestGroup.Id = (int)result_id;
-			SendToChannel("InterestGroupUpdated", new { id = request.Id, type = "Create" });
+			SendToChannel("InterestGroupUpdated", new { id = interestGroup.Id, type = "Create" });
 
 			await Task.Run(() => Parallel.ForEach(UserSession.Companies, CheckCredits));
 			return interestGroup;
