@@ -183,6 +183,7 @@ public partial class CurrencyService : WorkBookService
                         ValidFrom = rate.ValidFrom,
                     });
                     newRates.Add((CurrencyRate)response.Value.Dto);
+                    updatedCurrencies.Add(rate.CurrencyId);
                 });
             }
         }
