@@ -120,7 +120,7 @@ namespace WorkBook.Core.Module.Services
             .Where(x => x.CurrencyTableId == request.CurrencyTableId.Value)
             .Where(x => x.FromCurrencyId == request.CurrencyId.Value || x.ToCurrencyId == request.CurrencyId.Value)
             .Where(x => x.FromCurrencyId != x.ToCurrencyId) // for some reason there are rows where these ids are the same value, presumably because both lookups exist in the table for symmetry
-            .OrderByDescending(x => x.ToDate));
+            .OrderBy(x => x.FromDate));
           // If no lookup starts on or after the search date, nextDate stays null.
           nextDate = nextLookup?.ToDate;
         }
