@@ -221,11 +221,11 @@ namespace WorkBook.Core.Module.Services
                 SqlParametersValidator.ValidateDateTime(po.Current.Date, nameof(po.Current.Date));
 
             // Group and currency checks run against the current CompanyId, so a company change
-            // revalidates only the fields that also changed.
-            if (po.Changed(x => x.AccountGroupId))
+            // also revalidates both groups.
+            if (po.Changed(x => x.AccountGroupId) || po.Changed(x => x.CompanyId))
                 await checkRevaluationAccountingGroup(po.Current.CompanyId, po.Current.AccountGroupId);
 
-            if (po.Changed(x => x.ReportingGroupId))
+            if (po.Changed(x => x.ReportingGroupId) || po.Changed(x => x.CompanyId))
                 await checkRevaluationReportingGroupId(po.Current.CompanyId, po.Current.ReportingGroupId);
 
             if (po.Changed(x => x.CurrencyId))
