@@ -239,6 +239,7 @@ namespace WorkBook.Core.Module.Services
                 {
                     // Round rate
                     rate.Rate = Math.Round(rate.Rate, 12, MidpointRounding.AwayFromZero);
+                    rate.StartDate = rate.StartDate.Date;
 
                     await CreateTransactionAsync(async () =>
                     {
