@@ -178,7 +178,7 @@ namespace WorkBook.Core.Module.Services
 
 			// This reread includes a table that may have just been created above. That table is
 			// skipped in the loop because its rates are written directly.
-			var currencyTables = Db.Select<CurrencyRateTable>(p => p.CurrencyCultureCode.Equals(request.CurrencyCultureCode));
+			var currencyTables = Db.Select<CurrencyRateTable>();
 
 			var newRates = new List<CurrencyRate>();
 
@@ -188,7 +188,7 @@ namespace WorkBook.Core.Module.Services
 				// This import never overwrites existing rows.
 				if (!Db.WBExists((CurrencyRate old) => old.CurrencyTableId == currencyTable.Id && old.StartDate == request.ValidFrom && old.CurrencyId == rate.Id))
 				{
-					var newRate = new CurrencyRate { CurrencyTableId = currencyTable.Id, Rate = ((int?)rate.ExchangeFactor ?? 0) * 100, StartDate = request.ValidFrom, CurrencyId = (int)rate.Id };
+					var newRate = new CurrencyRate { CurrencyTableId = currencyTable.Id, Rate = (rate.ExchangeFactor ?? 0) * 100, StartDate = request.ValidFrom, CurrencyId = (int)rate.Id };
 					newRates.Add((CurrencyRate)Db.WBInsert(newRate, ReadWriteMode.Published));
 
 					foreach (var otherCurrencyTable in currencyTables)
@@ -207,7 +207,7 @@ namespace WorkBook.Core.Module.Services
 
 			// The reference currency gets a fixed rate of 100, which is factor 1 scaled by 100, in
 			// every table with the same culture code.
-			foreach(var otherCurrencyTable in currencyTables)
+			foreach(var otherCurrencyTable in currencyTables.Where(t => t.CurrencyCultureCode.EqualsIgnoreCase(request.CurrencyCultureCode)))
 			{
 				var otherRate = new CurrencyRate { CurrencyTableId = otherCurrencyTable.Id, Rate = 100, StartDate = request.ValidFrom, CurrencyId = referenceCurrency.Id };
 
@@ -347,7 +347,7 @@ namespace WorkBook.Core.Module.Services
 				&& x.CurrencyId == currencies[request.ReferenceCurrencyCode].Id
 				&& x.StartDate == request.ValidFrom);
 
-			var existingRates = await Db.WBSelectAsync(queryRelevantRates).ConfigureAwait(false);
+			var existingRates = (await Db.WBSelectAsync(queryRelevantRates).ConfigureAwait(false)).ToList();
 
 			var baseCurrencyRate = request.Rates.SingleOrDefault(x => x.CurrencyCode == request.ReferenceCurrencyCode);
 			if (baseCurrencyRate == null)
@@ -474,6 +474,7 @@ namespace WorkBook.Core.Module.Services
 					{
 						var currency = await PutInternal(tableRequest).ConfigureAwait(false);
 						newRates.Add(currency);
+						existingRates.Add(currency);
 					}
 
 					updatedCurrencies.Add(tableRequest.CurrencyId);
