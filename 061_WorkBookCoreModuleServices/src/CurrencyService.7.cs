@@ -106,8 +106,8 @@ namespace WorkBook.Core.Module.Services
                 foreach (var table in tables)
                 {
                     var baseCurrencyRates = Db.Select<CurrencyRate>(Db.From<CurrencyRate>()
-                        .Where(x => x.CurrencyId == request.CurrencyId && x.CurrencyTableId == table.Id));
-                    // Groups the requested currency's rates by currency id. Each group's First()
+                        .Where(x => x.CurrencyId != request.CurrencyId && x.CurrencyTableId == table.Id));
+                    // Groups the other currencies' rates by currency id. Each group's First()
                     // supplies the rate used as the other side of the conversion.
                     var baseCurrencyRateDict = baseCurrencyRates.ToLookup(x => x.CurrencyId, x => x.Rate);
 
@@ -116,7 +116,7 @@ namespace WorkBook.Core.Module.Services
 
                     // Keeps the unfiltered rates so neighbouring steps outside the date window can
                     // still bound the recomputed ranges.
-                    var storedFromCurrencyRates = fromCurrencyRates.Select(x => new
+                    var storedFromCurrencyRates = fromCurrencyRates.Concat(baseCurrencyRates).Select(x => new
                     {
                         x.StartDate,
                         x.CurrencyId,
@@ -134,7 +134,7 @@ namespace WorkBook.Core.Module.Services
                                        .Select(x => x.StartDate)
                                        .Take(1));
 
-                        fromCurrencyRates = fromCurrencyRates.Where(x => x.StartDate >= fromDate && x.StartDate <= nextDate)
+                        fromCurrencyRates = fromCurrencyRates.Where(x => x.StartDate >= fromDate && (!nextDate.HasValue || x.StartDate <= nextDate))
                             .ToList();
                     }
                     else if (request.ToDate.HasValue)
@@ -436,8 +436,8 @@ namespace WorkBook.Core.Module.Services
                         let nextDateAvailable = currentRates
                             .Where(x => x.CurrencyId != rate.CurrencyId &&
                                         x.StartDate > rate.StartDate && x.StartDate > toCurrencyRate.StartDate)
-                            .Min(x => x.StartDate)
-                            .AddDays(-1)
+                            .Select(x => (DateTime?)x.StartDate.AddDays(-1))
+                            .Min() ?? DateTime.Today.AddYears(1000)
                         select new CurrencyRateLookup
                         {
                             CurrencyTableId = rate.CurrencyTableId,
@@ -480,9 +480,10 @@ namespace WorkBook.Core.Module.Services
                                             Rate = 1m // this is for the base rate where x. CurrencyID == 1.
                                         })
                                 let nextDateAvailable = currentRates
-                                    .Where(x => x.StartDate > rate.StartDate && x.StartDate > toCurrencyRate.StartDate)
-                                    .Min(x => x.StartDate)
-                                    .AddDays(-1)
+                                    .Where(x => x.CurrencyId != rate.CurrencyId &&
+                                                x.StartDate > rate.StartDate && x.StartDate > toCurrencyRate.StartDate)
+                                    .Select(x => (DateTime?)x.StartDate.AddDays(-1))
+                                    .Min() ?? DateTime.Today.AddYears(1000)
                                 select new CurrencyRateLookup
                                 {
                                     CurrencyTableId = rate.CurrencyTableId,
@@ -537,7 +538,7 @@ namespace WorkBook.Core.Module.Services
                         // From and To.
                         query.Where(x => x.FromCurrencyId == request.CurrencyId.Value || x.ToCurrencyId == request.CurrencyId.Value);
                     }
-                    if (request.FromDate.HasValue)
+                    if (request.FromDate.HasValue && request.CurrencyId.HasValue)
                     {
                         if (previousDate.HasValue && nextDate.HasValue)
                         {
