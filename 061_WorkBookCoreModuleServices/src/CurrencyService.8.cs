@@ -113,14 +113,13 @@ namespace WorkBook.Core.Module.Services
 						return request.Amount / currencyExchangeRate.Rate;
 					}
 
-					var amount = firstCurr.VAT ? request.Amount : request.Amount * firstCurr.Rate;
+					var amount = firstCurr.VAT ? request.Amount : firstCurr.Division ? request.Amount * firstCurr.Rate : request.Amount / firstCurr.Rate;
 
-					// A zero product makes the code divide by the first currency's rate instead of
-					// multiplying by it.
+					// A zero result makes the code divide by the first currency's rate.
 					if (amount == (decimal)0)
 						amount = request.Amount / firstCurr.Rate;
 
-					amount = secondCurr.VAT ? amount : amount / secondCurr.Rate;
+					amount = secondCurr.VAT ? amount : secondCurr.Division ? amount * secondCurr.Rate : amount / secondCurr.Rate;
 
 					if (currencyExchangeRate.Division)
 						return amount * currencyExchangeRate.Rate;
