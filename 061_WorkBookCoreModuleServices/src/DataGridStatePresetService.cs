@@ -125,6 +125,10 @@ public class DataGridStatePresetService : WorkBookService
                 throw new System.UnauthorizedAccessException("Not allowed to create global presets");
             }
         }
+        else if (model.ResourceId != UserSession.UserId)
+        {
+            throw new System.UnauthorizedAccessException("Not allowed to create presets of other users");
+        }
 
 
         model.Name = model.Name.Trim();
