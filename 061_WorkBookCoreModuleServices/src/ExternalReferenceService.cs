@@ -354,9 +354,9 @@ public class ExternalReferenceService : WorkBookService
         {
             var po = await this.PatchObject<ExternalReference>(_userSessionProvider, request.Patch);
 
-            // Validity is re-checked only when InternalId changes. The check uses the current
+            // Validity is checked on every patch. The check uses the current
             // setup id, which the Post path never patches.
-            if (po.Changed(x => x.InternalId) && !await _externalReferenceLogic.IsInternalIdValid(po.Current.InternalId, po.Current.ExternalReferenceSetupId))
+            if (!await _externalReferenceLogic.IsInternalIdValid(po.Current.InternalId, po.Current.ExternalReferenceSetupId))
             {
                 throw new WorkBookServerException("Invalid InternalId");
             }
