@@ -93,17 +93,32 @@ namespace WorkBook.Core.Module.Services
       var justState = requests.Where(x => x.CountryStateId.HasValue && !x.CountryId.HasValue).ToArray();
       var justCountry = requests.Where(x => !x.CountryStateId.HasValue && x.CountryId.HasValue).ToArray();
 
+      var results = new List<CountyDTO>();
       if (both.Any())
-        query.WBMultiIn(x => x.CountryId, x => x.CountryStateId, both.Select(x => new WBMultiIds() { Id1 = x.CountryId.Value, Id2 = x.CountryStateId.Value }));
+      {
+        var bothQuery = Db.From<CountyDTO>();
+        bothQuery.WBMultiIn(x => x.CountryId, x => x.CountryStateId, both.Select(x => new WBMultiIds() { Id1 = x.CountryId.Value, Id2 = x.CountryStateId.Value }));
+        results.AddRange(await Db.SelectAsync(bothQuery));
+      }
 
       if (justState.Any())
-        query.WBIn(x => x.CountryStateId, justState.Select(x => x.CountryStateId.Value));
+      {
+        var stateQuery = Db.From<CountyDTO>();
+        stateQuery.WBIn(x => x.CountryStateId, justState.Select(x => x.CountryStateId.Value));
+        results.AddRange(await Db.SelectAsync(stateQuery));
+      }
 
       if (justCountry.Any())
-        query.WBIn(x => x.CountryId, justCountry.Select(x => x.CountryId.Value));
+      {
+        var countryQuery = Db.From<CountyDTO>();
+        countryQuery.WBIn(x => x.CountryId, justCountry.Select(x => x.CountryId.Value));
+        results.AddRange(await Db.SelectAsync(countryQuery));
+      }
 
-      var results = await Db.SelectAsync(query);
-      return results.ToList();
+      if (!both.Any() && !justState.Any() && !justCountry.Any())
+        results.AddRange(await Db.SelectAsync(query));
+
+      return results.GroupBy(x => x.Id).Select(g => g.First()).ToList();
     }
 
     public async Task<CountyDTO> Get(CountyRequest request)
@@ -265,6 +280,7 @@ namespace WorkBook.Core.Module.Services
           TradeRegistryData = ct.TradeRegistryData,
           IsTranslated = false,
           CompanyId = ct.CompanyId,
+          LanguageId = request.Id,
         });
       }
       await Db.BulkInsertAsync(companyTextInsertList);
