@@ -31,9 +31,12 @@ namespace WorkBook.Core.Module.Services
             //(Guides -> GuideApplicationElements -> application_element_id)
             //(Guides -> GuideApplicationElements(Query, find guides with all ApplicationElement id'as)
 
-            var guides = await Db.LoadSelectAsync<Guide>(x => 
-                x.Id == request.Id
-            );
+            var filterById = request.Id > 0;
+            var guides = filterById
+                ? await Db.LoadSelectAsync<Guide>(x => 
+                    x.Id == request.Id
+                )
+                : await Db.LoadSelectAsync(Db.From<Guide>());
 
             var guideIds = guides.Select(x => x.Id).ToList();
 
