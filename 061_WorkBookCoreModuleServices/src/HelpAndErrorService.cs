@@ -151,7 +151,7 @@ namespace WorkBook.Core.Module.Services
             return await Db.SingleAsync<WorkBookMessageTranslationDTO>(@"select ObjectId,LangText, Changestatus,UserComment, Lang.LCID, Lang.LangName as [Language] from LanguageLayer
                                                                       inner join LanguageLayerBasic on LanguageLayerBasic.LangLayerId = LanguageLayer.LangLayerId
                                                                       inner join Lang on Lang.LCID = LanguageLayerBasic.LCID
-                                                                      where ObjectType = 1 and ObjectId = @id and LCID = @lcid", new { id = request.Id, lcid = request.LCID });
+                                                                      where ObjectType = 1 and ObjectId = @id and Lang.LCID = @lcid", new { id = request.Id, lcid = request.LCID });
         }
 
         [Authenticate]
