@@ -1,7 +1,9 @@
 namespace WorkBook.Core.Module.Services
 {
+    using System;
     using System.IO;
     using System.Net;
+    using System.Net.Sockets;
     using System.Threading.Tasks;
     using System.Web;
 
@@ -35,8 +37,18 @@ namespace WorkBook.Core.Module.Services
 
             if (!string.IsNullOrEmpty(url))
             {
+                Uri uri;
+                if (!Uri.TryCreate(url, UriKind.Absolute, out uri)
+                    || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
+                    || IsInternalHost(uri.DnsSafeHost))
+                {
+                    this.Response.StatusCode = 400;
+                    return null;
+                }
+
                 // Create a new WebRequest object with the URL address.
-                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
+                httpWebRequest.AllowAutoRedirect = false;
 
                 // Set the method of the request to GET.
                 httpWebRequest.Method = "GET";
@@ -87,6 +99,53 @@ namespace WorkBook.Core.Module.Services
             {
                 return null;
             }
+        }
+
+        private static bool IsInternalHost(string host)
+        {
+            IPAddress[] addresses;
+            try
+            {
+                addresses = Dns.GetHostAddresses(host);
+            }
+            catch
+            {
+                return true;
+            }
+
+            if (addresses.Length == 0)
+            {
+                return true;
+            }
+
+            foreach (IPAddress address in addresses)
+            {
+                IPAddress ip = address.IsIPv4MappedToIPv6 ? address.MapToIPv4() : address;
+                byte[] b = ip.GetAddressBytes();
+
+                if (IPAddress.IsLoopback(ip) || ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal
+                    || ip.Equals(IPAddress.IPv6Any) || ip.Equals(IPAddress.Any))
+                {
+                    return true;
+                }
+
+                if (ip.AddressFamily == AddressFamily.InterNetwork
+                    && (b[0] == 0 || b[0] == 10 || b[0] == 127
+                        || (b[0] == 169 && b[1] == 254)
+                        || (b[0] == 172 && b[1] >= 16 && b[1] <= 31)
+                        || (b[0] == 192 && b[1] == 168)
+                        || (b[0] == 100 && b[1] >= 64 && b[1] <= 127)))
+                {
+                    return true;
+                }
+
+                if (ip.AddressFamily == AddressFamily.InterNetworkV6 && (b[0] & 0xFE) == 0xFC)
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
     }
 }
