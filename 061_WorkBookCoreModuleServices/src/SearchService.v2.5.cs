@@ -193,6 +193,8 @@ namespace WorkBook.Core.Module.Services
                 (false, r => r.Phone2),
                 (false, r => r.CellPhone)
             );
+
+            if (currentIds != null && currentIds.IsEmpty()) return currentIds;
             
             // Null means no active filter. ShowClosed and ShowOpen each count as true when unset,
             // so both unset or both true give null (all), only closed gives false, only open gives
@@ -292,6 +294,8 @@ namespace WorkBook.Core.Module.Services
                 rp => rp.ResourceId,
                 (false, rp => rp.ProfileText)
             );
+
+            if (currentIds != null && currentIds.IsEmpty()) return currentIds;
 
             // Unset ShowNonActiveResources counts as false, so by default only active resources
             // are returned.
