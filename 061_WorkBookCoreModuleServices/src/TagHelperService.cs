@@ -503,6 +503,7 @@ namespace WorkBook.Core.Module.Services
                     var q = Db.From<ConversationDTO>();
 
                     q.Join<TaskDTO>((conv, task) => task.Id == conv.ReferenceId);
+                    q.Where<ConversationDTO>(x => x.ReferenceType == 1);
 
                     q.Where<TaskDTO>(x => x.Id == tr.ReferenceId);
 
