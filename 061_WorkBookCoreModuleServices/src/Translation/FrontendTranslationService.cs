@@ -79,9 +79,9 @@ namespace WorkBook.Core.Module.Services.Translation
             // Format "r" writes the RFC 1123 date the client returns as If-Modified-Since, which
             // is compared on the next call.
             Response.AddHeader("Last-Modified", response.LastModified.ToString("r"));
-            // One year with immutable keeps the texts cached; a change is only seen once the
-            // client revalidates with If-Modified-Since.
-            Response.AddHeader("Cache-Control", "max-age=31536000,immutable");
+            // no-cache keeps the texts cached but makes the client revalidate with
+            // If-Modified-Since on each use, so a change is seen on the next call.
+            Response.AddHeader("Cache-Control", "no-cache");
 
             return response;
 
