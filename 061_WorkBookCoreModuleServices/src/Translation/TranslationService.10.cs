@@ -69,7 +69,8 @@ namespace WorkBook.Core.Module.Services.Translation {
                 ObjectType = ll.ObjectType,
                 LanguageLayerBasicId = llb.Id,
                 LanguageLayerBasicTranslation = llb.Translation,
-                CustomTranslation = thc,
+                CustomTranslationId = thc.Id,
+                CustomTranslationSourceText = thc.SourceText,
                 TranslationHtmlId = th.Id
             }));
 
