@@ -81,6 +81,7 @@ namespace WorkBook.Core.Module.Services.Translation
             var languages = existingListTransRequest["languages"] as List<ElementListAttributeTranslationWriteModel>;
 
             var translationHtmlVisualizations = new List<TranslationHtmlVisualization>() { highlightEl };
+            string translation = string.Empty;
             foreach (var translationEntity in languages)
             {
                 if (translationEntity.LangCode == null)
@@ -99,7 +100,6 @@ namespace WorkBook.Core.Module.Services.Translation
                 // The value set here is used as NavigationText in the goto entries built further
                 // down, so it carries the value from the last language whose layer reached
                 // maxLayer, or stays empty if none did.
-                string translation = string.Empty;
 
                 foreach (var layer in llLookups)
                 {
@@ -154,10 +154,9 @@ namespace WorkBook.Core.Module.Services.Translation
                 ElementEditableAssistant = new ElementEditableAssistant() { AttCusElementId = null, AttKey = null, AttValue = null, NavigationText = null, Xpath = "/path/to/element/value", XpathValue = "/path/to/value" },
             };
 
-            // LanguageSelect.Value is lowercased but the stored LangCode is not, so a LangCode
-            // with uppercase letters never matches and Value stays null. A language whose LangCode
-            // is null throws here, even though the loop above skips it.
-            existingTranslations.Value = languages.FirstOrDefault(t => t.LangCode.Equals(request.LanguageSelect.Value.ToLower()))?.AttributeValue;
+            // LangCode is compared without regard to case; a language whose LangCode is null
+            // never matches, as the loop above skips it.
+            existingTranslations.Value = languages.FirstOrDefault(t => string.Equals(t.LangCode, request.LanguageSelect.Value.ToLower(), StringComparison.OrdinalIgnoreCase))?.AttributeValue;
 
             translationHtmlVisualizations.Add(existingTranslations);
 
@@ -175,8 +174,10 @@ namespace WorkBook.Core.Module.Services.Translation
                 if (flowElement.RelatedIdWorkFlowElement != Guid.Empty)
                 {
                     // SingleAsync returns null when the related element no longer exists, and
-                    // dereferencing it in the next line would then throw.
+                    // such elements are skipped.
                     var requestedWorkflowElement = await Db.SingleAsync<Shared.ServiceModel.DTO.WorkFlow.WorkFlowElement>(x => x.Id == flowElement.RelatedIdWorkFlowElement);
+                    if (requestedWorkflowElement == null)
+                        continue;
                     var getEntityRequest = new GetElementRequest() { IdObjectEntity = requestedWorkflowElement.IdObject ?? Guid.Empty };
                     var getResponse = await GetObjectEntity(getEntityRequest);
 
