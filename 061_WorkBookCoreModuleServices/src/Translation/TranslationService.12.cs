@@ -29,7 +29,7 @@ using WorkBook.RestEngine;
 namespace WorkBook.Core.Module.Services.Translation;
 
 [Authenticate]
-public class TranslationService : WorkBookService
+public partial class TranslationService : WorkBookService
 {
     /// <summary>
     /// Returns the element's translatable entries for request.LCID, filled with base and custom
@@ -42,7 +42,7 @@ public class TranslationService : WorkBookService
             .Join<LanguageLayerBasic>((ll, llb) => llb.LanguageLayerId == ll.LanguageLayerId)
             .Join<LanguageLayer, TranslationHtml>((ll, th) => ll.ObjectId == th.TranslationHtmlReferenceId)
             .LeftJoin<TranslationHtml, TranslationHTMLCustom>((th, thc) => thc.TranslationHtmlId == th.Id && thc.LCID == request.LCID)
-            .Join<LanguageLayerCustom>((lll, llc) => lll.LanguageLayerId == llc.LanguageLayerId && llc.LCID == request.LCID)
+            .LeftJoin<LanguageLayerCustom>((lll, llc) => lll.LanguageLayerId == llc.LanguageLayerId && llc.LCID == request.LCID)
             .Where<LanguageLayerLookup, TranslationHtml>((x, y) => x.InterfaceId == request.LCID && x.ObjectType == (int)ObjectType.TranslationHtml)
             .Where<LanguageLayerBasic>( x => x.LCID == request.LCID)
             .Where<TranslationHtml>(x => x.ApplicationElementId == request.Id);
