@@ -10,7 +10,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.Core.Module.Services.Translation
 {
     [Authenticate]
-    public class TranslationService: WorkBookService
+    public partial class TranslationService: WorkBookService
     {
         /// <summary>
         /// Saves, replaces or clears the custom text for one translation entry in one language; an
