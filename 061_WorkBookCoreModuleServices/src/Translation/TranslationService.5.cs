@@ -129,7 +129,7 @@ AND     {lll.LCID} = @LCID", dialectProvider);
 
             currentRecord.TranslationHtmlReferenceId = (int)thrRecId;
 
-            await Db.UpdateAsync(currentRecord);
+            await Db.SaveAsync(currentRecord);
 
             int? oldTransId = null;
 
@@ -159,17 +159,17 @@ AND     {lll.LCID} = @LCID", dialectProvider);
             layerTask.ObjectId = (int)thrRecId;
             layerTask.ObjectType = (int)DomainBaseList.TranslationHtml;
 
-            int taskLayerId = (int)await Db.InsertAsync(layerTask, true);
-
-            //Setting this first LanguageLayer to the new translation Id
-            layerTask.Id = taskLayerId;
-
-            // LCID 0 and en-US both set the layer's source text, but only after the insert, so the
-            // stored layer row does not receive it.
+            // LCID 0 and en-US both set the layer's source text before the insert, so the stored
+            // layer row receives it.
             if (request.LCID == 0 || request.LCID == (int)LanguageLocale.enUS)
             {
                 layerTask.SourceText = request.Translation;
             }
+
+            int taskLayerId = (int)await Db.InsertAsync(layerTask, true);
+
+            //Setting this first LanguageLayer to the new translation Id
+            layerTask.Id = taskLayerId;
 
             foreach (LanguageLayerBasic langLayer in layerItem)
             {
