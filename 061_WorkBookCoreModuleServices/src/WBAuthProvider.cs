@@ -104,6 +104,7 @@ public class WBAuthProvider : CredentialsAuthProvider
                     wsreq.Cookies.Add("wb-cki", cookie);
                 }
                 cookie.Expires = DateTime.Now.AddYears(10);
+                wsreq.Response.SetCookie(cookie);
             }
         }
 
