@@ -167,7 +167,7 @@ namespace WorkBook.FollowUp.Module.Services
 
             // Existing followers that are not newly inserted are reset to unread and visible. The
             // Where clause skips rows that are already in that state, so they are not rewritten.
-            var notificationSubscribersToActivate = existingResources.Where(x => !newResourcesToAdd.Contains(x)).ToWBHashSet();
+            var notificationSubscribersToActivate = existingResources.Where(x => followupResources.Contains(x) && !newResourcesToAdd.Contains(x)).ToWBHashSet();
             await Db.ParameterizeUpdateAsync(new
             {
                 UnReadPosts = 1,
@@ -180,9 +180,9 @@ namespace WorkBook.FollowUp.Module.Services
                 .Where(x => x.ConversationId == conversationId && (x.UnsubscribeDate != null || x.RemovedDate != null || x.UnReadPosts == 0 || x.LastRead != null || x.ShowInInbox == false))
                 .WBIn(x => x.ResourceId, notificationSubscribersToActivate));
 
-            // If the conversation has no comments at all, a new auto-inserted comment is posted.
+            // If the conversation has no auto-inserted comment, a new auto-inserted comment is posted.
             // Otherwise the newest auto-inserted comment is edited.
-            if (!await Db.ExistsAsync(Db.From<ConversationsCommentsDTO>().Where(cc => cc.ConversationId == conversationId)))
+            if (!await Db.ExistsAsync(Db.From<ConversationsCommentsDTO>().Where(cc => cc.ConversationId == conversationId && cc.IsAutoInserted == true)))
             {
                 await ResolveAsync(new PutConversationCommentInternalRequest
                 {
@@ -198,8 +198,7 @@ namespace WorkBook.FollowUp.Module.Services
             }
             else
             {
-                // With comments present but none auto-inserted, this yields the default int, which
-                // is 0, as the id to edit.
+                // At least one auto-inserted comment exists here, so this yields the newest one's id.
                 var id = await Db.SingleAsync<int>(Db.From<ConversationsCommentsDTO>()
                     .Where(cc => cc.ConversationId == conversationId && cc.IsAutoInserted == true)
                     .OrderByDescending(cc => cc.Id)
