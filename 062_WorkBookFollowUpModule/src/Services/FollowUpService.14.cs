@@ -263,8 +263,7 @@ public partial class FollowUpService : WorkBookService
             }
         }
 
-        // Returns the skip flag as passed, not whether approval succeeded; failure is signalled by
-        // an exception.
-        return SkipApprovalNotification;
+        // Returns true once approval succeeded; failure is signalled by an exception.
+        return true;
     }
 }
