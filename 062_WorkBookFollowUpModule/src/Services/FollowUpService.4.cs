@@ -99,8 +99,7 @@ namespace WorkBook.FollowUp.Module.Services
 
                 var conversation_1 = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceId = request.Id, ReferenceType = (int)ConversationReferenceType.PriceQuote });
                 // The price is re-read after the procedure so the comment conversation is tied to
-                // the current row; the earlier jobPrice still holds the pre-reject values used in
-                // the notifications below.
+                // the current row; its status is the one sent in the notifications below.
                 q = await Db.SingleByIdAsync<JobPrice>(request.Id);
                 var jobprice = q;
 
@@ -172,13 +171,13 @@ namespace WorkBook.FollowUp.Module.Services
 				});
 
 
-				// The status sent here comes from the price as read before the reject procedure
+				// The status sent here comes from the price as re-read after the reject procedure
 				// ran.
 				PriceQuoteUpdateNotification p = new()
 				{
 					Id = request.Id,
 					JobId = jobPrice!.JobId,
-					StatusId = jobPrice!.Status,
+					StatusId = (jobprice ?? jobPrice)!.Status,
 					Type = NotificationType.FollowUp
 				};
 				
@@ -188,7 +187,7 @@ namespace WorkBook.FollowUp.Module.Services
                 {
                     Id = request.Id,
                     JobId = jobPrice!.JobId,
-                    PriceQuoteStatus = jobPrice!.Status,
+                    PriceQuoteStatus = (jobprice ?? jobPrice)!.Status,
                     Type = NotificationType.FollowUp
                 };
 
@@ -290,9 +289,9 @@ namespace WorkBook.FollowUp.Module.Services
                             .Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(j => j.ProjectId == job.ProjectId && j.ProjectRetainerDeliveryJob == true);
                         // Counts any delivery job price in the same project at ReadyForCustomer or
                         // above except Cancelled; this depends on the numeric order of the status
-                        // values, and the query includes the current job too.
+                        // values, and the quote being checked is excluded.
                         jobsPreicate
-                            .Where<JobPrice>(jp => jp.Status >= (int)PriceQuoteStatus.ReadyForCustomer && jp.Status != (int)PriceQuoteStatus.Cancelled);
+                            .Where<JobPrice>(jp => jp.Status >= (int)PriceQuoteStatus.ReadyForCustomer && jp.Status != (int)PriceQuoteStatus.Cancelled && jp.Id != priceQuoteForApproval.Id);
 
                         // The warning is shown only when no such quote exists anywhere in the
                         // retainer.
