@@ -261,7 +261,7 @@ namespace WorkBook.FollowUp.Module.Services
             if (documentApproval is null) throw new Exception("Please provide a valid Id.");
 
             var document = await Db.SingleByIdAsync<DocumentApprovalDocument>(request.DocumentId);
-            if (document is null) throw new Exception("Please provide a valid DocumentId.");
+            if (document is null || document.DocumentApprovalId != documentApproval.Id) throw new Exception("Please provide a valid DocumentId.");
             if (document.Deleted) throw new Exception("This document has been deleted.");
 
             if (!HasDocumentApprovalRights(documentApproval) &&
