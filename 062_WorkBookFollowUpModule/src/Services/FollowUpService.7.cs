@@ -134,10 +134,10 @@ namespace WorkBook.FollowUp.Module.Services
                             }
                         }
 
-                        // This runs after both the normal and the force branch, including a force
+                        // This runs after both the normal and the force branch, skipping a force
                         // request refused for missing rights. A document is collected here
-                        // whenever its request carries no comment.
-                        if (request.CommentId == null)
+                        // when it succeeded and its request carries no comment.
+                        if (request.CommentId == null && processedRequestResults[document.Id])
                         {
                             approvedDocumentsWithoutComment.Add(document);
                         }
@@ -377,7 +377,7 @@ namespace WorkBook.FollowUp.Module.Services
                     ConversationId = conversation.Id
                 }, "PUT");
 
-                return await Db.SingleAsync<DocumentApprovalApprover>(x => x.ResourceId == UserSession.UserId && x.DocumentApprovalId == documentApproval.Id);
+                return await Db.SingleAsync<DocumentApprovalApprover>(q);
             }
 
             return approver;
@@ -390,7 +390,7 @@ namespace WorkBook.FollowUp.Module.Services
             return (await Post(new[] { new DocumentApprovalApproveDocumentRequest()
                 {
                     CommentId = request.CommentId, 
-                    DocumentId = request.CommentId,
+                    DocumentId = request.DocumentId,
                     ForceApprove = true,
                     Id = request.Id
                 }
@@ -440,7 +440,7 @@ namespace WorkBook.FollowUp.Module.Services
                         return false;
                     }
 
-                    await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Id = approver.Id, Approved = true });
+                    await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Id = approver.Id, Approved = false, Rejected = true });
 
                     approver.Approved = false;
                     approver.Rejected = true;
