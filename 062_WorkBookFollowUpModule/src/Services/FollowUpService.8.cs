@@ -156,6 +156,8 @@ namespace WorkBook.FollowUp.Module.Services
 
             // Runs after the approvers are rewritten so the overall status and notifications see
             // the reset or auto-approved rows.
+            document = await Db.SingleByIdAsync<DocumentApprovalDocument>(request.DocumentId);
+            await UpdateDocumentApprovalDocument(document, da);
             await UpdateDocumentApproval(da);
 
             // Returns the stored revision through the normal Get handler rather than the entity
@@ -287,13 +289,12 @@ namespace WorkBook.FollowUp.Module.Services
                 //needed to perform this query this way in case only some approved
                 var approveCount = approvers.Count(x => x.Approved);
 
-                // For priority model 3, one approval is enough as long as some approver is not the
-                // document's creator. The approval count and the non-creator test are checked
-                // separately, so the approval that passes may be the creator's own.
+                // For priority model 3, one approval is enough as long as it comes from an
+                // approver who is not the document's creator.
                 if (approval.PriorityModelId == 3)
                 {
                     //Approve when >= 1 but not the creator
-                    if (approveCount >= 1 && approvers.Any(x => x.ResourceId != document.AddedByResourceId))
+                    if (approveCount >= 1 && approvers.Any(x => x.Approved && x.ResourceId != document.AddedByResourceId))
                     {
                         await ApproveDocumentApprovalDocument(document);
                     }
