@@ -555,6 +555,13 @@ namespace WorkBook.FollowUp.Module.Services
                 throw new WorkBookServerException("Only the creator of a document approval may patch the approvers!");
             }
 
+            // Priority is set per resource within an approval, so the new value is copied to the
+            // resource's other live rows in the approval.
+            if (patchObj.Changed(x => x.Priority))
+            {
+                await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Priority = patchObj.Current.Priority }, Db.From<DocumentApprovalApprover>().Where(x => x.ResourceId == patchObj.Current.ResourceId && x.DocumentApprovalId == patchObj.Current.DocumentApprovalId && x.Deleted == false && x.Id != patchObj.Current.Id));
+            }
+
             await patchObj.Execute(true);
 
             await NotifyDocumentApproval(documentApproval);
