@@ -68,6 +68,7 @@ public partial class FollowUpVisualization : WorkBookService
         {
             var q = await ResolveAsync<SqlExpression<FollowUpTimeEntryChecklistVisualization>>(subReq);
             var newResult = await Db.SelectAsync(q);
+            if (newResult.Count == 0) continue;
 
             DateTime oldDate = newResult[0].Date;
             List<FollowUpTimeEntryChecklistVisualization> addFirst = new();
