@@ -795,7 +795,7 @@ public partial class FollowUpVisualization : WorkBookService
                 INNER JOIN [Resource] as r on ra.[ResourceId] = r.[Id]
                 INNER JOIN [Employee] as er on r.[Id] = er.[Id]
                 INNER JOIN [EmployeeCompany] as ec on er.[CompanyId] = ec.[CompanyId] AND ec.EmployeeId = {0}
-                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate AND r.IsServiceOrg = 0 AND r.TypeId = 2 AND er.TimeRegistration = 1 AND er.Active = 1 and ra.AllowTimeRegistration = 1 {5})
+                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate AND r.IsServiceOrg = 0 AND r.TypeId = 2 AND er.TimeRegistration = 1 AND er.Active = 1 and ra.AllowTimeRegistration = 1 {3})
                 UNION ALL
                 (SELECT c.[CalendarDate] AS[Date], ra.[ResourceId], ISNULL(er.FirstName + ' ' + er.LastName, r.Name) AS [ResourceName] 
                 FROM [CalendarDate] AS c 
@@ -803,7 +803,7 @@ public partial class FollowUpVisualization : WorkBookService
                 INNER JOIN [Resource] AS r ON ra.[ResourceId] = r.[Id] 
                 INNER JOIN [Employee] AS er ON r.[Id] = er.[Id] 
                 INNER JOIN [EmployeeCompany] AS ec ON er.[CompanyId] = ec.[CompanyId] AND ec.EmployeeId = {0}
-                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate AND r.IsServiceOrg = 0 AND r.TypeId = 2 AND er.TimeRegistration = 1 AND er.Active = 1 and ra.AllowTimeRegistration = 1 {6})) as T
+                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate AND r.IsServiceOrg = 0 AND r.TypeId = 2 AND er.TimeRegistration = 1 AND er.Active = 1 and ra.AllowTimeRegistration = 1 {4})) as T
                 GROUP BY [Date], [ResourceId], [ResourceName]", UserSession.UserId, request.FromDate, request.ToDate, RestrictedEmployees.Any() ? "and [ResourceId] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
             missingRegistrations.AddRange(absenceAbsenceErrors);
 
@@ -816,7 +816,7 @@ public partial class FollowUpVisualization : WorkBookService
                 INNER JOIN [Resource] as r on rh.[ResourceId] = r.[Id]
                 INNER JOIN [Employee] as er on r.[Id] = er.[Id]
                 INNER JOIN [EmployeeCompany] as ec on er.[CompanyId] = ec.[CompanyId] AND ec.EmployeeId = {0}
-                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate and r.IsServiceOrg = 0 AND r.TypeId = 2 and er.TimeRegistration = 1 and er.Active = 1 and r.[Id] not in (Select JSE.[EmployeeResourceId] from [JobStandardWorkDayOverride] JSO inner join [JobStandardWorkDay] JD on JD.[JobOverrideId] = JSO.[Id] INNER JOIN [JobStandardWorkPermissionSchedule] JSE on JSE.[JobStandardWorkDayId] = JD.[Id] Where c.CalendarDate Between MIN(JSO.[FromDate]) and MAX(JSO.[ToDate])) {5}
+                WHERE c.CalendarDate <= @ToDate AND c.CalendarDate >= @FromDate and r.IsServiceOrg = 0 AND r.TypeId = 2 and er.TimeRegistration = 1 and er.Active = 1 and r.[Id] not in (Select JSE.[EmployeeResourceId] from [JobStandardWorkDayOverride] JSO inner join [JobStandardWorkDay] JD on JD.[JobOverrideId] = JSO.[Id] INNER JOIN [JobStandardWorkPermissionSchedule] JSE on JSE.[JobStandardWorkDayId] = JD.[Id] Where c.CalendarDate Between MIN(JSO.[FromDate]) and MAX(JSO.[ToDate])) {4}
                 GROUP BY [CalendarDate], [ResourceId], [ResourceName]", UserSession.UserId, request.FromDate, request.ToDate, RestrictedEmployees.Any() ? "and [ResourceId] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
             missingRegistrations.AddRange(holidayAbsenceErrors);
 
@@ -872,7 +872,7 @@ public partial class FollowUpVisualization : WorkBookService
                         group by T.[CalendarDate], T.ResourceId, T.ResourceName 
 					) tdata group by Date, ResourceId, ResourceName
                 )
-                Select Date, ResourceId, ResourceName from TheData2 where _TOTAL < (Cast({4} as int) * 60)", UserSession.UserId, request.FromDate, request.ToDate, JobTypeContants.Traffic, (double)settings.AttachedUnregisteredDayHours / 1.95, RestrictedEmployees.Any() ? "and E.[Id] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
+                Select Date, ResourceId, ResourceName from TheData2 where _TOTAL < (Cast({4} as int) * 60)", UserSession.UserId, request.FromDate, request.ToDate, JobTypeContants.Traffic, (double)settings.AttachedUnregisteredDayHours, RestrictedEmployees.Any() ? "and E.[Id] not in (" + (string.Join(", ", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
             // Results from every query are appended without de-duplication, so one day can appear
             // several times for one employee.
             missingRegistrations.AddRange(missingAttachedDayOrFullDay);
@@ -1039,9 +1039,9 @@ public partial class FollowUpVisualization : WorkBookService
                     INNER JOIN TimeEntry_SubItem AS TEI ON TED.Id = TEI.TimeEntryDayId
                     INNER JOIN Job AS j ON j.Id = TEI.JobId
                     LEFT JOIN Activity AS a ON a.Id = TEI.ActivityCodeId
-                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' {6}
+                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' AND C.CalendarDate between @FromDate and @ToDate {8}
                     GROUP BY C.[CalendarDate], TED.[ResourceId], r.Name, j.JobType, TEI.[HoursPerShift]
-                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > CAST({7} AS FLOAT) AND j.JobType <>{8})
+                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > CAST({6} AS FLOAT) AND j.JobType <>{7})
                     UNION ALL
                     (SELECT C.CalendarDate AS[Date], TED.[ResourceId] AS [ResourceId], r.Name AS [ResourceName]
                     FROM CalendarDate C
@@ -1051,10 +1051,10 @@ public partial class FollowUpVisualization : WorkBookService
                     INNER JOIN TimeEntry_SubItem AS TEI ON TED.Id = TEI.TimeEntryDayId
                     INNER JOIN Job AS j ON j.Id = TEI.JobId
                     LEFT JOIN Activity AS a ON a.Id = TEI.ActivityCodeId
-                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' {7}
+                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' AND C.CalendarDate between @FromDate and @ToDate {9}
                     GROUP BY C.[CalendarDate], TED.[ResourceId], r.Name, j.JobType, TEI.[HoursPerShift]
-                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({7} AS FLOAT)*60) AND j.JobType <>{8})) AS T
-                    GROUP BY Date, ResourceId, ResourceName", UserSession.UserId, request.FromDate, request.ToDate, "", 0, JobTimeRegistrationStatusConstants.Approved, settings.DailyScheduledHours, JobTypeContants.Traffic, RestrictedEmployees.Any() ? "and TED.[ResourceId] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : ""));
+                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({6} AS FLOAT)*60) AND j.JobType <>{7})) AS T
+                    GROUP BY Date, ResourceId, ResourceName", UserSession.UserId, request.FromDate, request.ToDate, "", 0, JobTimeRegistrationStatusConstants.Approved, settings.DailyScheduledHours, JobTypeContants.Traffic, RestrictedEmployees.Any() ? "and TED.[ResourceId] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
             missingRegistrations.AddRange(missingTimeEntryErrorsExceedDailyLimit);
 
                         // Same as the daily check, but the limit is the weekly scheduled hours
@@ -1068,9 +1068,9 @@ public partial class FollowUpVisualization : WorkBookService
                     INNER JOIN TimeEntry_SubItem AS TEI ON TED.Id = TEI.TimeEntryDayId
                     INNER JOIN Job AS j ON j.Id = TEI.JobId
                     LEFT JOIN Activity AS a ON a.Id = TEI.ActivityCodeId
-                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' {6}
+                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' AND C.CalendarDate between @FromDate and @ToDate {8}
                     GROUP BY C.[CalendarDate], TED.[ResourceId], r.Name, j.JobType, TEI.[HoursPerShift]
-                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({7} AS FLOAT) * 7) AND j.JobType <>{8})
+                    HAVING SUM(COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({6} AS FLOAT) * 7) AND j.JobType <>{7})
                     UNION ALL
                     (SELECT C.CalendarDate AS[Date], TED.[ResourceId] AS [ResourceId], r.Name AS [ResourceName]
                     FROM CalendarDate C
@@ -1080,10 +1080,10 @@ public partial class FollowUpVisualization : WorkBookService
                     INNER JOIN TimeEntry_SubItem AS TEI ON TED.Id = TEI.TimeEntryDayId
                     INNER JOIN Job AS j ON j.Id = TEI.JobId
                     LEFT JOIN Activity AS a ON a.Id = TEI.ActivityCodeId
-                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' {7}
+                    WHERE r.TypeId = 2 AND r.IsServiceOrg = 0 AND TED.TimeRegistrationStatus <> '{5}' AND C.CalendarDate between @FromDate and @ToDate {9}
                     GROUP BY C.[CalendarDate], TED.[ResourceId], r.Name, j.JobType, TEI.[HoursPerShift]
-                    HAVING SUM( COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({7} AS FLOAT)*7*60) AND j.JobType <>{8})) AS T
-                    GROUP BY Date, ResourceId, ResourceName", UserSession.UserId, request.FromDate, request.ToDate, "", 0, JobTimeRegistrationStatusConstants.Approved, settings.WeeklyScheduledHours, JobTypeContants.Traffic, RestrictedEmployees.Any() ? "and TED.[ResourceId] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : ""));
+                    HAVING SUM( COALESCE(CASE WHEN a.TotalDayUsage = 1 THEN 0.00 ELSE TEI.[HoursPerShift] END, 0.00)) > (CAST({6} AS FLOAT)*7*60) AND j.JobType <>{7})) AS T
+                    GROUP BY Date, ResourceId, ResourceName", UserSession.UserId, request.FromDate, request.ToDate, "", 0, JobTimeRegistrationStatusConstants.Approved, settings.WeeklyScheduledHours, JobTypeContants.Traffic, RestrictedEmployees.Any() ? "and TED.[ResourceId] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : "", RestrictedEmployees.Any() ? "and r.[Id] not in (" + (string.Join(",", RestrictedEmployees)) + ")" : ""), new { request.FromDate, request.ToDate });
             missingRegistrations.AddRange(missingTimeEntryErrorsExceedWeeklyLimit);
 
             // Employee and Traffic resolve the same resource layout. Any other type leaves the
