@@ -369,7 +369,7 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
                         // transient value becomes 100 / 1.2333 = 81.08 percent of a full day.
                         int workHours = (int)shortDay.HoursNormal;
 
-                        var percentage = (decimal)workHoursMondayToFriday / workHours;
+                        var percentage = workHours > 0 ? (decimal)workHoursMondayToFriday / workHours : 0;
 
                         // A non-positive ratio falls back to 1, giving 100 percent.
                         var capacityCheck = ((100 / (percentage > 0 ? percentage : 1)) / 100) * 100;
