@@ -955,7 +955,7 @@ namespace WorkBook.Pipelines.Module.Services
             pipelineActivityAttribute.Value = request.Value;
             await Db.UpdateAsync(pipelineActivityAttribute);
 
-            return await Db.SingleByIdAsync<PipelineActivityAttribute>(request.Id);
+            return await Db.SingleByIdAsync<PipelineActivityAttribute>(pipelineActivityAttribute.Id);
         }
 
         /// <summary>
