@@ -62,7 +62,7 @@ namespace WorkBook.Pipelines.Module.Services
                     throw new Exception("Selected resource is not a prospect or a customer!");
                 }
                 // Convert to Customer 
-                if (request.ConvertToCustomer.Value && resource.TypeId == ResourceTypeEnum.Prospect)
+                if (request.ConvertToCustomer == true && resource.TypeId == ResourceTypeEnum.Prospect)
                 {
                     var convertResult2 = await ResolveAsync<ProspectConvertToCustomer>(
                         new ResourceProspectConvertToCustomerRequest { ResourceId = request.ResourceId.Value, PipelineId = request.Id }, "POST");
