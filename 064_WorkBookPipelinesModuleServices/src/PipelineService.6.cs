@@ -132,8 +132,9 @@ namespace WorkBook.Pipelines.Module.Services
                 throw new Exception("Payment schedule line does not exist. Use PUT to create new.");
 
             // Copies every matching property of the request onto the row, so unlike Patch this
-            // overwrites any column the request carries.
+            // overwrites any column the request carries; the table key is then restored.
             payment.PopulateWith(request);
+            payment.Id = org.PipelinePaymentScheduleId!.Value;
             
             await Db.SaveAsync(payment);
             
