@@ -243,10 +243,10 @@ namespace WorkBook.Integration.WorkBook.Module.Services
                 var validOptionsHash = validOptions.ToWBHashSet();
 
                 var insertedOptions = Db.From<ApplicationElementOptionAccess>();
-                insertedOptions.WBNotIn(x => x.ApplicationElementOptionsId, validOptionsHash);
+                insertedOptions.WBIn(x => x.ApplicationElementOptionsId, validOptions);
                 insertedOptions.Where(x => x.ApplicationAccessRoleId == accessRoleId);
-                insertedOptions.Select(x => x.Id);
-                var insertedOptionsHashSet = (await Db.ColumnAsync<int>(insertedOptions)).ToWBHashSet();
+                insertedOptions.Select(x => x.ApplicationElementOptionsId);
+                var insertedOptionsHashSet = validOptions.Except(await Db.ColumnAsync<int>(insertedOptions)).ToWBHashSet();
 
                 // Options found in insertedOptionsHashSet are bulk inserted. Valid options outside
                 // that set go through the UPDATE below instead, so no option is handled by both
