@@ -227,7 +227,8 @@ namespace WorkBook.Jobs.Logic
         {
             // yyyy-MM-dd is required so the returned dates can be parsed as DateTime without
             // depending on the culture.
-            return "Analyze the user prompt and identify all important events. Return the name and date of each event. " +
+            return $"Today's date is {today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}. Resolve any relative dates against it. " +
+                    "Analyze the user prompt and identify all important events. Return the name and date of each event. " +
                     "The date must be serialized in a C# DateTime-compatible format (yyyy-MM-dd). " +
                     "If there is starting date, mark it. If there are no important events, return an empty list and information about it.";
         }
