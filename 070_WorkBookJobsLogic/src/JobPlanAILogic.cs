@@ -547,6 +547,8 @@ public class JobPlanAILogic
                 
                 (DateTime StartDate, DateTime EndDate) predDates = taskDates[predecessorTaskNumber];
                 DateTime constraintDate = CalculateConstraintDate(predDates, link);
+                if (link.TaskLinkType is TaskLinkType.EndToEnd or TaskLinkType.StartToEnd)
+                    constraintDate = constraintDate.AddDays(-(task.GetNormalizedTaskDuration() - 1));
                 
                 if (constraintDate > earliestStart)
                     earliestStart = constraintDate;
@@ -576,7 +578,8 @@ public class JobPlanAILogic
         // Delay is counted in calendar days. A negative delay moves the constraint earlier.
         TimeSpan delay = TimeSpan.FromDays(link.Delay);
         
-        // Each result is used as the earliest start of the successor. End-to-start example: the
+        // Each result is the successor's earliest start for *-to-start links and its earliest end
+        // for *-to-end links. End-to-start example: the
         // predecessor ends on the 10th and the delay is 2, so the successor starts on the 13th.
         return link.TaskLinkType switch
         {
