@@ -284,9 +284,9 @@ public class JobPlanLogic : IJobPlanLogic
         var userSession = await _wbUserSession.GetUserSessionAsync();
 
         var tasksToCopy = await GetTasksToCopy(sourcePlanId, taskIds, forceAllTasks);
-        // Permission and job-status checks apply only when there is something to copy. A copy with
-        // no tasks still passes through and sends notifications.
-        if (tasksToCopy.Any())
+        // Permission and job-status checks apply when there is something to copy or the target plan
+        // will be activated. Any other copy with no tasks still passes through and sends notifications.
+        if (tasksToCopy.Any() || (enableSchedule && !targetPlan.Active))
         {
             if (userSession.PortalUser)
                 throw new WorkBookServerException("Contact users are not able to copy job plan.");
