@@ -43,7 +43,7 @@ public class JobPriceActivityLogic : IJobPriceActivityLogic
                     Ids = departmentData.Select(x =>
                         x.Value.Value).ToList()
                 }, "POST");
-            if (dimesionOptions != null)
+            if (dimesionOptions != null && dimesionOptions.Count > 0)
             {
                 // Only the first returned option's Active flag decides whether all department
                 // values are copied.
