@@ -30,8 +30,8 @@ public class JobPriceApproverLogic : IJobPriceApproverLogic
     }
 
     /// <summary>
-    /// Marks an approver as deleted and notifies the channel. Returns null when no approver has
-    /// that id.
+    /// Marks an approver as deleted and notifies the channel. Returns null when the quote has no
+    /// approver with that id.
     /// </summary>
     public async Task<JobPriceApprover> DeleteJobPriceApprover(JobPriceApproverRequest request)
     {
@@ -43,7 +43,7 @@ public class JobPriceApproverLogic : IJobPriceApproverLogic
             ResourceId = -1
         });
         var approver = await _dbContext.GetJobPriceApprover(request.Id);
-        if (approver == null)
+        if (approver == null || approver.PriceId != request.PriceId)
             return null;
 
         // Only approvers with role 30, the role InsertJobPriceApprover assigns, can be removed. An
