@@ -39,11 +39,12 @@ namespace WorkBook.Sisense.Module
 
 
             // Per-request scope: each request opens its own connection and builds a fresh
-            // authenticator with handlers bound to it.
+            // authenticator with handlers bound to it. The connection is request-scoped as well,
+            // so it is disposed when the request ends.
+            container.Register<IDbConnection>(nameof(SisenseModule), e => e.Resolve<IDbConnectionFactory>().OpenDbConnection()).ReusedWithin(Funq.ReuseScope.Request);
             container.Register<ISisenseAuthenticator>(e =>
             {
-                var connectionFactory = e.Resolve<IDbConnectionFactory>();
-                IDbConnection dbcontext = connectionFactory.OpenDbConnection();
+                IDbConnection dbcontext = e.ResolveNamed<IDbConnection>(nameof(SisenseModule));
 
                 var queriesExecutors = new Dictionary<Type, Handler>
                         {
