@@ -61,7 +61,7 @@ namespace WorkBook.Sisense.Module
             {
                 // The dashboard address is prefixed to return_to so the target is always on the
                 // dashboard host.
-                returnUrl = returnUrl + "&return_to=" + HttpUtility.UrlEncode(address) + HttpUtility.UrlEncode(request.return_to);
+                returnUrl = returnUrl + "&return_to=" + HttpUtility.UrlEncode(address) + HttpUtility.UrlEncode("/" + request.return_to.TrimStart('/'));
             }
 
             this.Request.Response.Redirect(returnUrl);
