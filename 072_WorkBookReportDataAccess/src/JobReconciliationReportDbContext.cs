@@ -538,7 +538,7 @@ namespace WorkBook.Report.DataAccess
         }
 
         /// <summary>
-        /// One row per sales invoice of the job. Id, Credited and PrintedReference are read
+        /// One row per sales invoice of the job. Credited and PrintedReference are read
         /// unqualified from the invoice source, so a column with the same name added to Job or Site
         /// would make the SQL ambiguous.
         /// </summary>
@@ -548,7 +548,7 @@ namespace WorkBook.Report.DataAccess
                                                                     (Select Exchange From Currency Where {SqlSelectEchangeRatio(currencyId, toDate)}) As ExchangeRatio,
                                                                     (Select Currency.Symbol From Currency Where {SqlSelectCurrencySymbol(currencyId, toDate)}) As CurrencySymbol,
                                                                     Site.Name as CompanySite, Site.Address as CompanySiteAddress, Job.CustomerSiteAddress,
-                                                                    Credited, Id as SalesInvoiceId, PrintedReference
+                                                                    Credited, {q.Table<JobReconciliationSalesInvoiceDTO>()}.Id as SalesInvoiceId, PrintedReference
                                                                     ")
                                                                 .Join<Job, JobReconciliationSalesInvoiceDTO>((t, r) => t.Id == r.JobId)
                                                                 .Join<JobReconciliationSalesInvoiceDTO, Site>((a, b) => a.SiteId == b.Id)
@@ -572,7 +572,7 @@ namespace WorkBook.Report.DataAccess
                                 ED.Title As PurchaseOrderTitle,
                                 Estimate.Id as InvoiceId,
                                 0 As PriceQuoteLineId,
-                                Title As ItemInvoiced,
+                                Estimate.Title As ItemInvoiced,
                                 0 As InvoiceLineId,
                                 0 As PurchaseOrderLineId,
                                 Estimate.Id as Code,
