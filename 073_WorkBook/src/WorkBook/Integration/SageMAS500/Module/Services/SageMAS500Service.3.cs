@@ -116,6 +116,7 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
         {
             var patch = new Dictionary<string, string>
             {
+                { "Id", job.Id.ToString() },
                 { "Data::Plan.Produce.EndDate", newEndDate.ToUniversalTime().ToString("s") } // Set the job end date
             };
 
@@ -476,7 +477,7 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
 
                         var companyamount = job.Sum(x => x.NetAmount * convert.Result);
 
-                        var debtor = debtorlookup[job.Key].First();
+                        var debtor = debtorlookup.SelectMany(x => x.Value).First(x => x.JobId == job.Key);
                         int? invoiceid = null;
 
                         // The invoice's CompanyId must be set, as .Value throws otherwise. A
