@@ -66,9 +66,12 @@ internal class JobPriceQuotePhasesService : FennoRelService
     {
         var po = await this.PatchObject<JobPricePhase>(_userSessionProvider, request.Patch);
 
-        // The edit-rights check uses the stored PriceId, so a patch that changes PriceId is still
-        // checked against the quote the phase belonged to.
+        // The edit-rights check uses the stored PriceId, and a patch that changes PriceId is also
+        // checked against the quote the phase is moved to.
         await ResolveAsync(new CanEditJobPriceRequest { Id = po.Original.PriceId });
+        if (po.Changed(x => x.PriceId)) {
+            await ResolveAsync(new CanEditJobPriceRequest { Id = po.Current.PriceId });
+        }
 
         // Phase numbers start at 1, so zero and negative numbers are refused.
         if (po.Current.PhaseNumber <= 0) {
