@@ -205,10 +205,10 @@ namespace WorkBook.Jobs.Module.Services.Detail
 
             var jobStatus = await Db.SingleByIdAsync<JobStatusDto>(jobDetail.JobId);
 
-            var openDetails = await Db.SelectAsync<JobDetail>(x => x.JobId == jobDetail.JobId && x.Status < (int)JobStatus.Closed);
+            var openDetails = await Db.SelectAsync<JobDetail>(x => x.JobId == jobDetail.JobId && x.Id != jobDetail.Id && x.Status < (int)JobStatus.Closed);
             // Min over nullable statuses returns null when no open details remain, so Briefing
-            // falls back to 0. The list is read before the delete, so the deleted detail still
-            // counts toward the minimum.
+            // falls back to 0. The deleted detail is excluded from the list, so it does not
+            // count toward the minimum.
             jobStatus.Briefing = openDetails.Min(y => y.Status) ?? 0;
 
             var templateQuery = Db.From<Template>();
@@ -293,8 +293,8 @@ namespace WorkBook.Jobs.Module.Services.Detail
 
             if (request.TargetJobId.HasValue)
             {
-                // Only read access is required on the target job.
-                await checkJobAccess(request.TargetJobId.Value);
+                // Edit access is required on the target job.
+                await checkJobAccess(request.TargetJobId.Value, true);
             }
 
             // Lines and suppliers are loaded before the title changes and are re-pointed to the
@@ -508,9 +508,8 @@ namespace WorkBook.Jobs.Module.Services.Detail
                 throw new WorkBookMessageException(GetMessage(MessageEnum.JobDetails_JobTypeHasNoLines).Replace("¤T1¤", jobTypeId.ToString()), MessageEnum.JobDetails_JobTypeHasNoLines);
             }
 
-            // This compares counts only: when every active default line is already linked, there
-            // is nothing to add.
-            if (defaultLines.Count == usedJobTypeDetails.Count)
+            // When every active default line is already linked, there is nothing to add.
+            if (defaultLines.All(x => usedJobTypeDetails.Contains(x.Id)))
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.JobDetails_NoMissingLines).Replace("¤T1¤", jobTypeId.ToString()), MessageEnum.JobDetails_NoMissingLines);
             }
@@ -1103,6 +1102,10 @@ namespace WorkBook.Jobs.Module.Services.Detail
                     throw new WorkBookServerException("You need to provide a target description when adding to an existing description.");
                 }
                 jd = await checkDetailAccess(request.TargetDescriptionId.Value, true, true);
+            }
+            else
+            {
+                await checkDetailAccess(request.TargetDescriptionId ?? request.SourceDescriptionId, true, true);
             }
 
             // Without a target, lines are copied into the source description itself.
