@@ -202,6 +202,8 @@ public partial class InvoicePhaseService : WorkBookService
 			throw MessageException(MessageEnum.InvoiceDoesNotExist);
 		}
 
+		await CheckInvoiceStatus(request.InvoiceId);
+
 		// Determine old and new phase numbers
 		int oldPhaseNumber = oldPhase.Number;
 
@@ -253,7 +255,7 @@ public partial class InvoicePhaseService : WorkBookService
 		{
 			var dic = new Dictionary<string, string>();
 			dic.Add("Id", l.Id.ToString());
-			dic.Add("PhaseNumber", l.PhaseNumber.ToString());
+			dic.Add("PhaseNumber", newPhaseNumber.ToString());
 
 			await (await this.PatchObject<InvoiceLine>(_userSessionProvider, dic)).Execute(false);
 		}
@@ -262,7 +264,7 @@ public partial class InvoicePhaseService : WorkBookService
 		{
 			var dic = new Dictionary<string, string>();
 			dic.Add("Id", l.Id.ToString());
-			dic.Add("PhaseNumber", l.PhaseNumber.ToString());
+			dic.Add("PhaseNumber", oldPhaseNumber.ToString());
 
 			await (await this.PatchObject<InvoiceLine>(_userSessionProvider, dic)).Execute(false);
 		}
