@@ -160,7 +160,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
         {
             var sysVar95 = GetSystemVariable<int>(SystemVariableEnum.LockInvoiceFunctions_95);
 
-            if (sysVar95 == 1 && invoice.InvoiceDate == invoice.FinalisedDate) //don't save existing locked invoice
+            if (sysVar95 == 1 && invoice.FinalisedDate != null && invoice.InvoiceDate == invoice.FinalisedDate) //don't save existing locked invoice
             {
                 throw new WorkBookMessageException(GetMessage(20000080), 20000080);
             }
@@ -300,6 +300,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
                     if (addressBinding != null)
                     {
+                        addressBinding.ForeignId = newInvoiceId;
                         await this.Db.InsertOnlyAsync(addressBinding, x => new { x.ForeignId, x.AddressBindingTypeId });
                     }
 
@@ -612,10 +613,10 @@ namespace WorkBook.Jobs.Module.Services.Invoices
         public async Task<Tuple<string, string>> GetInvoiceTypeTextsAsync(WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice invoice)
         {
             var invoiceText = (string)invoice.GetType().GetProperty("InvoiceText").GetValue(invoice);
-            var supplInvoiceText = (string)invoiceText.Clone();
+            var supplInvoiceText = (string)invoiceText?.Clone();
             var invoiceType = (InvoiceTypes)invoice.InvoiceTypeId;
 
-            if (invoiceType > InvoiceTypes.CreditNote)
+            if (invoiceType > InvoiceTypes.InvoiceOnAccount)
             {
                 invoiceType = InvoiceTypes.PartialInvoice;
             }
@@ -988,9 +989,11 @@ namespace WorkBook.Jobs.Module.Services.Invoices
             introduction = introduction.Replace("<PriceTitle>", price.PriceTitle);
             introduction = introduction.Replace("¶", Environment.NewLine);
 
+            int newInvoiceId = 0;
+
             await Db.CreateTransactionAsync(async () =>
             {
-                var newInvoiceId = await Db.InsertAndGetIdAsync<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>(new WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice()
+                newInvoiceId = await Db.InsertAndGetIdAsync<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>(new WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice()
                 {
                     RequestId = request.RequestId,
                     JobId = price.JobId,
@@ -1103,7 +1106,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                     }
 
                     var total = await Db.ScalarAsync<decimal>(Db.From<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.InvoiceLine>()
-                        .Where(x => x.InvoiceId == invoice.Id && x.AccountNo == Sql.Custom($"N'{talratorAccount}'"))
+                        .Where(x => x.InvoiceId == newInvoiceId && x.AccountNo == Sql.Custom($"N'{talratorAccount}'"))
                         .Select(Sql.Sum("{0}".ParamFmt(x => x.PriceAmountSales))));
 
                     var percent = 0m;
@@ -1148,7 +1151,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                             break;
                     }
 
-                    var result = await SetInvoiceLineSaleAccountNo(new() { InvoiceId = invoice.Id, AccountNo = (int)talratorAccount, Amount = total });
+                    var result = await SetInvoiceLineSaleAccountNo(new() { InvoiceId = newInvoiceId, AccountNo = (int)talratorAccount, Amount = total });
 
                     if (result == -9)
                     {
@@ -1167,10 +1170,10 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                 if (eqAccount > 0)
                 {
                     var total = await Db.ScalarAsync<decimal>(Db.From<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.InvoiceLine>()
-                        .Where(x => x.InvoiceId == invoice.Id && x.AccountNo == Sql.Custom($"N'{eqAccount}'"))
+                        .Where(x => x.InvoiceId == newInvoiceId && x.AccountNo == Sql.Custom($"N'{eqAccount}'"))
                         .Select(Sql.Sum("{0}".ParamFmt(x => x.PriceAmountSales))));
 
-                    var result = await SetInvoiceLineSaleAccountNo(new() { InvoiceId = invoice.Id, AccountNo = (int)eqAccount, Amount = total });
+                    var result = await SetInvoiceLineSaleAccountNo(new() { InvoiceId = newInvoiceId, AccountNo = (int)eqAccount, Amount = total });
 
                     if (result == -9)
                     {
