@@ -140,7 +140,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
 		public async Task<JobExpendituresAfterInvoice> Get(AfterInvoiceCheckRequest request)
 		{
-			if (await Get(new InvoiceRequest { Id = request.Id }) == null)
+			if (await Get(new InvoiceRequest { Id = request.InvoiceId }) == null)
 			{
 				throw MessageException(MessageEnum.InvoiceNotFound);
 			}
