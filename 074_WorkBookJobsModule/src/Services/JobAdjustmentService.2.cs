@@ -71,7 +71,7 @@ namespace WorkBook.Jobs.Module.Services
     /// operator values taken from the base service always belong to a signed-in caller.
     /// </summary>
     [Authenticate]
-    public class JobAdjustmentService : WorkBookService
+    public partial class JobAdjustmentService : WorkBookService
     {
         public async Task<List<JobAdjustmentDetails>> Get(JobAdjustmentLinesRequest request)
         {
