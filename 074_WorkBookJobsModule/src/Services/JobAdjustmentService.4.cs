@@ -269,8 +269,13 @@ public partial class JobAdjustmentService : WorkBookService
         else
         {
             // Matches the adjustment with no reservation on that date; SingleAsync gives null if
-            // none exists, so details is dereferenced unchecked below.
+            // none exists, which is reported as an error.
             details = await Db.SingleAsync<JobAdjustmentDetails>(jad => jad.JobId == request.JobId && jad.ReservationId == null && jad.AdjustmentDate == request.AdjustmentDate);
+
+            if (details == null)
+            {
+                throw new WorkBookServerException("No open adjustment exists for the given date.");
+            }
         }
 
         // Lines are rebuilt only for adjustment method 3 with a percent or calculation method 4,
