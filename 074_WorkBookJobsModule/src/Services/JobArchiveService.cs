@@ -30,6 +30,12 @@ namespace WorkBook.Jobs.Module.Services
             // check request permission
             await this.ResolveAsync<bool>(new JobAccessCheckRequest() {Id = request.JobId});
 
+            // SingleAsync gives null when no row matches, so a mismatched folder id or job id
+            // is rejected before any file is moved.
+            var shortage = await Db.SingleAsync<JobFolder>(x => x.JobFolderId == request.CurrentJobFolderId && x.JobId == request.JobId);
+            if (shortage == null)
+                throw HttpError.NotFound("Job folder not found");
+
             // Move document to the archived folder
             await this.ResolveAsync<bool>(new DocumentsModifyRequest {
                 Id = request.CurrentStorageProviderId,
@@ -37,10 +43,6 @@ namespace WorkBook.Jobs.Module.Services
                 DestinationProviderId = request.ArchiveStorageProviderId,
                 Destination = request.ArchiveJobFolder,
             }, "MOVE");
-
-            // SingleAsync gives null when no row matches, so a mismatched folder id or job id
-            // fails on the next statement after the files have already moved.
-            var shortage = await Db.SingleAsync<JobFolder>(x => x.JobFolderId == request.CurrentJobFolderId && x.JobId == request.JobId);
 
             // Only the folder reference and audit fields are patched; the row is found by its own
             // Id.
