@@ -271,6 +271,8 @@ namespace WorkBook.Jobs.Module.Services
 
         public async Task<bool> Get(DimensionAccessCheckJobRequest[] requests)
         {
+            foreach (var request in requests)
+                await this.Get(new JobAccessCheckRequest() { Id = request.Id });
             return true;
         }
 
