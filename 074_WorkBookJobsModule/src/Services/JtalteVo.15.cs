@@ -60,14 +60,16 @@ namespace WorkBook.Jobs.Module.Services
                             var resourceArrivalTerm = Db.Select<ResourceArrivalTerm>(x => x.Id == r.ResourceArrivalTermId).FirstOrDefault();
                             var employeeTitle = Db.Select<EmployeeTitle>(x => x.Id == r.EmployeeTitleId).FirstOrDefault();
 
-                            if (resourceArrivalTerm.Id == null)
+                            if (resourceArrivalTerm?.Id == null)
                                 {
+                                    resourceArrivalTerm = resourceArrivalTerm ?? new ResourceArrivalTerm();
                                     resourceArrivalTerm.Code = "Unknown";
                                     resourceArrivalTerm.Name = "Unknown";
                                 }
 
-                                if (employeeTitle.Id == null)
+                                if (employeeTitle?.Id == null)
                                 {
+                                    employeeTitle = employeeTitle ?? new EmployeeTitle();
                                     employeeTitle.Code = "Unknown";
                                     employeeTitle.Name = "Unknown";
                             }
@@ -650,7 +652,7 @@ namespace WorkBook.Jobs.Module.Services
                         };
 
                         #region Job Dimension based stuff
-                        var MandatoryDimensions = Db.Select<JobDimension>(s => s.JobId == job.Id).ToDictionary(s => s.DimensionId, s => s.Type);
+                        var MandatoryDimensions = Db.Select<JobDimension>(s => s.JobId == request.Id).ToDictionary(s => s.DimensionId, s => s.Type);
 
                         // An existing dimension value described "A" on one of the job's dimensions
                         // is reused. Otherwise one is created, but only when a resource dimension
@@ -684,16 +686,6 @@ namespace WorkBook.Jobs.Module.Services
                                 // ones become mandatory.
                                 MandatoryDimensions[md.Key] = MandatoryDimensions.ContainsKey(md.Key) ? MandatoryDimensions[md.Key] : (int)MandatoryMember.Mandatory;
                             }
-                        }
-                        foreach (var md in MandatoryDimensions)
-                        {
-                            await Db.InsertAsync(new JobDimension
-                            {
-                                Type = md.Value,
-                                DimensionId = md.Key,
-                                JobId = job.Id,
-                                PlanId = jobPlan.Id
-                            });
                         }
                         #endregion
 
@@ -835,6 +827,20 @@ namespace WorkBook.Jobs.Module.Services
                         Db.Save(newJob);
                         int newJobId = newJob.Id;
                         createdJobs.Add(newJobId);
+
+                        jobPlan.JobId = newJobId;
+                        await Db.UpdateAsync(jobPlan, x => x.Id == jobPlan.Id);
+
+                        foreach (var md in MandatoryDimensions)
+                        {
+                            await Db.InsertAsync(new JobDimension
+                            {
+                                Type = md.Value,
+                                DimensionId = md.Key,
+                                JobId = newJobId,
+                                PlanId = jobPlanCopisId
+                            });
+                        }
 
                         // The saved job is read back so the activation update works on the stored
                         // row.
