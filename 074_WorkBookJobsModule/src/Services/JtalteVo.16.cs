@@ -600,7 +600,7 @@ public partial class JtalteVo : WorkBookService
 
             if (request.ChargeableDetails != null)
             {
-                patch.Add($"{nameof(JobPatchRequest<Job>.Chargeable)}", VToS(request.ChargeableJob));
+                patch[$"{nameof(JobPatchRequest<Job>.Chargeable)}"] = VToS(request.ChargeableJob);
             }
             updateJobRequest.Patch = patch;
 
