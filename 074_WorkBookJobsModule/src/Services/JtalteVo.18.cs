@@ -14,10 +14,9 @@ namespace WorkBook.Jobs.Module.Services;
 public partial class JtalteVo : WorkBookService
 {
     /// <summary>
-    /// Open to anonymous callers despite the class-level Authenticate, and it reads
+    /// Requires an authenticated caller through the class-level Authenticate, and it reads
     /// session.ActiveEmployerId. It serves both GET and POST on the same path.
     /// </summary>
-    [AllowAnonymous]
     [HttpPost(WorkBook.Shared.Constants.RestApi.Jobs.RestPath)]
     [HttpGet(WorkBook.Shared.Constants.RestApi.Jobs.RestPath)]
     public async Task<List<Job>> Get(Job request)
@@ -310,19 +309,17 @@ public partial class JtalteVo : WorkBookService
         var selection = from c in storageItems
                         select new
                         {
-                            // The new path swaps OldRoot for NewRoot inside Item, but the old path
-                            // is OldRoot followed by Item. Item is therefore read as a path
+                            // The new path is NewRoot followed by Item, and the old path is
+                            // OldRoot followed by Item. Item is therefore read as a path
                             // relative to the root. With OldRoot "\\a\" and NewRoot "\\b\", an
-                            // Item of "x\y" yields old "\\a\x\y" but new "x\y", because the text
-                            // to replace is not in Item.
-                            newUNC = c.Item.Replace(c.OldRoot, c.NewRoot),
+                            // Item of "x\y" yields old "\\a\x\y" and new "\\b\x\y".
+                            newUNC = c.NewRoot + c.Item,
                             newStorageProviderId = c.NewProviderId,
                             oldUNC = c.OldRoot + c.Item,
                             oldStorageProviderId = c.OldProviderId
                         };
 
-        // The query is deferred, so each projection is built as the loop reaches it. An exception
-        // from Replace, for example a null or empty OldRoot, also lands in the catch below.
+        // The query is deferred, so each projection is built as the loop reaches it.
         try
         {
             foreach (var moveOperation in selection)
@@ -388,9 +385,19 @@ public partial class JtalteVo : WorkBookService
             }
         }
 
-        // At this point customerId is always the active company. It is reassigned further down,
-        // but only after every query that uses it has run.
+        // customerId is the company of the work-order planning job when one is given, and the
+        // active company otherwise.
         var customerId = session.ActiveCompanyId;
+
+        if (request.WorkOrderPlanningJobId != null)
+        {
+            // Single<int> gives the company of the work-order planning job's company row.
+            customerId = Db.Single<int>(Db.From<JobCompany>().Where(x => x.JobId == request.WorkOrderPlanningJobId).Select(x => x.CompanyId));
+        }
+        else
+        {
+            customerId = session.ActiveCompanyId;
+        }
 
         var ownerCompany = await ResolveAsync<Company>(new CompanyGetRequest { Id = customerId });
 
@@ -433,17 +440,6 @@ public partial class JtalteVo : WorkBookService
 
         // Read once here so that every company in the list is built from the same value.
         var sysvar266 = await this.GetSysVar266();
-
-        if (request.WorkOrderPlanningJobId != null)
-        {
-            // Single<int> gives the company of the work-order planning job's company row. This
-            // value is not read again before the method returns.
-            customerId = Db.Single<int>(Db.From<JobCompany>().Where(x => x.JobId == request.WorkOrderPlanningJobId).Select(x => x.CompanyId));
-        }
-        else
-        {
-            customerId = session.ActiveCompanyId;
-        }
 
 
 
