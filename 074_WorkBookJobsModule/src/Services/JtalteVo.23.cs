@@ -126,6 +126,16 @@ namespace WorkBook.Jobs.Module.Services
                     });
                 }
             }
+
+            foreach (var createRequest in crpr)
+            {
+                CreateBackgroundWork(new CreateMessageQueueRequest
+                {
+                    Request = createRequest,
+                    Verb = "PUT",
+                    ErrorType = CreateTaskErrorType.Rethrow
+                });
+            }
         }
         
         #endregion
