@@ -43,9 +43,9 @@ namespace WorkBook.Jobs.Module.Services
             await Get(new JobAccessCheckRequest { Id = jobid });
             var q = Db.From<JobPriceActivity>();
             q.Join<JobPriceActivity, JobPrice>((jpa, jp) => jp.Id == jpa.PriceId);
-            q.Join<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
-            // Both joins are inner, so an activity with no rows in its resource list is not
-            // matched, even when its own ResourceId equals resid.
+            q.LeftJoin<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
+            // The resource list is left joined, so an activity with no rows in its resource list
+            // is still matched when its own ResourceId equals resid.
             q.Where<JobPrice, JobPriceActivity, JobPriceActivityResources>((jp, jpa, jpar) => jp.JobId == jobid && (jpa.ResourceId == resid || jpar.ResourceId == resid));
             return await ServiceStackHacks.ExistsAsync(Db, q);
         }
