@@ -165,8 +165,8 @@ namespace WorkBook.Jobs.Module.Services
 
             sqlExpression.Where<JobPrice>(jp => jp.Status == 50
                                            && jp.JobId == jobId 
-                                           && jp.ProjectRetainerDeliveryJobPriceId == null //we exclude the retainer project related prices
-                                           && jp.ProjectRetainerDeliveryCorrectionalPriceQuote == false); //but we still want to consider the correctional prices.
+                                           && (jp.ProjectRetainerDeliveryJobPriceId == null //we exclude the retainer project related prices
+                                           || jp.ProjectRetainerDeliveryCorrectionalPriceQuote == true)); //but we still want to consider the correctional prices.
 
             // Distinct, so an activity quoted on several prices of the master job appears once.
             sqlExpression.SelectDistinct(jpa => jpa.ActivityId);
