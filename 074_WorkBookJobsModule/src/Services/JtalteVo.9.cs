@@ -119,7 +119,7 @@ namespace WorkBook.Jobs.Module.Services
 
                 // The copy and all its children are only created when a reservation row with a
                 // positive id was found.
-                if (newJob.Id > 0)
+                if (newJob?.Id > 0)
                 {
                     //Overwrite start and end date
                     if (request.StartDate != null)
@@ -331,7 +331,7 @@ namespace WorkBook.Jobs.Module.Services
                 await Db.DeleteAsync(jobSeries);
 
             //Move job customer sequence
-            var newCustomerSequence = await Db.ScalarAsync<int>("SELECT MIN(Num) FROM JobCustomerSequence WHERE Num > (SELECT Num FROM JobCustomerSequence WHERE CustomerId = @p1 AND JobId = @p2)",
+            var newCustomerSequence = await Db.ScalarAsync<int>("SELECT ISNULL(MAX(Num), 0) + 1 FROM JobCustomerSequence WHERE CustomerId = @p1",
                                                                 x =>
                                                                 {
                                                                     x.AddParameter("p1", request.CustomerId, DbType.Int32);
