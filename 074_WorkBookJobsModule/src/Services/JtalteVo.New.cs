@@ -90,10 +90,10 @@ public partial class JtalteVo : WorkBookService
             CompanyId = job.CompanyId,
         });
 
-        var customerCompanyVisualization = customersCustomerCompanies.FirstOrDefault(x => x.Id == request.ClientId);
+        var customerCompanyVisualization = customersCustomerCompanies.FirstOrDefault(x => x.Id == request.PriceListId);
 
-        // The price list is checked by id only. The visualization must also be found by the
-        // requested client id.
+        // The price list is checked by id only. The visualization must also be found among the
+        // customer's price lists for the job's company.
         if (customerCompanyVisualization == null || await Db.ExistsAsync<PriceList>(x => x.Id == request.PriceListId) == false)//check if pricelist exists under the right customer and company?
         {
             throw MessageException(MessageEnum.INVALID_PRICE_LIST_ID);
