@@ -22,7 +22,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 namespace WorkBook.Jobs.Module.Services.LineCostTracking
 {
     [Authenticate]
-    public class LineCostTrackingVisualizationService : WorkBookService
+    public partial class LineCostTrackingVisualizationService : WorkBookService
     {
         public async Task<List<PriceQuoteDetailPurchaseOrderCostsVisualization>> Post(LineCostTrackingVisualizationRequest request)
         {
@@ -163,7 +163,7 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
                         x.Value.JobPriceActivityId,
                         x.Value.PurchaseOrderDetailId,
                         x.Value.PurchaseOrderId,
-                        Amount = x.Value.Amount * detailCurrencyCode,
+                        Amount = vi.Amount,
                         x.Value.CurrencyTableId,
                         FromCurrencyId = vi.FromId,
                         ToCurrencyId = vi.ToId,
