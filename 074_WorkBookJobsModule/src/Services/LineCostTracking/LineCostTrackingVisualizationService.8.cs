@@ -180,7 +180,7 @@ public partial class LineCostTrackingVisualizationService : WorkBookService
         {
             PurchaseDetailId = x.Value.Id,
             PurchaseOrderId = x.Value.PurchaseOrderId,
-            CurrencyId = x.Value.CurrencyTableId,
+            CurrencyId = x.Value.CurrencyId,
             ForecastedBudget = new PriceQuoteDetailPurchaseOrdersVisualization()
             {
                 Id = linkObjectsDictionary.TryGetValue(x.Key, out var linkValue) ? linkValue.JobPriceActivityId : 0, //Lines that have not been linked default to 0 (which is still valid)
