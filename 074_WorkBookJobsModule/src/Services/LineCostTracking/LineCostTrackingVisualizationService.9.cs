@@ -15,7 +15,7 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
     /// Unauthenticated callers are rejected before Get runs.
     /// </summary>
     [Authenticate]
-    public class LineCostTrackingVisualizationService : WorkBookService
+    public partial class LineCostTrackingVisualizationService : WorkBookService
     {
 
         #region Line Cost Visualization Methods
