@@ -64,7 +64,7 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
                 // status is at or above the configured value count. Invoice links are then
                 // narrowed to the details that remain, so the grouping below never looks up a
                 // removed detail.
-                creditorInvoiceDetails = creditorInvoiceDetails.Where(x => creditorInvoices[x.Value.InvoiceId.Value].VoucherStatusId >= eliminatedStatus).ToDictionary(x => x.Key, x => x.Value);
+                creditorInvoiceDetails = creditorInvoiceDetails.Where(x => x.Value.InvoiceId.HasValue && creditorInvoices[x.Value.InvoiceId.Value].VoucherStatusId >= eliminatedStatus).ToDictionary(x => x.Key, x => x.Value);
                 vendorInvoiceLinks = vendorInvoiceLinks.Where(x => creditorInvoiceDetails.ContainsKey(x.VendorInvoiceDetailId)).ToList();
             }
 
@@ -94,7 +94,7 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
             return poDetailObjects.Select(x => new PurchaseOrderDetailVendorInvoiceCostVisualization()
             {
                 Id = x.Detail.Id,
-                VendorInvoiceCost = x.VendorInvoiceDetails.Sum(y =>
+                VendorInvoiceCost = x.VendorInvoiceDetails.Where(y => y.InvoiceId.HasValue).Sum(y =>
                 {
                     CreditorInvoice ci = creditorInvoices[y.InvoiceId.Value];
                     decimal factor = factorVendorInvoiceLookup(ci.CurrencyId ?? company.CurrencyID, ci.CurrencyDate ?? ci.InvoiceDate.Value, currencyLookups);
