@@ -461,27 +461,31 @@ namespace WorkBook.Jobs.Module.Services.Materials
 
         public async Task<MaterialCalculationData> Get(MaterialDataRequest request)
         {
+            MaterialCalculationData line = await Db.SingleByIdAsync<MaterialCalculationData>(request.Id);
+            MaterialCalculation material = line == null ? null : await Db.SingleByIdAsync<MaterialCalculation>(line.MaterialCalculationId);
             await ResolveAsync<bool>(new JobAccessCheckRequest
             {
-                Id = request.JobId
+                Id = material?.JobId ?? request.JobId
             });
             return await Db.SingleByIdAsync<MaterialCalculationData>(request.Id);
         }
 
         public async Task<List<MaterialCalculationData>> Get(MaterialDatasRequest request)
         {
+            MaterialCalculation material = await Db.SingleAsync<MaterialCalculation>(x => x.Id == request.MaterialId);
             await ResolveAsync<bool>(new JobAccessCheckRequest
             {
-                Id = request.JobId
+                Id = material?.JobId ?? request.JobId
             });
             return await Db.SelectAsync<MaterialCalculationData>(x => x.MaterialCalculationId == request.MaterialId);
         }
 
         public async Task<List<MaterialCalculationData>> Put(MaterialDataAddLinesRequest request)
         {
+            MaterialCalculation material = await Db.SingleAsync<MaterialCalculation>(x => x.Id == request.Id);
             await ResolveAsync<bool>(new JobAccessCheckRequest
             {
-                Id = request.JobId
+                Id = material?.JobId ?? request.JobId
             });
             using (IDbCommand sp = Db.SqlProc("JobMatCalcAddLines", new
             {
