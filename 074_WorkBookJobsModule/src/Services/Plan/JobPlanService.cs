@@ -100,6 +100,8 @@ public partial class JobPlanService : WorkBookService
 
     public async Task<List<TaskResourceInfoSimpleVisualization>> Get(TaskResourceInfoVisualizationSimpleRequest request)
     {
+        await this.ResolveAsync<bool>(new JobPlanAccessCheckRequest() { Id = request.Id });
+
         var sql = Db.From<TaskResourceInfoSimpleVisualization>().WithSnapshotIsolationLevel().Where(x => x.PlanId == request.Id);
 
         return await Db.SelectAsync(sql);
@@ -107,6 +109,8 @@ public partial class JobPlanService : WorkBookService
 
     public async Task<List<TaskResourceInfoVisualization>> Get(TaskResourceInfoVisualizationRequest request)
     {
+        await this.ResolveAsync<bool>(new JobPlanAccessCheckRequest() { Id = request.Id });
+
         return await Db.SelectAsync<TaskResourceInfoVisualization>(x => x.PlanId == request.Id);
     }
     
@@ -259,6 +263,10 @@ public partial class JobPlanService : WorkBookService
                     var message = ex.Message.Substring(prefix.Length).Trim();
                     msgs.Add(GetMessage(MessageEnum._66795_CouldNotDeleteTask, tasks[i].Id.ToString(), message));
                 }
+                else
+                {
+                    msgs.Add(GetMessage(MessageEnum._66795_CouldNotDeleteTask, tasks[i].Id.ToString(), ex.Message));
+                }
             }
         }
         
@@ -271,6 +279,10 @@ public partial class JobPlanService : WorkBookService
         {
             await Db.DeleteAsync(Db.From<TaskPhaseDTO>().Where(x => x.PlanId == plan.Id));
             await Db.DeleteByIdAsync<JobPlan>(plan.Id);
+        }
+        else
+        {
+            throw MessageException(MessageEnum._66794_RemovingTasksLeftPlanMissing);
         }
 
         result.Id = request.Id;
@@ -585,7 +597,7 @@ public partial class JobPlanService : WorkBookService
         defaultSyncJobCheck(oldPlan.JobId);
 
         var tasksq = Db.From<Task>()
-            .Where(x => x.PlanId == phase.PlanId && x.PhaseNumber == oldPhase.PhsNo)
+            .Where(x => x.PlanId == oldPhase.PlanId && x.PhaseNumber == oldPhase.PhsNo)
             .Select(x => x.Id);
 
         var tasks = await Db.SelectAsync(tasksq);
@@ -597,6 +609,10 @@ public partial class JobPlanService : WorkBookService
                 var patch = new Dictionary<string, string>();
                 patch.Add("Id", t.Id.ToString());
                 patch.Add("PhaseNumber", phase.PhsNo.ToString());
+                if (oldPhase.PlanId != phase.PlanId)
+                {
+                    patch.Add("PlanId", phase.PlanId.ToString());
+                }
                 await ResolveAsync(new TaskPatchRequest() { Patch = patch });
             }
 
