@@ -58,7 +58,7 @@ internal partial class JobPriceActivityService : WorkBookService
             request.DbInsert();
 
             // Make sure it is the default and is also set as editable
-            await Db.UpdateAddAsync(() => new JobPriceActivity { DefaultCurrencyId = request.Id, AllowAllCurrenciesOnLine = true }, x => x.Id == line.Line.Id);
+            await Db.UpdateOnlyAsync(() => new JobPriceActivity { DefaultCurrencyId = request.Id, AllowAllCurrenciesOnLine = true }, x => x.Id == line.Line.Id);
 
             // Make sure that all follows
             await Db.UpdateOnlyAsync(() => new JobPrice { AllowLineCurrencies = true }, x => x.Id == line.Line.PriceId);
