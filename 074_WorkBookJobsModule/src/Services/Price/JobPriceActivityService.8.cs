@@ -71,6 +71,8 @@ internal class JobPriceActivityService : WorkBookService
             }
         }
 
+        resources = newResources;
+
         if (requestParameters.ResourcesAmount is not null)
             overallResourcesAmount = (await AllocationHoursManager.SaveApprovableResourcesAllocationByMonths(
                 activityId,
@@ -196,7 +198,7 @@ internal class JobPriceActivityService : WorkBookService
             UsersForResources = users,
             GroupedResourcesIds = resourceIds,
             Selections = selections,
-            SelectedResourceIds = providedIds,
+            SelectedResourceIds = providedIds.Where(id => resourceIds.Contains(id)).ToList(),
             UnselectableResourcesIds = unselectable,
             ResourcesAmount = overallResourcesAmount
         };
