@@ -51,12 +51,14 @@ namespace WorkBook.Jobs.Module.Services.Price
 
         public async Task<JobPriceNote> Patch(JobPriceNoteRequest request)
         {
-            // The permission check uses the note's current PriceId, so the user must be allowed to
-            // edit that price before the patch is applied.
+            // The permission checks use the note's current and original PriceId, so the user must be
+            // allowed to edit both prices before the patch is applied.
             var po = await this.PatchObject<JobPriceNote>(_userSessionProvider, request.Patch);
 
             //Check user is allowed to edit job price
             await ResolveAsync(new CanEditJobPriceRequest { Id = po.Current.PriceId });
+            if (po.Original.PriceId != po.Current.PriceId)
+                await ResolveAsync(new CanEditJobPriceRequest { Id = po.Original.PriceId });
 
             #region Check allignment
             
