@@ -129,9 +129,9 @@ internal class JobPricePhaseService : WorkBookService
                 newPhase.PhaseNumber = request.PhaseNumber;
             }
             newPhase.Description = request.Description;
-            // The requested page break is kept only when EnumValueCheck returns false. Otherwise
+            // The requested page break is kept only when EnumValueCheck returns true. Otherwise
             // it is stored as 0.
-            if (!this.EnumValueCheck(WBEnumsEnum.PricePhasePageBreak, request.PageBreak))
+            if (this.EnumValueCheck(WBEnumsEnum.PricePhasePageBreak, request.PageBreak))
             {
                 newPhase.PageBreak = request.PageBreak;
             }
@@ -186,6 +186,14 @@ internal class JobPricePhaseService : WorkBookService
         {
             Id = po.Original.PriceId,
         });
+
+        if (po.Changed(x => x.PriceId))
+        {
+            await ResolveAsync(new CanEditJobPriceRequest()
+            {
+                Id = po.Current.PriceId,
+            });
+        }
 
         if (po.Changed(x => x.PhaseNumber))
         {
@@ -335,7 +343,7 @@ internal class JobPricePhaseService : WorkBookService
             {
                 var updateActivity = new Dictionary<string, string>();
                 updateActivity.Add(nameof(JobPriceActivity.Id), jpa.Id.ToString());
-                updateActivity.Add(nameof(JobPriceActivity.PhaseNumber), jpa.PhaseNumber.ToString());
+                updateActivity.Add(nameof(JobPriceActivity.PhaseNumber), newPhaseNumber.ToString());
                 await(await this.PatchObject<JobPriceActivity>(_userSessionProvider, updateActivity)).Execute(false);
             }
 
@@ -343,7 +351,7 @@ internal class JobPricePhaseService : WorkBookService
             {
                 var updateActivity = new Dictionary<string, string>();
                 updateActivity.Add(nameof(JobPriceActivity.Id), jpa.Id.ToString());
-                updateActivity.Add(nameof(JobPriceActivity.PhaseNumber), jpa.PhaseNumber.ToString());
+                updateActivity.Add(nameof(JobPriceActivity.PhaseNumber), oldPhaseNumber.ToString());
                 await(await this.PatchObject<JobPriceActivity>(_userSessionProvider, updateActivity)).Execute(false);
             }
 
