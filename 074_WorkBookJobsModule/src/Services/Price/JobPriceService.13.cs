@@ -196,11 +196,10 @@ public partial class JobPriceService : WorkBookService
 								patch.Add("CurrencyId", request.CurrencyId.Value.ToString());
 							}
 						}
-						// This runs after the block above, so when both apply the amount is
-						// converted back into the order's currency. The call also reaches
-						// request.CurrencyId!, which is null when only the stored currency record
-						// set count.
-						if (count && item.ExternalCostCurrency != null)
+						// This runs only when the block above did not, converting the amount from
+						// the requested currency into the order's currency; it needs a requested
+						// currency.
+						else if (count && item.ExternalCostCurrency != null && request.CurrencyId != null)
 						{
 							var itemToUse = item;
 							itemToUse.ExternalCostCurrency = await ResolveAsync<decimal>(new CurrencyConvertRequest()
@@ -258,7 +257,7 @@ public partial class JobPriceService : WorkBookService
 							}, HttpMethods.Get);
 							patch.Add("CurrencyId", request.CurrencyId.Value.ToString());
 						}
-						if (count && item.ExternalCostCurrency != null)
+						else if (count && item.ExternalCostCurrency != null)
 						{
 							var itemToUse = item;
 							itemToUse.ExternalCostCurrency = await ResolveAsync<decimal>(new CurrencyConvertRequest()
@@ -421,7 +420,7 @@ public partial class JobPriceService : WorkBookService
 					else if (request.ProfitMarginCalculation == 3)
 					{
 						//Weighted
-						decimal costSum = supplierGroup.Value.Sum(x => (x.ExternalCost ?? 0) * (x.ExternalUnitNumber ?? 1));
+						decimal costSum = supplierGroup.Value.Sum(x => (x.ExternalCostCurrency ?? 0) * (x.ExternalUnitNumber ?? 1));
 						if (costSum == 0M)
 						{
 							externalProfit = defaultPriceFactor;
@@ -553,7 +552,7 @@ public partial class JobPriceService : WorkBookService
 					else if (request.ProfitMarginCalculation == 3)
 					{
 						//Weighted
-						decimal costSum = priceReferenceGroup.Sum(x => (x.ExternalCost ?? 0) * (x.ExternalUnitNumber ?? 1));
+						decimal costSum = priceReferenceGroup.Sum(x => (x.ExternalCostCurrency ?? 0) * (x.ExternalUnitNumber ?? 1));
 						if (costSum == 0M)
 						{
 							externalProfit = defaultPriceFactor;
