@@ -70,8 +70,6 @@ namespace WorkBook.Jobs.Module.Services.Price
                         // enumeration order writes to the existing row.
                         isFirstResource = false;
                     }
-
-                    await Db.DeleteByIdAsync<JobPriceActivity>(line.Id);
                 }
             }
 
