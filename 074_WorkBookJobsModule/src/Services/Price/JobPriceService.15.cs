@@ -137,6 +137,7 @@ public partial class JobPriceService : WorkBookService {
                                            .Instances()
                                            .Select(e => new JobPriceActivity() {
                                              JobId = targetprice.JobId,
+                                             PriceId = targetprice.Id,
                                              ExternalAmount = e.ExternalAmount,
                                              ExternalUnit = e.ExternalUnit,
                                              ExternalUnitNumber = e.ExternalUnitNumber,
@@ -237,9 +238,8 @@ public partial class JobPriceService : WorkBookService {
         targetpricelineactivity.OVPrice *= currency_netandnostro.WellFormedRatesNet;
         targetpricelineactivity.InternalCost *= currency_netandnostro.WellFormedRatesNet;
         targetpricelineactivity.UnitPrice *= currency_netandnostro.WellFormedRatesNet;
-        // OrigExternalCostCurrency was already multiplied above, so after this line it carries the
-        // net rate twice. With a rate of 2, a value of 10 ends at 40.
-        targetpricelineactivity.OrigExternalCostCurrency *= currency_netandnostro.WellFormedRatesNet;
+        // OrigExternalCostCurrency was already multiplied above, so it carries the net rate once.
+        // With a rate of 2, a value of 10 ends at 20.
         targetpricelineactivity.OrigExternalCostCurrencyNumber *= currency_netandnostro.WellFormedRatesNet;
         targetpricelineactivity.NextPriceCurrAmount *= currency_netandnostro.WellFormedRatesNet;
         targetpricelineactivity.ApprovedQuantityBasedPriceNet *= currency_netandnostro.WellFormedRatesNet;
