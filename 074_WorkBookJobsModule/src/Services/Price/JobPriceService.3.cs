@@ -158,9 +158,9 @@ namespace WorkBook.Jobs.Module.Services.Price
       if (copytarget)
       {
         cloneValues.Add(JobPrice.C_SCOPE, sourceprice.Scope.ToString());
-        // ToString is called without a null check on these four values, unlike the nullable Ids
-        // below, which pass null through.
-        cloneValues.Add(JobPrice.C_CUSTOMER_REFERENCE, sourceprice.CustomerReference.ToString());
+        // ToString is called without a null check on the scope, author and contact values, unlike
+        // the customer reference and the nullable Ids below, which pass null through.
+        cloneValues.Add(JobPrice.C_CUSTOMER_REFERENCE, sourceprice.CustomerReference?.ToString());
         cloneValues.Add(JobPrice.C_AUTHOR_ID, sourceprice.AuthorId.ToString());
         cloneValues.Add(JobPrice.C_CUSTOMER_ESTIMATE_CONTACT_ID, sourceprice.CustomerEstimateContactId.ToString());
         // Dates are sent in the shared ToUti/ToXsdString form. A null date stays null in the
