@@ -403,7 +403,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             var sq = Db.From<JobPriceActivity>()
                        .Join<JobPriceActivity, JobActivity>()
                        .Where<JobPriceActivity>(x => x.JobPriceId == id && x.OptionLevel > 0)
-                       .And<JobActivity>(x => x.Id == request.FromActivityId || x.ActivityPlannedId > 0 || x.JobActivityVisitCacheId > 0 | x.WarningMessage == "Activity has not been created in job" || x.WarningMessage == "Activity has been deleted in job");
+                       .And<JobActivity>(x => x.Id == request.FromActivityId || x.ActivityPlannedId > 0 || x.JobActivityVisitCacheId > 0 || x.WarningMessage == "Activity has not been created in job" || x.WarningMessage == "Activity has been deleted in job");
 
             var priceactivities = Db.SelectMulti<JobPriceActivity, JobActivity>(sq);
 
@@ -508,7 +508,7 @@ namespace WorkBook.Jobs.Module.Services.Price
                 var childActivities = await Db.SelectAsync(childSql);
                 // A parent is accepted only when every child is accepted; the count reuses the
                 // child query with the extra accepted filter.
-                if (childActivities.Any(x => x.AcceptedOptionCache == null))
+                if (!childActivities.Any(x => x.AcceptedOptionCache == null))
                 {
                     childSql.Where(x => x.AcceptedOptionCache == true);
                     long completedChildren = Db.Count(childSql);
