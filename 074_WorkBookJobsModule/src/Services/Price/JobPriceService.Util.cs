@@ -69,8 +69,8 @@ namespace WorkBook.Jobs.Module.Services.Price
                         -- Creating the new pricequote checkpoint created per debtor. 'CreatePerDebtor'
                         -- Select the distinct debtor id's from the new pricequote's activities and add those to the new pricequote's checkpoint ""CreatePerDebtor""
                         -- Create the checkpoint with debitior id. Do not set percent when getting it from debitor. It will be done by periodic checkpoint
-                        INSERT INTO Job_Price_Checkpoint (JobPriceActivityId, CheckpointTypeId, CheckpointName, CheckpointAmountTherms, CheckpointCapText, CheckpointDebtorId) 
-                            SELECT NULL, NULL, 'CreatePerDebtor', NULL, revact.ActCap, revact.ActDebId 
+                        INSERT INTO Job_Price_Checkpoint (JobPriceId, JobPriceActivityId, CheckpointTypeId, CheckpointName, CheckpointAmountTherms, CheckpointCapText, CheckpointDebtorId) 
+                            SELECT " + newprice.Id + @", NULL, NULL, 'CreatePerDebtor', NULL, revact.ActCap, revact.ActDebId 
                             FROM (
                                 SELECT DISTINCT cap.[Text] AS ActCap, cap.[DebtorId] AS ActDebId 
                                 FROM Job_Price_Activity orgact 
@@ -79,11 +79,12 @@ namespace WorkBook.Jobs.Module.Services.Price
                             ) revact;
 
                         -- Duplicates The Return Checkpoints
-                        INSERT INTO Job_Price_Checkpoint (JobPriceActivityId, CheckpointTypeId, CheckpointName, CheckpointAmountTherms, 
+                        INSERT INTO Job_Price_Checkpoint (JobPriceId, JobPriceActivityId, CheckpointTypeId, CheckpointName, CheckpointAmountTherms, 
                             CheckpointAmountPercent, CheckpointAmountConstant, CheckpointAdvanceDate, CheckpointLogicallyDelete, CheckpointDueDate, 
                             CheckpointInvoiceDisplayDate, CheckpointDebtorId, CheckpointSourceDebtorId, CheckpointItemImageId, CheckpointItemImageUrl, 
                             CheckpointSkipCreditPeriod, CheckpointCapText)
                         SELECT 
+                            " + newprice.Id + @", -- JobPriceId
                             NULL, -- JobPriceActivityId
                             NULL, -- CheckpointTypeId
                             oldcheckpoint.CheckpointName, 
