@@ -119,6 +119,11 @@ public partial class JobPriceService : WorkBookService
             {
                 return Task.Run(async () =>
                 {
+                    if (price.Invoice == null)
+                    {
+                        return 0m;
+                    }
+
                     var q = DB.From<JobPriceInvoice>();
                     q
                         .Where(a => a.InvoiceId == price.Invoice.Id &&
@@ -136,10 +141,10 @@ public partial class JobPriceService : WorkBookService
                                 i.FromRate,
                                 i.ToRate,
                                 i.ToCurrency,
-                                SumActualSale = Sql.Sum(i.ActualSale),
+                                ActualSale = Sql.Sum(i.ActualSale),
                                 SumMaterialSaleFinal = Sql.Sum(i.MaterialSaleFinal),
                                 SumHoursSaleFinal = Sql.Sum(Sql.Coalesce(i.HoursSaleFinal,
-                                    Sql.Sum((i.ResourceSalesFinal / i.ResourceSalesHoursFinal) * i.ResourceHours))),
+                                    (i.ResourceSalesFinal / i.ResourceSalesHoursFinal) * i.ResourceHours)),
                                 SumExternalSaleFinal = Sql.Sum(i.ExternalSaleFinal),
                                 SumExtraSaleFinal = Sql.Sum(i.ExtraSaleFinal),
                                 SumDiscountFinal = Sql.Sum(i.DiscountFinal),
@@ -170,9 +175,10 @@ public partial class JobPriceService : WorkBookService
             {
                 return Task.Run(async () =>
                 {
+                    var isQuote = price.Invoice?.IsQuote ?? price.IsQuote;
                     var q = DB.From<JobPrice>();
                     q
-                        .Where(a => a.Id == j.Prices.FirstOrDefault()!.Id && a.IsQuote == price.Invoice.IsQuote)
+                        .Where(a => a.Id == j.Prices.FirstOrDefault()!.Id && a.IsQuote == isQuote)
                         .Select<JobPrice, JobPriceActivity>((i, p) =>
                             new
                             {
@@ -184,10 +190,10 @@ public partial class JobPriceService : WorkBookService
                                 p.FromRate,
                                 p.ToRate,
                                 p.ToCurrency,
-                                SumActualSale = Sql.Sum(p.ActualSale),
+                                ActualSale = Sql.Sum(p.ActualSale),
                                 SumMaterialSale = Sql.Sum(p.MaterialSale),
                                 SumHoursSale = Sql.Sum(Sql.Coalesce(p.HoursSale,
-                                    Sql.Sum((p.ResourceSale / p.ResourceSaleHours) * p.ResourceHours))),
+                                    (p.ResourceSale / p.ResourceSaleHours) * p.ResourceHours)),
                                 SumExternalSale = Sql.Sum(p.ExternalSale),
                                 SumExtraSale = Sql.Sum(p.ExtraSale),
                                 SumDiscount = Sql.Sum(p.Discount),
@@ -233,7 +239,7 @@ public partial class JobPriceService : WorkBookService
                 ProductionManager = j.ProductionManagerName,
                 BookingManager = j.BookingManagerName,
                 Value = string.Format("{0:N}", jobTotal - invoiceTotal),
-                InvoiceCurrency = price.Invoice.CurrencyShortName,
+                InvoiceCurrency = price.Invoice?.CurrencyShortName,
                 ValueCurrency = price.SaleCurrencyShortName,
             };
 
