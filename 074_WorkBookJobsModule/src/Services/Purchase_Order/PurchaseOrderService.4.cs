@@ -108,7 +108,7 @@ public partial class PurchaseOrderService : WorkBookService
                     new
                     {
                         Id = conversation.Id,
-                        ReferenceId = request.NewJobId
+                        JobId = request.NewJobId
                     });
 
                 var notiificationRequest = new BroadcastConversationNotificationRequest { Conversation = conversation, Type = "Update" };
