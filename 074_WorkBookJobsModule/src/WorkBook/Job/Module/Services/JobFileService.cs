@@ -22,7 +22,7 @@ namespace WorkBook.Job.Module.Services
             {
                 // Only rows with IsPrimary = 1 are kept; if several match, the first one returned
                 // is used.
-                List<JobFolderUncList> jobs = Db.SelectFmt<JobFolderUncList>(
+                List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
                     "select * from GetJobFolderUncList(@jobid, null) where IsPrimary = 1",
                     new {jobid = request.JobId});
 
@@ -39,7 +39,7 @@ namespace WorkBook.Job.Module.Services
         {
             using (var s = TryResolve<StorageManagerService>())
             {
-                List<JobFolderUncList> jobs = Db.SelectFmt<JobFolderUncList>(
+                List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
                     "select * from GetJobFolderUncList(@jobid, null) where IsPrimary = 1",
                     new { jobid = request.JobId });
 
@@ -55,7 +55,7 @@ namespace WorkBook.Job.Module.Services
         {
             using (var s = TryResolve<StorageManagerService>())
             {
-                List<JobFolderUncList> jobs = Db.SelectFmt<JobFolderUncList>(
+                List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
                     "select * from GetJobFolderUncList(@jobid, null) where IsPrimary = 1",
                     new { jobid = request.JobId });
 
@@ -74,7 +74,7 @@ namespace WorkBook.Job.Module.Services
         {
             using (var s = TryResolve<StorageManagerService>())
             {
-                List<JobFolderUncList> jobs = Db.SelectFmt<JobFolderUncList>(
+                List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
                     "select * from GetJobFolderUncList(@jobid, null) where IsPrimary = 1",
                     new { jobid = request.JobId });
 
