@@ -63,7 +63,7 @@ namespace WorkBook.Server.Report.Handlers
         public override void AfterPrint(RepParmData reportParameterData, ReportDataClassesDataContext dataContext, string format, MemoryStream data)
         {
             // Only PDF output is post-processed; other formats pass through unchanged.
-            if (format.ToLower() == "pdf")
+            if (format.ToLower() == "pdf" && reportParameterData.FormCtlValueId1 != null)
             {
                 var invoiceId = reportParameterData.FormCtlValueId1 ?? 0;
                 if (invoiceId == 0)
