@@ -63,10 +63,10 @@ namespace WorkBook.Server.Report
         {
             // The connection string and RepParmDataId are read back from hidden report parameters
             // rather than kept from the constructor, because a layout loaded from storage carries
-            // only its parameters; both must have been added by LoadLayout or an indexer lookup
-            // here returns null and the access throws.
-            DataAccess = new ServerReportDataAccess(Parameters["ConnectionString"].Value.ToString(), null);
-            RepParmDataId = (int)Parameters["RepParmDataId"].Value;
+            // only its parameters; where LoadLayout did not add them (a new blank report), the
+            // values already held by this report are used instead.
+            DataAccess = new ServerReportDataAccess(Parameters["ConnectionString"]?.Value?.ToString() ?? DataAccess.WorkBookConnectionString, null);
+            RepParmDataId = Parameters["RepParmDataId"] != null ? (int)Parameters["RepParmDataId"].Value : RepParmDataId;
             SetSubreportDataAccess();
 
             // When set, this format string replaces the format on every binding of every label
