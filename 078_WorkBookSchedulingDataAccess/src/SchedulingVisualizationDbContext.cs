@@ -129,7 +129,7 @@ FROM #result r
     LEFT JOIN TASKS AS t WITH (NOLOCK) ON t.ID = r.TaskId
     LEFT JOIN Resources AS tr WITH (NOLOCK) ON r.ResourceId = tr.ID
     LEFT JOIN ResourceVisualizationGroup AS tvg WITH (NOLOCK) ON tr.ResourceVisualizationGroupId = tvg.Id
-    INNER JOIN (SELECT ID as TaskId, 0 AS TaskLevel FROM TASKS WHERE Tas_AtrId_TaskMode = 109 or (tas_tasid_parenttask is null and (Tas_AtrId_TaskMode = 110 or Tas_AtrId_TaskMode is null) ) AND (COALESCE(@hideLow, 0) = 0 OR Importance <> 'Low') AND (COALESCE(@hideImportedCalendar, 0) = 0 or IsCalendar = 0)
+    INNER JOIN (SELECT ID as TaskId, 0 AS TaskLevel FROM TASKS WHERE (Tas_AtrId_TaskMode = 109 or (tas_tasid_parenttask is null and (Tas_AtrId_TaskMode = 110 or Tas_AtrId_TaskMode is null) )) AND (COALESCE(@hideLow, 0) = 0 OR Importance <> 'Low') AND (COALESCE(@hideImportedCalendar, 0) = 0 or IsCalendar = 0)
     UNION ALL
     SELECT ID as TaskId,  1 AS TaskLevel FROM TASKS WHERE Tas_AtrId_TaskMode = 110 AND (tas_tasid_parenttask is not null or Tas_AtrId_TaskMode is null) AND (COALESCE(@hideLow, 0) = 0 OR Importance <> 'Low') AND (COALESCE(@hideImportedCalendar, 0) = 0 or IsCalendar = 0)) TL ON TL.[TaskId] = r.TaskId
 WHERE (COALESCE(@hideSchedulingResources, 0) = 0 OR (tr.SchedulingEnabled = 0 or r.ResourceId is null))
