@@ -160,8 +160,8 @@ namespace WorkBook.RestEngine.Shared.Authentication
         public bool HasChangedPasswordSince(DateTime limit, TimeSpan gracePeriod)
         {
             // Negating the grace period turns the window check into "last change at or after limit
-            // minus grace"; for example, limit 10:00 with a 1 hour grace accepts changes from
-            // 09:00.
+            // plus grace"; for example, limit 10:00 with a 1 hour grace accepts changes from
+            // 11:00.
             return HasChangedPasswordWithin(limit, -gracePeriod);
         }
     }
