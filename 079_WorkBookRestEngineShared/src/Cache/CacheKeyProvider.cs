@@ -59,11 +59,11 @@ namespace WorkBook.RestEngine.Shared.Cache
             var genericCacheKeyAttribute = methodInfo.GetCustomAttribute<GenericCacheKeyAttribute>();
             if (genericCacheKeyAttribute != null)
             {
-                // Example: M<int>(5) with pattern "{0}:{1}" gives "System.Int32:5". Union drops
-                // duplicate entries, which shifts the placeholder positions.
+                // Example: M<int>(5) with pattern "{0}:{1}" gives "System.Int32:5". Every entry is
+                // kept, so generic types come first and arguments follow in order.
                 var arrayWithGenericAndNormalTypesAsStrings = methodInfo.GetGenericArguments()
                     .Select(p => p.FullName)
-                    .Union(arguments)
+                    .Concat(arguments)
                     .ToArray();
 
                 if (genericCacheKeyAttribute.ValidateNumberOfArguments)
