@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using Castle.DynamicProxy;
 using ServiceStack;
 using ServiceStack.Caching;
@@ -27,7 +28,14 @@ namespace WorkBook.RestEngine.Shared.Cache
             // Uses reflection to dispatch to the generic InterceptInternal, closed over the
             // target's runtime type.
             var method = GetInterceptInternalMethod(invocation.TargetType);
-            method.Invoke(this, new object[] { invocation });
+            try
+            {
+                method.Invoke(this, new object[] { invocation });
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException != null)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
         }
 
         private static Type GetCachingInterceptionType(Type cachedObjectType)
@@ -52,7 +60,7 @@ namespace WorkBook.RestEngine.Shared.Cache
 
         private object GetReturnValue(IInvocation invocation)
         {
-            // Every method is cached unless it is marked DoNotCache.
+            // Every method with a return value is cached unless it is marked DoNotCache.
             if (IsCacheable(invocation.Method))
             {
                 string key = new CacheKeyProvider().GetKey(invocation.Method, invocation.Arguments);
@@ -91,7 +99,7 @@ namespace WorkBook.RestEngine.Shared.Cache
 
         private static bool IsCacheable(MethodInfo info)
         {
-            return info.GetCustomAttribute<DoNotCacheAttribute>() == null;
+            return info.ReturnType != typeof(void) && info.GetCustomAttribute<DoNotCacheAttribute>() == null;
         }
 
         private static TimeSpan CacheExpiresIn(MethodInfo info)
