@@ -64,12 +64,12 @@ namespace WorkBook.RestEngine.Shared.Helpers
                     var splitValues = ip.Split(':');
 
                     // IPv4 can still contain port e.g. 203.0.113.1:1349
-                    if (IPAddress.TryParse(splitValues.First(), out var parsedIp) && parsedIp.AddressFamily == AddressFamily.InterNetwork)
+                    if (splitValues.Length <= 2 && IPAddress.TryParse(splitValues.First(), out var parsedIp) && parsedIp.AddressFamily == AddressFamily.InterNetwork)
                     {
                         addresses.Add(new Tuple<System.Net.IPAddress, string>(parsedIp, splitValues.Length > 1 ? splitValues.Last() : string.Empty));
                     }
                     // IPv6 can contain port and other content e.g. [2001:db8:0:0:0:ff00:42:8327%en0]:2604
-                    else if (IPAddress.TryParse(string.Join(":", splitValues.Take(splitValues.Length - 1)), out parsedIp) && parsedIp.AddressFamily == AddressFamily.InterNetworkV6)
+                    else if ((ip.StartsWith("[") || !IPAddress.TryParse(ip, out _)) && IPAddress.TryParse(string.Join(":", splitValues.Take(splitValues.Length - 1)), out parsedIp) && parsedIp.AddressFamily == AddressFamily.InterNetworkV6)
                     {
                         addresses.Add(new Tuple<System.Net.IPAddress, string>(parsedIp, splitValues.Length > 1 ? splitValues.Last() : string.Empty));
                     }
