@@ -63,9 +63,8 @@ namespace WorkBook.RestEngine.Shared.WorkDays
         }
 
         /// <summary>
-        /// Results are matched to input by index, so GetOffDaysBatched must return one set per
-        /// input entry, in order. An entry with several years would therefore misalign, because
-        /// requests has one item per year. Callers must not reorder either list.
+        /// Results are matched to requests by index, so GetOffDaysBatched must return one set per
+        /// request (one per calendar and year), in order. Callers must not reorder either list.
         /// </summary>
         private async Task ReadHolidays(List<(int HolidayCalendarId, List<int> Years)> input)
         {
@@ -82,6 +81,7 @@ namespace WorkBook.RestEngine.Shared.WorkDays
                 return;
 
             var results = await _holidayReader.GetOffDaysBatched(requests);
+            var resultIndex = 0;
 
             for (var i = 0; i < input.Count; i++)
             {
@@ -90,11 +90,13 @@ namespace WorkBook.RestEngine.Shared.WorkDays
                 if (!_holidays.TryGetValue(holidayCalendarId, out var holidays))
                     _holidays[holidayCalendarId] = holidays = new HashSet<DateTime>();
 
-                foreach (var x in results[i])
-                    holidays.Add(x);
+                foreach (var year in collectedYears)
+                {
+                    foreach (var x in results[resultIndex++])
+                        holidays.Add(x);
 
-                foreach (var year in input[i].Years)
                     GetReadYears(holidayCalendarId).Add(year);
+                }
             }
         }
 
