@@ -86,7 +86,11 @@ public partial class DocumentCreationService : WorkBookService
                 HttpResult? finalStream = null;
                 // The template stream is handed to the internal processing request; PopulateWith
                 // copies the remaining merge parameters from the incoming request.
-                using var convertStream = await Get(new ProcessDocumentTemplatesRequest { Stream = documentData}.PopulateWith(request));
+                // The processing step keeps the merged document as HTML; the single conversion to
+                // the requested format happens below.
+                var processRequest = new ProcessDocumentTemplatesRequest { Stream = documentData}.PopulateWith(request);
+                processRequest.Format = "html";
+                using var convertStream = await Get(processRequest);
 
                 // Rewind after processing so the converter reads the merged document from its
                 // start rather than from the end position.
