@@ -559,7 +559,7 @@ namespace WorkBook.Document.Module.Services
                     new SaveDocumentRequest() {
                     RefType = source.ReferenceType,
                     RefId = source.ReferenceId,
-                    Format = source.Format,
+                    Format = DocumentStorageFormat,
                     InsertMode = (int) DocumentInsertModesEnum.OverrideExisting,
                     RequestStream = ms
             }, HttpMethods.Put);
@@ -666,6 +666,14 @@ namespace WorkBook.Document.Module.Services
 
                 destination.Id = (int)await Db.InsertAsync(destination,  selectIdentity: true);
             }
+            else
+            {
+                destination.LastModified = DateTime.Now;
+                destination.LastModifiedByResourceId = UserSession.UserId;
+                destination.PlainText = source.PlainText;
+                destination.Empty = source.Empty;
+                destination.Format = source.Format;
+            }
 
             try
             {
@@ -678,6 +686,18 @@ namespace WorkBook.Document.Module.Services
                     Destination = System.IO.Path.Combine(directoryPath, GetDocumentPath(destination.Id, destination.Format)),
                     Id = documentStorageProvider
                 }, "COPY");
+
+                if (!deleteOnException)
+                {
+                    await Db.UpdateOnlyFieldsAsync(destination, x => new
+                    {
+                        x.PlainText,
+                        x.LastModified,
+                        x.LastModifiedByResourceId,
+                        x.Empty,
+                        x.Format
+                    }, x => x.Id == destination.Id);
+                }
 
 
                 // The copy is logged as "Created" even when it overwrote an existing destination,
