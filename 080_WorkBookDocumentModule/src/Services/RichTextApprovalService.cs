@@ -119,7 +119,7 @@ namespace WorkBook.Document.Module.Services
             if (UserSession.PortalUser)
             {
                 /* No access over populate so have to gather */
-                var rts = await ResolveAsync<RichTextStorage>(new RichTextStorageByIdRequest() { Id = po.Current.Id });
+                var rts = await ResolveAsync<RichTextStorage>(new RichTextStorageByIdRequest() { Id = po.Current.RichTextStorageId });
 
                 ContactCustomerAccessSetting CCAS = null;
                 if (rts.ReferenceType == (int)ReferenceType.Task)
@@ -152,6 +152,7 @@ namespace WorkBook.Document.Module.Services
 
             var rts = await Db.SingleAsync<RichTextStorage>(x => x.Id == request.Id);
             if (rts == null) throw new WorkBookMessageException(GetMessage(MessageEnum.RICH_TEXT_RICH_TEXT_NAN), MessageEnum.RICH_TEXT_RICH_TEXT_NAN);
+            if (!await checkStorageAccess(rts.ReferenceType, rts.ReferenceId)) throw new WorkBookMessageException(GetMessage(MessageEnum.RICH_TEXT_NO_ACCESS), MessageEnum.RICH_TEXT_NO_ACCESS);
 
             var existing = await Db.SingleAsync<RichTextApprovers>(x => x.RichTextStorageId == request.Id && x.ResourceId == request.ResourceId && !x.Deleted);
             if (existing != null) return;
