@@ -261,10 +261,10 @@ namespace StorageProvider
                     List<DirectoryStructure> dirs = GetDirectoryList(sourceDirID, string.Empty);
                     foreach (var dir in dirs)
                     {
-                        if (dir.DirectoryID == sourceDirID)
+                        if (dir.DirectoryID == sourceDirID || dir.DirectoryID == newDirID || dir.ParentDirectoryID != sourceDirID)
                             continue;
 
-                        bool success = CopyDirectories(Convert.ToInt32(dir.DirectoryID), newDirID, false);
+                        bool success = CopyDirectories(Convert.ToInt32(dir.DirectoryID), newDirID, true);
 
                         if (!success)
                             drive = false;
@@ -373,6 +373,11 @@ namespace StorageProvider
 
             var file = ret.SingleOrDefault();
 
+            if (file == null)
+            {
+                return null;
+            }
+
             return new MemoryStream(file.FileContent.ToArray());
         }
 
@@ -411,7 +416,7 @@ namespace StorageProvider
             //Exception when another file with the same name exists in the directory
             DBStorageFile sourceDetail = DataContext.DBStorageFiles.Where(fil => fil.FileID == fileID).SingleOrDefault();;
 
-            DBStorageFile availableFile = DataContext.DBStorageFiles.Where(fil => fil.DirectoryID == dirID && fil.OriginalName.Equals(sourceDetail.OriginalName)).SingleOrDefault();
+            DBStorageFile availableFile = DataContext.DBStorageFiles.Where(fil => fil.DirectoryID == dirID && fil.FileID != fileID && fil.OriginalName.Equals(sourceDetail.OriginalName)).SingleOrDefault();
             //Apply the overwrite and duplication checking:
             // overwrite would overwrite the existing file in destination
             bool success = false;
@@ -438,12 +443,14 @@ namespace StorageProvider
             {
                 success = false;
                 suffixCounter = 1;
-                while (!success)
+                string baseName = sourceDetail.UniqueName;
+                int maxAttempts = DataContext.DBStorageFiles.Count(fil => fil.DirectoryID == dirID) + 1;
+                while (!success && suffixCounter <= maxAttempts)
                 {
                     //append the suffix to the end of unique name - add counter if unique name already exists
                     try
                     {
-                        sourceDetail.UniqueName = sourceDetail.UniqueName + " (" + suffixCounter++ + ")";
+                        sourceDetail.UniqueName = baseName + " (" + suffixCounter++ + ")";
                         sourceDetail.DirectoryID = dirID;
                         DataContext.SubmitChanges();
                         //if success the loop breaks
@@ -460,13 +467,14 @@ namespace StorageProvider
                 {
                     sourceDetail.DirectoryID = dirID;
                     DataContext.SubmitChanges();
+                    success = true;
                 }
                 catch
                 {
                 }
             }
 
-            if (sourceDetail.DirectoryID.Value == dirID)
+            if (success)
             {
                 return true;
             }
@@ -557,6 +565,7 @@ namespace StorageProvider
             }
             catch
             {
+                throw;
             }
         }
 
@@ -614,8 +623,15 @@ namespace StorageProvider
         [RequiresAuthentication]
         private void DBInsertNewFile(int fileID, string fileName, string uniqueName, string ext, string size, int dirID, byte[] content)
         {
+            System.Data.Common.DbTransaction transaction = null;
             try
             {
+                if (DataContext.Connection.State != ConnectionState.Open)
+                {
+                    DataContext.Connection.Open();
+                }
+                transaction = DataContext.Connection.BeginTransaction();
+                DataContext.Transaction = transaction;
                 //Check and destroy if file already exists
                 if (fileID != 0)
                 {
@@ -635,9 +651,19 @@ namespace StorageProvider
 
                 DataContext.DBStorageFiles.InsertOnSubmit(file);
                 DataContext.SubmitChanges();
+                transaction.Commit();
             }
             catch
             {
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
+                throw;
+            }
+            finally
+            {
+                DataContext.Transaction = null;
             }
         }  
         #endregion
