@@ -45,10 +45,10 @@ namespace StorageProvider
         {
             try
             {
+                rootFolder = GetRootFolder();
                 if (folderPath.Contains(@"\\") || folderPath.Contains(@":\") || string.IsNullOrEmpty(rootFolder))
                     return folderPath;
 
-                rootFolder = GetRootFolder();
                 if (!string.IsNullOrEmpty(rootFolder) && !folderPath.Contains(rootFolder))
                 {
                     folderPath = Path.Combine(rootFolder, folderPath.Trim(Convert.ToChar(@"\")));
@@ -371,7 +371,7 @@ namespace StorageProvider
                                     break;
 
                                 sourceFile.CopyTo(Path.Combine(destinationFolder.ToString(),
-                                            sourceFile.Name + " (" + counter++ + ")"), overwrite);
+                                            Path.GetFileNameWithoutExtension(sourceFile.Name) + " (" + counter++ + ")" + sourceFile.Extension), overwrite);
                                 IsCopied = true;
                             }
                             catch 
@@ -444,18 +444,18 @@ namespace StorageProvider
                     if (duplicate)
                     {
                         string destinationPath = Path.Combine(sourceFile.DirectoryName,
-                                                            sourceFile.Name.Replace(sourceFile.Extension, string.Empty)
+                                                            Path.GetFileNameWithoutExtension(sourceFile.Name)
                                                             + " - Copy" + sourceFile.Extension);
                         int counter = 2;
                         while (IsFileExisted(destinationPath))
                         {
                             if (counter == 2)
                             {
-                                destinationPath = destinationPath.Replace(" - Copy.", " - Copy (" + counter++ + ").");
+                                destinationPath = destinationPath.Replace(" - Copy" + sourceFile.Extension, " - Copy (" + counter++ + ")" + sourceFile.Extension);
                             }
                             else
                             {
-                                destinationPath = destinationPath.Replace(" - Copy (" + (counter - 1) + ").", " - Copy (" + counter++ + ").");
+                                destinationPath = destinationPath.Replace(" - Copy (" + (counter - 1) + ")" + sourceFile.Extension, " - Copy (" + counter++ + ")" + sourceFile.Extension);
                             }
                         }
                         
