@@ -102,7 +102,7 @@ namespace StorageProvider
         {
             int lastCharLocation = filePath.LastIndexOf(Convert.ToChar(@"\"));
 
-            directory = filePath.Substring(0, lastCharLocation);
+            directory = lastCharLocation >= 0 ? filePath.Substring(0, lastCharLocation) : string.Empty;
             fileName = filePath.Substring(lastCharLocation + 1, filePath.Length - (lastCharLocation + 1));
         }
 
