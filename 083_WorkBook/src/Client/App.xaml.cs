@@ -487,13 +487,16 @@ namespace WorkBook.Client
 					conversationContext.UpdateUnreadComments(null).Completed += (s2, e2) =>
 					{
 						int count = (s2 as InvokeOperation<int>).Value;
-						if (count > 0)
+						MainPage.Instance.Dispatcher.BeginInvoke(() =>
 						{
-							NotificationItem item = new NotificationItem(NotificationIcon.Conversation, null,
-								EnumMessageBasicSettingHelper.GetMessageStringFormat(64444), 15, NotificationColor.Green, "ConversationCenterMain");
-							MainPage.Instance.CreateNotification(item);
-						}
-						ConversationHelper.UpdateConversationUnreadCount(count);
+							if (count > 0)
+							{
+								NotificationItem item = new NotificationItem(NotificationIcon.Conversation, null,
+									EnumMessageBasicSettingHelper.GetMessageStringFormat(64444), 15, NotificationColor.Green, "ConversationCenterMain");
+								MainPage.Instance.CreateNotification(item);
+							}
+							ConversationHelper.UpdateConversationUnreadCount(count);
+						});
 					};
 
 					timeandexpenseContext.GetTimeRegHoursToday().Completed += (s3, e3) =>
