@@ -47,7 +47,10 @@ namespace WorkBook.Client.Common.ErrorReporting
         /// </summary>
         public void AddError(Error error, bool StartSending)
         {
-            errorsToSend.Add(error);
+            lock (myLock)
+            {
+                errorsToSend.Add(error);
+            }
             
             ThreadPool.QueueUserWorkItem(args =>
             {
@@ -178,6 +181,11 @@ namespace WorkBook.Client.Common.ErrorReporting
 
         protected void SaveListToIsolatedStorage()
         {
+            List<Error> toSave;
+            lock (myLock)
+            {
+                toSave = this.errorsToSend.Take(10).ToList();
+            }
             IsolatedStorageHelper.DoStorageOperation(
                 action: storage =>
                 {
@@ -185,7 +193,7 @@ namespace WorkBook.Client.Common.ErrorReporting
                     {
                         // Only the first 10 queued errors are written. With 15 queued, a reload
                         // from storage brings back 10.
-                        serializer.WriteObject(logFile, this.errorsToSend.Take(10).ToList());
+                        serializer.WriteObject(logFile, toSave);
                     }
                 },
                 error: null);
