@@ -216,10 +216,10 @@ namespace WorkBook.Client.Common
 
                     // Waits up to 30 seconds for the probe message sent to this session to come
                     // back through the connection. The restart only happens when that wait times
-                    // out and the connection and the app state both confirm something is wrong.
+                    // out while the connection reports connected and the app is online.
                     if (!resetEvent.WaitOne(30 * 1000)
-                        && sessionNotificationConnection.State != ConnectionState.Connected
-                        && ((App)Application.Current).CurrentState != ApplicationState.Online)
+                        && sessionNotificationConnection.State == ConnectionState.Connected
+                        && ((App)Application.Current).CurrentState == ApplicationState.Online)
                     {
                         Deployment.Current.Dispatcher.Invoke(() => App.RestartApplication());
                         return;
