@@ -13,7 +13,7 @@ namespace WorkBook.Client.Common
     /// Mirrors the tags of the record identified by RefType and RefId in Data, and pushes each add
     /// or remove made to Data outside a load back to the server.
     /// </summary>
-    public class TagDataSource : DependencyObject
+    public class TagDataSource : DependencyObject, INotifyPropertyChanged
     {
         private WorkBook.Server.Services.TagDomainContext domainContext = new WorkBook.Server.Services.TagDomainContext();
 
