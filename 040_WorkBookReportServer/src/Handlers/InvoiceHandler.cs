@@ -73,7 +73,7 @@ namespace WorkBook.Report.Server.Handlers
         public override async Task AfterPrint(RepParmData reportParameterData, ReportDataClassesDataContext dataContext, string format, MemoryStream data, HttpContext httpContext)
         {
             // Only PDF output gets vouchers; any other format is returned unchanged.
-            if (format.ToLower() == "pdf")
+            if (format.ToLower() == "pdf" && reportParameterData.FormCtlValueId1 != null)
             {
                 // Include vouchers in invoice if this is a hard invoices.
                 var invoiceId = reportParameterData.FormCtlValueId1 ?? 0;
