@@ -147,10 +147,10 @@ namespace WorkBook.Report.Server
                 this.DataAccess = new ServerReportDataAccess(HostContext.Resolve<ILoggerFactory>(), Helpers.GetConnectionString(null));
             }
 
-            // Requires the RepParmDataId report parameter that LoadLayout adds. If it is absent,
-            // the indexer gives null and this line throws. The parameter value replaces the
+            // Reads the RepParmDataId report parameter that LoadLayout adds. If it is absent (a
+            // new blank report), the property keeps its value. The parameter value replaces the
             // property, so subreports copy what the report holds.
-            this.RepParmDataId = (int)this.Parameters["RepParmDataId"].Value;
+            this.RepParmDataId = this.Parameters["RepParmDataId"] != null ? (int)this.Parameters["RepParmDataId"].Value : this.RepParmDataId;
 
             foreach (Band band in this.Bands)
             {
