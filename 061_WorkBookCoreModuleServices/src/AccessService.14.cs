@@ -90,6 +90,7 @@ namespace WorkBook.Core.Module.Services
                 // non-null parent.
                 if (po.Current.Id == 1) { throw new WorkBookMessageException("You should not update the parent id of the Main group."); }
                 if (po.Current.ApplicationGroupStructureId is null) { throw new WorkBookMessageException("The parent can not be null."); }
+                if (groupRecurse(po.Current.Id, await Db.SelectAsync<ApplicationGroupStructure>(), new HashSet<int>(), true).Any(x => x.Id == po.Current.ApplicationGroupStructureId)) { throw new WorkBookMessageException("The parent can not be one of the element's own descendants."); }
             }
 
             // The update runs inside a transaction so a failure leaves the stored row unchanged.
