@@ -68,9 +68,11 @@ namespace WorkBook.Core.Module.Services
 
             if (copyRequests)
             {
-                // Unlike groups, requests are appended without removing the target's existing
-                // entries, so running this twice copies each request twice.
+                // Like groups, the target's rows for the copied requests are removed first, so
+                // running this twice does not copy a request twice.
                 var fromAccess = await Db.SelectAsync(Db.From<ApplicationAccessRoleAccessRequest>().Where(x => x.ApplicationAccessRoleId == fromAccessRoleId));
+                var copiedRequestIds = fromAccess.Select(x => x.AccessRequestId).ToList();
+                await Db.DeleteAsync<ApplicationAccessRoleAccessRequest>(x => x.ApplicationAccessRoleId == toAccessRoleId && copiedRequestIds.Contains(x.AccessRequestId));
                 foreach (var t in fromAccess)
                 {
                     t.ApplicationAccessRoleId = toAccessRoleId;
