@@ -70,11 +70,13 @@ namespace FennoRel.Core.Module.Services
 
             if (copyRequests)
             {
-                // Requests are added without removing or checking existing target requests, so
-                // running this twice inserts them twice.
+                // The target's rows for the copied requests are removed first, so running this
+                // twice does not insert them twice.
                 var aarars = await Db.SelectAsync(Db
                     .From<ApplicationAccessRoleAccessRequest>()
                     .Where(x => x.ApplicationAccessRoleId == fromAccessRoleId));
+                var copiedRequestIds = aarars.Select(x => x.AccessRequestId).ToList();
+                await Db.DeleteAsync<ApplicationAccessRoleAccessRequest>(x => x.ApplicationAccessRoleId == toAccessRoleId && copiedRequestIds.Contains(x.AccessRequestId));
                 
                 aarars.ForEach(x => x.ApplicationAccessRoleId = toAccessRoleId);
                 await Db.BulkInsertAsync(aarars);
