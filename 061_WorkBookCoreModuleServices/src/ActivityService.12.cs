@@ -276,7 +276,7 @@ namespace WorkBook.Core.Module.Services
                     var q2 = Db.From<MileageRate>();
                     // Mileage rates are matched on the (ActivityId, CompanyId) pair, so a rate for
                     // the same activity under another company does not block the change.
-                    q2.WBMultiIn(x => x.ActivityId, x => x.CompanyId, questionedActivitiesCheck.Select(x => new WBMultiIds(x.Current.Id, x.Current.CompanyId)));
+                    q2.WBMultiIn(x => x.ActivityId, x => x.CompanyId, questionedActivitiesCheck.Select(x => new WBMultiIds(x.Current.ActivityId, x.Current.CompanyId)));
 
                     if ((await ServiceStackHacks.ExistsAsync(Db, q2)))
                     {
@@ -294,7 +294,7 @@ namespace WorkBook.Core.Module.Services
                     var q2 = Db.From<FinancialPartner>();
                     // Financial partners are matched on CreditorActivityId together with
                     // CompanyId.
-                    q2.WBMultiIn(x => x.CreditorActivityId, x => x.CompanyId, questionedActivitiesCheck.Select(x => new WBMultiIds(x.Current.Id, x.Current.CompanyId)));
+                    q2.WBMultiIn(x => x.CreditorActivityId, x => x.CompanyId, questionedActivitiesCheck.Select(x => new WBMultiIds(x.Current.ActivityId, x.Current.CompanyId)));
 
                     if ((await ServiceStackHacks.ExistsAsync(Db, q2)))
                     {
