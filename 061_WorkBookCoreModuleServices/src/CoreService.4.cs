@@ -162,7 +162,7 @@ namespace WorkBook.Core.Module.Services
                             countryId = country.Id;
                             request.CountryChanged = true;
                         }
-                        var state = await Db.SingleAsync<StateDTO>(x => x.StateCode == postCode!.StateCode);
+                        var state = await Db.SingleAsync<StateDTO>(x => x.StateCode == postCode!.StateCode && x.CountryId == country!.Id);
                         if (state != null)
                         {
 
