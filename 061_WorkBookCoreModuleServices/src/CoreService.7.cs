@@ -158,6 +158,11 @@ namespace WorkBook.Core.Module.Services
         {
             CustomCodeReference customCodeReference = await Db.SingleByIdAsync<CustomCodeReference>(request.Id);
 
+            if (customCodeReference == null)
+            {
+                throw HttpError.NotFound($"Custom code reference {request.Id} not found");
+            }
+
             SqlExpression<CustomCode> exists = Db.From<CustomCode>();
             exists.Where(x => x.CodeId == customCodeReference.CustomCodeTypeId && x.ReferenceType == customCodeReference.ReferenceType);
 
