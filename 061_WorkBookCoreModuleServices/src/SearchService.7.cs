@@ -57,9 +57,13 @@ namespace WorkBook.Core.Module.Services
                     return array;
                 }
             }
-            // The text match takes the current ids (or null) and narrows by profile text; its
-            // result is not checked for empty before the active filter.
+            // The text match takes the current ids (or null) and narrows by profile text; an
+            // empty result ends the search before the active filter.
             array = this.TableStringComparison(request.SearchString, array, (Expression<Func<ResourceProfile, int?>>)((ResourceProfile rp) => rp.ResourceId), (false, (Expression<Func<ResourceProfile, object>>)((ResourceProfile rp) => rp.ProfileText)));
+            if (array != null && array.IsEmpty())
+            {
+                return array;
+            }
             // A null flag counts as false, so inactive resources are hidden unless the caller opts
             // in.
             if (!request.ShowNonActiveResources.GetValueOrDefault())
