@@ -59,7 +59,8 @@ public partial class TranslationService : WorkBookService
             ObjectType = ll.ObjectType,
             LanguageLayerBasicId = llb.Id,
             LanguageLayerBasicTranslation = llb.Translation,
-            CustomTranslation = thc,
+            CustomTranslationId = thc.Id,
+            CustomTranslationSourceText = thc.SourceText,
             TranslationHtmlId = th.Id
         }));
 
