@@ -21,14 +21,14 @@ namespace WorkBook.Core.Module.Services.Translation
         public async Task<List<TranslationHtmlVisualization>> Get(ElementCustomTranslationsRequest request)
 
         {
-            // Inner joins drop any text lacking a lookup, basic or global custom row for the
-            // language; only the element-specific custom is optional. Object type 23 is matched as
-            // it stands.
+            // Inner joins drop any text lacking a lookup or basic row for the language; the
+            // element-specific and the global custom rows are optional. Object type 23 is matched
+            // as it stands.
             var expression = Db.From<LanguageLayerLookup>().Join<LanguageLayer>((lll, ll) => ll.Id == lll.LanguageLayerId)
                 .Join<LanguageLayerBasic>((ll, llb) => llb.LanguageLayerId == ll.LanguageLayerId)
                 .Join<LanguageLayer, TranslationHtml>((ll, th) => ll.ObjectId == th.TranslationHtmlReferenceId)
                 .LeftJoin<TranslationHtml, TranslationHTMLCustom>((th, thc) => thc.TranslationHtmlId == th.Id && thc.LCID == request.LCID)
-                .Join<LanguageLayerCustom>((lll, llc) => lll.LanguageLayerId == llc.LanguageLayerId && llc.LCID == request.LCID)
+                .LeftJoin<LanguageLayerCustom>((lll, llc) => lll.LanguageLayerId == llc.LanguageLayerId && llc.LCID == request.LCID)
                 .Where<LanguageLayerLookup, TranslationHtml>((x, y) => x.InterfaceId == request.LCID && x.ObjectType == 23)
                 .Where<LanguageLayerBasic>(x => x.LCID == request.LCID)
                 .Where<TranslationHtml>(x => x.ApplicationElementId == request.Id);
