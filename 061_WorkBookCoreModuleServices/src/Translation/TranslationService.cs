@@ -165,14 +165,14 @@ namespace WorkBook.Core.Module.Services.Translation {
                 oldLayer.ObjectId = newTransId;
                 oldLayer.ObjectType = (int)ObjectTypeEnums.TranslationHtmlRef;
 
-                //insert
-                oldLayer.Id = (int)await Db.InsertAsync(oldLayer, true);
-
-                // SourceText is changed only after the layer was inserted, so the stored copy
-                // keeps the old source text; 0 and 1033 count as the source language.
+                // SourceText is changed before the layer is inserted, so the stored copy takes the
+                // new source text; 0 and 1033 count as the source language.
                 if (request.LCID == 0 || request.LCID == 1033) {
                     oldLayer.SourceText = request.Translation;
                 }
+
+                //insert
+                oldLayer.Id = (int)await Db.InsertAsync(oldLayer, true);
 
                 foreach (var l in oldBasic) {
                     // Only rows of the requested language get the new text; the rest keep their
