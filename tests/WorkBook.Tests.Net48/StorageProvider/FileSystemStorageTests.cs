@@ -42,6 +42,19 @@ namespace WorkBook.Tests.Net48.StorageProvider
         }
 
         [Fact]
+        public void A_file_without_extension_can_be_duplicated()
+        {
+            var original = Path.Combine(folder, "README");
+            File.WriteAllText(original, "v1");
+
+            Assert.True(FileSystemStorage.CopyFile(original, "", true));
+            Assert.True(FileSystemStorage.CopyFile(original, "", true));
+
+            Assert.Equal("v1", File.ReadAllText(Path.Combine(folder, "README - Copy")));
+            Assert.Equal("v1", File.ReadAllText(Path.Combine(folder, "README - Copy (2)")));
+        }
+
+        [Fact]
         public void A_move_onto_a_taken_name_keeps_the_file_there()
         {
             var target = Path.Combine(folder, "archive");
