@@ -173,6 +173,37 @@ public class ConversationServiceTests
         Assert.Contains(1020, select.Values.Values);
     }
 
+    [Fact]
+    public async Task An_employee_gets_the_last_comment_of_a_private_conversation_only_when_on_that_conversation()
+    {
+        using var host = Host(new Channels());
+
+        await host.SendAsync<List<ConversationCommentItemDTO>>(new GetConversationCommentsRequest { ConversationIds = new[] { 42 } }, "GET");
+
+        var select = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("LastConvComId"));
+        Assert.Contains("ConversationsResource.ConversationId = Conversations.ConversationId", select.CommandText);
+    }
+
+    [Fact]
+    public async Task Leaving_a_private_conversation_that_no_one_else_is_on_is_refused()
+    {
+        using var host = Host(new Channels());
+        // Private conversation 42 on job 7, written by resource 9; no other valid user is on it. No ResourceId: the
+        // user leaves it themselves.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("BuildNo") ? RecordingConnection.Table(new[] { "BuildNo" }, new object[] { 1010001 })
+            : c.CommandText.Contains("Vaerdi") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "Variable", "0" })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Refused" })
+            : c.CommandText.Contains("FROM \"Conversations\"")
+                ? RecordingConnection.Table(ConversationColumns, new object[] { 42, (int)ConversationReferenceType.Job, 7, 1, true, 9 })
+            : null;
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<bool>(new UnsubscribeConversationRequest { ConversationId = 42 }));
+
+        Assert.Equal(MessageEnum.ConversationUnsubscribeCannotUnsubscribeFromPrivteConversationIfNoOneToSubToIt, Assert.IsType<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(refused).MessageEnum);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("ConversationsResourceUnsubscribe"));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public List<(string Channel, List<int> Users)> Sent { get; } = new();
