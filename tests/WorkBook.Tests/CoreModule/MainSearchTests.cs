@@ -6,8 +6,10 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Tests.Support;
 using Xunit;
 
@@ -29,6 +31,17 @@ public class MainSearchTests
         public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobAccessQuery));
     }
 
+    /// <summary>The resource query the resource search resolves last (the resources module is not joined here): every resource.</summary>
+    public class ResourceAccessQuery : Service
+    {
+        public SqlExpression<Resource> Get(ResourceSQLExpressionRequest request) => Db.From<Resource>();
+    }
+
+    private sealed class ResourceAccessQueryPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(ResourceAccessQuery));
+    }
+
     [Fact]
     public async Task A_job_search_for_open_jobs_narrows_the_jobs_of_the_period_to_those_below_the_closed_status()
     {
@@ -43,5 +56,17 @@ public class MainSearchTests
         Assert.Contains("\"JobStatusID\" <", status.CommandText);
         Assert.Contains(4, status.Values.Values);
         Assert.Contains(5, host.Connection.Commands[2].Values.Values);
+    }
+
+    [Fact]
+    public async Task A_resource_search_whose_text_matches_no_resource_finds_none()
+    {
+        using var host = new ModuleTestHost(new CoreModule(), new ResourceAccessQueryPlugin());
+        host.Connection.Answer = c => c.CommandText.Contains("LIKE") ? null : RecordingConnection.Table(new[] { "RessId" }, new object[] { 5 });
+
+        var ids = await host.SendAsync<List<int>>(new MainSearchRequest { Id = 3, SearchString = "Nobody" }, "POST");
+
+        Assert.Empty(ids);
+        Assert.Single(host.Connection.Commands);
     }
 }
