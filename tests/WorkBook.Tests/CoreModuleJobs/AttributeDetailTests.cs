@@ -6,6 +6,7 @@ using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core.Attribute;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -58,6 +59,22 @@ public class AttributeDetailTests
         Assert.Equal(2, deletes.Count);
         Assert.Contains("\"AttributeDetail\"", deletes[0]);
         Assert.Contains("\"Attribute\"", deletes[1]);
+    }
+
+    [Fact]
+    public async Task Deactivating_an_option_that_is_not_the_default_keeps_the_attribute_default()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"AttributeDetail\"") ? RecordingConnection.Table(new[] { "AttributeDetailId", "AttributeId", "IsActive" }, new object[] { 40, 7, true })
+            : c.CommandText.Contains("FROM \"Attribute\"") ? RecordingConnection.Table(new[] { "AttributeId", "DataType", "DefaultValue" }, new object[] { 7, AttributeType.SingleOption, "41" })
+            : null;
+
+        await host.SendAsync<AttributeDetail>(new AttributeDetailPatchRequest { Patch = new Dictionary<string, string> { ["Id"] = "40", ["Active"] = "false" } }, "PATCH");
+
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"AttributeDetail\""));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"Attribute\""));
     }
 
     [Fact]
