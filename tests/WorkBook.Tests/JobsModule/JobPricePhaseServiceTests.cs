@@ -3,6 +3,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -50,5 +53,32 @@ public class JobPricePhaseServiceTests
         var ids = Assert.IsType<System.Data.DataTable>(Assert.Single(delete.Values.Values));
         Assert.Equal(new[] { 5, 6 }, ids.Rows.Cast<System.Data.DataRow>().Select(r => System.Convert.ToInt32(r["Id1"])).OrderBy(v => v).ToArray());
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobPricePhaseAdd"));
+    }
+
+    [Fact]
+    public async Task Moving_a_phase_up_takes_its_lines_to_the_phase_number_it_moves_to()
+    {
+        using var host = new ModuleTestHost(new CanEditPlugin(), new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Container.Register<INotificationSinkFactory>(new Sink());
+        // Phase 3 (id 3) of price 9 holds line 40; its neighbour phase 4 (id 5) holds none.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("\"JobPricePhase\"") ? (c.CommandText.Contains("\"PhaseNum\" =") || c.Values.Values.Contains(5)
+                ? RecordingConnection.Table(new[] { "RecId", "PriceId", "PhaseNum" }, new object[] { 5, 9, 4 })
+                : RecordingConnection.Table(new[] { "RecId", "PriceId", "PhaseNum" }, new object[] { 3, 9, 3 }))
+            : c.CommandText.Contains("FROM \"JobPriceActivity\"") && !c.Values.Values.Contains(4)
+                ? RecordingConnection.Table(new[] { "RecId", "PriceId", "PhaseNum" }, new object[] { 40, 9, 3 })
+            : null;
+
+        await host.SendAsync<JobPricePhase>(new PriceMovePhaseRequest { Id = 3, Direction = true }, "POST");
+
+        var line = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"JobPriceActivity\""));
+        Assert.Contains(4, line.Values.Values);
+    }
+
+    private sealed class Sink : INotificationSinkFactory, INotificationSink
+    {
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }

@@ -1,8 +1,11 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Host;
 using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.DTO.Job.Materials;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job.Material;
 using WorkBook.Tests.Support;
@@ -14,6 +17,17 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobsModuleServiceTests
 {
+    /// <summary>Answers the job access check (registered ahead of JobModule): only job 9 may be reached.</summary>
+    public class JobNineAccess : Service
+    {
+        public bool Get(JobAccessCheckRequest request) => request.Id == 9 ? true : throw new HttpError(403, "No access");
+    }
+
+    private sealed class JobNineAccessPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobNineAccess));
+    }
+
     /// <summary>Runs the request as another service would, in-process.</summary>
     private static async Task<T> SendInProcessAsync<T>(ModuleTestHost host, object requestDto)
     {
@@ -55,5 +69,17 @@ public class JobsModuleServiceTests
         Assert.Equal(42, sum.Values["JobId"]);
         Assert.Equal("M", sum.Values["TimeAndMaterial"]);
         Assert.Equal(208, sum.Values["DisplayCurrencyId"]);
+    }
+
+    [Fact]
+    public async Task The_lines_of_a_material_are_refused_when_its_own_job_is_out_of_reach_whatever_job_id_is_sent()
+    {
+        using var host = new ModuleTestHost(new JobNineAccessPlugin(), new JobModule());
+        // Material 77 belongs to job 5; the request names the reachable job 9.
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobMatCalc\"")
+            ? RecordingConnection.Table(new[] { "MatCalcID", "JobID" }, new object[] { 77, 5 }) : null;
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<List<MaterialCalculationData>>(new MaterialDatasRequest { JobId = 9, MaterialId = 77 }, "GET"));
+        Assert.Contains("No access", refused.Message);
     }
 }

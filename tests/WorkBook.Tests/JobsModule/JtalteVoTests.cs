@@ -6,6 +6,7 @@ using Microsoft.Extensions.Logging.Abstractions;
 using ServiceStack;
 using WorkBook.Jobs.Module;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
@@ -47,6 +48,14 @@ public class JtalteVoTests
 
         Assert.Equal(MessageEnum.JobIdMustMatch, refused.MessageEnum);
         Assert.Contains(99, host.Connection.Commands.First(c => c.CommandText.Contains("FROM \"Job\"")).Values.Values);
+    }
+
+    [Fact]
+    public async Task The_dimension_access_check_refuses_a_job_the_user_cannot_reach()
+    {
+        using var host = Host();
+
+        await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<bool>(new[] { new DimensionAccessCheckJobRequest { Id = 99 } }, "GET"));
     }
 
     [Fact]

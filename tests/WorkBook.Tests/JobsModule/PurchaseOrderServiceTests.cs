@@ -12,6 +12,7 @@ using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Tests.Support;
@@ -23,10 +24,11 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class PurchaseOrderServiceTests
 {
-    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JtalteVo).</summary>
+    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JtalteVo) and the conversation broadcast (058's).</summary>
     public class PurchaseOrderJobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
+        public void Put(BroadcastConversationNotificationRequest request) { }
     }
 
     private sealed class JobAccessPlugin : IPlugin
@@ -88,6 +90,23 @@ public class PurchaseOrderServiceTests
         var move = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("JobReqMove2Job"));
         Assert.Equal((1, 31, 14), ((int)move.Values["ByUserId"]!, (int)move.Values["Id"]!, (int)move.Values["ToJobId"]!));
         Assert.Equal(31, moved.Id);
+    }
+
+    [Fact]
+    public async Task A_moved_purchase_orders_conversation_keeps_pointing_at_the_order_and_moves_to_the_new_job()
+    {
+        using var host = new ModuleTestHost(new JobAccessPlugin(), new JobModule());
+        host.Container.Register<INotificationSinkFactory>(new Sink());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobReq\"")
+            ? RecordingConnection.Table(new[] { "ReqId", "JobId", "ReqStat" }, new object[] { 31, 12, 10 })
+            : c.CommandText.Contains("FROM \"Conversations\"")
+            ? RecordingConnection.Table(new[] { "ConversationId", "RefType", "RefId", "JobId" }, new object[] { 6, 71, 31, 12 }) : null;
+
+        await host.SendAsync<PurchaseOrder>(new PurchaseOrderMoveRequest { Id = 31, NewJobId = 14 }, "POST");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"Conversations\""));
+        Assert.DoesNotContain("RefId", update.CommandText);
+        Assert.Contains(14, update.Values.Values);
     }
 
     private sealed class Sink : INotificationSinkFactory, INotificationSink
