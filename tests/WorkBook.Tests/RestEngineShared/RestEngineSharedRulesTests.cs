@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
+using ServiceStack.Caching;
 using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.RestEngine.Shared.Cache;
 using WorkBook.RestEngine.Shared.Configuration;
+using WorkBook.RestEngine.Shared.Helpers;
 using WorkBook.RestEngine.Shared.WorkDays;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Providers;
@@ -33,6 +38,28 @@ public class RestEngineSharedRulesTests
     private sealed class NoHolidays : IHolidayInfoProvider
     {
         public Task<bool> IsHolidayAsync(int holidayCalendarId, DateTime date) => Task.FromResult(false);
+    }
+
+    /// <summary>Answers each period with the holidays given for its calendar that fall inside it.</summary>
+    private sealed class HolidayReader : IHolidayReader
+    {
+        private readonly Dictionary<int, DateTime[]> _holidays;
+        public HolidayReader(Dictionary<int, DateTime[]> holidays) => _holidays = holidays;
+        public Task<List<HashSet<DateTime>>> GetOffDaysBatched(List<(int HolidayCalendarId, DateTime Start, DateTime End)> periods)
+            => Task.FromResult(periods.Select(p => _holidays[p.HolidayCalendarId].Where(d => d >= p.Start && d <= p.End).ToHashSet()).ToList());
+    }
+
+    public interface ICachedWork
+    {
+        void Touch();
+        string Fail();
+    }
+
+    private sealed class CachedWork : ICachedWork
+    {
+        public int Touched;
+        public void Touch() => Touched++;
+        public string Fail() => throw new InvalidOperationException("target failed");
     }
 
     private static PasswordHasher Hasher(string autoUpdate) => PasswordHasher.Create(new Settings(new Dictionary<string, string>
@@ -111,5 +138,47 @@ public class RestEngineSharedRulesTests
         // Monday to Sunday of one week has five work days.
         var counts = await logic.CountWorkDays(new() { (WeekendType.SaturdayAndSunday, 1, new DateTime(2026, 1, 5), new DateTime(2026, 1, 11), false) });
         Assert.Equal(5, counts[0]);
+    }
+
+    [Fact]
+    public async Task HolidaysArePreloadedForEveryYearAPeriodSpans()
+    {
+        var provider = await CachingHolidayInfoProvider.From(new HolidayReader(new Dictionary<int, DateTime[]>
+        {
+            [1] = new[] { new DateTime(2026, 12, 25), new DateTime(2027, 1, 1) },
+            [2] = new[] { new DateTime(2026, 12, 24) },
+        }), new[]
+        {
+            (WeekendType.SaturdayAndSunday, 1, new DateTime(2026, 12, 20), new DateTime(2027, 1, 10)),
+            (WeekendType.SaturdayAndSunday, 2, new DateTime(2026, 12, 20), new DateTime(2026, 12, 31)),
+        });
+
+        Assert.True(await provider.IsHolidayAsync(1, new DateTime(2026, 12, 25)));
+        Assert.True(await provider.IsHolidayAsync(1, new DateTime(2027, 1, 1)));
+        Assert.True(await provider.IsHolidayAsync(2, new DateTime(2026, 12, 24)));
+        Assert.False(await provider.IsHolidayAsync(1, new DateTime(2026, 12, 24)));
+    }
+
+    [Fact]
+    public void ACachingProxyPassesVoidCallsThroughAndRethrowsTheTargetsOwnException()
+    {
+        var target = new CachedWork();
+        var proxy = new MemoryCacheClient().ApplyTo<ICachedWork>(target);
+
+        proxy.Touch();
+        proxy.Touch();
+
+        Assert.Equal(2, target.Touched);
+        Assert.Equal("target failed", Assert.Throws<InvalidOperationException>(() => proxy.Fail()).Message);
+    }
+
+    [Fact]
+    public void ACompressedIPv6AddressWithoutPortIsReadWhole()
+    {
+        Assert.Equal(IPAddress.Parse("2001:db8::1:2"), IPAddressHelper.GetIPAddressLookup("2001:db8::1:2"));
+
+        var withPort = IPAddressHelper.GetIPAddressAndPortLookup("[2001:db8::1]:2604, 203.0.113.1:1349");
+        Assert.Equal((IPAddress.Parse("2001:db8::1"), "2604"), (withPort[0].Item1, withPort[0].Item2));
+        Assert.Equal((IPAddress.Parse("203.0.113.1"), "1349"), (withPort[1].Item1, withPort[1].Item2));
     }
 }
