@@ -202,7 +202,7 @@ namespace WorkBook.Core.Module.Services
 			}
 		}
 
-		private static bool IsPublicAddress(IPAddress address)
+		internal static bool IsPublicAddress(IPAddress address)
 		{
 			if (address.IsIPv4MappedToIPv6)
 			{

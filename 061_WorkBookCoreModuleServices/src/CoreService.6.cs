@@ -505,11 +505,7 @@ namespace WorkBook.Core.Module.Services
                 }
             }            
             // Access is checked on the stored reference and on the reference held in item.Current before anything is written.
-            var storedCode = await Db.SingleByIdAsync<CustomCode>(item.Current.Id);
-            if (storedCode != null)
-            {
-                await CheckCustomCode(storedCode.ReferenceType, storedCode.ReferenceId);
-            }
+            await CheckCustomCode(item.Original.ReferenceType, item.Original.ReferenceId);
             await CheckCustomCode(item.Current.ReferenceType, item.Current.ReferenceId);
             await item.Execute(true);     
 

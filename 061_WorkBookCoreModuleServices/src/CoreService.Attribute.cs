@@ -225,8 +225,7 @@ public partial class CoreService : WorkBookService
         if (po.Changed(x => x.Active) && po.Current.Active == false)
         {
             var attribute = await Get(new AttributeRequest { Id = po.Current.AttributeId });
-            if (attribute != null && !string.IsNullOrEmpty(attribute.DefaultValue)
-                && attribute.DefaultValue == po.Current.Id.ToString())
+            if (attribute != null && attribute.DefaultValue == po.Current.Id.ToString())
             {
                 await Db.UpdateOnlyFieldsAsync(new Attribute { DefaultValue = null },
                                             x => x.DefaultValue,

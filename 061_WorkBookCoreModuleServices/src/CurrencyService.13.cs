@@ -61,12 +61,12 @@ public partial class CurrencyService : WorkBookService
             SqlParametersValidator.ValidateDateTime(patch.Current.Date, nameof(patch.Current.Date));
         }
 
-        if (patch.Changed(x => x.AccountGroupId) || patch.Changed(x => x.CompanyId))
+        if (patch.AnyChanged(x => new { x.AccountGroupId, x.CompanyId }))
         {
             await checkRevaluationAccountingGroup(patch.Current.CompanyId, patch.Current.AccountGroupId);
         }
 
-        if (patch.Changed(x => x.ReportingGroupId) || patch.Changed(x => x.CompanyId))
+        if (patch.AnyChanged(x => new { x.ReportingGroupId, x.CompanyId }))
         {
             await checkRevaluationReportingGroupId(patch.Current.CompanyId, patch.Current.ReportingGroupId);
         }

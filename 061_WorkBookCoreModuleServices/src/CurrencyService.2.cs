@@ -222,10 +222,10 @@ namespace WorkBook.Core.Module.Services
 
             // Group and currency checks run against the current CompanyId, so a company change
             // also revalidates both groups.
-            if (po.Changed(x => x.AccountGroupId) || po.Changed(x => x.CompanyId))
+            if (po.AnyChanged(x => new { x.AccountGroupId, x.CompanyId }))
                 await checkRevaluationAccountingGroup(po.Current.CompanyId, po.Current.AccountGroupId);
 
-            if (po.Changed(x => x.ReportingGroupId) || po.Changed(x => x.CompanyId))
+            if (po.AnyChanged(x => new { x.ReportingGroupId, x.CompanyId }))
                 await checkRevaluationReportingGroupId(po.Current.CompanyId, po.Current.ReportingGroupId);
 
             if (po.Changed(x => x.CurrencyId))

@@ -118,7 +118,7 @@ namespace WorkBook.Core.Module.Services
       if (!both.Any() && !justState.Any() && !justCountry.Any())
         results.AddRange(await Db.SelectAsync(query));
 
-      return results.GroupBy(x => x.Id).Select(g => g.First()).ToList();
+      return results.DistinctBy(x => x.Id).ToList();
     }
 
     public async Task<CountyDTO> Get(CountyRequest request)

@@ -31,8 +31,7 @@ namespace WorkBook.Core.Module.Services
             //(Guides -> GuideApplicationElements -> application_element_id)
             //(Guides -> GuideApplicationElements(Query, find guides with all ApplicationElement id'as)
 
-            var filterById = request.Id > 0;
-            var guides = filterById
+            var guides = request.Id > 0
                 ? await Db.LoadSelectAsync<Guide>(x => 
                     x.Id == request.Id
                 )

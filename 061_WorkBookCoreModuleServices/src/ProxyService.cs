@@ -2,8 +2,8 @@ namespace WorkBook.Core.Module.Services
 {
     using System;
     using System.IO;
+    using System.Linq;
     using System.Net;
-    using System.Net.Sockets;
     using System.Threading.Tasks;
     using System.Web;
 
@@ -113,39 +113,8 @@ namespace WorkBook.Core.Module.Services
                 return true;
             }
 
-            if (addresses.Length == 0)
-            {
-                return true;
-            }
-
-            foreach (IPAddress address in addresses)
-            {
-                IPAddress ip = address.IsIPv4MappedToIPv6 ? address.MapToIPv4() : address;
-                byte[] b = ip.GetAddressBytes();
-
-                if (IPAddress.IsLoopback(ip) || ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal
-                    || ip.Equals(IPAddress.IPv6Any) || ip.Equals(IPAddress.Any))
-                {
-                    return true;
-                }
-
-                if (ip.AddressFamily == AddressFamily.InterNetwork
-                    && (b[0] == 0 || b[0] == 10 || b[0] == 127
-                        || (b[0] == 169 && b[1] == 254)
-                        || (b[0] == 172 && b[1] >= 16 && b[1] <= 31)
-                        || (b[0] == 192 && b[1] == 168)
-                        || (b[0] == 100 && b[1] >= 64 && b[1] <= 127)))
-                {
-                    return true;
-                }
-
-                if (ip.AddressFamily == AddressFamily.InterNetworkV6 && (b[0] & 0xFE) == 0xFC)
-                {
-                    return true;
-                }
-            }
-
-            return false;
+            // The same address rules as CoreService's URL fetch.
+            return addresses.Length == 0 || !addresses.All(CoreService.IsPublicAddress);
         }
     }
 }

@@ -177,7 +177,7 @@ namespace WorkBook.FollowUp.Module.Services
 				{
 					Id = request.Id,
 					JobId = jobPrice!.JobId,
-					StatusId = (jobprice ?? jobPrice)!.Status,
+					StatusId = jobprice!.Status,
 					Type = NotificationType.FollowUp
 				};
 				
@@ -187,7 +187,7 @@ namespace WorkBook.FollowUp.Module.Services
                 {
                     Id = request.Id,
                     JobId = jobPrice!.JobId,
-                    PriceQuoteStatus = (jobprice ?? jobPrice)!.Status,
+                    PriceQuoteStatus = jobprice!.Status,
                     Type = NotificationType.FollowUp
                 };
 

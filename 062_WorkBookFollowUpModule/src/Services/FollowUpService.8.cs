@@ -294,7 +294,7 @@ namespace WorkBook.FollowUp.Module.Services
                 if (approval.PriorityModelId == 3)
                 {
                     //Approve when >= 1 but not the creator
-                    if (approveCount >= 1 && approvers.Any(x => x.Approved && x.ResourceId != document.AddedByResourceId))
+                    if (approvers.Any(x => x.Approved && x.ResourceId != document.AddedByResourceId))
                     {
                         await ApproveDocumentApprovalDocument(document);
                     }

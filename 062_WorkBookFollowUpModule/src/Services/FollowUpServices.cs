@@ -555,12 +555,7 @@ namespace WorkBook.FollowUp.Module.Services
                 throw new WorkBookServerException("Only the creator of a document approval may patch the approvers!");
             }
 
-            // Priority is set per resource within an approval, so the new value is copied to the
-            // resource's other live rows in the approval.
-            if (patchObj.Changed(x => x.Priority))
-            {
-                await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Priority = patchObj.Current.Priority }, Db.From<DocumentApprovalApprover>().Where(x => x.ResourceId == patchObj.Current.ResourceId && x.DocumentApprovalId == patchObj.Current.DocumentApprovalId && x.Deleted == false && x.Id != patchObj.Current.Id));
-            }
+            await CopyApproverPriority(patchObj);
 
             await patchObj.Execute(true);
 
@@ -569,6 +564,19 @@ namespace WorkBook.FollowUp.Module.Services
             await UpdateDocumentApproval(documentApproval);
 
             return patchObj.Current;
+        }
+
+        /// <summary>
+        /// Priority is set per resource within an approval. Changing it on one row copies the new
+        /// value to the resource's other live rows, which are its rows for the other documents, so
+        /// all of them stay equal.
+        /// </summary>
+        private async Task CopyApproverPriority(IPatchDataObject<DocumentApprovalApprover> patchObj)
+        {
+            if (patchObj.Changed(x => x.Priority))
+            {
+                await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Priority = patchObj.Current.Priority }, Db.From<DocumentApprovalApprover>().Where(x => x.ResourceId == patchObj.Current.ResourceId && x.DocumentApprovalId == patchObj.Current.DocumentApprovalId && x.Deleted == false && x.Id != patchObj.Current.Id));
+            }
         }
 
         public async Task<List<DocumentApprovalApprover>> Patch(DocumentApprovalPatchApproverRequest[] requests)
@@ -629,13 +637,7 @@ namespace WorkBook.FollowUp.Module.Services
                     throw new WorkBookServerException("Only the creator of a document approval may patch the approvers!");
                 }
 
-                // Priority is set per resource within an approval. Changing it on one row copies
-                // the new value to the resource's other live rows, which are its rows for the
-                // other documents, so all of them stay equal.
-                if (patchObj.Changed(x => x.Priority))
-                {
-                    await Db.ParameterizeUpdateAsync<DocumentApprovalApprover>(new { Priority = patchObj.Current.Priority }, Db.From<DocumentApprovalApprover>().Where(x => x.ResourceId == patchObj.Current.ResourceId && x.DocumentApprovalId == patchObj.Current.DocumentApprovalId && x.Deleted == false && x.Id != patchObj.Current.Id));
-                }
+                await CopyApproverPriority(patchObj);
 
                 // The patch is executed for each approver as it comes, without one transaction
                 // around the loop. If a later request in the batch fails, the earlier patches stay

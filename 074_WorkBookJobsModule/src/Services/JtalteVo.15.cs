@@ -62,14 +62,14 @@ namespace WorkBook.Jobs.Module.Services
 
                             if (resourceArrivalTerm?.Id == null)
                                 {
-                                    resourceArrivalTerm = resourceArrivalTerm ?? new ResourceArrivalTerm();
+                                    resourceArrivalTerm ??= new ResourceArrivalTerm();
                                     resourceArrivalTerm.Code = "Unknown";
                                     resourceArrivalTerm.Name = "Unknown";
                                 }
 
                                 if (employeeTitle?.Id == null)
                                 {
-                                    employeeTitle = employeeTitle ?? new EmployeeTitle();
+                                    employeeTitle ??= new EmployeeTitle();
                                     employeeTitle.Code = "Unknown";
                                     employeeTitle.Name = "Unknown";
                             }

@@ -394,10 +394,6 @@ public partial class JtalteVo : WorkBookService
             // Single<int> gives the company of the work-order planning job's company row.
             customerId = Db.Single<int>(Db.From<JobCompany>().Where(x => x.JobId == request.WorkOrderPlanningJobId).Select(x => x.CompanyId));
         }
-        else
-        {
-            customerId = session.ActiveCompanyId;
-        }
 
         var ownerCompany = await ResolveAsync<Company>(new CompanyGetRequest { Id = customerId });
 

@@ -150,9 +150,8 @@ namespace WorkBook.Document.Module.Services
             var resourceExistsExp = Db.From<Resource>().Where(x => x.Id == request.ResourceId && x.Active == true && x.TypeId == (int)ResourceType.Resource && x.UserAccountType < (int)UserAccountType.TradeReadOnly);
             if (!(await Db.ExistsAsync(resourceExistsExp))) throw new WorkBookMessageException(GetMessage(MessageEnum.RICH_TEXT_RESOURCE_UNAVAILABLE), MessageEnum.RICH_TEXT_RESOURCE_UNAVAILABLE);
 
-            var rts = await Db.SingleAsync<RichTextStorage>(x => x.Id == request.Id);
+            var rts = await Get(new RichTextStorageByIdRequest() { Id = request.Id });
             if (rts == null) throw new WorkBookMessageException(GetMessage(MessageEnum.RICH_TEXT_RICH_TEXT_NAN), MessageEnum.RICH_TEXT_RICH_TEXT_NAN);
-            if (!await checkStorageAccess(rts.ReferenceType, rts.ReferenceId)) throw new WorkBookMessageException(GetMessage(MessageEnum.RICH_TEXT_NO_ACCESS), MessageEnum.RICH_TEXT_NO_ACCESS);
 
             var existing = await Db.SingleAsync<RichTextApprovers>(x => x.RichTextStorageId == request.Id && x.ResourceId == request.ResourceId && !x.Deleted);
             if (existing != null) return;

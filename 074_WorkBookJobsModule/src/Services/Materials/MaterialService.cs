@@ -467,12 +467,12 @@ namespace WorkBook.Jobs.Module.Services.Materials
             {
                 Id = material?.JobId ?? request.JobId
             });
-            return await Db.SingleByIdAsync<MaterialCalculationData>(request.Id);
+            return line;
         }
 
         public async Task<List<MaterialCalculationData>> Get(MaterialDatasRequest request)
         {
-            MaterialCalculation material = await Db.SingleAsync<MaterialCalculation>(x => x.Id == request.MaterialId);
+            MaterialCalculation material = await Db.SingleByIdAsync<MaterialCalculation>(request.MaterialId);
             await ResolveAsync<bool>(new JobAccessCheckRequest
             {
                 Id = material?.JobId ?? request.JobId
@@ -482,7 +482,7 @@ namespace WorkBook.Jobs.Module.Services.Materials
 
         public async Task<List<MaterialCalculationData>> Put(MaterialDataAddLinesRequest request)
         {
-            MaterialCalculation material = await Db.SingleAsync<MaterialCalculation>(x => x.Id == request.Id);
+            MaterialCalculation material = await Db.SingleByIdAsync<MaterialCalculation>(request.Id);
             await ResolveAsync<bool>(new JobAccessCheckRequest
             {
                 Id = material?.JobId ?? request.JobId

@@ -57,7 +57,7 @@ namespace WorkBook.Jobs.Module.Services.Price
 
             //Check user is allowed to edit job price
             await ResolveAsync(new CanEditJobPriceRequest { Id = po.Current.PriceId });
-            if (po.Original.PriceId != po.Current.PriceId)
+            if (po.Changed(x => x.PriceId))
                 await ResolveAsync(new CanEditJobPriceRequest { Id = po.Original.PriceId });
 
             #region Check allignment

@@ -346,7 +346,7 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
 
                 Logging.Debug<SageMAS500Service>("EntityLookup: {0}.", entitylookup.ToStringDump());
 
-                // Retrieve the company ids and debtors for the entities
+                // Retrieve the company ids and debtors for the entities, keyed by job id
                 var debtorlookup = Db.SelectMulti<EntityDTO, EntityRoleLinkDTO, Job, Price, DebtorDTO>(
                     Db.From<EntityDTO>()
                         .Join<EntityDTO, EntityRoleLinkDTO>((entity, link) => entity.Id == link.EntityId)
@@ -354,7 +354,7 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
                         .Join<Job, Price>((job, price) => job.Id == price.JobId)
                         .Join<EntityRoleLinkDTO, DebtorDTO>((link, debtor) => link.Id == debtor.EntityRoleLinkId)
                         .Where(x => Sql.In(x.Id, jobentityids))
-                ).GroupBy(x => x.Item1.Id).ToDictionary(x => x.Key, x => x.Distinct().Select(x => new { EntityId = x.Item2.EntityId, DebtorId = x.Item5.Id, JobId = x.Item3.Id, PriceId = x.Item4.Id }));
+                ).GroupBy(x => x.Item3.Id).ToDictionary(x => x.Key, x => x.Distinct().Select(x => new { EntityId = x.Item2.EntityId, DebtorId = x.Item5.Id, JobId = x.Item3.Id, PriceId = x.Item4.Id }));
 
                 Logging.Debug<SageMAS500Service>("DebtorLookup: {0}.", debtorlookup.ToStringDump());
 
@@ -477,7 +477,7 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
 
                         var companyamount = job.Sum(x => x.NetAmount * convert.Result);
 
-                        var debtor = debtorlookup.SelectMany(x => x.Value).First(x => x.JobId == job.Key);
+                        var debtor = debtorlookup[job.Key].First();
                         int? invoiceid = null;
 
                         // The invoice's CompanyId must be set, as .Value throws otherwise. A
