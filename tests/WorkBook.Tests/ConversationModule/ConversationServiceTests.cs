@@ -198,9 +198,9 @@ public class ConversationServiceTests
                 ? RecordingConnection.Table(ConversationColumns, new object[] { 42, (int)ConversationReferenceType.Job, 7, 1, true, 9 })
             : null;
 
-        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<bool>(new UnsubscribeConversationRequest { ConversationId = 42 }));
+        var refused = await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<bool>(new UnsubscribeConversationRequest { ConversationId = 42 }));
 
-        Assert.Equal(MessageEnum.ConversationUnsubscribeCannotUnsubscribeFromPrivteConversationIfNoOneToSubToIt, Assert.IsType<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(refused).MessageEnum);
+        Assert.Equal(MessageEnum.ConversationUnsubscribeCannotUnsubscribeFromPrivteConversationIfNoOneToSubToIt, refused.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("ConversationsResourceUnsubscribe"));
     }
 

@@ -30,22 +30,6 @@ public class ActivityReplaceTests
         var values = proc.Parameters.Cast<IDataParameter>().ToLookup(p => p.ParameterName.TrimStart('@'), p => p.Value);
         Assert.Equal(4, values["Id"].Single());
         Assert.Equal(9, values["NewId"].Single());
-    }
-
-    [Fact]
-    public async Task IsUpdated_is_sent_once_as_the_output_parameter()
-    {
-        using var host = new ModuleTestHost(new CoreModule());
-        host.Connection.Answer = c =>
-        {
-            foreach (var p in c.Parameters.Cast<IDataParameter>().Where(p => p.Direction == ParameterDirection.Output))
-                p.Value = false;
-            return null;
-        };
-
-        await host.SendAsync<bool>(new ActivityReplaceRequest { Id = 4, NewId = 9 }, "POST");
-
-        var proc = Assert.Single(host.Connection.Commands);
         var isUpdated = Assert.Single(proc.Parameters.Cast<IDataParameter>(), p => p.ParameterName.TrimStart('@') == "IsUpdated");
         Assert.Equal(ParameterDirection.Output, isUpdated.Direction);
     }

@@ -64,6 +64,25 @@ public class CurrencyRateUpdateTests
         Assert.DoesNotContain(host.Connection.Sql, sql => sql.Contains("\"JobIsDirty\"") || sql.Contains("\"CurrencyRateLookup\""));
     }
 
+    [Fact]
+    public async Task A_single_currency_rebuild_pairs_the_currency_with_the_other_currencies_of_its_table()
+    {
+        using var host = Host();
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"CurrencyTable\"")
+            ? RecordingConnection.Table(new[] { "CurrencyTableId", "Name", "BaseCurrencyId" }, new object[] { 1, "Main", 3 })
+            : c.CommandText.Contains("FROM \"CurrencyRate\"")
+            ? RecordingConnection.Table(RateColumns, c.CommandText.Contains("\"CurrencyID\" <>")
+                ? new object[] { 31, 1, 3, 1.5m, new DateTime(2026, 1, 1) }
+                : new object[] { 21, 1, 2, 7.5m, new DateTime(2026, 1, 1) })
+            : null;
+
+        await host.SendAsync<object>(new CurrencyRateLookupTableRebuildRequest { CurrencyTableId = 1, CurrencyId = 2 });
+
+        var inserts = host.Connection.Commands.Where(c => c.CommandText.StartsWith("INSERT INTO \"CurrencyRateLookup\""));
+        Assert.Equal(new[] { (2, 3, 5m), (3, 2, 0.2m) },
+            inserts.Select(c => ((int)c.Values["FromCurrencyId"], (int)c.Values["ToCurrencyId"], (decimal)c.Values["Rate"])));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;

@@ -20,4 +20,15 @@ public class GridPresetTests
 
         Assert.Empty(host.Connection.Commands);
     }
+
+    [Fact]
+    public async Task A_private_preset_of_another_user_is_refused_unsaved()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+
+        await Assert.ThrowsAsync<UnauthorizedAccessException>(() =>
+            host.SendAsync<DataGridStatePreset>(new DataGridStatePreset { Name = "Mine", StateName = "jobs", ResourceId = 2 }, "PUT"));
+
+        Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("INSERT"));
+    }
 }

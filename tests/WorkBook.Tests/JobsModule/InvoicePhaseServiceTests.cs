@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -15,21 +14,13 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class InvoicePhaseServiceTests
 {
-    /// <summary>Answers the job access check the invoice read calls (registered ahead of JobModule).</summary>
-    public class JobAccessCheckAnswer : Service
-    {
-        public bool Get(JobAccessCheckRequest request) => true;
-    }
-
     private sealed class JobAccessCheckPlugin : IPlugin
     {
-        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobAccessCheckAnswer));
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobPriceServiceTests.JobAccessAnswer));
     }
 
-    private static DataTable Phase(int id, int number) =>
-        RecordingConnection.Table(new[] { "ID", "FakturaID", "PhsNo" }, new object[] { id, 8, number });
-
-    private static DataTable Line(int id, int phaseNumber) =>
+    /// <summary>A phase or a line of invoice 8, with its phase number.</summary>
+    private static DataTable Row(int id, int phaseNumber) =>
         RecordingConnection.Table(new[] { "ID", "FakturaID", "PhsNo" }, new object[] { id, 8, phaseNumber });
 
     [Fact]
@@ -42,8 +33,8 @@ public class InvoicePhaseServiceTests
         {
             var values = c.Values.Values.ToList();
             return c.CommandText.Contains("FROM \"JobInvoice\"") ? RecordingConnection.Table(new[] { "InvoiceId", "JobId", "Status" }, new object[] { 8, 12, 10 })
-                : c.CommandText.Contains("FROM \"JobFakturaPhase\"") ? (values.Contains(5) ? Phase(5, 2) : values.Contains(3) || values.Contains(6) ? Phase(6, 3) : null)
-                : c.CommandText.Contains("FROM \"JobFakturaAct\"") ? (values.Contains(2) || values.Contains(100) ? Line(100, 2) : values.Contains(3) || values.Contains(101) ? Line(101, 3) : null)
+                : c.CommandText.Contains("FROM \"JobFakturaPhase\"") ? (values.Contains(5) ? Row(5, 2) : values.Contains(3) || values.Contains(6) ? Row(6, 3) : null)
+                : c.CommandText.Contains("FROM \"JobFakturaAct\"") ? (values.Contains(2) || values.Contains(100) ? Row(100, 2) : values.Contains(3) || values.Contains(101) ? Row(101, 3) : null)
                 : null;
         };
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -14,15 +13,9 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPriceApproverServiceTests
 {
-    /// <summary>Answers CanEditJobPriceRequest (registered ahead of JobModule): every price may be edited.</summary>
-    public class CanEditAnswer : Service
-    {
-        public void Get(CanEditJobPriceRequest request) { }
-    }
-
     private sealed class CanEditPlugin : IPlugin
     {
-        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(CanEditAnswer));
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobPricePhaseServiceTests.CanEditAnswer));
     }
 
     [Fact]

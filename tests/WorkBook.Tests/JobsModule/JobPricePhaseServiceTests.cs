@@ -3,9 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
-using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -60,7 +58,7 @@ public class JobPricePhaseServiceTests
     {
         using var host = new ModuleTestHost(new CanEditPlugin(), new JobModule());
         host.Session.ResourceTypeId = 2; // an employee
-        host.Container.Register<INotificationSinkFactory>(new Sink());
+        host.Container.Register<INotificationSinkFactory>(new NoNotifications());
         // Phase 3 (id 3) of price 9 holds line 40; its neighbour phase 4 (id 5) holds none.
         host.Connection.Answer = c =>
             c.CommandText.Contains("\"JobPricePhase\"") ? (c.CommandText.Contains("\"PhaseNum\" =") || c.Values.Values.Contains(5)
@@ -74,11 +72,5 @@ public class JobPricePhaseServiceTests
 
         var line = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"JobPriceActivity\""));
         Assert.Contains(4, line.Values.Values);
-    }
-
-    private sealed class Sink : INotificationSinkFactory, INotificationSink
-    {
-        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
-        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }
