@@ -145,13 +145,13 @@ namespace WorkBook.Client.Common.Utilities
 
         public static bool IsOffDay(DateTime checkDate, List<DateTime> listHoliday)
         {
-            bool result = false;
-            // An empty holiday list makes every day a work day, weekends included.
+            bool result = checkDate.DayOfWeek == DayOfWeek.Sunday || checkDate.DayOfWeek == DayOfWeek.Saturday;
+            // An empty holiday list still leaves Saturday and Sunday as off days.
             if (listHoliday.Count > 0)
             {
-                // Saturday and Sunday are fixed here. List entries must be midnight values to
+                // Saturday and Sunday are fixed above. List entries must be midnight values to
                 // match.
-                if (checkDate.DayOfWeek == DayOfWeek.Sunday || checkDate.DayOfWeek == DayOfWeek.Saturday || listHoliday.Contains(checkDate.Date))
+                if (listHoliday.Contains(checkDate.Date))
                 {
                     result = true;
                 }
