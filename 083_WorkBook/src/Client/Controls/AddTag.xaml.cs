@@ -87,9 +87,13 @@ namespace WorkBook.Client.Controls
             // Space and Enter both end a tag; the box is then cleared for the next one.
             if (e.Key == Key.Space || e.Key == Key.Enter)
             {
-                TextBlock NewTextBlock = new TextBlock();
-                NewTextBlock.Text = (!TxtBox.Text.StartsWith("#") ? "#" : "") + TxtBox.Text;
-                InsertTag(NewTextBlock);
+                string word = TxtBox.Text.Trim();
+                if (word.Length > 0)
+                {
+                    TextBlock NewTextBlock = new TextBlock();
+                    NewTextBlock.Text = (!word.StartsWith("#") ? "#" : "") + word;
+                    InsertTag(NewTextBlock);
+                }
 
                 TxtBox.Text = string.Empty;
             }
