@@ -489,9 +489,9 @@ namespace WorkBook.Client.Controls
             this.HideBlogEntries();
             this.BlogEntryPreview.DataContext = DataContext;
             this.BlogTagCount.DataContext = DataContext;
-            this.GetBlogInfo();
+            domainContext.Load(domainContext.GetBlogByParentInfoQuery(BlogParentType.Resource, WebContext.Current.User.UserID)).Completed += OnGetBlogByParentInfoCompleted;
             // This always uses the logged-in user's blog, whatever ParentType and ParentID are.
-            // GetBlogInfo above still uses ParentType and ParentID.
+            // The blog info above is loaded for the same blog.
             this.BlogEntryPreview.GetBlogEntriesByBlog(BlogParentType.Resource, WebContext.Current.User.UserID);
             this.BlogTagCount.GetBlogTagCount(BlogParentType.Resource, WebContext.Current.User.UserID);
             this.SetBlogEntryPreviewWidth();
