@@ -120,9 +120,9 @@ namespace WorkBook.Client.Controls
             }
             else
             {
-                // The placeholder text is not a tag. Losing focus after Tab or Enter can submit
-                // the same tag a second time, because KeyUp has already added it.
-                if (!AddTag.Text.Trim().Equals("<Add tag...>"))
+                // The placeholder text is not a tag. Losing focus while the tag added by KeyUp is
+                // still being submitted does not add it a second time.
+                if (!AddTag.Text.Trim().Equals("<Add tag...>") && !this.blogDomainContext.IsSubmitting)
                 {
                     AddBlogEntryTag(AddTag.Text.Trim());
                 }
@@ -299,12 +299,12 @@ namespace WorkBook.Client.Controls
                                     List<InlineUIContainer> imgBLock = new List<InlineUIContainer>();
                                     foreach (Inline itemBlock in item.Inlines)
                                     {
-                                        if (itemBlock is Run && ((Run)itemBlock).Text.Contains("WorkBookBlogImage"))
+                                        if (itemBlock is Run && ((Run)itemBlock).Text.Contains("WorkBookBlogImage") && ((Run)itemBlock).Text.Contains(";"))
                                         {
                                             string uriString = ((Run)itemBlock).Text;
                                             // The text before the first ';' is taken as the
-                                            // picture's URI. A marker Run with no ';' makes
-                                            // IndexOf return -1, and Substring then throws.
+                                            // picture's URI. A marker Run with no ';' is left
+                                            // as text.
                                             string uri = uriString.Substring(0, uriString.IndexOf(';'));
                                             InlineUIContainer imgInline = new InlineUIContainer();
                                             // Relative or absolute URIs are both accepted; every
