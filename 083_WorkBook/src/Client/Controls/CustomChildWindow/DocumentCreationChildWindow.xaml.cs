@@ -210,10 +210,26 @@ namespace WorkBook.Client.Controls.CustomChildWindow
                 var client = Helper.StorageProviderHelper.GetStorageProviderServiceClient();
                 client.GetDownloadTokenCompleted += (ss, ee) =>
                     {
+                        if (ee.Error != null || ee.Cancelled)
+                        {
+                            this.DialogResult = false;
+                            if (ee.Error != null)
+                                throw ee.Error;
+                            return;
+                        }
+
                         var webclient = new System.Net.WebClient();
 
                         webclient.OpenReadCompleted += (sss, eee) =>
                             {
+                                if (eee.Error != null || eee.Cancelled)
+                                {
+                                    this.DialogResult = false;
+                                    if (eee.Error != null)
+                                        throw eee.Error;
+                                    return;
+                                }
+
                                 this.DataResult = new System.IO.MemoryStream();
 
                                 using (eee.Result)
@@ -287,6 +303,10 @@ namespace WorkBook.Client.Controls.CustomChildWindow
             // document.
             if (this.SaveWithoutEdit)
             {
+                this.DataResult = new System.IO.MemoryStream();
+                this.richView.Document.SaveDocument(this.DataResult, DocumentFormat.OpenXml);
+                this.DataResult.Seek(0, System.IO.SeekOrigin.Begin);
+
                 this.DialogResult = true;
             }
 
