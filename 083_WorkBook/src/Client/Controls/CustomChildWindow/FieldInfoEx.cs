@@ -31,7 +31,7 @@ namespace WorkBook.Client.Controls.CustomChildWindow
 
             MemberExpression memberExpr = Expression.Field(constantExpr, field);
             // A new lambda is compiled on every call.
-            return Expression.Lambda<Func<T>>(memberExpr).Compile().Invoke();
+            return Expression.Lambda<Func<T>>(Expression.Convert(memberExpr, typeof(T))).Compile().Invoke();
         }
     }
 }
