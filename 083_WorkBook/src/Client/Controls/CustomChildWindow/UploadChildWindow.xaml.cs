@@ -102,9 +102,9 @@ namespace WorkBook.Client.Controls.CustomChildWindow
       this.fileStream = stream;
       this.FileName = fileName;
       this.ProviderId = providerId;
-      // Unlike the file constructor, a null directory is not replaced by an empty string here;
+      // As in the file constructor, a null directory is replaced by an empty string;
       // UploadNextChunk trims it.
-      this.TargetDirectory = targetDirectory;
+      this.TargetDirectory = targetDirectory ?? String.Empty;
 
 
       this.Closing += new EventHandler<System.ComponentModel.CancelEventArgs>(UploadChildWindow_Closing);
