@@ -282,12 +282,22 @@ namespace WorkBook.Client.Controls.CustomChildWindow
 			}
 		}
 
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			base.OnClosing(e);
+			if (e.Cancel)
+			{
+				IsEnabled = true;
+			}
+		}
+
 		/// <summary>
 		/// Called after the <see cref="ChildWindow"/> is closed.
 		/// </summary>
 		protected override void OnClosed(EventArgs e)
 		{
 			IsOpen = false;
+			IsEnabled = true;
 
 			if (Application.Current.RootVisual is Control)
 			{
@@ -352,9 +362,15 @@ namespace WorkBook.Client.Controls.CustomChildWindow
 		{
 			var tcs = new TaskCompletionSource<bool>();
 
-			// Null and false both complete the task with false; the handler stays attached, so a
-			// second Show and close would call SetResult again and throw.
-			this.Closed += (ss, ee) => tcs.SetResult(this.DialogResult != null && this.DialogResult.GetValueOrDefault());
+			// Null and false both complete the task with false; the handler detaches itself after
+			// the first close.
+			EventHandler handler = null;
+			handler = (ss, ee) =>
+			{
+				this.Closed -= handler;
+				tcs.SetResult(this.DialogResult != null && this.DialogResult.GetValueOrDefault());
+			};
+			this.Closed += handler;
 			this.Show();
 
 			return tcs.Task;
