@@ -19,8 +19,8 @@ namespace WorkBook.Client.Controls
 
         /// <summary>
         /// Builds one check box per groupable column; if customizing or custom grouping is off, or
-        /// the items source is not a PagedCollectionView, the window stays empty and Reset must not
-        /// be used.
+        /// the items source is not a PagedCollectionView, the window stays empty and Reset clears
+        /// nothing.
         /// </summary>
         [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
         public DataGridColumnGroupsChildWindow(WBDataGrid grid)
@@ -132,7 +132,10 @@ namespace WorkBook.Client.Controls
             {
                 o.IsChecked = false;
             }
-            pcv.GroupDescriptions.Clear();
+            if (pcv != null)
+            {
+                pcv.GroupDescriptions.Clear();
+            }
             resetting = false;
         }
     }
