@@ -123,6 +123,13 @@ namespace WorkBook.Client.Controls
             // completes.
             scheduleDomainContext.PlanTaskResMove(TaskResId, ToUser, true).Completed += (ss, ee) =>
             {
+                OperationBase op = (OperationBase)ss;
+                // On an error the dialog stays open; the application's handler shows the error.
+                if (op.HasError)
+                {
+                    this.IsEnabled = true;
+                    return;
+                }
                 this.DialogResult = true;
             };
         }
