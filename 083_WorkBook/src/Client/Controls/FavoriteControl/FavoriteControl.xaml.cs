@@ -276,6 +276,12 @@ namespace WorkBook.Client.Controls.FavoriteControl
             // is updated after the submit.
             domainContext.SubmitChanges().Completed += (s2, e2) =>
             {
+                var submitOp = (SubmitOperation)s2;
+                if (submitOp.HasError)
+                {
+                    domainContext.RejectChanges();
+                    return;
+                }
                 if (Added)
                 {
                     FavoriteIcons.AddIcon(item.ItemId, item.ItemType, item.ItemName, item.IconFile32, item.AppUrl, false).Clicked += IconClicked;
@@ -352,6 +358,7 @@ namespace WorkBook.Client.Controls.FavoriteControl
                 {
                     uriPCV.MoveCurrentToFirst();
                     navigate(((QuickMenuUserItemList)uriPCV.CurrentItem).AppUrl);
+                    return;
                 }
             }
 
