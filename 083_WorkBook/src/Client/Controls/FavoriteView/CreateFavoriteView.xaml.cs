@@ -56,6 +56,7 @@ namespace WorkBook.Client.Controls.FavoriteView
                 // and no details are saved.
                 if (p.HasError)
                 {
+                    domainService.RejectChanges();
                     btn.IsEnabled = true;
 
                     return;
@@ -68,9 +69,18 @@ namespace WorkBook.Client.Controls.FavoriteView
                 });
 
                 // A second submit stores the details; the dialog closes as soon as it completes,
-                // whether or not it succeeded.
+                // reporting whether or not it succeeded.
                 domainService.SubmitChanges().Completed += (s2, e2) =>
                 {
+                    var p2 = s2 as OperationBase;
+
+                    if (p2.HasError)
+                    {
+                        DialogResult = false;
+
+                        return;
+                    }
+
                     DialogResult = true;
                 };
             };
