@@ -305,7 +305,7 @@ namespace WorkBook.Client.Controls.Finance
                             {
                                 line.TaxRate = 0;
                             }
-                            else if (deltaRatesum > 1)
+                            else if ((deltaRatesum > 1) && (deltaRatesumNoOther != 0))
                             {
                                 line.TaxRate = (line.TaxRate / deltaRatesumNoOther) * deltaRatelocal;
                             }
@@ -338,7 +338,7 @@ namespace WorkBook.Client.Controls.Finance
                         {
                             if (restwert != 0)
                             {
-                                line.TaxRate = Math.Abs((decimal)(line.taxamount / restwert));
+                                line.TaxRate = Math.Abs((decimal)((line.taxamount ?? 0) / restwert));
                             }
                             else
                             {
