@@ -119,9 +119,8 @@ namespace WorkBook.Client.Controls
         {
             if (e.Key == Key.Enter)
             {
-                // Sender is assumed to be a TextBox; a different control type would make this
-                // throw.
-                DoSearch((sender as TextBox).Text);
+                // The text is read from the help menu's search box, as the search button does.
+                DoSearch(mainPage.Menu.HelpMenu.searchHelpAutoCompleteBox.Text);
             }
         }
 
@@ -373,7 +372,7 @@ namespace WorkBook.Client.Controls
 
         void LoadHelpPage_Completed(object sender, EventArgs e)
         {
-            if (helpContext.HelpPages != null)
+            if (!(sender as LoadOperation).HasError)
             {
                 WorkBook.Server.Services.Help.HelpPage currentHelpPage = helpContext.HelpPages.FirstOrDefault<WorkBook.Server.Services.Help.HelpPage>();
                 if (currentHelpPage != null)
@@ -399,8 +398,8 @@ namespace WorkBook.Client.Controls
                                     {
                                         // A run with the marker text is an image placeholder: the
                                         // part before the first ';' is the image URI. A run with
-                                        // no ';' makes Substring throw.
-                                        if (currinlines is Run && (currinlines as Run).Text.Contains("WorkBookBlogImage"))
+                                        // no ';' is left as text.
+                                        if (currinlines is Run && (currinlines as Run).Text.Contains("WorkBookBlogImage") && (currinlines as Run).Text.Contains(";"))
                                         {
                                             string runContent = (currinlines as Run).Text;
                                             var imageUrl = runContent.Substring(0, runContent.IndexOf(';'));
@@ -453,6 +452,7 @@ namespace WorkBook.Client.Controls
             }
             else
             {
+                (sender as LoadOperation).MarkErrorAsHandled();
                 WorkBookMessageInputBox.Show("Failed to load help page." + Environment.NewLine
                         + "Please contact WorkBook administrator!",
                         "Warning",
