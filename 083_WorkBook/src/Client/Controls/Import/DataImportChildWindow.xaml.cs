@@ -91,10 +91,10 @@ namespace WorkBook.Client.Controls.Import
         {
             get
             {
-                // This is true only when the current spec has FileTypeId 1 and at least one
+                // This is true only when the current spec has FileTypeId 3 and at least one
                 // specification exists. HasSpecifications and cbFileTypes_SelectionChanged both
                 // raise the change notification for it.
-                if (CurrentItem != null && CurrentItem.FileTypeId == 1 && HasSpecifications)
+                if (CurrentItem != null && CurrentItem.FileTypeId == 3 && HasSpecifications)
                     return true;
 
                 return false;
@@ -192,7 +192,7 @@ namespace WorkBook.Client.Controls.Import
                 textBox.BorderThickness = new Thickness(1, 0, 0, 0);
 
 
-                var trackingCodeValueBinding = new Binding("Field" + i + "Id");
+                var trackingCodeValueBinding = new Binding("Format" + i);
                 trackingCodeValueBinding.Mode = System.Windows.Data.BindingMode.TwoWay;
 
                 trackingCodeComboBox.Name = "cbf" + i;
@@ -433,7 +433,7 @@ namespace WorkBook.Client.Controls.Import
                 // rows.
                 if (!empty)
                 {
-                    str.Remove(str.Length - 3);
+                    str = str.Remove(str.Length - 3);
 
                     // Create a new FinJournalFileImportData instance.
                     domainContext.FinJournalFileImportDatas.Add(new FinJournalFileImportData
