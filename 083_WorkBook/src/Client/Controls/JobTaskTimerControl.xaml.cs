@@ -24,10 +24,25 @@ namespace WorkBook.Client.Controls
         public JobTaskTimerControl()
         {
             InitializeComponent();
-            // Static events hold this control alive for as long as TaskHelper does, because
-            // nothing here unsubscribes.
+            // Static events hold this control alive while it is subscribed; Unloaded removes the
+            // handlers and Loaded attaches them again.
             TaskHelper.TaskTimerStartEvent += TaskHelper_TaskTimerStartEvent;
             TaskHelper.TaskTimerStopEvent += TaskHelper_TaskTimerStopEvent;
+            Loaded += (s, e) =>
+                {
+                    TaskHelper.TaskTimerStartEvent -= TaskHelper_TaskTimerStartEvent;
+                    TaskHelper.TaskTimerStopEvent -= TaskHelper_TaskTimerStopEvent;
+                    TaskHelper.TaskTimerStartEvent += TaskHelper_TaskTimerStartEvent;
+                    TaskHelper.TaskTimerStopEvent += TaskHelper_TaskTimerStopEvent;
+                    // Events missed while unloaded are made up from the active timer.
+                    var active = TaskHelper.CurrentActiveTask;
+                    Running = active != null && TaskId == active.TaskId && JobId == active.JobId;
+                };
+            Unloaded += (s, e) =>
+                {
+                    TaskHelper.TaskTimerStartEvent -= TaskHelper_TaskTimerStartEvent;
+                    TaskHelper.TaskTimerStopEvent -= TaskHelper_TaskTimerStopEvent;
+                };
         }
 
         public bool Running
