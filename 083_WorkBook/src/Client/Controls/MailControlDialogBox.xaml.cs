@@ -121,11 +121,16 @@ namespace WorkBook.Client.Controls
                     // Overwrite is on, so a stored file left behind under the same draft-prefixed
                     // name is replaced.
                     uploadChildWindow.Overwrite = true;
-                    // The attachment row is added when the upload window closes, whatever the
-                    // upload outcome. The row records the size as an int, so files of 2 GB or more
-                    // wrap around.
+                    // The attachment row is added when the upload window closes after a
+                    // successful upload. The row records the size as an int, so files of 2 GB or
+                    // more wrap around.
                     uploadChildWindow.Closed += (ss, ee) =>
                         {
+                            if (uploadChildWindow.DialogResult != true)
+                            {
+                                return;
+                            }
+
                             CurrentDraft.MailAttachments.Add(
                                 new MailAttachment
                                     {
@@ -402,6 +407,11 @@ namespace WorkBook.Client.Controls
                             uploadChildWindow.Overwrite = true;
                             uploadChildWindow.Closed += (ss, ee) =>
                                 {
+                                    if (uploadChildWindow.DialogResult != true)
+                                    {
+                                        return;
+                                    }
+
                                     CurrentDraft.MailAttachments.Add(
                                         new MailAttachment
                                             {
