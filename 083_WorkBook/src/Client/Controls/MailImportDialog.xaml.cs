@@ -108,6 +108,7 @@ namespace WorkBook.Client.Controls
             Button btn = (Button)sender;
             MailImportView import = (MailImportView)btn.DataContext;
 
+            if (!import.SuggestedJobId.HasValue && !import.SuggestedResourceId.HasValue) return;
             // Mode 1 with the job id when a job is set, otherwise mode 2 with the resource id.
             domainContext.ArchiveMail(import.MailImportId, import.SuggestedJobId.HasValue ? 1 : 2, import.SuggestedJobId.HasValue ? import.SuggestedJobId.Value : import.SuggestedResourceId.Value).Completed += (ss, ee) =>
                 {
