@@ -36,10 +36,15 @@ namespace WorkBook.Client.Controls.Menu
         }
         protected override void OnLoadData(bool isReload)
         {
-            // Menu items are loaded per user, menu and current company, so both MainPage accounts
-            // must be set first.
+            // Menu items are loaded per user, menu and current company; zero stands for no
+            // company when none is selected yet.
             int userId = MainPage.Instance.CurrentAccount.UserID;
-            this.MenuListBox.LoadData(userId, this.MenuId, MainPage.Instance.CurrentCompany.CompID);
+            int companyID = 0;
+            if (MainPage.Instance.CurrentCompany != null)
+            {
+                companyID = MainPage.Instance.CurrentCompany.CompID;
+            }
+            this.MenuListBox.LoadData(userId, this.MenuId, companyID);
         }
 
         private void MenuListBox_SelectionChanged(object sender, MenuItemChangedEventArgs  e)
