@@ -29,9 +29,9 @@ namespace WorkBook.Client.Controls.Menu
 
         protected override void OnLoadData(bool isReload)
         {
-            // Assumes CurrentCompany is set; unlike StandardSubMenu there is no null guard here.
+            // When no company is selected yet, zero is passed, as in StandardSubMenu.
             int userId = MainPage.Instance.CurrentAccount.UserID;
-            MenuListBox.LoadData(userId, MenuId, MainPage.Instance.CurrentCompany.CompID);
+            MenuListBox.LoadData(userId, MenuId, MainPage.Instance.CurrentCompany != null ? MainPage.Instance.CurrentCompany.CompID : 0);
             tbSearch.Focus();
         }
 
