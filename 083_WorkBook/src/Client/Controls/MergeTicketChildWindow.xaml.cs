@@ -33,7 +33,10 @@ namespace WorkBook.Client.Controls
                     jobId = value;
                     NotifyPropertyChanged("JobId");
                     NotifyPropertyChanged("MergeButtonEnabled");
-                    LoadTickets();
+                    if (jobId != null)
+                    {
+                        LoadTickets();
+                    }
                 }
             }
         }
