@@ -107,15 +107,18 @@ namespace WorkBook.Client.Controls.Notification
 		#region Private Methods
 
 		/// <summary>
-		/// AllowClose, color and URIMapping are read here, so the constructors assign them before
-		/// calling Init.
+		/// Color and URIMapping are read here, so the constructors assign them before calling Init;
+		/// AllowClose is read when the control loads.
 		/// </summary>
 		private void Init()
 		{
 			this.InitializeComponent();
 
-			if (!this.AllowClose)
-				this.CloseButton.Visibility = Visibility.Collapsed;
+			this.Loaded += (s, e) =>
+			{
+				if (!this.AllowClose)
+					this.CloseButton.Visibility = Visibility.Collapsed;
+			};
 
 			// The brush resource key is the enum's name, so every NotificationColor value needs a
 			// matching brush in Resources.
