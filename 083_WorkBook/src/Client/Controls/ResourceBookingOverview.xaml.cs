@@ -438,6 +438,10 @@ namespace WorkBook.Client.Controls
                     // RejectChanges discards every pending change in the context, not only this
                     // cell.
                     domainService.RejectChanges(); //  http://www.silverlightshow.net/tips/How-to-undo-and-discard-changes-in-RiaServices-DomainContext.aspx
+                    if (capUsed.RecId == 0)
+                    {
+                        capUsed.HrsUsed = null;
+                    }
                     return;
                 }
             }
