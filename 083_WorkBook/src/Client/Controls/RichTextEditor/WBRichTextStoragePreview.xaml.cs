@@ -278,11 +278,23 @@ namespace WorkBook.Client.Controls.RichTextEditor
                             {
                                 DocumentOpenByOtherUser = true;
                                 DocumentOpenByUsername = lockOp.Value.CurrentlyEditingUsername;
-                                using (MemoryStream stream = new MemoryStream(CurrentRichTextDocument.RichTextData))
+                                if (CurrentRichTextDocument.RichTextData != null && CurrentRichTextDocument.RichTextData.Length > 0)
                                 {
-                                    IsLoading = true;
-                                    richView.LoadDocument(stream, DocumentFormat.OpenXml);
-                                    IsLoading = false;
+                                    using (MemoryStream stream = new MemoryStream(CurrentRichTextDocument.RichTextData))
+                                    {
+                                        IsLoading = true;
+                                        richView.LoadDocument(stream, DocumentFormat.OpenXml);
+                                        IsLoading = false;
+                                        TextModified = false;
+                                    }
+                                }
+                                else
+                                {
+                                    richView.ContentChanged -= richView_ContentChanged;
+                                    richView.Text = CurrentRichTextDocument.PlainTextData ?? string.Empty;
+                                    richView.Modified = false;
+                                    documentHash = null;
+                                    richView.ContentChanged += richView_ContentChanged;
                                     TextModified = false;
                                 }
                             }
