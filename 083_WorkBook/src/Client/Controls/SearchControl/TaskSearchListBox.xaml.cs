@@ -46,6 +46,7 @@ namespace WorkBook.Client.Controls.SearchControl
         #region Private fields --------------------------------------
         private SearchDomainContext domainContext = new SearchDomainContext();
         string searchText = null;
+        private LoadOperation pendingLoad;
 
         #endregion
 
@@ -129,6 +130,8 @@ namespace WorkBook.Client.Controls.SearchControl
             // more characters clear them before the new load, so stale rows never show.
             if (searchtext.Length == 0 || searchtext.Length >= 3)
             {
+                if (pendingLoad != null && pendingLoad.CanCancel)
+                    pendingLoad.Cancel();
                 //This bit prevents flickering of previous results
                 this.domainContext.QuickSearhTaskDatas.Clear();
             }
@@ -139,7 +142,7 @@ namespace WorkBook.Client.Controls.SearchControl
             {
 
                 // Set up the Query and the LoadOperation callback.
-                this.domainContext.Load(this.domainContext.GetQuickSearhTaskDataQuery(searchtext, SearchStatus, EndDate), LoadBehavior.RefreshCurrent, true);
+                pendingLoad = this.domainContext.Load(this.domainContext.GetQuickSearhTaskDataQuery(searchtext, SearchStatus, EndDate), LoadBehavior.RefreshCurrent, true);
             }
             
         }
