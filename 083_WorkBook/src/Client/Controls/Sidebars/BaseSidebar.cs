@@ -30,6 +30,8 @@ namespace WorkBook.Client.Controls.Sidebars
         public object Body { get; set; }
         public SidebarType SidebarType { get; set; }
         private bool isPinned;
+        private double hiddenWidth;
+        private double hiddenMinWidth;
 
         public bool IsPinned
         {
@@ -137,14 +139,20 @@ namespace WorkBook.Client.Controls.Sidebars
             Visibility = Visibility.Visible;
             Spliter.Visibility = Visibility.Visible;
             // Show needs Spliter and GridColumn to be assigned first. The column is set to the
-            // panel's ActualWidth in pixels.
-            GridColumn.Width = new GridLength(ActualWidth, GridUnitType.Pixel);
+            // panel's ActualWidth in pixels, or to its width before hiding while that is still 0.
+            GridColumn.MinWidth = Math.Max(GridColumn.MinWidth, hiddenMinWidth);
+            GridColumn.Width = new GridLength(ActualWidth > 0 ? ActualWidth : hiddenWidth, GridUnitType.Pixel);
             HasActived = true;
             LastActive = DateTime.Now;
         }
 
         public void Hide()
         {
+            if (Visibility == Visibility.Visible)
+            {
+                hiddenWidth = ActualWidth;
+                hiddenMinWidth = GridColumn.MinWidth;
+            }
             Visibility = Visibility.Collapsed;
             Spliter.Visibility = Visibility.Collapsed;
             // MinWidth is cleared so the zero width below is not held open by a minimum.
