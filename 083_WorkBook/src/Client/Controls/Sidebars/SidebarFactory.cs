@@ -16,9 +16,10 @@ namespace WorkBook.Client.Controls.Sidebars
 
         private static CreateNewObjectHandler m_createNewObject;
         private static List<BaseSidebar> listExistedSidebar = new List<BaseSidebar>();
+        private static volatile System.Windows.Threading.Dispatcher uiDispatcher;
         /// <summary>
-        /// Due at once and then every 60 seconds on a thread-pool thread, so DeleteUnusedSidebar
-        /// runs apart from the UI thread that uses the list.
+        /// Due at once and then every 60 seconds on a thread-pool thread; DeleteUnusedSidebar
+        /// posts the removal to the UI thread that uses the list.
         /// </summary>
         private static Timer garbageTimer = new Timer(DeleteUnusedSidebar, null, 0, (60*1000));
 
@@ -127,9 +128,9 @@ namespace WorkBook.Client.Controls.Sidebars
 
         public static BaseSidebar GetSideBar(int sideBarTypeId)
         {
-            // SingleOrDefault throws if two cached sidebars share this type ID, which can happen
-            // when one type is shown under several parent elements.
-            var result = ListExistedSidebar.SingleOrDefault(item => item.SidebarType.ID == sideBarTypeId);
+            // Several cached sidebars may share this type ID when one type is shown under several
+            // parent elements; the first one found is returned.
+            var result = ListExistedSidebar.FirstOrDefault(item => item.SidebarType.ID == sideBarTypeId);
             if (result != null) return result;
             return null;
         }
@@ -142,15 +143,20 @@ namespace WorkBook.Client.Controls.Sidebars
         /// <param name="stateInfo"></param>
         private static void DeleteUnusedSidebar(object stateInfo)
         {
-            // A sidebar is dropped once LastActive is at least one hour old, e.g. last active at
-            // 10:00 and checked at 11:00.
-            List<BaseSidebar> deletedSidebars = listExistedSidebar.Where(b => (DateTime.Now - b.LastActive).TotalHours >= 1).ToList();
-            foreach (BaseSidebar sidebarType in deletedSidebars)
+            System.Windows.Threading.Dispatcher dispatcher = uiDispatcher;
+            if (dispatcher == null) return;
+            dispatcher.BeginInvoke(new Action(() =>
             {
-                // Only removes the sidebar from the cache; it is not hidden or detached from its
-                // parent here.
-                listExistedSidebar.Remove(sidebarType);
-            }
+                // A sidebar is dropped once LastActive is at least one hour old, e.g. last active at
+                // 10:00 and checked at 11:00.
+                List<BaseSidebar> deletedSidebars = listExistedSidebar.Where(b => (DateTime.Now - b.LastActive).TotalHours >= 1).ToList();
+                foreach (BaseSidebar sidebarType in deletedSidebars)
+                {
+                    // Only removes the sidebar from the cache; it is not hidden or detached from its
+                    // parent here.
+                    listExistedSidebar.Remove(sidebarType);
+                }
+            }));
         }
 
         /// <summary>
@@ -160,6 +166,7 @@ namespace WorkBook.Client.Controls.Sidebars
         /// <returns></returns>
         private static BaseSidebar GetSidebar(SidebarType sidebarType, System.Windows.UIElement parentElement)
         {
+            if (parentElement != null) uiDispatcher = parentElement.Dispatcher;
             // SingleOrDefault relies on the rule that the cache holds at most one sidebar per
             // class and parent pair.
             BaseSidebar resultSidebar = ListExistedSidebar.Where(s => s.SidebarType.Class == sidebarType.Class && s.ParentElement == parentElement).SingleOrDefault();
