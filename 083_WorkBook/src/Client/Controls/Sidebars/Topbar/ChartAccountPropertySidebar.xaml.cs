@@ -179,8 +179,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
             if (type != null) {
                 // Account types 2, 3 and 4 end with all controls enabled, and the sum-from value
                 // is restored from the current account. Any other type ends with them disabled and
-                // the sum-from selection cleared. The call just below is then overridden by one of
-                // the two branches.
+                // the sum-from selection cleared, except the type combo itself, which stays
+                // enabled. The call just below is then overridden by one of the two branches.
                 bool isEnable = (type.EnumVal == 4 ? false : true);
                 EnableAllAccountTypeControls(isEnable);
                 if (type.EnumVal == 3 || type.EnumVal == 4 || type.EnumVal == 2) {
@@ -191,6 +191,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
                 } else {
                     // Account type = Classification --> reset cmbSumFromAccount is null
                     EnableAllAccountTypeControls(false);
+                    cmbAccountType.IsEnabled = true;
                     cmbSumFormAccount.SelectedIndex = -1;
                 }
             }
