@@ -16,6 +16,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
 		#region Private Variables
 		private int accId;
 		private AccountChartDomainContext accountDomainContext = new AccountChartDomainContext();
+		private bool submitPending;
+		private bool reloadPending;
 		#endregion
 
 		#region Contructors
@@ -58,6 +60,11 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
 		protected override void OnLoadData(bool isReload)
 		{
 			 this.AccTranslationCustomGrid.CommitEdit();
+			 if (accountDomainContext.IsLoading || accountDomainContext.IsSubmitting)
+			 {
+				 reloadPending = true;
+				 return;
+			 }
 			 accountDomainContext.AccountTranslations.Clear();
 			 if (AccId != 0)
 			 {
@@ -70,15 +77,40 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
         {
 			this.AccTranslationCustomGrid.CommitEdit();
 			// Changes are submitted only when there is something to send and no load or submit is
-			// in progress. An edit made while busy stays pending until the next cell edit ends.
+			// in progress. An edit made while busy stays pending until the running operation ends.
 			if (accountDomainContext.HasChanges && !IsBusy)
 			{
 				RIAHelper.SubmitChangesAndHandleErrors(accountDomainContext);
+			}
+			else if (accountDomainContext.HasChanges)
+			{
+				submitPending = true;
 			}
         }
 		private void OnDomainContextPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			IsBusy = accountDomainContext.IsLoading || accountDomainContext.IsSubmitting;
+			if (!accountDomainContext.IsLoading && !accountDomainContext.IsSubmitting
+				&& (e.PropertyName == "IsSubmitting" || e.PropertyName == "IsLoading"))
+			{
+				// The context reports the end of an operation before it applies its results, so the
+				// pending submit or reload waits until that is done.
+				Dispatcher.BeginInvoke(() =>
+				{
+					if (IsBusy)
+						return;
+					if (submitPending && accountDomainContext.HasChanges)
+					{
+						submitPending = false;
+						RIAHelper.SubmitChangesAndHandleErrors(accountDomainContext);
+					}
+					else if (reloadPending)
+					{
+						reloadPending = false;
+						LoadData();
+					}
+				});
+			}
 		}
 		private void DimensionSettingControl_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
