@@ -69,6 +69,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
 			this.compId = MainPage.Instance.CurrentCompany.CompID;
 			this.CreditorSettingCustomGrid.CommitEdit();
 			domainContext.FinAccountApprovers.Clear();
+			domainContext.Employees.Clear();
 			if (this.AccId != 0)
 			{
 				// Approvers and employees are fetched in one batch. Cell templates read Employees
