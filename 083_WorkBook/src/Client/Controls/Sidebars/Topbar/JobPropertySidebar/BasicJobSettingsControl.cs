@@ -159,7 +159,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 			if (e.PropertyName == "CurrentJob")
 			{
 				// A hidden control doesn't load. It only marks itself dirty instead.
-				if (this.IsActive)
+				if (this.IsActive && this.DomainContext != null)
 				{
 					this.OnLoadData(LoadDataOperationArgs.DomainLoading);
 				}
@@ -168,7 +168,10 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 					this.IsDirty = true;
 				}
 
-				this.pcvFilterActiveJobTypes.Refresh();
+				if (this.pcvFilterActiveJobTypes != null)
+				{
+					this.pcvFilterActiveJobTypes.Refresh();
+				}
 			}
 		}
 
