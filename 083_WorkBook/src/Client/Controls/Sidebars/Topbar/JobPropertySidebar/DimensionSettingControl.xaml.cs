@@ -253,9 +253,19 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
                 // Any edit pushed into the job through a two-way binding marks the context as
                 // changed, and the next idle property change submits it.
                 if (dc.HasChanges)
-                    dc.SubmitChanges();
+                    dc.SubmitChanges(OnSubmitChangesCompleted, null);
             }
         }
+
+        private void OnSubmitChangesCompleted(SubmitOperation operation)
+        {
+            // A rejected save is dropped so the same changes are not sent again on every later
+            // property change; the error itself still goes to the application's error report.
+            if (operation.HasError)
+                dc.RejectChanges();
+        }
+
+        private LoadOperation jobLoadOperation = null;
 
         /// <summary>
         /// Bindings are set only after all choice lists have arrived, so each box can match the
@@ -298,16 +308,23 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
             if (this.currentJobId != null)      // Null check to prevent null job query
             {
                 dc.Jobs.Clear();
-                // The job set is cleared so FirstOrDefault in the callback can only return the job
-                // loaded here.
-                dc.Load(dc.GetJobQuery((int)currentJobId)).Completed += new EventHandler(OnGetJobQueryCompleted);
+                // Only the latest job load is used by the callback; earlier loads are ignored.
+                jobLoadOperation = dc.Load(dc.GetJobQuery((int)currentJobId));
+                jobLoadOperation.Completed += new EventHandler(OnGetJobQueryCompleted);
+            }
+            else
+            {
+                jobLoadOperation = null;
+                this.DataContext = null;
             }
         }
 
         private void OnGetJobQueryCompleted(object sender, EventArgs e)
         {
             // When no job matches, the DataContext becomes null and the boxes show no selection.
-            this.DataContext = dc.Jobs.FirstOrDefault();
+            if (sender != jobLoadOperation)
+                return;
+            this.DataContext = jobLoadOperation.Entities.FirstOrDefault();
         }
 
         /// <summary>
