@@ -618,7 +618,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
             // Runs for every cell edit in the grid. The dimension name column does not change
             // CustomKey, so an edit there rewrites the same value.
             DimensionsFilter df = ((DataGridRow)e.Row).DataContext as DimensionsFilter;
-            if (df != null)
+            if (df != null && CurrentJob != null)
             {
                 int? tempId = null;
                 // CustomKey has the form "<DimNum>¤<id>", for example "14¤37". Only the part after
