@@ -102,12 +102,16 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
                     // The write is deferred until the job leaves read-only state, giving up after
                     // the last argument (30); until then the old account id stays on the job and
                     // no change notification is raised.
+                    Job job = CurrentJob;
                     DoWhenReadyHelper.DoWhenReady(() =>
                          {
-                             CurrentJob.ExpDefaultAccId = value;
-                             ChangeFixedIfNoAccount(value);
-                             NotifyPropertyChanged("ExpDefaultAccId");
-                         }, () => !CurrentJob.IsReadOnly, 30);
+                             job.ExpDefaultAccId = value;
+                             if (job == CurrentJob)
+                             {
+                                 ChangeFixedIfNoAccount(value);
+                                 NotifyPropertyChanged("ExpDefaultAccId");
+                             }
+                         }, () => !job.IsReadOnly, 30);
                 }
             }
         }
