@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.ComponentModel;
+using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Topbar;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
@@ -38,6 +39,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             this.attachmentId = attachmentId;
 
             fileStream.Seek(0, SeekOrigin.Begin);
+
+            UploadNextChunk();
         }
 
         void UploadNextChunk()
@@ -75,6 +78,14 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
 
         void MailAttachmentUploader_Completed(object sender, EventArgs e)
         {
+            var completedOperation = sender as OperationBase;
+            if (completedOperation != null && completedOperation.HasError)
+            {
+                completedOperation.MarkErrorAsHandled();
+                OnUploadCompleted(completedOperation.Error);
+                return;
+            }
+
             OnUploadProgressChanged();
 
             UploadNextChunk();
