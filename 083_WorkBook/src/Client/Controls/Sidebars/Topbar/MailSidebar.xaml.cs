@@ -891,13 +891,13 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             domainContext_PropertyChanged(this, null);
             var operation = sender as InvokeOperation;
             // Server message keys 64487 and 64488 end the send without removing the draft from the
-            // list, so the draft stays for a later attempt; any other outcome, including success,
-            // removes it locally.
+            // list, so the draft stays for a later attempt; any other error also keeps the draft,
+            // and only a successful send removes it locally.
             if (operation.HasError && new int[] { 64487, 64488 }.Contains(operation.Error.ParseServerMessage().Key))
             {
                 // Quiet completion of operation. 
             }
-            else
+            else if (!operation.HasError)
             {
                 var draft = operation.UserState as MailDraft;
                 if (domainContext.MailDrafts.Contains(draft))
@@ -918,9 +918,9 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
         {
             foreach (var operation in e.Operations)
             {
-                // Each operation's user state is the draft it sent, so every operation in the
-                // batch drops its draft from the list.
-                if (operation.UserState is MailDraft)
+                // Each operation's user state is the draft it sent, so every successful operation
+                // in the batch drops its draft from the list.
+                if (operation.UserState is MailDraft && !operation.HasError)
                     domainContext.MailDrafts.Remove(operation.UserState as MailDraft);
             }
             isSending = false;
