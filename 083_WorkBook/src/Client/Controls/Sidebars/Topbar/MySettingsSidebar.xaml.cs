@@ -568,7 +568,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
         private void CustomersWBGrid_KeyUp(object sender, KeyEventArgs e)
         {
             // The Display flag is toggled only when Tab is pressed inside the customer column.
-            if (e.Key == Key.Tab && (string)(sender as WBDataGrid).CurrentColumn.Header == Strings.IDS_CONTROLS_SIDEBARS_TOPBAR_MYSETTINGSSIDEBAR_WBTEXTCOLUMN_CUSTOMER)
+            if (e.Key == Key.Tab && (sender as WBDataGrid).CurrentColumn != null && (sender as WBDataGrid).SelectedItem != null && (string)(sender as WBDataGrid).CurrentColumn.Header == Strings.IDS_CONTROLS_SIDEBARS_TOPBAR_MYSETTINGSSIDEBAR_WBTEXTCOLUMN_CUSTOMER)
             {
                 ((sender as WBDataGrid).SelectedItem as ResAccess).Display = !((sender as WBDataGrid).SelectedItem as ResAccess).Display;
                 CustomersWBGrid.CommitEdit();
@@ -726,6 +726,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             if (data != null)
             {
                 data.IsActive = !data.IsActive;
+                domainContext.SubmitChanges();
             }
         }
 
