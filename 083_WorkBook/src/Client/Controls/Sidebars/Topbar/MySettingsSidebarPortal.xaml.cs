@@ -28,8 +28,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
 
         /// <summary>
         /// Setting this rebinds the whole sidebar to the entity and subscribes to its changes, so
-        /// each edit is saved automatically. A new handler is added on every set, and a null value
-        /// would throw when subscribing.
+        /// each edit is saved automatically. A new handler is added on every set with a non-null
+        /// value.
         /// </summary>
         public WorkBook.Server.Services.Portal.Topbar.Ress CurrentRess
         {
@@ -39,7 +39,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             {
                 currentRess = value;
                 DataContext = value;
-                CurrentRess.PropertyChanged += CurrentRess_PropertyChanged;
+                if (value != null)
+                    CurrentRess.PropertyChanged += CurrentRess_PropertyChanged;
                 NotifyPropertyChanged("CurrentRess");
             }
         }
