@@ -19,8 +19,8 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
         public void Page_Loaded(object o, EventArgs e)
         {
             mytext = this.FindName("mytext") as TextBlock;
-            // First tick after 1000 ms, then every 1000 ms. Move runs as the timer callback.
-            timer = new System.Threading.Timer(Move, null, 1000, 1000);
+            // First tick after 1000 ms, then every 1000 ms. Each tick runs Move on the UI thread.
+            timer = new System.Threading.Timer(s => Dispatcher.BeginInvoke(new Action(() => Move(s))), null, 1000, 1000);
         }
 
         public void Move(object state)
