@@ -122,10 +122,13 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
         private void dataGrid_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
             var item = (TranslationSidebarDataGridItem)e.Row.DataContext;
-            // Single throws unless exactly one row exists for this key in the current interface
-            // LCID.
-            domainContext.WorkBookTranslations
-                .Single(x => x.Key == item.TranslationKey && x.Lcid == MainPage.Instance.CurrentAccount.InterfaceLCID).Value = item.Translation;
+            // An edit is not saved when no row exists for this key in the current interface
+            // LCID; SingleOrDefault throws if there is more than one.
+            var wbTranslation = domainContext.WorkBookTranslations
+                .SingleOrDefault(x => x.Key == item.TranslationKey && x.Lcid == MainPage.Instance.CurrentAccount.InterfaceLCID);
+            if (wbTranslation == null)
+                return;
+            wbTranslation.Value = item.Translation;
             if (domainContext.HasChanges)
             {
                 // Submitting waits until the context is ready, since it cannot submit while a load
@@ -140,6 +143,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                         if (thisSubmit.HasError == true)
                         {
                             domainContext.RejectChanges();
+                            item.Translation = wbTranslation.Value;
                             return;
                         }
                         // The shared string table is updated only after the server accepts the
