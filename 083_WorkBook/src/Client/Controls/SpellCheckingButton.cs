@@ -54,10 +54,12 @@ namespace WorkBook.Client.Controls
             // Mirrors the target's enabled state now and on every change, so the button is never
             // usable while the text it would check is not.
             var btn = (SpellCheckingButton)d;
-            // Throws when Control is set to null, since the new value is cast and used without a
-            // check.
-            btn.IsEnabled = ((Control)e.NewValue).IsEnabled;
-            ((Control)e.NewValue).IsEnabledChanged += btn.Control_IsEnabledChanged;
+            // A null new value leaves nothing to mirror.
+            if (e.NewValue != null)
+            {
+                btn.IsEnabled = ((Control)e.NewValue).IsEnabled;
+                ((Control)e.NewValue).IsEnabledChanged += btn.Control_IsEnabledChanged;
+            }
 
             // Unhooks the previous control so it stops driving this button's enabled state.
             if (e.OldValue != null)
@@ -84,6 +86,7 @@ namespace WorkBook.Client.Controls
         }
 
         #region static methods
+        private static DevExpress.DalratraSpellChecker.FormShowingEventHandler checkCompleteHandler;
         /// <summary>
         /// Spell-checks a control when at least one dictionary is installed; otherwise opens My
         /// Settings on the spell-checking tab so one can be installed. Null, disabled or read-only
@@ -109,16 +112,21 @@ namespace WorkBook.Client.Controls
                 {
                     DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.Check(ControlToCheck);
 
-                    // Hooked after Check and on every call, so handlers build up on the shared
-                    // checker and earlier callbacks fire again on later checks.
-                    DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing
-                        += new DevExpress.DalratraSpellChecker.FormShowingEventHandler((ss, ee) =>
+                    // Hooked after Check; the previous call's handler is removed first, so only
+                    // the latest callback stays on the shared checker.
+                    if (checkCompleteHandler != null)
+                    {
+                        DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing -= checkCompleteHandler;
+                    }
+                    checkCompleteHandler = new DevExpress.DalratraSpellChecker.FormShowingEventHandler((ss, ee) =>
                             {
                                 if (callBack != null)
                                 {
                                     callBack();
                                 }
                             });
+                    DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing
+                        += checkCompleteHandler;
                 }
                 else
                 {
