@@ -86,7 +86,8 @@ namespace WorkBook.Client.Controls.Time
                 return;
             // A setting value of "1", ignoring surrounding spaces, turns isNegative on; any other
             // value turns it off.
-            if (profileContext.BasicSettings.FirstOrDefault().Value.Trim() == "1")
+            var setting = profileContext.BasicSettings.FirstOrDefault();
+            if (setting != null && setting.Value != null && setting.Value.Trim() == "1")
             {
                 this.isNegative = true;
                 return;
@@ -189,6 +190,7 @@ namespace WorkBook.Client.Controls.Time
                 {
                     Validation.Validate(HoursTextBox, true, "Wrong Input");
                     IsEscape = false;
+                    return;
                 }
             }
 
