@@ -219,9 +219,14 @@ namespace WorkBook.Client.Controls.Time
         
         void CheckExistingTimeReg()
         {
-            // While a load or submit is running, the call is dropped rather than queued, so a
-            // change made then is only picked up by a later reload.
-            if (IsBusy) return;
+            // While a load or submit is running, the call is deferred by restarting the reload
+            // timer, so a change made then is picked up once the context is idle.
+            if (IsBusy)
+            {
+                ReloadTimer.Stop();
+                ReloadTimer.Start();
+                return;
+            }
             
             // Clearing first keeps exactly one TimeReg in the context, so FirstOrDefault in the
             // callback picks the record just loaded.
