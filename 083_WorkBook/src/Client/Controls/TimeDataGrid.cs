@@ -117,8 +117,8 @@ namespace WorkBook.Client.Controls
             if (this.CurrentColumn == null)
                 return;
 
-            // Space toggles check box cells and still falls through to the switch below; it has no
-            // case there, so the base handler is not called for it.
+            // Space toggles check box cells and still falls through to the switch below; its own
+            // case there does not call the base handler.
             if (e.Key == Key.Space)
             {
                 //Das ist für CheckBox Spalte das CheckBox Value wird auf false and true abwechslung gesetzt
@@ -195,7 +195,12 @@ namespace WorkBook.Client.Controls
                     }
                     break;
 
+                case Key.Space:
+                    break;
+
                 case Key.Up:
+                default:
+                    base.OnKeyDown(e);
                     break;
             }
         }
