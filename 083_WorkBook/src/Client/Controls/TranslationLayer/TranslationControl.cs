@@ -254,8 +254,7 @@ namespace WorkBook.Client.Controls.TranslationLayer
                 // The check box is added last so it sits above the borders and can switch the mode
                 // off.
                 this.translationLayer.Children.Add(this.showTranslationModeCheckBox);
-                // With a null sender, as passed from the Unchecked handler, this call fails; in
-                // that case the mode is already off, so the else branch runs instead.
+                // With a null sender this call fails.
                 this.SetControlPosition(sender as FrameworkElement, this.showTranslationModeCheckBox);
             }
             else
@@ -414,9 +413,10 @@ namespace WorkBook.Client.Controls.TranslationLayer
         /// <param name="e">arguments for this event</param>
         private void OnShowTranslationModeCheckBox_Unchecked(object sender, RoutedEventArgs e)
         {
-            // Unchecking has already set IsTranslating to false through the binding, so the toggle
-            // turns it back on; the null sender then fails at the check box positioning.
-            this.ShowTranslatableElements(null);
+            // Unchecking has already set IsTranslating to false through the binding, so the
+            // overlay is removed here directly.
+            this.translationLayer.Children.Clear();
+            this.Children.Remove(this.translationLayer);
         }
 
         /// <summary>
