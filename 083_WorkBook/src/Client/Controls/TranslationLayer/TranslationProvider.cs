@@ -34,9 +34,8 @@ namespace WorkBook.Client.Controls.TranslationLayer
         public bool IsAllowEnableTranslationMode 
         {
             get { return Helper.EnumMessageBasicSettingHelper.GetBasicSetting(674) == "1" && Helper.EnumMessageBasicSettingHelper.GetBasicSetting(685) == "0"; }
-            // This setter assigns the property to itself, so any assignment recurses until the
-            // stack overflows.
-            set { this.IsAllowEnableTranslationMode = value; } 
+            // The getter always reads the basic settings, so an assigned value is ignored.
+            set { } 
         }
 
         public bool IsTranslationEnabled { get; set; }
@@ -100,9 +99,9 @@ namespace WorkBook.Client.Controls.TranslationLayer
 
         public TranslationEntity GetTranslation(string translationKey, string property, string originalText)
         {
-            // SingleOrDefault throws if the context holds two translations with this key for the
-            // current language.
-            var translation = this.translationDomainContext.Translations.Where(t => t.TranslationKey == translationKey && t.WorkBookLCID == this.WorkBookLcid).SingleOrDefault();
+            // SingleOrDefault throws if the context holds two translations with this key and
+            // property for the current language.
+            var translation = this.translationDomainContext.Translations.Where(t => t.TranslationKey == translationKey && t.WorkBookLCID == this.WorkBookLcid && t.Property == property).SingleOrDefault();
 
             if (translation == null)
             {
