@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace WorkBook.Client.Controls
@@ -15,8 +16,8 @@ namespace WorkBook.Client.Controls
 
         public static object ItemFromContainer(this TreeView treeView, TreeViewItem container)
         {
-            TreeViewItem item = (TreeViewItem)treeView.ItemContainerGenerator.ItemFromContainer(container);
-            if (item != null) return item;
+            object item = treeView.ItemContainerGenerator.ItemFromContainer(container);
+            if (item != null && item != DependencyProperty.UnsetValue) return item;
             return ItemFromContainer(treeView.ItemContainerGenerator, treeView.Items, container);
         }
 
@@ -55,9 +56,9 @@ namespace WorkBook.Client.Controls
                 // As above, a sibling without a container stops the search instead of being
                 // skipped.
                 if (parentContainer == null) return null;
-                var realItem = (TreeViewItem)parentContainer.ItemContainerGenerator.ItemFromContainer(container);
-                if (realItem != null) return realItem;
-                realItem = ItemFromContainer(parentContainer.ItemContainerGenerator, parentContainer.Items, container) as TreeViewItem;
+                var realItem = parentContainer.ItemContainerGenerator.ItemFromContainer(container);
+                if (realItem != null && realItem != DependencyProperty.UnsetValue) return realItem;
+                realItem = ItemFromContainer(parentContainer.ItemContainerGenerator, parentContainer.Items, container);
                 if (realItem != null) return realItem;
             }
             return null;
