@@ -150,7 +150,8 @@ namespace WorkBook.Client.Controls
             {
                 IsBusy = false;
                 var op = (InvokeOperation<IsTwoFactorAuthenticationEnabledResult>)ss;
-                // On error the previous enabled flag and checkbox state are kept as they were.
+                // On error the previous enabled flag and checkbox state are kept as they were, but
+                // the control is disabled until a later load succeeds.
                 if (!op.HasError)
                 {
                     TwoFactorAuthenticationEnabled = op.Value.Enabled;
@@ -158,6 +159,10 @@ namespace WorkBook.Client.Controls
                     // update and avoid a server round-trip.
                     disabledOnPrivateNetworks = op.Value.DisabledOnPrivateNetwork;
                     DisabledOnPrivateNetworksCheckBox.IsChecked = op.Value.DisabledOnPrivateNetwork;
+                }
+                else
+                {
+                    IsEnabled = false;
                 }
             };
         }
@@ -223,6 +228,7 @@ namespace WorkBook.Client.Controls
                                 try
                                 {
                                     eee.Result.CopyTo(mStream);
+                                    mStream.Position = 0;
                                     BitmapImage qrImage = new BitmapImage();
                                     qrImage.SetSource(mStream);
                                     QRCodeControl.Source = qrImage;
@@ -279,9 +285,15 @@ namespace WorkBook.Client.Controls
             {
                 IsBusy = false;
                 InvokeOperation<bool> op = (InvokeOperation<bool>)ss;
-                // A server error is not checked here, so Value is read even when the operation
-                // failed.
-                if (op.Value)
+                // A server error is reported separately; Value is only read when the operation
+                // succeeded.
+                if (op.HasError)
+                {
+                    op.MarkErrorAsHandled();
+                    WorkBookMessageInputBox.Show("Failed to Enable Two Factor Authentication", "WorkBook",
+                       Controls.MessageBoxButtons.OK, Controls.MessageBoxType.Error);
+                }
+                else if (op.Value)
                 {
                     OnLoadData(LoadDataOperationArgs.Reload);
                 }
