@@ -475,6 +475,10 @@ namespace WorkBook.Client.Controls
         {
             var theMatch = 0;
             var result = new List<DataGridColumn>();
+            // When the saved entry carries an identifying field, a column must share at least one
+            // of them; the original index alone then only separates such candidates.
+            var stateHasIdentity = !string.IsNullOrEmpty(columnState.Name) || !string.IsNullOrEmpty(columnState.BindingPath)
+                || !string.IsNullOrEmpty(columnState.SortMemberPath) || !string.IsNullOrEmpty(columnState.TranslationKey);
 
 
 
@@ -500,7 +504,8 @@ namespace WorkBook.Client.Controls
 
                 // This comparison is made even when both sides are null, so two columns that both
                 // lack an original index still each gain a point.
-                if (columnState.OrginalDisplayIndex == column.GetValue(OrginalDisplayIndexProperty) as int?)
+                var sameOriginalIndex = columnState.OrginalDisplayIndex == column.GetValue(OrginalDisplayIndexProperty) as int?;
+                if (sameOriginalIndex)
                 {
                     matchCount++;
                 }
@@ -511,9 +516,10 @@ namespace WorkBook.Client.Controls
                 }
 
                 // The comparison is >= so that columns tying at the top score are all collected.
-                // The first column always enters the list, because every score starts at zero. The
-                // list is therefore empty only when the grid has no columns.
-                if (matchCount >= theMatch)
+                // A column with no qualifying match never enters the list, so the list is empty
+                // when no column fits the saved entry.
+                var identityCount = sameOriginalIndex ? matchCount - 1 : matchCount;
+                if ((stateHasIdentity ? identityCount > 0 : matchCount > 0) && matchCount >= theMatch)
                 {
                     if (matchCount > theMatch)
                     {
@@ -1893,7 +1899,7 @@ namespace WorkBook.Client.Controls
                 {
                     this.isDeleting = true;
                     // When no confirmation is shown, isDeleting is reset only by RemoveRows, and
-                    // only once a handler exists or the page is busy.
+                    // only once a handler exists, the page is busy or the entity has errors.
                     if (this.ShowRemoveMessage)
                     {
                         var messageBox = new WorkBookMessageInputBox(Strings.IDS_DELETEAROW, Strings.IDS_DELETESELECTEDROWS, MessageBoxButtons.OKCancel, MessageBoxType.Question);
@@ -2178,9 +2184,9 @@ namespace WorkBook.Client.Controls
                         prop.SetValue(currentItem, prop.GetValue(lastItem, null), null);
                     else if (this.CurrentColumn is WBDatePickerColumn)
                     {
-                        // The cast requires a non-null DateTime on the row above. A null value
-                        // there throws.
-                        this.newTypedText = ((DateTime)prop.GetValue(lastItem, null)).ToShortDateString();
+                        // An empty date on the row above leaves the editor without pre-filled text.
+                        var previousDate = prop.GetValue(lastItem, null) as DateTime?;
+                        this.newTypedText = previousDate.HasValue ? previousDate.Value.ToShortDateString() : null;
                     }
                     else
                         this.newTypedText = prop.GetValue(lastItem, null) == null ? null : prop.GetValue(lastItem, null).ToString();
@@ -2867,7 +2873,10 @@ namespace WorkBook.Client.Controls
 
             // If the selected obj have an error then don't do anything
             if (this.CheckForValidationError())
+            {
+                this.isDeleting = false;
                 return;
+            }
 
             if (this.removingSelectedRows != null)
             {
@@ -2948,7 +2957,7 @@ namespace WorkBook.Client.Controls
         private bool MoveLeft()
         {
             var hasValidated = false;
-            if (!this.IsReadOnly && this.Columns.IndexOf(this.CurrentColumn) == 0 && this.SelectedIndex > 0)
+            if (!this.IsReadOnly && this.CurrentColumn != null && this.CurrentColumn.DisplayIndex == 0 && this.SelectedIndex > 0)
             {
                 try
                 {
@@ -2973,7 +2982,7 @@ namespace WorkBook.Client.Controls
         private bool MoveRight()
         {
             var hasValidated = false;
-            if (!this.IsReadOnly && this.Columns.IndexOf(this.CurrentColumn) == this.Columns.Count - 1)
+            if (!this.IsReadOnly && this.CurrentColumn != null && this.CurrentColumn.DisplayIndex == this.Columns.Count - 1)
             {
                 try
                 {
