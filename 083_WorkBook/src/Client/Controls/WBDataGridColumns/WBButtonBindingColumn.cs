@@ -240,9 +240,12 @@ namespace WorkBook.Client.Controls.WBDataGridColumns {
         public void UpdateButtonBinding(WBButtonBindingColumn column) {
             Grid grid = column.FindVisualChildrenByType<Grid>();
             
-            Button btn = grid.FindVisualChildrenByType<Button>();
-            if (grid != null) {
-                grid.GetBindingExpression(Control.IsEnabledProperty).UpdateSource();
+            Button btn = grid != null ? grid.FindVisualChildrenByType<Button>() : null;
+            if (btn != null) {
+                BindingExpression expression = btn.GetBindingExpression(Control.IsEnabledProperty);
+                if (expression != null) {
+                    expression.UpdateSource();
+                }
             }
         }
 
