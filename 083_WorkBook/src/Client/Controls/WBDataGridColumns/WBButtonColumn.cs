@@ -324,9 +324,10 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         public void UpdateButtonBinding(WBButtonColumn column)
         {
             Grid grid = column.FindVisualChildrenByType<Grid>();
-            Button btn = grid.FindVisualChildrenByType<Button>();
-            if (grid != null)
-                ((FrameworkElement)grid).GetBindingExpression(Button.IsEnabledProperty).UpdateSource();
+            Button btn = grid != null ? grid.FindVisualChildrenByType<Button>() : null;
+            BindingExpression expression = btn != null ? btn.GetBindingExpression(Button.IsEnabledProperty) : null;
+            if (expression != null)
+                expression.UpdateSource();
         }
 
         /// <summary>
