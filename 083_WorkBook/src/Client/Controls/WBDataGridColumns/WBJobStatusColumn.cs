@@ -76,6 +76,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                     // The "status" parameter selects the job status icon set in IconConverter.
                     newBinding.ConverterParameter = "status";
                     image.SetBinding(Image.SourceProperty, newBinding);
+                    image.MouseLeftButtonUp += image_MouseLeftButtonUp;
                 }
             }
         }
