@@ -18,6 +18,7 @@ namespace WorkBook.Client.Controls
         /// One domain context per panel; its PropertyChanged event drives IsBusy.
         /// </summary>
         private readonly JobSchedulingDomainContext domainContext = new JobSchedulingDomainContext();
+        private bool reloadPending;
         public delegate void Close();
         public event Close CloseEvent;
         public static readonly DependencyProperty PlanIdProperty = DependencyProperty.Register(
@@ -122,14 +123,22 @@ namespace WorkBook.Client.Controls
             // IsBusy follows the domain context's own state, so the panel is busy whenever the
             // context is loading or submitting, not only during this panel's query.
             IsBusy = DomainContextExtensionSubmitWhenReady.IsBusy(domainContext);
+            if (!IsBusy && reloadPending)
+            {
+                reloadPending = false;
+                OnLoadData((LoadDataOperationArgs) 1);
+            }
         }
         
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
-            // A reload requested while the domain context is busy is dropped, not queued, so a
-            // PlanId change during a load does not trigger a second load.
+            // A reload requested while the domain context is busy is deferred until the context
+            // is idle, so a PlanId change during a load is loaded once that load ends.
             if (IsBusy)
+            {
+                reloadPending = true;
                 return;
+            }
 
             domainContext.
                 Refresh(domainContext.GetPlanBookingForecastQuery(PlanId)).
