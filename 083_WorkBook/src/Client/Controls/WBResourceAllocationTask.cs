@@ -1362,6 +1362,11 @@ namespace WorkBook.Client.Controls
 
         private void TeamAdd_Click(object sender, System.Windows.RoutedEventArgs e)
         {
+            if (TaskId == null)
+            {
+                WorkBookMessageInputBox.Show("Please select a task");
+                return;
+            }
             AddResourceTaskSchedulingDlg dlg = new AddResourceTaskSchedulingDlg(JobId);
             dlg.TaskID = (int)TaskId;
             // The dialog calls AddResource with its chosen resource, its reload-only flag and its
@@ -1385,8 +1390,9 @@ namespace WorkBook.Client.Controls
 
         private void Recalc_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (TaskId != null)
-                btnRecalc.IsEnabled = false;
+            if (TaskId == null)
+                return;
+            btnRecalc.IsEnabled = false;
             // The task is recalculated on the server, and the button is enabled again only when
             // the call completes.
             domainContext.PlanRecalc(null, (int)TaskId).Completed += (ss, ee) =>
