@@ -180,6 +180,10 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                             }
                         };
                     }
+                    else
+                    {
+                        phase = null;
+                    }
                 };
                 wbmib.Show();
             }
