@@ -242,9 +242,10 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
             // Only purely numeric postal codes trigger a city lookup.
             bool isPostalCode = int.TryParse(txtPostCode.Text, out testValue);
 
-            if (isPostalCode && !string.IsNullOrEmpty(txtPostCode.Text))
+            if (isPostalCode && !string.IsNullOrEmpty(txtPostCode.Text) && CurrentRess != null)
             {
-                var environmentQuery = dc.GetCityFromFunction(null, CurrentRess.LandekodeID, txtPostCode.Text);
+                var lookupRess = CurrentRess;
+                var environmentQuery = dc.GetCityFromFunction(null, lookupRess.LandekodeID, txtPostCode.Text);
                 environmentQuery.Completed += (s2, e2) =>
                 {
                     var result = s2 as System.ServiceModel.DomainServices.Client.InvokeOperation;
@@ -253,10 +254,14 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                     {
                         return;
                     }
-                    // Setting ByNavn raises PropertyChanged, so the filled-in city is saved by the
-                    // same timer as a manual edit.
+                    // The city goes to the contact the code was typed for, which may no longer be
+                    // the one shown (and listened to), so the save timer is restarted here.
                     if (result.Value != null)
-                        CurrentRess.ByNavn = (string)result.Value;
+                    {
+                        lookupRess.ByNavn = (string)result.Value;
+                        submitTimer.Stop();
+                        submitTimer.Start();
+                    }
                 };
             }
         }
