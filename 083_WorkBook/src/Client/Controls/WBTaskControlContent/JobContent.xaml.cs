@@ -34,11 +34,14 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                     {
                         // While the control is inactive, loading is put off by marking it dirty
                         // instead of refreshing now.
+                        JobId = value.JobPlan.JobId;
                         if (IsActive)
                             OnLoadData(LoadDataOperationArgs.Refresh);
                         else
                             IsDirty = true;
                     }
+                    else
+                        JobId = null;
                 }
                 catch
                 {
@@ -130,7 +133,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                     }
                 }
 
-                // JobId is taken from the task only here, not in the CurrentTask setter.
+                // JobId is taken from the task here as well as in the CurrentTask setter.
                 JobId = CurrentTask.JobPlan.JobId;
                 schedulingGantt.PlanId = CurrentTask.PlanId;
                 schedulingGantt.JobId = CurrentTask.JobPlan.JobId;
