@@ -166,6 +166,8 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                             // previously shown ticket do not linger.
                             subTasks.Clear(); 
 
+                            if (CurrentTicket == null) return;
+
                             domainContext.Load<Task>(domainContext.GetTicketSubTaskQuery(CurrentTicket.Id)).Completed += (sss, eee) =>
                             {
                                 LoadOperation<Task> newOp = sss as LoadOperation<Task>;
@@ -175,7 +177,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                                 }
 
                                 // The ticket itself is left out of its own sub-task list.
-                                subTasks.AddRange(domainContext.Tasks.Where(x => x.TaskId != CurrentTicket.Id));
+                                subTasks.AddRange(newOp.Entities.Where(x => x.TaskId != CurrentTicket.Id));
                             };
                         }
                         else
