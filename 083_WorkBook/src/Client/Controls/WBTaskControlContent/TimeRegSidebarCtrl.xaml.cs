@@ -235,10 +235,10 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
 
         private void MultiApprove_Click(object sender, RoutedEventArgs e)
         {
-            this.IsEnabled = false;
-            // With one or no rows selected, nothing is approved and the control stays disabled.
-            if (this.TimeEntryDataGrid.SelectedItems.Count > 1)
+            // With no rows selected, nothing is approved and the control stays enabled.
+            if (this.TimeEntryDataGrid.SelectedItems.Count > 0)
             {
+                this.IsEnabled = false;
                 this.TimeApproval(this.TimeEntryDataGrid.SelectedItems.Cast<TimeReg>().ToList());
             }
         }
