@@ -45,7 +45,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
             bool check = (bool)value;
 
             if (check)
-                return param;
+                return (targetType == typeof(short) || targetType == typeof(short?)) ? (object)(short)param : param;
 
             return null;
         }
