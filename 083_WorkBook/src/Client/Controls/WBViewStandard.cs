@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using System.Windows.Media;
@@ -167,7 +168,8 @@ namespace WorkBook.Client.Controls
             {
                 if (PageContent is FrameworkElement)
                 {
-                    (PageContent as FrameworkElement).DataContext = DataContext;
+                    (PageContent as FrameworkElement).SetBinding(FrameworkElement.DataContextProperty,
+                        new Binding("DataContext") { Source = this });
 
                     (PageContent as FrameworkElement).Margin = new Thickness(0, -2, -2, -2);
                 }
