@@ -134,11 +134,11 @@ namespace WorkBook.Client.Controls
             {
                 // MainContent is left in the first tab's Content here, so it inherits the
                 // TabControl's context as well; an existing DataContext is kept.
-                if (MainContent is FrameworkElement && ((FrameworkElement)MainContent).DataContext == null)
+                if (MainContent is FrameworkElement && ((FrameworkElement)MainContent).DataContext == null && this.DataContext != null)
                 {
                     ((FrameworkElement)MainContent).DataContext = this.DataContext;
                 }
-                if (PageContent is FrameworkElement)
+                if (PageContent is FrameworkElement && this.DataContext != null)
                 {
                     ((FrameworkElement)PageContent).DataContext = this.DataContext;
                 }
