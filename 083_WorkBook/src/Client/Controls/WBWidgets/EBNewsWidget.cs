@@ -106,7 +106,7 @@ namespace WorkBook.Client.Controls.WBWidgets
 						{
 							XDocument xDocument = XDocument.Parse(s);
 							XNamespace media = XNamespace.Get("http://search.yahoo.com/mrss/");
-							List<NewsItem> list = (from x in xDocument.Elements().Elements("item")
+							List<NewsItem> list = (from x in xDocument.Elements().Elements("channel").Elements("item")
 								select new NewsItem
 								{
 									Title = HttpUtility.HtmlDecode(x.Element("title").Value),
