@@ -137,8 +137,13 @@ namespace WorkBook.Client.Controls.WBWidgets
         /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
         private void PokeButton_Clicked(object sender, RoutedEventArgs e)
         {
-            // SelectedItem is null when nothing is selected, and Poke then fails on user.FullName.
+            // SelectedItem is null when nothing is selected, and then there is no one to poke.
             var user = (OnlineUser)UsersOnlineListBox.SelectedItem;
+            if (user == null)
+            {
+                return;
+            }
+
             this.Poke(user);
         }
 
