@@ -80,10 +80,10 @@ namespace WorkBook.Client.Controls.WBWidgets
             dbWidget.Title = widget.WidgetName;
             dbWidget.AllowResize = widget.AllowResize;
             dbWidget.AllowMove = widget.AllowMove;
-            // Height takes SizeX and width takes SizeY, the reverse of the assignments
+            // Height takes SizeY and width takes SizeX, matching the assignments
             // CreateBaseWidget binds to.
-            dbWidget.DefaultCoordinateHeight = widget.SizeX;
-            dbWidget.DefaultCoordinateWidth = widget.SizeY;
+            dbWidget.DefaultCoordinateHeight = widget.SizeY;
+            dbWidget.DefaultCoordinateWidth = widget.SizeX;
             dbWidget.Comment = widget.Comment;
             // The stored class name must resolve later through Type.GetType in CreateBaseWidget,
             // or the widget cannot be built.
@@ -472,17 +472,17 @@ namespace WorkBook.Client.Controls.WBWidgets
         /// <param name="dashbarodDetailId">The Dashboard Detail identifier.</param>
         private void UpdateSetting(WidgetSetting setting, int dashbarodDetailId)
         {
-            // The first data row of the detail is taken whatever the parameter, so with several
-            // settings they all write into the same row.
+            // The data row of the detail whose parameter matches the setting name is taken.
             DashboardParameterData data =
                 domainContext.DashboardParameterDatas.FirstOrDefault(
-                    x => x.DashboardDetailId == dashbarodDetailId);
+                    x => x.DashboardDetailId == dashbarodDetailId
+                        && domainContext.DashboardWidgetParameters.Any(p => p.DashboardWidgetParameterId == x.DashboardWidgetParameterId && p.Setting == setting.Setting));
 
             if (data != null)
             {
-                // The value is stored with ToString, which follows the current culture, while
-                // Double and Money are read back with the invariant culture.
-                data.Value = setting.Value.ToString();
+                // Decimal and double values are stored with the invariant culture, as Double and
+                // Money are read back with it.
+                data.Value = (setting.Value is decimal || setting.Value is double) ? Convert.ToString(setting.Value, System.Globalization.CultureInfo.InvariantCulture) : setting.Value.ToString();
             }
         }
 
@@ -517,9 +517,9 @@ namespace WorkBook.Client.Controls.WBWidgets
             // no id yet.
             if (domainContext.DashboardWidgets.Contains(widget) && domainContext.DashboardWidgets.FirstOrDefault(x => x == widget).DashboardWidgetId != 0)
             {
-                // The check is across all widgets, so a setting name already used by another
-                // widget is not added here.
-                if (domainContext.DashboardWidgetParameters.FirstOrDefault(x => x.Setting == widgetsetting.Setting) == null)
+                // The check is within this widget, so a setting name used by another widget is
+                // still added here.
+                if (domainContext.DashboardWidgetParameters.FirstOrDefault(x => x.Setting == widgetsetting.Setting && x.DashboardWidgetId == widget.DashboardWidgetId) == null)
                 {
                     domainContext.DashboardWidgetParameters.Add(newParm);
                 }
@@ -566,7 +566,7 @@ namespace WorkBook.Client.Controls.WBWidgets
                             return date;
                         }
 
-                        // Splitting on the sign drops it, so "dd-3" and "dd+3" both add 3 days.
+                        // Splitting on the sign drops it, so the sign is read from the original text.
                         var strArr = stringvalue.Split(new string[] { "-", "+" }, StringSplitOptions.None);
                         if (strArr.Length >= 1)
                         {
@@ -592,6 +592,10 @@ namespace WorkBook.Client.Controls.WBWidgets
                         {
                             int num = 0;
                             int.TryParse(strArr[1], out num);
+                            if (stringvalue.Contains("-"))
+                            {
+                                num = -num;
+                            }
                             // For an unknown keyword the value is still the empty string, so this
                             // cast throws.
                             value = ((DateTime)value).AddDays(num);
