@@ -189,7 +189,7 @@ namespace WorkBook.Client.Controls.WBWidgets
 				case WidgetSettingType.Percentage:
 					{
 						element = new TextBox();
-						binding.StringFormat = "%";
+						binding.StringFormat = "P";
 						((TextBox)element).SetBinding(TextBox.TextProperty, binding);
 						((TextBox)element).Margin = new Thickness(0, 0, 0, 2);
 						break;
