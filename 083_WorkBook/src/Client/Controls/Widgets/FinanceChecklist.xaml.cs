@@ -45,13 +45,14 @@ namespace WorkBook.Client.Controls.Widgets
                 DateTime currentDate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
 
                 // Picks the newest period that began more than a month ago; with today at 15
-                // March, a period starting 1 February is chosen over one starting 1 March. First
-                // throws if no period is old enough. Setting SelectedItem raises SelectionChanged,
-                // which loads the checklist.
+                // March, a period starting 1 February is chosen over one starting 1 March. Nothing
+                // is selected if no period is old enough. Setting SelectedItem raises
+                // SelectionChanged, which loads the checklist.
                 this.cboStartDate.SelectedItem = dashboardDomainContext.FinPeriods.Where(item => item.StartDate < currentDate.AddMonths(-1))
-                        .OrderByDescending(item => item.StartDate).First();
+                        .OrderByDescending(item => item.StartDate).FirstOrDefault();
 
-                this.tblStartDate.Text = (this.cboStartDate.SelectedItem as FinPeriod).StartDate.ToString("MMMM, yyyy");
+                if (this.cboStartDate.SelectedItem != null)
+                    this.tblStartDate.Text = (this.cboStartDate.SelectedItem as FinPeriod).StartDate.ToString("MMMM, yyyy");
             }
         }
 
