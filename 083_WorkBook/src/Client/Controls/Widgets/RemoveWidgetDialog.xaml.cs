@@ -29,7 +29,7 @@ namespace WorkBook.Client.Controls.Widgets
         private void OnLayoutRootKeyUp(object sender, KeyEventArgs e)
         {
             // Enter counts as OK, so it needs a selected item just as the button does.
-            if (Key.Enter == e.Key)
+            if (Key.Enter == e.Key && WidgetListBox.SelectedItem != null)
                 OnOKButtonClick(sender, null);
 
             if (Key.Escape == e.Key)
