@@ -119,6 +119,7 @@ namespace WorkBook.Client.Controls.Widgets {
             string tt = string.Empty;
             // add Groups!
 
+            listItem = new List<MenuTreeItem>();
             List<TodoListWeek> list = weekViewService.TodoListWeeks.ToList();
             // Grouping is by customer name, so two customers sharing a name end up merged into one
             // group.
@@ -138,8 +139,7 @@ namespace WorkBook.Client.Controls.Widgets {
                                        null,
                                        null,
                                        true);
-                // Items are appended to the field without clearing it first, so calling LoadData
-                // again adds a second copy of every row.
+                // Items are appended to a list created fresh for each build.
                 listItem.Add(item);
                 // Re-queries the whole entity set per customer instead of enumerating the group,
                 // giving the same rows in entity-set order.
@@ -162,8 +162,8 @@ namespace WorkBook.Client.Controls.Widgets {
                     listItem.Add(item);
                 }
             }
-            // A plain List raises no change notifications, so the same list assigned again does
-            // not refresh the ListBox.
+            // A plain List raises no change notifications, so a new list is assigned on each
+            // build to refresh the ListBox.
             TaskListListBox.ItemsSource = listItem;
         }
         /// <summary>
