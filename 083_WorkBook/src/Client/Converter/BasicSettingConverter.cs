@@ -47,7 +47,14 @@ namespace WorkBook.Client.Converter
                                 break;
                             case "TextBoxReal":
                                 if (value != null)
+                                {
+                                    decimal real;
+                                    // Stored invariant text is shown in the current culture, the
+                                    // culture ConvertBack reads it in.
+                                    if (decimal.TryParse(value.ToString(), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out real))
+                                        return real.ToString();
                                     return value.ToString();
+                                }
                                 break;
                             // Multi-list values are shown as stored; ConvertBack checks their
                             // format.
@@ -73,6 +80,8 @@ namespace WorkBook.Client.Converter
                                     int day = 1, month = 1, year = 1900;
                                     char[] charactersToTest = { '/', '-' };
                                     var dateValue = value.ToString(); 
+                                    if (string.IsNullOrEmpty(dateValue))
+                                        return null;
                                     if (dateValue.Contains("/") || dateValue.Contains("-"))
                                     {
                                         var dates = dateValue.Split(charactersToTest);
@@ -92,7 +101,7 @@ namespace WorkBook.Client.Converter
                                                     year = int.Parse(dates[2].Substring(0, 4));
                                                     break;
                                                 case 4:
-                                                    day = int.Parse(dates[2]);
+                                                    day = int.Parse(dates[2].Split(' ', 'T')[0]);
                                                     month = int.Parse(dates[1]);
                                                     year = int.Parse(dates[0].Substring(0, 4));
                                                     break;
@@ -234,7 +243,7 @@ namespace WorkBook.Client.Converter
                                                         dateYear = int.Parse(dateParts[2].Substring(0, 4));
                                                         break;
                                                     case 4:
-                                                        dateDay = int.Parse(dateParts[2]);
+                                                        dateDay = int.Parse(dateParts[2].Split(' ', 'T')[0]);
                                                         dateMonth = int.Parse(dateParts[1]);
                                                         dateYear = int.Parse(dateParts[0].Substring(0, 4));
                                                         break;
