@@ -47,8 +47,8 @@ namespace WorkBook.Client.Converter
             
             foreach (string variable in variables)
             {              
-                // A null property keeps the previous variable's value, starting from "0", rather
-                // than resetting to 0.
+                // A null property is replaced by 0.
+                variableValue = "0";
                 curValue = ReflectionHelper.GetPropertyValue(value, variable);
                 if (curValue != null)
                 {
