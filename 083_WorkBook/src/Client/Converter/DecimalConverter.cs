@@ -41,10 +41,10 @@ namespace WorkBook.Client.Converter
             if (value != null)
             {
                 var strMinutes = value.ToString();                           
-                int minutes = 0;
+                decimal minutes = 0;
 
-                // Only whole numbers come back, as int: "1.5" or "" becomes null.
-                if (int.TryParse(strMinutes, out minutes))
+                // Values come back as decimal: "1.5" gives 1.5, while "" becomes null.
+                if (decimal.TryParse(strMinutes, out minutes))
                 {
                     return minutes;
                 }
