@@ -1442,6 +1442,10 @@ namespace WorkBook.Client.Converter
                     case "budget":
                         iconpath = "LockTrue.png";
                         break;
+
+                    case "AccountChart":
+                        iconpath = "GoToAcc.png";
+                        break;
                     #endregion
 
                     #region Debtor Reminder
