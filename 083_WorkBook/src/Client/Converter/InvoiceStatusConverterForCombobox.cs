@@ -79,9 +79,8 @@ namespace WorkBook.Client.Converter
                 }
                 else
                 {
-                    // Here value is a JobInvoice, and this cast is reached only when it has no
-                    // InvoiceNumber.
-                    return ((EnumTableResult)value).EnumDescr;
+                    // Without a number, the Stat value is looked up in the enum table by Convert.
+                    return Convert(value, targetType, parameter, culture);
                 }
             }
             else
