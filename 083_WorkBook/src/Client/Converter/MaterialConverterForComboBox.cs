@@ -36,11 +36,11 @@ namespace WorkBook.Client.Converter
         public object ConvertBack(object value, Type targetType, object parameter,
                                   System.Globalization.CultureInfo culture)
         {
-            // Passes the Material object itself back, not its MatID, so the bound target gets the
-            // whole item; anything else becomes null.
+            // Passes the Material's MatID back, so the bound target gets the stored ID; anything
+            // else becomes null.
             if (value is Material)
             {
-                return (Material)value;
+                return ((Material)value).MatID;
             }
             return null;
         }
