@@ -181,7 +181,7 @@ namespace WorkBook.Client.Converter
                                 convertedValue = Math.Abs(convertedValue);
                             }
                         }
-                        if (parameter.ToString().Equals("PoHeaderPercent"))
+                        if (parameter.ToString().Equals("PoHeaderPercent") || parameter.ToString().Equals("TwoDecimalsWithPercent"))
                         {
                             // Returned as typed, without dividing by 100.
                             return convertedValue;
