@@ -44,11 +44,12 @@ namespace WorkBook.Client.Converter
             bool isProtshare = false;
             if (value != null && bool.TryParse(value.ToString(), out isProtshare))
             {
-                // The checked "Margin" option stores 1; every other parsed bool, including an
-                // unchecked Margin, stores 2.
+                // The checked "Margin" option stores 1 and any other checked option stores 2;
+                // an unchecked option leaves the stored code as it is.
+                if (!isProtshare)
+                    return Binding.DoNothing;
                 if ((string)parameter == "Margin")
-                    if (isProtshare)
-                        return 1;
+                    return 1;
                 return 2;
             }
             return false;
