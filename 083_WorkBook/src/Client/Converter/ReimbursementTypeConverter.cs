@@ -69,9 +69,9 @@ namespace WorkBook.Client.Converter
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // value.ToString() throws if value is null, and the cast below throws if the value is
+            // A null value returns null, and the cast below throws if the value is
             // not a ReimbursementType.
-            if (!String.IsNullOrEmpty(value.ToString()))
+            if (value != null && !String.IsNullOrEmpty(value.ToString()))
             {
                 return ((ReimbursementType)value).MatID;
             }
