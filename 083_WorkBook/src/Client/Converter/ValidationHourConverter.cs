@@ -29,11 +29,11 @@ namespace WorkBook.Client.Converter
 
                     // Yellow: a description is required and present. Red: required but missing.
                     // Green: not required, yet a non-empty one was entered.
-                    if (isDescriptionRequired == true && description != null)
+                    if (isDescriptionRequired == true && !string.IsNullOrEmpty(description))
                     {
                         return new  SolidColorBrush(Colors.Yellow);
                     }
-                    else if (isDescriptionRequired == true && description == null)
+                    else if (isDescriptionRequired == true && string.IsNullOrEmpty(description))
                     {
                         return new SolidColorBrush(Colors.Red);                       
                     }
