@@ -155,6 +155,12 @@ namespace WorkBook.Client
                 // previous value.
                 this.DialogResult = true;
             }
+            else
+            {
+                // The insert itself succeeded, so the dialog still closes with a true result and
+                // BlogEntryID keeps its previous value.
+                this.DialogResult = true;
+            }
         }
 
         /// <summary>
