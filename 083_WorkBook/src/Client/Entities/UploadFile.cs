@@ -199,6 +199,12 @@ namespace WorkBook.Client.Entities
         #region helper
         void client_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                Status = UploadFileStatus.Error;
+                NoOfUploadRetry++;
+                return;
+            }
             // An empty reply counts as size 0, which means no stored copy.
             long size = string.IsNullOrEmpty(e.Result) ? 0 : long.Parse(e.Result);
 
