@@ -43,11 +43,13 @@ namespace WorkBook.Client
                 if (e.Message.Contains("SQLNumber"))
                 {
                     // 11 is the length of "SQLNumber: ", so start points at the first digit. The
-                    // number must be followed by a space, otherwise IndexOf returns -1 and
-                    // Substring throws.
-                    int start = e.Message.IndexOf("SQLNumber: ") + 11;
-                    int end = e.Message.IndexOf(' ', start);
-                    int number = int.Parse(e.Message.Substring(start, end - start));
+                    // number ends at the next space or at the end of the message.
+                    int marker = e.Message.IndexOf("SQLNumber: ");
+                    int start = marker + 11;
+                    int end = marker < 0 ? -1 : e.Message.IndexOf(' ', start);
+                    if (end < 0) end = e.Message.Length;
+                    int number;
+                    if (marker < 0 || !int.TryParse(e.Message.Substring(start, end - start), out number)) number = 0;
 
                     // A deadlock is shown as an information message rather than an error to
                     // report: no reload, no send request, only OK.
