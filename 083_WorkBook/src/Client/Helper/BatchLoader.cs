@@ -288,8 +288,8 @@ namespace WorkBook.Client.Helper
           operation.Completed += RIAHelper.HandleError;
         }
       }
+      operations.Add(new BatchLoaderItem(operation, operation.IsComplete ? null : localCallback, operation.IsComplete));
       operation.Completed += OnOperationCompleted;
-      operations.Add(new BatchLoaderItem(operation, localCallback, operation.IsComplete));
     }
 
     private void CheckIfDone()
@@ -321,6 +321,7 @@ namespace WorkBook.Client.Helper
               actions.Add(action.ActionOrOperation as System.Action);
             }
 
+            IsComplete = true;
             if (Completed != null)
             {
               Completed(this, new BatchLoaderCompletedEventArgs(operations, actions));
