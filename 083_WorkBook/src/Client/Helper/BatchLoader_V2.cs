@@ -138,13 +138,15 @@ namespace WorkBook.Client.Helper
         {
             // Only started operations that are still running and can be cancelled get Cancel;
             // other entries are just dropped.
-            foreach (OperationsInQueue item in operationsInQueue)
+            foreach (OperationsInQueue item in operationsInQueue.ToArray())
                 if (item.operation != null)
                     if (!item.operation.IsComplete)
                         if (!item.operation.IsCanceled)
                             if (item.operation.CanCancel)
                                 item.operation.Cancel();
             operationsInQueue.Clear();
+            operationsDone.Clear();
+            IsLoading = false;
         }
         #endregion
         public void Load(BatchLoaderMode mode = BatchLoaderMode.Parallel, Action<BatchLoaderV2CompletedEventArgs> completed = null)
@@ -231,14 +233,17 @@ namespace WorkBook.Client.Helper
                 }
                 else if (item.batchLoader != null)
                 {
-                    // A nested loader runs in this batch's own mode. Each Load adds another
-                    // Completed handler to it, so reloading runs the earlier handlers too; the
-                    // Contains check ignores those repeats.
-                    item.batchLoader.Completed += (ss, ee) =>
+                    // A nested loader runs in this batch's own mode. Each Load adds a Completed
+                    // handler to it that removes itself when it runs, so reloading does not run
+                    // earlier handlers again.
+                    EventHandler<BatchLoaderV2CompletedEventArgs> nestedHandler = null;
+                    nestedHandler = (ss, ee) =>
                     {
+                        item.batchLoader.Completed -= nestedHandler;
                         item.hasError = ee.Operations.Any(x => x.HasError);
                         OperationInQueueDone(item);
                     };
+                    item.batchLoader.Completed += nestedHandler;
                     item.batchLoader.Load(loaderMode);
                 }
                 else throw new InvalidOperationException("Unknow combination.");
