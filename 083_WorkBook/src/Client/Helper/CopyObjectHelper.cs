@@ -26,6 +26,10 @@ namespace WorkBook.Client.Helper
                 var copiedProperties = obj.GetType().GetProperties(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 foreach(PropertyInfo property in copiedProperties)
                 {
+                    if(!property.CanWrite || !property.CanRead)
+                    {
+                        continue;
+                    }
                     property.SetValue(clone, property.GetValue(obj, null), null);
                 }
             }
