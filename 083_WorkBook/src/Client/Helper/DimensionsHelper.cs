@@ -14,10 +14,11 @@ namespace WorkBook.Client.Helper
     {
         private static DimensionsDomainContext domainContext = new DimensionsDomainContext();
         /// <summary>
-        /// Cache keyed only by the dimension setting string. The company id is not part of the key,
-        /// so a cached list is returned for any company.
+        /// Cache keyed only by the dimension setting string. The cache holds lists for one company
+        /// only and is cleared when another company is requested.
         /// </summary>
         private static Dictionary<String, List<Dimension>> dimensionDic = new Dictionary<String, List<Dimension>> { };
+        private static int? dimensionCompId = null;
 
         public static void GetDimensions(EventHandler completedevent, String dim, int? compId = null, Boolean forceUpdate = false)
         {
@@ -26,6 +27,14 @@ namespace WorkBook.Client.Helper
             // holder as sender.
             dh.hejsa(completedevent);
 
+            if (compId == null)
+                compId = MainPage.Instance.CurrentCompany.CompID;
+            if (dimensionCompId != compId)
+            {
+                dimensionDic.Clear();
+                dimensionCompId = compId;
+            }
+
             if (dimensionDic.ContainsKey(dim) && !forceUpdate)
             {
                 dh.Dimensions = dimensionDic[dim];
@@ -33,8 +42,6 @@ namespace WorkBook.Client.Helper
             }
             else
             {
-                if (compId == null)
-                    compId = MainPage.Instance.CurrentCompany.CompID;
                 // Clearing the shared context drops entities from earlier loads so this result
                 // does not hold old dimensions.
                 domainContext.Dimensions.Clear();
