@@ -33,9 +33,9 @@ namespace WorkBook.Client.Helper
             // callback and user state, matching the four arguments passed below.
             var refreshMethod = typeof(DomainContext).GetMethods().Where(x => x.Name == "Load").Skip(4).First();
             var genericRefreshMethod = refreshMethod.MakeGenericMethod(typeof(T));
-			// After the load completes, entities the server no longer returned are detached
+			// After a load that succeeds, entities the server no longer returned are detached
 			// locally.
-			Action<LoadOperation<T>> action = loadOperation => domainContext.Merge(loadOperation);
+			Action<LoadOperation<T>> action = loadOperation => { if (!loadOperation.HasError && !loadOperation.IsCanceled) domainContext.Merge(loadOperation); };
 			return (LoadOperation<T>)genericRefreshMethod.Invoke(domainContext, new object[] { entityQuery, LoadBehavior.RefreshCurrent, action, null });
         }
 
