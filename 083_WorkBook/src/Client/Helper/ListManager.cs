@@ -217,9 +217,8 @@ namespace WorkBook.Client.Helper
             if (domainContext.IsLoading || domainContext.IsSubmitting)
                 return;
 
-            while (userSettingsStack.Count > 0)
+            foreach (UserSetting newSetting in userSettingsStack.Reverse().ToList())
             {
-                UserSetting newSetting = userSettingsStack.Pop();
                 UserSetting existing = domainContext.UserSettings.FirstOrDefault(s => s.Name == newSetting.Name);
                 if(existing != null)
                 {
@@ -231,6 +230,7 @@ namespace WorkBook.Client.Helper
                     domainContext.UserSettings.Add(existing);
                 }
             }
+            userSettingsStack.Clear();
 
             domainContext.SubmitChanges().Completed += OnSubmitChangesCompleted;
         }
@@ -275,7 +275,7 @@ namespace WorkBook.Client.Helper
         {
             // Unless CheckError returns true, changes queued during this submit are saved by
             // calling TrySaveUserSettings again.
-            if (!RIAHelper.CheckError(sender as OperationBase, false))
+            if (!RIAHelper.CheckError(sender as OperationBase, false) && userSettingsStack.Count > 0)
             {
                 this.TrySaveUserSettings();
             }
