@@ -46,6 +46,10 @@ namespace WorkBook.Client.Helper
 
         public void Execute(object parameter)
         {
+            if (mainMethod == null)
+            {
+                return;
+            }
             // The worker thread name is the delegate's ToString text.
             Thread thread = new Thread(OnExecute) { Name = mainMethod.ToString() };
             thread.Start(parameter);
