@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
 
@@ -7,7 +8,7 @@ namespace WorkBook.Client.Helper
     public static class MouseDoubleClickHelper
     {
         static long lastClickedTime = 0;
-        static DoubleClickHandler doubleClick;
+        static readonly ConditionalWeakTable<UIElement, DoubleClickHandler> doubleClickHandlers = new ConditionalWeakTable<UIElement, DoubleClickHandler>();
         public delegate void DoubleClickHandler(object sender, MouseButtonEventArgs e);
 
         public static void AttachDoubleClick(this UIElement element, DoubleClickHandler function, bool alwaysHandle = false)
@@ -17,7 +18,8 @@ namespace WorkBook.Client.Helper
             element.AddHandler(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventHandler(OnTargetMouseLeftButtonUp), alwaysHandle);
             element.AddHandler(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventHandler(OnTargetMouseLeftButtonDown), alwaysHandle);
 
-            doubleClick = function;
+            doubleClickHandlers.Remove(element);
+            doubleClickHandlers.Add(element, function);
         }
 
         static void OnTargetMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -32,7 +34,11 @@ namespace WorkBook.Client.Helper
             // negative gap never does.
             if (deltaTime < 250 && deltaTime > 0)
             {
-                doubleClick(sender, e);
+                DoubleClickHandler handler;
+                if (doubleClickHandlers.TryGetValue((UIElement)sender, out handler))
+                {
+                    handler(sender, e);
+                }
             }
         }
     }
