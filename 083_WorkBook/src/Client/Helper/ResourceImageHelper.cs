@@ -46,13 +46,18 @@ namespace WorkBook.Client.Helper {
         }
 
         public static void UploadPicture(int resourceId, bool cropImageToCenter, IBaseFile resourceFile, Action onCompleted) {
-            using (Stream fileStream = resourceFile.OpenRead()) {
-                byte[] data = new byte[fileStream.Length];
-                // The read completes after the using block has disposed the stream, so the
-                // callback works on a stream that may already be closed.
-                fileStream.BeginRead(data, 0, (int)fileStream.Length,
-                    delegate(IAsyncResult ar) {
+            Stream fileStream = resourceFile.OpenRead();
+            byte[] data = new byte[fileStream.Length];
+            // The stream is closed in the callback once the read completes, and the UI
+            // work is passed to the UI thread.
+            fileStream.BeginRead(data, 0, (int)fileStream.Length,
+                delegate(IAsyncResult ar) {
+                    try {
                         fileStream.EndRead(ar);
+                    } finally {
+                        fileStream.Dispose();
+                    }
+                    Deployment.Current.Dispatcher.BeginInvoke(() => {
                         var operation = domainContext.SaveImage(resourceId, data, cropImageToCenter);
 
                         OperationInProgressChildWindow childWindow = new OperationInProgressChildWindow(operation);
@@ -66,8 +71,8 @@ namespace WorkBook.Client.Helper {
                                 }
                             };
                         childWindow.Show();
-                    }, null);
-            }
+                    });
+                }, null);
         }
 
         public static void ClearCache(int resourceId) {
@@ -160,6 +165,11 @@ namespace WorkBook.Client.Helper {
                     // without a bitmap sets retry, and a retry goes through the whole lookup again
                     // with attempt raised by one.
                     operation.Completed += (ss, ee) => {
+                        if (operation.HasError || operation.IsCanceled) {
+                            lock (sessionLock) {
+                                loadOperationsInProgress.Remove(cacheKey);
+                            }
+                        }
                         if (!operation.HasError && !operation.IsCanceled) {
                             bool retry = false;
                             BitmapImage bitmap = null;
