@@ -16,7 +16,7 @@ namespace WorkBook.Client.Helper
             for(int i = 0; i <= 0xffff; i++)
             {
                 char c = Convert.ToChar(i);
-                if(!char.IsControl(c))
+                if(!char.IsControl(c) && !char.IsSurrogate(c))
                 {
                     characters.Add(c);
                 }
