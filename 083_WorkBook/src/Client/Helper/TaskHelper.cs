@@ -803,8 +803,8 @@ namespace WorkBook.Client.Helper
             };
         }
         /// <summary>
-        /// One shared card window is reused. Each call adds another Closed handler, so earlier
-        /// callbacks also fire on later closes.
+        /// One shared card window is reused. Each call adds a Closed handler that removes itself
+        /// when the card closes.
         /// </summary>
         internal static void OpenTaskCard(int taskId, Action<WBTaskControlChildWindow> callback = null)
         {
@@ -813,11 +813,14 @@ namespace WorkBook.Client.Helper
 
             TaskCard.TaskId = taskId;
 
-            TaskCard.Closed += delegate(object s, EventArgs e)
+            EventHandler handler = null;
+            handler = delegate(object s, EventArgs e)
             {
+                TaskCard.Closed -= handler;
                 if (callback != null)
                     callback(TaskCard);
             };
+            TaskCard.Closed += handler;
             TaskCard.Show(false);
 
 
