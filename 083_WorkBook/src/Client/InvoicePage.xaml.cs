@@ -22,6 +22,7 @@ namespace WorkBook.Client
             DependencyProperty.Register("AccId", typeof(int), typeof(InvoicePage), new PropertyMetadata(0));
 
         private CreditorInvoiceApprovalSettingDomainContext domainContext;
+        private bool submitPending;
 
         public int CompId
         {
@@ -50,6 +51,19 @@ namespace WorkBook.Client
             // The page is busy whenever the context is loading or submitting, which stops
             // edit-triggered submits from overlapping.
             IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
+            if (!IsBusy && submitPending)
+            {
+                // The context reports the end of an operation before it applies its results, so
+                // the held-back submit waits until that is done.
+                Dispatcher.BeginInvoke(() =>
+                {
+                    if (IsBusy || !submitPending)
+                        return;
+                    submitPending = false;
+                    if (domainContext.HasChanges)
+                        domainContext.SubmitChanges();
+                });
+            }
         }
 
         protected override void OnLoadData(bool isReload)
@@ -90,9 +104,13 @@ namespace WorkBook.Client
 
         private void CreditorSettingCustomGrid_RemovingRow(object entity)
         {
-            // The row is removed locally and submitted at once, so a delete has no undo step.
+            // The row is removed locally and submitted at once (or once a running load or submit
+            // ends), so a delete has no undo step.
             domainContext.FinAccountApprovers.Remove(entity as FinAccountApprover);
-            domainContext.SubmitChanges();
+            if (IsBusy)
+                submitPending = true;
+            else
+                domainContext.SubmitChanges();
         }
     }
 }
