@@ -670,6 +670,10 @@ namespace WorkBook.Client
                         });
                     }, 3, 1000);
                 }
+                else
+                {
+                    doLoginInProgress = false;
+                }
             }
         }
 
@@ -689,9 +693,8 @@ namespace WorkBook.Client
             if (!userLoginList.Contains(sengTo))
             {
                 loginContext.SendPassword(sengTo).Completed += new EventHandler(LoginWindow_Completed);
+                this.SetEditableState(false);
             }
-
-            this.SetEditableState(false);
         }
 
         private void LoginWindow_Completed(object sender, EventArgs e)
@@ -699,7 +702,8 @@ namespace WorkBook.Client
             InvokeOperation<string> op = (InvokeOperation<string>)sender;
             if (op.HasError)
             {
-                string errorMessage = (op.Error as DomainOperationException).Message;
+                string errorMessage = op.Error.Message;
+                op.MarkErrorAsHandled();
 
                 this.SetMessageText(errorMessage);
 
