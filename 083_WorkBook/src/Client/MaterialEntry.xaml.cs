@@ -316,6 +316,10 @@ namespace WorkBook.Client
             {
                 JobMatExpApprove(materialsDataGrid.SelectedItems.Cast<JobMaterialList>().ToList());
             }
+            else
+            {
+                this.IsEnabled = true;
+            }
         }
 
         /// <summary>
