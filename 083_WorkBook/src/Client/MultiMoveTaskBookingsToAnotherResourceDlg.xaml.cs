@@ -278,7 +278,7 @@ namespace WorkBook.Client
                     item.ToResourceId = TargetEmpId;
                 }
 
-                if (domainContext.HasChanges)
+                if (domainContext.HasChanges && !domainContext.IsSubmitting)
                 {
                     taskDataGrid.CommitEdit();
                     domainContext.SubmitChanges();
