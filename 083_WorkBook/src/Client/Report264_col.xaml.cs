@@ -177,23 +177,26 @@ namespace WorkBook.Client
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             TextBox txt = sender as TextBox;
-            RepSetupData item = this.repSetupDataDomainDataSource.DataView.CurrentItem as RepSetupData;
-            int temp = 0;
-            // Keys that leave the text box unparsable as an integer are ignored. The handler runs
-            // on KeyDown, so the text read here is from before the pressed key.
-            if (!int.TryParse(txt.Text.ToString(),out temp)) return;
-
-            // With no current row, a new setup row is created for the current report and spec and
-            // is added to the context, which raises the autosave.
-            if (item == null)
+            base.Dispatcher.BeginInvoke((Action)(() =>
             {
-                FinanceReportsDomainContext ctx = this.repSetupDataDomainDataSource.DomainContext as FinanceReportsDomainContext;
-                item = new RepSetupData();
-                item.RepSetupId = CurrentReport.RepSetupId;
-                item.SpecNum = CurrentRepSetupSpec.SpecNum;
-                ctx.RepSetupDatas.Add(item);
-            }
-            item.ValNum1 = temp;
+                RepSetupData item = this.repSetupDataDomainDataSource.DataView.CurrentItem as RepSetupData;
+                int temp = 0;
+                // Keys that leave the text box unparsable as an integer are ignored. The text is
+                // read once the dispatcher has applied the pressed key.
+                if (!int.TryParse(txt.Text.ToString(),out temp)) return;
+
+                // With no current row, a new setup row is created for the current report and
+                // spec and is added to the context, which raises the autosave.
+                if (item == null)
+                {
+                    FinanceReportsDomainContext ctx = this.repSetupDataDomainDataSource.DomainContext as FinanceReportsDomainContext;
+                    item = new RepSetupData();
+                    item.RepSetupId = CurrentReport.RepSetupId;
+                    item.SpecNum = CurrentRepSetupSpec.SpecNum;
+                    ctx.RepSetupDatas.Add(item);
+                }
+                item.ValNum1 = temp;
+            }));
         }
     }
 }
