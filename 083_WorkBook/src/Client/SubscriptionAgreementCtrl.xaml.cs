@@ -55,9 +55,9 @@ namespace WorkBook.Client
             dlg.Closed += (innerSender, innerArg) =>
             {
                 dlg = innerSender as SubItemDlg;
-                // A cancelled or dismissed dialog must not add an item, so only a pressed OK sends
-                // the request.
-                if (!dlg.OKButton.IsPressed) return;
+                // A cancelled or dismissed dialog must not add an item, so only a pressed OK with an
+                // item picked sends the request.
+                if (dlg.DialogResult != true || dlg.SelectedItem == null) return;
 
                 SubscriptionDomainContext ctx = new SubscriptionDomainContext();
                 InvokeOperation<int> ctxOp = ctx.AddSubsCustItem(this.Current.Subs.SubsId, this.Current.SubsCustId, dlg.SelectedItem.ItemId, this.Current.CompId);
