@@ -245,7 +245,7 @@ namespace WorkBook.Client
                     var invoke = domainContext.DateGetSubsistenceAllowanceDays(datePickerFrom.SelectedDate.Value, datePickerTo.SelectedDate.Value, null, null, 2);
                     // The suggested value is shown with one decimal under "N1", for example 2.5
                     // days appears as "2.5" and 3 as "3.0". It overwrites anything the user typed.
-                    invoke.Completed += (s, e2) => {RateText = invoke.Value.Value.ToString("N1"); };
+                    invoke.Completed += (s, e2) => { if (!RIAHelper.CheckError(s as OperationBase) && invoke.Value.HasValue) RateText = invoke.Value.Value.ToString("N1"); };
 
                     return;
                 }
@@ -257,7 +257,7 @@ namespace WorkBook.Client
                     if (timePickerFrom.Value != null && timePickerTo.Value != null)
                     {
                         var invoke = domainContext.DateGetSubsistenceAllowanceDays(datePickerFrom.SelectedDate.Value, datePickerTo.SelectedDate.Value, timePickerFrom.Value, timePickerTo.Value, 1);
-                        invoke.Completed += (s, e2) => { RateText = invoke.Value.Value.ToString("N1"); };
+                        invoke.Completed += (s, e2) => { if (!RIAHelper.CheckError(s as OperationBase) && invoke.Value.HasValue) RateText = invoke.Value.Value.ToString("N1"); };
                     }
                     return;
                 }
