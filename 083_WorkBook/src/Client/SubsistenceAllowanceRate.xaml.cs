@@ -64,11 +64,10 @@ namespace WorkBook.Client
          */
         private void OnAddClick(object sender, RoutedEventArgs e)
         {
-            // The operation is checked through the outer sender, which is the button, so the cast
-            // gives null rather than the add operation.
+            // The operation is checked through the lambda's own sender, which is the add operation.
             domainContext.SubsistenceAllowanceRateAdd(MainPage.Instance.CurrentEmployee.RessID, MainPage.Instance.CurrentCompany.CompID).Completed += (s2, e2) =>
             {
-                if (RIAHelper.CheckError(sender as OperationBase)) return;
+                if (RIAHelper.CheckError(s2 as OperationBase)) return;
                 // A full reload shows the server-created row, because the new entity is made on
                 // the server, not in the local set.
                 OnLoadData(true);
@@ -86,7 +85,7 @@ namespace WorkBook.Client
             if (subsistenceAllowance != null)
                 domainContext.SubsistenceAllowanceRateDelete(MainPage.Instance.CurrentEmployee.RessID, subsistenceAllowance.SubsistenceId).Completed += (s2, e2) =>
                 {
-                    if (RIAHelper.CheckError(sender as OperationBase)) return;
+                    if (RIAHelper.CheckError(s2 as OperationBase)) return;
                     OnLoadData(true);
                 };
         }
@@ -112,6 +111,8 @@ namespace WorkBook.Client
             //submit changes to db than reload it from db
             domainContext.SubmitChanges(submitOperation =>
             {
+                if (RIAHelper.CheckError(submitOperation))
+                    return;
                 // RefreshCurrent overwrites local values with server values, so amounts
                 // recalculated or rejected by the server show after saving.
                 domainContext.Load(domainContext.GetSubsistenceAllowanceQuery(), LoadBehavior.RefreshCurrent, loadOperation =>
