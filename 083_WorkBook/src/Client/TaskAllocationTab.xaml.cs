@@ -47,10 +47,8 @@ namespace WorkBook.Client
                     // Always reject changes
                     ctrl.domainService.RejectChanges();
 
-                    // Only the first move from no task to a task loads here. Moving from one task
-                    // to another only drops the edits.
-                    if ((int)e2.OldValue == 0 && (int)e2.NewValue != 0)
-                        ctrl.OnLoadData(LoadDataOperationArgs.InitialLoad);
+                    // Any move to a non-zero task loads here, after the edits are dropped.
+                    ctrl.OnLoadData(LoadDataOperationArgs.InitialLoad);
                 }));
 
         public static readonly DependencyProperty ViewPointProperty =
@@ -233,6 +231,14 @@ namespace WorkBook.Client
                     allocationGrid.CommitEdit();
                     domainService.SubmitChanges().Completed += (s, e) =>
                     {
+                        // A failed save raises nothing; the reload shows the stored hours and ends
+                        // the pending changes, so the next edit is saved again.
+                        if (((SubmitOperation)s).HasError)
+                        {
+                            this.LoadData(LoadDataOperationArgs.ReloadData);
+                            return;
+                        }
+
                         if (TaskAllocationTabHoursChanged != null)
                             TaskAllocationTabHoursChanged();
 
