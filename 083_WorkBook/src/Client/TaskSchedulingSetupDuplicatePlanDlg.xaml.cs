@@ -150,7 +150,12 @@ namespace WorkBook.Client
                 InvokeOperation invokeOperation = s2 as InvokeOperation;
                 // On error the dialog stays open and NewPlanId stays unset.
                 if (invokeOperation == null) return;
-                if (invokeOperation.HasError) return;
+                if (invokeOperation.HasError)
+                {
+                    invokeOperation.MarkErrorAsHandled();
+                    MessageBox.Show(invokeOperation.Error.Message);
+                    return;
+                }
                 // The server returns the id of the new plan; callers read it from NewPlanId after
                 // DialogResult turns true.
                 NewPlanId = (int?)invokeOperation.Value;
