@@ -67,8 +67,8 @@ namespace WorkBook.Client.Views
         {
             if (e.Key == Key.Enter)
             {
-                // The typed text is copied into the criteria only on Enter; a Search button click
-                // sends whatever text the last Enter stored.
+                // The typed text is copied into the criteria before the search, as on a Search
+                // button click.
                 SearchCriteria.SearchCriteria = searchBlogAutoCompleteBox.Text;
                 SearchBlogEntries();
             }
@@ -94,6 +94,7 @@ namespace WorkBook.Client.Views
         }
         private void OnSearchButtonClicked(object sender, System.Windows.RoutedEventArgs e)
         {
+            SearchCriteria.SearchCriteria = searchBlogAutoCompleteBox.Text;
             SearchBlogEntries();
         }
 
