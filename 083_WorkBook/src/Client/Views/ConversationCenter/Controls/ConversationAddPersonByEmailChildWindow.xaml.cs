@@ -200,6 +200,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
             {
                 if (((InvokeOperation)s2).HasError)
                 {
+                    ((InvokeOperation)s2).MarkErrorAsHandled();
+                    WorkBookMessageInputBox.Show(((InvokeOperation)s2).Error.Message);
                     this.IsEnabled = true;
                     return;
                 }
