@@ -215,9 +215,9 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
             // Bo Ek (@BE) ", for the caller to use.
             if (conversationId == 0)
             {
-                // The join drops any picked id not in the currently loaded list.
+                // The join takes each picked person from the image shown for them in the panel.
                 var avress = from a in addedResources
-                             join b in domainContext.AvailableResources on a equals b.Id
+                             join b in ResourceWrapPanel.Children.OfType<ResourceImage>().Select(x => x.Tag as AvailableResources).Where(x => x != null) on a equals b.Id
                              select b;
                 foreach (var item in avress)
                 {
