@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls
 {
@@ -88,17 +89,25 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
             // The date applies only while its picker is enabled, meaning its checkbox is ticked;
             // otherwise null is sent even if a date is set.
             var written = lastWrittenDatePicker.IsEnabled;
-            // Stays disabled until the server call completes and the dialog closes.
+            // Stays disabled until the server call completes.
             IsEnabled = false;
             domainContext.CleanUpConversations(TasksDone, MyDoneTasks, TicketsClosed, MyClosedTickets, written ? LastWrittenOn : null)
                          .Completed += CleanupCompleted;
         }
 
         /// <summary>
-        /// Closes with true once the cleanup call completes.
+        /// Closes with true once the cleanup call completes successfully.
         /// </summary>
         private void CleanupCompleted(object sender, EventArgs e)
         {
+            var operation = sender as OperationBase;
+            if (operation != null && operation.HasError)
+            {
+                operation.MarkErrorAsHandled();
+                IsEnabled = true;
+                MessageBox.Show(operation.Error.Message);
+                return;
+            }
             this.DialogResult = true;
         }
 
