@@ -231,7 +231,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
 
                     // On a failed conversion the form is enabled again and the dialog stays open,
                     // so the user can retry with the same choices.
-                    if (invokeOperation.HasError || invokeOperation == null)
+                    if (invokeOperation == null || invokeOperation.HasError)
                     {
                         this.IsEnabled = true;
                         return;
