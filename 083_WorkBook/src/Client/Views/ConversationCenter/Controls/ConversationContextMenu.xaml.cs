@@ -56,13 +56,14 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
             this.HideJumpTo = true;
             wbMiStartStopTimer.Visibility = ((this.RefType == 1 || this.RefType ==2) ? Visibility.Visible : Visibility.Collapsed);
             wbMiConvertConversation.Visibility = (this.RefType == 3) ? Visibility.Visible : Visibility.Collapsed;
-            // This runs after the constructor, so on open it can make the add-contact item visible
-            // again for an unlocked portal user.
+            // This runs after the constructor, so the portal-user block below hides the add-contact
+            // item again.
             AddNewContactMenuItem.Visibility = Locked ? Visibility.Collapsed : Visibility.Visible;
             AddUserMenuItem.Visibility = Locked ? Visibility.Collapsed : Visibility.Visible;
             if (MainPage.Instance.CurrentAccount.PortalUser == true)
             {
                 wbMiStartStopTimer.Visibility = Visibility.Collapsed;
+                AddNewContactMenuItem.Visibility = Visibility.Collapsed;
                 wbMiCreateTask.Visibility = Visibility.Collapsed;
                 wbMiConvertConversation.Visibility = Visibility.Collapsed;
             }
