@@ -165,9 +165,9 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                 btn.Click += (s2, e2) =>
                 {
                     Uri uri;
-                    // Link keys that are not absolute URIs are ignored silently instead of opening
-                    // a window.
-                    if (Uri.TryCreate(att.Key, UriKind.Absolute, out uri))
+                    // Link keys that are not absolute http or https URIs are ignored silently instead
+                    // of opening a window.
+                    if (Uri.TryCreate(att.Key, UriKind.Absolute, out uri) && (uri.Scheme == "http" || uri.Scheme == "https"))
                         HtmlPage.Window.Navigate(uri, "_blank");    
                 };
                 LinkWrapPanel.Children.Add(btn);
@@ -178,9 +178,11 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                 hl.TargetName = "_blank";
                 try
                 {
-                    // An invalid link still shows its display name, just without a target to
-                    // navigate to.
-                    hl.NavigateUri = new Uri(att.Key, UriKind.Absolute);
+                    // An invalid link, or one that is not http or https, still shows its display
+                    // name, just without a target to navigate to.
+                    var linkUri = new Uri(att.Key, UriKind.Absolute);
+                    if (linkUri.Scheme == "http" || linkUri.Scheme == "https")
+                        hl.NavigateUri = linkUri;
                 }
                 catch (UriFormatException)
                 {
