@@ -27,6 +27,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         private static void OnDependencyPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (ConversationListBoxItemGroupColors)d;
+            var oldSource = e.OldValue as ObservableCollection<int>;
+            if (oldSource != null) oldSource.CollectionChanged -= control.ItemsSource_CollectionChanged;
             control.LayoutRoot.Children.Clear();
             control.LayoutRoot.Width = 0;
             control.Width = 0;
