@@ -174,7 +174,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                 convItem.MouseOver = Visibility.Collapsed;
                 convItem.RefType = conv.RefType;
                 convItem.ConversationId = conv.ConversationId;
-                convItem.GroupType = (int)conv.ObjectReference.GroupType;
+                if (conv.ObjectReference != null)
+                    convItem.GroupType = (int)conv.ObjectReference.GroupType;
 
                 if (conv.TagRefs.Count > 0)
                 {
@@ -197,8 +198,9 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                     var objname = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(752).FirstOrDefault(x => x.EnumVal == convItem.RefType);
                     convItem.ReferenceName = objname != null ? objname.EnumDescr1 : conv.ObjectReference.ReferenceName;
                 }
-                convItem.ContentType = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(789)
-                .FirstOrDefault(x => x.EnumVal == conv.ObjectReference.ContentType).EnumDescr1;
+                if (conv.ObjectReference != null)
+                    convItem.ContentType = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(789)
+                    .FirstOrDefault(x => x.EnumVal == conv.ObjectReference.ContentType).EnumDescr1;
                 
                 
 
@@ -208,11 +210,11 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                     {
                         convItem.Topic = conv.ConversationsSubject.SubjectText;
 
-                        if (conv.ObjectReference.ShowSubjectIcon)
+                        if (conv.ObjectReference != null && conv.ObjectReference.ShowSubjectIcon)
                             convItem.Topic = convItem.Topic.Insert(0, " ");
                     }
 
-                    if (conv.ObjectReference.ShowSubjectIcon)
+                    if (conv.ObjectReference != null && conv.ObjectReference.ShowSubjectIcon)
                     {
                         convItem.ConversationTypeImage = new System.Windows.Media.Imaging.BitmapImage();
 
@@ -265,7 +267,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 
 
                 convItem.CreateDate = conCom1.CreateDate.ToLocalTime();
-                if (conCom1.ResourceId != 0 && convItem.GroupType > 2 && conv.ObjectReference.ReferenceType != 7)
+                if (conCom1.ResourceId != 0 && convItem.GroupType > 2 && conv.ObjectReference != null && conv.ObjectReference.ReferenceType != 7)
                 {
                     var resource = conCom1.ConversationsResource;
                     if (resource != null)
@@ -298,7 +300,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 
                 var bi = new System.Windows.Media.Imaging.BitmapImage();
 
-                if (!(string.IsNullOrEmpty(conv.ObjectReference.ReferenceIcon)))
+                if (conv.ObjectReference != null && !(string.IsNullOrEmpty(conv.ObjectReference.ReferenceIcon)))
                 {
                     try
                     {
