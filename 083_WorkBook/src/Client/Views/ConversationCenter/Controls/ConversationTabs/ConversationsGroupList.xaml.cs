@@ -90,7 +90,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
             var newItems = ids.Except(itemList.Select(x => x.ConversationId));
             if (newItems.Count() > 0)
             {
-                // After the fetch the method calls itself; the fetched ids are now in the list, so
+                // After the fetch the method calls itself with only the ids now in the list, so
                 // the second pass updates groups and refreshes.
                 ConversationHelper.GetConversations(newItems, (cs) =>
                 {
@@ -98,7 +98,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                     {
                         itemList.Add(CreateItem(item));
                     }
-                    UpdateGroup(ids, group, remove);
+                    UpdateGroup(ids.Where(id => itemList.Any(x => x.ConversationId == id)).ToList(), group, remove);
                 });
                 return;
             }
@@ -111,7 +111,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
             }
 
             // Refresh is skipped during an edit or add; a refresh that throws is swallowed.
-            if (!(GroupListPCV.IsEditingItem || groupListPCV.IsAddingNew))
+            if (GroupListPCV != null && !(GroupListPCV.IsEditingItem || groupListPCV.IsAddingNew))
                 try
                 {
                     GroupListPCV.Refresh();
