@@ -134,7 +134,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
             }
             // Refresh is skipped while an edit or add is in progress on the view; a failing
             // refresh is swallowed and the old view stays visible.
-            if(!(HistoryListPCV.IsEditingItem || HistoryListPCV.IsAddingNew))
+            if(HistoryListPCV != null && !(HistoryListPCV.IsEditingItem || HistoryListPCV.IsAddingNew))
             try
             {
                 HistoryListPCV.Refresh();
