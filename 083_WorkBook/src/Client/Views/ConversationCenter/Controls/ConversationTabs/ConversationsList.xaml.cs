@@ -494,7 +494,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                 }
             }
             // Refresh throws while the view is adding or editing, so it is skipped then.
-            if (!ConversationTabPCV.IsEditingItem && !ConversationTabPCV.IsAddingNew)
+            if (ConversationTabPCV != null && !ConversationTabPCV.IsEditingItem && !ConversationTabPCV.IsAddingNew)
             {
                 try
                 {
@@ -802,14 +802,18 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                             // retried up to twice.
                             tryCount++;
                             if (tryCount < 3)
+                            {
+                                var count = tryCount;
                                 FocusOnId(id);
+                                tryCount = count;
+                            }
                         }
                     }
 
                 });
             }
-            // These reset right after queuing, so the retry counter only counts calls nested
-            // inside the dispatched delegate.
+            // These reset right after queuing; a retry from the dispatched delegate puts its count
+            // back, so the retries stop at the limit.
             tryCount = 0;
             setFocusId = 0;
         }
