@@ -15,6 +15,7 @@ using WorkBook.Client.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
 // using WorkBook.Server.Domain; (namespace held by no part)
+using System.ServiceModel.DomainServices.Client;
 
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
@@ -39,6 +40,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         public string SearchText { get { return _searchText; } set { _searchText = value; NotifyPropertyChanged("SearchText"); } }
 
         WorkBook.Server.Services.ConversationCenter.ConversationCenterDomainContext domainContext = new ConversationCenterDomainContext();
+        LoadOperation pendingTaskLoad;
         public ConversationsTaskList()
         {
             this.IsTask = true;
@@ -67,10 +69,16 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 
         public override void LoadData()
         {
-            // Clearing first keeps rows from the previous filter out of the new result.
+            // A load still pending for the previous filter is cancelled and the set cleared, so
+            // its rows stay out of the new result.
+            if (pendingTaskLoad != null && pendingTaskLoad.CanCancel)
+            {
+                pendingTaskLoad.Cancel();
+            }
             domainContext.ConversationsTaskViews.Clear();
 
-            domainContext.Load(domainContext.GetConversationsTaskViewQuery((int)SelectedTaskFilter)).Completed += (s, e) =>
+            pendingTaskLoad = domainContext.Load(domainContext.GetConversationsTaskViewQuery((int)SelectedTaskFilter));
+            pendingTaskLoad.Completed += (s, e) =>
             {
                 // Selects the first row only when nothing is selected, so an existing selection
                 // survives a reload.
