@@ -188,7 +188,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                 {
                     SendConversation(privateConversation);
                 }
-                else if (CurrentConversation.ConversationsSubject.TicketTypeId == null)
+                else if (CurrentConversation.ConversationsSubject.TicketTypeId == null ||
+                   (SettingHelper.GetAppSetting<bool?>("ShowDialogWhenAddingPrivateCommentTicketOnly") ?? true) == false)
                 {
                     SendConversation(privateConversation);
                 }
@@ -250,6 +251,11 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                 return;
             }
 
+            // The bindings are pushed to the source explicitly, so that text typed without losing
+            // focus reaches CommentText and TimeRegHours before the empty check.
+            EditorTextBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+            this.TimeEntryNumericBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+
             if (CurrentComment.CommentPlainText != CommentText)
             {
                 CurrentComment.CommentPlainText = CommentText;
@@ -292,11 +298,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
             this.warningMention = false;
             this.warningwasok = false;
             this.ignoreSendPrivateWarning = false;
+            this.ignoreTimeRegCheck = false;
 
-            // The bindings are pushed to the source explicitly, so that text typed without losing
-            // focus reaches CommentText and TimeRegHours before the empty check.
-            EditorTextBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
-            this.TimeEntryNumericBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             // When there is neither text nor hours, nothing is sent, but the callback still
             // receives true, so callers treat an empty send as a success.
             if (string.IsNullOrEmpty(CurrentComment.CommentPlainText) && CurrentComment.TimeRegHours == null)
@@ -1030,6 +1033,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                             {
                                 if (s)
                                 {
+                                    this.IsEnabled = true;
                                     SendConversation(dlg.PrivateMessage, (callback) =>
                                     {
                                         this.TicketCloseReopenButton.IsEnabled = true;
@@ -1051,6 +1055,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
                         {
                             if (s)
                             {
+                                this.IsEnabled = true;
                                 SendConversation(dlg.PrivateMessage);
                             }
                             else
