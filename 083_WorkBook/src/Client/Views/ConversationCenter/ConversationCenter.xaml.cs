@@ -88,10 +88,13 @@ namespace WorkBook.Client.Views.ConversationCenter
         {
           view.IsDirty = true;
         }
-        // The cast to int throws when RefId is set back to null, after IsEnabled has already been
-        // set to false above.
-        view.ConversationTabsUserControl.RefId = (int)args.NewValue;
-        view.ConversationMessages.RefId = (int)args.NewValue;
+        // The child controls are only given a RefId that has a value; a null RefId leaves the view
+        // disabled above.
+        if (args.NewValue != null)
+        {
+          view.ConversationTabsUserControl.RefId = (int)args.NewValue;
+          view.ConversationMessages.RefId = (int)args.NewValue;
+        }
       }
     }
 
@@ -125,10 +128,13 @@ namespace WorkBook.Client.Views.ConversationCenter
         // message pane.
         view.ConversationList.Clear();
         view._currentConversation = null;
-        // The cast to int throws when the new value is null, so clearing JobId to null fails here
-        // after the view has already been disabled and emptied.
-        view.ConversationTabsUserControl.JobId = (int)args.NewValue;
-        view.ConversationMessages.JobId = (int)args.NewValue;
+        // The child controls are only given a JobId that has a value; a null JobId leaves the view
+        // disabled and emptied.
+        if (args.NewValue != null)
+        {
+          view.ConversationTabsUserControl.JobId = (int)args.NewValue;
+          view.ConversationMessages.JobId = (int)args.NewValue;
+        }
         view.ConversationMessages.LoadConversation(0);
       }
     }
