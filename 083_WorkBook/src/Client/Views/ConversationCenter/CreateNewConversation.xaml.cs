@@ -198,7 +198,7 @@ namespace WorkBook.Client.Views.ConversationCenter
                 };
             }
             // Only RefType 2, 3 or 4 keeps the private checkbox visible. The check runs inside the
-            // constructor, so it sees RefType as it is at that point.
+            // constructor and again when the window loads, so it sees RefType as set by the caller.
             if (RefType.HasValue && (RefType == 3 || RefType == 4 || RefType == 2))
             {
 
@@ -216,6 +216,7 @@ namespace WorkBook.Client.Views.ConversationCenter
 
             Loaded += (s, e) =>
             {
+                CheckboxIsPrivate.Visibility = (RefType == 2 || RefType == 3 || RefType == 4) ? Visibility.Visible : Visibility.Collapsed;
                 // Files put in fileList before the window loads are listed here, so a caller can
                 // pre-attach files.
                 if (fileList != null)
