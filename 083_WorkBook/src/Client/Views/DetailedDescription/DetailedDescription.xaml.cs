@@ -49,9 +49,9 @@ namespace WorkBook.Client.Views.DetailedDescription
                 // yield null and the selection request is silently dropped.
                 if (source != null)
                 {
-                    // Matching is by DisplayTitle, not DetailId; SingleOrDefault throws if two
-                    // details in the set share a title.
-                    var detail = source.SourceCollection.SingleOrDefault(x => x.DisplayTitle == jobDetail.DisplayTitle);
+                    // Matching is by DisplayTitle, not DetailId; if two details in the set share
+                    // a title, the first one is taken.
+                    var detail = source.SourceCollection.FirstOrDefault(x => x.DisplayTitle == jobDetail.DisplayTitle);
                     if (detail != null)
                     {
                         cboDisplay.SelectedItem = detail;
@@ -72,7 +72,7 @@ namespace WorkBook.Client.Views.DetailedDescription
                                 // After the reload the title may still be missing; the detail
                                 // passed in is then selected directly so the combo box never ends
                                 // up empty.
-                                var d = source.SourceCollection.SingleOrDefault(x => x.DisplayTitle == jobDetail.DisplayTitle) ??
+                                var d = source.SourceCollection.FirstOrDefault(x => x.DisplayTitle == jobDetail.DisplayTitle) ??
                                            jobDetail;
                                 cboDisplay.SelectedItem = d;
                                 cboDisplay.Text = d.DisplayTitle;
@@ -423,6 +423,7 @@ namespace WorkBook.Client.Views.DetailedDescription
                     // ResetSelectedIndex matches on that id after LoadData to reselect the new
                     // detail.
                     CurrentJobDetail = currentAddedJobDetail;
+                    currentAddedJobDetailID = currentAddedJobDetail.DetailId;
                     currentAddedJobDetail = null;
                     OnReloadSidebar();
                     LoadData();
