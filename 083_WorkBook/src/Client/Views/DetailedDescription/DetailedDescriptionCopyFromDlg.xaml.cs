@@ -101,12 +101,13 @@ namespace WorkBook.Client.Views.DetailedDescription
         private void getJobDetails(int? jobId)
         {
             DetailWBA.IsEnabled = false;
+            // Any change of job, a cleared one too, clears the selected detail and the previous
+            // job's details, so no stale detail id is sent on OK.
+            SelectedDetailId = null;
+            domainContext.JobDetails.Clear();
 
-            // A cleared job also clears the selected detail, so no stale detail id is sent on OK.
             if (jobId.HasValue)
                 domainContext.Load(domainContext.getJobDetailQuery(JobId.Value)).Completed += (s2, e2) => { DetailWBA.IsEnabled = true; };
-            else
-                SelectedDetailId = null;
         }
         private void Cancel_Clicked(object sender, RoutedEventArgs e)
         {
@@ -129,7 +130,11 @@ namespace WorkBook.Client.Views.DetailedDescription
                     domainContext.GetOurSavedDetailedDescriptionTemplate(selectedRecord.PicID, FromJobId).Completed += (s2, e2) =>
                         {
                             IsBusy = false;
-                            this.DialogResult = true;
+                            var op = s2 as OperationBase;
+                            if (!op.HasError)
+                            {
+                                this.DialogResult = true;
+                            }
                         };
                 else
                     IsBusy = false;
