@@ -570,6 +570,9 @@ namespace WorkBook.Client.Views.DetailedDescription
       // not submitted along with the new row.
       dtgDetailData.CancelEdit();
 
+      if (CurrentJobDetail == null)
+        return;
+
       JobDetailData newItem = new JobDetailData();
       newItem.DetailId = CurrentJobDetail.DetailId;
       newItem.SubjectText = "";
