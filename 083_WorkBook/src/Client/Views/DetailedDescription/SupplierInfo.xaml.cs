@@ -184,6 +184,11 @@ namespace WorkBook.Client.Views.DetailedDescription
         /// </summary>
         private void dtgSupplierData_AddingNewRow()
         {
+            if (this.CurrentJobDetail == null)
+            {
+                return;
+            }
+
             JobDetailVendor newItem = new JobDetailVendor();
             newItem.DetailId = this.CurrentJobDetail.DetailId;
 
