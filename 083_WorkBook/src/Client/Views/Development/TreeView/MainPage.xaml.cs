@@ -111,6 +111,8 @@ namespace WorkBook.Client.Views.Development.TreeView
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
             var source = treeView.ItemsSource as ObservableCollection<CustomTreeViewItem>;
+            if (source == null)
+                return;
             source.Where(x => int.Parse(x.Id.ToString()) == 34).FirstOrDefault();
         }
     }
