@@ -360,8 +360,10 @@ namespace WorkBook.Client.Views
         /// </summary>
         private void AddJobListTreeView_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // AddedItems is empty when the selection is cleared, and indexing it then throws.
-            MenuTreeItem selectedItem = e.AddedItems[0] as MenuTreeItem;
+            // AddedItems is empty when the selection is cleared; the grid then keeps its rows.
+            MenuTreeItem selectedItem = e.AddedItems.Count > 0 ? e.AddedItems[0] as MenuTreeItem : null;
+            if (selectedItem == null)
+                return;
            
             // Clearing first means any Id without a case leaves an empty grid, not the previous
             // folder's rows.
