@@ -122,13 +122,14 @@ namespace WorkBook.Client.Views.Documents
                 if (currentMailImportId != CurrentMailImport.MailImportId)
                 {
                     currentMailImportId = CurrentMailImport.MailImportId;
+                    int requestedMailImportId = currentMailImportId;
                     // The first query argument is passed as 1; only the first document returned is
                     // shown.
                     var loadOp = domainContext.Load(domainContext.GetRichTextDocumentsQuery(1, CurrentMailImport.MailImportId));
                     loadOp.Completed += (ss, ee) =>
                     {
                         // When the load fails, the editor keeps its previous content.
-                        if (!(ss as OperationBase).HasError)
+                        if (!(ss as OperationBase).HasError && currentMailImportId == requestedMailImportId)
                         {
                             var widgetContent = (ss as LoadOperation<RichTextDocument>).Entities.FirstOrDefault();
                             if (widgetContent != null)
