@@ -118,12 +118,15 @@ namespace WorkBook.Client.Views.Expenditures
 
         void ExternalPurchase_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Changing either date or ShowType reloads the grid only. The totals panel is
-            // refreshed only by OnLoadData, so after a date change it still shows totals from the
-            // earlier range.
+            // Changing either date or ShowType reloads the grid. A date change also refreshes
+            // the totals panel, because the sums depend on the date range.
             if (e.PropertyName == "ToDate" || e.PropertyName == "FromDate" || e.PropertyName == "ShowType")
             {
                 this.LoadGridData();
+                if (e.PropertyName != "ShowType")
+                {
+                    this.LoadSumPrice();
+                }
             }
         }
         #endregion
