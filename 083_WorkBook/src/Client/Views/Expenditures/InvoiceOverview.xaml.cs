@@ -33,6 +33,7 @@ namespace WorkBook.Client.Views.Expenditures
 		{
 			InitializeComponent();
             invoiceOverviewDataGird.ItemsSource = domainContext.JobInvoiceHeaderLists;
+            domainContext.PropertyChanged += DomainContext_PropertyChanged;
             // A right of 0 for the invoice page limits the jump button to cell edit mode, so users
             // without access cannot open an invoice from here.
             if (((App)Application.Current).RoleAccessRights[@"JobBook/Invoice/InvoiceHeader"] == 0)
