@@ -27,6 +27,8 @@ namespace WorkBook.Client.Views.Expenditures
                 _ressId = value;
                 NotifyPropertyChanged("RessId");
                 JobId = null;
+                TargetTaskId = null;
+                domainService.Tasks.Clear();
                 // Changing the customer drops the chosen job, and with it the task list, before
                 // the customer's jobs are reloaded.
                 domainService.Refresh(domainService.GẹtJobByRessIdQuery(CurrentJob, RessId))
@@ -321,13 +323,7 @@ namespace WorkBook.Client.Views.Expenditures
 
         void SubmitChangesCompleted(object sender, EventArgs e)
         {
-            if (!RIAHelper.CheckError(sender as System.ServiceModel.DomainServices.Client.OperationBase, false))
-            {
-                if (isCheckBoxClicked)
-                {
-                    isCheckBoxClicked = false;
-                }
-            }
+            isCheckBoxClicked = false;
         }
 
         private void ShowPreviousMoveRecord()
