@@ -193,13 +193,8 @@ namespace WorkBook.Client.Views.Expenditures
                 case 4:
                     throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
                 case 5:
-                    // In material-type mode the IDs sent are MatID values, not expense IDs. A null
-                    // MatID becomes 0.
-                    foreach (GetJobExpenseMaterial05MaterialTypeSumResult item in selectedItems)
-                    {
-                        deleteIds.Add(item.MatID.GetValueOrDefault());
-                    }
-                    break;
+                    // Material type sums have no single expense ID to delete either.
+                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
             }
 
             // The grid reloads on completion whether or not the delete failed.
@@ -538,11 +533,7 @@ namespace WorkBook.Client.Views.Expenditures
                                 case 4:
                                     throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
                                 case 5:
-                                    foreach (GetJobExpenseMaterial05MaterialTypeSumResult item in selectedItems)
-                                    {
-                                        deleteIds.Add(item.MatID.GetValueOrDefault());
-                                    }
-                                    break;
+                                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
                             }
 
                             this.domainContext.JobMatExpDeleteSP(deleteIds).Completed += (s2, e2) =>
