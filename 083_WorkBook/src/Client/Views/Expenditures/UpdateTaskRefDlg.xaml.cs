@@ -64,10 +64,25 @@ namespace WorkBook.Client.Views.Expenditures
         }
 
         /// <summary>
-        /// Closes the dialog only. Edits were already submitted cell by cell as they were made.
+        /// Submits any edits still pending, then closes the dialog. Does nothing while a load or
+        /// submit is running.
         /// </summary>
         private void OkButton_Click(object sender, RoutedEventArgs e)
         {
+            if (IsBusy)
+                return;
+            if (domainContext.HasChanges)
+            {
+                foreach (TmpTimeRegUpdateTask t in domainContext.TmpTimeRegUpdateTasks)
+                    if (t.HasChanges)
+                        t.IsChanged = true;
+                domainContext.SubmitChanges().Completed += (s, e2) =>
+                    {
+                        if (!RIAHelper.CheckError(s as OperationBase))
+                            this.DialogResult = true;
+                    };
+                return;
+            }
             this.DialogResult = true;
         }
 
