@@ -246,6 +246,8 @@ namespace WorkBook.Client.Views.Expenditures
                    domainContext.SubmitChanges().Completed += (s2, e2) =>
                 {
                        // The Completed subscription runs even when the submit fails.
+                       if (WorkBook.Client.Helper.RIAHelper.CheckError(s2 as OperationBase))
+                           return;
                        domainContext.JobVouchMoveExecute
                    (SessionNum, currentJob, IncludePaymentUntilToday.Value, CommentTextBox.Text,null).Completed += OnJobVouchMoveExecuteCompleted;    
                 };
