@@ -270,13 +270,22 @@ namespace WorkBook.Client.Views.FetchData
             this.domainContext.Load(this.domainContext.GetJobPlanQuery(this.JobId.Value)).Completed += new EventHandler(this.OnGetJobPlanCompleted);
         }
         /// <summary>
+        /// The grid load currently running, if any
+        /// </summary>
+        private LoadOperation gridLoadOperation;
+        /// <summary>
         /// Load data for datagrid
         /// </summary>
         private void LoadDataForDataGrid()
         {
+            if (this.gridLoadOperation != null && this.gridLoadOperation.CanCancel)
+            {
+                this.gridLoadOperation.Cancel();
+            }
             this.domainContext.WorkTableCopyJobPlanToPriceClients.Clear();
             // Call method JobPlanCopyTask2BudgetPrepareDataQuery with criteria
-            this.domainContext.Load(this.domainContext.JobPlanCopyTask2BudgetPrepareDataQuery(this.JobPlan.PlanId, this.PlanMethod.EnumVal, null)).Completed += (s2, e2) =>
+            this.gridLoadOperation = this.domainContext.Load(this.domainContext.JobPlanCopyTask2BudgetPrepareDataQuery(this.JobPlan.PlanId, this.PlanMethod.EnumVal, null));
+            this.gridLoadOperation.Completed += (s2, e2) =>
             {
                 // Binds the collection again after the load. The collection is the same one bound
                 // in the constructor.
