@@ -34,6 +34,7 @@ namespace WorkBook.Client.Views.FetchData
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             var item = lbdatasource.SelectedItem as EnumDescr;
+            if (item == null) return;
 
             // Value 7 keeps this dialog open and raises SelectedItemEvent so the subscriber
             // decides what follows; every other value closes it with DialogResult true.
