@@ -69,9 +69,6 @@ namespace WorkBook.Client.Views.FetchData
 
             var queryPhase = this.domainContext.GetJobFakturaPhasesQuery(this.correctionInvoiceId);
             this.domainContext.Load(queryPhase).Completed += CopyPhaseToCreditNoteCompleted;
-            // Existing phases on the credit note are deleted so that CopyPhase does not add
-            // duplicates of them.
-            this.domainContext.JobFakturaPhaseDelete(CurrentInvoiceId.Value);
 
 
         }
@@ -115,6 +112,7 @@ namespace WorkBook.Client.Views.FetchData
 
         private int? CurrentInvoiceId { get; set; }
         private int correctionInvoiceId { get; set; }
+        private bool linesSaved;
         public JobPriceActivityDomainContext ActivityDomainContext { get; set; }      
 
         #region Button Events
@@ -143,6 +141,11 @@ namespace WorkBook.Client.Views.FetchData
             // Disabled until submit and recalculation finish, so a second OK cannot add the lines
             // twice.
             this.IsEnabled = false;
+            if (linesSaved)
+            {
+                Recalc();
+                return;
+            }
             foreach (var item in ListJobInvoiceActitvity)
             {
                 JobFakturaAct jobFaktura = new JobFakturaAct();
@@ -161,8 +164,45 @@ namespace WorkBook.Client.Views.FetchData
             // are no changes.
             if (!domainContext.IsLoading && !domainContext.IsSubmitting && domainContext.HasChanges)
             {
-                domainContext.SubmitChanges().Completed += Insert_Completed;
-            } 
+                // Existing phases on the credit note are deleted so that CopyPhase does not add
+                // duplicates of them.
+                domainContext.JobFakturaPhaseDelete(CurrentInvoiceId.Value).Completed += (s1, e1) =>
+                {
+                    if (!RIAHelper.CheckError(s1 as OperationBase))
+                        domainContext.SubmitChanges().Completed += Insert_Completed;
+                    else
+                    {
+                        RemovePendingCopies();
+                        this.IsEnabled = true;
+                    }
+                };
+            }
+            else
+            {
+                RemovePendingCopies();
+                this.IsEnabled = true;
+            }
+        }
+
+        private void RemovePendingCopies()
+        {
+            foreach (var act in domainContext.JobFakturaActs.Where(a => a.EntityState == EntityState.New).ToList())
+                domainContext.JobFakturaActs.Remove(act);
+            foreach (var phase in domainContext.JobFakturaPhases.Where(p => p.EntityState == EntityState.New).ToList())
+                domainContext.JobFakturaPhases.Remove(phase);
+        }
+
+        private void Recalc()
+        {
+            domainContext.JobInvoiceRecalc(CurrentInvoiceId.Value).Completed +=
+                (s2, e2) =>
+                {
+                    if(!RIAHelper.CheckError(s2 as OperationBase))
+                        this.DialogResult = true;
+                    // Re-enabled whether or not the recalculation succeeded, so the user can
+                    // retry or cancel.
+                    this.IsEnabled = true;
+                };
         }
 
         private void Insert_Completed(object sender, EventArgs e)
@@ -171,18 +211,12 @@ namespace WorkBook.Client.Views.FetchData
             {
                 // The credit note is recalculated only after the lines and phases are saved,
                 // because the recalculation works on stored data.
-                domainContext.JobInvoiceRecalc(CurrentInvoiceId.Value).Completed +=
-                    (s2, e2) =>
-                    {
-                        if(!RIAHelper.CheckError(s2 as OperationBase))
-                            this.DialogResult = true;
-                        // Re-enabled whether or not the recalculation succeeded, so the user can
-                        // retry or cancel.
-                        this.IsEnabled = true;
-                    };
+                linesSaved = true;
+                Recalc();
             }
             else
             {
+                RemovePendingCopies();
                 this.IsEnabled = true;
             }
             
