@@ -143,12 +143,13 @@ namespace WorkBook.Client.Views.FetchData
         #region Constructor
 
         /// <summary>
-        /// The parameters shadow the public fields of the same name. Only the checkboxes are set
-        /// here; the fields keep their values.
+        /// The parameters shadow the public fields of the same name. The invoicing argument is also
+        /// stored in its field; the other field keeps its value.
         /// </summary>
         public InsertExpenditureFromJob(bool InvoicingCheckboxesIsChecked, bool subtractCreditNotesCheckboxIsChecked)
         {
             this.InitializeComponent();
+            this.InvoicingCheckboxesIsChecked = InvoicingCheckboxesIsChecked;
             chkSubtract.IsChecked = InvoicingCheckboxesIsChecked;
             this.subtractCreditNotesCheckbox.IsChecked = subtractCreditNotesCheckboxIsChecked;
             this.Loaded += new RoutedEventHandler(this.OnInsertExpenditureFromJobLoaded);
@@ -317,8 +318,8 @@ namespace WorkBook.Client.Views.FetchData
                 dgActivity.ItemsSource = domainContext.JobExpCopy2ActPrep_SLResults;
                 
                 #region count total
-					// With no rows, this block is skipped and the total textboxes keep the
-					// previous load's values.
+					// With no rows, this block is skipped and the totals are reset to zero in
+					// the else branch below.
 					if(this.domainContext.JobExpCopy2ActPrep_SLResults.Count > 0)
 					{
 						decimal hourtotal = 0;
@@ -364,6 +365,21 @@ namespace WorkBook.Client.Views.FetchData
                             // reused by later loads and by the copy call.
                             this.RefKey = this.domainContext.JobExpCopy2ActPrep_SLResults.FirstOrDefault().RefKey;
                         }
+					}
+					else
+					{
+						this.HourlyTotal = 0;
+						this.MaterialTotal = 0;
+						this.ExternalTotal = 0;
+						this.ExtraSaleTotal = 0;
+						this.DiscountTotal = 0;
+						this.Total = 0;
+						this.txtHourlyTotal.Text = string.Empty;
+						this.txtMaterialTotal.Text = string.Empty;
+						this.txtExternalTotal.Text = string.Empty;
+						this.txtDiscountTotal.Text = string.Empty;
+						this.txtExtraSaleTotal.Text = string.Empty;
+						this.txtTotal.Text = string.Empty;
 					}
 				#endregion
             }
