@@ -276,14 +276,14 @@ namespace WorkBook.Client.Views.Finance.Budgeting
                         // Whole-unit remainder of the spread. For 100 over 12 months the remainder
                         // is 4, each month gets (100 - 4) / 12 = 8, and the 4 leftover units are
                         // added one at a time below.
-                        remainder = acc.AmtTotal % monthDiff;
+                        remainder = Math.Truncate(amtTotal) % monthDiff;
                     }
 
                     //平均分摊
                     var doubleAmt = decimalForAvg;
                     if (remainder.HasValue)
                     {
-                        doubleAmt = ((decimal)acc.AmtTotal - (decimal)remainder) / monthDiff;
+                        doubleAmt = (Math.Truncate(amtTotal) - (decimal)remainder) / monthDiff;
                     }
 
                     //将平均分配的值放到各个月
@@ -309,6 +309,8 @@ namespace WorkBook.Client.Views.Finance.Budgeting
                             amtList[i] = amtList[i] + (wasMinus ? -1 : 1); remainder--;
                         }
                     }
+                    // Any fractional part of the total goes to the first month.
+                    amtList[0] = amtList[0] + (wasMinus ? -1 : 1) * (amtTotal - Math.Truncate(amtTotal));
                     // All 24 fields are written back, but only the first monthDiff entries were
                     // recalculated. Months beyond the fiscal year keep their old values.
                     acc.Amt01 = amtList[0];
