@@ -150,6 +150,8 @@ namespace WorkBook.Client
         /// </summary>
         private DateTime lastUserActivity;
 
+        private Timer idleTimer;
+
         private MySettingDomainContext portalDomainContext;
 
         private OperationInProgressChildWindow applicationOfflineChildWindow;
@@ -1525,17 +1527,18 @@ namespace WorkBook.Client
 
             // Checks every 30 seconds, with the first check after 30 seconds. It logs out once 4
             // hours have passed since the last key press or mouse move. A System.Threading.Timer
-            // callback runs on a pool thread, not the UI thread.
-            var idleTimer = new Timer(
+            // callback runs on a pool thread, so the logout is handed to the UI thread; the timer
+            // is kept in a field so it is not collected.
+            this.idleTimer = new Timer(
                 tick =>
                     {
                         // Log out user if it is idle more than the set time.
                         if (DateTime.Now > this.lastUserActivity.AddHours(4))
                         {
-                            DoLogout(false);
+                            this.Dispatcher.BeginInvoke(() => DoLogout(false));
                         }
                     });
-            idleTimer.Change(30000, 30000);
+            this.idleTimer.Change(30000, 30000);
         }
 
         /// <summary>
