@@ -165,7 +165,7 @@ namespace WorkBook.Client.Controls
                                     {
                                         // Any Run holding the marker word is taken as a picture;
                                         // the part before the first ';' is used as its Uri.
-                                        if ((inlineItem as Run).Text.Contains("WorkBookBlogImage"))
+                                        if ((inlineItem as Run).Text.Contains("WorkBookBlogImage") && (inlineItem as Run).Text.Contains(";"))
                                         {
                                             string url = (inlineItem as Run).Text;
                                             string urlpath = url.Substring(0, url.IndexOf(';'));

@@ -82,7 +82,7 @@ namespace WorkBook.Client.Controls
                                 {
                                     // A Run holding the marker word is turned back into a 200 by
                                     // 150 picture from the path before the first ';'.
-                                    if ((inlineItem as Run).Text.Contains("WorkBookBlogImage"))
+                                    if ((inlineItem as Run).Text.Contains("WorkBookBlogImage") && (inlineItem as Run).Text.Contains(";"))
                                     {
                                         string Url = (inlineItem as Run).Text;
                                         string url = Url.Substring(0, Url.IndexOf(';'));
