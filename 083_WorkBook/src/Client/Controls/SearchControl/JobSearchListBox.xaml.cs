@@ -43,6 +43,7 @@ namespace WorkBook.Client.Controls.SearchControl
         private SearchDomainContext domainContext = new SearchDomainContext();
 
         string searchText = null;
+        private LoadOperation pendingLoad;
 
         #endregion
 
@@ -104,6 +105,8 @@ namespace WorkBook.Client.Controls.SearchControl
             // characters clear them before the new load.
             if (searchtext.Length == 0 || searchtext.Length >= 3)
             {
+                if (pendingLoad != null && pendingLoad.CanCancel)
+                    pendingLoad.Cancel();
                 //This bit prevents flickering of previous results
                 this.domainContext.QuickSearhJobDatas.Clear();
             }
@@ -114,7 +117,7 @@ namespace WorkBook.Client.Controls.SearchControl
             {
 
                 // Set up the Query and the LoadOperation callback.
-                this.domainContext.Load(this.domainContext.GetQuickSearhJobDataQuery(searchtext, SearchStatus), LoadBehavior.RefreshCurrent, true);
+                pendingLoad = this.domainContext.Load(this.domainContext.GetQuickSearhJobDataQuery(searchtext, SearchStatus), LoadBehavior.RefreshCurrent, true);
             }
             
         }

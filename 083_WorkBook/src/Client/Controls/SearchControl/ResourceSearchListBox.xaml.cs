@@ -19,6 +19,7 @@ namespace WorkBook.Client.Controls.SearchControl
         private string searchText;
         private int _searchStatus;
         private DateTime? _endDate;
+        private LoadOperation pendingLoad;
 
         /// <summary>
         /// Setting the mode reloads right away: date mode searches with empty text, other modes
@@ -108,6 +109,8 @@ namespace WorkBook.Client.Controls.SearchControl
             // before a new load.
             if (searchtext.Length == 0 || searchtext.Length >= 3)
             {
+                if (pendingLoad != null && pendingLoad.CanCancel)
+                    pendingLoad.Cancel();
                 domainContext.QuickSearhResourceDatas.Clear();
             }
 
@@ -115,7 +118,7 @@ namespace WorkBook.Client.Controls.SearchControl
             // cached entities with fresh server values.
             if (searchtext.Length >= 3 || SearchStatus == (int)WorkBookEnums.ResourceSearchHelper.SearchByDate)
             {
-                domainContext.Load(domainContext.GetQuickSearchResourceDataQuery(searchtext, SearchStatus, EndDate),
+                pendingLoad = domainContext.Load(domainContext.GetQuickSearchResourceDataQuery(searchtext, SearchStatus, EndDate),
                     LoadBehavior.RefreshCurrent, true);
             }
         }
