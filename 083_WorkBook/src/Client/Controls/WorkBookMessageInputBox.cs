@@ -267,7 +267,14 @@ namespace WorkBook.Client.Controls
         public System.Threading.Tasks.Task<bool> ShowAsync()
         {
             var tcs = new System.Threading.Tasks.TaskCompletionSource<bool>();
-            this.Closed += (ss, ee) => tcs.SetResult(this.DialogResult != null && this.DialogResult.GetValueOrDefault());
+            // The handler detaches itself, so a box shown again completes only its own task.
+            EventHandler handler = null;
+            handler = (ss, ee) =>
+            {
+                this.Closed -= handler;
+                tcs.SetResult(this.DialogResult != null && this.DialogResult.GetValueOrDefault());
+            };
+            this.Closed += handler;
             this.Show();
             return tcs.Task;
         }
