@@ -31,7 +31,7 @@ namespace WorkBook.Client.Converter
                         bool isEmptyHours = IsDescriptionRequired(currentTimeRegWeekEdit, value.ToString(), out descr);
                         if (isEmptyHours)
                         {
-                            if (descr != null)
+                            if (!string.IsNullOrEmpty(descr))
                             {
                                 return new SolidColorBrush(Colors.Yellow);
                             }
