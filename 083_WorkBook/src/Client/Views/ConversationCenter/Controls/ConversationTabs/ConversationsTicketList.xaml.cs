@@ -30,6 +30,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
     {
         private PagedCollectionView TicketListPCV;
         private ConversationCenterDomainContext domainContext = new ConversationCenterDomainContext();
+        private LoadOperation pendingTicketLoad;
 
         public enum TicketFilter
         {
@@ -71,10 +72,15 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         /// </summary>
         public override void LoadData()
         {
+            // A load still pending for the previous filter is cancelled, so its rows do not arrive
+            // after the clear.
+            if (pendingTicketLoad != null && pendingTicketLoad.CanCancel)
+                pendingTicketLoad.Cancel();
             if (MainPage.Instance.CurrentAccount.PortalUser)
             {
                 this.domainContext.ConversationsTicketViewPortals.Clear();
-                domainContext.Load(domainContext.GetConversationsTicketViewPortalQuery((int)SelectedTicketFilter)).Completed += (s, e) =>
+                pendingTicketLoad = domainContext.Load(domainContext.GetConversationsTicketViewPortalQuery((int)SelectedTicketFilter));
+                pendingTicketLoad.Completed += (s, e) =>
                     {
                         if (this.TicketDataGrid.SelectedIndex < 0 && TicketListPCV.Count > 0)
                             this.TicketDataGrid.SelectedIndex = 0;
@@ -83,7 +89,8 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
             else
             {
                 this.domainContext.ConversationsTicketViews.Clear();
-                domainContext.Load(domainContext.GetConversationsTicketViewQuery((int)SelectedTicketFilter)).Completed += (s, e) =>
+                pendingTicketLoad = domainContext.Load(domainContext.GetConversationsTicketViewQuery((int)SelectedTicketFilter));
+                pendingTicketLoad.Completed += (s, e) =>
                     {
                         if (this.TicketDataGrid.SelectedIndex < 0 && TicketListPCV.Count > 0)
                             this.TicketDataGrid.SelectedIndex = 0;
