@@ -315,10 +315,10 @@ namespace WorkBook.Client.Views.Documents
             Button button = (Button)sender;
             MailImportView import = (MailImportView)button.DataContext;
 
-
+            if (!import.SuggestedJobId.HasValue && !import.SuggestedResourceId.HasValue) return;
             // When a suggested job exists, the mail is archived to it with type 1 and the job id.
-            // Otherwise it is archived with type 2 and the suggested resource id, which must then
-            // have a value or .Value throws.
+            // Otherwise it is archived with type 2 and the suggested resource id; with neither,
+            // the click does nothing.
             domainContext.ArchiveMail(import.MailImportId, (import.SuggestedJobId.HasValue ? 1 : 2),
                 import.SuggestedJobId.HasValue ? import.SuggestedJobId.Value : import.SuggestedResourceId.Value).Completed += (ss, ee) =>
                     {
