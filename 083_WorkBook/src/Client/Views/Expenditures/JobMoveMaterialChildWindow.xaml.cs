@@ -275,13 +275,7 @@ namespace WorkBook.Client.Views.Expenditures
 
         private void SubmitChangesCompleted(object sender, EventArgs e)
         {
-            if (!RIAHelper.CheckError(sender as OperationBase))
-            {
-                if (this.isCheckBoxClicked)
-                {
-                    this.isCheckBoxClicked = false;
-                }
-            }
+            this.isCheckBoxClicked = false;
         }
 
         private void ShowPreviousMoveRecord()
@@ -359,7 +353,7 @@ namespace WorkBook.Client.Views.Expenditures
                     jobMatExpMoveMatTmp.MoveQty = null;
                 }
 
-                // Set before the follow-up calls and cleared once the submit succeeds, so cell
+                // Set before the follow-up calls and cleared once the submit completes, so cell
                 // edits ending meanwhile are ignored.
                 this.isCheckBoxClicked = true;
                 this.SetMoveAllCheckBoxHeader();
