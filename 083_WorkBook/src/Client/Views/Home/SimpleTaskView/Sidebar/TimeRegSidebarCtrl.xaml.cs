@@ -350,11 +350,11 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Sidebar
         #region Time Approval
         private void MultiApprove_Click(object sender, RoutedEventArgs e)
         {
-            // The control stays disabled until the last approval completes or one fails; with one
-            // row or none selected, nothing re-enables it here.
-            this.IsEnabled = false;
-            if (this.TimeEntryDataGrid.SelectedItems.Count > 1)
+            // The control stays disabled until the last approval completes or one fails; with no
+            // row selected, nothing is approved and the control stays enabled.
+            if (this.TimeEntryDataGrid.SelectedItems.Count > 0)
             {
+                this.IsEnabled = false;
                 List<TimeReg> items = this.TimeEntryDataGrid.SelectedItems.Cast<TimeReg>().ToList();
                 TimeApproval(items);
             }
