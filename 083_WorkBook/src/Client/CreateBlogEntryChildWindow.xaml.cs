@@ -150,17 +150,11 @@ namespace WorkBook.Client
                 {
                     this.BlogEntryID = blogEntry.BlogEntryID;
                 }
+            }
 
-                // The result is true even if no entity came back, and then BlogEntryID keeps its
-                // previous value.
-                this.DialogResult = true;
-            }
-            else
-            {
-                // The insert itself succeeded, so the dialog still closes with a true result and
-                // BlogEntryID keeps its previous value.
-                this.DialogResult = true;
-            }
+            // The insert itself succeeded, so the result is true even if this lookup failed or no
+            // entity came back, and then BlogEntryID keeps its previous value.
+            this.DialogResult = true;
         }
 
         /// <summary>

@@ -357,9 +357,9 @@ namespace WorkBook.Client.Controls
             };
         }
 
-        private void GetBlogInfo()
+        private void GetBlogInfo(BlogParentType parentType, int parentID)
         {
-            domainContext.Load(domainContext.GetBlogByParentInfoQuery(this.ParentType, this.ParentID)).Completed += OnGetBlogByParentInfoCompleted;
+            domainContext.Load(domainContext.GetBlogByParentInfoQuery(parentType, parentID)).Completed += OnGetBlogByParentInfoCompleted;
         }
 
         private void NormalBlogEntry()
@@ -371,7 +371,7 @@ namespace WorkBook.Client.Controls
             this.HideBlogEntries();
             this.BlogEntryPreview.DataContext = DataContext;
             this.BlogTagCount.DataContext = DataContext;
-            this.GetBlogInfo();
+            this.GetBlogInfo(this.ParentType, this.ParentID);
             this.BlogEntryPreview.GetBlogEntriesByBlog(this.ParentType, this.ParentID);
             this.BlogTagCount.GetBlogTagCount(this.ParentType, this.ParentID);
             this.SetBlogEntryPreviewWidth();
@@ -489,7 +489,7 @@ namespace WorkBook.Client.Controls
             this.HideBlogEntries();
             this.BlogEntryPreview.DataContext = DataContext;
             this.BlogTagCount.DataContext = DataContext;
-            domainContext.Load(domainContext.GetBlogByParentInfoQuery(BlogParentType.Resource, WebContext.Current.User.UserID)).Completed += OnGetBlogByParentInfoCompleted;
+            this.GetBlogInfo(BlogParentType.Resource, WebContext.Current.User.UserID);
             // This always uses the logged-in user's blog, whatever ParentType and ParentID are.
             // The blog info above is loaded for the same blog.
             this.BlogEntryPreview.GetBlogEntriesByBlog(BlogParentType.Resource, WebContext.Current.User.UserID);

@@ -372,7 +372,8 @@ namespace WorkBook.Client.Controls
 
         void LoadHelpPage_Completed(object sender, EventArgs e)
         {
-            if (!(sender as LoadOperation).HasError)
+            if (!RIAHelper.CheckError(sender as OperationBase, "Warning", "Failed to load help page." + Environment.NewLine
+                        + "Please contact WorkBook administrator!"))
             {
                 WorkBook.Server.Services.Help.HelpPage currentHelpPage = helpContext.HelpPages.FirstOrDefault<WorkBook.Server.Services.Help.HelpPage>();
                 if (currentHelpPage != null)
@@ -449,14 +450,6 @@ namespace WorkBook.Client.Controls
                         HelpPageGrid.Visibility = System.Windows.Visibility.Visible;
                     }
                 }
-            }
-            else
-            {
-                (sender as LoadOperation).MarkErrorAsHandled();
-                WorkBookMessageInputBox.Show("Failed to load help page." + Environment.NewLine
-                        + "Please contact WorkBook administrator!",
-                        "Warning",
-                        MessageBoxButtons.OK);
             }
         }
        

@@ -198,7 +198,6 @@ namespace WorkBook.Client.Controls
                 case Key.Space:
                     break;
 
-                case Key.Up:
                 default:
                     base.OnKeyDown(e);
                     break;

@@ -39,7 +39,6 @@ namespace WorkBook.Client.Converter
         /// <param name="expression">The expression to calculate.</param>
         private string Calculate(object value, string expression )
         {
-            string variableValue = "0";
             object curValue = null;
 
             //Get variables in expression
@@ -48,7 +47,7 @@ namespace WorkBook.Client.Converter
             foreach (string variable in variables)
             {              
                 // A null property is replaced by 0.
-                variableValue = "0";
+                string variableValue = "0";
                 curValue = ReflectionHelper.GetPropertyValue(value, variable);
                 if (curValue != null)
                 {

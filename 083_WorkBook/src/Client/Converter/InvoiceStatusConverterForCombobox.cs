@@ -70,18 +70,9 @@ namespace WorkBook.Client.Converter
             // gives null.
             if (value is JobInvoice)
             {
-                JobInvoice invoice = value as JobInvoice;
-
-                // A numbered invoice gives back its number as text, the same as Convert shows.
-                if (invoice.InvoiceNumber.HasValue)
-                {
-                    return invoice.InvoiceNumber.ToString();
-                }
-                else
-                {
-                    // Without a number, the Stat value is looked up in the enum table by Convert.
-                    return Convert(value, targetType, parameter, culture);
-                }
+                // Gives back what Convert shows: a numbered invoice's number as text, otherwise
+                // the Stat value looked up in the enum table.
+                return Convert(value, targetType, parameter, culture);
             }
             else
                 return null;

@@ -35,7 +35,7 @@ namespace WorkBook.Client.Helper
             var genericRefreshMethod = refreshMethod.MakeGenericMethod(typeof(T));
 			// After a load that succeeds, entities the server no longer returned are detached
 			// locally.
-			Action<LoadOperation<T>> action = loadOperation => { if (!loadOperation.HasError && !loadOperation.IsCanceled) domainContext.Merge(loadOperation); };
+			Action<LoadOperation<T>> action = loadOperation => domainContext.Merge(loadOperation);
 			return (LoadOperation<T>)genericRefreshMethod.Invoke(domainContext, new object[] { entityQuery, LoadBehavior.RefreshCurrent, action, null });
         }
 
@@ -44,6 +44,12 @@ namespace WorkBook.Client.Helper
 			if (loadOperation == null)
 			{
 				throw new ArgumentNullException("loadOperation");
+			}
+
+			// A failed or cancelled load returned nothing to compare with, so nothing is detached.
+			if (loadOperation.HasError || loadOperation.IsCanceled)
+			{
+				return;
 			}
 
 			Type entityType = loadOperation.EntityQuery.EntityType;

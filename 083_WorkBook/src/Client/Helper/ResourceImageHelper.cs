@@ -169,8 +169,7 @@ namespace WorkBook.Client.Helper {
                             lock (sessionLock) {
                                 loadOperationsInProgress.Remove(cacheKey);
                             }
-                        }
-                        if (!operation.HasError && !operation.IsCanceled) {
+                        } else {
                             bool retry = false;
                             BitmapImage bitmap = null;
 

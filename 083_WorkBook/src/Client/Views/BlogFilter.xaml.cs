@@ -67,9 +67,6 @@ namespace WorkBook.Client.Views
         {
             if (e.Key == Key.Enter)
             {
-                // The typed text is copied into the criteria before the search, as on a Search
-                // button click.
-                SearchCriteria.SearchCriteria = searchBlogAutoCompleteBox.Text;
                 SearchBlogEntries();
             }
         }
@@ -79,6 +76,9 @@ namespace WorkBook.Client.Views
         /// </summary>
         private void SearchBlogEntries()
         {
+            // The typed text is copied into the criteria before each search, from Enter or a
+            // Search button click.
+            SearchCriteria.SearchCriteria = searchBlogAutoCompleteBox.Text;
             //verify the text criteria is not empty;
             if (!string.IsNullOrEmpty(searchBlogAutoCompleteBox.Text))
             {
@@ -94,7 +94,6 @@ namespace WorkBook.Client.Views
         }
         private void OnSearchButtonClicked(object sender, System.Windows.RoutedEventArgs e)
         {
-            SearchCriteria.SearchCriteria = searchBlogAutoCompleteBox.Text;
             SearchBlogEntries();
         }
 

@@ -145,18 +145,9 @@ namespace WorkBook.Client.Common.Utilities
 
         public static bool IsOffDay(DateTime checkDate, List<DateTime> listHoliday)
         {
-            bool result = checkDate.DayOfWeek == DayOfWeek.Sunday || checkDate.DayOfWeek == DayOfWeek.Saturday;
-            // An empty holiday list still leaves Saturday and Sunday as off days.
-            if (listHoliday.Count > 0)
-            {
-                // Saturday and Sunday are fixed above. List entries must be midnight values to
-                // match.
-                if (listHoliday.Contains(checkDate.Date))
-                {
-                    result = true;
-                }
-            }
-            return result;
+            // An empty holiday list still leaves Saturday and Sunday as off days. List entries
+            // must be midnight values to match.
+            return listHoliday.Contains(checkDate.Date) || checkDate.DayOfWeek == DayOfWeek.Sunday || checkDate.DayOfWeek == DayOfWeek.Saturday;
         }
 
         public static int SearchForColumnIndex(object sender)

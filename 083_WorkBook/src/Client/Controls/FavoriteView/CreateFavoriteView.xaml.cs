@@ -72,16 +72,7 @@ namespace WorkBook.Client.Controls.FavoriteView
                 // reporting whether or not it succeeded.
                 domainService.SubmitChanges().Completed += (s2, e2) =>
                 {
-                    var p2 = s2 as OperationBase;
-
-                    if (p2.HasError)
-                    {
-                        DialogResult = false;
-
-                        return;
-                    }
-
-                    DialogResult = true;
+                    DialogResult = !(s2 as OperationBase).HasError;
                 };
             };
         }

@@ -170,9 +170,7 @@ namespace WorkBook.Client.Views.DetailedDescription
             }
             // Single() throws unless the batch holds exactly one JobDetail load and one Job load,
             // which is the pair added in OnLoadData.
-            var jobDetailLoad = e.Operations.OfType<LoadOperation<JobDetail>>().Single();
-            if (!jobDetailLoad.HasError && !jobDetailLoad.IsCanceled)
-                this.DomainService.Merge(jobDetailLoad);
+            this.DomainService.Merge(e.Operations.OfType<LoadOperation<JobDetail>>().Single());
 
             var r = e.Operations.OfType<LoadOperation<Job>>().Single();
             if (r.Entities.FirstOrDefault() != null)

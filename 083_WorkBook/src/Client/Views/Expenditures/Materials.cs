@@ -511,37 +511,9 @@ namespace WorkBook.Client.Views.Expenditures
 
                             dlg.Show();
                             break;
-                        // This duplicates MaterialSumaryDataGird_RemovingSelectedRows, so any
-                        // change to the delete rules must be made in both places.
+                        // The same delete as removing the selected rows in the grid.
                         case 3:
-                            var selectedItems = this.MaterialSumaryDataGird.SelectedItems;
-
-                            List<int> deleteIds = new List<int>();
-
-                            switch (this.ShowType)
-                            {
-                                case 1:
-                                    foreach (GetJobExpenseMaterial01AllResult item in selectedItems)
-                                    {
-                                        deleteIds.Add(item.JobMatExpId);
-                                    }
-                                    break;
-                                case 2:
-                                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
-                                case 3:
-                                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
-                                case 4:
-                                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
-                                case 5:
-                                    throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(63743));
-                            }
-
-                            this.domainContext.JobMatExpDeleteSP(deleteIds).Completed += (s2, e2) =>
-                            {
-                                this.LoadDataGrid();
-                            };
-
-
+                            this.MaterialSumaryDataGird_RemovingSelectedRows(null);
                             break;
                         case 4:      
                 

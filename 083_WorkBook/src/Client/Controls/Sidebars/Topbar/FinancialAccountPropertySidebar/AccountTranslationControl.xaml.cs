@@ -60,7 +60,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
 		protected override void OnLoadData(bool isReload)
 		{
 			 this.AccTranslationCustomGrid.CommitEdit();
-			 if (accountDomainContext.IsLoading || accountDomainContext.IsSubmitting)
+			 if (accountDomainContext.IsBusy())
 			 {
 				 reloadPending = true;
 				 return;
@@ -90,8 +90,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
 		private void OnDomainContextPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			IsBusy = accountDomainContext.IsLoading || accountDomainContext.IsSubmitting;
-			if (!accountDomainContext.IsLoading && !accountDomainContext.IsSubmitting
-				&& (e.PropertyName == "IsSubmitting" || e.PropertyName == "IsLoading"))
+			if (!accountDomainContext.IsBusy() && (e.PropertyName == "IsSubmitting" || e.PropertyName == "IsLoading"))
 			{
 				// The context reports the end of an operation before it applies its results, so the
 				// pending submit or reload waits until that is done.

@@ -197,10 +197,9 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
                 {
                     var objname = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(752).FirstOrDefault(x => x.EnumVal == convItem.RefType);
                     convItem.ReferenceName = objname != null ? objname.EnumDescr1 : conv.ObjectReference.ReferenceName;
-                }
-                if (conv.ObjectReference != null)
                     convItem.ContentType = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(789)
                     .FirstOrDefault(x => x.EnumVal == conv.ObjectReference.ContentType).EnumDescr1;
+                }
                 
                 
 

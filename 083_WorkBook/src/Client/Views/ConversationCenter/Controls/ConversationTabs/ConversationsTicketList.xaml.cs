@@ -80,22 +80,17 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
             {
                 this.domainContext.ConversationsTicketViewPortals.Clear();
                 pendingTicketLoad = domainContext.Load(domainContext.GetConversationsTicketViewPortalQuery((int)SelectedTicketFilter));
-                pendingTicketLoad.Completed += (s, e) =>
-                    {
-                        if (this.TicketDataGrid.SelectedIndex < 0 && TicketListPCV.Count > 0)
-                            this.TicketDataGrid.SelectedIndex = 0;
-                    };
             }
             else
             {
                 this.domainContext.ConversationsTicketViews.Clear();
                 pendingTicketLoad = domainContext.Load(domainContext.GetConversationsTicketViewQuery((int)SelectedTicketFilter));
-                pendingTicketLoad.Completed += (s, e) =>
-                    {
-                        if (this.TicketDataGrid.SelectedIndex < 0 && TicketListPCV.Count > 0)
-                            this.TicketDataGrid.SelectedIndex = 0;
-                    };
             }
+            pendingTicketLoad.Completed += (s, e) =>
+                {
+                    if (this.TicketDataGrid.SelectedIndex < 0 && TicketListPCV.Count > 0)
+                        this.TicketDataGrid.SelectedIndex = 0;
+                };
         }
 
 
