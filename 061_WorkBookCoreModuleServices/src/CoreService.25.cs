@@ -158,21 +158,18 @@ namespace WorkBook.Core.Module.Services
 
             var dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
             
-            // This is a lazy query over the loaded list. It is evaluated again by Any() and by the
-            // loop below, and holds only attributes whose DataType is in the formatting list.
+            // This is a lazy query over the loaded list. It is evaluated by the loop below, and
+            // holds only attributes whose DataType is in the formatting list.
             var attributesToFormat = multipleAttributes.Where(x => dataTypesFormatting.Contains(x.DataType));
 
-            if (attributesToFormat.Any())
+            // Each matching attribute is formatted in place, so the list returned below carries
+            // the reformatted default values.
+            foreach (var attribute in attributesToFormat)
             {
-                // Each matching attribute is formatted in place, so the list returned below
-                // carries the reformatted default values.
-                foreach (var attribute in attributesToFormat)
-                {
-                    attribute.DefaultValue = Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
-                        .GetCorrectFormat(
-                            attribute.DefaultValue,
-                            attribute.DataType);
-                }
+                attribute.DefaultValue = Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
+                    .GetCorrectFormat(
+                        attribute.DefaultValue,
+                        attribute.DataType);
             }
 
             return multipleAttributes;

@@ -121,16 +121,15 @@ namespace WorkBook.Core.Module.Services
                             long lastInsertMapId = Db.Insert(materialActivityMap, true);
 
                             //create activitydefault
-                            var activityTypedByIdCurrent = mActivityTyp;
                             // The default copies duration, units and name from the
                             // activity typed row created above.
                             ActivityDefault activityDefault = new ActivityDefault
                             {
-                                ActivityTypedId = activityTypedByIdCurrent.Id,
+                                ActivityTypedId = mActivityTyp.Id,
                                 ActivityId = request.ActivityId.Value,
-                                Duration = activityTypedByIdCurrent.Duration,
-                                DurationUnits = activityTypedByIdCurrent.DurationUnits,
-                                Name = activityTypedByIdCurrent.Name
+                                Duration = mActivityTyp.Duration,
+                                DurationUnits = mActivityTyp.DurationUnits,
+                                Name = mActivityTyp.Name
                             };
                             long lastInsertMapIdDefault = Db.Insert(activityDefault, true);
                         }

@@ -504,8 +504,11 @@ namespace WorkBook.Core.Module.Services
                     throw new WorkBookMessageException(GetMessage(MessageEnum.ERROR_65235), MessageEnum.ERROR_65235);
                 }
             }            
-            // Access is checked on the stored reference and on the reference held in item.Current before anything is written.
-            await CheckCustomCode(item.Original.ReferenceType, item.Original.ReferenceId);
+            // Access is checked on the stored reference (when the patch moves the code) and on the reference held in item.Current before anything is written.
+            if (item.AnyChanged(x => new { x.ReferenceType, x.ReferenceId }))
+            {
+                await CheckCustomCode(item.Original.ReferenceType, item.Original.ReferenceId);
+            }
             await CheckCustomCode(item.Current.ReferenceType, item.Current.ReferenceId);
             await item.Execute(true);     
 

@@ -950,20 +950,16 @@ namespace WorkBook.Core.Module.Services
                 group.Left2 = leftTreeValue ?? 2;
                 group.Right2 = leftTreeValue + 1 ?? 1;
 
+                group.MaterialGroupId = value = (int)await Db.InsertAsync(group, selectIdentity: true);
+
                 if (request.UseCurrency is not null)
                 {
-                    group.MaterialGroupId = value = (int)await Db.InsertAsync(group, selectIdentity: true);
-
                     // Add currency information, if user gave any
                     wbc = new WBCurrency(request.UseCurrency);
                     await Db.UpdateOnlyAsync(() => new MaterialGroupDetail()
                     {
                         CurrencyUnitID = wbc.CurrencyId,
                     }, x => x.MaterialGroupId == value);
-                }
-                else
-                {
-                    group.MaterialGroupId = value = (int)await Db.InsertAsync(group, selectIdentity: true);
                 }
 
                 if (request.DefaultUnit is not null)

@@ -221,9 +221,8 @@ public partial class CurrencyService : WorkBookService
                 // When both currencies share a table, no second row is added; the row just added
                 // for the from-currency is rewritten in place to carry the to-currency id and the
                 // to-rate, so the import yields one row per pair.
-                var row = currRateFrom;
-                row.Rate = newRateTo;
-                row.CurrencyId = currTo.Id;
+                currRateFrom.Rate = newRateTo;
+                currRateFrom.CurrencyId = currTo.Id;
             }
         }
 

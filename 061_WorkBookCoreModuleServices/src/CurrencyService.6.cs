@@ -347,7 +347,7 @@ namespace WorkBook.Core.Module.Services
 				&& x.CurrencyId == currencies[request.ReferenceCurrencyCode].Id
 				&& x.StartDate == request.ValidFrom);
 
-			var existingRates = (await Db.WBSelectAsync(queryRelevantRates).ConfigureAwait(false)).ToList();
+			var existingRates = await Db.WBSelectAsync(queryRelevantRates).ConfigureAwait(false);
 
 			var baseCurrencyRate = request.Rates.SingleOrDefault(x => x.CurrencyCode == request.ReferenceCurrencyCode);
 			if (baseCurrencyRate == null)

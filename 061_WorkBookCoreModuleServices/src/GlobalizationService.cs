@@ -86,7 +86,6 @@ namespace WorkBook.Core.Module.Services
 
     public async Task<List<CountyDTO>> Get(CountiesRequest[] requests)
     {
-      var query = Db.From<CountyDTO>();
       // Requests are split by which ids they carry. A request with neither id adds no condition,
       // so if all requests are like that, every county is returned.
       var both = requests.Where(x => x.CountryId.HasValue && x.CountryStateId.HasValue).ToArray();
@@ -116,7 +115,7 @@ namespace WorkBook.Core.Module.Services
       }
 
       if (!both.Any() && !justState.Any() && !justCountry.Any())
-        results.AddRange(await Db.SelectAsync(query));
+        results.AddRange(await Db.SelectAsync(Db.From<CountyDTO>()));
 
       return results.DistinctBy(x => x.Id).ToList();
     }

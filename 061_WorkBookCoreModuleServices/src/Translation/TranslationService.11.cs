@@ -81,6 +81,9 @@ namespace WorkBook.Core.Module.Services.Translation
             var languages = existingListTransRequest["languages"] as List<ElementListAttributeTranslationWriteModel>;
 
             var translationHtmlVisualizations = new List<TranslationHtmlVisualization>() { highlightEl };
+            // The value set here is used as NavigationText in the goto entries built further
+            // down, so it carries the value from the last language whose layer reached
+            // maxLayer, or stays empty if none did.
             string translation = string.Empty;
             foreach (var translationEntity in languages)
             {
@@ -96,10 +99,6 @@ namespace WorkBook.Core.Module.Services.Translation
                     RelatedElements = new List<RelatedElement>() { }
 
                 };
-
-                // The value set here is used as NavigationText in the goto entries built further
-                // down, so it carries the value from the last language whose layer reached
-                // maxLayer, or stays empty if none did.
 
                 foreach (var layer in llLookups)
                 {
