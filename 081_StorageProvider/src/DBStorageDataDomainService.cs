@@ -474,14 +474,7 @@ namespace StorageProvider
                 }
             }
 
-            if (success)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return success;
         }
 
         /// <summary>

@@ -49,12 +49,10 @@ namespace StorageProvider
                 if (folderPath.Contains(@"\\") || folderPath.Contains(@":\") || string.IsNullOrEmpty(rootFolder))
                     return folderPath;
 
-                if (!string.IsNullOrEmpty(rootFolder) && !folderPath.Contains(rootFolder))
+                if (!folderPath.Contains(rootFolder))
                 {
                     folderPath = Path.Combine(rootFolder, folderPath.Trim(Convert.ToChar(@"\")));
                 }
-                else if (string.IsNullOrEmpty(rootFolder))
-                    throw new Exception();
             }
             catch
             {

@@ -180,9 +180,14 @@ namespace WorkBook.FollowUp.Module.Services
                 .Where(x => x.ConversationId == conversationId && (x.UnsubscribeDate != null || x.RemovedDate != null || x.UnReadPosts == 0 || x.LastRead != null || x.ShowInInbox == false))
                 .WBIn(x => x.ResourceId, notificationSubscribersToActivate));
 
-            // If the conversation has no auto-inserted comment, a new auto-inserted comment is posted.
-            // Otherwise the newest auto-inserted comment is edited.
-            if (!await Db.ExistsAsync(Db.From<ConversationsCommentsDTO>().Where(cc => cc.ConversationId == conversationId && cc.IsAutoInserted == true)))
+            // The newest auto-inserted comment is edited. With none, this yields the default int,
+            // 0, and a new auto-inserted comment is posted.
+            var id = await Db.SingleAsync<int>(Db.From<ConversationsCommentsDTO>()
+                .Where(cc => cc.ConversationId == conversationId && cc.IsAutoInserted == true)
+                .OrderByDescending(cc => cc.Id)
+                .Select(cc => cc.Id));
+
+            if (id == 0)
             {
                 await ResolveAsync(new PutConversationCommentInternalRequest
                 {
@@ -198,12 +203,6 @@ namespace WorkBook.FollowUp.Module.Services
             }
             else
             {
-                // At least one auto-inserted comment exists here, so this yields the newest one's id.
-                var id = await Db.SingleAsync<int>(Db.From<ConversationsCommentsDTO>()
-                    .Where(cc => cc.ConversationId == conversationId && cc.IsAutoInserted == true)
-                    .OrderByDescending(cc => cc.Id)
-                    .Select(cc => cc.Id));
-
                 await ResolveAsync(new ConversationCommentEditInternalRequest
                 {
                     Id = id,

@@ -108,7 +108,6 @@ namespace WorkBook.Jobs.Module.Services
                 if (!resourceProfiles.Contains(resourceid))
                     resourceProfiles.Add(resourceid);
             }
-            List<CapacityProfileCreateRequest> crpr = new List<CapacityProfileCreateRequest>();
 
             // The first request's JobId stands for the whole batch, so requests must not be empty;
             // an empty list throws here.
@@ -119,22 +118,17 @@ namespace WorkBook.Jobs.Module.Services
                 var existingProfile = resourceProfiles.Contains(result.ResourceId);
                 if (!existingProfile)
                 {
-                    crpr.Add(new CapacityProfileCreateRequest
+                    CreateBackgroundWork(new CreateMessageQueueRequest
                     {
-                        ResourceId = result.ResourceId,
-                        ValidFrom = job.StartDate
+                        Request = new CapacityProfileCreateRequest
+                        {
+                            ResourceId = result.ResourceId,
+                            ValidFrom = job.StartDate
+                        },
+                        Verb = "PUT",
+                        ErrorType = CreateTaskErrorType.Rethrow
                     });
                 }
-            }
-
-            foreach (var createRequest in crpr)
-            {
-                CreateBackgroundWork(new CreateMessageQueueRequest
-                {
-                    Request = createRequest,
-                    Verb = "PUT",
-                    ErrorType = CreateTaskErrorType.Rethrow
-                });
             }
         }
         

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using Castle.DynamicProxy;
 using ServiceStack;
 using ServiceStack.Caching;
@@ -28,14 +27,7 @@ namespace WorkBook.RestEngine.Shared.Cache
             // Uses reflection to dispatch to the generic InterceptInternal, closed over the
             // target's runtime type.
             var method = GetInterceptInternalMethod(invocation.TargetType);
-            try
-            {
-                method.Invoke(this, new object[] { invocation });
-            }
-            catch (TargetInvocationException ex) when (ex.InnerException != null)
-            {
-                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
+            method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, new object[] { invocation }, null);
         }
 
         private static Type GetCachingInterceptionType(Type cachedObjectType)

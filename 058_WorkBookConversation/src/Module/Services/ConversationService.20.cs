@@ -243,13 +243,8 @@ public partial class ConversationService : WorkBookService
 
         int? userResourceId = null;
         int accessRole;
-        if (!sharePoints)
-        {
-            var otherUs = await Db.LoadSelectAsync<User>(x => x.ResourceId == request.CreatedBy);
-            var o = otherUs.FirstOrDefault();
-            if (o != null)
-                userResourceId = o.ResourceId;
-        }
+        if (!sharePoints && await Db.ExistsAsync<User>(x => x.ResourceId == request.CreatedBy))
+            userResourceId = request.CreatedBy;
 
         if (request.Id.GetValueOrDefault() > 0 || string.IsNullOrEmpty(request.PublicToken))
         {

@@ -82,19 +82,10 @@ public partial class ConversationService
 	{
 		if (request == null) throw new ArgumentNullException("request");
 
-		await SetCommentVisibility(request.ConversationId, request.CommentId, async (comment) =>
+		await SetCommentVisibility(request.ConversationId, request.CommentId, (comment) =>
 		{
 			comment.HiddenDate = DateTime.UtcNow;
 			comment.HiddenByResourceId = UserSession.UserId;
-
-			// Passes only the changed columns, so other fields of the comment keep their stored
-			// values.
-			await Db.ParameterizeUpdateAsync<ConversationsCommentsDTO>(new
-			{
-				comment.Id,
-				comment.HiddenDate,
-				comment.HiddenByResourceId
-			}, null, true);
 		});
 
 		return true;
@@ -104,25 +95,18 @@ public partial class ConversationService
 	{
 		if (request == null) throw new ArgumentNullException("request");
 
-		await SetCommentVisibility(request.ConversationId, request.CommentId, async (comment) =>
+		await SetCommentVisibility(request.ConversationId, request.CommentId, (comment) =>
 		{
 			// The loaded comment is cleared as well, so the broadcast afterwards carries the shown
 			// state.
 			comment.HiddenDate = null;
 			comment.HiddenByResourceId = null;
-
-			await Db.ParameterizeUpdateAsync<ConversationsCommentsDTO>(new
-			{
-				comment.Id,
-				comment.HiddenDate,
-				comment.HiddenByResourceId
-			}, null, true);
 		});
 
 		return true;
 	}
 
-	private async Task SetCommentVisibility(int conversationId, int commentId, Func<ConversationsCommentsDTO, Task> callback)
+	private async Task SetCommentVisibility(int conversationId, int commentId, Action<ConversationsCommentsDTO> callback)
 	{
 		// Portal users are refused before any lookup, so they get this message even for an unknown
 		// conversation or comment.
@@ -137,7 +121,16 @@ public partial class ConversationService
 
 		if (comment == null) throw new WorkBookMessageException("Please provide a valid comment Id.");
 
-		await callback(comment);
+		callback(comment);
+
+		// Passes only the changed columns, so other fields of the comment keep their stored
+		// values.
+		await Db.ParameterizeUpdateAsync<ConversationsCommentsDTO>(new
+		{
+			comment.Id,
+			comment.HiddenDate,
+			comment.HiddenByResourceId
+		}, null, true);
 
 		// Hiding or showing can change which comment counts as the latest, so the stored
 		// last-comment data is refreshed before anyone is notified.

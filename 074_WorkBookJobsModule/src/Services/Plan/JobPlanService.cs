@@ -257,16 +257,13 @@ public partial class JobPlanService : WorkBookService
             }
             catch (Exception ex)
             {
+                var message = ex.Message;
                 if (ex is HttpError httpError && httpError.Headers.ContainsKey("ErrorId") && int.TryParse(httpError.Headers["ErrorId"], out var errorId))
                 {
                     var prefix = "###" + errorId + "¤¤¤";
-                    var message = ex.Message.Substring(prefix.Length).Trim();
-                    msgs.Add(GetMessage(MessageEnum._66795_CouldNotDeleteTask, tasks[i].Id.ToString(), message));
+                    message = ex.Message.Substring(prefix.Length).Trim();
                 }
-                else
-                {
-                    msgs.Add(GetMessage(MessageEnum._66795_CouldNotDeleteTask, tasks[i].Id.ToString(), ex.Message));
-                }
+                msgs.Add(GetMessage(MessageEnum._66795_CouldNotDeleteTask, tasks[i].Id.ToString(), message));
             }
         }
         
