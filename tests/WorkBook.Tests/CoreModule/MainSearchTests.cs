@@ -20,32 +20,22 @@ namespace WorkBook.Tests.CoreModuleServices;
 [Collection(ModuleHostCollection.Name)]
 public class MainSearchTests
 {
-    /// <summary>The job access query the search resolves last (the jobs module is not joined here): every job.</summary>
-    public class JobAccessQuery : Service
+    /// <summary>The job and resource access queries the searches resolve last (those modules are not joined here): every job, every resource.</summary>
+    public class AccessQueries : Service
     {
         public SqlExpression<Job> Get(JobSqlExpressionRequest request) => Db.From<Job>();
-    }
-
-    private sealed class JobAccessQueryPlugin : IPlugin
-    {
-        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobAccessQuery));
-    }
-
-    /// <summary>The resource query the resource search resolves last (the resources module is not joined here): every resource.</summary>
-    public class ResourceAccessQuery : Service
-    {
         public SqlExpression<Resource> Get(ResourceSQLExpressionRequest request) => Db.From<Resource>();
     }
 
-    private sealed class ResourceAccessQueryPlugin : IPlugin
+    private sealed class AccessQueriesPlugin : IPlugin
     {
-        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(ResourceAccessQuery));
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(AccessQueries));
     }
 
     [Fact]
     public async Task A_job_search_for_open_jobs_narrows_the_jobs_of_the_period_to_those_below_the_closed_status()
     {
-        using var host = new ModuleTestHost(new CoreModule(), new JobAccessQueryPlugin());
+        using var host = new ModuleTestHost(new CoreModule(), new AccessQueriesPlugin());
         host.Connection.Answer = c => RecordingConnection.Table(new[] { "JobID" }, new object[] { 5 }, new object[] { 6 });
 
         var ids = await host.SendAsync<List<int>>(new MainSearchRequest { Id = 2, FromDate = new DateTime(2026, 1, 1), ShowOpen = true, ShowClosed = false }, "POST");
@@ -61,7 +51,7 @@ public class MainSearchTests
     [Fact]
     public async Task A_resource_search_whose_text_matches_no_resource_finds_none()
     {
-        using var host = new ModuleTestHost(new CoreModule(), new ResourceAccessQueryPlugin());
+        using var host = new ModuleTestHost(new CoreModule(), new AccessQueriesPlugin());
         host.Connection.Answer = c => c.CommandText.Contains("LIKE") ? null : RecordingConnection.Table(new[] { "RessId" }, new object[] { 5 });
 
         var ids = await host.SendAsync<List<int>>(new MainSearchRequest { Id = 3, SearchString = "Nobody" }, "POST");

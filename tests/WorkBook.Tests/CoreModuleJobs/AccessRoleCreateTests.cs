@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleJobs;
 
-/// <summary>061's access role insert (AccessService.3.cs), run through AccessService as CoreModule registers it.</summary>
+/// <summary>061's access role insert and update (AccessService.3.cs), run through AccessService as CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class AccessRoleCreateTests
 {
@@ -43,6 +43,21 @@ public class AccessRoleCreateTests
 
         await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<ApplicationAccessRole>(new ApplicationAccessCreate { Name = "Root", UserType = 0 }, "PUT"));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
+    }
+
+    [Fact]
+    public async Task A_stored_system_admin_role_is_not_overwritten_by_a_request_naming_another_user_type()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Session.Roles.Add("1");
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("\"ApplicationAccessRole\"")
+            ? RecordingConnection.Table(new[] { "Id", "Name", "UserType" }, new object[] { 7, "System admins", 0 })
+            : null;
+
+        await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<ApplicationAccessRole>(
+            new ApplicationAccessRole { Id = 7, Name = "Advanced users", UserType = 2 }, "POST"));
+
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink
