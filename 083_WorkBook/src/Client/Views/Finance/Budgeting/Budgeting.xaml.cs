@@ -126,8 +126,8 @@ namespace WorkBook.Client.Views.Finance.Budgeting
             if (!RIAHelper.CheckError(sender as OperationBase) && domainContext.FinanceBudgets.Count() > 0)
             {
                 // Keeps the previous selection across reloads, falling back to the first budget on
-                // the first load.
-                this.FinanceBudgetGrid.SelectedItem = this.CurrentBudget == null ? domainContext.FinanceBudgets.First() : this.CurrentBudget;
+                // the first load or when the previous budget is no longer in the list.
+                this.FinanceBudgetGrid.SelectedItem = (this.CurrentBudget == null ? null : domainContext.FinanceBudgets.FirstOrDefault(f => f.FbId == this.CurrentBudget.FbId)) ?? domainContext.FinanceBudgets.First();
                 if (isAddNew)
                 {
                     // After create or duplicate, the id returned by the server overrides the kept
