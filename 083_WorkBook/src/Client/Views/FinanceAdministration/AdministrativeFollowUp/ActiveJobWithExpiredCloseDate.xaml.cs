@@ -143,6 +143,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
             string[] parts = (sender as MenuItem).Tag.ToString().Split('_');
             int status = Int32.Parse(parts[0]);
             int jobId = Int32.Parse(parts[1]);
+            object targetContext = dataContext;
+            PropertyInfo targetProperty = property;
             JobHelper.ChangeJobStatus(jobId, status,
                (ss) =>
                {
@@ -150,11 +152,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
                    // server actually applied.
                    if (ss is bool && (bool)ss)
                    {
-                       property.SetValue(dataContext, status, null);
+                       targetProperty.SetValue(targetContext, status, null);
                    }
                    else if (ss is JobHelper.JobStatusEnum)
                    {
-                       property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                       targetProperty.SetValue(targetContext, (int)(JobHelper.JobStatusEnum)ss, null);
                    }
                });
         }
