@@ -98,7 +98,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 
             // An empty date picker falls back to DateTime.MinValue, so an empty "to" date hides
             // every row.
-            if (view.LogDate < wbFromDate.SelectedDate.GetValueOrDefault(DateTime.MinValue) || view.LogDate > wbToDate.SelectedDate.GetValueOrDefault(DateTime.MinValue))
+            if (view.LogDate < wbFromDate.SelectedDate.GetValueOrDefault(DateTime.MinValue) || (wbToDate.SelectedDate.HasValue ? view.LogDate >= wbToDate.SelectedDate.Value.Date.AddDays(1) : view.LogDate > DateTime.MinValue))
                 return false;
 
             // Rows without a CompId are always shown; other rows must belong to the current
