@@ -33,6 +33,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
             // The grid binds to the context's entity set, so each Refresh updates the grid in
             // place.
             MainGrid.ItemsSource = domainContext.JobListTicketCoupons;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
 			
 		}
         /// <summary>
@@ -142,15 +143,17 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
             var messageJobID = ((MenuItem)sender).Tag.ToString().Split('_');
             int jobStatus = int.Parse(messageJobID[0]);
             int jobID = int.Parse(messageJobID[1]);
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobID, jobStatus, (ss) =>
             {
                 if (ss != null && ss is bool && (bool)ss)
                 {
-                    property.SetValue(dataContext, jobStatus, null);
+                    rowProperty.SetValue(rowContext, jobStatus, null);
                 }
                 else if (ss != null && ss is JobHelper.JobStatusEnum)
                 {
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
             });
         }
