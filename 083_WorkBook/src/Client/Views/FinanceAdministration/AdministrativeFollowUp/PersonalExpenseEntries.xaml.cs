@@ -70,13 +70,14 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 
 		private void OnApproveCurrentRecordClick(object sender, RoutedEventArgs e)
 		{
-			// The focused row only serves as a guard; approval covers every selected row.
+			// The focused row only serves as a guard; approval covers every selected row awaiting approval.
 			var currentApproval = wbDataGrid.SelectedItem as GetAdminFollowUpPersonalExpenseEntryResult;
 			if (currentApproval != null)
 			{
 				List<int> approvalIds = new List<int>();
 				foreach (GetAdminFollowUpPersonalExpenseEntryResult gar in wbDataGrid.SelectedItems)
-				    approvalIds.Add(gar.RecID);
+				    if (gar.ApprovalStatus == 20)
+				        approvalIds.Add(gar.RecID);
 
 				// The 2 is passed as is to MultiApprove, and the grid reloads once the call
 				// completes.
@@ -205,8 +206,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 			var approvaleditem = wbDataGrid.SelectedItem as GetAdminFollowUpPersonalExpenseEntryResult;
 			if (approvaleditem != null)
 			{
-				// Approve is enabled only while the focused row has status 20, yet a click still
-				// approves every selected row.
+				// Approve is enabled only while the focused row has status 20, and a click
+				// approves every selected row with status 20.
 				btnApprove.IsEnabled = approvaleditem.ApprovalStatus == 20;
 				
 
