@@ -32,7 +32,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             {
                 if (currentPosition == data.Length - 1)
                 {
-                    currentPosition++;
+                    startSeparatorPosition = data.Length;
                     return "\"";
                 }
                 // The closing quote is searched from the character after the opening one, so an
