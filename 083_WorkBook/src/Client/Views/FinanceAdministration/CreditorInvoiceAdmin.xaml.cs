@@ -184,7 +184,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             string creditor = null;
             // SelectedValue 0 is the "all creditors" entry set after loading; any other value
             // filters by the selected account's ArpAccNo.
-            if ((int)this.CreditorComboBox.SelectedValue != 0)
+            if (this.CreditorComboBox.SelectedValue != null && (int)this.CreditorComboBox.SelectedValue != 0)
             {
                 creditor = (this.CreditorComboBox.SelectedItem as CreditorArpAccount).ArpAccNo;
             }
