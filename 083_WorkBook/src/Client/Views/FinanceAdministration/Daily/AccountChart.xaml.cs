@@ -318,7 +318,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             }
             // Opening a new-account dialog from the main page for this page's URI runs the same
             // flow as the New button.
-            MainPage.Instance.OpenNewDialogEvent += Instance_OpenNewDialogEvent;
+            this.Loaded += (s, e) =>
+            {
+                MainPage.Instance.OpenNewDialogEvent -= Instance_OpenNewDialogEvent;
+                MainPage.Instance.OpenNewDialogEvent += Instance_OpenNewDialogEvent;
+            };
+            this.Unloaded += (s, e) => { MainPage.Instance.OpenNewDialogEvent -= Instance_OpenNewDialogEvent; };
 
             finAccountPeriodBalancePage.selectedDateHasChanged += finAccountPeriodBalancePage_SelectedDateHasChanged;
 
