@@ -34,7 +34,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private BatchLoader loader;
         private AccountChartDomainContext domainContext = new AccountChartDomainContext();
         private string newAccountNumber;
-        private DateTime currentDateTime;
+        private DateTime appliedFromDate;
+        private DateTime appliedToDate;
         private FinAccPropertySidebar accSidebar;
         #endregion
 
@@ -59,7 +60,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         public AccountChartList()
         {
             this.InitializeComponent();
-            currentDateTime = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Local);
+            appliedFromDate = appliedToDate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Local);
 
             this.loader = new BatchLoader(this.domainContext);
             this.domainContext.PropertyChanged += this.OnDomainContextPropertyChanged;
@@ -848,18 +849,17 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             // A cleared picker is reset to the last applied date and nothing is reloaded.
             if (!senderObject.SelectedDate.HasValue)
             {
-                senderObject.SelectedDate = currentDateTime;
+                senderObject.SelectedDate = senderObject == FromDatePicker ? appliedFromDate : appliedToDate;
                 senderObject.Background = new SolidColorBrush(Colors.White);
                 return;
             }
             else
             {
                 // The balances reload only when the picked date differs from the last one applied.
-                // The same currentDateTime is shared by both pickers, so picking the same date in
-                // the other picker does not reload.
-                if (currentDateTime != senderObject.SelectedDate.Value)
+                // Each picker keeps its own last applied date.
+                if ((senderObject == FromDatePicker ? appliedFromDate : appliedToDate) != senderObject.SelectedDate.Value)
                 {
-                    currentDateTime = senderObject.SelectedDate.Value;
+                    if (senderObject == FromDatePicker) { appliedFromDate = senderObject.SelectedDate.Value; } else { appliedToDate = senderObject.SelectedDate.Value; }
                     // The grid is unbound while the reload runs, and OnFinAccountBalanceRS binds
                     // it again after a successful load.
                     domainContext.FinanceAccountBalances.Clear();
