@@ -225,6 +225,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 // The change handler reads the basic settings control's account, so this
                 // assignment decides which account gets saved.
                 this.creditorPropertySidebar.creditorBasicSettingsControl.CurrentAccount = account;
+                account.PropertyChanged -= CurrentAccount_PropertyChanged;
                 this.creditorPropertySidebar.creditorBasicSettingsControl.CurrentAccount.PropertyChanged +=
                     CurrentAccount_PropertyChanged;
                 this.creditorPropertySidebar.creditorOtherSettingsControl.DataContext = this.creditorPropertySidebar.creditorOtherSettingsControl.CurrentAccount;
