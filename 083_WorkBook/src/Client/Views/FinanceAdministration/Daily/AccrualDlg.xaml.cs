@@ -389,8 +389,13 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
 
         private void GetAccrualSuggestion()
         {
-            // Refresh replaces the grid rows with the server's suggestion. accrualMonths.Value
-            // throws if the months box is empty.
+            // Refresh replaces the grid rows with the server's suggestion. Nothing is requested
+            // if the months box is empty.
+            if (!this.accrualMonths.HasValue)
+            {
+                return;
+            }
+
             domainContext.Refresh(domainContext.GetAccrualSuggestionQuery(0, vendInvDtlId, this.accrualMonths.Value, FirstPeriodDate)).Completed += (ss, ee) =>
             {
                 if (domainContext.AccrualDetails.Count > 0)
