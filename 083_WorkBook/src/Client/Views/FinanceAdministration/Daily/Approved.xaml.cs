@@ -472,9 +472,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                             });
                     };
 
-                    // debtorAction(0) assumes at least one group exists. If every item lacks an
-                    // ArpAccId, ElementAt(0) throws and completedAction never runs.
-                    debtorAction(0);
+                    // With no groups, for example when every item lacks an ArpAccId, there is
+                    // nothing to send and completedAction runs at once.
+                    if (debtorsTotal == 0) completedAction();
+                    else debtorAction(0);
                 });
             }
         }
