@@ -153,6 +153,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 arpMiscCheque.CompId = this.CompanyId;
                 arpMiscCheque.IsCancled = false;
 
+                domainContext.RejectChanges();
                 domainContext.ArpMiscCheques.Add(arpMiscCheque);
                 this.domainContext.SubmitChanges().Completed += new EventHandler(OnAddNewArpMiscChequeCompleted);
             }
@@ -218,6 +219,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             ValidationHelper.Validate(this.CheckbookAutoCompleteComboBox, this.CheckbookAutoCompleteComboBox.SelectedItem == null, "Checkbook is required.", ref isValid);
             ValidationHelper.Validate(this.AmountTextBox, string.IsNullOrEmpty(this.AmountTextBox.Text.Trim()), "Amount is required.", ref isValid);
             ValidationHelper.Validate(this.CountryAutoCompleteComboBox, this.CountryAutoCompleteComboBox.SelectedItem == null, "Country is required.", ref isValid);
+            ValidationHelper.Validate(this.CreditorLookupAutoCompleteComboBox, this.CreditorLookupAutoCompleteComboBox.SelectedItem == null && !domainContext.Accounts.Any(a => a.ArpAccId == miscCreditorArpAccId), "Creditor is required.", ref isValid);
 
             if (!string.IsNullOrEmpty(this.JobNoTextBox.Text.Trim()))
             {
