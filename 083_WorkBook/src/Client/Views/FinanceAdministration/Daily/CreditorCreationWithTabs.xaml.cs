@@ -330,7 +330,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     DialogResult = false;
                     break;
                 case Key.Enter:
-                    CreateNewCreditor();
+                    OKButton_Click(sender, null);
                     break;
             }
         }
@@ -534,7 +534,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 {
                     CmbPaymentMethod.SelectedValue = defaultSelectedPaymentMethod;
                     // Negative method ids are replaced with 0 after selection.
-                    if ((int)CmbPaymentMethod.SelectedValue < 0)
+                    if ((int?)CmbPaymentMethod.SelectedValue < 0)
                     {
                         CmbPaymentMethod.SelectedValue = 0;
                     }
