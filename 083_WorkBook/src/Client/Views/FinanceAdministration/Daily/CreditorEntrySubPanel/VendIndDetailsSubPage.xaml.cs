@@ -1056,8 +1056,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                 CreditorInvoiceEntryDetailDataGrid.CancelEdit();
                     if (SelectedSubRow() != null)
                     {
-                        domainContext.VendInvDtls.Remove(SelectedSubRow());
-                        domainContext.SubmitChanges();
+                        CreditorInvoiceEntryDetailDataGrid_RemovingSelectedRows(new[] { SelectedSubRow() });
 
                     }
                     break;
@@ -1360,7 +1359,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                 SalesTaxEditDialog.Closed += (s6, e6) =>
                 {
                     // The forced reload also refreshes the reference lists, not only the lines.
-                    if (SalesTaxEditDialog.DialogResult.Value)
+                    if (SalesTaxEditDialog.DialogResult == true)
                     {
                         this.LoadData(LoadDataOperationArgs.ForceLoad);
                     }
