@@ -139,7 +139,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                         if (Math.Abs(DtlVoucher.AmtTotCurr.Value - taxAmountTotal) > 0 && Math.Abs(taxAmountTotal) / Math.Abs(DtlVoucher.AmtTotCurr.Value - taxAmountTotal) > 1)
                         {
                             // more than 50% of the tax amount
-                            if (Math.Abs(taxAmountTotal) > Math.Abs(DtlVoucher.AmtTotCurr.Value / 2))
+                            if (Math.Abs(taxAmountTotal) > Math.Abs(DtlVoucher.AmtTotCurr.Value))
                             {
                                 parentObj.taxamount -= (taxAmountTotal - DtlVoucher.AmtTotCurr.Value);
                                 taxAmountTotal = DtlVoucher.AmtTotCurr.Value;
@@ -234,7 +234,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                             {
                                 item.TaxRate = 0;
                             }
-                            else if (calcTaxRates > 1)
+                            else if (calcTaxRates > 1 && ctr2 != 0)
                             {
                                 item.TaxRate = (item.TaxRate / ctr2) * (rateRemainder);
                             }
