@@ -701,11 +701,13 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     // is later stapled and linked to the invoice.
                     fileName += Path.GetExtension(attachedVoucherFileInfo.Name);//Add existing extension.
 
-                    // With no archive path, a message is shown and the dialog is not closed on
-                    // this path.
+                    // With no archive path, a message is shown and nothing is uploaded; the dialog
+                    // still closes as successful, because the invoice already exists.
                     if (string.IsNullOrEmpty(MainPage.Instance.CurrentCompany.VoucherFileArchivePath))
                     {
                         WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(64350), "WorkBook");
+                        this.DialogResult = true;
+                        this.IsEnabled = true;
                     }
                     else
                     {
