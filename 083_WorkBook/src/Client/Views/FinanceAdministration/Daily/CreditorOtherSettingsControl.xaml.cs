@@ -145,12 +145,17 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             batchLoader.Execute(null);
         }
         BatchLoader batchLoader;
+        private LoadOperation _payModeListLoad;
         /// <summary>
         /// Refills the payment method list for the selected payment definition. The list is emptied
         /// even when nothing is selected, so no methods show until a definition is picked.
         /// </summary>
         public void LoadDataCustom()
         {
+                if (_payModeListLoad != null && _payModeListLoad.CanCancel)
+                {
+                    _payModeListLoad.Cancel();
+                }
                 DomainContext.PayModeLists.Clear();
                 PayModeCr t = PaymentDefinitionWBAcb.SelectedItem as PayModeCr;
                 if (t == null)
@@ -159,7 +164,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 }
                 else
                 {
-                    DomainContext.Load(DomainContext.GetPayModeListByPayModeQuery(t.PayModeId)).Completed += (s2, e2) =>
+                    _payModeListLoad = DomainContext.Load(DomainContext.GetPayModeListByPayModeQuery(t.PayModeId));
+                    _payModeListLoad.Completed += (s2, e2) =>
                     {
                         // Rebinds after the load in case ItemsSource was replaced in the meantime.
                         PaymentMethodWBAcb.ItemsSource = DomainContext.PayModeLists;
