@@ -406,8 +406,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 postingdate = dateTime;
             else
                 postingdate = this.DatePickerDate;
-            // Nothing is refreshed when no child line is selected. That includes a date change
-            // from the DatePickerDate setter.
+            // With no child line selected, the child lines are reloaded for the selected parent
+            // row. That includes a date change from the DatePickerDate setter.
             if (this.EliminationChildDatagrid.SelectedItem != null)
             {
                 var selectItem = EliminationChildDatagrid.SelectedItem as ArpTransEqList;
@@ -419,6 +419,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     {
                         UpdateChildGridReadOnly();
                     };
+            }
+            else
+            {
+                this.GetEliminationParentDataGrid();
+                this.GetEliminationChildDataGrid();
             }
         }
 
