@@ -311,9 +311,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             switch (e.Key)
             {
                 case Key.Escape: this.DialogResult = false; break;
-                // Enter calls CreateNewAccount directly, so the VAT-code check in OKButton_Click
-                // does not run on this path.
-                case Key.Enter: CreateNewAccount(); break;
+                // Enter runs the same path as the OK button, including the VAT-code check in
+                // OKButton_Click.
+                case Key.Enter: OKButton_Click(sender, null); break;
             }
         }
 
@@ -545,7 +545,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     this.CmbPaymentMethod.SelectedValue = defaultSelectedPaymentMethod;
 
                     // A negative remembered method id is replaced by 0.
-                    if ((int)this.CmbPaymentMethod.SelectedValue < 0)
+                    if ((int?)this.CmbPaymentMethod.SelectedValue < 0)
                         this.CmbPaymentMethod.SelectedValue = 0;
                 }
             }
