@@ -65,6 +65,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.Import
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
