@@ -118,6 +118,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 this.InvoiceDateEndDatePicker.SelectedDate = SettingHelper.GetAppSetting<DateTime>("InvoiceDateEndUserSetting");
             }
 
+            this.invoiceDateBegin = this.InvoiceDateBeginDatePicker.SelectedDate;
+            this.invoiceDateEnd = this.InvoiceDateEndDatePicker.SelectedDate;
+
             // Keeps IsBusy in step with the loading and submitting state of the domain context.
             this.domainContext.PropertyChanged += new PropertyChangedEventHandler(DomainContext_PropertyChanged);
 
