@@ -29,8 +29,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             string imageUri = "";
-            // A value that is not a Boolean leaves imageUri empty, so the resource lookup below
-            // gets an empty relative Uri.
+            // A value that is not a Boolean leaves imageUri empty, and no image is shown.
             if (value is Boolean)
             {
                 if ((Boolean)value)
@@ -41,6 +40,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 {
                     imageUri = "WorkBook.SharedResources;component/Resources/checkbox_unchecked_16.png";
                 }
+            }
+            if (imageUri.Length == 0)
+            {
+                return null;
             }
             var image = new BitmapImage();
             // Both image paths point into the shared resources assembly, so that assembly must
