@@ -15,6 +15,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 // using WorkBook.Client.Views.JobBook.Schedular.Dialogs; (namespace held by no part)
 // using WorkBook.UI.Controls.CustomControls.Helper; (namespace held by no part)
 using System.Windows.Controls.Primitives;
+using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {
@@ -73,8 +74,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             BatchLoader Batch = new BatchLoader(domainContext);
             // Clears old customers so a reload does not mix them with the new results.
             domainContext.Custs.Clear();
-            // The three manager lists all read domainContext.RessWithJobs after their own query
-            // completes, so each list shows whatever that entity set holds at that moment.
+            domainContext.RessWithJobs.Clear();
+            // The three manager lists each read only the entities returned by their own query
+            // when it completes.
             Batch.Add(domainContext.GetFinanceForSideBarQuery(), OnGetFinanceListQueryCompleted,true);
             Batch.Add(domainContext.GetAccountForSideBarQuery(), OnGetAccountListQueryCompleted,true);
             Batch.Add(domainContext.GetProjectForSideBarQuery(), OnGetProjectListQueryCompleted,true);
@@ -146,7 +148,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private void OnGetProjectListQueryCompleted(object sender, System.EventArgs e)
         {
             List<WorkBook.Server.Services.FinanceAdministrator.RessWithJob> result = new List<RessWithJob>();
-            result = domainContext.RessWithJobs.ToList();
+            result = ((LoadOperation<RessWithJob>)sender).Entities.ToList();
             // Id 0 with "<All>" is the no-filter entry selected by the setter below.
             result.Insert(0, new WorkBook.Server.Services.FinanceAdministrator.RessWithJob() { RessID = 0, RessNavn = "<All>" });
             ProjectManagerWBA.ItemsSource = result;
@@ -155,7 +157,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private void OnGetAccountListQueryCompleted(object sender, System.EventArgs e)
         {
             List<WorkBook.Server.Services.FinanceAdministrator.RessWithJob> result = new List<RessWithJob>();
-            result = domainContext.RessWithJobs.ToList();
+            result = ((LoadOperation<RessWithJob>)sender).Entities.ToList();
             result.Insert(0, new WorkBook.Server.Services.FinanceAdministrator.RessWithJob() { RessID = 0, RessNavn = "<All>" });
             AccountManagerWBA.ItemsSource = result;
             AccountManagerId = 0;
@@ -163,7 +165,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private void OnGetFinanceListQueryCompleted(object sender, System.EventArgs e)
         {
             List<WorkBook.Server.Services.FinanceAdministrator.RessWithJob> result = new List<RessWithJob>();
-            result = domainContext.RessWithJobs.ToList();
+            result = ((LoadOperation<RessWithJob>)sender).Entities.ToList();
             result.Insert(0, new WorkBook.Server.Services.FinanceAdministrator.RessWithJob() { RessID = 0, RessNavn = "<All>" });
             FinanceManagerWBA.ItemsSource = result;
             FinanceManagerId = 0;
