@@ -26,6 +26,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily {
 
                     // The returned value is shown as is; a lookup that fails leaves no value to
                     // show.
+                    if(operation.Value == null)
+                        return;
                     theClass.txtUser.Text = operation.Value.ToString();
                 };
             }));
