@@ -138,6 +138,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             // Adding import data entities to the context changes HasChanges. This flag stops
             // DataSourceChanged from starting a second submit on top of the one below.
             DisableAutomaticUpdate = true;
+            bool succeeded = false;
             try
             {
                 string bulk;
@@ -160,20 +161,28 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 // server reads data that has already been stored for this ImportId.
                 so.Completed += (object innerSender, EventArgs arg) =>
                 {
+                    if (so.HasError)
+                        return;
                     ctx.FinJournalFileImportTextFile(CurrentItem.ImportId, 0);
                 };
 
-
+                succeeded = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The rows added before the failure are taken out again, so a retry does not
+                // submit them twice.
+                foreach (var data in ctx.FinJournalFileImportDatas.Where(d => d.EntityState == EntityState.New).ToList())
+                    ctx.FinJournalFileImportDatas.Remove(data);
+                WorkBookMessageInputBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxType.Error);
             }
             finally
             {
-                // The window always closes with a true result, even if building or submitting the
-                // rows threw.
+                // The window closes with a true result only if building and submitting the rows
+                // did not throw.
                 DisableAutomaticUpdate = false;
-                this.DialogResult = true;
+                if (succeeded)
+                    this.DialogResult = true;
             }
         }
 
