@@ -68,9 +68,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
         public FileImport(StreamReader filestream)
         {
-            // This clears the shared default, so a list returned by an earlier instance is emptied
-            // too.
-            ImportList.Clear();
+            ImportList = new ObservableCollection<ImportRow>();
             SkipLines = 0;
             FieldSeparator = ",";
             this.Reader = filestream;
