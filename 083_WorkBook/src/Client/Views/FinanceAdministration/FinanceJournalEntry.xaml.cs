@@ -838,7 +838,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     }
                 }
 
-                if (updatedItem.EntryType == 0)
+                if (updatedItem.OffEntryType == 0)
                 {
                     FinJournalEntryAccount chngitem2 = domainContext.FinJournalEntryAccounts
                         .FirstOrDefault(x => x.AccNo == updatedItem.OffAccNo && x.CompId == updatedItem.CompId && x.EntryType == 0);
@@ -2001,6 +2001,8 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 if (file != null)
                 {
                     List<FinJournalEntry> selectedRows = FinJournalEntryDataGrid.SelectedItems.Cast<FinJournalEntry>().ToList();
+                    if (selectedRows.Count == 0)
+                        return;
                     foreach (FinJournalEntry row in selectedRows)
                     {
                         if (row.VoucherFileName != null && row.IsBooked)
