@@ -39,6 +39,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
         private DataExportType dataExportType;
         private DevExpress.Spreadsheet.DocumentFormat documentFormat;
         private bool showHeader;
+        private bool savePending;
 
 
         private int dataExpId;
@@ -523,6 +524,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
             // The page is busy while the context is loading or submitting. OnSaveChanges relies on
             // this flag to avoid overlapping submits.
             this.IsBusy = this.DataExportDomainContext.IsLoading || this.DataExportDomainContext.IsSubmitting;
+            if (!this.IsBusy && this.savePending)
+            {
+                this.savePending = false;
+                Dispatcher.BeginInvoke(() => this.OnSaveChanges());
+            }
         }
         #endregion
 
@@ -603,8 +609,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
 
         /// <summary>
         /// Submits pending parameter changes. It returns without saving while any date picker on
-        /// the page has its drop-down open, so that half-picked dates are not sent. It also skips
-        /// the save while a load or submit is running.
+        /// the page has its drop-down open, so that half-picked dates are not sent. It also holds
+        /// back the save until a running load or submit has ended.
         /// </summary>
         private void OnSaveChanges()
         {
@@ -625,6 +631,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
             if (this.DataExportDomainContext.HasChanges && !this.IsBusy && !isOpenDatepicker)
             {
                 RIAHelper.SubmitChangesAndHandleErrors(this.DataExportDomainContext);
+            }
+            else if (this.IsBusy)
+            {
+                this.savePending = true;
             }
 
         }
