@@ -69,9 +69,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
             binding.Mode = System.Windows.Data.BindingMode.TwoWay;
             combobox.SetBinding(WBAutoCompleteComboBox.SelectedValueProperty, binding);
 
-            // The row shown by this combobox is taken from the grid's selected item at load time,
-            // so it depends on selection matching the edited row.
-            combobox.DataContext = ExpenseHistoryGrid.SelectedItem;
+            // The row shown by this combobox is taken from the grid row that contains it.
+            DataGridRow row = DataGridRow.GetRowContainingElement(combobox);
+            if (row != null) combobox.DataContext = row.DataContext;
         }
 
         private void OnTextLoad(object sender, RoutedEventArgs e)
