@@ -199,9 +199,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
                 date = dtpDate.SelectedDate.Value;
             if (toDateCDP.SelectedDate != null)
                 toDate = toDateCDP.SelectedDate.Value;
-            // With no customer selected, custId keeps its previous value, zero on first use.
+            // With no customer selected, custId is zero.
             if (CustomerAutoCompleteBox.SelectedItem != null)
                 int.TryParse(((Server.Services.FinanceAdministrator.Customer)CustomerAutoCompleteBox.SelectedItem).CustId.ToString(), out custId);
+            else custId = 0;
             // A missing selection makes the cast throw a NullReferenceException, which is caught
             // to send no job filter.
             try
