@@ -266,8 +266,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
                 // OperatingCompanyId before the period query reads it.
                 this.IncludeOperationCompanyWbAutoCompleteCombobox.SelectedValue = (this.IncludeOperationCompanyWbAutoCompleteCombobox.SelectedItem as Server.Services.FinanceAdministrator.Monthly.Company).CompID;
 
-                // Each load adds to FinancialPeriodMonths without clearing it first, so periods
-                // from earlier loads stay listed.
+                // FinancialPeriodMonths is cleared before each load, so only the periods of the
+                // chosen company are listed.
+                this.domainContext.FinancialPeriodMonths.Clear();
                 LoadOperation loadOp = this.domainContext.Load<Server.Services.FinanceAdministrator.Monthly.FinancialPeriodMonth>(this.domainContext.GetFinancialPeriodMonthsQuery(this.OperatingCompanyId));
                 loadOp.Completed += new EventHandler(this.OnGetFinancialPeriodMonthsCompleted);
             }
