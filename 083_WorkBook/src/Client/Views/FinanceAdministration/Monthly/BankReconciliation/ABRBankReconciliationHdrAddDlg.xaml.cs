@@ -20,8 +20,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
 		#region User bound properties
 
 		/// <summary>
-		/// Read by the constructor's server calls, which run before any caller can assign it, so
-		/// those first lookups use the default of zero.
+		/// Read by the prefill server calls, which start when the dialog is loaded, so a value
+		/// assigned after construction is used by those first lookups.
 		/// </summary>
 		public int BankId { get; set; }
 		public int FinAcc { get; set; }
@@ -72,7 +72,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
 			// Prefills the date from the last reconciliation when there is one, otherwise from
 			// today; setting UntilDate also triggers untilDateChanged, so the amount is fetched by
 			// that path as well.
-			dc.ABRGetReconciliationDateSP(BankId).Completed += (s2, e2) =>
+			Loaded += (s1, e1) => dc.ABRGetReconciliationDateSP(BankId).Completed += (s2, e2) =>
 			{
 				var getReconliationDateSp = s2 as InvokeOperation<Nullable<DateTime>>;
 				if (getReconliationDateSp != null)
