@@ -76,9 +76,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
                 {
                     CurrentBank.PropertyChanged -= new PropertyChangedEventHandler(CurrentBank_PropertyChanged);
                 }
+                var oldBank = CurrentBank;
+                this.SetValue(WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation.AutoReconciled.CurrentBankProperty, value);
+                this.NotifyPropertyChanged("CurrentBank");
                 // value must not be null: its BankId is read here and a handler is attached to it
                 // below.
-                if (CurrentBank != null && CurrentBank.BankId != value.BankId)
+                if (oldBank != null && oldBank.BankId != value.BankId)
                 {
                     if (IsActive)
                     {
@@ -91,8 +94,6 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
                     }
                 }
 
-                this.SetValue(WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation.AutoReconciled.CurrentBankProperty, value);
-                this.NotifyPropertyChanged("CurrentBank");
                 // Every assignment adds a handler to the new instance, so assigning the same
                 // object twice subscribes it twice.
                 value.PropertyChanged += new PropertyChangedEventHandler(CurrentBank_PropertyChanged);
