@@ -98,9 +98,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
 
     protected override void OnLoadData(LoadDataOperationArgs e)
     {
-      // Only full loads refresh the headers. SelectedItemsChanged does nothing here, so the delete
-      // handler's reload does not refetch the header list.
-      if (e == LoadDataOperationArgs.Initial || e == LoadDataOperationArgs.New || e == LoadDataOperationArgs.AllChildWindowsClosed)
+      // Full loads and SelectedItemsChanged refresh the headers, so the delete handler's reload
+      // refetches the header list.
+      if (e == LoadDataOperationArgs.Initial || e == LoadDataOperationArgs.New || e == LoadDataOperationArgs.AllChildWindowsClosed || e == LoadDataOperationArgs.SelectedItemsChanged)
       {
         if (this.Instance != null)
         {
