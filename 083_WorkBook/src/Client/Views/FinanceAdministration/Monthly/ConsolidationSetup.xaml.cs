@@ -201,8 +201,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
 
         void ConsolidationSetup_Completed(object sender, EventArgs e)
         {
-            // Assumes the operation returns an int; errors are not checked before Value is read.
+            // Assumes the operation returns an int; errors are checked before Value is read.
             var iop = sender as InvokeOperation<int>;
+            if (RIAHelper.CheckError(iop, false))
+            {
+                return;
+            }
             if (iop.Value != 0)
             {
                 var messageBox = new WorkBookMessageInputBox("WorkBook",
