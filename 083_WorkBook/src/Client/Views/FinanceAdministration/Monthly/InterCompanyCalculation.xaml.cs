@@ -70,10 +70,18 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
                 {
                     if (this.lastOwnerCompanyId.HasValue)
                     {
-                        // Single throws if the remembered owner id is not among the loaded
-                        // companies, for example when the ownerID taken from the navigation Uri no
-                        // longer exists.
-                        OwnerCompanyListBox.SelectedItem = this.dataContext.RessSelSettlements.Where(c => c.SelID == this.lastOwnerCompanyId.Value).Single();
+                        // If the remembered owner id is not among the loaded companies, for example
+                        // when the ownerID taken from the navigation Uri no longer exists, the first
+                        // company is chosen.
+                        var savedOwnerCompany = this.dataContext.RessSelSettlements.Where(c => c.SelID == this.lastOwnerCompanyId.Value).SingleOrDefault();
+                        if (savedOwnerCompany != null)
+                        {
+                            OwnerCompanyListBox.SelectedItem = savedOwnerCompany;
+                        }
+                        else
+                        {
+                            OwnerCompanyListBox.SelectedIndex = 0;
+                        }
                     }
                     else
                     {
