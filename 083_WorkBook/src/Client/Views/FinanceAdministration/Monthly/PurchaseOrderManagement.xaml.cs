@@ -320,8 +320,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
 
         private void deliveryFilterDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            // This uses DisplayDate, the month or date shown in the picker, not SelectedDate.
-            this.Filter.DeliveryDate = new DateTime?(this.deliveryFilterDatePicker.DisplayDate);
+            // This uses SelectedDate, so clearing the picker also clears the date filter.
+            this.Filter.DeliveryDate = this.deliveryFilterDatePicker.SelectedDate;
         }
 
         public class PurchaseOrderManagementFilter : INotifyPropertyChanged
