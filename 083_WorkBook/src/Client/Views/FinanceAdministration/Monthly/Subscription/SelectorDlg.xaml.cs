@@ -29,8 +29,14 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.Subscription
         
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            // Throws if OK is pressed with no row selected, since SelectedItem is then null.
-            CurrentSelected = ((wbEnum)pwbEnumDataGrid.SelectedItem).EnumName;
+            // If OK is pressed with no row selected, SelectedItem is null and the dialog closes without a selection.
+            wbEnum selected = pwbEnumDataGrid.SelectedItem as wbEnum;
+            if (selected == null)
+            {
+                DialogResult = false;
+                return;
+            }
+            CurrentSelected = selected.EnumName;
             DialogResult = true;
         }
 
