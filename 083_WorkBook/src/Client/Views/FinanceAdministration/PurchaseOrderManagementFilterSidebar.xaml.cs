@@ -88,9 +88,8 @@ namespace WorkBook.Client.Views.FinanceAdministration
         // Date Selection Methods
         private void deliveryFilterDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Takes DisplayDate, the month the calendar shows, rather than SelectedDate, so the
-            // value can be set even when nothing is picked.
-            this.Filter.DeliveryDate = this.deliveryFilterDatePicker.DisplayDate;
+            // Takes SelectedDate, so clearing the picker sets the value back to null.
+            this.Filter.DeliveryDate = this.deliveryFilterDatePicker.SelectedDate;
         }
 
         #region PurchaseOrderFilter
