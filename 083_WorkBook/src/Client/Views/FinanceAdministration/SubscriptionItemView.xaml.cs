@@ -9,10 +9,11 @@ namespace WorkBook.Client.Views.FinanceAdministration
         #region Properties
         #endregion
         /// <summary>
-        /// InitializeComponent is not called, so the XAML controls are never created.
+        /// InitializeComponent is called, so the XAML controls are created.
         /// </summary>
         public SubscriptionItemView ()
         {
+            InitializeComponent();
            
         }
 
