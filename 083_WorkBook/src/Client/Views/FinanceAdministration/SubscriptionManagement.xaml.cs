@@ -627,7 +627,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
         private void OnDelSubItem_Click(object sender, RoutedEventArgs e)
         {
-            if (subsDomainContext.IsLoading || subsDomainContext.IsSubmitting)
+            if (subsDomainContext.IsLoading || subsDomainContext.IsSubmitting || !(dgSubItem.SelectedItem is SubsCustItemList))
             {
                 return;
             }
@@ -749,7 +749,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             WorkBookMessageInputBox msg = new WorkBookMessageInputBox("Warning", EnumMessageBasicSettingHelper.GetMessage(64401), MessageBoxButtons.YesNo, MessageBoxType.Warning);
             msg.Closed += (s2, e2) =>
             {
-                if (msg.MessageBoxResult == MessageBoxResult.Yes)
+                if (msg.MessageBoxResult == MessageBoxResult.Yes && this.dgCommision.SelectedItem is SubsCustCommission)
                 {
                     this.subsDomainContext.SubsCustCommissions.Remove(this.dgCommision.SelectedItem as SubsCustCommission);
                 }
@@ -761,8 +761,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
         //Manual Add Commision Detail data
         private void OnAddCommisionItem_Click(object sender, RoutedEventArgs e)
         {
-            // Requires a selected commission. With none selected, the cast yields null and reading
-            // CommissionId throws.
+            // Requires a selected commission. With none selected, nothing is added.
+            if (!(dgCommision.SelectedItem is SubsCustCommission))
+                return;
+
             SubsCustCommissionDetail test = new SubsCustCommissionDetail()
             {
                 CommissionId = (dgCommision.SelectedItem as SubsCustCommission).CommissionId,
@@ -786,7 +788,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             WorkBookMessageInputBox msg = new WorkBookMessageInputBox("Warning", EnumMessageBasicSettingHelper.GetMessage(64401), MessageBoxButtons.YesNo, MessageBoxType.Warning);
             msg.Closed += (s2, e2) =>
             {
-                if (msg.MessageBoxResult == MessageBoxResult.Yes)
+                if (msg.MessageBoxResult == MessageBoxResult.Yes && this.dgCommisionItems.SelectedItem is SubsCustCommissionDetail)
                 {
                     this.subsDomainContext.SubsCustCommissionDetails.Remove(this.dgCommisionItems.SelectedItem as SubsCustCommissionDetail);
                 }
@@ -1029,7 +1031,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
         {
             // Moves the list selection by one. The index is not changed while the list is loading,
             // but the current tab is still reloaded.
-            if (dgSubsCust.SelectedIndex == 0)
+            if (dgSubsCust.SelectedIndex <= 0)
                 return;
 
             if (subsDomainContext.SubsCusts.Count() - 1 < 0)
