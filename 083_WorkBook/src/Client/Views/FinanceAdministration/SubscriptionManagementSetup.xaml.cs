@@ -449,6 +449,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
         void OnDelPrice_Clicked(object sender, RoutedEventArgs e)
         {
+            if (dgPriceMatrix.SelectedItem as SubsItemListPrice == null)
+            {
+                return;
+            }
             subsSetupDomainContext.SubsItemListPrices.Remove(dgPriceMatrix.SelectedItem as SubsItemListPrice);
             subsSetupDomainContext.SubmitChanges();
         }
@@ -491,6 +495,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
             }
 
             SubsItem subsItemList = subsItemDataGrid.SelectedItem as SubsItem;
+            if (subsItemList == null)
+            {
+                return;
+            }
             // An item still used in any loaded item list is not deleted. The user is shown a
             // message instead.
             SubsItemList itemList = subsSetupDomainContext.SubsItemLists.FirstOrDefault(x => x.ItemId == subsItemList.ItemId);
@@ -511,6 +519,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
             }
             var langs = subsSetupDomainContext.Langs;
             SubsItem item = subsItemDataGrid.SelectedItem as SubsItem;
+            if (item == null)
+            {
+                return;
+            }
 
             // These are the languages the selected item already has. They are removed from the
             // choices so the same language cannot be added twice.
@@ -554,6 +566,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 return;
             }
 
+            if (subsItemLangDataGrid.SelectedItem as SubsItemLang == null)
+            {
+                return;
+            }
             subsSetupDomainContext.SubsItemLangs.Remove(subsItemLangDataGrid.SelectedItem as SubsItemLang);
             Submit(subsSetupDomainContext, dataReload: true);
         }
@@ -602,6 +618,11 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 return;
             }
 
+            if (subsItemDependentDataGrid.SelectedItem as SubsItemDependent == null)
+            {
+                return;
+            }
+
             // Removing the last remaining dependency clears the item's dependent flag. The change
             // is saved by the auto-submit on property change, not by an explicit call.
             if (subsItemDependentDataGrid.ItemsSource.OfType<SubsItemDependent>().Count() <= 1)
@@ -637,6 +658,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 return;
             }
 
+            if (dgGroup.SelectedItem as SubsItemGroup == null)
+            {
+                return;
+            }
             subsSetupDomainContext.SubsItemGroups.Remove(dgGroup.SelectedItem as SubsItemGroup);
             Submit(subsSetupDomainContext, dataReload: true);
 
@@ -662,6 +687,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
         void OnDelDelivery_Clicked(object sender, RoutedEventArgs e)
         {
             if (subsSetupDomainContext == null)
+            {
+                return;
+            }
+            if (dgDelivery.SelectedItem as SubsDeleveryType == null)
             {
                 return;
             }
@@ -777,6 +806,11 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 return;
             }
 
+            if (CurrentSub == null)
+            {
+                return;
+            }
+
             var item = new SubsAttribute()
             {
                 AttributeId = 1,
@@ -796,6 +830,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
         {
             if (!this.IsBusy)
             {
+                if (dgAttribute.SelectedItem as SubsAttribute == null)
+                {
+                    return;
+                }
                 subsSetupDomainContext.SubsAttributes.Remove(dgAttribute.SelectedItem as SubsAttribute);
                 subsSetupDomainContext.SubmitChanges();
             }
@@ -876,31 +914,38 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
         void OnPrevSubs_Click(object sender, RoutedEventArgs e)
         {
-           // This returns only when the count is below zero. It does not block stepping back from
-           // the first row.
+           // This returns only when the count is below zero. Stepping back from the first
+           // subscription is blocked below.
            if(subsSetupDomainContext.Subs.Count() - 1 < 0)
            {
                return;
            }
 
-           // The selection is not changed while a load is running, so the grid is not moved during
-           // a refresh.
+           // The selection is not changed while a load is running, so the current subscription is
+           // not moved during a refresh.
            if(!subsSetupDomainContext.IsLoading)
            {
-               subsItemListsDataGrid.SelectedIndex -= 1;
+               var subsList = subsSetupDomainContext.Subs.ToList();
+               int index = subsList.IndexOf(CurrentSub);
+               if (index > 0)
+               {
+                   SubsId = subsList[index - 1].SubsId;
+               }
            }
         }
 
         void OnNextSubs_Click(object sender, RoutedEventArgs e)
         {
-           if(subsItemListsDataGrid.SelectedIndex == subsSetupDomainContext.Subs.Count() - 1)
+           var subsList = subsSetupDomainContext.Subs.ToList();
+           int index = subsList.IndexOf(CurrentSub);
+           if(index == subsList.Count - 1)
            {
                return;
            }
 
            if(!subsSetupDomainContext.IsLoading)
            {
-               subsItemListsDataGrid.SelectedIndex += 1;
+               SubsId = subsList[index + 1].SubsId;
            }
         }
 
