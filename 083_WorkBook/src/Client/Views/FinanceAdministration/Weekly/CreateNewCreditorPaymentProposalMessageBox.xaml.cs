@@ -9,10 +9,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
     public partial class CreateNewCreditorPaymentProposalMessageBox : WBChildWindow
     {
         /// <summary>
-        /// InitializeComponent is never called, so the XAML markup is not loaded into this window.
+        /// InitializeComponent is called, so the XAML markup is loaded into this window.
         /// </summary>
         public CreateNewCreditorPaymentProposalMessageBox()
         {
+            InitializeComponent();
         }
     }
 }
