@@ -72,8 +72,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         {
             this.DebtorSetupType = this.chkDebtorSetup.IsChecked;
 
-            // A field with no selection keeps whatever value it had before, so reopening OK does
-            // not reset it to null.
+            // A field with no selection is reset to null, so pressing OK again does not keep an
+            // earlier value.
+            this.Debtor = null;
+            this.DebtorGrp = null;
+            this.DebtorInterestGroup = null;
             if (this.DebtorAutocompleteBox.SelectedItem != null)
             {
                 this.Debtor = (this.DebtorAutocompleteBox.SelectedItem as ArpDebtorDueInvoiceListData).ArpAccId;
