@@ -300,10 +300,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 
         private void OnClickApprovePaymentProposalButton(object sender, RoutedEventArgs e)
         {
-            // journNo.Value throws if the header load has not set journNo, for example when no
-            // header matches ArpPaymentId. A non-zero journal number means the proposal is already
-            // booked.
-            if (journNo.Value != 0)
+            // A missing journNo (for example when no header matches ArpPaymentId) blocks approval.
+            // A non-zero journal number means the proposal is already booked.
+            if (!journNo.HasValue || journNo.Value != 0)
             {
                 WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(62428), "Workbook 62428", MessageBoxButtons.OK, MessageBoxType.Warning, null);
                 return;
@@ -503,9 +502,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
                     JumpGeneralLedgerButton.IsEnabled = true;
                 }
 
-                // The settle amount column is read-only while OrgAmtCurrOpenForEdit is true, so
-                // the flag's value is used as it stands.
-                PaymentLineSubCustomDataGrid["SettleAmtColumn"].IsReadOnly = pmtLine.OrgAmtCurrOpenForEdit;
+                // The settle amount column is editable only while OrgAmtCurrOpenForEdit is true, so
+                // the flag's value is negated.
+                PaymentLineSubCustomDataGrid["SettleAmtColumn"].IsReadOnly = !pmtLine.OrgAmtCurrOpenForEdit;
 
             }
             LoadDataPaymentLineSubCustomDataGrid();
@@ -548,9 +547,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            // Uses message 62459 rather than 62428 and throws if journNo is null; the confirmation
+            // Uses message 62459 rather than 62428; a null journNo also blocks. The confirmation
             // afterwards is shared with the delete-row button.
-            if (bookDate.HasValue || journNo.Value != 0)
+            if (bookDate.HasValue || !journNo.HasValue || journNo.Value != 0)
             {
                 WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(62459), "Workbook 62459", MessageBoxButtons.OK, MessageBoxType.Warning, null);
                 return;
@@ -671,9 +670,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 
         private void dgPaymentLine_BeginningEdit(object sender, DataGridBeginningEditEventArgs e)
         {
-            // Blocks every edit in the lines grid once the proposal is booked. This throws if
-            // journNo is still null.
-            if (journNo.Value != 0)
+            // Blocks every edit in the lines grid once the proposal is booked, or while journNo
+            // is still null.
+            if (!journNo.HasValue || journNo.Value != 0)
             {
                 e.Cancel = true;
             }
