@@ -84,7 +84,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         private void OnClickDeleteSelectedRowButton(object sender, RoutedEventArgs e)
         {
             // Counts from the grid's items source, which is null until the first load completes.
-            var count = RecordsNotIncludeCustomDataGrid.ItemsSource.OfType<RecordsNotIncluded>().Count();
+            var count = (RecordsNotIncludeCustomDataGrid.ItemsSource ?? new object[0]).OfType<RecordsNotIncluded>().Count();
             if (count <= 0)
             {
                 WorkBookMessageInputBox.Show("There is no record to delete.", "Workbook", MessageBoxButtons.OK);
@@ -139,7 +139,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         /// </summary>
         private void OnClickDeleteAllRecordsButton(object sender, RoutedEventArgs e)
         {
-            var count = RecordsNotIncludeCustomDataGrid.ItemsSource.OfType<RecordsNotIncluded>().Count();
+            var count = (RecordsNotIncludeCustomDataGrid.ItemsSource ?? new object[0]).OfType<RecordsNotIncluded>().Count();
             if (count <= 0)
             {
                 WorkBookMessageInputBox.Show("There is no record to delete.", "Workbook", MessageBoxButtons.OK);
