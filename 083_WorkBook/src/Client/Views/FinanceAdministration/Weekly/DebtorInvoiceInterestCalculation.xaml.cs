@@ -72,10 +72,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
                 DebtorMainGrid.ItemsSource = domainContext.JobInvoiceAccrualDatas;
             else
                 DebtorMainGrid.ItemsSource = domainContext.JobInvoiceAccrualDatas.Where(x => x.StatusId != (int)InvoiceAccrual.InterestCalculations.JobInvoiceAccrualStatus.Cancelled || x.StatusId == null);
-            // The index is taken from the full, unfiltered collection, so while cancelled rows are
-            // hidden it can point at a different row than the current accrual; when the current
-            // accrual is not in the collection IndexOf returns -1, which clears the selection.
-            DebtorMainGrid.SelectedIndex = CurrentJobInvAccrual == null ? 0 : domainContext.JobInvoiceAccrualDatas.Select(j => j.JobInvoiceAccrualId).ToList().IndexOf(CurrentJobInvAccrual.JobInvoiceAccrualId);
+            // The index is taken from the rows shown in the grid; when the current accrual is not
+            // among them IndexOf returns -1, which clears the selection.
+            DebtorMainGrid.SelectedIndex = CurrentJobInvAccrual == null ? 0 : DebtorMainGrid.ItemsSource.Cast<JobInvoiceAccrualData>().Select(j => j.JobInvoiceAccrualId).ToList().IndexOf(CurrentJobInvAccrual.JobInvoiceAccrualId);
             if (isAddNew)
             {
                 // Runs after the index assignment above so a newly created accrual wins over the
@@ -183,10 +182,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         /// <param name="e"></param>
         private void PrevBtn_Click(object sender, RoutedEventArgs e)
         {
-            // Resyncs the grid to the current accrual's position in the full collection before
+            // Resyncs the grid to the current accrual's position among the grid rows before
             // stepping back, so a selection cleared by a reload still steps from the accrual shown
             // in the detail tab.
-            DebtorMainGrid.SelectedIndex = domainContext.JobInvoiceAccrualDatas.ToList().IndexOf(CurrentJobInvAccrual);
+            DebtorMainGrid.SelectedIndex = (DebtorMainGrid.ItemsSource ?? domainContext.JobInvoiceAccrualDatas).Cast<JobInvoiceAccrualData>().ToList().IndexOf(CurrentJobInvAccrual);
             if (DebtorMainGrid.SelectedIndex > 0)
                 DebtorMainGrid.SelectedIndex -= 1;
         }
@@ -197,9 +196,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         /// <param name="e"></param>
         private void NextBtn_Click(object sender, RoutedEventArgs e)
         {
-            // The upper bound counts the whole collection, including cancelled rows that may be
-            // filtered out of the grid.
-            if (DebtorMainGrid.SelectedIndex < domainContext.JobInvoiceAccrualDatas.Count() - 1)
+            // The upper bound counts the rows shown in the grid.
+            if (DebtorMainGrid.SelectedIndex < (DebtorMainGrid.ItemsSource ?? domainContext.JobInvoiceAccrualDatas).Cast<object>().Count() - 1)
                 DebtorMainGrid.SelectedIndex += 1;
         }
 
