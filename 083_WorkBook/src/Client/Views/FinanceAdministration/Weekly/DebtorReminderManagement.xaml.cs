@@ -23,6 +23,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         private DebtorReminderManagementDomainContext domainContext = new DebtorReminderManagementDomainContext();
         private bool isAddNewDebtorReminderText;
         private int? selectDebtorReminderId = null;
+        private LoadOperation invoiceLoadOperation;
 
         public DebtorReminderData CurrentDebtorReminderOperation
         {
@@ -165,8 +166,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
                 DebtorReminderOperation dto = e.AddedItems[0] as DebtorReminderOperation;
                 // Invoices are cleared so rows from the previous debtor do not stay on screen
                 // while the new load runs.
+                if (invoiceLoadOperation != null && invoiceLoadOperation.CanCancel)
+                {
+                    invoiceLoadOperation.Cancel();
+                }
                 domainContext.DebtorReminderOperationInvoices.Clear();
-                domainContext.Load(domainContext.GetDebtorReminderOperationInvoiceQuery(dto.DebtorReminderId, dto.DebtorId));
+                invoiceLoadOperation = domainContext.Load(domainContext.GetDebtorReminderOperationInvoiceQuery(dto.DebtorReminderId, dto.DebtorId));
             }
         }
 
@@ -190,6 +195,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 
         private void DebtorReminderOperationInvoiceCustomDataGrid_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
+            if (domainContext.IsBusy())
+            {
+                return;
+            }
+
             DebtorReminderOperationInvoiceCustomDataGrid.CommitEdit();
             if (!domainContext.HasValidationError())
             {
