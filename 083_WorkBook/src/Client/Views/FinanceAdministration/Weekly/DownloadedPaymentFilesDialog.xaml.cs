@@ -51,9 +51,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         ///</summary>
         void OnClickDownloadButton(object sender, RoutedEventArgs e)
         {
-            // Assumes a row is selected; with no selection the cast gives null and reading
-            // FileName throws.
+            // With no selection the cast gives null and nothing is downloaded.
             PaymentFile paymentFile = (PaymentFile)DownloadedPaymentFilesDatagrid.SelectedItem;
+            if (paymentFile == null)
+            {
+                return;
+            }
             string fileName = paymentFile.FileName;
 
             // Replaces each invalid path character with an underscore so the suggested name can be
