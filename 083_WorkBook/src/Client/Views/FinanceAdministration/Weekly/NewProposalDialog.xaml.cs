@@ -243,14 +243,18 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         }
 
         /// <summary>
-        /// Enter accepts the dialog without running ValidateValue, unlike the OK button.
+        /// Enter accepts the dialog only after ValidateValue passes, like the OK button.
         /// </summary>
         private void OnKeyUpCreatePaymentSugestion(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             {
-                DialogResult = true;
-                Close();
+                ValidateValue();
+                if (isFormValid)
+                {
+                    DialogResult = true;
+                    Close();
+                }
             }
         }
     }
