@@ -68,9 +68,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Yearly
         {
             // Setting SelectedItem raises SelectionChanged, which stores the chosen year and loads
             // its closings. With no matching year the selection stays null and the grid stays
-            // empty.
+            // empty. On the first visit yearId still holds the calendar year, a FinYearIdx.
             YearComboBox.SelectedItem = domainContext.FinYears.
-                Where(c => c.FinYearIdx == yearId).FirstOrDefault();
+                Where(c => c.FinYearId == yearId).FirstOrDefault() ?? domainContext.FinYears.Where(c => c.FinYearIdx == yearId).FirstOrDefault();
         }
 
         private void GetFinancialEnd()
@@ -116,6 +116,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Yearly
             if (FinancialEndDataGrid.SelectedItem != null)
             {
                 FinancialEndEntity finEnt = FinancialEndDataGrid.SelectedItem as FinancialEndEntity;
+
+                if (finEnt.JournNo == null)
+                {
+                    return;
+                }
 
                 string uri;
                 // The ledger list receives the closing's journal number as a query parameter, for
@@ -273,6 +278,11 @@ namespace WorkBook.Client.Views.FinanceAdministration.Yearly
             if (FinancialEndDataGrid.SelectedItem != null)
             {
                 FinancialEndEntity finEnt = FinancialEndDataGrid.SelectedItem as FinancialEndEntity;
+
+                if (finEnt.JournNo == null)
+                {
+                    return;
+                }
 
                 var check = domainContext.CheckFinJournalIsBlock(finEnt.JournNo.Value);
 
