@@ -158,6 +158,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Yearly
                 {
                     FinancialEndDataGrid.Visibility = Visibility.Visible;
                     this.Width = 550;
+                    domainContext.FinancialEndEntities.Clear();
                     domainContext.Load(domainContext.GetFinancialEndQuery(compId, yearId)).Completed += new EventHandler(OnGetFinancialEndQueryCompleted);
                 }
                 else
