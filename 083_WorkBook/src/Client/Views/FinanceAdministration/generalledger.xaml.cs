@@ -140,12 +140,14 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 GeneralLedgerListControl.JumpId = JournNo;
                 // Subscribe only after a journal number came in the address, so the journal is
                 // picked once the list has loaded its rows.
+                GeneralLedgerListControl.LoadCompletedEvent -= GeneralLedgerListControl_LoadCompletedEvent;
                 GeneralLedgerListControl.LoadCompletedEvent += GeneralLedgerListControl_LoadCompletedEvent;
             }
         }
 
         private void GeneralLedgerListControl_LoadCompletedEvent()
         {
+            GeneralLedgerListControl.LoadCompletedEvent -= GeneralLedgerListControl_LoadCompletedEvent;
             // A creditor flag of 1 keeps the page on the journal list and does not open the
             // journal from the address.
             if (CreditorFlag != null)
