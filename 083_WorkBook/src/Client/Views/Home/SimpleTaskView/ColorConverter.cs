@@ -138,12 +138,12 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView
             int id = Int32.Parse(parameter.ToString());
             bool selected = (bool)value;
 
-            // Unchecking yields null rather than the id, which clears the bound value.
+            // Unchecking leaves the bound value as it is, so the newly checked choice keeps it.
             if (selected)
             {
                 return id;
             }
-            return null;
+            return Binding.DoNothing;
         }
     }
 
