@@ -44,7 +44,7 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Controls
                 }
                 else if (targetType == typeof(double))
                 {
-                    return 0;
+                    return 0.0;
                 }
             }
 
@@ -137,12 +137,12 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Controls
                     {
                         // Either value missing means no fill at all.
                         if (period.HrsBooked == null || period.HrsTimereg == null)
-                            return 0;
+                            return 0.0;
 
                         // With nothing booked, any recorded hours show as a full bar, which also
                         // avoids dividing by zero.
                         if (period.HrsBooked == 0 && period.HrsBooked != null)
-                            return 1;
+                            return 1.0;
                         else
                         {
                             decimal? precent = period.HrsTimereg / period.HrsBooked;
@@ -182,7 +182,7 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Controls
             }
             else if (targetType == typeof(double))
             {
-                return 0;
+                return 0.0;
             }
 
             return null;
