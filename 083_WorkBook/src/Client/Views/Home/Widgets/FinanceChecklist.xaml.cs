@@ -117,6 +117,7 @@ namespace WorkBook.Client.Views.Home.Widgets
 
         private void OnPreviousClick(object sender, RoutedEventArgs e)
         {
+            if (cboStartDate.ItemsSource == null) return;
             var index = cboStartDate.SelectedIndex;
             // Moving before the first period wraps to the last one; the checklist reloads through
             // SelectionChanged.
@@ -132,6 +133,7 @@ namespace WorkBook.Client.Views.Home.Widgets
 
         private void OnNextClick(object sender, RoutedEventArgs e)
         {
+            if (cboStartDate.ItemsSource == null) return;
             var index = cboStartDate.SelectedIndex;
             index++;
             // Moving past the last period wraps to the first.
