@@ -143,6 +143,7 @@ namespace WorkBook.Client.Views.Invoice
         {
             if (e.Key == Key.Enter)
             {
+                ((TextBox)sender).GetBindingExpression(TextBox.TextProperty).UpdateSource();
                 SubmitContact();
             }
         }
