@@ -129,9 +129,15 @@ namespace WorkBook.Client.Views.Invoice
                             var asyncTask = s2 as InvokeOperation;
                             if (asyncTask.HasError || asyncTask.IsCanceled || asyncTask.Value == null)
                                 return;
-                            // Status arrives asynchronously, so buttons enabled before it lands
-                            // reflect the default of 10.
+                            // Status arrives asynchronously; buttons enabled before it lands
+                            // reflect the default of 10, so any other status turns them off here.
                             invStat = ((InvokeOperation<int>)s2).Value;
+                            if (invStat != 10)
+                            {
+                                btnAddNewRow.IsEnabled = false;
+                                btnDeleteCurrentRow.IsEnabled = false;
+                                InsertDefaultsButton.IsEnabled = false;
+                            }
                         };
             }
         }
