@@ -192,9 +192,9 @@ namespace WorkBook.Client.Views.Invoice
         void updateSubDialog_Closed(object sender, EventArgs e)
         {
             var dlg = (UpdateSubInvoicesDlg)sender;
-            // DialogResult is a nullable bool, and .Value throws if the dialog closes without a
+            // DialogResult is a nullable bool, and it stays null if the dialog closes without a
             // result being set.
-            if (dlg.DialogResult.Value)
+            if (dlg.DialogResult == true)
             {
                 // An invId of 0 is sent when no row is selected; the server call receives it
                 // together with the scope chosen in the dialog.
@@ -216,7 +216,7 @@ namespace WorkBook.Client.Views.Invoice
         void insertSubDialog_Closed(object sender, EventArgs e)
         {
             var dlg = (InsertSubInvoice)sender;
-            if (dlg.DialogResult.Value)
+            if (dlg.DialogResult == true)
             {
                 domainContext.AddSubInvoiceToMain(MainPage.Instance.CurrentAccount.UserID, Invoice.InvoiceId, dlg.Scope).Completed += new EventHandler(AddSubInvoiceToMain_Completed);               
             }
