@@ -60,9 +60,9 @@ namespace WorkBook.Client.Views.Invoice
                 return;
 
             this.cboType.ItemsSource = this.JobInvoiceDomainContext.JobInvoiceTypes;
-            // First throws if no loaded invoice type matches invoiceTypeId, including when it is
-            // null.
-            this.cboType.SelectedItem = this.JobInvoiceDomainContext.JobInvoiceTypes.Where(item => item.InvoiceTypeId == this.invoiceTypeId).First();
+            // Nothing is selected if no loaded invoice type matches invoiceTypeId, including when
+            // it is null.
+            this.cboType.SelectedItem = this.JobInvoiceDomainContext.JobInvoiceTypes.Where(item => item.InvoiceTypeId == this.invoiceTypeId).FirstOrDefault();
         }
         #endregion
 
@@ -96,8 +96,9 @@ namespace WorkBook.Client.Views.Invoice
         private void Copy()
         {
             bool update = this.chkUpdate.IsChecked.Value;
-            // Needs a selected invoice type, and IsChecked must not be null for the line above.
-            int? typeId = (int)(this.cboType.SelectedItem as JobInvoiceType).InvoiceTypeId;
+            // typeId is null when no invoice type is selected; IsChecked must not be null for the line above.
+            JobInvoiceType selectedType = this.cboType.SelectedItem as JobInvoiceType;
+            int? typeId = selectedType != null ? (int?)(int)selectedType.InvoiceTypeId : null;
             CopyInvoiceEventArgs args = new CopyInvoiceEventArgs()
             {
                 NewInvoiceId = 0,
