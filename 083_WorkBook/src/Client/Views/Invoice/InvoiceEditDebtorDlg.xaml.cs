@@ -191,7 +191,7 @@ namespace WorkBook.Client.Views.Invoice
       {
          bool isValidated = true;
          //PublicRegText
-         if (EnumMessageBasicSettingHelper.GetBasicSetting(806) == "1")
+         if (CurrentAccount != null && EnumMessageBasicSettingHelper.GetBasicSetting(806) == "1")
             ValidationHelper.Validate(this.PublicNumberText, CurrentAccount.PublicRegNo == null, "Public number is required", ref isValidated);
 
          // Validation runs before the null check on CurrentAccount.
@@ -203,10 +203,17 @@ namespace WorkBook.Client.Views.Invoice
             return;
          }
 
-         // The dialog closes with true only once the server update completes; it stays open until
-         // then.
+         // The dialog closes with true only once the server update completes without error; it
+         // stays open until then.
          domainContext.UpdateDebtorAndInvoiceLabel(CurrentAccount, invoiceId).Completed += (ss, ee) =>
          {
+            var op = ss as System.ServiceModel.DomainServices.Client.OperationBase;
+            if (op != null && op.HasError)
+            {
+               op.MarkErrorAsHandled();
+               MessageBox.Show(op.Error.Message);
+               return;
+            }
             this.DialogResult = true;
          };
       }
