@@ -146,6 +146,8 @@ namespace WorkBook.Client.Views.Invoice
                 }
                 DoNotCapitalize.IsChecked = EnumMessageBasicSettingHelper.GetBasicSetting((int)MessageBasicSettings.CreditNoteDoNotCapitalize).ToBool();
                 GridCreditNote.Visibility = Visibility.Visible;
+                cboBaseCreditNote.Visibility = System.Windows.Visibility.Visible;
+                tbBaseCreditNoet.Visibility = System.Windows.Visibility.Visible;
                 var basecreditnote = cboBaseCreditNote.SelectedItem as JobInvoiceCreditNote;
 
                 //Base Credit Invoice
