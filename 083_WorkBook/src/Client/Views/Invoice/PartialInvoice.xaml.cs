@@ -172,6 +172,8 @@ namespace WorkBook.Client.Views.Invoice
                 // never shows lines or tax codes from the previous invoice.
                 domainContext.JobInvExpenditurRefDatas.Clear();
                 domainContext.SalesTaxCodes.Clear();
+                if (((System.Windows.Data.PagedCollectionView)PartialInvoiceGrid.ItemsSource).SourceCollection != domainContext.JobInvExpenditurRefDatas)
+                    UpdateGrid();
 
                 batchLoader.Add(domainContext.GetPartialInvoicesQuery(JobInvId.Value));
 
@@ -228,6 +230,8 @@ namespace WorkBook.Client.Views.Invoice
         /// </summary>
         private void PartialInvoice_Completed(object sender, BatchLoaderCompletedEventArgs e)
         {
+            if (((System.Windows.Data.PagedCollectionView)PartialInvoiceGrid.ItemsSource).SourceCollection != domainContext.JobInvExpenditurRefDatas)
+                UpdateGrid();
             CalculateSum();
         }
 
