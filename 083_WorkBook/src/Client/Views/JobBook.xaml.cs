@@ -497,7 +497,13 @@ namespace WorkBook.Client.Views
         private void SubmitChangeTimer(object sender, EventArgs e)
         {
             _submitTimer.Stop();
-            if (jobListDomainContext.IsSubmitting || jobListDomainContext.IsLoading || !jobListDomainContext.HasValidationError())
+            if (jobListDomainContext.IsSubmitting || jobListDomainContext.IsLoading)
+            {
+                // The context is still busy, so the submit is tried again on the next tick.
+                _submitTimer.Start();
+                return;
+            }
+            if (jobListDomainContext.HasChanges && !jobListDomainContext.HasValidationError())
             {
                 // For handling renaming job folder
 
