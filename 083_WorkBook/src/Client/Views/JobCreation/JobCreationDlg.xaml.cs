@@ -127,9 +127,8 @@ namespace WorkBook.Client.Views.JobCreation
             // otherwise.
             if (this.cboJobStatus.SelectionBoxItem != null)
             {
-                // The job status ID is taken from EnumHdrId, not from EnumVal, which picks the
-                // default.
-                this.NewJob.JobStatusID = (short)((EnumDescr)this.cboJobStatus.SelectedItem).EnumHdrId;
+                // The job status ID is taken from the chosen status value (EnumVal).
+                this.NewJob.JobStatusID = (short)((EnumDescr)this.cboJobStatus.SelectedItem).EnumVal;
             }
 			this.DialogResult = true;
         }
