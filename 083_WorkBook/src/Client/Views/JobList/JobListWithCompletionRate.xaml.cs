@@ -94,10 +94,13 @@ namespace WorkBook.Client.Views.JobList
 					// Publishes the loaded job ids only when a row ended up selected.
 					JobCollection = DomainContext.JobViewCompletionRates.Select(job => job.JobId);
 				}
-				// Runs only inside the non-empty branch, so an empty result never disables
-				// printing here.
-				MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewCompletionRates.Count > 0);
 			}
+			else
+			{
+				JobCollection = DomainContext.JobViewCompletionRates.Select(job => job.JobId);
+			}
+			// Runs after every load, so an empty result disables printing.
+			MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewCompletionRates.Count > 0);
 		}
 		#endregion
 
