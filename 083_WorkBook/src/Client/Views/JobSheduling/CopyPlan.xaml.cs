@@ -88,23 +88,25 @@ namespace WorkBook.Client.Views.JobSheduling
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
 
-            // The dialog closes before the duplicate call finishes. CreateCopy is still raised
-            // later from the completion handler.
-            this.DialogResult = true;
             DateTime deliverDate = new DateTime();
             DateTime? newStartDate = new DateTime();
-            // With the box checked, an unparsable StartDate text leaves deliverDate at
-            // DateTime.MinValue, and that value is sent as the new start. With it unchecked, null
-            // is sent.
+            // With the box checked, an unparsable StartDate text keeps the dialog open and nothing
+            // is sent. With it unchecked, null is sent.
             if (this.ckbNewStartDate.IsChecked == true)
             {
-                DateTime.TryParse(StartDate.Text, out deliverDate);
+                if (!DateTime.TryParse(StartDate.Text, out deliverDate))
+                {
+                    return;
+                }
                 newStartDate = deliverDate;
             }
             else
             {
                 newStartDate = null;
             }
+            // The dialog closes before the duplicate call finishes. CreateCopy is still raised
+            // later from the completion handler.
+            this.DialogResult = true;
             // Both check boxes are passed as nullable bools straight from IsChecked. The server
             // returns the new plan's id.
             var planDup = DomainContext.PlanDuplicate(CurrentPlanID, ckbResourceDup.IsChecked, newStartDate, this.txtTitle.Text, ckbActivate.IsChecked);
