@@ -624,9 +624,19 @@ namespace WorkBook.Client.Views.JobSheduling.DataCopy
             // finished.
             var invokeOp1 = domainContext.SubmitChanges();
 
-            // DomainContextSubmit_Completed is subscribed without checking the submit result, so
-            // the copy runs whenever the submit completes.
-            invokeOp1.Completed += DomainContextSubmit_Completed;
+            // The copy runs only when the submit succeeds. On a failed submit the buttons are
+            // re-enabled, so the user can retry or cancel.
+            invokeOp1.Completed += (s, a) =>
+            {
+                if (invokeOp1.HasError)
+                {
+                    this.OkButton.IsEnabled = true;
+                    this.CancelButton.IsEnabled = true;
+                    return;
+                }
+
+                DomainContextSubmit_Completed(s, a);
+            };
         }
 
         /// <summary>
