@@ -484,8 +484,9 @@ namespace WorkBook.Client.Views.JobSheduling
         #region call controller methods
         /// <summary>
         /// Called by the DefaultPhases dialog. The phase is added locally and the server is told to
-        /// insert it at its number with change type 4. The call is dropped entirely if a submit is
-        /// in progress.
+        /// insert it at its number with change type 4; once the server has renumbered, the phase is
+        /// saved and the phases are reloaded. The call is dropped entirely if a submit is in
+        /// progress.
         /// </summary>
         private void InsertPhase(TaskPh entity)
         {
@@ -493,7 +494,11 @@ namespace WorkBook.Client.Views.JobSheduling
             {
                 entity.PlanId = Plan.PlanId;
                 DomainContext.TaskPhs.Add(entity);
-                DomainContext.PlanPhsUpdate (entity.PlanId, 4, entity.PhsNo);                
+                DomainContext.PlanPhsUpdate (entity.PlanId, 4, entity.PhsNo).Completed += (s, e) =>
+                {
+                    if (!RIAHelper.CheckError(s as OperationBase) && !DomainContext.IsSubmitting)
+                        DomainContext.SubmitChanges(so => { SubmitCompleted(so); LoadData(so, e); }, null);
+                };
             }
         }
 
