@@ -152,6 +152,7 @@ namespace WorkBook.Client.Views.JobSheduling
             FormValidation();
             if (isFormValid)
             {
+                lstTaskId.Clear();
                 if (TaskTreeView.Items.Count > 0)
                 {
                     // Only child (task) items are collected. A phase's own checked state is never
@@ -168,8 +169,8 @@ namespace WorkBook.Client.Views.JobSheduling
                                 // indeterminate null.
                                 if ((bool)tsk.ShouldInstall)
                                 {
-                                    // lstTaskId is a field and is never cleared, so a second OK
-                                    // click after a failed update appends the same ids again.
+                                    // lstTaskId is a field and is cleared at the start of each OK
+                                    // click, so it holds only the current selection.
                                     lstTaskId.Add(tsk.TaskId);
                                 }
                             }
@@ -317,8 +318,12 @@ namespace WorkBook.Client.Views.JobSheduling
                     newTaskPhs.ShouldInstall = false;
                     lstTaskPhs.Add(newTaskPhs);
                 }
-                // The reload only happens when phases exist. With no phases, IsLoading stays true.
+                // The reload only happens when phases exist. With no phases, IsLoading is cleared.
                 this.domainContext.Load(this.domainContext.GetTaskByPhsNoQuery(PlanID, HideTaskCheckBox.IsChecked.Value)).Completed += OnGetTaskByPlanIdCompleted;
+            }
+            else
+            {
+                this.IsLoading = false;
             }
         }
 
@@ -357,11 +362,12 @@ namespace WorkBook.Client.Views.JobSheduling
                         lstTaskPhs.Add(newTaskPhs);
                     }
                     // Tasks are requested only when the plan has at least one phase. Otherwise
-                    // IsLoading stays true.
+                    // IsLoading is cleared here.
                     this.domainContext.Load(this.domainContext.GetTaskByPhsNoQuery(PlanID, HideTaskCheckBox.IsChecked.Value)).Completed += OnGetTaskByPlanIdCompleted;
+                    return;
                 }
             }
-
+            IsLoading = false;
         }
 
         private void OnGetTaskByPlanIdCompleted(object sender, EventArgs e)
@@ -384,9 +390,9 @@ namespace WorkBook.Client.Views.JobSheduling
                                 TaskPhsTreeItem newTaskPhsChld = new TaskPhsTreeItem();
                                 newTaskPhsChld.TaskId = tskChlid.TaskId;
                                 newTaskPhsChld.TName = tskChlid.TName;
-                                // TNo is nullable, and .Value throws for a task that has no
-                                // number.
-                                newTaskPhsChld.TNo = tskChlid.TNo.Value;
+                                // TNo is nullable; a task that has no number gets the default
+                                // value.
+                                newTaskPhsChld.TNo = tskChlid.TNo.GetValueOrDefault();
                                 newTaskPhsChld.ShouldInstall = false;
                                 newTaskPhsChld.PhsNo = tskChlid.PhsNo;
                                 lst.Add(newTaskPhsChld);
@@ -416,8 +422,8 @@ namespace WorkBook.Client.Views.JobSheduling
                 }
                 // If either list is empty, the tree keeps whatever it showed before and only the
                 // loading flag is cleared.
-                IsLoading = false;
             }
+            IsLoading = false;
         }
         #endregion
         #region Methods
