@@ -8,11 +8,11 @@ namespace WorkBook.Client.Views.JobSheduling
     public partial class ResourceScheduling : BaseUserControlView
     {
         /// <summary>
-        /// Without InitializeComponent, ResourceAllocationDataGrid is never created from the
-        /// markup.
+        /// InitializeComponent creates ResourceAllocationDataGrid from the markup.
         /// </summary>
         public ResourceScheduling()
         {
+            InitializeComponent();
 
         }
     }
