@@ -19,7 +19,7 @@ namespace WorkBook.Client.Views.JobSheduling
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             VisualAppointmentViewInfo ai = value as VisualAppointmentViewInfo;
-            Appointment appointment = ai.CustomViewInfo as Appointment;
+            Appointment appointment = ai != null ? ai.CustomViewInfo as Appointment : null;
 
             // Any failure, including a missing custom field or a null view info, falls through to
             // "N/A" rather than breaking the template.
