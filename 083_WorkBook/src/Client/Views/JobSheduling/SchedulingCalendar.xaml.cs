@@ -412,9 +412,11 @@ namespace WorkBook.Client.Views.JobSheduling
                             // The appointment is added to storage only after the new task is
                             // saved. Because it now carries a TaskId, Storage_AppointmentInserting
                             // does not cancel it again.
-                            domainService.Tasks.Add(newTask);
+                            SetColorIdForTask();
+                            domainService.Tasks.Attach(newTask);
                             domainService.SubmitChanges().Completed += (s3, e3) =>
                             {
+                                SetColorForTask();
                                 var op = s3 as OperationBase;
                                 if (op != null && !op.HasError)
                                 {
@@ -504,6 +506,22 @@ namespace WorkBook.Client.Views.JobSheduling
                     }
                 });
         }
+
+        /// <summary>
+        /// Turns each task's TColourID from a label index back into its colour Id before a save, so
+        /// the tasks that were only converted send their stored Id and not the index.
+        /// </summary>
+        private void SetColorIdForTask()
+        {
+            domainService.Tasks.ForEach(a =>
+                {
+                    var holder = colourHolder.FirstOrDefault(x => x.Index == a.TColourID);
+                    if (holder != null)
+                    {
+                        a.TColourID = holder.Id;
+                    }
+                });
+        }
         private void ShowContextMenu_Click(object sender, RoutedEventArgs e)
         {
         }
@@ -567,9 +585,11 @@ namespace WorkBook.Client.Views.JobSheduling
                             var taskToDelete = domainService.Tasks.FirstOrDefault<WorkBook.Server.Services.JobBook.JobScheduling.Task>(x => x.TaskId == controller.TaskId);
                             if (taskToDelete != null)
                             {
+                                SetColorIdForTask();
                                 domainService.Tasks.Remove(taskToDelete);
                                 domainService.SubmitChanges().Completed += delegate(object s, EventArgs args)
                                     {
+                                        SetColorForTask();
                                         var op = s as OperationBase;
                                         if (op != null && !op.HasError)
                                         {
@@ -604,12 +624,11 @@ namespace WorkBook.Client.Views.JobSheduling
         }
         private void Storage_AppointmentsChanged(object sender, PersistentObjectsEventArgs e)
         {
-            // Set only by taskControlHelper_TaskChanged. It skips the one change notification
+            // Set only by taskControlHelper_TaskChanged. It skips the change notifications
             // caused by copying the task card's values onto the appointment, so those values are
-            // not submitted again. The flag is cleared on that skip.
+            // not submitted again. The flag is cleared once the copying is done.
             if (changedByExternal)
             {
-                changedByExternal = false;
                 return;
             }
 
@@ -620,6 +639,7 @@ namespace WorkBook.Client.Views.JobSheduling
             if (taskUpdated != null)
             {
                 var colorLabel = colourHolder.FirstOrDefault(x => x.Index == controller.LabelId);
+                SetColorIdForTask();
                 
                 taskUpdated.TName = appointment.Subject;
 
@@ -674,6 +694,8 @@ namespace WorkBook.Client.Views.JobSheduling
             if (selectedTask != null && e.SelectedTask != null)
             {
                 changedByExternal = true;
+                try
+                {
                 var colorLabel = colourHolder.FirstOrDefault(x => x.Id == e.SelectedTask.TColourID);
                 selectedTask.Start = e.SelectedTask.StartTime.HasValue ? e.SelectedTask.StartDate.Add(e.SelectedTask.StartTime.Value.TimeOfDay) : e.SelectedTask.StartDate;
                 // Same rule as for new tasks: with no end time, the appointment runs to midnight
@@ -685,6 +707,11 @@ namespace WorkBook.Client.Views.JobSheduling
                 if (colorLabel != null)
                 {
                     selectedTask.LabelId = colorLabel.Index;
+                }
+                }
+                finally
+                {
+                    changedByExternal = false;
                 }
             }
         }
