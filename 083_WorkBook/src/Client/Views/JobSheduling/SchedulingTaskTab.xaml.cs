@@ -469,14 +469,16 @@ namespace WorkBook.Client.Views.JobSheduling
                         // PlanTaskDublicate returns the new task's id. The briefing rich text
                         // (reference type 2) is copied from the source to the copy before the grid
                         // goes to the copy.
-                        ctx.PlanTaskDublicate(CurrentTask.TaskId, enumSelectWindow.SelectedEnumValue).Completed +=
+                        var sourceTask = CurrentTask;
+                        if (sourceTask == null) return;
+                        ctx.PlanTaskDublicate(sourceTask.TaskId, enumSelectWindow.SelectedEnumValue).Completed +=
                             (s2, e2) =>
                                 {
                                     var res = s2 as InvokeOperation<int>;
                                     if (res.HasError) return;
                                     if (copyTaskBrefingCheckBox.IsChecked == true && res.Value > 0)
                                     {
-                                        storageProviderDomainContext.DuplicateRichText(2, CurrentTask.TaskId, 2, res.Value).Completed+=(sss, eee) =>
+                                        storageProviderDomainContext.DuplicateRichText(2, sourceTask.TaskId, 2, res.Value).Completed+=(sss, eee) =>
                                             {
                                                 GotoTaskById(res.Value);
                                             };
@@ -701,13 +703,15 @@ namespace WorkBook.Client.Views.JobSheduling
                 {
                     return;
                 }
-                var id = CurrentTask.TaskId;
+                var id = CurrentTask != null ? CurrentTask.TaskId : 0;
                 var ctx = (JobSchedulingDomainContext)taskDS.DomainContext;
                 // A true Tag on the popup means the whole plan; id 0 is sent instead of the
                 // current task.
                 if ((bool)jobRecalTskPopup.Tag)
                     id = 0;
-                ctx.PlanRecalc(CurrentTask.PlanId, id).Completed +=
+                else if (CurrentTask == null)
+                    return;
+                ctx.PlanRecalc(CurrentTask != null ? CurrentTask.PlanId : PlanId, id).Completed +=
                            new EventHandler((s2, e2) =>
                            {
                                var op = s2 as OperationBase;
