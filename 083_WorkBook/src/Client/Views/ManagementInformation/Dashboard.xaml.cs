@@ -185,13 +185,16 @@ namespace WorkBook.Client.Views.ManagementInformation
 
                 foreach (Guid id in ids)
                 {
-                    // Every Guid in the stored layout is expected to have a live window, since its
-                    // content is read without a null check.
+                    // A Guid in the stored layout may have no live window, so its content is read
+                    // only when the window is found.
                     ToolWindow dw = this.dock.FindWindow(id);
 
                     // Need to do the delete widget manually, because the dashboard layout will be cleared, 
                     // all the closed events on the child elements will not be fired.
-                    WidgetFactory.DeleteWidget(dw.Content as BaseWidget);
+                    if (dw != null)
+                    {
+                        WidgetFactory.DeleteWidget(dw.Content as BaseWidget);
+                    }
                 }
             }
 
@@ -203,9 +206,14 @@ namespace WorkBook.Client.Views.ManagementInformation
             {
                 this.DashboardCombobox.SelectedIndex = 0;
             }
+            else
+            {
+                // With no dashboard left to select, the removal is submitted on its own.
+                this.widgetDomainContext.SubmitChangesAndHandleErrors();
+            }
 
-            // Submits the removal; the newly selected dashboard's layout is saved in the same
-            // submit.
+            // When a dashboard remains selected, submits the removal; its layout is saved in the
+            // same submit.
             this.TrySave();
         }
 
