@@ -47,9 +47,14 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
         private bool CheckForm()
         {
             bool isValidForm = true;                      
-            // Only the box text is checked for blank input here, not JobId itself; a non-numeric
-            // entry that never reaches JobId is not caught by this check.
-            ValidationHelper.Validate(JobIdBox, string.IsNullOrWhiteSpace(JobIdBox.Text), EnumMessageBasicSettingHelper.GetMessage(63637), ref isValidForm);
+            // The box text is checked for blank or non-numeric input; a valid entry is copied to JobId.
+            int parsedJobId = 0;
+            bool isInvalidJobId = string.IsNullOrWhiteSpace(JobIdBox.Text) || !int.TryParse(JobIdBox.Text.Trim(), out parsedJobId);
+            ValidationHelper.Validate(JobIdBox, isInvalidJobId, EnumMessageBasicSettingHelper.GetMessage(63637), ref isValidForm);
+            if (!isInvalidJobId)
+            {
+                JobId = parsedJobId;
+            }
             return isValidForm;
         }
     }
