@@ -45,6 +45,7 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
         PagedCollectionView pcvDimVal;
         BatchLoaderV2 loader;
         int pipeLineId;
+        bool reloadPending;
         Pipeline currentPipeline;
         #endregion
 
@@ -74,6 +75,11 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
                     currentPipeline = pipeDomainContext.Pipelines.FirstOrDefault();
                     UpdateGridItemSource();
                     gridDimensions.ItemsSource = gridItemsSource;
+                    if (reloadPending)
+                    {
+                        reloadPending = false;
+                        OnLoadData(true);
+                    }
                 };
 
             loader.Load();
@@ -111,14 +117,18 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
         }
 
         /// <summary>
-        /// A reload fetches the pipeline by id; if the loader is still busy the request is skipped,
-        /// so a PipeLineId set during a load does not trigger a fetch of its own.
+        /// A reload fetches the pipeline by id; if the loader is still busy the request is deferred
+        /// and run once the current load completes.
         /// </summary>
         protected override void OnLoadData(bool isReload)
         {
             if (isReload)
             {
-                if (!loader.IsLoading)
+                if (loader.IsLoading)
+                {
+                    reloadPending = true;
+                }
+                else
                 {
                     loader.Clear();
                     loader.Add(() => pipeDomainContext.GetPipelineByPipelineIdQuery(PipeLineId), pipeDomainContext);
