@@ -72,8 +72,11 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
                 {
                     this.currentPipeline = value;
                     // The handler is attached to every pipeline assigned and never detached, so
-                    // each field edit submits at once; a null value would throw here.
-                    this.currentPipeline.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.OnCurrentPipelinePropertyChanged);
+                    // each field edit submits at once; a null value is not subscribed.
+                    if (this.currentPipeline != null)
+                    {
+                        this.currentPipeline.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.OnCurrentPipelinePropertyChanged);
+                    }
                     this.NotifyPropertyChanged("CurrentPipeline");
                 }
             }
