@@ -176,6 +176,7 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
         {
             InitializeComponent();
             grdContactList.ItemsSource = domainContext.Resses;
+            domainContext.PropertyChanged += OnDomainContextPropertyChanged;
 
             LoadData();
         }
@@ -224,11 +225,30 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
             // checked.
             grdContactList.CommitEdit();
 
-            // If a load or submit is still running, this edit is not sent now; it goes out with
-            // the next cell edit.
+            // If a load or submit is still running, this edit is not sent now; it goes out once
+            // the context is idle again.
             if (domainContext.HasChanges && !domainContext.IsSubmitting && !domainContext.IsLoading)
             {
-                domainContext.SubmitChanges();
+                RIAHelper.SubmitChangesAndHandleErrors(domainContext, OnSubmitCompleted);
+            }
+        }
+
+        private void OnDomainContextPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // The context reports the end of a load or submit before it applies the results, so
+            // the held-back edit is sent from the dispatcher.
+            if (e.PropertyName == "IsSubmitting" || e.PropertyName == "IsLoading")
+            {
+                Dispatcher.BeginInvoke(() => RIAHelper.SubmitChangesAndHandleErrors(domainContext, OnSubmitCompleted));
+            }
+        }
+
+        private void OnSubmitCompleted(SubmitOperation op)
+        {
+            // A rejected edit is rolled back, so it is not sent again when the context is idle.
+            if (op.HasError)
+            {
+                domainContext.RejectChanges();
             }
         }
     }
