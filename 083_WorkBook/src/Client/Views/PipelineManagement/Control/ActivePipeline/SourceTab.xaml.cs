@@ -109,7 +109,21 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
             // submit is running.
             if (pipeDomainContext.HasChanges && !pipeDomainContext.IsSubmitting)
             {
-                pipeDomainContext.SubmitChanges();
+                // The context reports the end of a submit before it applies the results, so the
+                // next submit starts from the dispatcher, after a failed one is rolled back.
+                Dispatcher.BeginInvoke(() =>
+                {
+                    if (pipeDomainContext.HasChanges && !pipeDomainContext.IsSubmitting)
+                    {
+                        pipeDomainContext.SubmitChanges(op =>
+                        {
+                            if (op.HasError)
+                            {
+                                pipeDomainContext.RejectChanges();
+                            }
+                        }, null);
+                    }
+                });
             }
         }
 
@@ -140,7 +154,10 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
                         this.pipeDomainContext.Refresh<PipelineLeadSourceResourceList>(this.pipeDomainContext.GetPipelineLeadSourceResourceListQuery());
                         // The id is set after the list refresh starts so the new source is already
                         // in the selectable items; this change is then saved automatically.
-                        this.CurrentPipeline.LeadSourceId = dialog.ResourceId;
+                        if (this.CurrentPipeline != null)
+                        {
+                            this.CurrentPipeline.LeadSourceId = dialog.ResourceId;
+                        }
                     };
             }
         }
