@@ -434,17 +434,21 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.Activity
             activityDomainContext.RejectChanges();
             // The entities are copied to an array first because deleting rows changes the
             // collection being iterated.
-            foreach (ResActivityTemp item in entities.Cast<object>().ToArray())
+            var items = entities.Cast<object>().ToArray();
+            int pendingLoads = items.Length;
+            foreach (ResActivityTemp item in items)
             {
                 grdMain.CancelEdit();
                 ResActivity resAct = new ResActivity();
                 resAct.RessourceActivityId = item.RessourceActivityId;
 
-                // Each activity is loaded as a ResActivity and deleted by its own submit; several
-                // selected rows produce several separate loads and submits.
+                // Each activity is loaded as a ResActivity; the removals are submitted together
+                // once every selected row has been loaded.
                 pMDomainContext.Load(pMDomainContext.GetResActivitiesQuery(resAct.RessourceActivityId)).Completed += delegate(object s2, EventArgs e2)
                 {
                     pMDomainContext.ResActivities.Remove(pMDomainContext.ResActivities.SingleOrDefault(x => x.RessourceActivityId == resAct.RessourceActivityId));
+                    pendingLoads--;
+                    if (pendingLoads > 0) return;
 
                     pMDomainContext.SubmitChanges().Completed += (s3, e3) =>
                     {
