@@ -490,7 +490,10 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
 
         private void deactivateContact_Click(object sender, RoutedEventArgs e)
         {
-            OnDeactivateContact((Ress)ContactGrid.SelectedItem);
+            var ress = ContactGrid.SelectedItem as Ress;
+            if (ress == null)
+                return;
+            OnDeactivateContact(ress);
         }
 
         private void OnPreviousButtonClick(object sender, RoutedEventArgs e)
@@ -503,9 +506,8 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
 
         private void OnNextButtonClick(object sender, RoutedEventArgs e)
         {
-            // Compares against the full Resses count, not the filtered view, so with hidden
-            // contacts the index can run past the visible rows.
-            if (ContactGrid.SelectedIndex < domainContext.Resses.Count() - 1)
+            // Compares against the filtered view count, so hidden contacts are not counted.
+            if (ContactGrid.SelectedIndex < contactsPCV.Count - 1)
             {
                 ContactGrid.SelectedIndex += 1;
             }
