@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement;
 
@@ -10,6 +11,7 @@ namespace WorkBook.Client.Views.PipelineManagement.Control
     public partial class JobOverallList : BaseUserControlView
     {
         PipelineManagementDomainContext dc = new PipelineManagementDomainContext();
+        LoadOperation currentLoad;
         public JobOverallList()
         {
             InitializeComponent();
@@ -40,8 +42,12 @@ namespace WorkBook.Client.Views.PipelineManagement.Control
             {
                 // Cleared before loading so that rows from the previous resource do not mix into
                 // the grid.
+                if (currentLoad != null && currentLoad.CanCancel)
+                {
+                    currentLoad.Cancel();
+                }
                 dc.JobOverallEconomyViews.Clear();
-                dc.Load(dc.GetJobOverallEconomyViewQuery(CurrentResource.RessourceID));
+                currentLoad = dc.Load(dc.GetJobOverallEconomyViewQuery(CurrentResource.RessourceID));
             }
         }
     }
