@@ -280,11 +280,12 @@ namespace WorkBook.Client.Views.PipelineManagement
             {
                 foreach (WBAutoCompleteComboBox item in listabc)
                 {
-                    // Hitting the box tagged 13 returns from the whole method, so boxes after it
-                    // in listabc are not given defaults in this pass.
-                    if ((int)item.Tag == 13)
-                        return;
-                    int? defaultvalue = DimensionDomainContext.GetDimensionDefaultJobValueListResults.Where(x => x.DimNum == (int)item.Tag).Select(y => y.DefaultValueId).FirstOrDefault();
+                    // The box tagged 13 is skipped; boxes after it in listabc are still given
+                    // defaults in this pass.
+                    int dimNum = Convert.ToInt32(item.Tag);
+                    if (dimNum == 13)
+                        continue;
+                    int? defaultvalue = DimensionDomainContext.GetDimensionDefaultJobValueListResults.Where(x => x.DimNum == dimNum).Select(y => y.DefaultValueId).FirstOrDefault();
                     // A default is applied only if its RefId is among this box's company-filtered
                     // items; otherwise the box is cleared to null. For example, default 57 with
                     // items {12, 40} gives null.
