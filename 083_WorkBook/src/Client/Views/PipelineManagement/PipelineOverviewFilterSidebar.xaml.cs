@@ -310,6 +310,11 @@ namespace WorkBook.Client.Views.PipelineManagement
                     stageListBox.SelectedItems.Add(selectedPipelineStageItem);
                 }
             }
+            else
+            {
+                stageListBox.SelectAll();
+                currentPipelineFilter.PipelineStage = pipelineStageView.Select(x => (int)x.EnumVal).ToList();
+            }
 
             stageListBox.SelectionChanged += stageListBox_SelectionChanged;
             
@@ -361,6 +366,11 @@ namespace WorkBook.Client.Views.PipelineManagement
                     var selectedCompanyItem = filterDomainContext.CompLists.FirstOrDefault(x => x.CompID == item);
                     companyListBox.SelectedItems.Add(selectedCompanyItem);
                 }
+            }
+            else
+            {
+                companyListBox.SelectAll();
+                currentPipelineFilter.CompanyIds = filterDomainContext.CompLists.Select(x => (int)x.CompID).ToList();
             }
 
             companyListBox.SelectionChanged += companyListBox_SelectionChanged;
