@@ -26,13 +26,14 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
         }
 
         /// <summary>
-        /// Load errors are marked as handled, so they are not raised further. The report simply
-        /// shows no new data.
+        /// Load errors are marked as handled, so they are not raised further. The user is told
+        /// that the report data could not be loaded.
         /// </summary>
         private void pipelineLeadTimeAnalysiDomainDataSource_LoadedData(object sender, LoadedDataEventArgs e)
         {
             if (e.HasError)
             {
+                MessageBox.Show(e.Error.Message);
                 e.MarkErrorAsHandled();
             }
         }
