@@ -158,6 +158,12 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
                 // Selecting the first estimate raises SelectionChanged, which loads its monthly
                 // data. With no estimates the selection is null and nothing further loads.
                 EstimateCombobox.SelectedItem = domainContext.Pipeline12MonthEstimates.FirstOrDefault();
+                if (EstimateCombobox.SelectedItem == null)
+                {
+                    pmed = domainContext.PipelineMonthEstimateDatas.ToList();
+                    pipelineEstimate12MonthDataGrid.ItemsSource = pmed;
+                    PriceEstimateChart.Series.Clear();
+                }
                 // Clearing the flag here means ReloadData does nothing until something sets it
                 // again.
                 this.ShouldReload = false;
@@ -172,6 +178,7 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
             if (box.SelectedItem != null)
             {
                 this.Date = (box.SelectedItem as Pipeline12MonthEstimate).StartDate;
+                domainContext.PipelineMonthEstimateDatas.Clear();
                 domainContext.Load(domainContext.GetPipelineMonthEstimateDataByPipelineEstimateIdQuery((box.SelectedItem as Pipeline12MonthEstimate).PipelineEstimateId)).Completed += OnEstimate12MonthCompleted;
             }
         }
