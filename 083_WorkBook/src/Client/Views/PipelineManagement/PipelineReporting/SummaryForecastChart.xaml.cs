@@ -162,6 +162,10 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
                     (this.SummaryForeCastChart.Series[0] as PieSeries).ItemsSource = pieSeriesData;
                    
                 }
+                else
+                {
+                    (this.SummaryForeCastChart.Series[0] as PieSeries).ItemsSource = null;
+                }
 
                 // The flag is reset only when the load succeeded; after an error it stays set, so
                 // a later ReloadData call tries again.
