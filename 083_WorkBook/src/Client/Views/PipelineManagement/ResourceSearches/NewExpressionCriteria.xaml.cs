@@ -167,6 +167,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
                 // All value controls are hidden first so that at most one is visible afterwards.
                 // SubmitChanges decides which value to read purely by visibility, so two visible
                 // controls would let a later block overwrite the argument.
+                OKButton.IsEnabled = true;
                 ArgumentCheckBox.Visibility = Visibility.Collapsed;
                 ArgumentTextBox.Visibility = Visibility.Collapsed;
                 ArgumentCustomDatePicker.Visibility = Visibility.Collapsed;
@@ -317,7 +318,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
             {
                 // The text block is shown when the value list came back empty or failed to load.
                 // In that case no argument is set and nothing is submitted.
-                if (ArgumentTextBlock.Visibility == Visibility.Collapsed)
+                if (ArgumentTextBlock.Visibility == Visibility.Collapsed && ArgumentCustomAutoCompleteBox.SelectedItem != null)
                     argument = (ArgumentCustomAutoCompleteBox.SelectedItem as SearchCriteriaArgumentValue).Id.ToString();
             }
             // A null argument means no usable value was found. The dialog then stays open without
