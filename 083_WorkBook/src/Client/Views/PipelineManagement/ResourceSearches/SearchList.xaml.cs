@@ -608,11 +608,11 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         private void grdSearchList_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
             this.grdSearchList.CommitEdit();
-            // This submit passes no callback, so a server error here is not rolled back through
-            // HandleErrors.
+            // A server error on this submit is rolled back through HandleErrors.
             if (!this.IsBusy && this.ResourceSearchDomainContext.HasChanges)
             {
-                this.ResourceSearchDomainContext.SubmitChanges();
+                this.rejectChanges = false;
+                this.ResourceSearchDomainContext.SubmitChanges(new Action<SubmitOperation>(this.HandleErrors), this.pcvSearchList.CurrentItem as Search);
             }
         }
 
