@@ -203,6 +203,10 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
                     {
                         rows[i].Visibility = System.Windows.Visibility.Collapsed;
                     }
+                    else
+                    {
+                        rows[i].Visibility = System.Windows.Visibility.Visible;
+                    }
                 }
             }
         }
@@ -942,11 +946,11 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
                         // Press mode toggles on mouse down. Checked and Unchecked both save, so
                         // every toggle is submitted.
                         ck.ClickMode = ClickMode.Press;
+                        ck.IsChecked = (entity.Argument != null && entity.Argument == "1" ? true : false);
                         ck.Checked += CheckBoxChangedIsChecked;
                         ck.Unchecked += CheckBoxChangedIsChecked;
                         ck.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
                         ck.VerticalAlignment = VerticalAlignment.Center;
-                        ck.IsChecked = (entity.Argument != null && entity.Argument == "1" ? true : false);
                         grid.Children.Add(ck);
                     }
                     break;
