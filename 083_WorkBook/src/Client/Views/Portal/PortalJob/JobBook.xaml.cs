@@ -57,7 +57,7 @@ namespace WorkBook.Client.Views.Portal.PortalJob
                 {
                     // The add and delete buttons are shown only when the job's CompId matches a
                     // loaded CompPortal.
-                    var comp = domainContext.CompPortals.Where(x => x.CompID == CurrentJob.CompId);
+                    var comp = domainContext.CompPortals.Where(x => CurrentJob != null && x.CompID == CurrentJob.CompId);
                     if (comp.Any())
                     {
                         this.jobsList.btnAddNew.Visibility = System.Windows.Visibility.Visible;
