@@ -102,14 +102,14 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // The edited effort is laid onto the 8x5 schedule from the task's start, whereas
-            // Convert measures on 24x5, so a round trip need not return the original end date.
+            // The edited effort is laid onto the 24x5 schedule from the task's start, the same
+            // schedule Convert measures on, so a round trip returns the original end date.
             TimeSpan transformValue =(TimeSpan)value;
             var source = parameter as PortalJobListGanttViewResult;
             DateTime convertedDate = new DateTime();
             try
             {
-                convertedDate = Schedule8X5.GetEnd(source.StartDate.Value, transformValue);
+                convertedDate = WorkTimeSchedule.Schedule24X5.GetEnd(source.StartDate.Value, transformValue);
                 return convertedDate;
             }
             catch (Exception)
@@ -388,9 +388,9 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
                 sysJobTypeDetailId = null;
             }
 
-            // pcvDetailVal is null until the value list has loaded, so beginning an edit before
-            // then throws here.
-            if (this.pcvDetailVal.CanFilter)
+            // pcvDetailVal is null until the value list has loaded, so no refresh happens before
+            // then.
+            if (this.pcvDetailVal != null && this.pcvDetailVal.CanFilter)
                 this.pcvDetailVal.Refresh();
         }  
 
