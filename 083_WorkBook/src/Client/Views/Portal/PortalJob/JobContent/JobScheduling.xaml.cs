@@ -111,6 +111,8 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
             {
                 cbPlan.Clearable = true;
                 this.cbPlan.ClearValue(WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox.SelectedValueProperty);
+                this.PlanId = 0;
+                this.ganttTab.ganttControl.ItemsSource = null;
             }
         }
 
