@@ -396,12 +396,12 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
             int value = this.oldValue;
             int.TryParse((sender as MenuItem).Tag.ToString(), out value);
 
-            // The status change applies to the grid's selected job, which can differ from the row
-            // right-clicked.
-            var job = grdMain.SelectedItem as PortalJobList01Result;
+            // The status change applies to the job of the row that was right-clicked.
+            var job = dataContext;
             if (job != null)
             {
-                var JobID = job.JobID;
+                var idProperty = type.GetProperty("JobID") ?? type.GetProperty("JobId");
+                var JobID = (int)idProperty.GetValue(job, null);
                 JobHelper.ChangeJobStatus(JobID, value, (ss) =>
                 {
                     // The callback gives true when the new status took effect, or a JobStatusEnum
@@ -409,13 +409,13 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
                     // the grid reloaded.
                     if (ss is bool && ((bool)ss) == true)
                     {
-                        property.SetValue(dataContext, value, null);
+                        property.SetValue(job, value, null);
                         LoadDataGridData();
                     }
                     else if (ss is JobHelper.JobStatusEnum)
                     {
 
-                        property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                        property.SetValue(job, (int)(JobHelper.JobStatusEnum)ss, null);
                         LoadDataGridData();
                     }
                 });
