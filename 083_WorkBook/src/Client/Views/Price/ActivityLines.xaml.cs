@@ -296,7 +296,8 @@ namespace WorkBook.Client.Views.Price
                             }
 
                             // In the copy path isLock stays set. It is released by
-                            // OnGetJobPriceActivitiesCompleted or OnSubmitChangeCompletedAndFocus.
+                            // OnGetJobPriceActivitiesCompleted, OnSubmitChangeCompletedAndFocus or
+                            // a failed OnInsertMissingInvoiceOrPriceQuoteLinesCompleted.
                             if (this.isCopyNewInvoiceLines)
                             {
                                 this.CopyDataFromJobPricelist();
@@ -555,6 +556,11 @@ namespace WorkBook.Client.Views.Price
                     this.ActivityDomainContext.JobPriceActivities.Clear();
                     this.ActivityDomainContext.Load(this.ActivityDomainContext.GetJobPriceActivitiesQuery(this.PriceID.Value)).Completed += this.OnGetJobPriceActivitiesCompleted;
                 }
+            }
+            else if (this.isCopyNewInvoiceLines)
+            {
+                this.isLock = false;
+                this.isCopyNewInvoiceLines = false;
             }
         }
 
