@@ -120,6 +120,8 @@ namespace WorkBook.Client.Views.Price
                 // saved debtor.
                 domainContext.SetDebtorIdOnJobPrice(jobPriceId, debtorId.Value).Completed += (s2, e2) =>
                 {
+                    if (RIAHelper.CheckError(s2 as OperationBase, false))
+                        return;
                     domainContext.GetDebtorLabel(jobPriceId).Completed += GetLabel_Completed;
                 };
             }
