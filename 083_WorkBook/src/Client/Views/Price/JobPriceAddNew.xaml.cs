@@ -166,9 +166,12 @@ namespace WorkBook.Client.Views.Price
                 //Enter key
             else if (e.Key == Key.Enter)
             {
-                // Enter skips the loading/submitting check and the IsEnabled guard that OK
-                // applies.
-                AddNewJobPrice();
+                // Enter applies the same guards as OK and is ignored until loading ends.
+                if (jobPrice == null || !this.IsEnabled)
+                {
+                    return;
+                }
+                OnOKButtonClick(sender, null);
             }
         }
 
