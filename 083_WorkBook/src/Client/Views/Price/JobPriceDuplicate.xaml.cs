@@ -66,6 +66,9 @@ namespace WorkBook.Client.Views.Price
                 // Enter key
             else if (e.Key == Key.Enter)
             {
+                if (!this.dtDate.SelectedDate.HasValue)
+                    return;
+
                 // DialogResult is set before Copy, so the window closes first and then raises
                 // CopyNew. Enter does not save the checkbox setting, unlike OK.
                 this.DialogResult = true;
@@ -76,6 +79,9 @@ namespace WorkBook.Client.Views.Price
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
+            if (!this.dtDate.SelectedDate.HasValue)
+                return;
+
             //Luu lai gia trind CheckBox set status cho useruseWD
             SettingHelper.UpdateAppSetting("StatusCancelCheck", ckSetStatus.IsChecked);
 
@@ -92,7 +98,7 @@ namespace WorkBook.Client.Views.Price
         private void Copy()
         {
             var updatePriceValue = this.ckUpdateActivityPrice.IsChecked.Value;
-            // This throws if the user has cleared the date, because SelectedDate is then null.
+            // Callers only reach this when a date is selected, so SelectedDate is not null here.
             var priceDate = this.dtDate.SelectedDate.Value;
             var priceTitle = this.txtTitle.Text;
             bool cancelOriginal = this.ckSetStatus.IsChecked.Value;
