@@ -126,9 +126,9 @@ namespace WorkBook.Client.Views.Price
                 newJobPricePaymentSchedule.PriceId = PriceId;
                 newJobPricePaymentSchedule.PaymentAmount = 0;
                 newJobPricePaymentSchedule.PaymentDate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
-                // ElementAt(1) needs at least two filtered entries; the Count > 0 guard above does
-                // not cover a single-entry list, which would throw here.
-                var enVal1 = aA.ElementAt(1);
+                // The second filtered entry is used when present; a single-entry list falls back
+                // to its only entry.
+                var enVal1 = aA.Count > 1 ? aA.ElementAt(1) : aA.ElementAt(0);
                 newJobPricePaymentSchedule.InvoiceType = enVal1.EnumVal;
                 newJobPricePaymentSchedule.PaymentDescription = enVal1.EnumDescr1;
                 var existing = domainContext.JobPricePaymentSchedules.Where(
@@ -168,7 +168,7 @@ namespace WorkBook.Client.Views.Price
                 // Changing a row to invoice type 1 is refused: the type is restored, the grid edit
                 // cancelled and every pending change in the context rejected before the message is
                 // shown.
-                if (changedEntity.InvoiceType == 1 && originalEntity.InvoiceType != changedEntity.InvoiceType)
+                if (changedEntity.InvoiceType == 1 && originalEntity != null && originalEntity.InvoiceType != changedEntity.InvoiceType)
                 {
                     changedEntity.InvoiceType = originalEntity.InvoiceType;
                     grdPayment.CancelEdit();
