@@ -285,12 +285,12 @@ namespace WorkBook.Client.Views.Price
                         };
                         this.PricePhaseDataGrid.Dispatcher.BeginInvoke(act);
                     }
-                    // After the first submit, the added phase gets PriceId 0 and a second submit
-                    // is made.
+                    // After the first submit, the added phase keeps this price's PriceId and a
+                    // second submit is made.
                     var entity = operation.ChangeSet.AddedEntities.FirstOrDefault() as JobPricePhase;
                     if (entity != null)
                     {
-                        entity.PriceId = 0;
+                        entity.PriceId = this.priceId;
                         RIAHelper.SubmitChangesAndHandleErrors(this.phaseDomainContext);
                     }
                 }
