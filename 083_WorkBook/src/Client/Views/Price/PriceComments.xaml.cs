@@ -170,8 +170,12 @@ namespace WorkBook.Client.Views.Price
                     newNote.NoteNum = domainContext.JobPriceNotes.Max(n => n.NoteNum) + 1;
                 }
                 domainContext.JobPriceNotes.Add(newNote);
-                // This submit is not gated by the busy state, unlike the other save paths.
-                domainContext.SubmitChanges().Completed += (s2, e2) => PriceCommentsDataGrid.FocusOnNewRow(0, newNote, true);
+                // While loading or saving, the new note stays in the context unsaved and goes out
+                // with the next SubmitChanges call.
+                if (!domainContext.IsLoading && !domainContext.IsSubmitting)
+                {
+                    domainContext.SubmitChanges().Completed += (s2, e2) => PriceCommentsDataGrid.FocusOnNewRow(0, newNote, true);
+                }
             }
 
         }
