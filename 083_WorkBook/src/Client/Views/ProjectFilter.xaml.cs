@@ -231,12 +231,9 @@ namespace WorkBook.Client.Views
         {
             int[] parameters = new int[] { jobFilterGroupId, jobFilterParentId, jobFilterId, jobFilterType };
 
-            // The work runs on a background thread with the four ids as an int[];
+            // The work runs on the UI thread through the dispatcher with the four ids as an int[];
             // SetJobCustomer(object) unpacks them in this same order.
-            new System.Threading.Thread(this.SetJobCustomer)
-            {
-                IsBackground = true
-            }.Start(parameters);
+            this.Dispatcher.BeginInvoke(() => this.SetJobCustomer((object)parameters));
         }
 
         /// <summary>
@@ -249,18 +246,21 @@ namespace WorkBook.Client.Views
             {
                 selectedFilter = projectTreeItem;
 
-                // Walks up from the item to its level-0 root, toggling each ancestor so the item
-                // becomes visible in the list. The parent is matched by Id and GroupID because the
-                // same customer appears under both "My customer list" and "All customers".
+                // Walks up from the item to its level-0 root, expanding each collapsed ancestor so
+                // the item becomes visible in the list. The parent is matched by Id and GroupID
+                // because the same customer appears under both "My customer list" and "All customers".
                 while (projectTreeItem != null && projectTreeItem.Level > 0 && projectTreeItem.ParentItemId != null)
                 {
                     projectTreeItem = jobListFilterItems
                         .Where(i => i.Id == projectTreeItem.ParentItemId && i.GroupID == projectTreeItem.GroupID)
                         .FirstOrDefault();
 
-                    // ExpandOrCollapsedProjectTreeItem toggles, so an ancestor that is already
-                    // expanded gets collapsed.
-                    ExpandOrCollapsedProjectTreeItem(projectTreeItem);
+                    // ExpandOrCollapsedProjectTreeItem toggles, so only an ancestor that is
+                    // collapsed is passed to it.
+                    if (projectTreeItem != null && projectTreeItem.Status == TreeNodeStatus.Collapsed)
+                    {
+                        ExpandOrCollapsedProjectTreeItem(projectTreeItem);
+                    }
                 }
 
                 ResetListViewItemSource();
@@ -642,9 +642,9 @@ namespace WorkBook.Client.Views
         /// </summary>
         private void ResetListViewItemSource()
         {
-            // The list is rebuilt through the dispatcher so it also works when called from the
-            // SetJobCustomer background thread. Only items with Visible set are shown, so expand
-            // and collapse work by toggling Visible on the flat list.
+            // The list is rebuilt through the dispatcher so it also works when called off the
+            // UI thread. Only items with Visible set are shown, so expand and collapse work by
+            // toggling Visible on the flat list.
             this.Dispatcher.BeginInvoke(() =>
             {
                 IEnumerable<ProjectTreeItem> items = jobListFilterItems.Where(i => i.Visible == Visibility.Visible);
@@ -677,7 +677,7 @@ namespace WorkBook.Client.Views
                 // If the item's parent is collapsed, the overload walks up and expands the
                 // ancestors first; otherwise the item is already reachable and only the list is
                 // rebuilt.
-                if (selectedItem.ParentItem is not null && selectedItem.ParentItem.Status == TreeNodeStatus.Collapsed)
+                if (selectedItem is not null && selectedItem.ParentItem is not null && selectedItem.ParentItem.Status == TreeNodeStatus.Collapsed)
                 {
                     SetJobCustomer(selectedItem);
                 }
@@ -804,7 +804,7 @@ namespace WorkBook.Client.Views
                     foreach (JobProjectFilter.Client client in jobFilterDomainservice.Clients.OrderBy(c => c.CustName))
                     {
                         ProjectTreeItem parentClient = new ProjectTreeItem(client.CustId, allClientList.Id, AllClientId, ClientTypeId, 1, null,
-                            client.CustName, client, false, TreeNodeStatus.Collapsed, client.Display);
+                            client.CustName, client, false, TreeNodeStatus.Collapsed, client.Display, allClientList);
                         jobListFilterItems.Add(parentClient);
 
                         List<JobProjectFilter.RessProjekter> childProjects = jobFilterDomainservice.RessProjekters.Where(p => p.RessID == client.CustId).ToList();
@@ -814,7 +814,7 @@ namespace WorkBook.Client.Views
                         foreach (JobProjectFilter.RessProjekter child in childProjects.OrderBy(c => c.ProjektNavn))
                         {
                             ProjectTreeItem project = new ProjectTreeItem(child.ProjektID, parentClient.Id, AllClientId, ProjectTypeId, 2, null,
-                                child.ProjektNavn, child, false, TreeNodeStatus.NoChildren, null);
+                                child.ProjektNavn, child, false, TreeNodeStatus.NoChildren, null, parentClient);
                             jobListFilterItems.Add(project);
                         }
                     }
@@ -886,7 +886,7 @@ namespace WorkBook.Client.Views
                             .IndexOf(jobListFilterItems.Where(i => i.Header == MyClientListHeader && !i.ParentItemId.HasValue).FirstOrDefault()) + 1;
 
                         ProjectTreeItem clientItem = new ProjectTreeItem(menu.Id, MyClientListId, MyClientListId, ClientTypeId, 1, null,
-                            menu.Header, menu.Tag, false, TreeNodeStatus.Collapsed);
+                            menu.Header, menu.Tag, false, TreeNodeStatus.Collapsed, null, myClientList);
 
                         if (myClientList is not null)
                         {
@@ -904,7 +904,7 @@ namespace WorkBook.Client.Views
                         foreach (ProjectTreeItem p in listChildItems)
                         {
                             ProjectTreeItem childItem = new ProjectTreeItem(p.Id, clientItem.Id, MyClientListId, ProjectTypeId, 2, null,
-                            p.Header, p, false, TreeNodeStatus.NoChildren);
+                            p.Header, p, false, TreeNodeStatus.NoChildren, null, clientItem);
 
                             jobListFilterItems.Insert(insertIndex++, childItem);
                         }
@@ -1168,8 +1168,12 @@ namespace WorkBook.Client.Views
 
                     foreach (string item in lstStatus)
                     {
-                        // A saved value with no matching status adds null.
-                        FilterJobStatus.SelectedItems.Add(jobFilterDomainservice.JobStatus.Where(j => j.EnumVal.ToString() == item).FirstOrDefault());
+                        // A saved value with no matching status is skipped.
+                        JobProjectFilter.JobStatus status = jobFilterDomainservice.JobStatus.Where(j => j.EnumVal.ToString() == item).FirstOrDefault();
+                        if (status is not null)
+                        {
+                            FilterJobStatus.SelectedItems.Add(status);
+                        }
                     }
                     this.isSettingJobStatus = false;
                 }
