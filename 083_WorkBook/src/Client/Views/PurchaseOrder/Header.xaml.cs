@@ -369,8 +369,11 @@ namespace WorkBook.Client.Views.PurchaseOrder
 
                             // Takes the rate and the date from which it is valid, so the As-of
                             // field shows which rate was used rather than the requested date.
-                            CurrentJobReq.CurrDate = currencyRate.ValidFromDate;
-                            CurrentJobReq.CurrRate = currencyRate.Rate;
+                            if (currencyRate != null)
+                            {
+                                CurrentJobReq.CurrDate = currencyRate.ValidFromDate;
+                                CurrentJobReq.CurrRate = currencyRate.Rate;
+                            }
 
                             CurrentJobReq.ReqCost = (decimal)((CurrentJobReq.ReqCostCurr * CurrentJobReq.CurrRate) / 100);
 
