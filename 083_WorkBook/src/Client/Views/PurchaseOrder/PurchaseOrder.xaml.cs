@@ -41,7 +41,15 @@ namespace WorkBook.Client.Views.PurchaseOrder
             // The accrued expenses tab is hidden only when the setting is exactly "0"; any other
             // value, including a missing one, shows it.
             AccuredExpensesTabItem.Visibility = EnumMessageBasicSettingHelper.GetBasicSetting("JobReqEnableAutomaticlyAccruedExpense") == "0" ? Visibility.Collapsed : Visibility.Visible;
-            MainPage.Instance.OpenNewDialogEvent += new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+            this.Loaded += (s, e) =>
+            {
+                MainPage.Instance.OpenNewDialogEvent -= new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+                MainPage.Instance.OpenNewDialogEvent += new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+            };
+            this.Unloaded += (s, e) =>
+            {
+                MainPage.Instance.OpenNewDialogEvent -= new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+            };
 
             Header.HeaderChangedEvent += new Header.HeaderChanged(
                 () =>
