@@ -202,10 +202,10 @@ namespace WorkBook.Client.Views.Reporting
                                         // Value text is parsed as int, so each ValueList of a
                                         // record-set parameter must hold a numeric Value, or
                                         // int.Parse throws during save.
-                                        var nolongerAvailable = item.ValueLists.Where(x => !parameters.Contains(int.Parse(x.Value)));
-                                        // Each Remove changes reportDomainContext.ValueLists while
-                                        // the deferred Where over item.ValueLists is still being
-                                        // enumerated.
+                                        var nolongerAvailable = item.ValueLists.Where(x => !parameters.Contains(int.Parse(x.Value))).ToList();
+                                        // The matches are copied to a list first, because each
+                                        // Remove changes reportDomainContext.ValueLists and
+                                        // item.ValueLists.
                                         foreach (var remove in nolongerAvailable)
                                         {
                                             this.reportDomainContext.ValueLists.Remove(remove);
@@ -671,7 +671,10 @@ namespace WorkBook.Client.Views.Reporting
                         // scroll offset.
                         lb.ScrollIntoView(lb.Items[0]);
                     }
-                    childSelector.SetBinding(Selector.SelectedValueProperty, bindingExpression.ParentBinding);
+                    if (bindingExpression != null)
+                    {
+                        childSelector.SetBinding(Selector.SelectedValueProperty, bindingExpression.ParentBinding);
+                    }
                 }
                 else if (childControl is WBAutoCompleteComboBox)
                 {
