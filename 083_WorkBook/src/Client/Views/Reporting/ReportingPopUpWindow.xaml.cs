@@ -213,7 +213,10 @@ namespace WorkBook.Client.Views.Reporting
                         #endregion
 
                         stack_settings.Children.Add(l_l);
-                        l_l.SelectedIndex = 0;
+                        if (l_l.Items.Count != 0)
+                        {
+                            l_l.SelectedIndex = 0;
+                        }
                         break;
                     case "combo":
                         #region "Caption"
@@ -283,7 +286,7 @@ namespace WorkBook.Client.Views.Reporting
                         stack_settings.Children.Add(l3);
                         #endregion
 
-                        var txt_n = new TextBlock();
+                        var txt_n = new TextBox();
                         txt_n.Name = record.CtlSource;
                         stack_settings.Children.Add(txt_n);
                         break;
@@ -529,27 +532,29 @@ namespace WorkBook.Client.Views.Reporting
 
 
 
-            // The values are submitted before the viewer window opens, so the page reads the
-            // parameters saved under repParmDataId.
-            this.reportDomainContext.SubmitChanges();
-
             // The format tag is the enum name chosen in combo_format, and it is passed as the type
             // query value.
             string url = string.Format(PrintURL, repParmDataId, ((ComboBoxItem)this.combo_format.SelectedItem).Tag);
-            switch ((ReportCommnad)s.UserState)
+            ReportCommnad command = (ReportCommnad)s.UserState;
+            // The viewer window opens only once the submit has completed, so the page reads the
+            // parameters saved under repParmDataId.
+            this.reportDomainContext.SubmitChanges().Completed += (so, se) =>
             {
-                case ReportCommnad.Show:
-                    // openNewWindow is a script function expected on the host HTML page.
-                    HtmlPage.Window.Invoke("openNewWindow", url);
-                    break;
-                case ReportCommnad.Print:
-                    // Print uses the same URL with an added flag.
-                    url += "&print=true";
-                    HtmlPage.Window.Invoke("openNewWindow", url);
-                    break;
-                default:
-                    throw new NotImplementedException();
-            }
+                switch (command)
+                {
+                    case ReportCommnad.Show:
+                        // openNewWindow is a script function expected on the host HTML page.
+                        HtmlPage.Window.Invoke("openNewWindow", url);
+                        break;
+                    case ReportCommnad.Print:
+                        // Print uses the same URL with an added flag.
+                        url += "&print=true";
+                        HtmlPage.Window.Invoke("openNewWindow", url);
+                        break;
+                    default:
+                        throw new NotImplementedException();
+                }
+            };
             
             return;
         }
