@@ -299,12 +299,17 @@ namespace WorkBook.Client.Views.Resourcebook2.Pages
                     if(!((InvokeOperation)s2).HasError)
                     {
                         int newResource = ((InvokeOperation<int>)s2).Value;
-                        // First() throws when the new ID is not yet in the loaded RessSimples set,
-                        // because nothing reloads the list before this lookup.
-                        RessSimple selectedRes = domainContext.RessSimples.Where(x=>x.RessID == newResource).First();
+                        // The list is reloaded first, so the new ID is in the RessSimples set
+                        // before this lookup.
+                        domainContext.Load(domainContext.GetRessSimpleQuery(), lo =>
+                        {
+                            if (lo.HasError)
+                                return;
+                            RessSimple selectedRes = domainContext.RessSimples.Where(x=>x.RessID == newResource).First();
                       
 
-                        SimpleDataGrid.FocusOnNewRow(0,selectedRes,false);
+                            SimpleDataGrid.FocusOnNewRow(0,selectedRes,false);
+                        }, null);
 
 
                        
@@ -470,10 +475,10 @@ namespace WorkBook.Client.Views.Resourcebook2.Pages
             WorkBookMessageInputBox dlg = sender as WorkBookMessageInputBox;
             if (dlg.DialogResult == true)
             {
-                // A new contact is added only when the contact context already has pending changes
+                // A new contact is added only when the contact context has no pending changes
                 // and no validation errors, and only while the page is not busy; otherwise the
                 // name typed in is dropped.
-                if (contactDomainContext.HasChanges == true)
+                if (contactDomainContext.HasChanges == false)
                 {
 
                     if (IsBusy == false && RIAHelper.HasValidationError(contactDomainContext) == false)
