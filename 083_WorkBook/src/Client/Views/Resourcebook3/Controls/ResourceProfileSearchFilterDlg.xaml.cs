@@ -173,13 +173,14 @@ namespace WorkBook.Client.Views.Resourcebook3.Controls
         }
 
         /// <summary>
-        /// Clear only empties the local entity set and deletes nothing on the server. The result
-        /// still comes from the server's stored criteria.
+        /// Clear deletes the stored criteria on the server and empties the local entity set. The
+        /// result is computed once the delete has completed.
         /// </summary>
         private void ClearButton_Click(object sender, RoutedEventArgs e)
         {
+            List<int> ids = domainContext.ResourceProfileSearches.Select(x => x.RecId).ToList();
             domainContext.ResourceProfileSearches.Clear();
-            ApplyFilter();
+            domainContext.RemoveResourceProfileSearchMultiple(ids).Completed += (s2, e2) => { ApplyFilter(); };
         }
 
         private void ApplyButton_Click(object sender, RoutedEventArgs e)
