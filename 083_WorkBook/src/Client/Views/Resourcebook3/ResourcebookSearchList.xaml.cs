@@ -680,7 +680,7 @@ namespace WorkBook.Client.Views.Resourcebook3
                 // Runs after the upload so the list row picks up the new picture.
                 Action action = () =>
                 {
-                    domainContext.Load(domainContext.GetQuickSearchResourceDataSingleQuery(CurrentSearchItem.ResourceId), LoadBehavior.RefreshCurrent, true);
+                    domainContext.Load(domainContext.GetQuickSearchResourceDataSingleQuery(resId), LoadBehavior.RefreshCurrent, true);
                 };
                 ResourceImageHelper.UploadPicture(resId, showContacts, action);
             }
@@ -748,6 +748,7 @@ namespace WorkBook.Client.Views.Resourcebook3
             // The dialog is shown before the load starts, while still inside the click handler.
             if (saveFileDiag.ShowDialog() == true)
             {
+                domainContext.ResourceDataExports.Clear();
                 var q = domainContext.Load(domainContext.GetResourceDataExportQuery(list));
                 q.Completed += (ss, ee) =>
                                    {
