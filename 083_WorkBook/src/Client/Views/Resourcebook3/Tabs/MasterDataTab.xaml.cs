@@ -469,9 +469,9 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
         {
             var companyDlg = (sender as Views.Selvovo.BasicData.ResourceCompanyCreationDlg);
             
-            // DialogResult.Value throws if the dialog closed with no result set. The other close
-            // handlers compare with true instead.
-            if (companyDlg.DialogResult.Value)
+            // DialogResult is a nullable bool. Comparing it to true treats both null and false as
+            // a cancel, as the other close handlers do.
+            if (companyDlg.DialogResult == true)
             {
                 this.CurrentRessID = companyDlg.CompanyId;
                 if (RefreshCurrentResource != null)
