@@ -222,7 +222,13 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
             // is tested.
             this.grdExtendedSettings.CommitEdit();
             if (domainContextPortal.HasChanges && !this.IsBusy)
-                domainContextPortal.SubmitChanges();
+                domainContextPortal.SubmitChanges(op =>
+                {
+                    if (op.HasError)
+                    {
+                        domainContextPortal.RejectChanges();
+                    }
+                }, null);
         }
 
         private void NewPortal_Click(object sender, RoutedEventArgs e)
