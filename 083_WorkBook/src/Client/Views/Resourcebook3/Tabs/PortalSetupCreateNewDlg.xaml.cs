@@ -81,7 +81,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
             }
 
             // The portal is added on the client first and then sent to the server; on an error the
-            // dialog stays open and the entity remains in the context.
+            // dialog stays open and the entity is removed from the context again.
             this.domainContextPortal.Portals.Add(newPortal);
 
             //先客户端增删改，然后调用服务端
@@ -91,6 +91,10 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                     if (op.HasError == false)
                     {
                         this.DialogResult = true;
+                    }
+                    else
+                    {
+                        this.domainContextPortal.Portals.Remove(newPortal);
                     }
                 };
 
