@@ -449,8 +449,8 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
 
         private void OnProfileDataGridKeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+Shift with "=", "+" or "-" (by platform key code or numpad key) adds a new row
-            // in every case.
+            // Ctrl+Shift with "=" or "+" (by platform key code or numpad key) adds a new row, and
+            // with "-" deletes the current row.
             if (Keyboard.Modifiers == (ModifierKeys.Control | ModifierKeys.Shift))
             {
                 if ((e.PlatformKeyCode == 187) || /*=*/ (e.Key == Key.Add))
@@ -464,7 +464,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
             {
                 if ((e.PlatformKeyCode == 189) || /*-*/ (e.Key == Key.Subtract))
                 {
-                    this.grdProfile.AddNewRow();
+                    this.OnDeleteCurrentRowClick(this, null);
                     e.Handled = true;
                 }
             }
