@@ -23,10 +23,10 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Sidebar
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Any value that is not a TimeReg, or a TimeReg that is not locked, gets the edit
-            // image; IsLocked must have a value when TimeRegLockText is read here.
+            // image; a missing lock record or an unset IsLocked counts as not locked.
             if (value is TimeReg)
             {
-                if ((value as TimeReg).TimeRegLockText.IsLocked.Value)
+                if ((value as TimeReg).TimeRegLockText != null && (value as TimeReg).TimeRegLockText.IsLocked == true)
                 {
                     return "/Workbook.SharedResources;component/Resources/LockTrue.png";
                 }
@@ -241,9 +241,8 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Sidebar
                                 }
                                 if (tr.TimeRegLockText != null)
                                 {
-	                                // Here IsLocked must have a value whenever TimeRegLockText is
-	                                // present.
-	                                if( tr.TimeRegLockText.IsLocked.Value == true )
+	                                // An unset IsLocked counts as not locked.
+	                                if( tr.TimeRegLockText.IsLocked == true )
 	                                {
 		                                canBeApproved = false;
 	                                }
