@@ -430,6 +430,9 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 
         private void btnExport_Click(object sender, RoutedEventArgs e)
         {
+            if (this.CurrentSearch == null)
+                return;
+
             SaveFileDialog dlg = WBExport.ShowSaveFileDialog();
 
             // Cancelling the dialog aborts the export before any query is sent.
