@@ -12,9 +12,8 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
       // Anything other than a time registration gets the default image.
       if (value is TimeReg)
       {
-        // Reads IsLocked.Value directly, so a missing lock text or a null flag throws instead of
-        // falling back to the default image.
-        if (((TimeReg)value).TimeRegLockText.IsLocked.Value)
+        // A missing lock text or a null flag falls back to the default image.
+        if (((TimeReg)value).TimeRegLockText != null && ((TimeReg)value).TimeRegLockText.IsLocked == true)
         {
           return "/Workbook.SharedResources;component/Resources/LockTrue.png";
         }
