@@ -329,15 +329,17 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // If the callback receives true, the chosen status is written to the row. If it
             // receives a JobStatusEnum, that returned status is written instead. Any other result
             // leaves the row unchanged.
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, (JobHelper.JobStatusEnum)status, (ss) =>
             {
                 if (ss is bool && (bool)ss)
                 {
-                    property.SetValue(dataContext,status , null);
+                    rowProperty.SetValue(rowContext,status , null);
                 }
                 else if (ss is JobHelper.JobStatusEnum)
                 {
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
             }, null, false);
         }

@@ -135,20 +135,22 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // Part 0 is the status and part 1 the job id, matching the order written into the Tag.
             int status = Int32.Parse(splitDriection[0]);
             int jobId = Int32.Parse(splitDriection[1]);
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, status, (ss) =>
             {
                 //业务操作成功
                 if (ss is bool && (bool)ss == true)
                 {
                     // Updating the row in place shows the new status without reloading the list.
-                    property.SetValue(dataContext, status, null);
+                    rowProperty.SetValue(rowContext, status, null);
                 }
                 //需要提示用户信息
                 else if (ss is JobHelper.JobStatusEnum)
                 {
                     // When the helper returns a different status, the row shows that one instead
                     // of the chosen status.
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
             });
         }

@@ -128,20 +128,22 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // Split order matches the Tag format: status first, job id second.
             int status = Int32.Parse(splitDriection[0]);
             int jobId = Int32.Parse(splitDriection[1]);
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, status, (ss) =>
             {
                 //业务操作成功
                 if (ss is bool && (bool)ss == true)
                 {
                     // Success writes the chosen status to the row so the grid shows it at once.
-                    property.SetValue(dataContext, status, null);
+                    rowProperty.SetValue(rowContext, status, null);
                 }
                 //需要提示用户信息
                 else if (ss is JobHelper.JobStatusEnum)
                 {
                     // A returned status value overrides the chosen one and is what the row
                     // displays.
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
             });
         }

@@ -161,19 +161,20 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             int status = int.Parse(value[0]);
             int jobId = int.Parse(value[1]);
 
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, status, ss =>
             {
                 // Success writes the chosen status; a returned JobStatusEnum writes that status
-                // instead. The row updated is the one last right-clicked, held in dataContext and
-                // property.
+                // instead. The row updated is the one whose menu was clicked.
                 if (ss is Boolean && ((Boolean)ss) == true)
                 {
                     // Menu item has been selected and status has been changed
-                    property.SetValue(dataContext, status, null);
+                    rowProperty.SetValue(rowContext, status, null);
                 }
                 else if (ss is JobHelper.JobStatusEnum)
                 {
-                    property.SetValue(dataContext, (int)((JobHelper.JobStatusEnum)ss), null);
+                    rowProperty.SetValue(rowContext, (int)((JobHelper.JobStatusEnum)ss), null);
                 }
             });
         }

@@ -150,6 +150,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             int jobId = int.Parse(tag[1]);
 
 
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, status,
                     (ss) =>
                     {
@@ -158,12 +160,12 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                         // leaves the row unchanged.
                         if (ss is bool && (bool)ss)
                         {
-                            property.SetValue(dataContext, status, null);
+                            rowProperty.SetValue(rowContext, status, null);
                         }
                         else if (ss is JobHelper.JobStatusEnum)
                         {
                             JobHelper.JobStatusEnum jobStatus = (JobHelper.JobStatusEnum)ss;
-                            property.SetValue(dataContext, (int)jobStatus, null);
+                            rowProperty.SetValue(rowContext, (int)jobStatus, null);
                         }
                     }
                 );

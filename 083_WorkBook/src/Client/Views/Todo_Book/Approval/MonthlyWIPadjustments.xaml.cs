@@ -636,15 +636,17 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 return;
             int newValue = oldValue;
             int.TryParse(((MenuItem)sender).Tag.ToString(), out newValue);
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(SelectedItemMain.JobID, newValue, ss =>
             {
                 if (ss is bool && (bool)ss)
                 {
-                    property.SetValue(dataContext, newValue, null);
+                    rowProperty.SetValue(rowContext, newValue, null);
                 }
                 else if (ss is JobHelper.JobStatusEnum)
                 {
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
                 JobBook.Instance.SetCurrentJob(JobBook.Instance.CurrentJob.JobID);
             });

@@ -194,17 +194,19 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             int status = int.Parse(split[0]);
             int appId = int.Parse(split[1]);
 
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(appId, status, ss =>
             {
                 // The callback returns either true, meaning the requested status was applied, or a
                 // JobStatusEnum holding the status the job ended up with.
                 if (ss is bool && (bool)ss)
                 {
-                    property.SetValue(dataContext, status, null);
+                    rowProperty.SetValue(rowContext, status, null);
                 }
                 else if (ss is JobHelper.JobStatusEnum)
                 {
-                    property.SetValue(dataContext, (int)((JobHelper.JobStatusEnum)ss), null);
+                    rowProperty.SetValue(rowContext, (int)((JobHelper.JobStatusEnum)ss), null);
                 }
             });
         }

@@ -283,14 +283,16 @@ namespace WorkBook.Client.Views.Todo_Book.Approval {
             var strTag = ((sender as MenuItem)).Tag.ToString().Split('_');
             int status = int.Parse(strTag[0]);
             int jobId = int.Parse(strTag[1]);
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(jobId, status, (object ss) => {
                 // The callback either confirms with true, in which case the chosen status is
                 // written to the row, or returns the status the job actually has. Any other result
                 // leaves the row unchanged.
                 if (ss is bool && ((bool)ss) == true) {
-                    property.SetValue(dataContext, status, null);
+                    rowProperty.SetValue(rowContext, status, null);
                 } else if (ss is JobHelper.JobStatusEnum) {
-                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                    rowProperty.SetValue(rowContext, (int)(JobHelper.JobStatusEnum)ss, null);
                 }
             });
             return;

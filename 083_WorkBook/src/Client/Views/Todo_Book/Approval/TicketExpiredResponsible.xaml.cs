@@ -247,18 +247,19 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             int id = int.Parse(str[1]);
             // The callback returns true when the requested status was applied, or a JobStatusEnum
             // for the status actually set; the row is updated to match.
+            var rowProperty = property;
+            var rowContext = dataContext;
             JobHelper.ChangeJobStatus(id, status, (ss) =>
             {
                 if (ss is bool && ((bool)ss) == true)
                 {
-                    // Uses the fields saved when the menu opened, so it writes to the row that was
-                    // last right-clicked.
-                    property.SetValue(dataContext, status, null);
+                    // Writes to the row whose menu was clicked.
+                    rowProperty.SetValue(rowContext, status, null);
                 }
                 else if (ss is JobHelper.JobStatusEnum)
                 {
                     var contextMenuValue = (JobHelper.JobStatusEnum)ss;
-                    property.SetValue(dataContext, (int)contextMenuValue, null);
+                    rowProperty.SetValue(rowContext, (int)contextMenuValue, null);
                 }
             });
         }
