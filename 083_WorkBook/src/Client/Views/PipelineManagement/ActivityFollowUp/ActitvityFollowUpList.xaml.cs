@@ -90,7 +90,12 @@ namespace WorkBook.Client.Views.PipelineManagement.ActivityFollowUp
             ActivityFollowUpListGrid.ItemsSource = activityDomainContext.ResourceActivityLists;
 
             Navigated += ActitvityFollowUpList_Navigated;
-            (MainPage.Instance).OpenNewDialogEvent += new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+            this.Loaded += (s, e) =>
+            {
+                (MainPage.Instance).OpenNewDialogEvent -= new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+                (MainPage.Instance).OpenNewDialogEvent += new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent);
+            };
+            this.Unloaded += (s, e) => { (MainPage.Instance).OpenNewDialogEvent -= new MainPage.OpenNewDialogDelegate(Instance_OpenNewDialogEvent); };
 
             // The pipeline column lists only pipelines whose ResourceId matches CurrentResource;
             // with no current resource the Filter predicate rejects every item, leaving the list

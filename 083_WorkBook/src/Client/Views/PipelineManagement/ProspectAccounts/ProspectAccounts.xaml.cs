@@ -128,7 +128,12 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
             filterSidebar = SidebarFactory.CreateSidebar(new SidebarType() { Class = typeof(ProspectAccountsFilterSidebar) }, LayoutRoot) as ProspectAccountsFilterSidebar;
             filterSidebar.FilterChanged += OnFilterSidebarFilterChanged;
             LoadContextMenu();
-            MainPage.Instance.OpenNewDialogEvent += Instance_OpenNewDialogEvent;
+            this.Loaded += (s, e) =>
+            {
+                MainPage.Instance.OpenNewDialogEvent -= Instance_OpenNewDialogEvent;
+                MainPage.Instance.OpenNewDialogEvent += Instance_OpenNewDialogEvent;
+            };
+            this.Unloaded += (s, e) => { MainPage.Instance.OpenNewDialogEvent -= Instance_OpenNewDialogEvent; };
 
             this.MouseMove += Settings_MouseMove;
 
