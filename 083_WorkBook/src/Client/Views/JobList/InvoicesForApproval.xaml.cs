@@ -78,10 +78,9 @@ namespace WorkBook.Client.Views.JobList
                     // The job id list is set only when a row ended up selected.
                     JobCollection = (from job in this.DomainContext.JobViewInvoiceForApprovals select job.JobId);
                 }
-
-                // Runs only when rows exist, so an empty result leaves the print button as it was.
-                MainPage.Instance.PrintButtonEnabled(this.DomainContext.JobViewInvoiceForApprovals.Count > 0);
             }
+            // Runs after every load, so an empty result disables printing.
+            MainPage.Instance.PrintButtonEnabled(this.DomainContext.JobViewInvoiceForApprovals.Count > 0);
         }
 
         private void gridInvoicesForApproval_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -74,10 +74,9 @@ namespace WorkBook.Client.Views.JobList
 					gridOpenInvoices.ScrollIntoView(gridOpenInvoices.SelectedItem, gridOpenInvoices.Columns[0]);
 					JobCollection = DomainContext.JobViewInvoiceLists.Select(job => job.JobId);
 				}
-				// Runs only when rows were loaded, so an empty result leaves the print button as
-				// it was.
-				MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewInvoiceLists.Count > 0);
 			}
+			// Runs after every load, so an empty result disables printing.
+			MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewInvoiceLists.Count > 0);
 		}
 		#endregion
 

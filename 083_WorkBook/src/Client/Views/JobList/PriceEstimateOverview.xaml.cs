@@ -78,12 +78,9 @@ namespace WorkBook.Client.Views.JobList
                         //Set job collection for finance report print function
                         JobCollection = DomainContext.JobViewPrices.Select(job => job.JobId);
                     }
-
-                    // Reached only when rows were loaded, so an empty result leaves the print
-                    // button in its previous state.
-                    MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewPrices.Count > 0);
-
                 }
+                // Runs after every load, so an empty result disables printing.
+                MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewPrices.Count > 0);
             }
         }
 

@@ -59,8 +59,8 @@ namespace WorkBook.Client.Views.JobList
             return this.DomainContext.JobViewPriceApprovals.SingleOrDefault(job => job.JobId == jobId);
         }
         /// <summary>
-        /// Runs when the load ends. It returns early if RIAHelper reports an error, and does
-        /// nothing when the result is empty.
+        /// Runs when the load ends. It returns early if RIAHelper reports an error, and only
+        /// disables printing when the result is empty.
         /// </summary>
         private void OnLoadDataCompleted(object sender)
         {
@@ -84,10 +84,9 @@ namespace WorkBook.Client.Views.JobList
                     // The job id list is refreshed only when a row ends up selected.
                     this.JobCollection = this.DomainContext.JobViewPriceApprovals.Select(job => job.JobId);
                 }
-
-                // This is only reached when rows exist, so the print button is enabled here.
-                MainPage.Instance.PrintButtonEnabled(this.DomainContext.JobViewPriceApprovals.Count > 0);
             }
+            // Runs after every load, so an empty result disables printing.
+            MainPage.Instance.PrintButtonEnabled(this.DomainContext.JobViewPriceApprovals.Count > 0);
         }
 
         private void gridPriceEstimateToApproval_SelectionChanged(object sender, SelectionChangedEventArgs e)

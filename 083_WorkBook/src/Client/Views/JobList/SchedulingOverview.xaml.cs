@@ -75,10 +75,9 @@ namespace WorkBook.Client.Views.JobList
 					gridSchedulingOverview.ScrollIntoView(gridSchedulingOverview.SelectedItem, gridSchedulingOverview.Columns[0]);
 					JobCollection = DomainContext.JobViewSchedules.Select(job => job.JobId);
 				}
-				// Runs only when rows were loaded, so an empty result leaves the print button as
-				// it was.
-				MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewSchedules.Count > 0);
 			}
+			// Runs after every load, so an empty result disables printing.
+			MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewSchedules.Count > 0);
 		}
 		#endregion
 

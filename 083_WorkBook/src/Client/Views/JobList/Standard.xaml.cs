@@ -82,11 +82,9 @@ namespace WorkBook.Client.Views.JobList
                         //Set job collection for finance report print function
                         JobCollection = DomainContext.JobViewStandards.Select(job => job.JobId);
                     }
-
-                    // Runs only when rows were loaded, so an empty result leaves the print button
-                    // in its previous state.
-                    MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewStandards.Count > 0);
                 }
+                // Runs after every load, so an empty result disables printing.
+                MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewStandards.Count > 0);
             }
         }
 

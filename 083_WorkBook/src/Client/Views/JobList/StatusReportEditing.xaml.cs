@@ -93,11 +93,9 @@ namespace WorkBook.Client.Views.JobList
                         // The list of job ids is published only once a row is selected.
                         JobCollection = DomainContext.JobViewStatusEdits.Select(job => job.JobId);
                     }
-
-                    // This runs only when the list is not empty, so it always enables printing
-                    // here.
-                    MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewStatusEdits.Count > 0);
                 }
+                // Runs after every load, so an empty result disables printing.
+                MainPage.Instance.PrintButtonEnabled(DomainContext.JobViewStatusEdits.Count > 0);
             }
         }
 
