@@ -342,7 +342,7 @@ namespace WorkBook.Client.Views.Selvovo.Profile
             {
                 if (e.PlatformKeyCode == 189 || e.Key == Key.Subtract)
                 {
-                    grdProfile.AddNewRow();
+                    OnDeleteCurrentRowClick(this, null);
                     e.Handled = true;
                 }
             }
