@@ -138,7 +138,6 @@ namespace WorkBook.Client.Views.FinanceAdministration
             // Adding import data entities to the context changes HasChanges. This flag stops
             // DataSourceChanged from starting a second submit on top of the one below.
             DisableAutomaticUpdate = true;
-            bool succeeded = false;
             try
             {
                 string bulk;
@@ -166,7 +165,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     ctx.FinJournalFileImportTextFile(CurrentItem.ImportId, 0);
                 };
 
-                succeeded = true;
+
             }
             catch (Exception ex)
             {
@@ -175,15 +174,15 @@ namespace WorkBook.Client.Views.FinanceAdministration
                 foreach (var data in ctx.FinJournalFileImportDatas.Where(d => d.EntityState == EntityState.New).ToList())
                     ctx.FinJournalFileImportDatas.Remove(data);
                 WorkBookMessageInputBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxType.Error);
+                return;
             }
             finally
             {
-                // The window closes with a true result only if building and submitting the rows
-                // did not throw.
                 DisableAutomaticUpdate = false;
-                if (succeeded)
-                    this.DialogResult = true;
             }
+            // The window closes with a true result only if building and submitting the rows did
+            // not throw.
+            this.DialogResult = true;
         }
 
         private void OnBrowse_Click(object sender, RoutedEventArgs e)

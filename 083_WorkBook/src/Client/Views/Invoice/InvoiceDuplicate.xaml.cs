@@ -97,8 +97,7 @@ namespace WorkBook.Client.Views.Invoice
         {
             bool update = this.chkUpdate.IsChecked.Value;
             // typeId is null when no invoice type is selected; IsChecked must not be null for the line above.
-            JobInvoiceType selectedType = this.cboType.SelectedItem as JobInvoiceType;
-            int? typeId = selectedType != null ? (int?)(int)selectedType.InvoiceTypeId : null;
+            int? typeId = (this.cboType.SelectedItem as JobInvoiceType)?.InvoiceTypeId;
             CopyInvoiceEventArgs args = new CopyInvoiceEventArgs()
             {
                 NewInvoiceId = 0,

@@ -362,7 +362,7 @@ namespace WorkBook.Client.Views.JobSheduling
                         lstTaskPhs.Add(newTaskPhs);
                     }
                     // Tasks are requested only when the plan has at least one phase. Otherwise
-                    // IsLoading is cleared here.
+                    // IsLoading is cleared below.
                     this.domainContext.Load(this.domainContext.GetTaskByPhsNoQuery(PlanID, HideTaskCheckBox.IsChecked.Value)).Completed += OnGetTaskByPlanIdCompleted;
                     return;
                 }

@@ -703,15 +703,13 @@ namespace WorkBook.Client.Views.JobSheduling
                 {
                     return;
                 }
-                var id = CurrentTask != null ? CurrentTask.TaskId : 0;
                 var ctx = (JobSchedulingDomainContext)taskDS.DomainContext;
                 // A true Tag on the popup means the whole plan; id 0 is sent instead of the
                 // current task.
-                if ((bool)jobRecalTskPopup.Tag)
-                    id = 0;
-                else if (CurrentTask == null)
+                var wholePlan = (bool)jobRecalTskPopup.Tag;
+                if (!wholePlan && CurrentTask == null)
                     return;
-                ctx.PlanRecalc(CurrentTask != null ? CurrentTask.PlanId : PlanId, id).Completed +=
+                ctx.PlanRecalc(CurrentTask != null ? CurrentTask.PlanId : PlanId, wholePlan ? 0 : CurrentTask.TaskId).Completed +=
                            new EventHandler((s2, e2) =>
                            {
                                var op = s2 as OperationBase;

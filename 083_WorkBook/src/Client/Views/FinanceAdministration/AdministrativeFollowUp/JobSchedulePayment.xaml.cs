@@ -21,9 +21,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 	public partial class JobSchedulePayment : BasePageView
 	{
         /// <summary>
-        /// Shared by the right-click menu and the status callback: the menu records the row and its
-        /// JobStatusID property here, and the click handler writes the new status back through
-        /// them.
+        /// The right-click menu records the row and its JobStatusID property here, and the click
+        /// handler copies them so the status callback writes the new status back through them.
         /// </summary>
         WBDataGridJobStatusPopup contextMenu;
         private int oldValue;

@@ -37,8 +37,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 			
 		}
         /// <summary>
-        /// Shared by the right-click menu and the status callback: the menu records the row and its
-        /// JobStatusID property here for the click handler.
+        /// The right-click menu records the row and its JobStatusID property here for the click
+        /// handler, which copies them for the status callback.
         /// </summary>
         WBDataGridJobStatusPopup contextMenu;
         private int oldValue;

@@ -164,12 +164,12 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
             if (e.AddedItems.Count == 1 && e.AddedItems[0] != null)
             {
                 DebtorReminderOperation dto = e.AddedItems[0] as DebtorReminderOperation;
-                // Invoices are cleared so rows from the previous debtor do not stay on screen
-                // while the new load runs.
                 if (invoiceLoadOperation != null && invoiceLoadOperation.CanCancel)
                 {
                     invoiceLoadOperation.Cancel();
                 }
+                // Invoices are cleared so rows from the previous debtor do not stay on screen
+                // while the new load runs.
                 domainContext.DebtorReminderOperationInvoices.Clear();
                 invoiceLoadOperation = domainContext.Load(domainContext.GetDebtorReminderOperationInvoiceQuery(dto.DebtorReminderId, dto.DebtorId));
             }

@@ -249,12 +249,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         {
             if (e.Key == Key.Enter)
             {
-                ValidateValue();
-                if (isFormValid)
-                {
-                    DialogResult = true;
-                    Close();
-                }
+                OnClickOKButton(sender, e);
             }
         }
     }

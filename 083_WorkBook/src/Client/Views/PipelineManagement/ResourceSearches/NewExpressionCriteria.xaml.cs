@@ -164,10 +164,10 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
             if (e.AddedItems.Count > 0)
             {
                 var selectedCriteria = e.AddedItems[0] as SearchCriteriaText;
+                OKButton.IsEnabled = true;
                 // All value controls are hidden first so that at most one is visible afterwards.
                 // SubmitChanges decides which value to read purely by visibility, so two visible
                 // controls would let a later block overwrite the argument.
-                OKButton.IsEnabled = true;
                 ArgumentCheckBox.Visibility = Visibility.Collapsed;
                 ArgumentTextBox.Visibility = Visibility.Collapsed;
                 ArgumentCustomDatePicker.Visibility = Visibility.Collapsed;

@@ -138,7 +138,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                         // 1.5.
                         if (Math.Abs(DtlVoucher.AmtTotCurr.Value - taxAmountTotal) > 0 && Math.Abs(taxAmountTotal) / Math.Abs(DtlVoucher.AmtTotCurr.Value - taxAmountTotal) > 1)
                         {
-                            // more than 50% of the tax amount
+                            // the tax is more than the total amount of the invoice
                             if (Math.Abs(taxAmountTotal) > Math.Abs(DtlVoucher.AmtTotCurr.Value))
                             {
                                 parentObj.taxamount -= (taxAmountTotal - DtlVoucher.AmtTotCurr.Value);

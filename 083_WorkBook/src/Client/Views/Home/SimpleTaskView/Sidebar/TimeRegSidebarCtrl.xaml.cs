@@ -26,7 +26,7 @@ namespace WorkBook.Client.Views.Home.SimpleTaskView.Sidebar
             // image; a missing lock record or an unset IsLocked counts as not locked.
             if (value is TimeReg)
             {
-                if ((value as TimeReg).TimeRegLockText != null && (value as TimeReg).TimeRegLockText.IsLocked == true)
+                if ((value as TimeReg).TimeRegLockText?.IsLocked == true)
                 {
                     return "/Workbook.SharedResources;component/Resources/LockTrue.png";
                 }

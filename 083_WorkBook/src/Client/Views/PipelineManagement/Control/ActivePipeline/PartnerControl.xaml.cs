@@ -227,10 +227,7 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
 
             // If a load or submit is still running, this edit is not sent now; it goes out once
             // the context is idle again.
-            if (domainContext.HasChanges && !domainContext.IsSubmitting && !domainContext.IsLoading)
-            {
-                RIAHelper.SubmitChangesAndHandleErrors(domainContext, OnSubmitCompleted);
-            }
+            RIAHelper.SubmitChangesAndHandleErrors(domainContext, OnSubmitCompleted);
         }
 
         private void OnDomainContextPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

@@ -20,7 +20,6 @@ using WorkBook.UI;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Portal.PortalJob;
 using RadiantQ.Windows.Controls.Gantt;
-using static RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
 using ActivityDurationUnit = RadiantQ.Windows.Controls.Gantt.Model.ActivityDurationUnit;
 // using GttimeLine = RadiantQ.Windows.Controls.Gantt.Timeline; (type held by no part; nothing here names the alias)
 using RadiantQ.Windows.Controls.Gantt.Model;

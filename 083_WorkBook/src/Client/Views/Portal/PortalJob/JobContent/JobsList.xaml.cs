@@ -397,11 +397,10 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
             int.TryParse((sender as MenuItem).Tag.ToString(), out value);
 
             // The status change applies to the job of the row that was right-clicked.
-            var job = dataContext;
+            var job = dataContext as PortalJobList01Result;
             if (job != null)
             {
-                var idProperty = type.GetProperty("JobID") ?? type.GetProperty("JobId");
-                var JobID = (int)idProperty.GetValue(job, null);
+                var JobID = job.JobID;
                 JobHelper.ChangeJobStatus(JobID, value, (ss) =>
                 {
                     // The callback gives true when the new status took effect, or a JobStatusEnum
