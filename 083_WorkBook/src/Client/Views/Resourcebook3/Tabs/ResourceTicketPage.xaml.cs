@@ -58,7 +58,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                 }
             }
 
-            domainContext.SubmitChanges();
+            if (!IsBusy) domainContext.SubmitChanges();
         }
 
         void ResourceTicketWbDatagrid_AddingNewRow()
@@ -90,11 +90,20 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
             // Keeps IsBusy true while any load or submit runs; OnLoadData and the add handler
             // check it to avoid overlapping operations.
             IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
+            if (!IsBusy && IsDirty && IsActive)
+            {
+                IsDirty = false;
+                OnLoadData(LoadDataOperationArgs.Reload);
+            }
         }
 
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
-            if (IsBusy) return;
+            if (IsBusy)
+            {
+                IsDirty = true;
+                return;
+            }
             // While the tab is inactive, the reload is deferred by marking the page dirty instead
             // of querying.
             if (!IsActive)
