@@ -322,12 +322,18 @@ namespace WorkBook.Client.Views.Scheduling
                 }
 
                 decimal? hour = null;
-                // The key filter on HoursTextBox allows both ',' and '.', so Decimal.Parse follows
+                // The key filter on HoursTextBox allows both ',' and '.', so the hours follow
                 // the current culture; text such as "1.5.2" or a separator the culture does not
-                // accept makes it throw.
+                // accept is not parsed and no task is added.
                 if (!String.IsNullOrEmpty(this.HoursTextBox.Text))
                 {
-                    hour = Decimal.Parse(this.HoursTextBox.Text);
+                    decimal parsedHour;
+                    if (!Decimal.TryParse(this.HoursTextBox.Text, out parsedHour))
+                    {
+                        return;
+                    }
+
+                    hour = parsedHour;
                 }
 
                 this.AddTask(planID, phsNo, newTask, resourceID, hour);
@@ -355,7 +361,13 @@ namespace WorkBook.Client.Views.Scheduling
                 decimal? hour = null;
                 if (!String.IsNullOrEmpty(this.HoursTextBox.Text))
                 {
-                    hour = Decimal.Parse(this.HoursTextBox.Text);
+                    decimal parsedHour;
+                    if (!Decimal.TryParse(this.HoursTextBox.Text, out parsedHour))
+                    {
+                        return;
+                    }
+
+                    hour = parsedHour;
                 }
 
                 this.AddTaskBooking(this.SelectedTask.TaskId, activityID, resourceID, hour, this.StartDateCustomDatePicker.SelectedDate);
