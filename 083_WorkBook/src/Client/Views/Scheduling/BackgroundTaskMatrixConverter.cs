@@ -23,9 +23,11 @@ namespace WorkBook.Client.Views.Scheduling
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
                         
-            // A value that is not a ScheduleTaskMatrix makes stm null, and the next reflection
-            // call throws.
+            // A value that is not a ScheduleTaskMatrix makes stm null, which gives no brush.
             ScheduleTaskMatrix stm = value as ScheduleTaskMatrix;
+
+            if (stm == null)
+                return null;
 
             int dt = int.Parse(parameter.ToString());
 
@@ -43,9 +45,8 @@ namespace WorkBook.Client.Views.Scheduling
             // brush.
             if (val != null && stm.DayTypeColor != null && int.TryParse(val.ToString(), out colorVal) && stm.DayTypeColor.ContainsKey(colorVal))
             {
-                  // On a match this returns a colour string such as "#FF65DB46", not a brush, so
-                  // the two branches return different types.
-                  return new SolidColorBrush(UIntToColor(stm.DayTypeColor[colorVal])).Color.ToString();
+                  // On a match this returns a brush built from the mapped colour.
+                  return new SolidColorBrush(UIntToColor(stm.DayTypeColor[colorVal]));
             }
             else
                 return new SolidColorBrush(Colors.Transparent);
