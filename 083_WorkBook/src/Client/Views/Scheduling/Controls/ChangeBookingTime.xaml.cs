@@ -76,9 +76,9 @@ namespace WorkBook.Client.Views.Scheduling.Controls
                     wbNumHours.Text = Hours.GetValueOrDefault().ToString("N2");
                     break;
                 case "Start":
-                    // Moving Start keeps the duration and shifts End, with no cap, so End can roll
-                    // past midnight here.
-                    End = Start.AddHours(Hours.GetValueOrDefault());
+                    // Moving Start keeps the duration and shifts End, capped inside the same day
+                    // as for Hours.
+                    End = Start.AddHours(Hours.GetValueOrDefault() < (TimeSpan.FromDays(1) - Start.TimeOfDay).TotalHours ? Hours.GetValueOrDefault() : (TimeSpan.FromDays(1) - TimeSpan.FromMinutes(1) - Start.TimeOfDay).TotalHours);
                     break;
             }
         }
