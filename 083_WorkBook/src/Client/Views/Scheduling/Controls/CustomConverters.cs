@@ -23,6 +23,7 @@ namespace WorkBook.Client.Views.Scheduling.Controls
 
             DetailAsEnum group = ParameterData.GroupBy;
             var data = (value as ScheduleTaskMatrix);
+            if (data == null) return Binding.DoNothing;
 
             // The totals cover the whole items source, grouped by GroupBy and matched on this
             // row's resource. The field name is the prefix plus ParameterData.Field, e.g. "B" +
@@ -83,6 +84,7 @@ namespace WorkBook.Client.Views.Scheduling.Controls
 
             DetailAsEnum group = ParameterData.GroupBy;
             var data = (value as ScheduleTaskMatrix);
+            if (data == null) return 0;
             decimal? B = (Items as IEnumerable).Cast<ScheduleTaskMatrix>().GetTotal("B" + Field, group, data.ResourceId, data);
             decimal? C = (Items as IEnumerable).Cast<ScheduleTaskMatrix>().GetTotal("C" + Field, group, data.ResourceId, data);
             // A null or zero total gives 0. Checking C here keeps the division below from dividing
