@@ -237,9 +237,8 @@ namespace WorkBook.Client.Views.Scheduling.Controls
 
             dlg.Closed += (s2, e2) =>
             {
-                // This goes on even on Cancel or close when the hours box has text; it stops only
-                // when both the result is false and the box is empty.
-                if (!dlg.DialogResult.GetValueOrDefault() &&
+                // This stops on Cancel or close, and also when the hours box is empty.
+                if (!dlg.DialogResult.GetValueOrDefault() ||
                     string.IsNullOrEmpty(dlg.tbxAllocatedHours.Text))
                     return;
 
@@ -472,6 +471,10 @@ namespace WorkBook.Client.Views.Scheduling.Controls
                 taskResId = (SelectedItemDetail as ScheduleWeekListResourceTaskListResult).TaskResId;
             }
 
+            // This needs a week-list row; without one no message is shown.
+            if (taskResId == null)
+                return;
+
             var msg = new WorkBookMessageInputBox("Warning",
                                                             EnumMessageBasicSettingHelper.GetMessage(63401),
                                                             MessageBoxButtons.YesNo,
@@ -481,7 +484,6 @@ namespace WorkBook.Client.Views.Scheduling.Controls
                 if (msg.MessageBoxResult != MessageBoxResult.Yes)
                     return;
 
-                // This needs a week-list row; taskResId.Value throws on Yes otherwise.
                 domainContext.PlanTaskSetDone(taskResId.Value).Completed += (s3, e3) =>
                 {
                     if (RIAHelper.CheckError(s3 as OperationBase))
@@ -500,8 +502,9 @@ namespace WorkBook.Client.Views.Scheduling.Controls
 
             var oldResource = this.SelectedItemMain as UserListProxy;
 
-            // This assumes a week-list row is selected; any other row type makes the cast null and
-            // this line throws.
+            // This needs a week-list row; any other selection opens no dialog.
+            if (!(SelectedItemDetail is ScheduleWeekListResourceTaskListResult))
+                return;
             taskId = (SelectedItemDetail as ScheduleWeekListResourceTaskListResult).TaskId;
 
 
