@@ -350,10 +350,15 @@ namespace WorkBook.Client.Views.Scheduling
                 if (dlg.DialogResult == true)
                 {
                     ScheduleEmployeeTaskDetailResult _detailResult = dlg.DataContext as ScheduleEmployeeTaskDetailResult;
-                    // The hours come straight from the dialog's text box through decimal.Parse, so
-                    // text that does not parse throws here, inside the Closed handler.
+                    // The hours come straight from the dialog's text box, so text that does not
+                    // parse sends no update.
+                    decimal _hours;
+                    if (!decimal.TryParse(dlg.tbxAllocatedHours.Text, out _hours))
+                    {
+                        return;
+                    }
                     domainContext.PlanTaskUpdate(_detailResult.TaskId, _detailResult.TaskResId, _detailResult.StartDate.ToUtcKind(), _detailResult.EndDate.ToUtcKind(),
-                        decimal.Parse(dlg.tbxAllocatedHours.Text), 0, 1)
+                        _hours, 0, 1)
                         .Completed += (s3, e3) =>
                     {
                             if (RIAHelper.CheckError(s3 as OperationBase) == true)
