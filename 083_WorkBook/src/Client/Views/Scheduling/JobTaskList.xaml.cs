@@ -124,6 +124,7 @@ namespace WorkBook.Client.Views.Scheduling
         private DateTime fromDate;
         private bool applyRefFilter;
         private ScheduleJobList4WeekTask selectedMain;
+        private System.ServiceModel.DomainServices.Client.LoadOperation detailLoad;
 
 
         public int? RefId
@@ -384,6 +385,8 @@ namespace WorkBook.Client.Views.Scheduling
 
         private void ReloadSubGrid()
         {
+            if (detailLoad != null && detailLoad.CanCancel)
+                detailLoad.Cancel();
             domainContext.GetScheduleJobList4WeekTaskDetailResults.Clear();
             // The selected job is remembered in selectedMain, for later use by the employee query.
             if (grdMain.SelectedItem != null)
@@ -392,8 +395,9 @@ namespace WorkBook.Client.Views.Scheduling
                 string headerText = string.Format("{0} {1} - {2}", Strings.IDS_JOBTASKLIST_TOTALRESOURCEBOOKING, selectedMain.JobId, selectedMain.JobName);
                 tblDetailHeader.Text = headerText;
                 if (selectedMain != null)
-                    domainContext.Load(domainContext.GetScheduleJobList4WeekTaskDetailQuery(FromDate, selectedMain.JobId, ApplyRefFilter, RefType, RefId, RefSubId)).Completed += (s2, e2) =>
+                    (detailLoad = domainContext.Load(domainContext.GetScheduleJobList4WeekTaskDetailQuery(FromDate, selectedMain.JobId, ApplyRefFilter, RefType, RefId, RefSubId))).Completed += (s2, e2) =>
                     {
+                        if (s2 != detailLoad || detailLoad.IsCanceled) return;
                         if (!RIAHelper.CheckError(s2 as System.ServiceModel.DomainServices.Client.OperationBase))
                             if (domainContext.GetScheduleJobList4WeekTaskDetailResults.Count > 0)
                             {
