@@ -70,11 +70,12 @@ namespace WorkBook.Client.Views.Scheduling
 
         public void GetPlanForJob(int jobId)
         {
-            // Picks the first plan loaded into JobPlans; if none is present PlanId keeps its
+            // Picks the first plan returned by this load; if none is present PlanId keeps its
             // previous value.
-            domainContext.Load(domainContext.GetPlanListQuery(jobId)).Completed += (ss, ee) =>
+            var op = domainContext.Load(domainContext.GetPlanListQuery(jobId));
+            op.Completed += (ss, ee) =>
             {
-                var jp = domainContext.JobPlans.FirstOrDefault();
+                var jp = op.Entities.FirstOrDefault();
                 if (jp != null)
                 {
                     PlanId = jp.PlanId;
