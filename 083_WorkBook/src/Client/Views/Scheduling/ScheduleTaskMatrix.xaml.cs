@@ -518,9 +518,9 @@ namespace WorkBook.Client.Views.Scheduling
                 SetItemsSource();
             }
             gridSplitter.Visibility = grdSubMain.Visibility;
-            // After every menu click, each resource row's Collapsed flag is inverted.
-            // ResourcesCollapsed is left unchanged.
-            domainContext.ScheduleTaskMatrixes.Where(x => x.RowType == (int)TaskMatrixType.Resource).ForEach(s => { s.Collapsed = !s.Collapsed; });
+            // After every menu click, each resource row's Collapsed flag is set to match
+            // ResourcesCollapsed.
+            domainContext.ScheduleTaskMatrixes.Where(x => x.RowType == (int)TaskMatrixType.Resource).ForEach(s => { s.Collapsed = ResourcesCollapsed.Contains(s.ResourceId); });
         }
 
         /// <summary>
