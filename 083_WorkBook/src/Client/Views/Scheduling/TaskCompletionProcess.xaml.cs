@@ -201,9 +201,14 @@ namespace WorkBook.Client.Views.Scheduling
         {
             this.IsEnabled = false;
             List<int> items = new List<int>();
-            // Uses only the single current item; with nothing selected this throws and the page
-            // stays disabled.
+            // Uses only the single current item; with nothing selected the page is re-enabled
+            // and nothing is sent.
             TaskDoneApprovalListResult item = grdMain.SelectedItem as TaskDoneApprovalListResult;
+            if (item == null)
+            {
+                this.IsEnabled = true;
+                return;
+            }
             items.Add(item.TaskResId);
             ApproveCommit(items);
         }
@@ -223,6 +228,11 @@ namespace WorkBook.Client.Views.Scheduling
                         {
                             List<int> items = new List<int>();
                             TaskDoneApprovalListResult item = grdMain.SelectedItem as TaskDoneApprovalListResult;
+                            if (item == null)
+                            {
+                                this.IsEnabled = true;
+                                return;
+                            }
                             items.Add(item.TaskResId);
                             RejectCommit(items, (s3 as WorkBookMessageInputBox).Result);
                         }
@@ -246,8 +256,8 @@ namespace WorkBook.Client.Views.Scheduling
 
         private void SubmitChangeToDomainService()
         {
-            // While busy nothing is submitted, and the completion handler that re-enables the page
-            // is never attached.
+            // While busy nothing is submitted, and the page is re-enabled directly instead of by
+            // the completion handler.
             if (!this.IsBusy)
             {
                 this.domainContext.SubmitChanges(submitOperation =>
@@ -263,6 +273,10 @@ namespace WorkBook.Client.Views.Scheduling
                     }, null);
                     #endregion
                 }, null).Completed += new EventHandler(TaskDoneApproval_Completed);
+            }
+            else
+            {
+                this.IsEnabled = true;
             }
         }
 
