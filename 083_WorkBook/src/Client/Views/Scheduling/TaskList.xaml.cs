@@ -227,8 +227,10 @@ namespace WorkBook.Client.Views.Scheduling
                 Title = "Sidebar"
             }, ContentGrid) as TaskControlSidebar;
 
-            // Runs before the saved settings are read, so the setters persist these defaults; the
-            // reads below then overwrite them with whatever was stored.
+            // The saved dates are read into the fields first, so the setters persist these
+            // defaults only when a stored date is missing or out of range.
+            taskListFilterPE = SettingHelper.GetAppSetting<DateTime>("SchedulingViewTaskListTaskListFilterPE");
+            taskListFilterPB = SettingHelper.GetAppSetting<DateTime>("SchedulingViewTaskListTaskListFilterPB");
             if (!TaskListFilterPE.HasValue || (TaskListFilterPE <= DateTime.Now.Date))
             {
                 TaskListFilterPE = DateTime.Now.Date;
@@ -425,6 +427,11 @@ namespace WorkBook.Client.Views.Scheduling
                     // cleared, so later loads keep looking for that id while focusOnNewItem is
                     // null.
                     focusOnNewItem = null;
+
+                    if (tagControl.Tags.Count > 0)
+                    {
+                        TagsFilterApply();
+                    }
                 };
             }
             else if (ViewState == 2)
@@ -734,7 +741,7 @@ namespace WorkBook.Client.Views.Scheduling
             IsBusy = true;
 
             // Only ids currently in TaskViews are sent, so the tag result is limited to loaded
-            // tasks; a later reload does not recompute it.
+            // tasks; a later reload recomputes it while tags are selected.
             domainService.GetTaskFromTags(tagControl.Tags,
                 domainService.TaskViews.Select(x => x.TaskId)).Completed += (s1, e1) =>
                 {
