@@ -605,41 +605,41 @@ namespace WorkBook.Client.Views.Scheduling
                 OpenWeekScheduleTaskList();
 
             var index = GetCurrentColumnIndex();
-            lastIndex = index;
             DateTime? startTime;
             DateTime? endTime;
 
-            // The whole-period range ends Weeks*6 days after FromDate. For example, 2 weeks gives
-            // FromDate plus 12 days.
-            double end = Convert.ToDouble((weeks??0) * 6);
+            // The whole-period range ends Weeks*7-1 days after FromDate. For example, 2 weeks gives
+            // FromDate plus 13 days.
+            double end = Convert.ToDouble((weeks??0) * 7 - 1);
+            var days = (weeks ?? 0) * 7;
 
             if (!scope.HasValue)
             {
                 // Kolla vad current index då är.
-                if (index == -1 || index == 29)
+                if (index == -1 || index == days)
                 {
                     if (scope == 6 || scope == null)
                     {
                         scope = 1;
                     }
                 }
-                else if(index >= 0 && index<= 28)
+                else if(index >= 0 && index < days)
                 {
                     scope = 6;
                 }
-                else if (index == 30)
+                else if (index == days + 1)
                 {
                     scope = 7;
                 }
                 weekScheduleTaskList.Scope = scope;
             }
             // A single-day request uses the same date as both start and end.
-            if (index == -1 || index == 29)
+            if (index == -1 || index >= days)
                 startTime = FromDate;
             else
                 startTime = FromDate.Value.AddDays(index);
 
-            if (index == -1 || index == 29)
+            if (index == -1 || index >= days)
                 endTime = FromDate.Value.AddDays(end);
             else
                 endTime = startTime;
