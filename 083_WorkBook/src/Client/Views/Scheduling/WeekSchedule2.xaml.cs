@@ -356,7 +356,7 @@ namespace WorkBook.Client.Views.Scheduling
                                 {
                                     // Add empty columns until the date of the task is reached
                                     while ((fromDate.Date < task.DayDate.Value.Date && ShowType != 8)
-                                           || (ShowType == 8 && fromDate.Date.Month < task.DayDate.Value.Date.Month))
+                                           || (ShowType == 8 && (fromDate.Year * 12 + fromDate.Month) < (task.DayDate.Value.Year * 12 + task.DayDate.Value.Month)))
                                     {
                                         var taskListProxy = new TaskListProxy
                                             {
