@@ -67,10 +67,10 @@ namespace WorkBook.Client.Views.Scheduling
             {
                 foreach (var detail in taskList.DetailLists)
                 {
-                    if (!colors.ContainsKey(detail.DayTypeId.Value))
-                        colors.Add(detail.DayTypeId.Value, 0);
+                    if (!colors.ContainsKey(detail.DayTypeId.GetValueOrDefault()))
+                        colors.Add(detail.DayTypeId.GetValueOrDefault(), 0);
 
-                    colors[detail.DayTypeId.Value] += (detail.HrsUsed ?? 0);
+                    colors[detail.DayTypeId.GetValueOrDefault()] += (detail.HrsUsed ?? 0);
                 }
             }
 
@@ -238,8 +238,8 @@ namespace WorkBook.Client.Views.Scheduling
             foreach (var color in colors)
             {
                 decimal percent = 0.0m;
-                // HrsMax.Value throws if the task list has no max hours set.
-                if (data.TaskList.HrsMax.Value > 0)
+                // A task list with no max hours set counts its max as 0.
+                if ((data.TaskList.HrsMax ?? 0) > 0)
                 {
                     // Shares use this task list's own max, e.g. 6h used against 8h max gives 0.75.
                     percent = color.Value / (decimal)(data.TaskList.HrsMax);
