@@ -422,6 +422,10 @@ namespace WorkBook.Client.Views.Scheduling
             {
                 this.schedulingBookService.SubmitChanges().Completed += OnSubmitDataCompleteAndRefreshLeftDataGrid;
             }
+            else
+            {
+                isUpdatingTaskResView = false;
+            }
         }
 
         private void OnGetOffDayListCompleted(object sender, EventArgs e)
@@ -909,7 +913,7 @@ namespace WorkBook.Client.Views.Scheduling
             int result = 0;
             for (; startDate <= endDate; startDate = startDate.AddDays(1))
             {
-                if (GUI.IsOffDay(startDate, this.OffDayList))
+                if (!GUI.IsOffDay(startDate, this.OffDayList))
                 {
                     result++;
                 }
