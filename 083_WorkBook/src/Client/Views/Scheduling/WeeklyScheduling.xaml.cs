@@ -395,12 +395,17 @@ namespace WorkBook.Client.Views.Scheduling
             }
         }
 
+        /// <summary>
+        /// Angiver om placeringen er hentet fra settings første gang
+        /// </summary>
+        private bool controlStateInitialized;
+
         private void LoadTaskListDataGrid(int? scope, int index)
         {
             DateTime? fromDate, toDate;
-            // Hvis index = -1, er det en ny uge
-            fromDate = index != -1 ? this.FromDate.Value.AddDays(index) : this.FromDate;
-            toDate = index == -1 ? this.FromDate.Value.AddDays(6) : fromDate;
+            // Hvis index ikke er en dagkolonne (0..6), hentes hele ugen
+            fromDate = index >= 0 && index <= 6 ? this.FromDate.Value.AddDays(index) : this.FromDate;
+            toDate = index >= 0 && index <= 6 ? fromDate : this.FromDate.Value.AddDays(6);
 
             // Opdater detail grid enkelte kolonne/dag
             if (this.weeklyScheduleTaskList != null)
@@ -419,9 +424,10 @@ namespace WorkBook.Client.Views.Scheduling
             }
 
             // Har det ændret sig?
-            if (this.ControlState == ControlState.None || this.ControlState == 0)
+            if (!this.controlStateInitialized && (this.ControlState == ControlState.None || this.ControlState == 0))
             {
                 // Kun første gang programmet aktiveres
+                this.controlStateInitialized = true;
                 this.ControlState = this.ControlStateFromSettings == 0 ? ControlState.Bottom : (ControlState)this.ControlStateFromSettings;
                 return;
             }
