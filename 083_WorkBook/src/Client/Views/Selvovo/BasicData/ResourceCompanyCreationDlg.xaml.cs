@@ -247,6 +247,7 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
                 {
                     CopyFinancialSettingsFromCompanyAutoCompleteCombobox.SelectedItem = null;
                     CopyFinicialPeriodsCheckBox.IsChecked = false;
+                    OnClickCopyFinicialPeriodsCheckBox(CopyFinicialPeriodsCheckBox, null);
                     ApprovalStandardCustomerLevelAutoCompleteCombobox.SelectedItem = null;
                     MethodStandardCustomerLevelAutoCompleteCombobox.SelectedItem = null;
                     MethodStandardCustomerLevelAutoCompleteCombobox.SelectedItem = null;
