@@ -1124,7 +1124,8 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
                         // This runs only after the departments have loaded, so a default
                         // department id can match an item in DepartmentCmb. CompanyId is read when
                         // the load completes, not when it was started.
-                        GetEmployeeDefaultValues(CompanyId.Value, empId);
+                        if (CompanyId.HasValue)
+                            GetEmployeeDefaultValues(CompanyId.Value, empId);
                     };
 
                     // Show Currency Details
