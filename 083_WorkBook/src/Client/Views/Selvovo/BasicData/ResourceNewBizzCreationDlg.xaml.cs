@@ -197,7 +197,11 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
                 // Assigns the backing field rather than the property, so no change notification is
                 // raised for CountryCd here. The value is the code of the country whose id was
                 // just restored.
-                countryCd = this.domainContext.CountryLists.Where(x => x.CountryId == this.CountryId).FirstOrDefault().CountryCd;
+                var restoredCountry = this.domainContext.CountryLists.Where(x => x.CountryId == this.CountryId).FirstOrDefault();
+                if (restoredCountry != null)
+                {
+                    countryCd = restoredCountry.CountryCd;
+                }
                 // Focus is queued through the dispatcher so it runs after the current load
                 // callback has returned.
                 Dispatcher.BeginInvoke(() =>
