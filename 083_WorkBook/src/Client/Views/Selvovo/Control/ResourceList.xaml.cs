@@ -340,6 +340,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
 
         private void CapacityProfile_Click(object sender, RoutedEventArgs e)
         {
+            if (ContactsGrid.SelectedItem == null) return;
             var capacityProfilePage = new CapacityProfileChildWindow(((ContactRessource)ContactsGrid.SelectedItem).RessourceID, ((ContactRessource)ContactsGrid.SelectedItem).Name);
             capacityProfilePage.Show();
         }
@@ -919,7 +920,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
                 var activityId = ((PrimaryActivity)resDlg.PrimaryActivityCb.SelectedItem).AID;
                 var resourceName = resDlg.txtName.Text;
                 var rt = mainPage.Menu.ResourceFilter.RessourceType as System.Windows.Controls.Primitives.Selector;
-                if (rt.SelectedItem == null)
+                if (rt.SelectedItem != null)
                 {
                     resourceTypeId = ((EnumDescr)rt.SelectedItem).EnumVal;
                 }
@@ -1192,6 +1193,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
         {
             // The confirmation message and the server call depend on the selected resource's
             // current Active flag. The grid reloads after success.
+            if (RessourcesGrid.SelectedItem == null) return;
             if (((Ressource)RessourcesGrid.SelectedItem).Active)
             {
                 var msgBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(64163), MessageBoxButtons.OKCancel, MessageBoxType.Question);
@@ -1401,7 +1403,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
 
             Country country = dc.Countries.FirstOrDefault(p => p.CountryCd == res.CountryCode);
             // Only states of the selected resource's country are offered.
-            acb.ItemsSource = dc.CountryStates.Where(x => x.CountryId == country.CountryId);
+            acb.ItemsSource = dc.CountryStates.Where(x => country != null && x.CountryId == country.CountryId);
         }
 
         private void CountyACB_Loaded(object sender, RoutedEventArgs e)
