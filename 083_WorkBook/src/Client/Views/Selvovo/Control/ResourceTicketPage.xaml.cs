@@ -50,7 +50,9 @@ namespace WorkBook.Client.Views.Selvovo.Control
                 if (rt != null)
                     domainContext.ResourceTicketDomains.Remove(rt);
             }
-            // All removals go to the server in one submit.
+            // All removals go to the server in one submit; during a load or submit they stay
+            // pending in the context for the next submit.
+            if (domainContext.IsBusy()) return;
             domainContext.SubmitChanges();
         }
 
@@ -86,6 +88,11 @@ namespace WorkBook.Client.Views.Selvovo.Control
             // Reevaluated on any context property change, so IsBusy is true while either a load or
             // a submit runs.
             IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
+            if (!IsBusy && IsDirty && IsActive)
+            {
+                IsDirty = false;
+                OnLoadData(LoadDataOperationArgs.Reload);
+            }
         }
         /// <summary>
         /// Laden der Daten
@@ -93,7 +100,10 @@ namespace WorkBook.Client.Views.Selvovo.Control
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
             if (IsBusy)
+            {
+                IsDirty = true;
                 return;
+            }
             // An inactive page only marks itself dirty and loads later, so hidden pages do not
             // query the server.
             if (!IsActive)
