@@ -153,7 +153,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
                 {
                 }
 
-                if (bitmapImage1.PixelWidth > bitmapImage1.PixelHeight && bitmapImage1.PixelWidth > maxSize)
+                if (bitmapImage1.PixelWidth >= bitmapImage1.PixelHeight && bitmapImage1.PixelWidth > maxSize)
                 {
                     this.Avatar.Width = maxSize;
                 }
