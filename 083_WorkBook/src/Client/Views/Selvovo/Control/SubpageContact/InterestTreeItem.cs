@@ -7,7 +7,7 @@ namespace WorkBook.Client.Views.Selvovo.Control.SubpageContact
     /// One node of the interest tree: a group node holds child interests in ListInterestChild, a
     /// child node carries an InterestId.
     /// </summary>
-    public class InterestTreeItem
+    public class InterestTreeItem : INotifyPropertyChanged
     {
         /// <summary>
         /// Ereignis für Eigenschaftsänderungen
@@ -20,9 +20,9 @@ namespace WorkBook.Client.Views.Selvovo.Control.SubpageContact
         public List<InterestTreeItem> ListInterestChild
         {
             get { return listInterestChild; }
-            // The raised name differs from the property name, so a binding to ListInterestChild is
-            // not told about a replaced list.
-            set { listInterestChild = value; NotifyPropertyChanged("ListTaskChild"); }
+            // Raises the property's own name, so a binding to ListInterestChild is told about a
+            // replaced list.
+            set { listInterestChild = value; NotifyPropertyChanged("ListInterestChild"); }
         }
         private List<InterestTreeItem> listInterestChild;
 
@@ -57,9 +57,8 @@ namespace WorkBook.Client.Views.Selvovo.Control.SubpageContact
         public bool? IsChecked
         {
             get { return isChecked; }
-            // Raises "ShouldInstall", not "IsChecked", so a binding to IsChecked does not update
-            // from code changes.
-            set { isChecked = value; NotifyPropertyChanged("ShouldInstall"); }
+            // Raises "IsChecked", so a binding to IsChecked updates from code changes.
+            set { isChecked = value; NotifyPropertyChanged("IsChecked"); }
         }
         private bool? isChecked;
         /// <summary>
