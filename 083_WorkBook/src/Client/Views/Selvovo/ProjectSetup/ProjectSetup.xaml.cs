@@ -133,7 +133,7 @@ namespace WorkBook.Client.Views.Selvovo.ProjectSetup
 
                 var item = this.ListDataGrid.SelectedItem as RessProjekter;
 
-                if (hlpText != string.Empty && item != null && item.ResponsibleEmpId != null && item.Cust != null)
+                if (hlpText != string.Empty && item != null && item.ResponsibleEmpId != null && item.Cust != null && item.Cust.RespEmpId != null)
                 {
                     this.domainContext.CreateNewResProject(item.Cust.RespEmpId.Value, this.CustId.Value, hlpText).Completed += new EventHandler(CreateNewResProject_Completed);
                 }
