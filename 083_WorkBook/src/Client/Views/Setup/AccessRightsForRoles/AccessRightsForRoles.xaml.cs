@@ -184,7 +184,7 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
                 // may finish after the tree is built, so the node is also removed here.
                 this.IsProductionDB = !res.Value ;
 
-                if (this.IsProductionDB)
+                if (this.IsProductionDB && Items != null)
                 {
                     // Items is set only in GenerateUrlTreeView, so it is null here if no role was
                     // selected.
@@ -267,7 +267,7 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
             int pos = AccessRoles.IndexOf(SelectedRole);
             // The arrows wrap: going back from the first role selects the last one, and going
             // forward from the last selects the first.
-            if (pos == 0)
+            if (pos <= 0)
                 SelectedRole = AccessRoles.Last();
             else
                 SelectedRole = AccessRoles[pos - 1];
@@ -453,7 +453,7 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
             {
                 // The user type text comes from the enum descriptions loaded in OnLoadData; a role
                 // whose type has no description there gives no entry.
-                UserTypeTextBlock.Text = UserTypes.Where(t => t.EnumVal == SelectedRole.UserType).FirstOrDefault().EnumDescr1;
+                UserTypeTextBlock.Text = UserTypes.Where(t => t.EnumVal == SelectedRole.UserType).Select(t => t.EnumDescr1).FirstOrDefault() ?? string.Empty;
                 GetUsersByRole();
                 GenerateUrlTreeView();
             }
