@@ -93,6 +93,10 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
             {
                 this.DialogResult = true;
             }
+            else
+            {
+                this.IsEnabled = true;
+            }
         }
 
         public System.Collections.Generic.List<AccessRole> AccessRoles
