@@ -105,13 +105,14 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
         }
 
         /// <summary>
-        /// Sets this node and all of its descendants, depth first; the node itself must have a role
-        /// item.
+        /// Sets this node and all of its descendants, depth first; a node without a role item is
+        /// skipped but its descendants are still set.
         /// </summary>
         private void CascadeChildren(Node node, int AccessRight)
         {
             // تعيين نفس صلاحيات الأب للعنصر
-            node.AccessRoleToAppMenuItem.AccessRight = AccessRight;
+            if (node.AccessRoleToAppMenuItem != null)
+                node.AccessRoleToAppMenuItem.AccessRight = AccessRight;
             // تطبيق نفس الصلاحيات على جميع الأبناء
             foreach (var subNode in node.Children)
             {
