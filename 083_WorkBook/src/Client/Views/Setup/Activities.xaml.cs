@@ -366,7 +366,7 @@ namespace WorkBook.Client.Views.Setup
                 currentActivity = (ActivityList)grdActivities.SelectedItem;
                 // The entity is matched by AID, so each AID must be unique within the loaded
                 // company list.
-                ActCompany ActCompanyItem = ActivitySetupDomainContext.ActCompanies.Where(t => t.AID == currentActivity.AID).FirstOrDefault();
+                ActCompany ActCompanyItem = ActivitySetupDomainContext.ActCompanies.Where(t => t.AID == AIDSelected).FirstOrDefault();
                 if (ActCompanyItem != null && !IsBusy)
                 {
                     if (currentActivity.AID == ActCompanyItem.AID)
@@ -563,9 +563,9 @@ namespace WorkBook.Client.Views.Setup
                     else
                     {
                         // The new entity ID is one more than the largest loaded ID. For example,
-                        // if the largest ID is 41, the new ID is 42. This needs at least one
-                        // activity to be loaded, because Max on an empty set throws.
-                        int maxActCompanyID = ActivitySetupDomainContext.ActCompanies.Max(item => item.ID);
+                        // if the largest ID is 41, the new ID is 42. With no activity loaded,
+                        // the largest ID counts as 0.
+                        int maxActCompanyID = ActivitySetupDomainContext.ActCompanies.Select(item => item.ID).DefaultIfEmpty(0).Max();
                         ActivityList activityList = new ActivityList();
                         activityList.AID = numberAID;
                         activityList.Status = TreeNodeStatus.Collapsed;
@@ -782,6 +782,7 @@ namespace WorkBook.Client.Views.Setup
                 if (targetAID != 0 && replacementID != 0)
                 {
                     // ActReplace moves references from targetAID to replacementID on the server.
+                    AIDSelected = targetAID;
                     var op = ActivitySetupDomainContext.ActReplace(targetAID, replacementID, 0);
                     op.Completed += OnSetupDeleteCompleted;
 
@@ -804,7 +805,8 @@ namespace WorkBook.Client.Views.Setup
             if (!RIAHelper.CheckError(sender as OperationBase))
             {
                 // The deleted entity is detached rather than removed, so it is not submitted again
-                // as a delete. It is found through AIDSelected, which is set when editing begins.
+                // as a delete. It is found through AIDSelected, which is set when the replacement
+                // is chosen.
                 ActCompany deletedItem = ActivitySetupDomainContext.ActCompanies.Where(item => item.ComID == this.companyID && item.AID == this.AIDSelected).FirstOrDefault();
                 if (deletedItem != null)
                 {
@@ -894,13 +896,13 @@ namespace WorkBook.Client.Views.Setup
         private void chkbxAutoAdd_Checked(object sender, EventArgs e)
         {
             ActPhase aphase = ((FrameworkElement)sender).DataContext as ActPhase;
-            // The flag is toggled by hand, then committed, and submitted through domainContext,
-            // which is a separate context from the one the grids are bound to.
+            // The flag is toggled by hand, then committed, and submitted through the context the
+            // grids are bound to; during a load or submit it stays pending for the next submit.
             aphase.AutoAdd = !aphase.AutoAdd;
             ActivityGroupsGrid.CommitEdit();
-            if (domainContext.HasChanges)
+            if (ActivitySetupDomainContext.HasChanges && !IsBusy)
             {
-                domainContext.SubmitChanges();
+                ActivitySetupDomainContext.SubmitChanges();
             }
         }
 
