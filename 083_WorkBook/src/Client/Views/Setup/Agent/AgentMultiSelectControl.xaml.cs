@@ -30,13 +30,14 @@ namespace WorkBook.Client.Views.Setup.Agent
 
     /// <summary>
     /// All rows start unchecked and are then checked from the stored value before the grid is
-    /// bound. MultiSelectList is not cleared, so each reload appends rows again.
+    /// bound. Each reload replaces MultiSelectList with the freshly loaded rows.
     /// </summary>
     protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
     {
       domainContext.Load(domainContext.GetAgentTmpDataGridsQuery(CurrentParameter.AgentId, CurrentParameter.ParameterNo))
         .Completed += (s2, e2) =>
           {
+            MultiSelectList = new List<AgentMultiSelect>();
             foreach (var item in ((LoadOperation<AgentTmpDataGrid>)s2).Entities)
             {
               MultiSelectList.Add(new AgentMultiSelect() {Checked=false, Description=item.Description ,Value=item.Id});
