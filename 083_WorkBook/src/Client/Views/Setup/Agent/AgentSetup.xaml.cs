@@ -64,6 +64,16 @@ namespace WorkBook.Client.Views.Setup.Agent
                 {
                     return (treeViewControl.SelectedItem as AgentItemEx);
                 }
+                else if (treeViewControl.SelectedItem is CustomTreeViewItem)
+                {
+                    var result = (treeViewControl.SelectedItem as CustomTreeViewItem).DataItem as AgentSetupTreeViewResult;
+                    if (result != null)
+                    {
+                        var found = domainContext.AgentGroupExes.SelectMany(g => g.Agents).FirstOrDefault(a => a.AgentId == result.AgentId);
+                        if (found != null)
+                            return found;
+                    }
+                }
                 return new AgentItemEx();
             }
         }
@@ -496,11 +506,10 @@ namespace WorkBook.Client.Views.Setup.Agent
                 return;
 
             var timePicker = sender as TimePicker;
-            if (timePicker == null)
+            if (timePicker == null || timePicker.Value == null)
                 return;
 
-            // Assumes the picker has a value. A cleared picker has a null Value, and reading
-            // Value.Value then throws.
+            // A cleared picker has a null Value and is not saved.
             if (CurrentParameter == null || CurrentParameter.ParameterValue == timePicker.Value.Value.ToShortTimeString())
                 return;
             CurrentParameter.ParameterValue = timePicker.Value.Value.ToShortTimeString();
