@@ -77,6 +77,16 @@ namespace WorkBook.Client.Views.Setup.Agent
         }
 
         private readonly AgentSetupDomainContext domainContext = new AgentSetupDomainContext();
+        private System.ServiceModel.DomainServices.Client.LoadOperation schedulesLoad;
+        private System.ServiceModel.DomainServices.Client.LoadOperation parametersLoad;
+
+        private static void CancelLoad(System.ServiceModel.DomainServices.Client.LoadOperation operation)
+        {
+            if (operation != null && !operation.IsComplete && operation.CanCancel)
+            {
+                operation.Cancel();
+            }
+        }
         
         public AgentSetupBottom()
         {
@@ -119,20 +129,24 @@ namespace WorkBook.Client.Views.Setup.Agent
         /// </summary>
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
+            CancelLoad(schedulesLoad);
+            CancelLoad(parametersLoad);
             domainContext.AgentSchedules.Clear();
             domainContext.AgentParameters.Clear();
             if (CurrentAgent != null)
             {
-                domainContext.Refresh(domainContext.GetAgentSchedulesQuery(CurrentAgent.AgentId));
-                domainContext.Load(domainContext.GetAgentParametersQuery(CurrentAgent.AgentId)).Completed += (s2, e2) => 
+                schedulesLoad = domainContext.Load(domainContext.GetAgentSchedulesQuery(CurrentAgent.AgentId));
+                parametersLoad = domainContext.Load(domainContext.GetAgentParametersQuery(CurrentAgent.AgentId));
+                parametersLoad.Completed += (s2, e2) => 
                 {
                     GenerateParameters();
                 };
             }
             else if (AgentId != null)
             {
-                domainContext.Refresh(domainContext.GetAgentSchedulesQuery((int)AgentId));
-                domainContext.Load(domainContext.GetAgentParametersQuery((int)AgentId)).Completed += (s3, e3) =>
+                schedulesLoad = domainContext.Load(domainContext.GetAgentSchedulesQuery((int)AgentId));
+                parametersLoad = domainContext.Load(domainContext.GetAgentParametersQuery((int)AgentId));
+                parametersLoad.Completed += (s3, e3) =>
                 {
                     GenerateParameters();
                 };
