@@ -184,24 +184,29 @@ namespace WorkBook.Client.Views.Setup.Applications
 
         protected override void OnLoadData(bool isReload)
         {
-            // A reload re-arms the grid query. A plain load instead marks the lookups as pending,
-            // so OnFilterChanged does not query the grid until OnBatchLoaderDone clears the mark.
+            // A reload re-arms the grid query. A plain load that must fetch the languages instead
+            // marks the lookups as pending, so OnFilterChanged does not query the grid until
+            // OnBatchLoaderDone clears the mark.
+            bool loadLookups = isReload || domainContext.Langs.Count == 0;
             if (isReload) { FirstTimeLoading = true; }
-            else { isFirstTimeLoading = true; }
+            else if (loadLookups) { isFirstTimeLoading = true; }
 
-            BatchLoaderV2 batch = new BatchLoaderV2(domainContext);
+            if (loadLookups)
             {
-                // Clean.
-                domainContext.Langs.Clear();
-                domainContext.LanguagueTextTypes.Clear();
+                BatchLoaderV2 batch = new BatchLoaderV2(domainContext);
+                {
+                    // Clean.
+                    domainContext.Langs.Clear();
+                    domainContext.LanguagueTextTypes.Clear();
 
-                // Add entity sets
-                batch.Add(domainContext.GetLangsQuery());
-                batch.Add(domainContext.GetLanguageTextTypesQuery());
+                    // Add entity sets
+                    batch.Add(domainContext.GetLangsQuery());
+                    batch.Add(domainContext.GetLanguageTextTypesQuery());
+                }
+
+                // Batch Load
+                batch.Load(BatchLoaderV2.BatchLoaderMode.Parallel, OnBatchLoaderDone);
             }
-
-            // Batch Load
-            batch.Load(BatchLoaderV2.BatchLoaderMode.Parallel, OnBatchLoaderDone);
 
             if (CurrentFilter != null)
             {
