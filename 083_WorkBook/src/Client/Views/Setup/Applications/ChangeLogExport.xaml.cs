@@ -54,6 +54,11 @@ namespace WorkBook.Client.Views.Setup.Applications
 
         private void exportButton_Click(object sender, RoutedEventArgs e)
         {
+            if (storageProviderComboBox.SelectedValue == null)
+            {
+                return;
+            }
+
             isExporting = true;
             // Passing null sender and args is fine here: the handler only reads the contexts and
             // the flag, so this recomputes IsBusy at once.
@@ -74,12 +79,13 @@ namespace WorkBook.Client.Views.Setup.Applications
 
                 if (!hasError)
                 {
+                    isExporting = false;
                     OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.InitLoad);
                 }
                 else
                 {
-                    // On failure no reload is started, so the flag is cleared here; on success
-                    // isExporting stays true and IsBusy stays on after the reload ends.
+                    // On failure no reload is started, so the flag is cleared and IsBusy recomputed
+                    // here; on success the reload recomputes IsBusy.
                     isExporting = false;
                     domainContext_PropertyChanged(null, null);
                 }
