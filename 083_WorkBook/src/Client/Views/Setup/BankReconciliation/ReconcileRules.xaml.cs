@@ -131,7 +131,15 @@ namespace WorkBook.Client.Views.Setup.BankReconciliation
                     CurrentRule = newRule;
                     // Reloads after the submit completes so the new rule comes back with its
                     // server state.
-                    domainContext.SubmitChanges().Completed += (s3, e3) => RulesDataSource.Load();
+                    domainContext.SubmitChanges().Completed += (s3, e3) =>
+                        {
+                            var op = (SubmitOperation)s3;
+                            if (op.HasError)
+                            {
+                                domainContext.RejectChanges();
+                            }
+                            RulesDataSource.Load();
+                        };
                 }
             };
             dlg.Show();
@@ -143,6 +151,11 @@ namespace WorkBook.Client.Views.Setup.BankReconciliation
             RulesDataSource.DataView.Remove(CurrentRule);
             domainContext.SubmitChanges().Completed += (s2, e2) =>
                 {
+                    var op = (SubmitOperation)s2;
+                    if (op.HasError)
+                    {
+                        domainContext.RejectChanges();
+                    }
                     RulesDataSource.Load();
                 };
         }
