@@ -65,9 +65,9 @@ namespace WorkBook.Client.Views.Setup.BasicSetting
                 }
                 else
                 {
-                    // Non-km input is multiplied by 1.621371192 before storing. For example, 10
-                    // becomes about 16.2137. FinalDistance itself keeps the unscaled 10.
-                    this.domainContext.MileageLocationAdd(LocationA, LocationB, Convert.ToDecimal(FinalDistance * 1.621371192));
+                    // Non-km input is multiplied by 1.609344 before storing. For example, 10
+                    // becomes about 16.0934. FinalDistance itself keeps the unscaled 10.
+                    this.domainContext.MileageLocationAdd(LocationA, LocationB, Convert.ToDecimal(FinalDistance * 1.609344));
                 }
                 DialogResult = true;
             }
