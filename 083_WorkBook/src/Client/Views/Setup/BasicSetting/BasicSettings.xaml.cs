@@ -279,7 +279,7 @@ namespace WorkBook.Client.Views.Setup.BasicSetting
         {
             // Whichever branch runs, the change log below is refreshed for the selected row, as
             // long as a row is selected.
-            if (!grdBasicSetting.CurrentColumn.IsReadOnly && isFirstTimeCollapseGrid)
+            if (grdBasicSetting.CurrentColumn != null && !grdBasicSetting.CurrentColumn.IsReadOnly && isFirstTimeCollapseGrid)
             {
                 isFirstTimeCollapseGrid = false;
             }
