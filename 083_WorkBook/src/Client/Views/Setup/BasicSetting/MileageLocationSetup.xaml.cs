@@ -161,9 +161,10 @@ namespace WorkBook.Client.Views.Setup.BasicSetting
                 {
                     if (dlg.DialogResult == true)
                     {
-                        // Distance is always overwritten, with 0 if no suggestion arrived.
-                        // Duration is kept when the suggestion is missing or 0.
-                        selectedDriveCombinationLocation.DistanceKM = (float?)dlg.GoogleDistance;
+                        // Distance and duration are kept when the suggestion is missing or 0.
+                        float? suggestedKm = (float?)dlg.GoogleDistance;
+                        if (suggestedKm.HasValue && suggestedKm.Value != 0)
+                            selectedDriveCombinationLocation.DistanceKM = suggestedKm;
                         long tmp = 0;
                         long.TryParse(dlg.DurationInSeconds, out tmp);
                         if (tmp != 0)
