@@ -290,10 +290,10 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
                             return;
                         }
                     }
-                    // The company initial is read from the original entity, not the edited one.
-                    // When that original value is blank, the text box is reset to it and the
-                    // pending changes are dropped, so nothing is saved.
-                    String CompInitial = ((Comp)((Entity)LayoutRoot.DataContext).GetOriginal()).CompInitial;
+                    // The company initial is read from the edited entity, not the original one.
+                    // When that edited value is blank, the text box is reset to the original and
+                    // the pending changes are dropped, so nothing is saved.
+                    String CompInitial = ((Comp)LayoutRoot.DataContext).CompInitial;
 
                     if (String.IsNullOrWhiteSpace(CompInitial))
                     {
