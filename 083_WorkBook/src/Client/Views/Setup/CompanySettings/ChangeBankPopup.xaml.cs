@@ -82,7 +82,11 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
         private void OnSubmitchanged_Completed(object sender, System.EventArgs e)
         {
             // Zero means success; any other value is a message code for the helper.
-            int result = (sender as System.ServiceModel.DomainServices.Client.InvokeOperation<int>).Value;
+            var operation = sender as System.ServiceModel.DomainServices.Client.InvokeOperation<int>;
+            // On error the dialog stays open; the app's error handler shows the server message.
+            if (operation.HasError)
+                return;
+            int result = operation.Value;
 
             // A non-zero code with no matching message leaves the dialog open and shows nothing.
             if (result != 0)
