@@ -34,6 +34,8 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
         private CreditorApproval selectedRow;
 
+        private readonly List<TextBlock> resourceTextBlocks = new List<TextBlock>();
+
         private bool hideInactive;
         public bool HideInactive
         {
@@ -120,6 +122,10 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             }
             // Reset on every load, so focus moves to a new row only once.
             focusOnNewRecord = 0;
+            foreach (TextBlock textblock in resourceTextBlocks.ToList())
+            {
+                resourceTextBlock_Loaded(textblock, null);
+            }
         }
 
         // ADD
@@ -224,10 +230,12 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
             if (textblock != null)
             {
+                if (!resourceTextBlocks.Contains(textblock))
+                    resourceTextBlocks.Add(textblock);
                 var EmployeeNameBinding = new System.Windows.Data.Binding("ResourceId");
                 EmployeeNameBinding.Converter = new WorkBook.Client.Converter.Setup.EmployeeNameForTextBlock();
-                // A copy of the employees as loaded when the text block appears; later loads do
-                // not reach this binding.
+                // A copy of the employees as loaded when the text block appears; the binding is
+                // set again with a fresh copy when a load completes.
                 EmployeeNameBinding.ConverterParameter = new List<Employee>(domainContext.Employees);
                 EmployeeNameBinding.Mode = System.Windows.Data.BindingMode.TwoWay;
                 textblock.SetBinding(TextBlock.TextProperty, EmployeeNameBinding);
