@@ -274,6 +274,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             {
                 CreditorACB.IsEnabled = true;
                 CreateNew = false;
+                NotifyPropertyChanged("CreditorId");
             }
         }
 
