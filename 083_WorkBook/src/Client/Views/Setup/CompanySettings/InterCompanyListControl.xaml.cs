@@ -94,9 +94,9 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
             // No error occurred.
             this.OwnerCompanyListBox.ItemsSource = this.dataContext.RessSelSettlements;
-            if (this.OwnerCompanyId != null)
+            if (this.OwnerCompanyId != null && this.dataContext.RessSelSettlements.Any(c => c.SelID == this.OwnerCompanyId.Value))
             {
-                // Single throws when the stored owner id is missing from the loaded list.
+                // The stored owner id is used only while it is still in the loaded list.
                 this.OwnerCompanyListBox.SelectedItem = this.dataContext.RessSelSettlements.Where(c => c.SelID == this.OwnerCompanyId.Value).Single();
             }
             else
