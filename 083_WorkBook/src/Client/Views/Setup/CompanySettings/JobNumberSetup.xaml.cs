@@ -150,10 +150,10 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
         private void btnRecalculate_Click(object sender, RoutedEventArgs e)
         {
-            // Throws if either box is empty or not numeric; the parsed values are not passed on,
+            // An empty or non-numeric box yields 0; the parsed values are not passed on,
             // as the server call sends nulls.
-            start = int.Parse(txtStart.Text);
-            end = int.Parse(txtEnd.Text);
+            int.TryParse(txtStart.Text, out start);
+            int.TryParse(txtEnd.Text, out end);
 
             companySettingsDomainContext.SetNewJobNumber(compId, null, null).Completed += new EventHandler(Recalculated_Completed);
         }
