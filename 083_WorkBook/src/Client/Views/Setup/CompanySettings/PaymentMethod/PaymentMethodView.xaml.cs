@@ -199,6 +199,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings.PaymentMethod
                 {
                     this.checkValid = false;
                     this.domainContext.RejectChanges();
+                    this.checkValid = true;
                     return;
                 }
 
