@@ -98,7 +98,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
         private void OnConfirmMsgBoxClosed(object sender, EventArgs e)
         {
             var msgBox = sender as WorkBookMessageInputBox;
-            if (msgBox.MessageBoxResult != MessageBoxResult.Cancel)
+            if (msgBox.MessageBoxResult != MessageBoxResult.Cancel && msgBox.MessageBoxResult != MessageBoxResult.No)
             {
                 var perCust = PermanentCustDataGrid.SelectedItem as PermanentCust;
                 if (perCust != null)
