@@ -154,13 +154,13 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
         private void OnBatchLoaderDone(object sender, BatchLoaderCompletedEventArgs e)
         {
-            ReloadCurrencyInformation();
             if (domainContext.CompanyLists.Any())
             {
                 // Setting SelectedItem fires SelectionChanged, which sets CompId as well.
                 CompWbDataGrid.SelectedItem = domainContext.CompanyLists.FirstOrDefault();
                 CompId = domainContext.CompanyLists.FirstOrDefault().CompID;
             }
+            ReloadCurrencyInformation();
         }
 
         private void TextBox_LostFocus(object sender, RoutedEventArgs e)
@@ -187,7 +187,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
                         if (decimal.TryParse(txt.Text.Replace("%", string.Empty), out number))
                         {
 
-                            if (CurrentComp.QuoteMaxContributionRatio == Math.Abs(number) / 100 || CurrentComp.QuoteMinContributionRatio == Math.Abs(number) / 100)
+                            if (CurrentComp != null && (CurrentComp.QuoteMaxContributionRatio == Math.Abs(number) / 100 || CurrentComp.QuoteMinContributionRatio == Math.Abs(number) / 100))
                             {
                                 txt.Text = Math.Abs(number).ToString("0.00", CultureInfo.CurrentCulture) + "%";
                             }
@@ -226,6 +226,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             if (datagrid == null) return;
             var company = (CompanyList)(datagrid);
             CompId = company.CompID;
+            ReloadCurrencyInformation();
 
         }
     }
