@@ -194,7 +194,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
                 if (domainContext.HasChanges)
                 {
-                    domainContext.SubmitChanges();
+                    domainContext.SubmitChanges(OnSubmitChangesComplete, null);
                 }
             }
         }
