@@ -50,13 +50,15 @@ namespace WorkBook.Client.Views.Setup.CompanySettings {
         /// <param name="e">eventArgs</param>
         private void OnGetCompanyByIdQueryCompleted(object sender, EventArgs e) {
             // FirstOrDefault gives null if the company query returns nothing, and the handler
-            // subscription below then throws.
+            // below is then not subscribed.
             Server.Services.Setup.CompanySettings.Company company = this.companySettingDomainService.Companies.FirstOrDefault();
 
             this.DataContext = company;
             // Every property change on the company saves straight away, one submit per changed
             // field.
-            company.PropertyChanged += OnCurrentCompanyPropertyChanged;
+            if (company != null) {
+                company.PropertyChanged += OnCurrentCompanyPropertyChanged;
+            }
         }
 
         /// <summary>
