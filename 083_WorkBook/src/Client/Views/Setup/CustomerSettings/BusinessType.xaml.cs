@@ -51,8 +51,10 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
         private void DatagridCellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
             MainDataGrid.CommitEdit();
-            // Every finished cell edit is saved right away, even when nothing changed.
-            domainContext.SubmitChanges();
+            // Every finished cell edit is saved right away, even when nothing changed, unless a
+            // save is already running; its changes then go with the next save.
+            if (!domainContext.IsSubmitting)
+                domainContext.SubmitChanges();
         }
 
         private void OnDel_Clicked(object sender, RoutedEventArgs e)
