@@ -157,11 +157,10 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
                 return;
             }
 
-            // The direction comes from where the customer's name is found, not from which list was
-            // clicked. A name still in customerView (the ungrouped customers) is added to the
-            // group; any other name is taken out. Matching is by CustName, so two customers with
-            // the same name count as one here.
-            var hasSameInCustomerView = this.customerView.Where(x => x.CustName == customer.CustName).FirstOrDefault() != null;
+            // The direction comes from which list was clicked. A customer double-clicked in the
+            // right-hand list (the ungrouped customers) is added to the group; one double-clicked
+            // in the group list is taken out.
+            var hasSameInCustomerView = lb == this.CustomerListBox;
             if (hasSameInCustomerView)
             {
                 this.CustomerListBoxMouseDoubleClick();
@@ -202,11 +201,10 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
 
                     this.CustomerInGroupListBox.ItemsSource = customerInGroup;
 
-                    // customerView is rebuilt only when it already holds entries. It is first
-                    // filled in OnGetCustomerGroupContextSettingsCompleted, and only if at least
-                    // one group exists. Until then, the right-hand list keeps its earlier
-                    // contents.
-                    if (this.customerView.Count() > 0)
+                    // customerView is rebuilt from the loaded customers whenever any exist. It is
+                    // first seeded in OnGetCustomerGroupContextSettingsCompleted, if at least one
+                    // group exists.
+                    if (this.groupContext.CustomerInformations.Count() > 0)
                     {
                         // Every customer whose CustId is not joined to the selected group's
                         // details. For example, with 10 customers and 3 in the group, this leaves
@@ -384,6 +382,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
                 string groupTitle = popupWindow.InputTextBox.Text.Trim();
                 if (groupTitle.Equals(string.Empty))
                 {
+                    this.isAddNew = false;
                     return;
                 }
 
@@ -410,6 +409,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
                 }
                 else
                 {
+                    this.isAddNew = false;
                     return;
                 }
 
@@ -425,6 +425,10 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
                         this.CustomerGroupListBox.SelectedItem = newGroup;
                     }
                 }
+            }
+            else
+            {
+                this.isAddNew = false;
             }
         }
 
