@@ -112,8 +112,17 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
                 if (CurrentCustomer != null)
                 {
                     // The null check on TemplateInvoiceId keeps a customer with no template from
-                    // matching an invoice; a missing match clears the template and the text box.
-                    OnAddInvoiceTemplate(domainContext.Invoices.Where(i => i.InvoiceID == CurrentCustomer.TemplateInvoiceId && CurrentCustomer.TemplateInvoiceId != null).FirstOrDefault());
+                    // matching an invoice; a missing match shows the stored id and keeps the
+                    // template.
+                    var template = domainContext.Invoices.Where(i => i.InvoiceID == CurrentCustomer.TemplateInvoiceId && CurrentCustomer.TemplateInvoiceId != null).FirstOrDefault();
+                    if (template != null)
+                    {
+                        OnAddInvoiceTemplate(template);
+                    }
+                    else
+                    {
+                        this.InvoiceIdTextBox.Text = "" + CurrentCustomer.TemplateInvoiceId;
+                    }
                 }
             }
         }
