@@ -180,8 +180,11 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
             if (IsBusy)
                 return;
 
+            if (!CustId.HasValue)
+                return;
+
             CustomerProduct newProduct = new CustomerProduct();
-            // Requires a customer to be selected; with CustId null, Value throws.
+            // Requires a customer to be selected; the check above skips the add otherwise.
             newProduct.CustomerId = CustId.Value;
             newProduct.ProductName = SR.Language.Strings.IDS_NEWENTRY;
             domainContext.CustomerProducts.Add(newProduct);
