@@ -12,6 +12,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
     {
         #region 私有成员
         WorkBook.Server.Services.Setup.CustomerSettings.InvoiceSettingDomainContext domainContext;
+        LoadOperation<Cust> custLoad;
         #endregion
 
         #region ctor
@@ -87,19 +88,23 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
         {
             if (CustId != null)
             {
-                // Clears any previously loaded customer so FirstOrDefault can only return the
-                // requested one.
+                // Clears any previously loaded customer; only the latest load sets the current one.
                 domainContext.Custs.Clear();
-                domainContext.Load(domainContext.GetCustByIdQuery(CustId.Value)).Completed += OnGetCustByIdCompleted;
+                custLoad = domainContext.Load(domainContext.GetCustByIdQuery(CustId.Value));
+                custLoad.Completed += OnGetCustByIdCompleted;
             }
         }
         void OnGetCustByIdCompleted(object sender, EventArgs e)
         {
             // The current customer is set only when the load reports no error. After a failed load
             // the previous customer stays in place.
+            if (sender != custLoad)
+            {
+                return;
+            }
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
-                CurrentCust = domainContext.Custs.FirstOrDefault();
+                CurrentCust = custLoad.Entities.FirstOrDefault();
             }
         }
         void currentCust_PropertyChanged(object sender, PropertyChangedEventArgs e)
