@@ -43,9 +43,11 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
 
         private void DatagridCellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
-            // Each finished cell edit is committed and submitted at once.
+            // Each finished cell edit is committed, and submitted at once unless a submit is
+            // already running.
             dgResourceGroups.CommitEdit();
-            domainContext.SubmitChanges();
+            if (!domainContext.IsSubmitting)
+                domainContext.SubmitChanges();
         }
 
         private void OnAdd_Clicked(object sender, RoutedEventArgs e)
