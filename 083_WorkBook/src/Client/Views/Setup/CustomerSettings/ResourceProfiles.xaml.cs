@@ -75,8 +75,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
         protected override void OnLoadData(bool isReload)
         {
             // Only a full reload clears the entity sets and calls the server maintenance
-            // operation. OnLoadData(false) does nothing here, including the call made after a
-            // delete and replace.
+            // operation. OnLoadData(false) does nothing here.
             if (isReload)
             {
                 domainContext.ResourceProfileTypes.Clear();
@@ -336,8 +335,9 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
             DeleteAndReplaceChildWindow popup = sender as DeleteAndReplaceChildWindow;
             if (popup.DialogResult == true)
             {
-                // OnLoadData(false) passes isReload false, so this call does nothing.
-                OnLoadData(false);
+                // The tree is reloaded from the server so it shows the result of the delete and
+                // replace.
+                LoadDataToControls();
             }
         }
 
