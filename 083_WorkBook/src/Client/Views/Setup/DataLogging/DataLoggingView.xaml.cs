@@ -23,6 +23,7 @@ namespace WorkBook.Client.Views.Setup.DataLogging
     {
         private DataLoggingDomainContext domainContext;
         private BatchLoader loader;
+        private LoadOperation changeLogLoad;
         public DataLoggingView()
         {
             InitializeComponent();
@@ -117,11 +118,19 @@ namespace WorkBook.Client.Views.Setup.DataLogging
                 // The grid is detached and the old rows removed before the new query so stale rows
                 // never show against a new filter.
                 dataGridInfo.ItemsSource = null;
+                if (changeLogLoad != null && changeLogLoad.CanCancel)
+                {
+                    changeLogLoad.Cancel();
+                }
                 domainContext.ChangeLogDatas.Clear();
-                loader = new BatchLoader(domainContext);
-                loader.Add(domainContext.GetChangeLogDataQuery(MainPage.Instance.CurrentEmployee.RessID, selectedItem.TabName, selectedItem.ColName, empId,
-                    dpFromDate.SelectedDate, dpToDate.SelectedDate));
-                loader.Execute(OnBatchLoaderDoneTreeViewSelected);
+                changeLogLoad = domainContext.Load(domainContext.GetChangeLogDataQuery(MainPage.Instance.CurrentEmployee.RessID, selectedItem.TabName, selectedItem.ColName, empId,
+                    dpFromDate.SelectedDate, dpToDate.SelectedDate), op =>
+                    {
+                        if (!op.IsCanceled)
+                        {
+                            OnBatchLoaderDoneTreeViewSelected(op, null);
+                        }
+                    }, null);
 
                 // The column label is shown only for field nodes; the table label is shown for
                 // both.
