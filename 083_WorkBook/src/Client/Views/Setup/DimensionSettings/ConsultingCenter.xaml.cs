@@ -36,7 +36,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
             InitializeComponent();
             // IsBusy is recomputed on every property change and guards every add, delete, edit and
             // load below, so only one load or submit runs at a time.
-            this.PropertyChanged += new PropertyChangedEventHandler(ConsultingCenter_PropertyChanged);
+            domainContext.PropertyChanged += new PropertyChangedEventHandler(ConsultingCenter_PropertyChanged);
             ConsultingCenterGrid.ItemsSource = domainContext.ConsultingCenters;
             ConsultingCenterGrid.AddingNewRow += new WBDataGrid.AddingRowDelegate(ConsultingCenterGrid_AddingNewRow);
             ConsultingCenterGrid.RemovingSelectedRows += new WBDataGrid.RemovingSelectedRowsDelegate(ConsultingCenterGrid_RemovingSelectedRows);
@@ -93,7 +93,11 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
                 {
                     // The row is recorded only once the submit completes, so focus goes to it
                     // after the refresh that follows.
-                    newEntity = NewConsultingCenter;
+                    var submitResult = s as SubmitOperation;
+                    if (submitResult.HasError)
+                        domainContext.RejectChanges();
+                    else
+                        newEntity = NewConsultingCenter;
                     if (!IsBusy)
                         this.LoadData(LoadDataOperationArgs.RefreshNoClear);
                 };
