@@ -49,6 +49,7 @@ namespace WorkBook.Client.Views.Setup.Document
 			// Handlers are attached to a fresh client on each click, so completions from one run
 			// go only to handlers attached for that run.
 			storageProviderClient = StorageProviderHelper.GetStorageProviderServiceClient();
+			jobIds = null;
 			storageProviderClient.GetDirectoriesForJobIdCompleted += new EventHandler<GetDirectoriesForJobIdCompletedEventArgs>(storageProviderClient_GetDirectoriesForJobIdCompleted);
 			storageProviderClient.GetDirectoriesForRessourceIdCompleted += new EventHandler<GetDirectoriesForRessourceIdCompletedEventArgs>(storageProviderClient_GetDirectoriesForRessourceIdCompleted);
 
@@ -67,7 +68,7 @@ namespace WorkBook.Client.Views.Setup.Document
         /// </summary>
         async void GoJobIds(int index = 0)
         {
-            // Job ids are fetched only once per page instance; the completion handler re-enters
+            // Job ids are fetched only once per run; the completion handler re-enters
             // this method with a non-zero index and must reuse the same array.
             if (jobIds == null)
             {
