@@ -280,13 +280,13 @@ namespace WorkBook.Client.Views.Setup.Document
         private void storageProvidersDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The button is hidden first, then shown only for providers whose ClassName has an
-            // entry in customAuthenticationAction. ContainsKey throws if the ClassName is null.
+            // entry in customAuthenticationAction. A null ClassName leaves the button hidden.
             AuthenticationStorageProviderButton.Visibility = Visibility.Collapsed;
             if (storageProvidersDataGrid.SelectedItem != null)
             {
                 var storageProvider = (StorageProvider)storageProvidersDataGrid.SelectedItem;
                 storageProviderSettingsDataGrid.ItemsSource = storageProvider.StorageProviderSettings;
-                if (customAuthenticationAction.ContainsKey(storageProvider.ClassName))
+                if (storageProvider.ClassName != null && customAuthenticationAction.ContainsKey(storageProvider.ClassName))
                 {
                     AuthenticationStorageProviderButton.Visibility = Visibility.Visible;
                 }
