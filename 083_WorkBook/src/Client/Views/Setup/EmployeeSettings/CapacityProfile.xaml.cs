@@ -233,7 +233,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         {
             // The account type is read only after the employee query has finished; currentEmployee
             // is null before that.
-            if (this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
+            if (this.currentEmployee != null && this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
             {
                 this.ShowMessage(64868);
                 return;
@@ -281,7 +281,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         /// </summary>
         private void OnDuplicateProfileButtonClick(object sender, RoutedEventArgs e)
         {
-            if (this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
+            if (this.currentEmployee != null && this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
             {
                 this.ShowMessage(64868);
                 return;
@@ -323,7 +323,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         /// </summary>
         private void OnCopyProfileButtonClick(object sender, RoutedEventArgs e)
         {
-            if (this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
+            if (this.currentEmployee != null && this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
             {
                 this.ShowMessage(64868);
                 return;
@@ -372,7 +372,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         /// </summary>
         private void OnDeleteProfileButtonClick(object sender, RoutedEventArgs e)
         {
-            if (this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
+            if (this.currentEmployee != null && this.currentEmployee.UserAcountType == 5 && this.currentEmployee.UserAcountType != null)
             {
                 this.ShowMessage(64868);
                 return;
