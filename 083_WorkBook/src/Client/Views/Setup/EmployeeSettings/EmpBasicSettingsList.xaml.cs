@@ -268,7 +268,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         /// </summary>
         private void BasicSettings_Completed(object sender, BatchLoaderCompletedEventArgs e)
         {
-            if (emp.Resses != null)
+            if (emp != null && emp.Resses != null)
             {
                 this.oldUsername = this.Emp.Resses.UserLogin;
             }
@@ -537,7 +537,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         {
             // A password can only be set once the employee has a login name. Otherwise a warning
             // is shown instead of the dialog.
-            if (!string.IsNullOrEmpty(emp.Resses.UserLogin))
+            if (emp != null && emp.Resses != null && !string.IsNullOrEmpty(emp.Resses.UserLogin))
             {
                 ChangePasswordChildWindow dlg = new ChangePasswordChildWindow(isAutomatic: true,
                     userName: emp.Resses.UserLogin,
@@ -567,7 +567,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         {
            ChangeEmployeeNameDlg dlg = sender as ChangeEmployeeNameDlg;
             if (dlg.DialogResult == true)
-                this.domainContext.ChangeEmpName(this.EmpId.GetValueOrDefault(), dlg.NewName.Text).Completed
+                this.domainContext.ChangeEmpName(this.Emp.EmpId, dlg.NewName.Text).Completed
                             += BasicSettings_Completed;
         }
 
