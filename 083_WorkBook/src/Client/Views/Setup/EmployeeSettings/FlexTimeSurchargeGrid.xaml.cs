@@ -28,6 +28,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         /// directly.
         /// </summary>
         private CapacityProfileDomainContext domainContext;
+        private System.ServiceModel.DomainServices.Client.LoadOperation currentLoad;
 
         public FlexTimeSurchargeGrid()
         {
@@ -68,8 +69,11 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         {
             // Cleared before loading so rows of the previous employee do not stay in the grid next
             // to the new ones.
+            if (currentLoad != null && currentLoad.CanCancel)
+                currentLoad.Cancel();
             domainContext.FlexTimeSurcharges.Clear();
-            domainContext.Load(domainContext.GetFlexTimeSurchargeQuery(empId)).Completed += GetFlexDaysQuery_Completed;
+            currentLoad = domainContext.Load(domainContext.GetFlexTimeSurchargeQuery(empId));
+            currentLoad.Completed += GetFlexDaysQuery_Completed;
         }
 
         void GetFlexDaysQuery_Completed(object sender, EventArgs e)
@@ -163,14 +167,18 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
             // duplicated, even if the grid selection changes while the dialog is open.
             dlg.Closed += (s2, e2) =>
             {
-                // Called only when the user confirmed with OK; the result of the call is not
-                // observed here.
+                // Called only when the user confirmed with OK; once the call completes without
+                // error the grid is reloaded.
                 if (dlg.DialogResult == true)
                     domainContext.FlexTimeSurchargeDub(
                         dlg.CompanyId,
                         dlg.Date,
                         dlg.UpdateCurrent.IsChecked.Value,
-                        selected.FlexTimeSurchargeId);
+                        selected.FlexTimeSurchargeId).Completed += (s3, e3) =>
+                    {
+                        if (!RIAHelper.CheckError(s3 as System.ServiceModel.DomainServices.Client.OperationBase, false))
+                            OnLoadData(true);
+                    };
             };
 
 
