@@ -313,7 +313,10 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
 			ListBox listBox = sender as ListBox;
 			var selectedItem = listBox.ItemContainerGenerator.ContainerFromIndex(0) as ListBoxItem;
 			TextBox control = null;
-			this.GetChildrenOfTypeAndName(selectedItem, this.controlList.First(), ref control);
+			if (selectedItem != null)
+			{
+				this.GetChildrenOfTypeAndName(selectedItem, this.controlList.First(), ref control);
+			}
 			if (control != null)
 			{
 				selectedItem.UpdateLayout();
