@@ -132,8 +132,10 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
             if (IsBusy || domainContext.IsLoading || domainContext.IsSubmitting)
                 return;
 
-            // The new row takes the RepSetupId of the group picked in the box. The cast result is
-            // dereferenced directly, so a group must be selected before a row is added.
+            // The new row takes the RepSetupId of the group picked in the box; with no group
+            // picked nothing is added.
+            if (!(reportGroupAutoCompleteBox.SelectedItem is RepSetup1))
+                return;
             domainContext.RepSetupGrps.Add(new RepSetupGrp { RepSetupId = (reportGroupAutoCompleteBox.SelectedItem as RepSetup1).RepSetupId });
             MainGrid.CommitEdit();
 
@@ -313,6 +315,8 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
 
         private void reportGroupRename_Button(object sender, RoutedEventArgs e)
         {
+            if (!(reportGroupAutoCompleteBox.SelectedItem is RepSetup1))
+                return;
             var messageBox = new WorkBookMessageInputBox(EnumMessageBasicSettingHelper.GetMessage(64056), (reportGroupAutoCompleteBox.SelectedItem as RepSetup1).Title, false, null);
             messageBox.Closed += (ee, ss) =>
             {
@@ -401,6 +405,8 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
         private void btnCopy_Click(object sender, RoutedEventArgs e)
         {
             var selectedSetup = reportGroupAutoCompleteBox.SelectedItem as RepSetup1;
+            if (selectedSetup == null)
+                return;
             // The copy is done on the server. When it succeeds without error, the whole page
             // reloads so the new group appears in the box.
             domainContext.RepSetupDup(selectedSetup.RepSetupId).Completed += (ss, ee) =>
