@@ -40,8 +40,7 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
             }
         }
         /// <summary>
-        /// Nothing in this dialog sets this; the copy handler only closes the dialog and does not
-        /// store the returned value.
+        /// Set by the copy handler from the value returned by the server before the dialog closes.
         /// </summary>
         private int newAccRepId;
         public int NewAccRepId
@@ -83,6 +82,7 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
                     this.IsEnabled = true;
                     return;
                 }
+                NewAccRepId = System.Convert.ToInt32(op.Value);
 
                 // DialogResult is set before re-enabling because setting it closes the dialog.
                 DialogResult = true;
