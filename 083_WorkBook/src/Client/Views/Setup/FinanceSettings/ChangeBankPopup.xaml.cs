@@ -71,7 +71,13 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         private void OnSubmitchanged_Completed(object sender, EventArgs e)
         {
             // A nonzero result is a message code; only zero closes the dialog with a true result.
-            int result = (sender as InvokeOperation<int>).Value;
+            InvokeOperation<int> op = sender as InvokeOperation<int>;
+            // A failed call keeps the dialog open; the application reports the server error.
+            if (op.HasError)
+            {
+                return;
+            }
+            int result = op.Value;
             if (result != 0)
             {
                 string mes = EnumMessageBasicSettingHelper.GetMessage(result);
