@@ -203,6 +203,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 {
                     if (dlg.DialogResult == false || dlg.DialogResult == null) return;
 
+                    if (this.SelectedItem == null) return;
                     var ctx1 = this.payModeCrCompDomainDataSource.DomainContext as CreditorPaymentDomainContext;
                     ctx1.PayModeCrCompDel(CompId, this.SelectedItem.PayModeId).Completed += (s3, e3) =>
                     {
@@ -246,8 +247,9 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             dlg.Closed += (s2, e2) =>
             {
                 if (dlg.DialogResult == false || dlg.DialogResult == null) return;
-                this.Cursor = Cursors.Wait;
                 var item = this.arpPayCheckDomainDataSourcedomainDataSource.DataView.CurrentItem as ArpPayCheque;
+                if (item == null) return;
+                this.Cursor = Cursors.Wait;
                 var ctx1 = this.arpPayCheckDomainDataSourcedomainDataSource.DomainContext as ChequeArchiveDomainContext;
 
                 ctx1.CancelCheque(CompId, item.ChequeId, null).Completed += (s3, e3) =>
