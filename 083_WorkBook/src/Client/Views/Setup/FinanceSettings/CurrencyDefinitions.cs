@@ -549,6 +549,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             // entity is left untouched.
             if (result > 0)
             {
+                this.isDeleteRateTable = false;
                 String message = EnumMessageBasicSettingHelper.GetMessage(MessageBasicSetting.CURRENCYDEFINITION_HAS_TRANSACTIONS);
                 WorkBookMessageInputBox messageBox = new WorkBookMessageInputBox("Workbook", message,
                     MessageBoxButtons.OK, MessageBoxType.Information);
@@ -557,7 +558,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             else
             {
                 // The flag is cleared before the confirmation opens, so a later base-currency
-                // change is not taken for a delete. It is only cleared on a zero count.
+                // change is not taken for a delete. A non-zero count clears it as well.
                 if (this.isDeleteRateTable)
                 {
                     this.isDeleteRateTable = false;
@@ -677,7 +678,14 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                     // Currencies are cleared and reloaded so the server-inserted currency and its
                     // rates appear. FocusOnCurrency can then find it by ISO code.
                     this.domainContext.Currencies.Clear();
-                    this.domainContext.Load(domainContext.GetCurrenciesQuery());
+                    this.domainContext.Load(domainContext.GetCurrenciesQuery()).Completed += (s3, e3) =>
+                    {
+                        if (!RIAHelper.CheckError(s3 as OperationBase, false))
+                        {
+                            this.CurrenciesCustomDataGrid.ItemsSource = domainContext.Currencies.OrderBy(c => c.IsoCode);
+                            FocusOnCurrency();
+                        }
+                    };
                 }
             };
         }
@@ -857,6 +865,8 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                     {
                         domainContext.RateTables.Remove(rateItem);
                     }
+
+                    domainContext.SubmitChanges().Completed += OnRateTableGriddateCompleted;
                 }
             }
         }
