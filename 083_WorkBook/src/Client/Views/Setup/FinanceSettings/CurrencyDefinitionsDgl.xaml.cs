@@ -41,9 +41,13 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             this.IsEnabled = false;
 
             Currency currency = acbCurrency.SelectedItem as Currency;
+            if (currency == null)
+            {
+                this.IsEnabled = true;
+                return;
+            }
 
-            // The table is created for the selected currency under the name typed in txtName; with
-            // no selection, currency is null here.
+            // The table is created for the selected currency under the name typed in txtName.
             domainService.AddCurrencyTable(currency.CurrencyID, txtName.Text).Completed +=
                 delegate(object s2, EventArgs e2)
                 {
