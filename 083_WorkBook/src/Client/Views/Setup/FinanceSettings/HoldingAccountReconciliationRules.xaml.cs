@@ -89,8 +89,8 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         {
             //load bank accounts
             this.holdingAccountContext.Banks.Clear();
-            // CurrentBank is set only when this load completes, so OnAdd_Clicked before that point
-            // reads CompId from a null bank.
+            // CurrentBank is set only when this load completes; OnAdd_Clicked does nothing before
+            // that point.
             this.holdingAccountContext.Load<Bank>(this.holdingAccountContext.GetSingleBankByIdQuery(bankId)).Completed += (s2, e2) =>
             {
                 // select the first item if more than one  
@@ -108,11 +108,33 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             // The edit is committed before submitting, otherwise the value just typed is not yet
             // in the entity and would be left out of the submit.
             this.wbDataGrid.CommitEdit();
-            this.domainContext.SubmitChanges();
+            this.SubmitRules();
+        }
+
+        private void SubmitRules()
+        {
+            // A submit already running picks up later changes once it completes.
+            if (this.domainContext.IsSubmitting)
+            {
+                return;
+            }
+
+            this.domainContext.SubmitChanges(op =>
+            {
+                if (!op.HasError && this.domainContext.HasChanges)
+                {
+                    this.Dispatcher.BeginInvoke(this.SubmitRules);
+                }
+            }, null);
         }
 
         private void OnAdd_Clicked(object sender, RoutedEventArgs e)
         {
+            if (this.CurrentBank == null)
+            {
+                return;
+            }
+
             var newRec = new ABRBankReconcileRule();
             // New rules start with a match-all text filter and belong to the current bank and its
             // company.
@@ -131,7 +153,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 // Removal is submitted at once so a deleted rule does not wait for a later cell
                 // edit to be saved.
                 this.domainContext.ABRBankReconcileRules.Remove(item);
-                this.domainContext.SubmitChanges();
+                this.SubmitRules();
             }
         }
 
