@@ -42,8 +42,10 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             }
             set
             {
-                // Each assignment adds another PropertyChanged handler, so reassigning the same
-                // company would submit once per subscription.
+                // The PropertyChanged handler is moved from the previous company to the new one,
+                // so a company holds at most one subscription.
+                if (this.company != null)
+                    this.company.PropertyChanged -= OnCurrentCompanyPropertyChanged;
                 this.company = value;
                 if (this.company != null)
                 {
