@@ -110,9 +110,9 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 {
                     ((Company)DataContext).PropertyChanged += OnCurrentCompanyPropertyChanged;
                 }
-                // newCompany is null when no loaded company has compId, and reading its CompID
-                // then throws.
-                if (CurrentCompany.CompID != newCompany.CompID)
+                // newCompany is null when no loaded company has compId, and the comparison is
+                // then skipped.
+                if (newCompany != null && CurrentCompany.CompID != newCompany.CompID)
                 {
                     CurrentCompany = newCompany;
 
