@@ -142,9 +142,8 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                     PaymentGroup paymentGroup = PaymentGroupDataGrid.SelectedItem as PaymentGroup;
 
                     paymentGroupContext.PaymentGroups.Remove(paymentGroup);
-                    // Submitted without a completion handler, so a server-side failure gets no
-                    // handling on this screen.
-                    paymentGroupContext.SubmitChanges();
+                    // A server-side failure rolls the removal back when the submit completes.
+                    paymentGroupContext.SubmitChanges().Completed += OnPaymentGroupSubmitChangeCompleted;
                 }
             }
         }
@@ -183,15 +182,11 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
 
         private void OnPaymentGroupSubmitChangeCompleted(object sender, EventArgs e)
         {
-            // The edit is rolled back only when the first check passes and the second, on the same
-            // operation, reports an error.
-            if (!RIAHelper.CheckError(sender as OperationBase))
+            // The edit is rolled back when the operation reports an error.
+            if (RIAHelper.CheckError(sender as OperationBase))
             {
-                if (RIAHelper.CheckError((SubmitOperation)sender))
-                {
-                    PaymentGroupDataGrid.CancelEdit();
-                    paymentGroupContext.RejectChanges();
-                }
+                PaymentGroupDataGrid.CancelEdit();
+                paymentGroupContext.RejectChanges();
             }
         }
         #endregion OnPaywentGroupDataGridCellEditEnded
