@@ -35,6 +35,12 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         /// </summary>
         private int focusId;
 
+        /// <summary>
+        /// Set when the type selection changes during a submit, so the comps are loaded once it
+        /// completes.
+        /// </summary>
+        private bool reloadCompsAfterSubmit;
+
         // Keeps track of the DomainContext for clearner code in one place
         private EntryConfigurationDomainContext DomainContext = new EntryConfigurationDomainContext();
 
@@ -181,7 +187,18 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             if (this.DomainContext.HasChanges && !this.IsBusy)
             {
                 ((WBDataGrid)sender).CommitEdit();
-                this.DomainContext.SubmitChanges();
+                this.DomainContext.SubmitChanges().Completed += (s, args) =>
+                {
+                    if (this.reloadCompsAfterSubmit)
+                    {
+                        this.reloadCompsAfterSubmit = false;
+                        var selected = this.ExpenseEntryTypeDataGrid.SelectedItem as ExpenseEntryType;
+                        if (selected != null)
+                        {
+                            this.DomainContext.Refresh(this.DomainContext.GetExpenseEntryTypeCompsQuery(selected.ExpenseEntryTypeId));
+                        }
+                    }
+                };
             }
         }
 
@@ -190,9 +207,15 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         {
             var type = this.ExpenseEntryTypeDataGrid.SelectedItem as ExpenseEntryType;
             // Refreshing during a submit could reload comps before the saved values come back, so
-            // selection changes are ignored then.
-            if (type == null || this.DomainContext.IsSubmitting)
+            // the refresh waits until the submit completes.
+            if (type == null)
             {
+                return;
+            }
+
+            if (this.DomainContext.IsSubmitting)
+            {
+                this.reloadCompsAfterSubmit = true;
                 return;
             }
 
