@@ -941,6 +941,12 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
 
         private void OnReportConfigurationGroupReportSubmitChangesCompleted(object sender, EventArgs e)
         {
+            if (RIAHelper.CheckError(sender as SubmitOperation, string.Empty, string.Empty) == true)
+            {
+                this.reportConfigurationContext.RejectChanges();
+                return;
+            }
+
             // The group just submitted is taken to be the last one in FinanceAccountGroups. The
             // grid row gets the server-assigned AccGrpId copied from it, but GrpIndex stays at the
             // placeholder -1.
