@@ -901,6 +901,9 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         /// </summary>
         private void OnGetActAndArpDone(object sender, BatchLoaderCompletedEventArgs e)
         {
+            // The shared loader raises Completed again on every later reload, so this runs once.
+            this.loader.Completed -= OnGetActAndArpDone;
+
             dicCurrentActVat = this.domainContext.ActVats.Where(a => !a.ActVatCd.Contains("OLD")).ToDictionary(a => a.ActVatId, a => a.ActVatName);
             // Contains is checked before Substring(0, 3), so a code shorter than three characters
             // never reaches Substring and cannot throw.
@@ -911,14 +914,26 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
 
             // Only the first old activity code is shown here; the rest are taken one at a time in
             // OnStandardVatReplaceCompleted, each after the previous replace succeeded. With no
-            // old activity codes the chain never starts, so old customer/vendor codes are not
-            // offered and part 2 is not run from here.
+            // old activity codes the chain starts with the old customer/vendor codes, and with
+            // neither part 2 is submitted right away.
             if (oldActVats.Count > 0)
             {
                 ActVat act = oldActVats.First();
                 oldActVats.Remove(act);
 
                 this.ShowVatReplacePopup(dicCurrentActVat, "Vælg en aktivitetsmomskode til at erstatte momskoden '{0}':", act.ActVatId, act.ActVatName, false);
+            }
+            else if (oldArpVats.Count > 0)
+            {
+                ArpVat arp = oldArpVats.First();
+                oldArpVats.Remove(arp);
+
+                this.ShowVatReplacePopup(this.dicCurrentArpVat, "Vælg en aktivitetsmomskode til at erstatte momskoden '{0}':", arp.ArpVatId, arp.ArpVatName, true);
+            }
+            else
+            {
+                InvokeOperation op = this.domainContext.VatImplementStandardPart2(this.CompanyId);
+                op.Completed += new EventHandler(OnVatImplementStandardPart2Completed);
             }
         }
 
