@@ -40,13 +40,16 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
                 dc.RepPorfileListDatas.Clear();
                 tree.ItemsSource = null;
                 Source.Clear();
-                dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, this.RepId)).Completed += RepPorfileListQuery_Completed;
+                if (this.repPorfileListLoad != null && this.repPorfileListLoad.CanCancel) this.repPorfileListLoad.Cancel();
+                this.repPorfileListLoad = dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, this.RepId));
+                this.repPorfileListLoad.Completed += RepPorfileListQuery_Completed;
             }
         }
         #endregion
         private bool IsSelectProfile = false;
         private int newId = 0;
         private int currentRepProfileId;
+        private LoadOperation<RepPorfileListData> repPorfileListLoad;
 
         public ReportProfile()
         {
@@ -81,7 +84,7 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
                     this.RepProfileListBox.SelectedItem = profile;
                 }
             }
-            else
+            else if (this.dc.RepProfiles.Count > 0)
             {
                 this.RepProfileListBox.SelectedIndex = 0;
             }
@@ -90,6 +93,8 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
 
         private void RepPorfileListQuery_Completed(object sender, EventArgs e)
         {
+            LoadOperation loadOp = sender as LoadOperation;
+            if (loadOp != null && loadOp.IsCanceled) return;
 
             List<HierarchicalSource> BooksTree = new List<HierarchicalSource>();
             foreach (RepPorfileListData item in this.dc.RepPorfileListDatas)
@@ -180,7 +185,9 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
                     dc.RepPorfileListDatas.Clear();
                     tree.ItemsSource = null;
                     Source.Clear();
-                    dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, RepId)).Completed += RepPorfileListQuery_Completed;
+                    if (this.repPorfileListLoad != null && this.repPorfileListLoad.CanCancel) this.repPorfileListLoad.Cancel();
+                    this.repPorfileListLoad = dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, RepId));
+                    this.repPorfileListLoad.Completed += RepPorfileListQuery_Completed;
                 }
                 IsReloadRepPorfileList = true;
         }
