@@ -114,6 +114,12 @@ namespace WorkBook.Client.Views.Setup.MailSyncSetup
                         item.validateMailSetting = false;
                         item.validateMailFailedErrorMessage = operation.Value.Message;
                     }
+                    else
+                    {
+                        item.validateMailSetting = false;
+                        item.validateMailFailedErrorMessage = operation.Error.Message;
+                        operation.MarkErrorAsHandled();
+                    }
                 };
             }
         }
