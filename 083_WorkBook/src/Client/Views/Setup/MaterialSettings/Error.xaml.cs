@@ -49,6 +49,7 @@ namespace WorkBook.Client.Views.Setup.MaterialSettings
             txtMsg.Text = message;
             DisplayIcon(type);
             messageButtons = buttons;
+            this.acceptEmptyResult = true;
             DisplayButtons(buttons);
         }
 
