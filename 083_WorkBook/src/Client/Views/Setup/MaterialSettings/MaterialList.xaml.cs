@@ -51,9 +51,12 @@ namespace WorkBook.Client.Views.Setup.MaterialSettings
             if (domainContext.HasChanges)
             {
                 MatListGrid.CommitEdit();
-                // The result is not checked here; changes from a failed submit remain in the
-                // context.
-                domainContext.SubmitChanges();
+                // A failed submit's changes are rolled back in the context.
+                domainContext.SubmitChanges(op =>
+                {
+                    if (op.HasError)
+                        domainContext.RejectChanges();
+                }, null);
             }
         }
 
