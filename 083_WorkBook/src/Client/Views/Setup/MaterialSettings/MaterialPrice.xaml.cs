@@ -275,7 +275,7 @@ namespace WorkBook.Client.Views.Setup.MaterialSettings
         /// </summary>
         private void DataGridMatGrp_CellEditEnded(object sender, System.Windows.Controls.DataGridCellEditEndedEventArgs e)
         {
-            if (this.domainContext.HasChanges)
+            if (this.domainContext.HasChanges && !this.domainContext.IsSubmitting)
             {
                 DataGridMatGrp.CommitEdit();
                 this.domainContext.SubmitChanges().Completed += delegate(object ss, EventArgs ee) 
