@@ -61,6 +61,7 @@ namespace WorkBook.Client.Views.Setup.MaterialSettings
             if (RIAHelper.CheckError(sender as OperationBase)) return;
 
             listMatTypes = (sender as LoadOperation<wbMat>).Entities.ToList();
+            if (listMatGrpDataView != null) getListMatsForMaterialTypePopup(listMatTypes, listMatGrpDataView);
         }
 
         private void GetMaterialListMessage()
@@ -120,8 +121,8 @@ namespace WorkBook.Client.Views.Setup.MaterialSettings
 
             // This runs only after the group rows arrive. It reads listMatTypes, which
             // GetMaterialGrpData reloads at the same moment, so it may see the list from the
-            // previous load or null if no material load has finished yet.
-            getListMatsForMaterialTypePopup(listMatTypes, listMatGrpDataView);
+            // previous load; if no material load has finished yet, the split runs when it does.
+            if (listMatTypes != null) getListMatsForMaterialTypePopup(listMatTypes, listMatGrpDataView);
         }
 
         #endregion
