@@ -66,7 +66,7 @@ namespace WorkBook.Client.Views.Setup.MileageSettings
 
         private void MileageListGrid_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
-            if (domainContext.HasChanges)
+            if (domainContext.HasChanges && !domainContext.IsSubmitting)
             {
                 // Commits the grid edit before submitting, so the value just typed is in the
                 // change set.
