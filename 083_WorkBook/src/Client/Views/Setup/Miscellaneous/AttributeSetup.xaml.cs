@@ -257,7 +257,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
                 if (dc.HasChanges)
                 {
                     // The grid rows must not be replaced while this submit runs.
-                    // OnGetAttributeDetailQuery_Completed sets the flag back to true.
+                    // OnSubmitAddCompleted sets the flag back to true.
                     isloaded = false;
                     dc.SubmitChanges().Completed += OnSubmitAddCompleted;
                 }
@@ -267,10 +267,12 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         private void AttributeSetupType_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             var attributeSetupType = sender as AttributeSetupType;
-            // The lookup goes by AttributeId and can return null. The DataType branch below writes
-            // to the entity without checking for null.
+            // The lookup goes by AttributeId and can return null; there is then no entity to
+            // update.
             Server.Services.Setup.Miscellaneous.Attribute attribute =
                 dc.Attributes.Where(x => x.AttributeId == attributeSetupType.AttributeId).FirstOrDefault();
+            if (attribute == null)
+                return;
 
             // A data type change resets the default value to the new type's empty form. For
             // example Numeric gives "0", YesNo gives "False", and Lookup gives the id of the
@@ -593,9 +595,11 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         #region Submit Changes
         private void OnSubmitAddCompleted(object sender, EventArgs e)
         {
+            isloaded = true;
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
                 isAddNewAttributeDetail = false;
+                LoadAttributeDetail();
             }
         }
 
@@ -606,7 +610,6 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         /// </summary>
         private void OnSubmitChangesCompleted(object sender, EventArgs e)
         {
-            OnLoadData(true);
             if (currentAttribute != null)
             {
                 int tempInt;
@@ -640,6 +643,8 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
                     }
                 }
             }
+            if (!dc.IsSubmitting)
+                OnLoadData(true);
             if (isAddNewAttributeDetail)
                 LoadAttributeDetail();
         }
@@ -661,7 +666,8 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
 
                 var attDetail = dc.AttributeDetails.ToList();
                 var parentItem = AttributeSetupDataGrid.SelectedItem as AttributeSetupType;
-                parentItem.ListAttributeDetail = new System.Collections.ObjectModel.ObservableCollection<AttributeDetail>(attDetail);
+                if (parentItem != null)
+                    parentItem.ListAttributeDetail = new System.Collections.ObjectModel.ObservableCollection<AttributeDetail>(attDetail);
                 isloaded = true;
 
             }
@@ -707,6 +713,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
 
             // isloaded is false only while a new detail is being submitted. Skipping the
             // ItemsSource swap then keeps the open row details and the detail grid in place.
+            var previousAttribute = currentAttribute;
             if (isloaded)
                 AttributeSetupDataGrid.ItemsSource = attributeSetupTypeList;
 
@@ -721,13 +728,13 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
                     if (selectItem != null)
                         AttributeSetupDataGrid.SelectedItem = selectItem;
                 }
-                else if (currentAttribute != null)
+                else if (previousAttribute != null)
                 {
                     // Resolves to null when the attribute was deleted, which leaves no row
                     // selected.
                     AttributeSetupDataGrid.SelectedItem =
                         attributeSetupTypeList.Where(
-                            x => x.AttributeId == currentAttribute.AttributeId).FirstOrDefault();
+                            x => x.AttributeId == previousAttribute.AttributeId).FirstOrDefault();
                 }
                 else
                     AttributeSetupDataGrid.SelectedIndex = 0;
