@@ -36,7 +36,14 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
 
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
-           
+            MainPage.Instance.PropertyChanged -= cbxCompanyName_SelectionChanged;
+            MainPage.Instance.PropertyChanged += cbxCompanyName_SelectionChanged;
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            MainPage.Instance.PropertyChanged -= cbxCompanyName_SelectionChanged;
+            base.OnNavigatedFrom(e);
         }
 
         protected override void OnLoadData(bool isReload)
