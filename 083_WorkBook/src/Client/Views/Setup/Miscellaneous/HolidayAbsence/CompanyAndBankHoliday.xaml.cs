@@ -122,10 +122,14 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
 
         void OnSubmitCompleted(object sender, EventArgs e)
         {
-            // A reload happens only on success; on error IsBusy stays as set before the invoke.
+            // A reload happens only on success; on error IsBusy is cleared.
             if (!RIAHelper.CheckError(sender as OperationBase))
             {
                 LoadData();
+            }
+            else
+            {
+                IsBusy = false;
             }
         }
 
@@ -151,11 +155,9 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
 
         void OnReCalculateCompleted(object sender, EventArgs e)
         {
-            // IsBusy is cleared only when the recalculation succeeds.
-            if (!RIAHelper.CheckError(sender as OperationBase))
-            {
-                IsBusy = false;
-            }
+            // IsBusy is cleared whether or not the recalculation succeeds.
+            RIAHelper.CheckError(sender as OperationBase);
+            IsBusy = false;
         }
 
         void OnDeleteHolidayButtonClick(object sender, RoutedEventArgs e)
@@ -200,7 +202,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
                 CompanyBankDataGrid.CommitEdit();
                 domainContext.CompHolis.Detach(CompanyBankDataGrid.SelectedItem as CompHoli);
             }
-            // Unlike add and recalculate, busy is cleared whether or not the delete failed.
+            // As with add and recalculate, busy is cleared whether or not the delete failed.
             IsBusy = false;
         }
          
