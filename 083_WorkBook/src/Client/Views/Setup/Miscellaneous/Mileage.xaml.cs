@@ -129,7 +129,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous {
         private void OnBatchLoaderDone(object sender, BatchLoaderCompletedEventArgs e) {
             MileageDataGrid.ItemsSource = domainContext.Companies;
             //data sampe diambil dari reference enum database
-            listEnum = domainContext.EnumDescrs.ToList();
+            LoadDistanceComboBox();
         }
 
         /// <summary>
