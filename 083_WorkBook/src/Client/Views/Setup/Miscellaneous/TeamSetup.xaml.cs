@@ -205,13 +205,15 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         private void OnRenameTeam_Click(object sender, RoutedEventArgs e)
         {
             var selectedTeam = dgTeams.SelectedItem as Team;
+            if (selectedTeam == null)
+                return;
             var dlg = new WorkBookMessageInputBox(EnumMessageBasicSettingHelper.GetMessage(60196), selectedTeam.Name, false);
             dlg.Title = EnumMessageBasicSettingHelper.GetMessage(63499);
             dlg.Closed += (s2, e2) =>
             {
                 if (dlg.DialogResult == false)
                     return;
-                var ctx = this.teamDS.DataContext as TeamSetupDomainContext;
+                var ctx = this.teamDS.DomainContext as TeamSetupDomainContext;
                 if (ctx == null)
                     return;
 
@@ -454,6 +456,8 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
             Submit(ctx, true);
         }
 
+        private LoadOperation _memberLoad;
+
         private void dgTeams_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             TeamSetupDomainContext dc = (TeamSetupDomainContext)teamDS.DomainContext;
@@ -465,13 +469,20 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
 
             // Members are cleared before the reload so an empty list is shown while loading rather
             // than the previous team's members.
+            if (_memberLoad != null && _memberLoad.CanCancel)
+                _memberLoad.Cancel();
             dc.TeamMembers.Clear();
-            dc.Load(dc.GetTeamMembersQuery(selectedTeamId)).Completed += (s2, e2) =>
+            _memberLoad = dc.Load(dc.GetTeamMembersQuery(selectedTeamId));
+            _memberLoad.Completed += (s2, e2) =>
             {
+                var memberOp = (OperationBase)s2;
+                if (memberOp.IsCanceled || memberOp != _memberLoad)
+                    return;
                 // Available resources are loaded only after members finish, so the two lists are
                 // filled in order for the same team.
                 dc.AvailableResources.Clear();
-                dc.Load(dc.GetAvailableResourcesQuery(selectedTeamId)).Completed += (s3, e3) =>
+                _memberLoad = dc.Load(dc.GetAvailableResourcesQuery(selectedTeamId));
+                _memberLoad.Completed += (s3, e3) =>
                 {
                 };
             };
