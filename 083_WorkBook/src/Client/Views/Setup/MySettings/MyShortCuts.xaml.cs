@@ -394,7 +394,7 @@ namespace WorkBook.Client.Views.Setup.MySettings
             domainContext.KeyMappings.Remove(m);
             domainContext.SubmitChanges().Completed += (s2, e2) =>
             {
-                CurrentSetupId = domainContext.KeyMappingSetups.FirstOrDefault().Id;
+                CurrentSetupId = m.KeyMappingSetupId;
             };
         }
         #endregion
