@@ -320,6 +320,9 @@ namespace WorkBook.Client.Views.Setup.NotificationMailSetup {
             // The editor HTML is copied into the entity before submitting; otherwise nothing would
             // be sent. SubmitChanges sends every pending change held in the context, not only this
             // entity.
+            if (this.DefaultReply == null) {
+                return;
+            }
             this.DefaultReply.BodyHtml = this.richEditControl1.HtmlText;
             this.domainService.SubmitChanges();
         }
@@ -341,6 +344,9 @@ namespace WorkBook.Client.Views.Setup.NotificationMailSetup {
         private void btnCustomLanguageSave_Click(object sender, System.Windows.RoutedEventArgs e) {
             // Same ordering as the default save: the editor text is copied first, then everything
             // pending is submitted.
+            if (this.CustomReplyLanguage == null) {
+                return;
+            }
             this.CustomReplyLanguage.BodyHtml = this.richEditControl2.HtmlText;
             this.domainService.SubmitChanges();
         }
