@@ -120,8 +120,8 @@ namespace WorkBook.Client.Views.Setup.NotificationSetup
         private void RunCurrentNotificationsProcess_Clicked(object sender, RoutedEventArgs e)
         {
             // The first argument picks the procedure action (1 to 5 across these buttons).
-            // RefTypeId comes from the last selection made while the agent panel was open, and is
-            // 0 if there was none.
+            // RefTypeId comes from the row selected while the agent panel was open (or when it was
+            // opened), and is 0 if there was none.
             domainContext.NotifcationSetupGeneralExecuteSP(1, RefTypeId);
         }
 
@@ -296,9 +296,10 @@ namespace WorkBook.Client.Views.Setup.NotificationSetup
             var selectedNotification = NotificationSetupWbDatagrid.SelectedItem as NotifcationSetupView;
             if (selectedNotification != null && BottomAgentControl.Visibility == Visibility.Visible)
             {
-                // Unlike the selection handler, this sets AgentId but does not change the button
-                // states or RefTypeId.
+                // Like the selection handler, this sets AgentId, the button states and RefTypeId.
+                DisableChildWindowButtons(selectedNotification.AgentId != null);
                 BottomAgentControl.AgentId = selectedNotification.AgentId;
+                RefTypeId = selectedNotification.ReferenceType;
             }
         }
 
