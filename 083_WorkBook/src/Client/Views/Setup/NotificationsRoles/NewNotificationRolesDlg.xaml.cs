@@ -86,6 +86,7 @@ namespace WorkBook.Client.Views.Setup.NotificationsRoles
             {
                 if (((System.ServiceModel.DomainServices.Client.SubmitOperation)s2).HasError)
                 {
+                    domainContext.NotificationsItems.Remove(newRecord);
                     IsEnabled = true;
                 }
                 else
