@@ -48,6 +48,7 @@ namespace WorkBook.Client.Views.Setup.NotificationsRoles
             {
                 if (((System.ServiceModel.DomainServices.Client.SubmitOperation)s2).HasError)
                 {
+                    domainContext.RejectChanges();
                     IsEnabled = true;
                 }
                 else
