@@ -52,9 +52,11 @@ namespace WorkBook.Client.Views.Setup.Personal
             this.CurrentTheme = item;
             // A cleared selection gives null, and the stored ThemePath is then left unchanged.
             if (this.CurrentTheme != null)
+            {
                 SettingHelper.UpdateAppSetting<string>("ThemePath", CurrentTheme.ThemeXamlPath);
 
-            Uri uri = new Uri(item.ThemeXamlPath, UriKind.Relative);
+                Uri uri = new Uri(item.ThemeXamlPath, UriKind.Relative);
+            }
         }
 
 
