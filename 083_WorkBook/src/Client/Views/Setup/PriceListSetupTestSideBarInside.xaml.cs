@@ -155,9 +155,10 @@ namespace WorkBook.Client.Views.Setup
                 var opHourCost = this.domainContext.GetPriceHourCost(JobId, SelectedActivityId, SelectedEmpId, SelectedDate, SelectedCurrencyId);
                 opHourCost.Completed += new EventHandler((s2, e2) =>
                 {
-                    // The unboxing assumes a decimal result; a failed or null operation would
-                    // throw here.
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    // A failed or empty result leaves the box as it was.
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     HourTxt.Text = outputValue.ToString("N2");
                 });
 
@@ -165,7 +166,9 @@ namespace WorkBook.Client.Views.Setup
                 var opHourSale = this.domainContext.GetPriceHourSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
                 opHourSale.Completed += new EventHandler((s2, e2) =>
                 {
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     HourSaleTxt.Text = outputValue.ToString("N2");
                 });
 
@@ -173,7 +176,9 @@ namespace WorkBook.Client.Views.Setup
                 var opHourSaleIC = this.domainContext.GetPriceHourSaleIC(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
                 opHourSaleIC.Completed += new EventHandler((s2, e2) =>
                 {
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     HourSaleICTxt.Text = outputValue.ToString("N2");
                 });
 
@@ -181,7 +186,9 @@ namespace WorkBook.Client.Views.Setup
                 var opMaterialUnitSale = this.domainContext.GetPriceMaterialsUnitSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
                 opMaterialUnitSale.Completed += new EventHandler((s2, e2) =>
                 {
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     MaterialSaleTxt.Text = outputValue.ToString("N2");
                 });
 
@@ -189,7 +196,9 @@ namespace WorkBook.Client.Views.Setup
                 var opExternalProfitFactor = this.domainContext.GetPriceExternalProfitFactor(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate);
                 opExternalProfitFactor.Completed += new EventHandler((s2, e2) =>
                 {
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     ExternalProfitTxt.Text = outputValue.ToString("N2");
                 });
 
@@ -197,7 +206,9 @@ namespace WorkBook.Client.Views.Setup
                 var opExternalCost = this.domainContext.GetPriceExternalCost(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
                 opExternalCost.Completed += new EventHandler((s2, e2) =>
                 {
-                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    var op = (InvokeOperation)s2;
+                    if (op.HasError || op.Value == null) return;
+                    decimal outputValue = (decimal)op.Value;
                     ExternalCostTxt.Text = outputValue.ToString("N2");
                 });
             });
