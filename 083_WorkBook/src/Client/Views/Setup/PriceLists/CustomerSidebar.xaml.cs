@@ -190,7 +190,7 @@ namespace WorkBook.Client.Views.Setup.PriceLists {
         /// change it during the loop.
         /// </summary>
         private void OnUnpinAllClick(object sender, RoutedEventArgs e) {
-            IList<PricelistCustomerAccess> custList = pricelistDomainContext.PricelistCustomerAccesses.ToList();
+            IList<PricelistCustomerAccess> custList = pricelistDomainContext.PricelistCustomerAccesses.Where(p => p.PricelistId == Pricelist.PriceListId).ToList();
             foreach (PricelistCustomerAccess priceAccCust in custList) {
                 pricelistDomainContext.PricelistCustomerAccesses.Remove(priceAccCust);
             }
