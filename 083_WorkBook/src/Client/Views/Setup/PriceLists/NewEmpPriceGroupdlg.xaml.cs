@@ -35,10 +35,11 @@ namespace WorkBook.Client.Views.Setup.PriceLists
         var g = new EmpPriceGroup { PriceGroupName = NewEmpPriceListName.Text, IsActive = true };
         domainContext.EmpPriceGroups.Add(g);
 
-        // On error the window is re-enabled and stays open. The added entity stays in the context,
-        // so the next OK submits it again along with the new one.
+        // On error the window is re-enabled and stays open. The added entity is removed from the
+        // context, so the next OK submits only the new one.
         domainContext.SubmitChanges().Completed += (s2, e2) => {
           if ((s2 as System.ServiceModel.DomainServices.Client.SubmitOperation).HasError) {
+            domainContext.EmpPriceGroups.Remove(g);
             IsEnabled = true;
           } else {
             DialogResult = true;
