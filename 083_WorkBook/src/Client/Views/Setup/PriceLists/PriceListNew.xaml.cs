@@ -53,6 +53,7 @@ namespace WorkBook.Client.Views.Setup.PriceLists
             domainContext2 = this.Resources["domainContext2"] as PriceListDomainContext;
             domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
             domainContext2.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
+            domainContext3.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
 
             // The default price list tab is bound only to the third context, so its loads and
             // submits run apart from the other two.
