@@ -296,8 +296,8 @@ namespace WorkBook.Client.Views.Setup.PriceLists
             if (value != null)
             {
                 GetPricelistDataSetupListResult selectedRow = (GetPricelistDataSetupListResult)value;
-                // FromDate.Value throws if a source type 1 row has no FromDate.
-                if (selectedRow.SourceType == 1 && selectedRow.SourceType.HasValue)
+                // FromDate.Value is read only when a source type 1 row has a FromDate.
+                if (selectedRow.SourceType == 1 && selectedRow.FromDate.HasValue)
                 {
                     if (DateTime.Compare(selectedRow.FromDate.Value, new DateTime(1900, 1, 1)) == 0)
                     {
