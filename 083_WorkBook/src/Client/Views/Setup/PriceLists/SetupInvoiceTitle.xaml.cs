@@ -99,7 +99,7 @@ namespace WorkBook.Client.Views.Setup.PriceLists
                     // On error or a null operation, invoiceTitle keeps its previous value, which
                     // may be a title from an earlier add.
                     if (titleOp != null && !titleOp.HasError)
-                        invoiceTitle = titleOp.Value.ToString();
+                        invoiceTitle = titleOp.Value;
 
                     if (string.IsNullOrEmpty(invoiceTitle))
                     {
