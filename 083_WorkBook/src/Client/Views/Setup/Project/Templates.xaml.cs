@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
@@ -24,6 +25,8 @@ namespace WorkBook.Client.Views.Setup.Project
     {
 
         private JobTemplateDomainContext domainContext;
+
+        private LoadOperation templateLoad;
 
         public Templates()
         {
@@ -71,20 +74,23 @@ namespace WorkBook.Client.Views.Setup.Project
                         // Any open edit is committed before the list is cleared and reloaded for
                         // the new type.
                         this.TemplateDataGrid.CommitEdit();
+                        this.CancelTemplateLoad();
                         this.domainContext.TemplateLists.Clear();
-                        this.domainContext.Load(this.domainContext.GetTemplateListQuery(1));
+                        this.templateLoad = this.domainContext.Load(this.domainContext.GetTemplateListQuery(1));
                         break;
                     case 2:
                         this.TitleDataGrid.Text = EnumMessageBasicSettingHelper.GetMessage(60805);
                         this.TemplateDataGrid.CommitEdit();
+                        this.CancelTemplateLoad();
                         this.domainContext.TemplateLists.Clear();
-                        this.domainContext.Load(this.domainContext.GetTemplateListQuery(2));
+                        this.templateLoad = this.domainContext.Load(this.domainContext.GetTemplateListQuery(2));
                         break;
                     case 3:
                         this.TitleDataGrid.Text = EnumMessageBasicSettingHelper.GetMessage(60806);
                         this.TemplateDataGrid.CommitEdit();
+                        this.CancelTemplateLoad();
                         this.domainContext.TemplateLists.Clear();
-                        this.domainContext.Load(this.domainContext.GetTemplateListQuery(3));
+                        this.templateLoad = this.domainContext.Load(this.domainContext.GetTemplateListQuery(3));
                         break;
                 }
             }
@@ -164,6 +170,14 @@ namespace WorkBook.Client.Views.Setup.Project
         private void OnDomainContextPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             this.IsBusy = this.domainContext.IsLoading || this.domainContext.IsSubmitting;
+        }
+
+        private void CancelTemplateLoad()
+        {
+            if (this.templateLoad != null && this.templateLoad.CanCancel)
+            {
+                this.templateLoad.Cancel();
+            }
         }
 
         private void UpdateTemplate()
