@@ -174,9 +174,9 @@ namespace WorkBook.Client.Views.Setup.StandardText
 
         private void OnAddedNewRow()
         {
-            // The new entity is submitted before its TxtTypeID is set, so the type is assigned
-            // only in the entity afterwards.
+            // The TxtTypeID is set before the new entity is submitted.
             var des = new wbStandardDescription();
+            des.TxtTypeID = (short)TextTypeId;
             domainContext.wbStandardDescriptions.Add(des);
             domainContext.SubmitChanges();
             OnAddNewRow(des);
@@ -191,9 +191,9 @@ namespace WorkBook.Client.Views.Setup.StandardText
 
         private void UpdateAndFocus()
         {
-            // The grid source must be the entity set assigned on load; before that the cast yields
-            // null.
-            if ((MainCustomDataGrid.ItemsSource as EntitySet<wbStandardDescription>).Count > 0)
+            // The grid wraps the entity set assigned on load in a view; before that load it has no
+            // source.
+            if (MainCustomDataGrid.ItemsSource != null && MainCustomDataGrid.ItemsSource.Cast<object>().Count() > 0)
             {
                 Dispatcher dispatcher = MainCustomDataGrid.Dispatcher;
                 // Deferred so the grid has created the new row before it is selected and edited.
@@ -201,7 +201,7 @@ namespace WorkBook.Client.Views.Setup.StandardText
                 {
                     MainCustomDataGrid.Focus();
                     // The new row is assumed to be last in the set, e.g. 5 entities gives index 4.
-                    int count = (MainCustomDataGrid.ItemsSource as EntitySet<wbStandardDescription>).Count - 1;
+                    int count = MainCustomDataGrid.ItemsSource.Cast<object>().Count() - 1;
                     MainCustomDataGrid.SelectedIndex = count;
                     // The layout is updated before scrolling so the new row has been measured.
                     MainCustomDataGrid.UpdateLayout();
