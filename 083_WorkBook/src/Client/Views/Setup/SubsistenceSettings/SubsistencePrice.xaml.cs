@@ -136,7 +136,7 @@ namespace WorkBook.Client.Views.Setup.SubsistenceSettings
                 op.Completed += (ss, ee) =>
                 {
                     List<SubsistenceAllowance> SubA = new List<SubsistenceAllowance>();
-                    foreach (SubsistenceAllowanceGrpAvailableSubsistenceAllowanceResult item in domainContext.SubsistenceAllowanceGrpAvailableSubsistenceAllowanceResults)
+                    foreach (SubsistenceAllowanceGrpAvailableSubsistenceAllowanceResult item in op.Entities)
                     {
                         // The available-types result is copied into SubsistenceAllowance objects
                         // because the popup takes that type. The .Value on the nullable id throws
