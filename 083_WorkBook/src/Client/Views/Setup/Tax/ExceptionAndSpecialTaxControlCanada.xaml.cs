@@ -208,7 +208,9 @@ namespace WorkBook.Client.Views.Setup.Tax
 
         private void btnCalculateTax_Click(object sender, RoutedEventArgs e)
         {
-            decimal netAmount = Convert.ToDecimal(txtNetAmount.Text);
+            decimal netAmount;
+            if (!decimal.TryParse(txtNetAmount.Text, out netAmount) || !DatePicker.SelectedDate.HasValue)
+                return;
             // Earlier calculation lines are cleared, so the grid shows only the result of this
             // query.
             domainContext.SalesTaxLinesAdvances.Clear();
@@ -232,7 +234,9 @@ namespace WorkBook.Client.Views.Setup.Tax
 
         private void btnCalculateTaxExp_Click(object sender, RoutedEventArgs e)
         {
-            decimal totalAmount = Convert.ToDecimal(txtTotalAmount.Text);
+            decimal totalAmount;
+            if (!decimal.TryParse(txtTotalAmount.Text, out totalAmount) || !DatePickerExp.SelectedDate.HasValue)
+                return;
             // Earlier expense lines are cleared, so the grid shows only the result of this query.
             domainContext.EffectiveTaxExpenses.Clear();
 
@@ -269,6 +273,7 @@ namespace WorkBook.Client.Views.Setup.Tax
             grdCalculatedTaxExp.ItemsSource = domainContext.EffectiveTaxExpenses;
 
             grdCalculatedTaxCanada.LoadingRow += new EventHandler<DataGridRowEventArgs>(grdCalculatedTaxCanada_LoadingRow);
+            domainContext.PropertyChanged += OnDomainContextPropertyChanged;
         }
 
         void grdCalculatedTaxCanada_LoadingRow(object sender, DataGridRowEventArgs e)
@@ -320,7 +325,7 @@ namespace WorkBook.Client.Views.Setup.Tax
             // The exception grid submits without the validation check used on the tax rate grid.
             if (domainContext.HasChanges && !IsBusy)
             {
-                domainContext.SubmitChanges();
+                RIAHelper.SubmitChangesAndHandleErrors(domainContext);
             }
         }
         #endregion
@@ -502,14 +507,16 @@ namespace WorkBook.Client.Views.Setup.Tax
             if (newView.DialogResult ?? false)
             {
 
-                string activity = (newView.ActivityAutoComplete.SelectedItem as Act).AID.ToString();
+                Act selectedAct = newView.ActivityAutoComplete.SelectedItem as Act;
+                string activity = selectedAct != null ? selectedAct.AID.ToString() : null;
                 string taxRate = newView.TaxRateTextBox.Text;
                 string deductible = newView.DeductibleTextBox.Text;
+                decimal deductibleValue;
 
                 if (!string.IsNullOrEmpty(activity) && !string.IsNullOrEmpty(taxRate))
                 {
-                    // Nothing is added unless a valid-from date was entered.
-                    if (newView.ValidFromDatePicker.SelectedDate != null)
+                    // Nothing is added unless a valid-from date and a deductible were entered.
+                    if (newView.ValidFromDatePicker.SelectedDate != null && decimal.TryParse(deductible, out deductibleValue))
                     {
                         SalesTaxCodeActivity item = new SalesTaxCodeActivity();
                         item.TaxCodeId = taxCodeId;
@@ -520,7 +527,7 @@ namespace WorkBook.Client.Views.Setup.Tax
                         item.ValidFrom = (DateTime)newView.ValidFromDatePicker.SelectedDate;
                         // The deductible share is also typed as a percentage. For example, "50" is
                         // stored as 0.5.
-                        item.Deductable = Convert.ToDecimal(deductible) / 100;
+                        item.Deductable = deductibleValue / 100;
                         // Every exception created here is recorded with UsedOn set to "Debit",
                         // whatever the combo box holds.
                         item.UsedOn = "Debit";
