@@ -57,6 +57,7 @@ namespace WorkBook.Client.Views.Setup.Tax
             grdActivityTaxException.ItemsSource = (IEnumerable)domainContext.SalesTaxCodeActivities;
             grdCalculatedTax.ItemsSource = (IEnumerable)domainContext.EffectiveTaxes;
             grdCalculatedTaxExp.ItemsSource = (IEnumerable)domainContext.EffectiveTaxExpenses;
+            this.domainContext.PropertyChanged += OnDomainContextPropertyChanged;
         }
 
         #endregion
@@ -212,9 +213,14 @@ namespace WorkBook.Client.Views.Setup.Tax
 
         private void btnCalculateTax_Click(object sender, RoutedEventArgs e)
         {
-            // The amount box must hold a number and a date must be picked. Otherwise the
-            // conversion or the date cast throws before any query is queued.
-            decimal txtNetAmountValue = Convert.ToDecimal(txtNetAmount.Text);
+            // The amount box must hold a number and a date must be picked. Otherwise a
+            // message is shown and no query is queued.
+            decimal txtNetAmountValue;
+            if (!decimal.TryParse(txtNetAmount.Text, out txtNetAmountValue) || !DatePicker.SelectedDate.HasValue)
+            {
+                WorkBookMessageInputBox.Show("Please enter an amount and a date");
+                return;
+            }
             domainContext.EffectiveTaxes.Clear();
             batchLoader = new BatchLoader(domainContext);
             // The result depends on the tax code, the date, the amount and the current company.
@@ -276,11 +282,11 @@ namespace WorkBook.Client.Views.Setup.Tax
         {
             (sender as CustomDataGrid).CommitEdit();
 
-            // An exception edit is submitted on change whenever the view is not busy. No
-            // validation check is made here.
-            if (domainContext.HasChanges && !this.IsBusy)
+            // An exception edit is submitted on change only when the view is not busy and the
+            // context holds no validation errors.
+            if (domainContext.HasChanges && !this.IsBusy && !RIAHelper.HasValidationError(domainContext))
             {
-                domainContext.SubmitChanges();
+                RIAHelper.SubmitChangesAndHandleErrors(domainContext);
             }
         }
 
@@ -439,10 +445,11 @@ namespace WorkBook.Client.Views.Setup.Tax
             {
                 // The activity is taken from the selected item's AID and then parsed back to an
                 // int for ActivityId.
-                string activity = ((Act)dialog.ActivityAutoComplete.SelectedItem).AID.ToString();
+                Act selectedAct = dialog.ActivityAutoComplete.SelectedItem as Act;
+                string activity = selectedAct != null ? selectedAct.AID.ToString() : null;
                 string taxRateTextBox = dialog.TaxRateTextBox.Text;
                 string deductibleTextBox = dialog.DeductibleTextBox.Text;
-                if (!string.IsNullOrEmpty(activity) && !string.IsNullOrEmpty(taxRateTextBox) && dialog.ValidFromDatePicker.SelectedDate.HasValue)
+                if (!string.IsNullOrEmpty(activity) && !string.IsNullOrEmpty(taxRateTextBox) && !string.IsNullOrEmpty(deductibleTextBox) && dialog.ValidFromDatePicker.SelectedDate.HasValue)
                 {
                     // The tax rate and the deductible share are typed as percentages and stored as
                     // fractions. For example, 50 deductible is stored as 0.5. New exceptions
