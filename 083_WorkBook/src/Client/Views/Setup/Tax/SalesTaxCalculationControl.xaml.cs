@@ -46,6 +46,7 @@ namespace WorkBook.Client.Views.Setup.Tax
             this.loadTimer = new DispatcherTimer();
             this.loadTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
             this.loadTimer.Tick += new EventHandler(loadTimer_Tick);
+            this.domainContext.PropertyChanged += OnDomainContextPropertyChanged;
         }
 
         void grdCalculatedTaxSales_LoadingRow(object sender, DataGridRowEventArgs e)
@@ -377,7 +378,7 @@ namespace WorkBook.Client.Views.Setup.Tax
 
             // Here there is no validation-error check before submitting.
             if (domainContext.HasChanges && !IsBusy)
-                domainContext.SubmitChanges();
+                RIAHelper.SubmitChangesAndHandleErrors(this.domainContext);
         }
 
         private void OnActivityExceptionDeleteButtonClick(object sender, RoutedEventArgs e)
