@@ -396,9 +396,10 @@ namespace WorkBook.Client.Views.Setup.Tax
                         salesTaxData.IsActive =
                             (sender as CheckBox).IsChecked.Value;
 
-                        // Each click submits at once, without the IsBusy check used by the grid
-                        // edits.
-                        this.domainContext.SubmitChanges();
+                        // Each click submits at once unless a submit is already running; the
+                        // change then goes out with the next submit, which a running checkbox
+                        // submit starts itself when it completes.
+                        this.SubmitCheckBoxChanges();
                     }
                 }
 
@@ -422,11 +423,28 @@ namespace WorkBook.Client.Views.Setup.Tax
                                 break;
                         }
 
-                        this.domainContext.SubmitChanges();
+                        this.SubmitCheckBoxChanges();
                     }
                 }
             }
         } 
+
+        private void SubmitCheckBoxChanges()
+        {
+            if (this.domainContext.IsSubmitting)
+            {
+                return;
+            }
+
+            this.domainContext.SubmitChanges().Completed += (s, args) =>
+            {
+                OperationBase op = s as OperationBase;
+                if (op != null && !op.HasError && this.domainContext.HasChanges)
+                {
+                    this.SubmitCheckBoxChanges();
+                }
+            };
+        }
 
         private void WBCheckBoxColumn_ChangeCurrentCellValue(object sender, WBCheckBoxColumnEventArgs e)
         {
