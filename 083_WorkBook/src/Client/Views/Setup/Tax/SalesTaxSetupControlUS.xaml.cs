@@ -634,7 +634,7 @@ namespace WorkBook.Client.Views.Setup.Tax
                     {
                         ss.IsActive = (sender as CheckBox).IsChecked.Value;
                         // This submit also sends any other pending edits in the shared context.
-                        this.domainContext.SubmitChanges();
+                        this.SubmitWhenIdle();
                     }
                 }
 
@@ -644,7 +644,7 @@ namespace WorkBook.Client.Views.Setup.Tax
                     if (cs != null)
                     {
                         cs.IsActive = (sender as CheckBox).IsChecked.Value;
-                        this.domainContext.SubmitChanges();
+                        this.SubmitWhenIdle();
                     }
                 }
 
@@ -654,10 +654,33 @@ namespace WorkBook.Client.Views.Setup.Tax
                     if (sts != null)
                     {
                         sts.IsActive = (sender as CheckBox).IsChecked.Value;
-                        this.domainContext.SubmitChanges();
+                        this.SubmitWhenIdle();
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Submits now, or as soon as the submit already running has finished.
+        /// </summary>
+        private void SubmitWhenIdle()
+        {
+            if (!this.domainContext.IsSubmitting)
+            {
+                this.domainContext.SubmitChanges();
+                return;
+            }
+
+            System.ComponentModel.PropertyChangedEventHandler handler = null;
+            handler = (s, args) =>
+            {
+                if (!this.domainContext.IsSubmitting)
+                {
+                    this.domainContext.PropertyChanged -= handler;
+                    this.domainContext.SubmitChanges();
+                }
+            };
+            this.domainContext.PropertyChanged += handler;
         }
 
         /// <summary>
