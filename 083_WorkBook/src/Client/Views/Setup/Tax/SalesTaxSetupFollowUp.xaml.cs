@@ -118,18 +118,27 @@ namespace WorkBook.Client.Views.Setup.Tax
                 {
                     if (newTaxRateInputBox.ValidFromDatePicker.SelectedDate != null)
                     {
+                        SalesTaxCode selectedCode = this.dataGridSalesTaxSetupFollowUp.SelectedItem as SalesTaxCode;
+                        decimal maxValue = 0;
+                        decimal minValue = 0;
+                        if (selectedCode == null
+                            || (!string.IsNullOrEmpty(maxAmount) && !decimal.TryParse(maxAmount, out maxValue))
+                            || (!string.IsNullOrEmpty(minAmount) && !decimal.TryParse(minAmount, out minValue)))
+                        {
+                            return;
+                        }
+
                         this.taxRateToAdd = new SalesTaxCodeRate();
-                        // Takes the code from the selected grid row; with no row selected the cast
-                        // yields null and this line throws.
-                        this.taxRateToAdd.TaxCodeId = (this.dataGridSalesTaxSetupFollowUp.SelectedItem as SalesTaxCode).TaxCodeId;
+                        // Takes the code from the selected grid row; with no row selected nothing
+                        // is added.
+                        this.taxRateToAdd.TaxCodeId = selectedCode.TaxCodeId;
                         // The user types a percentage and the stored rate is a fraction: entering
                         // 19 stores 0.19.
                         this.taxRateToAdd.Rate = Convert.ToDecimal(taxRateText) / 100;
                         this.taxRateToAdd.ValidFrom = (DateTime)newTaxRateInputBox.ValidFromDatePicker.SelectedDate;
-                        // Convert.ToDecimal returns 0 for a null string but throws on an empty or
-                        // non-numeric one, so blank limit boxes fail here.
-                        this.taxRateToAdd.MaxAmount = Convert.ToDecimal(maxAmount);
-                        this.taxRateToAdd.MinAmount = Convert.ToDecimal(minAmount);
+                        // Blank limit boxes give 0; non-numeric limits add nothing.
+                        this.taxRateToAdd.MaxAmount = maxValue;
+                        this.taxRateToAdd.MinAmount = minValue;
                         // The new rate is kept in a field so the submit completion can remove the
                         // same entity from the local set afterwards.
                         this.domainContext.SalesTaxCodeRates.Add(this.taxRateToAdd);
