@@ -86,11 +86,15 @@ namespace WorkBook.Client.Views.Status
 
         private void OnBatchLoaderExecuteCompleted(object sender, BatchLoaderCompletedEventArgs e)
         {
-            // If the query returns nothing, Sumation keeps its earlier value rather than going to
-            // null.
+            // If the query returns nothing, Sumation goes to null rather than keeping its earlier
+            // value.
             if (domainContext.BonusSumations.Count > 0)
             {
                 Sumation = domainContext.BonusSumations.First();
+            }
+            else
+            {
+                Sumation = null;
             }
         }
 
