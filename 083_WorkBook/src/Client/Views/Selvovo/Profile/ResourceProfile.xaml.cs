@@ -279,14 +279,17 @@ namespace WorkBook.Client.Views.Selvovo.Profile
                             subjectId = (e.Row.DataContext as ResourceProfileEntity).SubjectId;
                         }
                         // Rows without a subject need no check after a type change.
-                        if (subjectId == null) return;
-                        // Only the first setup subject with this SubjectId is checked; if it is
-                        // missing or belongs to another type than the one now chosen, the subject
-                        // is cleared so a row never keeps a subject from a different type.
-                        var temp = RessProfileContext.SetupResProfileSubs.Where(x => x.SubjectId == subjectId).FirstOrDefault();
-                        if (temp == null || temp.ProfileId != id)
+                        if (subjectId != null)
                         {
-                            (e.Row.DataContext as ResourceProfileEntity).SubjectId = null;
+                            // Only the first setup subject with this SubjectId is checked; if it
+                            // is missing or belongs to another type than the one now chosen, the
+                            // subject is cleared so a row never keeps a subject from a different
+                            // type.
+                            var temp = RessProfileContext.SetupResProfileSubs.Where(x => x.SubjectId == subjectId).FirstOrDefault();
+                            if (temp == null || temp.ProfileId != id)
+                            {
+                                (e.Row.DataContext as ResourceProfileEntity).SubjectId = null;
+                            }
                         }
                     }
                 }
@@ -313,10 +316,10 @@ namespace WorkBook.Client.Views.Selvovo.Profile
                     if (RessProfileContext.HasChanges && !IsBusy)
                     {
                         RIAHelper.SubmitChangesAndHandleErrors(RessProfileContext);
-                        var entrySource = (sender as WBDataGrid).SelectedItem as ResourceProfile;
-                        if (entrySource != null)
+                        var entrySource = (sender as WBDataGrid).SelectedItem as ResourceProfileEntity;
+                        if (entrySource != null && entrySource.ProfileID != null)
                         {
-                            ProfileId = entrySource.ProfileId;
+                            ProfileId = entrySource.ProfileID.Value;
                         }
                     }
                 }
@@ -471,10 +474,10 @@ namespace WorkBook.Client.Views.Selvovo.Profile
 
         private void grdProfile_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var entrySource = (sender as WBDataGrid).SelectedItem as ResourceProfile;
-            if (entrySource != null)
+            var entrySource = (sender as WBDataGrid).SelectedItem as ResourceProfileEntity;
+            if (entrySource != null && entrySource.ProfileID != null)
             {
-                ProfileId = entrySource.ProfileId;
+                ProfileId = entrySource.ProfileID.Value;
             }
         }
     }
