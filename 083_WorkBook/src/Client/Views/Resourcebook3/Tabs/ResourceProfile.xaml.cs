@@ -402,12 +402,12 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                             subjectId = ((WorkBook.Server.Services.Selvovo.ResourceProfile)((FrameworkElement)e.Row).DataContext).SubjectId;
                         }
 
-                        if (!subjectId.HasValue)
-                            return;
-
-                        var subject = this.RessProfileContext.SetupResProfileSubs.Where(x => x.SubjectId == subjectId).FirstOrDefault();
-                        if (subject == null || subject.ProfileId != profileId)
-                            ((WorkBook.Server.Services.Selvovo.ResourceProfile)((FrameworkElement)e.Row).DataContext).SubjectId = null;
+                        if (subjectId.HasValue)
+                        {
+                            var subject = this.RessProfileContext.SetupResProfileSubs.Where(x => x.SubjectId == subjectId).FirstOrDefault();
+                            if (subject == null || subject.ProfileId != profileId)
+                                ((WorkBook.Server.Services.Selvovo.ResourceProfile)((FrameworkElement)e.Row).DataContext).SubjectId = null;
+                        }
                     }
 
                 }
@@ -438,10 +438,10 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                         {
                             RIAHelper.SubmitChangesAndHandleErrors(this.RessProfileContext);
 
-                            var insertedItem = (sender as WBDataGrid).SelectedItem as ResourceProfile;
+                            var insertedItem = (sender as WBDataGrid).SelectedItem as WorkBook.Server.Services.Selvovo.ResourceProfile;
 
-                            if (insertedItem != null)
-                                this.ProfileId = insertedItem.ProfileId;
+                            if (insertedItem != null && insertedItem.ProfileID != null)
+                                this.ProfileId = insertedItem.ProfileID.Value;
                         }
                 }
             }
@@ -661,10 +661,10 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
 
         private void grdProfile_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var insertedItem = (sender as WBDataGrid).SelectedItem as ResourceProfile;
+            var insertedItem = (sender as WBDataGrid).SelectedItem as WorkBook.Server.Services.Selvovo.ResourceProfile;
 
-            if (insertedItem != null)
-                this.ProfileId = insertedItem.ProfileId;
+            if (insertedItem != null && insertedItem.ProfileID != null)
+                this.ProfileId = insertedItem.ProfileID.Value;
         }
 
         private void SearchTxt_KeyDown(object sender, KeyEventArgs e)
