@@ -306,14 +306,14 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
     /// Plain tree node. A group has InterestGroupId set and a child list; a subject has InterestId
     /// set and Parent equal to its group's Id.
     /// </summary>
-    public class InterestTreeItem
+    public class InterestTreeItem : System.ComponentModel.INotifyPropertyChanged
     {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged = delegate { };
         private List<InterestTreeItem> listInterestChild;
         public List<InterestTreeItem> ListInterestChild
         {
             get { return listInterestChild; }
-            set { listInterestChild = value; NotifyPropertyChanged("ListTaskChild"); }
+            set { listInterestChild = value; NotifyPropertyChanged("ListInterestChild"); }
         }
         public int? Parent
         {
@@ -344,7 +344,7 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
         public bool? IsChecked
         {
             get { return isChecked; }
-            set { isChecked = value; NotifyPropertyChanged("ShouldInstall"); }
+            set { isChecked = value; NotifyPropertyChanged("IsChecked"); }
         }
         private void NotifyPropertyChanged(String info)
         {
