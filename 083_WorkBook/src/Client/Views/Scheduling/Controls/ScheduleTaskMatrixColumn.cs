@@ -495,8 +495,12 @@ namespace WorkBook.Client.Views.Scheduling.Controls
         public object Convert(
               object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // The value must be a ScheduleTaskMatrix; the property read below would throw on null.
+            // A value that is not a ScheduleTaskMatrix gives no brush.
             var ScheduleTaskMatrix = value as ScheduleTaskMatrix;
+            if (ScheduleTaskMatrix == null)
+            {
+                return null;
+            }
             var number = int.Parse(parameter.ToString());
 
             // The day type is read from the "DT" + day-number property; a row type without that
@@ -512,9 +516,9 @@ namespace WorkBook.Client.Views.Scheduling.Controls
             // number is reused: it now holds the day-type code used as the key into DayTypeColor.
             if (val != null && ScheduleTaskMatrix.DayTypeColor != null && int.TryParse(val.ToString(), out number) && ScheduleTaskMatrix.DayTypeColor.ContainsKey(number))
             {
-                // A known day type returns the colour as a string, not a brush; any other case
-                // gives a transparent brush.
-                return new SolidColorBrush(UIntToColor(ScheduleTaskMatrix.DayTypeColor[number])).Color.ToString();
+                // A known day type returns a brush of its colour; any other case gives a
+                // transparent brush.
+                return new SolidColorBrush(UIntToColor(ScheduleTaskMatrix.DayTypeColor[number]));
             }
             {
                 return new SolidColorBrush(Colors.Transparent);
