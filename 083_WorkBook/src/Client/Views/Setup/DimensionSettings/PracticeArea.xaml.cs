@@ -36,7 +36,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
             InitializeComponent();
             // IsBusy tracks whether the context is loading or submitting and blocks overlapping
             // operations.
-            this.PropertyChanged += new PropertyChangedEventHandler(PracticeArea_PropertyChanged);
+            domainContext.PropertyChanged += new PropertyChangedEventHandler(PracticeArea_PropertyChanged);
             PracticeAreaGrid.ItemsSource = domainContext.PracticeAreas;
             PracticeAreaGrid.AddingNewRow += new WBDataGrid.AddingRowDelegate(PracticeAreaGrid_AddingNewRow);
             PracticeAreaGrid.RemovingSelectedRows += new WBDataGrid.RemovingSelectedRowsDelegate(PracticeAreaGrid_RemovingSelectedRows);
@@ -88,7 +88,10 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
                 domainContext.SubmitChanges().Completed += delegate(object s, EventArgs e)
                 {
                     // Recorded after the submit so the following refresh can focus the saved row.
-                    newEntity = NewPractice;
+                    if ((s as SubmitOperation).HasError)
+                        domainContext.RejectChanges();
+                    else
+                        newEntity = NewPractice;
                     if (!IsBusy)
                         this.LoadData(LoadDataOperationArgs.RefreshNoClear);
                 };

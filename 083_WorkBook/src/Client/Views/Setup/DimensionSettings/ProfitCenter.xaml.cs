@@ -36,7 +36,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
             InitializeComponent();
             // IsBusy tracks whether the context is loading or submitting and blocks overlapping
             // operations.
-            this.PropertyChanged += new PropertyChangedEventHandler(ProfitCenter_PropertyChanged);
+            domainContext.PropertyChanged += new PropertyChangedEventHandler(ProfitCenter_PropertyChanged);
             ProfitCenterGrid.ItemsSource = domainContext.ProfitCenters;
             ProfitCenterGrid.AddingNewRow += new WBDataGrid.AddingRowDelegate(ProfitCenterGrid_AddingNewRow);
             ProfitCenterGrid.RemovingSelectedRows += new WBDataGrid.RemovingSelectedRowsDelegate(ProfitCenterGrid_RemovingSelectedRows);
@@ -88,7 +88,10 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
                 domainContext.SubmitChanges().Completed += delegate(object s, EventArgs e)
                 {
                     // Recorded after the submit so the following refresh can focus the saved row.
-                    newEntity = NewProfit;
+                    if ((s as SubmitOperation).HasError)
+                        domainContext.RejectChanges();
+                    else
+                        newEntity = NewProfit;
                     if (!IsBusy)
                         this.LoadData(LoadDataOperationArgs.RefreshNoClear);
                 };

@@ -36,7 +36,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
             InitializeComponent();
             // IsBusy tracks whether the context is loading or submitting and blocks overlapping
             // operations.
-            this.PropertyChanged += new PropertyChangedEventHandler(Technology_PropertyChanged);
+            domainContext.PropertyChanged += new PropertyChangedEventHandler(Technology_PropertyChanged);
             TechnologyGrid.ItemsSource = domainContext.Technologies;
             TechnologyGrid.AddingNewRow += new WBDataGrid.AddingRowDelegate(TechnologyGrid_AddingNewRow);
             TechnologyGrid.RemovingSelectedRows += new WBDataGrid.RemovingSelectedRowsDelegate(TechnologyGrid_RemovingSelectedRows);
@@ -88,7 +88,10 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
                 domainContext.SubmitChanges().Completed += delegate(object s, EventArgs e)
                 {
                     // Recorded after the submit so the following refresh can focus the saved row.
-                    newEntity = NewTech;
+                    if ((s as SubmitOperation).HasError)
+                        domainContext.RejectChanges();
+                    else
+                        newEntity = NewTech;
                     if (!IsBusy)
                         this.LoadData(LoadDataOperationArgs.RefreshNoClear);
                 };
