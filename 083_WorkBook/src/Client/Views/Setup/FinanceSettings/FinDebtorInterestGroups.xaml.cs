@@ -129,25 +129,19 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             if (confirmationMsgBox != null && confirmationMsgBox.MessageBoxResult == MessageBoxResult.Yes)
             {
                 FinDebtorInterestGroup selectedEntity = this.DebtorInterestGroupDataGrid.SelectedItem as FinDebtorInterestGroup;
-                // The entity is removed locally before SubmitChanges; no completion handler is
-                // attached, so a failed delete leaves the row out of the grid until the next
-                // reload.
+                // A server-side failure rolls the removal back when the submit completes.
                 this.domainContext.FinDebtorInterestGroups.Remove(selectedEntity);
-                this.domainContext.SubmitChanges();
+                this.domainContext.SubmitChanges().Completed += this.OnFinDebtorInterestGroupsubmitChangeCompleted;
             }
         }
 
         private void OnFinDebtorInterestGroupsubmitChangeCompleted(object sender, EventArgs e)
         {
-            // The inner check runs only after the outer check found no error, so the cancel and
-            // reject branch runs only if the two checks disagree on the same operation.
-            if (!RIAHelper.CheckError(sender as OperationBase))
+            // The edit is rolled back when the operation reports an error.
+            if (RIAHelper.CheckError(sender as OperationBase))
             {
-                if (RIAHelper.CheckError(sender as SubmitOperation))
-                {
-                    this.DebtorInterestGroupDataGrid.CancelEdit();
-                    this.domainContext.RejectChanges();
-                }
+                this.DebtorInterestGroupDataGrid.CancelEdit();
+                this.domainContext.RejectChanges();
             }
         }
 
