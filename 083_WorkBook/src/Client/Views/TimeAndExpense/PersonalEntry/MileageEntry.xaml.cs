@@ -930,7 +930,9 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
             mileagesSugWindow.Closed += (s2, e2) =>
             {
-                if (mileagesSugWindow.DialogResult.GetValueOrDefault())
+                // A missing or 0 suggestion (lookup failed or not finished) keeps the entered
+                // distance.
+                if (mileagesSugWindow.DialogResult.GetValueOrDefault() && mileagesSugWindow.GoogleDistance != 0)
                 {
                     switch (selectedJobMileageList.DistanceUnitType)
                     {
