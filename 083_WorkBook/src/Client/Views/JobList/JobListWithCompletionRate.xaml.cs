@@ -91,7 +91,7 @@ namespace WorkBook.Client.Views.JobList
 				if (gridJobViewWithCompletionRate.SelectedItem != null)
 				{
 					gridJobViewWithCompletionRate.ScrollIntoView(gridJobViewWithCompletionRate.SelectedItem, gridJobViewWithCompletionRate.Columns[0]);
-					// Publishes the loaded job ids only when a row ended up selected.
+					// With rows loaded, the job ids are published only when a row ended up selected.
 					JobCollection = DomainContext.JobViewCompletionRates.Select(job => job.JobId);
 				}
 			}

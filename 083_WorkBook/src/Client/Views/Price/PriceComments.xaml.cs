@@ -172,7 +172,7 @@ namespace WorkBook.Client.Views.Price
                 domainContext.JobPriceNotes.Add(newNote);
                 // While loading or saving, the new note stays in the context unsaved and goes out
                 // with the next SubmitChanges call.
-                if (!domainContext.IsLoading && !domainContext.IsSubmitting)
+                if (!domainContext.IsBusy())
                 {
                     domainContext.SubmitChanges().Completed += (s2, e2) => PriceCommentsDataGrid.FocusOnNewRow(0, newNote, true);
                 }

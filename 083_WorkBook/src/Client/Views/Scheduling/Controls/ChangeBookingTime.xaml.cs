@@ -63,6 +63,8 @@ namespace WorkBook.Client.Views.Scheduling.Controls
             switch (from)
             {
                 case "Hours":
+                // Moving Start keeps the duration and shifts End, with the same cap.
+                case "Start":
                     // End is capped inside the same day. With Start at 22:00 and 3 hours, 3 is not
                     // below the 2 hours left, so End becomes 23:59 (1.98 hours added).
                     End = Start.AddHours(Hours.GetValueOrDefault() < (TimeSpan.FromDays(1) - Start.TimeOfDay).TotalHours ? Hours.GetValueOrDefault() : (TimeSpan.FromDays(1) - TimeSpan.FromMinutes(1) - Start.TimeOfDay).TotalHours);
@@ -74,11 +76,6 @@ namespace WorkBook.Client.Views.Scheduling.Controls
                     // The box text is written directly so that it shows the recomputed value with
                     // two decimals even while it is the field being edited.
                     wbNumHours.Text = Hours.GetValueOrDefault().ToString("N2");
-                    break;
-                case "Start":
-                    // Moving Start keeps the duration and shifts End, capped inside the same day
-                    // as for Hours.
-                    End = Start.AddHours(Hours.GetValueOrDefault() < (TimeSpan.FromDays(1) - Start.TimeOfDay).TotalHours ? Hours.GetValueOrDefault() : (TimeSpan.FromDays(1) - TimeSpan.FromMinutes(1) - Start.TimeOfDay).TotalHours);
                     break;
             }
         }

@@ -82,7 +82,7 @@ namespace WorkBook.Client.Views.Setup.Agent
 
         private static void CancelLoad(System.ServiceModel.DomainServices.Client.LoadOperation operation)
         {
-            if (operation != null && !operation.IsComplete && operation.CanCancel)
+            if (operation != null && operation.CanCancel)
             {
                 operation.Cancel();
             }

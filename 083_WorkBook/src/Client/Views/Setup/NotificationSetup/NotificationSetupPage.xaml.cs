@@ -293,14 +293,8 @@ namespace WorkBook.Client.Views.Setup.NotificationSetup
             }
 
             //Update the agent window to reflect the new Agent Id
-            var selectedNotification = NotificationSetupWbDatagrid.SelectedItem as NotifcationSetupView;
-            if (selectedNotification != null && BottomAgentControl.Visibility == Visibility.Visible)
-            {
-                // Like the selection handler, this sets AgentId, the button states and RefTypeId.
-                DisableChildWindowButtons(selectedNotification.AgentId != null);
-                BottomAgentControl.AgentId = selectedNotification.AgentId;
-                RefTypeId = selectedNotification.ReferenceType;
-            }
+            // The selection handler does this update: AgentId, the button states and RefTypeId.
+            NotificationSetupWbDatagrid_SelectionChanged(NotificationSetupWbDatagrid, null);
         }
 
         #endregion
