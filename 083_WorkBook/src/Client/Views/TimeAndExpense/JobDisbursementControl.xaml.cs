@@ -174,7 +174,7 @@ namespace WorkBook.Client.Views.TimeAndExpense
                 {
                     // This finds the row whose Id equals the pending JobID. It shows that row and
                     // selects it.
-                    MenuTreeItem node = listJobItems.Where(menu => menu.Id == JobID).SingleOrDefault();
+                    MenuTreeItem node = listJobItems.Where(menu => menu.Level == 1 && menu.Id == JobID).SingleOrDefault();
                     if (node != null)
                     {
                         node.Visible = true;
