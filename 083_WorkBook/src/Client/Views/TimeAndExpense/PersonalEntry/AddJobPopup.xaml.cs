@@ -184,7 +184,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
             foreach (var child in childMenu)
             {
-                MenuTreeItem menuTree = new MenuTreeItem(child.Icon, child.Icon, child.Header, child.JobID, null, AddChildren(child.ChildID));
+                MenuTreeItem menuTree = new MenuTreeItem(child.Icon, child.Icon, child.Header, child.JobID, null, child.JobID == null ? AddChildren(child.ChildID) : new List<MenuTreeItem>());
                 treeMenus.Add(menuTree);
             }
             return treeMenus;
