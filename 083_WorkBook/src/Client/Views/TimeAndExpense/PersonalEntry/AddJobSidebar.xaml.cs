@@ -223,7 +223,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             // recursion ends one level below the customers.
             foreach (var menu in listJobTaskMenu.Where(c => c.ParentID == parentId))
             {
-                mtitem = new MenuTreeItem(level, menu.Header, menu.JobID, null, this.AddChildrenForJobTaskTree(listJobTaskMenu, menu.ChildID, level + 1));
+                mtitem = new MenuTreeItem(level, menu.Header, menu.JobID, null, level == 0 ? this.AddChildrenForJobTaskTree(listJobTaskMenu, menu.ChildID, level + 1) : new List<MenuTreeItem>());
 
                 result.Add(mtitem);                
             }
@@ -252,12 +252,12 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 s = child.ChildID + child.Header;
                 // Only nodes without children, the jobs, are tested against the text. A customer
                 // is kept only if at least one of its jobs matches, so matching a customer name
-                // alone shows nothing.
-                if (listJobTaskMenu.Count(c => c.ParentID == child.ChildID) == 0)
+                // alone shows nothing. Below the customers every node is a job.
+                if (level > 0 || listJobTaskMenu.Count(c => c.ParentID == child.ChildID) == 0)
                 {
                     if (s.ToLower().Contains(text.ToLower()))
                     {
-                        mtitem = new MenuTreeItem(level, child.Header, child.JobID, null, this.AddChildrenForJobTaskTree(listJobTaskMenu, child.ChildID, level + 1));
+                        mtitem = new MenuTreeItem(level, child.Header, child.JobID, null, new List<MenuTreeItem>());
                         result.Add(mtitem);
                     }
                 }
