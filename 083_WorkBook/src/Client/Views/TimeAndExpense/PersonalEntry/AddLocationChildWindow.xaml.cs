@@ -19,6 +19,8 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
     {
         private MileageDomainContext domainContext;
 
+        private bool isSaving;
+
         /// <summary>
         /// Delegate for notifying AddLocation when complete
         /// </summary>
@@ -111,10 +113,18 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
+            if (this.isSaving)
+            {
+                return;
+            }
+
             // Both fields must be filled before the server check. Otherwise both validators run,
             // so every missing field shows its message at once.
             if (!string.IsNullOrEmpty(this.txtName.Text) && !string.IsNullOrEmpty(this.txtAddress.Text))
+            {
+                this.isSaving = true;
                 domainContext.VerifyUniqueLocation(CurrentDriveLocation).Completed += this.VerifyChildWindow_Completed;
+            }
             else
             {
                 OnValidateName();
@@ -129,6 +139,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void VerifyChildWindow_Completed(object sender, EventArgs e)
         {
+            this.isSaving = false;
             if (!RIAHelper.CheckError(sender as System.ServiceModel.DomainServices.Client.OperationBase, false))
             {
                 bool isUnique = ((System.ServiceModel.DomainServices.Client.InvokeOperation<bool>)sender).Value;
@@ -136,6 +147,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 // by the time the user confirms.
                 if (isUnique)
                 {
+                    this.isSaving = true;
                     this.CurrentDriveLocation.CreatedRessID = WebContext.Current.User.UserID;
                     this.CurrentDriveLocation.LocActive = true;
                     // Only the date is stored, with Unspecified kind, so the value is not tagged
@@ -171,6 +183,10 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                     OnAddLocationComplete(this, this.CurrentDriveLocation);
                     this.Close();
                 }
+            }
+            else
+            {
+                this.isSaving = false;
             }
         }
 
