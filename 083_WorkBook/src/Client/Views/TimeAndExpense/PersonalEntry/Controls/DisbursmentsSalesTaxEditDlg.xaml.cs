@@ -107,13 +107,13 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls {
                     foreach (ExpenseEntrySalesTax item in domainContext.ExpenseEntrySalesTaxes) {
                         if (e.Column == wbDataGrid["TaxAmountColumn"]) {
                             if (divisor != 0) {
-                                item.TaxRate = item.taxamount.Value / divisor; 
+                                item.TaxRate = (item.taxamount ?? 0) / divisor; 
                             } else {
                                 item.TaxRate = 0;
                             }
                         }
                         if (e.Column == wbDataGrid["TaxRateColumn"]) { 
-                            item.taxamount = Math.Round(divisor * item.TaxRate.Value, 2);
+                            item.taxamount = Math.Round(divisor * (item.TaxRate ?? 0), 2);
                         }
                     }
                 }
