@@ -712,10 +712,12 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls
                         }
 
                         // Without a storage provider the upload cannot go ahead. A message is
-                        // shown and the dialog stays disabled.
+                        // shown and the dialog closes with the saved record id.
                         if (company.VoucherFileArchivePathStorageProviderId == null)
                         {
                             new WorkBookMessageInputBox("WorkBook", "Voucher folder is not setup correctly.\nPlease contact your WorkBook Administrator.\n\n(VoucherFileArchivePathStorageProviderId not set).", MessageBoxButtons.OK, MessageBoxType.Information).Show();
+                            this.RecordId = (int)operation.Value;
+                            this.DialogResult = true;
                             return;
                         }
 
@@ -765,6 +767,8 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls
                         else
                         {
                             WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(64350), "WorkBook", MessageBoxButtons.OK, MessageBoxType.Information, null);
+                            this.RecordId = (int)operation.Value;
+                            this.DialogResult = true;
                         }
                     };
         }
