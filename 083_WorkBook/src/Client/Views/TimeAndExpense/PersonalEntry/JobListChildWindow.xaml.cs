@@ -134,8 +134,8 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         }
 
         /// <summary>
-        /// Recursively nests entries by ParentID; ChildID values of customers and jobs share one
-        /// key space, so a job ID equal to a customer ID would also collect that customer's jobs.
+        /// Recursively nests entries by ParentID; only root entries (customers) collect children,
+        /// since ChildID values of customers and jobs share one key space.
         /// </summary>
         private List<MenuTreeItem> AddChildren(int? parentId)
         {
@@ -144,7 +144,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             {
 
                 MenuTreeItem nmi = new MenuTreeItem(item.Icon, item.Icon, item.Header, item.JobID, null,
-                    AddChildren(item.ChildID));
+                    parentId == 0 ? AddChildren(item.ChildID) : new List<MenuTreeItem>());
                 result.Add(nmi);
             }
             return result;
@@ -244,12 +244,13 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             // Success is silent; only failures are reported to the user.
             if (operation.HasError)
             {
-                string strErrorMessage = (operation.Error as System.Windows.Ria.DomainOperationException).Message;
-                // Shows only the third line of the server message with the ¶ marks removed; a
-                // message with fewer than three lines throws IndexOutOfRangeException.
+                string strErrorMessage = operation.Error.Message;
+                // Shows only the third line of the server message with the ¶ marks removed, or the
+                // whole message when it has fewer than three lines.
                 string[] message = Regex.Split(strErrorMessage, "\r\n");
-                string[] error = Regex.Split(message[2], "¶");
+                string[] error = Regex.Split(message.Length > 2 ? message[2] : strErrorMessage, "¶");
                 MessageBox.Show(string.Concat(error));
+                operation.MarkErrorAsHandled();
             }
         }
 
