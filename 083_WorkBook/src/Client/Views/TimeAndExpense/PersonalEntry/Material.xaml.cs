@@ -104,6 +104,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         
         private void OnLeftMenuChanged()
         {
+            empId = parent.Menu.TimeMaterialSubMenu.EmpID;
             // Reloads only when a resource is selected and this page is the one shown in the
             // frame.
             if (parent.Menu.TimeMaterialSubMenu.ResourceSelector.SelectedItem != null &&
@@ -130,7 +131,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             }
 
             // Zero means the employee is not known yet. The id is taken from the menu the first
-            // time a material cell loads and kept after that.
+            // time a material cell loads and updated when the menu selection changes.
             if (empId == 0)
             {
                 empId = parent.Menu.TimeMaterialSubMenu.EmpID;
@@ -681,7 +682,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         private void OnSubmitAndReloadData(object sender, EventArgs e)
         {
             // On success the page reloads, and isFocus then selects the newest line.
-            if (!RIAHelper.CheckError(sender as LoadOperation, "", "", false))
+            if (!RIAHelper.CheckError(sender as OperationBase, "", "", false))
             {
                 this.LoadData();
             }
