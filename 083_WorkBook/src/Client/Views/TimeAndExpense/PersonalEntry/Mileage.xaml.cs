@@ -1059,8 +1059,12 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             if (!RIAHelper.CheckError(sender as OperationBase))
             {
                 LoadOperation<Job> lo = sender as LoadOperation<Job>;
-                // First throws when the query returns no job.
-                Job job = lo.Entities.First();
+                // Nothing is added when the query returns no job.
+                Job job = lo.Entities.FirstOrDefault();
+                if (job == null)
+                {
+                    return;
+                }
                 // Setting "1" requires the job to allow material registration and setting "2"
                 // requires voucher registration. Any other value, or a job that fails the check,
                 // shows the refusal message.
