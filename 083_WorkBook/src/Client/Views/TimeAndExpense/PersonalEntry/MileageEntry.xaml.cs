@@ -706,9 +706,9 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
             if (MileageDataGrid.SelectedItem != null)
             {
-                // Runs after the column checks, so for every other column it overrides any earlier
-                // cancel decision: only rows with approval status 10 can be edited.
-                e.Cancel = ((JobMileageList)MileageDataGrid.SelectedItem).ApprovalStatus == 10 ? false : true;
+                // Runs after the column checks and keeps any earlier cancel decision: only rows
+                // with approval status 10 can be edited.
+                e.Cancel = e.Cancel || (((JobMileageList)MileageDataGrid.SelectedItem).ApprovalStatus == 10 ? false : true);
             }
 
             if (e.Column == MileageDataGrid["jobWBA"])
