@@ -453,10 +453,9 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             {
                 if (this.txtHour.Text.Trim().Length > 0)
                 {
-                    // Parses with the current culture but without NumberStyles.Currency, unlike
-                    // validation, so text that passed validation, such as a currency symbol, can
-                    // throw here.
-                    hours = decimal.Parse(this.txtHour.Text.Trim());
+                    // Parses with the current culture and NumberStyles.Currency, the same as
+                    // validation, so text that passed validation parses here too.
+                    hours = decimal.Parse(this.txtHour.Text.Trim(), System.Globalization.NumberStyles.Currency, CultureInfo.CurrentCulture);
                 }
             }
 
