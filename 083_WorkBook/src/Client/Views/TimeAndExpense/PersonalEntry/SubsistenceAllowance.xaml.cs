@@ -376,6 +376,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                     {
                         // The queued approval starts only after the submit has completed, so the
                         // edit and the approval never race on the server.
+                        isInEditMode = false;
                         if (currentApproveAllowance != null)
                         {
                             Approve();
@@ -481,6 +482,8 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 if (parameter.ToString() == "from")
                     return String.Format("{0:g}", js.FromDate);
             }
+            if (js == null)
+                return null;
             if (parameter.ToString() == "to")
                 return String.Format("{0:d}", js.ToDate);
             if (parameter.ToString() == "from")
