@@ -219,14 +219,12 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             timeExpenseDatacontext = new TimeAndExpenseDomainContext();
             domainContext = new CompanyBankHolidayDomainContext();
             TimeRangeStackPanel.DataContext = timeArrangeClass;
-            // hourInfor is still null here and is only created a few lines below, so this panel's
-            // DataContext stays null.
-            HourInforStackPanel.DataContext = hourInfor;
             ((WebDomainClient<TimeAndExpenseDomainContext.ITimeAndExpenseDomainServiceContract>)timeExpenseDatacontext.DomainClient).ChannelFactory.Endpoint.Binding.SendTimeout = new TimeSpan(1, 0, 0);
             // Created once per page. ShowAddJobSidebar checks HasActived so the sidebar events are
             // only hooked up the first time.
             addJobSidebar = SidebarFactory.CreateSidebar(new SidebarType { Class = typeof(TimeSheetPopup) }, LayoutRoot) as TimeSheetPopup;
             hourInfor = new HourInfor();
+            HourInforStackPanel.DataContext = hourInfor;
             MainGrid.ClearValue(DataGrid.DataContextProperty);  // Unknown who set this, but only Silverlight5 complains, for now
 
             //===For WeekComboBox
@@ -390,6 +388,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 // Changing the combo raises SelectionChanged, which reloads the grid for the new
                 // week.
                 NumberOfWeekComboBox.SelectedItem = (object)GUI.FindWeekOfYear(date);
+                date = weekList[GUI.FindWeekOfYear(date)];
                 // Every day column is reset to the edit style first, so holiday colouring from a
                 // previously shown week does not remain.
                 MainGrid["D1Column"].CellStyle = (Style)Application.Current.Resources["EditCellStyle"];
@@ -1873,6 +1872,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 NumberOfWeekComboBox.SelectionChanged -= OnNumberOfWeekComboBoxSelectionChanged;
                 this.SetSelectedDate(DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified));
                 NumberOfWeekComboBox.SelectionChanged += OnNumberOfWeekComboBoxSelectionChanged;
+                SetDateOfTimeArrange();
 
                 bool taskResult = (bool)(sender as InvokeOperation).Value;
                 // If the job has tasks, the user picks one in the sidebar. If it has none, a line
@@ -1972,7 +1972,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
                         int? result = IsDayLocked(timeRegWeekSelected, textBlock.Tag.ToString());
                         // Editing is refused when the day or the whole line has a non-zero lock.
-                        if (result.Value != 0 || timeRegWeekSelected.LockAll.Value != 0)
+                        if ((result ?? 0) != 0 || (timeRegWeekSelected.LockAll ?? 0) != 0)
                         {
                             e.Cancel = true;
                             return;
