@@ -238,6 +238,8 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         /// </summary>
         private bool distanceIsAlteredByUser = false; //This bool is used to set off the duration to 0;
 
+        private int durationRequestId = 0;
+
         #endregion
 
         public Time2MileageEntryGridDialog(int? jobIdSend,int userIdSend) 
@@ -405,6 +407,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             this.DistanceOneWayFormatedInKM = 0;
             this.DurationInSeconds = "0";
             this.distanceIsAlteredByUser = false;
+            int requestId = ++durationRequestId;
 
             if (!StartLocationId.HasValue)
             {
@@ -438,6 +441,9 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             {
                 var op = (s3 as InvokeOperation<string[]>);
                 if (op.HasError)
+                    return;
+
+                if (requestId != durationRequestId)
                     return;
 
                 if (op.Value.Count() == 2)
