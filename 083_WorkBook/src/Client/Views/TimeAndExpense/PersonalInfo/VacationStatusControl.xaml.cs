@@ -156,16 +156,23 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalInfo
                 return;
             }
 
-            // Clearing first ensures FirstOrDefault below cannot pick up the previous employee's
-            // row.
+            // Clearing first drops the previous row; the completion reads only its own load's rows
+            // and ignores a load whose keys are outdated.
             domainService.GetAbsenceListStatusResults.Clear();
             this.StatusResult = null;
 
-            domainService.Load(domainService.GetAbsenceListStatusQuery(EmpId, CompHoliPeriodId)).Completed += (s, e) =>
+            int loadEmpId = EmpId;
+            int loadPeriodId = CompHoliPeriodId;
+            var loadOp = domainService.Load(domainService.GetAbsenceListStatusQuery(loadEmpId, loadPeriodId), LoadBehavior.RefreshCurrent, true);
+            loadOp.Completed += (s, e) =>
                 {
+                    if (loadEmpId != EmpId || loadPeriodId != CompHoliPeriodId)
+                    {
+                        return;
+                    }
                     // FirstOrDefault leaves StatusResult null when the query returns no row for
                     // this employee and period.
-                    this.StatusResult = domainService.GetAbsenceListStatusResults.FirstOrDefault();
+                    this.StatusResult = loadOp.Entities.FirstOrDefault();
                 };
 
         }
