@@ -38,6 +38,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         AbsenceDomainContext domainContext = new AbsenceDomainContext();
         BatchLoader batchSaver;
+        AbsenceRequestForApproval singleRejectRow;
         public AbsenceApproval()
         {
             InitializeComponent();
@@ -75,23 +76,24 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             this.SelectedUserId = MainPage.Instance.Menu.TodoSubMenu.EmpID;
 
             this.domainContext.AbsenceRequestForApprovals.Clear();
-            domainContext.Refresh(domainContext.GetAbsenceRequestForApprovalQuery(this.SelectedUserId)).Completed += delegate
+            domainContext.Refresh(domainContext.GetAbsenceRequestForApprovalQuery(this.SelectedUserId)).Completed += delegate(object s, EventArgs e)
             {
+                if (((OperationBase)s).HasError)
+                    return;
                 UpdateConversationList();
             };
         }
 
         private void UpdateConversationList()
         {
-            // Returns quietly when the grid is bound to the raw entity list rather than a
-            // PagedCollectionView.
-            if (!(absenceDataGrid.ItemsSource is System.Windows.Data.PagedCollectionView ds))
+            // Returns quietly when the grid has no items source bound.
+            if (!(absenceDataGrid.ItemsSource is System.Collections.IEnumerable ds))
             {
                 return;
             }
 
             // An empty list marks the absence-approval conversation as approved.
-            if (ds.ItemCount == 0)
+            if (!ds.Cast<object>().Any())
             {
                 ConversationHelper.ApproveConversation(ConversationListAPI.Absence_Approval);
             }
@@ -205,6 +207,12 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         void RejectClick_Click(object sender, RoutedEventArgs e)
         {
             this.IsEnabled = false;
+            this.singleRejectRow = this.absenceDataGrid.SelectedItem as AbsenceRequestForApproval;
+            if (this.singleRejectRow == null)
+            {
+                this.IsEnabled = true;
+                return;
+            }
             // The comment box rejects an empty comment, so a reject always carries text.
             var msgBox = new WorkBookMessageInputBox(message: "Reject Comment", allowEmptyValue: false, validationExpression: null);
 
@@ -237,10 +245,17 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 batchSaver = new BatchLoader(domainContext);
 
                 List<int> absenceAbsenceRequestListId = new List<int>();
-                // Rejects every selected row, even when reached from the single-row reject button.
-                foreach (AbsenceRequestForApproval row in this.absenceDataGrid.SelectedItems)
+                // The single-row reject button rejects only its row; otherwise every selected row.
+                if (this.singleRejectRow != null)
                 {
-                    absenceAbsenceRequestListId.Add(row.AbsenceRequestId);
+                    absenceAbsenceRequestListId.Add(this.singleRejectRow.AbsenceRequestId);
+                }
+                else
+                {
+                    foreach (AbsenceRequestForApproval row in this.absenceDataGrid.SelectedItems)
+                    {
+                        absenceAbsenceRequestListId.Add(row.AbsenceRequestId);
+                    }
                 }
 
                 batchSaver.Add(domainContext.AbsenceRequestReject(absenceAbsenceRequestListId, rejectDialog.Result));
@@ -265,6 +280,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 }
                 // Confirmation first, then the comment prompt; both must succeed before the reject
                 // is sent.
+                this.singleRejectRow = null;
                 WorkBookMessageInputBox msgBox = new WorkBookMessageInputBox(message: "Reject Comment", allowEmptyValue: false, validationExpression: null);
                 msgBox.Closed += confirmReject_Closed;
                 msgBox.Show();
@@ -283,6 +299,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     this.domainContext.Load(this.domainContext.GetAbsenceRequestForApprovalQuery(this.SelectedUserId), LoadBehavior.RefreshCurrent, loadOperation =>
                     {
                         this.IsEnabled = true;
+                        if (loadOperation.HasError)
+                            return;
                         // Requests no longer returned by the server have been handled; detaching
                         // them removes them from the grid, since a load alone would leave them
                         // cached.
