@@ -57,9 +57,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
             PagedCollectionView approvalJobPcv = MainGrid.ItemsSource as PagedCollectionView;
 
-            if (approvalJobPcv == null)
-                return;
-            if (approvalJobPcv.ItemCount == 0)
+            int itemCount = approvalJobPcv != null ? approvalJobPcv.ItemCount : domainContext.ExternalAppointmentsOnDefaultImportJobs.Count;
+            if (itemCount == 0)
             {
                 // An empty list means every imported appointment has been handled, so follow-up
                 // 160 is approved.
