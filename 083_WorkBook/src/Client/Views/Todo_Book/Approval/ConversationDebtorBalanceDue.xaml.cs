@@ -31,6 +31,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             {
                 // Unlike the appointment view, every load checks the list, so opening with no
                 // overdue debtors approves follow-up 154 immediately.
+                if (((OperationBase)s2).HasError)
+                    return;
                 UpdateConversationList();
             };
         }
@@ -40,9 +42,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
             PagedCollectionView approvalJobPcv = MainGrid.ItemsSource as PagedCollectionView;
 
-            if (approvalJobPcv == null)
-                return;
-            if (approvalJobPcv.ItemCount == 0)
+            int itemCount = approvalJobPcv != null ? approvalJobPcv.ItemCount : domainContext.InvoiceDuePaymentDebtorSummaries.Count;
+            if (itemCount == 0)
             {
                 ConversationHelper.ApproveConversation(154);
             }
