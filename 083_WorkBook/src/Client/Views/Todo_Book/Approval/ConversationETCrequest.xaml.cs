@@ -42,6 +42,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             InitializeComponent();
 
             MainGrid.ItemsSource = domainContext.TaskListEtcRequests;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
         }
 
         protected override void OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs e)
@@ -76,6 +77,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         {
             // SelectedItem is null when no row is selected.
             TaskListEtcRequest item = this.MainGrid.SelectedItem as TaskListEtcRequest;
+            if (item == null)
+                return;
             taskWindow.TaskId = item.TaskId;
             taskWindow.Show(false);
         }
