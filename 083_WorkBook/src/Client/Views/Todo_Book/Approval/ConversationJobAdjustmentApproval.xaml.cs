@@ -151,8 +151,27 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         {
             // Rejects with a comment only, without the Yes/No confirmation used for bulk
             // rejection.
+            var jobAdjustmentApproverMW = sender is Button ? (sender as Button).DataContext as JobAdjustmentApprover : null;
+            if (jobAdjustmentApproverMW == null) return;
             WorkBookMessageInputBox messageInput = new WorkBookMessageInputBox("Reject Comment", false, null); 
-            messageInput.Closed += confirmReject_Closed;
+            messageInput.Closed += (s, args) =>
+            {
+                if (this.IsBusy) return;
+                WorkBookMessageInputBox message = s as WorkBookMessageInputBox;
+                if (message.DialogResult.Value)
+                {
+                    IsBusy = true;
+                    batchSaver = new BatchLoader(this.domainContext);
+                    var lst = new System.Collections.Generic.List<int>();
+                    lst.Add(jobAdjustmentApproverMW.JobAdjustmentId);
+                    batchSaver.Add(domainContext.JobAdjustmentReject(lst, message.Result));
+                    batchSaver.Completed += (s2, e2) =>
+                    {
+                        IsBusy = false;
+                    };
+                    batchSaver.Execute(this.DetachAndUpdate);
+                }
+            };
             messageInput.Show();
         }
 
@@ -245,6 +264,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             if (!IsBusy)
                 domainContext.Load(domainContext.GetJobAdjustmentForApprovalQuery(MainPage.Instance.CurrentAccount.UserID), LoadBehavior.RefreshCurrent, (loadOperation) =>
                 {
+                    if (loadOperation.HasError) return;
                     // RefreshCurrent only updates or adds entities, so rows the server no longer
                     // returns are detached here by hand.
                     domainContext.JobAdjustmentApprovers.Where(entity => !loadOperation.Entities.Contains(entity)).ToList().ForEach(entity => domainContext.JobAdjustmentApprovers.Detach(entity));
