@@ -38,6 +38,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             InitializeComponent();
 
             MainGrid.ItemsSource = domainContext.BillableCustomerJobsReadyForInvoicings;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
         }
 
         protected override void OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs e)
