@@ -29,6 +29,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // Binding the entity set directly means rows loaded or refreshed into the context
             // appear in the grid without rebinding.
             MainGrid.ItemsSource = domainContext.TimeEntrySimpleLists;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
         }
 
         protected override void OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs e)
