@@ -15,15 +15,14 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
     public partial class ConversationReadyForInvoice : BaseUserControlView
     {
         /// <summary>
-        /// Last invoice id from a generate-and-email run; it is a field, so a later run with no
-        /// rows keeps the earlier id.
+        /// Last invoice id from a generate-and-email run; each run clears it before loading.
         /// </summary>
         private int? invid;
         ConversationFollowupDomainContext domainContext = new ConversationFollowupDomainContext();
         SubscriptionDomainContext SubsdomainContext = new SubscriptionDomainContext();
         /// <summary>
         /// Recipient for the email draft, filled from SubsCust2s after the customer email query
-        /// loads; a later run keeps the last value when that query brings nothing.
+        /// loads; each run clears it before loading.
         /// </summary>
         String Email = "";
 
@@ -105,15 +104,20 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             if ((MainGrid.SelectedItem as SubsscriptionReadyForInvoice).Invoicedate != null)
             {
                 this.IsEnabled = false;
+                invid = null;
+                Email = "";
+                SubsdomainContext.SP_SubsListInvoices.Clear();
+                SubsdomainContext.SubsCust2s.Clear();
 
                 var listInvoiceQuery = SubsdomainContext.ListInvoiceQuery((MainGrid.SelectedItem as SubsscriptionReadyForInvoice).SubsId, 
                     (DateTime)(MainGrid.SelectedItem as SubsscriptionReadyForInvoice).Invoicedate, 
                     (MainGrid.SelectedItem as SubsscriptionReadyForInvoice).SubsCustId,false,null);
-                // The email load and the invoice load share SubsdomainContext and run together;
-                // the handler reads SubsCust2s when the invoice load completes, which may be
-                // before the email load finishes.
-                SubsdomainContext.Load(SubsdomainContext.GetEmailQuery((MainGrid.SelectedItem as SubsscriptionReadyForInvoice).SubsCustId));
-                SubsdomainContext.Load(listInvoiceQuery).Completed += ListInvoiceQuery_Completed;
+                // The email load and the invoice load share SubsdomainContext; the invoice load
+                // starts once the email load completes, so the handler reads SubsCust2s after it.
+                SubsdomainContext.Load(SubsdomainContext.GetEmailQuery((MainGrid.SelectedItem as SubsscriptionReadyForInvoice).SubsCustId)).Completed += (s1, e1) =>
+                {
+                    SubsdomainContext.Load(listInvoiceQuery).Completed += ListInvoiceQuery_Completed;
+                };
             }
         }
 
