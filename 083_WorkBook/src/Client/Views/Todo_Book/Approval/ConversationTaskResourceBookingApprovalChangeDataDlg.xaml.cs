@@ -61,6 +61,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             submitOp.Completed += (ss, ee) =>
             {
                 this.IsEnabled = true;
+                if (submitOp.HasError)
+                {
+                    return;
+                }
                 DialogResult = true;
             };
         }
