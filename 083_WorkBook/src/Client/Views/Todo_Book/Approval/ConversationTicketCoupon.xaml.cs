@@ -26,6 +26,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             NewLoadDataMethod = true;
             InitializeComponent();
             MainGrid.ItemsSource = domainContext.JobListTicketCoupons;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
         }
 
 
