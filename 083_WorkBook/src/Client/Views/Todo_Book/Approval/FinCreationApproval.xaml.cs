@@ -80,11 +80,11 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         private void UpdateConversationList()
         {
-            var collection = finAccountApprovalDataGrid.ItemsSource as PagedCollectionView;
+            var collection = finAccountApprovalDataGrid.ItemsSource as IEnumerable<GetFinCreationApproval>;
             if (collection == null)
                 return;
 
-            if (collection.ItemCount == 0)
+            if (!collection.Any())
             {
                 // When the list is empty after an approval, the related conversation is approved
                 // too.
@@ -173,6 +173,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     domainContext.Load(domainContext.GetFinCreationApprovalQuery(SelectedUserId), LoadBehavior.RefreshCurrent, loadOperation =>
                     {
                         IsEnabled = true;
+                        if (loadOperation.HasError)
+                            return;
                         // Built into a list first, since detaching while enumerating the entity
                         // set would change it during iteration.
                         var removedEntities = domainContext.GetFinCreationApprovals.Where(entity => !loadOperation.Entities.Contains(entity)).ToList();
