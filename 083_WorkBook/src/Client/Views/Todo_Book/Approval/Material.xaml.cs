@@ -114,8 +114,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         private void UpdateConversationList()
         {
-            // The grid is bound to the entity set itself, so this cast succeeds only if
-            // ItemsSource is replaced with a PagedCollectionView.
+            // WBDataGrid wraps every source in a PagedCollectionView, so the cast yields null only
+            // before a source is set.
             var data = materialDataGrid.ItemsSource as PagedCollectionView;
 
             if (data == null)
@@ -180,13 +180,23 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
 
         /// <summary>
-        /// Despite going through a comment dialog for one item, confirmReject_Closed rejects every
-        /// selected row.
+        /// Goes through a comment dialog and rejects only the selected item.
         /// </summary>
         private void RejectClick_Click(object sender, RoutedEventArgs e)
         {
+            var item = materialDataGrid.SelectedItem as JobMatExpForApproval;
+            if (item == null)
+                return;
             WorkBookMessageInputBox messageInput = new WorkBookMessageInputBox("Reject Comment", false);
-            messageInput.Closed += new EventHandler(confirmReject_Closed);
+            messageInput.Closed += (s, args) =>
+            {
+                if (messageInput.DialogResult == true)
+                {
+                    batchSaver = new BatchLoader(domainContext);
+                    batchSaver.Add(domainContext.JobMatExpReject(new List<int> { item.JobMatExpId }, messageInput.Result));
+                    batchSaver.Execute(SubmitChangeToDomainService);
+                }
+            };
             messageInput.Show();
         }
 
@@ -250,6 +260,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 domainContext.SubmitChanges(submitOperation => domainContext.Load(domainContext.GetMatExpForApprovalQuery((int)SelectedUserId),
                      LoadBehavior.RefreshCurrent, loadOperation =>
                      {
+                         if (loadOperation.HasError)
+                             return;
                          // Rows the server no longer returns, because they were approved or
                          // rejected, are detached from the grid.
                          var detachables = domainContext.JobMatExpForApprovals.Where(entity => !loadOperation.Entities.Contains(entity)).ToList();
