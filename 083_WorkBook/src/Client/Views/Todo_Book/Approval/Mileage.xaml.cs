@@ -95,9 +95,9 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
         private void UpdateConversationList()
         {
-            var itemSource = datagridMileage.ItemsSource as PagedCollectionView;
+            var itemSource = datagridMileage.ItemsSource as IEnumerable<JobMileageForApproval>;
             if (itemSource == null) return;
-            if (itemSource.ItemCount == 0)
+            if (!itemSource.Any())
             {
                 // Closes the mileage to-do task once no claims are left for approval.
                 ConversationHelper.ApproveConversation(107);
@@ -224,6 +224,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             {
                 domainContext.SubmitChanges(submitOperation => domainContext.Load(domainContext.GetJobMileageForApprovalQuery(SelectedUserId), System.ServiceModel.DomainServices.Client.LoadBehavior.RefreshCurrent, loadOperation =>
                 {
+                    if (loadOperation.HasError) return;
                     // Rows the server no longer returns after the submit are detached so processed
                     // claims drop out of the grid, and the list can then be checked for emptiness.
                     var entities = this.domainContext.JobMileageForApprovals.Where(entity => !loadOperation.Entities.Contains(entity)).ToList();
