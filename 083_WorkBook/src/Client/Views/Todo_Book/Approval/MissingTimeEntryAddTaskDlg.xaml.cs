@@ -90,7 +90,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         {
             var item = this.TaskGrid.SelectedItem as TaskListUser;
 
-            // A double click with no selected row passes null into Add.
+            // A double click with no selected row does nothing.
+            if (item == null)
+                return;
+
             Add(item);
         }
     }
