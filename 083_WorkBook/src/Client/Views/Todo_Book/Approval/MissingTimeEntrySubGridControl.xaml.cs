@@ -329,6 +329,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                         if (loadOP != null && !loadOP.HasError)
                         {
                             currentTimeReg = loadOP.Entities.FirstOrDefault() as TimeReg;
+                            if (currentTimeReg == null)
+                            {
+                                return;
+                            }
                             currentTimeReg.RegHrs = currentTimeEntryDayList.RegHrs;
                             currentTimeReg.RegDescr = currentTimeEntryDayList.RegDescr;
                             if (currentTimeReg.HasChanges)
