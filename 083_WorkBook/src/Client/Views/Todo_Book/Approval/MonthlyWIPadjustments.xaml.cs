@@ -489,6 +489,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         /// </summary>
         private void Cancel_Click(object sender, RoutedEventArgs e)
         {
+            if (SelectedItemMain == null) return;
             domainService.JobTalratorMonthlyAdjustmentSetDetail(SelectedItemMain.JobID, LastDayOfPreviousMonth, 0, true).Completed += MonthlyWIPadjustments_Completed;
         }
 
@@ -509,11 +510,13 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         private void SetTALRATOR_Click(object sender, RoutedEventArgs e)
         {
+            if (SelectedItemMain == null) return;
             domainService.JobTalratorMonthlyAdjustmentSetDetail(SelectedItemMain.JobID, LastDayOfPreviousMonth, 1, false).Completed += MonthlyWIPadjustments_Completed;
         }
 
         private void ResetAll_Click(object sender, RoutedEventArgs e)
         {
+            if (SelectedItemMain == null) return;
             domainService.JobTalratorMonthlyAdjustmentSetDetail(SelectedItemMain.JobID, LastDayOfPreviousMonth, 2, false).Completed += MonthlyWIPadjustments_Completed;
         }
 
@@ -632,13 +635,12 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         /// </summary>
         private void menuItem_Click(Object sender, RoutedEventArgs e)
         {
-            if (SelectedItemMain == null)
-                return;
             int newValue = oldValue;
             int.TryParse(((MenuItem)sender).Tag.ToString(), out newValue);
             var rowProperty = property;
             var rowContext = dataContext;
-            JobHelper.ChangeJobStatus(SelectedItemMain.JobID, newValue, ss =>
+            var idProperty = type.GetProperty("JobID") ?? type.GetProperty("JobId");
+            JobHelper.ChangeJobStatus((int)idProperty.GetValue(dataContext, null), newValue, ss =>
             {
                 if (ss is bool && (bool)ss)
                 {
