@@ -268,6 +268,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                         // Re-enabled only after the reload, so the grid cannot be used against
                         // stale rows.
                         this.IsEnabled = true;
+                        if (loadOperation.HasError)
+                            return;
                         // Collected into a list first, because detaching while the query
                         // enumerates the entity set would change the collection during
                         // enumeration.
@@ -305,14 +307,36 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
 
         /// <summary>
-        /// Rejects from a row button without the Yes/No step, but confirmReject_Closed still sends
-        /// the grid's selected rows, not the clicked row.
+        /// Rejects from a row button without the Yes/No step; the clicked row is sent when the
+        /// sender carries one, otherwise confirmReject_Closed sends the grid's selected rows.
         /// </summary>
         private void wbBtnReject_ButtonClicked(object sender, EventArgs e)
         {
             this.IsEnabled = false;
             var inputbox = new WorkBookMessageInputBox("Reject Comment", false);
-            inputbox.Closed += this.confirmReject_Closed;
+            ExpenseEntryForApprovalList entry = sender is FrameworkElement ? ((FrameworkElement)sender).DataContext as ExpenseEntryForApprovalList : null;
+            if (entry != null)
+            {
+                inputbox.Closed += (s, args) =>
+                {
+                    if (inputbox.DialogResult.Value)
+                    {
+                        List<int> recIsList = new List<int>();
+                        recIsList.Add(entry.RecID);
+                        this.batchSaver = new BatchLoader(this.domainContext);
+                        this.batchSaver.Add(this.domainContext.ExpenseEntryReject(recIsList, inputbox.Result));
+                        this.batchSaver.Execute(new BatchLoader.BatchLoaderEventHandler(SubmitChangeToDomainService));
+                    }
+                    else
+                    {
+                        this.IsEnabled = true;
+                    }
+                };
+            }
+            else
+            {
+                inputbox.Closed += this.confirmReject_Closed;
+            }
             inputbox.Show();
         }
 
