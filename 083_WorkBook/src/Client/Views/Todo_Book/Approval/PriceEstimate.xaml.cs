@@ -111,7 +111,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         /// <summary>
         /// Approves the grid's current item. When nothing is selected no call is made and the page
-        /// stays disabled.
+        /// is enabled again.
         /// </summary>
         private void OkClick_Click(object sender, RoutedEventArgs e)
         {
@@ -127,6 +127,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 // The null second argument is sent to the server with the approval.
                 this.batchSaver.Add(this.domainContext.JobPriceApproveUserApproval(jobIdList, null), null, true);
                 this.batchSaver.Execute(new BatchLoader.BatchLoaderEventHandler(SubmitChangeToDomainService));
+            }
+            else
+            {
+                this.IsEnabled = true;
             }
          
         }
@@ -254,6 +258,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     this.domainContext.Load(domainContext.GetJobPriceForApprovalQuery(SelectedUserId), LoadBehavior.RefreshCurrent, (loadOperation) =>
                     {
                         this.IsEnabled = true;
+                        if (loadOperation.HasError)
+                            return;
                         // Materialized before detaching, since detaching edits the entity set
                         // being queried.
                         var elementsToRemove = (from entity in this.domainContext.JobPriceForApprovals
