@@ -169,6 +169,9 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             rejectedApprovalsSummaryDatacontext.Load(rejectedApprovalsSummaryDatacontext.GetRejectionSummaryQuery(CurrentUserId)
                     , LoadBehavior.RefreshCurrent, loadOperation =>
                       {
+                        if (loadOperation.HasError)
+                          return;
+
                         var entitiesToDetach = rejectedApprovalsSummaryDatacontext.RejectionSummaries
                             .Where(entity => !loadOperation.Entities.Contains(entity))
                            .ToList();
