@@ -73,9 +73,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         private void UpdateConversationList()
         {
-            // The grid is bound directly to the entity list, so this cast yields null unless a
-            // PagedCollectionView has been assigned as the source, and the method then does
-            // nothing.
+            // WBDataGrid wraps every source in a PagedCollectionView, so the cast yields null only
+            // before a source is set, and the method then does nothing.
             PagedCollectionView gridView = gridSalesInvoice.ItemsSource as PagedCollectionView;
             if (gridView == null) return;
 
@@ -215,6 +214,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 domainContext.SubmitChanges(s => domainContext.Load(domainContext.GetJobInvoiceForApprovalQuery(SelectedUserId), System.ServiceModel.DomainServices.Client.LoadBehavior.RefreshCurrent, c =>
                 {
                     IsEnabled = true;
+                    if (c.HasError) return;
                     // The approvals query returns only pending invoices, so rows held locally but
                     // missing from the new result have been approved or rejected and are detached.
                     var result = domainContext.GetJobInvoiceForApprovalResults.Where(entity => !c.Entities.Contains(entity)).ToList();
