@@ -82,7 +82,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         {
             // Each selected row gets the current time as its print date and all rows are sent in
             // one submit, then the list reloads.
-            if (IsBusy)
+            if (IsBusy || domainContext.IsSubmitting)
                 return;
             MainGrid.CancelEdit();
             foreach (var item in MainGrid.SelectedItems)
@@ -100,8 +100,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
 
         /// <summary>
-        /// Set by SingleApprove_Click and read in MainGrid_CellEditEnded after the next submit
-        /// finishes.
+        /// Set by SingleApprove_Click and read after the next submit finishes, in the submit of
+        /// MainGrid_CellEditEnded or of SingleApprove_Click.
         /// </summary>
         bool reloadafterPrint = false;
 
@@ -117,10 +117,21 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             if (data != null)
             {
                 // Only the print date is set here; the submit happens when CommitEdit raises
-                // CellEditEnded.
+                // CellEditEnded, or below when no cell was in edit mode.
                 data.JobInvoice.PrintDate = DateTime.Now;
                 reloadafterPrint = true;
                 MainGrid.CommitEdit();
+                if (domainContext.HasChanges && !domainContext.IsSubmitting)
+                {
+                    domainContext.SubmitChanges().Completed += ((s2, e2) =>
+                    {
+                        if (reloadafterPrint)
+                        {
+                            reloadafterPrint = false;
+                            OnLoadData(LoadDataOperationArgs.Reload);
+                        }
+                    });
+                }
             }
         }
 
@@ -264,9 +275,12 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
                         sideBar.AddNewMailDraftWithDefaults(null, true, null, true, false, null, null, null, null, null, (draftId) =>
                         {
-                            // With no draft id Busy is never cleared.
+                            // With no draft id Busy is cleared and nothing is attached.
                             if (!draftId.HasValue)
+                            {
+                                IsBusy = false;
                                 return;
+                            }
 
                             int mailDraftId = draftId.Value;
 
