@@ -90,11 +90,11 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 	
         private void UpdateConversationList()
         {
-            // Does nothing unless the grid is bound to a PagedCollectionView; with any other
-            // source the task is never closed here.
+            // Counts the PagedCollectionView when the grid is bound to one; otherwise the entity
+            // set is counted.
             var itemSource = datagridAllowance.ItemsSource as PagedCollectionView;
-            if (itemSource == null) return;
-            if (itemSource.ItemCount == 0)
+            int itemCount = itemSource != null ? itemSource.ItemCount : domainContext.GetJobSubsistenceForApprovals.Count;
+            if (itemCount == 0)
             {
                 // Closes the to-do task once no claims are left for approval.
                 ConversationHelper.ApproveConversation(105);
@@ -226,8 +226,13 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
         void messageInput_Closed(object sender, EventArgs e)
         {
-            // The confirmation answer is not read, so the comment box opens whether the user chose
-            // Yes or No.
+            // The comment box opens only when the user chose Yes; otherwise the page is re-enabled.
+            WorkBookMessageInputBox confirmWindow = sender as WorkBookMessageInputBox;
+            if (confirmWindow == null || confirmWindow.MessageBoxResult != MessageBoxResult.Yes)
+            {
+                this.IsEnabled = true;
+                return;
+            }
             WorkBookMessageInputBox confirm = new WorkBookMessageInputBox("Reject Comment", false);
             confirm.Closed += confirmReject_Closed;
             confirm.Show();
@@ -246,6 +251,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     domainContext.Load(domainContext.GetJobSubsistenceaAllowanceApproverQuery(SelectedUserId), System.ServiceModel.DomainServices.Client.LoadBehavior.RefreshCurrent, (System.Action<LoadOperation<GetJobSubsistenceForApproval>>)delegate(LoadOperation<GetJobSubsistenceForApproval> loadOperation)
             {
                 this.IsEnabled = true;
+                if (loadOperation.HasError)
+                    return;
                 // Rows the server no longer returns, such as those just approved or rejected, are
                 // detached so they drop out of the grid.
                 List<GetJobSubsistenceForApproval> entities = this.domainContext.GetJobSubsistenceForApprovals.Where(entity => !loadOperation.Entities.Contains(entity)).ToList();
