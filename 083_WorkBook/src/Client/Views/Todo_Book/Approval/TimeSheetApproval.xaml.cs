@@ -260,6 +260,13 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     messageInport.Closed += this.OnMessageInportClosed;
                     messageInport.Show();
                 }
+                else if (timeRegApproval.RejectRegistration.Value)
+                {
+                    edittingTimeregister = timeRegApproval;
+                    isReject = true;
+
+                    this.UpdateData(timeRegApproval);
+                }
             }
         }
 
@@ -428,6 +435,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     edittingTimeregister = null;
                 }
             }
+
+            edittingTimeregister = null;
         }
 
         /// <summary>
