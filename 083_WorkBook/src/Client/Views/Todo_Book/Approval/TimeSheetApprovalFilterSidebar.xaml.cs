@@ -137,10 +137,14 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 ((TextBox)sender).GetBindingExpression(TextBox.TextProperty).UpdateSource();
             // Clearing the box resets JobNumber to null straight away, without waiting for Enter,
             // so an emptied field removes that criterion at once.
-            if (((TextBox)sender).Text == "")
+            TextBox box = (TextBox)sender;
+            Dispatcher.BeginInvoke(new Action(() =>
             {
-                Filter.JobNumber = null;
-            }
+                if (box.Text == "")
+                {
+                    Filter.JobNumber = null;
+                }
+            }));
         }
     }
 }
