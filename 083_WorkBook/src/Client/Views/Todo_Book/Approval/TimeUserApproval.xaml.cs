@@ -404,13 +404,16 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         void messageInput_Closed(object sender, EventArgs e)
         {
             WorkBookMessageInputBox messageInput = sender as WorkBookMessageInputBox;
-            // Only Yes leads to the comment box. Any other answer returns without re-enabling the
-            // page.
+            // Only Yes leads to the comment box. Any other answer re-enables the page.
             if (messageInput.MessageBoxResult == System.Windows.MessageBoxResult.Yes)
             {
                 WorkBookMessageInputBox rejectComment = new WorkBookMessageInputBox("Reject Comment", false, null);
                 rejectComment.Closed += new EventHandler(confirmReject_Closed);
                 rejectComment.Show();
+            }
+            else
+            {
+                this.IsEnabled = true;
             }
         }
 
@@ -431,6 +434,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     var items = this.TimeApprovalGrid.SelectedItems.Cast<TimeRegApproverList>().ToList();
 
                     RejectTimeReg(MainPage.Instance.CurrentEmployee.RessID, items, messageInput.Result);
+                }
+                else
+                {
+                    this.IsEnabled = true;
                 }
             }
             else
@@ -569,6 +576,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                             (LoadOperation<TimeRegApproverList> loadOperation) =>
                             {
                                 this.IsEnabled = true;
+                                if (loadOperation.HasError)
+                                    return;
 
                                 // The reload uses RefreshCurrent, which updates rows that still
                                 // exist but keeps the others. Entities missing from the reload
