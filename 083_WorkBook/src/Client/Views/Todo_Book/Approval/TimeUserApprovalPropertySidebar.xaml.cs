@@ -23,6 +23,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
 
         TimeApprovalDomainContext domainContext = new TimeApprovalDomainContext();
+        System.ServiceModel.DomainServices.Client.LoadOperation _currentLoad;
 
         public TimeUserApprovalPropertySidebar()
         {
@@ -35,10 +36,13 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         {
             // Clearing first means the grid never shows the previous record's lines while the new
             // query runs.
+            if (_currentLoad != null && _currentLoad.CanCancel)
+                _currentLoad.Cancel();
             domainContext.TimeEntryDetails.Clear();
 
             // A new Completed handler is attached on every reload.
-            domainContext.Load(domainContext.GetTimeEntryDetailsQuery(_recId)).Completed += TimeUserApprovalPropertySidebar_Completed;
+            _currentLoad = domainContext.Load(domainContext.GetTimeEntryDetailsQuery(_recId));
+            _currentLoad.Completed += TimeUserApprovalPropertySidebar_Completed;
         }
 
         void TimeUserApprovalPropertySidebar_Completed(object sender, EventArgs e)
