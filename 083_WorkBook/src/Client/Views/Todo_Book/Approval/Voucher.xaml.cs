@@ -134,6 +134,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 batch.Add(this.domainContext.GetPayModeListQuery());
                 this.domainContext.Load(this.domainContext.GetVendInvAllCompsQuery(new int[0],new[]{(int)EnumStat.VouchWaitForAppr},null,null,null,SelectedUserId, null, null, "", string.Empty, false, false), LoadBehavior.RefreshCurrent, loadOperation =>
                     {
+                        if (loadOperation.HasError)
+                            return;
                         // RefreshCurrent only overwrites entities the query returned; any voucher
                         // that is no longer waiting for this user's approval would otherwise stay
                         // in the set, so everything not in the result is detached by hand.
