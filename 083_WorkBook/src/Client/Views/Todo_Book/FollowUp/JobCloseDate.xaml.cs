@@ -76,9 +76,11 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
         Binding bind = new Binding("JobStatusId");
         bind.Mode = BindingMode.TwoWay;
         cb.SetBinding(ComboBox.SelectedValueProperty, bind);
-        // The two-way binding writes the status into the selected job; the row edit then counts as
+        // The two-way binding writes the status into the row's own job; the row edit then counts as
         // a change and is submitted on RowEditEnded.
-        cb.DataContext = JobsGrid.SelectedItem;
+        var row = cb.FindParent<DataGridRow>();
+        if (row != null)
+          cb.DataContext = row.DataContext;
       }
     }
 
