@@ -63,13 +63,14 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
         cb.ItemTemplate = (DataTemplate)Resources["jobStatusTemplate"];
         cb.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr((int)EnumCatType.JobStatus);
         // The status combo box is set up per cell, and its two-way binding writes into the
-        // selected job.
+        // job of its own row.
         cb.SelectedValue = "JobStatusId";
         cb.SelectedValuePath = "EnumVal";
         Binding bind = new Binding("JobStatusId");
         bind.Mode = BindingMode.TwoWay;
         cb.SetBinding(ComboBox.SelectedValueProperty, bind);
-        cb.DataContext = JobGrid.SelectedItem;
+        var row = DataGridRow.GetRowContainingElement(cb);
+        if (row != null) cb.DataContext = row.DataContext;
       }
     }
 
@@ -121,10 +122,14 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
       try
       {
         // Saves as soon as a row edit ends, and only when jobs have pending changes; a failed save
-        // is not rolled back here.
+        // is rolled back.
         if (dc.Jobs.HasChanges)
         {
-          dc.SubmitChanges();
+          dc.SubmitChanges(so =>
+          {
+            if (so.HasError)
+              dc.RejectChanges();
+          }, null);
         }
       }
       catch (Exception) { }
