@@ -77,9 +77,9 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
         private void UpdateConversationList()
         {
             var collectionView = UnsettledDataGrid.ItemsSource as PagedCollectionView;
-            if (collectionView == null) return;
+            int itemCount = collectionView != null ? collectionView.ItemCount : domainContext.JobRequisitionForSettlement1s.Count;
             // When no requisitions remain, the matching to-do conversation is marked approved.
-            if (collectionView.ItemCount == 0)
+            if (itemCount == 0)
             {
                 ConversationHelper.ApproveConversation(134);
             }
@@ -159,6 +159,8 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
                 // detached, so approved requisitions leave the grid.
                 domainContext.Load(domainContext.GetJobRequisitionForSettlement1Query(currentUserId), LoadBehavior.RefreshCurrent, loadOperation =>
                 {
+                    if (loadOperation.HasError)
+                        return;
                     var listToDetach = domainContext.JobRequisitionForSettlement1s.Where(
                            entity => !loadOperation.Entities.Contains(entity)).ToList();
                     listToDetach.ForEach(entity => domainContext.JobRequisitionForSettlement1s.Detach(entity));
