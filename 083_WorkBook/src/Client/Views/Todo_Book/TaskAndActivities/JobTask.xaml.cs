@@ -50,9 +50,10 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
         private void TodoSubMenu_OnResourceSelectorSelectionChanged()
         {
             int userID = 0;
-            // A selection that is not a Resource makes the cast yield null and the UID read
-            // throws; a UID of zero skips the reload.
-            userID = (parent.Menu.TodoSubMenu.ResourceSelector.SelectedItem as Resource).UID;
+            // A selection that is not a Resource, or no selection, leaves the id at zero; a UID
+            // of zero skips the reload.
+            Resource selected = parent.Menu.TodoSubMenu.ResourceSelector.SelectedItem as Resource;
+            userID = selected != null ? selected.UID : 0;
             if(userID != 0)
             {
                 LoadDataGrid(userID);
