@@ -458,10 +458,12 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
                         // KeyCode "1;1" is looked up exactly; SingleOrDefault throws if it matches
                         // more than once and gives null if it matches nothing.
                         Filter = domainContext.ScheduleTaskListFilterKeyListResults.Where(p => p.KeyCode == "1;1").SingleOrDefault();
-                        // This handler is never removed, so it runs again on every later load of
-                        // the list.
-                        scheduleTaskListDataSource.LoadedData += (s4, e4) =>
+                        // This handler removes itself after its first run, so it applies only to
+                        // the next load of the list.
+                        EventHandler<LoadedDataEventArgs> taskAddedHandler = null;
+                        taskAddedHandler = (s4, e4) =>
                         {
+                            scheduleTaskListDataSource.LoadedData -= taskAddedHandler;
                             // Finds the new task by resource and id so it can be scrolled to and
                             // selected after the reload.
                             var taskAdded = domainContext.ScheduleTaskListResults.Where(p => p.ResId == addTaskToJob.ResId && p.TaskId == dlg.NewTaskId).FirstOrDefault();
@@ -472,6 +474,7 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
                                 SelectedTask = grdMain.SelectedItem as ScheduleTaskListResult;
                             }
                         };
+                        scheduleTaskListDataSource.LoadedData += taskAddedHandler;
 
                         if (dlg.OpenTaskCard)
                         {
@@ -523,11 +526,14 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
                         return;
 
                     // Reselects the original task after the reload; like the handler in
-                    // NewTask_Click it stays attached for later loads.
-                    scheduleTaskListDataSource.LoadedData += (s4, e4) =>
+                    // NewTask_Click it removes itself after its first run.
+                    EventHandler<LoadedDataEventArgs> reselectHandler = null;
+                    reselectHandler = (s4, e4) =>
                     {
+                        scheduleTaskListDataSource.LoadedData -= reselectHandler;
                         grdMain.SelectedItem = currentTask;
                     };
+                    scheduleTaskListDataSource.LoadedData += reselectHandler;
                     scheduleTaskListDataSource.Load();
                 };
             };
