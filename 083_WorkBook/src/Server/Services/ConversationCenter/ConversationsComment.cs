@@ -487,6 +487,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         /// </summary>
         public override string ToString()
         {
+            if (CommentPlainText == null) return string.Empty;
             if (CommentPlainText.Length > 50) return CommentPlainText.Substring(0, 50);
             return CommentPlainText;
         }
