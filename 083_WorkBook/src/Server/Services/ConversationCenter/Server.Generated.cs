@@ -546,7 +546,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         /// show the name.
         /// </summary>
         public override string ToString() {
-            return this.GroupName.ToString();
+            return this.GroupName ?? string.Empty;
         }
     }
     
