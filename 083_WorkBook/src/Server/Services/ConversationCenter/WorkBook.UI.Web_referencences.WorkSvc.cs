@@ -949,7 +949,7 @@ namespace WorkBook.Server.Services.ConversationCenter {
         }
         
         public override string ToString() {
-            return ((object)(this.RessNavn)).ToString() + " (@" + this.ResInitials + ")";
+            return this.RessNavn + " (@" + this.ResInitials + ")";
         }
     }
     
