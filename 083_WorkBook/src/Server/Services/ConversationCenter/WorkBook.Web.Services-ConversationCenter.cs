@@ -703,7 +703,7 @@ namespace WorkBook.Server.Services.ConversationCenter {
         /// </summary>
         /// <returns>A string that represents the current object.</returns>
         public override string ToString() {
-            return this.ReferenceName.ToString();
+            return (this.ReferenceName ?? string.Empty);
         }
     }
     
