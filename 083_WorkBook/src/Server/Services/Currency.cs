@@ -18,12 +18,12 @@ namespace WorkBook.Server.Services
         private string _isoCode;
 
         /// <summary>
-        /// IsoCode is Required, but it is null until set. While it is null this throws
-        /// NullReferenceException.
+        /// IsoCode is Required, but it is null until set. While it is null this returns
+        /// an empty string.
         /// </summary>
         public override string ToString() 
         {
-        return IsoCode.ToString();
+        return IsoCode ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
