@@ -96,7 +96,7 @@ namespace WorkBook.Server.Services.DataImport {
         
         public override string ToString()
         {
-            return FieldDescr.ToString();
+            return FieldDescr ?? string.Empty;
         }
     }
 
