@@ -229,9 +229,9 @@ namespace WorkBook.Server.Services.Development {
         }
         
         public override string ToString() {
-            // Throws NullReferenceException when CurrencyName is null, for example on a freshly
+            // Returns an empty string when CurrencyName is null, for example on a freshly
             // constructed record.
-            return this.CurrencyName.ToString();
+            return this.CurrencyName ?? string.Empty;
         }
     }
 }
