@@ -117,9 +117,9 @@ namespace WorkBook.Server.Services.Development {
         }
         
         public override string ToString() {
-            // Throws when CustName is null, even though Required only rejects null at validation
+            // CustName may still be null here, because Required only rejects null at validation
             // time, not at construction.
-            return this.CustName.ToString();
+            return this.CustName ?? string.Empty;
         }
     }
 }
