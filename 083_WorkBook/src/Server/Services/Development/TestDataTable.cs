@@ -69,6 +69,7 @@ namespace WorkBook.Server.Services.Development
         /// </summary>
         public TestDataTable()
         {
+            this.OnCreated();
         }
         
         /// <summary>
