@@ -109,9 +109,9 @@ namespace WorkBook.Server.Services.Documents {
         }
         
         public override string ToString() {
-            // This throws when CustName is null, for example on a freshly constructed, not yet
-            // loaded instance.
-            return this.CustName.ToString();
+            // An empty string is returned when CustName is null, for example on a freshly
+            // constructed, not yet loaded instance.
+            return this.CustName ?? string.Empty;
         }
     }
 }
