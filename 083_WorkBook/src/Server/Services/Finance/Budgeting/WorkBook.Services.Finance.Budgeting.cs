@@ -224,7 +224,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
         public override string ToString() {
             // The display text is the year number as stored, so it shows FinYearNo exactly as
             // entered.
-            return FinYearNo.ToString();
+            return FinYearNo ?? string.Empty;
         }
     }
     
@@ -928,7 +928,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
         public override string ToString() {
             // Shows the name as stored, which is what list and combo box controls display when
             // they have no template.
-            return ResponsibleName.ToString();
+            return ResponsibleName ?? string.Empty;
         }
     }
 }
