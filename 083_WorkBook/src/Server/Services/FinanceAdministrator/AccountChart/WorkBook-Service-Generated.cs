@@ -514,9 +514,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 
         public override string ToString()
         {
-            // Calling ToString on TaxCode throws when TaxCode is still null, for example on a
+            // Returns an empty string while TaxCode is still null, for example on a
             // newly created instance.
-            return this.TaxCode.ToString();
+            return (this.TaxCode ?? string.Empty);
         }
     }
 }
