@@ -140,7 +140,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
         /// </summary>
         public override string ToString()
         {
-            return ActTxt.ToString();
+            return ActTxt ?? string.Empty;
         }
     }
     
@@ -326,7 +326,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
 
         public override string ToString()
         {
-            return ActTxt.ToString();
+            return ActTxt ?? string.Empty;
         }
     }
     
@@ -658,7 +658,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
 
         public override string ToString()
         {
-            return Title.ToString();
+            return Title ?? string.Empty;
         }
 
     }
@@ -918,7 +918,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
 
         public override string ToString()
         {
-            return Title.ToString();
+            return Title ?? string.Empty;
         }
     }
 }
