@@ -300,9 +300,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         /// </returns>
         public override string ToString()
         {
-            // This calls ToString on EmpName directly, so a null EmpName, for example on a fresh
-            // instance, throws NullReferenceException instead of returning a text.
-            return EmpName.ToString();
+            // This returns EmpName, or an empty text when EmpName is null, for example on a fresh
+            // instance.
+            return EmpName ?? string.Empty;
         }
         #endregion
     }
