@@ -383,9 +383,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         /// </returns>
         public override string ToString()
         {
-            // Gives "AccNo - AccDesc", for example "4000 - Sales". A null AccDesc throws on
-            // ToString, while a null AccNo yields " - AccDesc".
-            return (this.AccNo + (" - " + this.AccDesc.ToString()));
+            // Gives "AccNo - AccDesc", for example "4000 - Sales". A null AccDesc yields
+            // "AccNo - ", while a null AccNo yields " - AccDesc".
+            return (this.AccNo + (" - " + this.AccDesc));
         }
         #endregion
     }
