@@ -47,9 +47,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 
         public override string ToString()
         {
-            // Throws NullReferenceException when TaxCode is null, for example on a fresh instance
+            // Returns an empty string when TaxCode is null, for example on a fresh instance
             // before the required code is set.
-            return this.TaxCode.ToString();
+            return this.TaxCode ?? string.Empty;
         }
         #endregion
 
@@ -262,7 +262,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         private string _taxCode;
     
         /// <summary>
-        /// Required and at most 128 characters; ToString relies on this being set.
+        /// Required and at most 128 characters; ToString returns this value, or empty when unset.
         /// </summary>
         [DataMember()]
         [System.ComponentModel.DataAnnotations.ConcurrencyCheckAttribute()]
