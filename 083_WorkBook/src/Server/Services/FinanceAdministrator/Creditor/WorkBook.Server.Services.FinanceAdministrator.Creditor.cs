@@ -242,7 +242,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         }
         public override string ToString()
         {
-            return this.ArpGrpDesc.ToString();
+            return this.ArpGrpDesc ?? string.Empty;
         }
     }
     
