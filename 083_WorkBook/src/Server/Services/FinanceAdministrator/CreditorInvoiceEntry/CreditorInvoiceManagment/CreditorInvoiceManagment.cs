@@ -121,7 +121,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         }
         
         public override string ToString() {
-            return this.MethodDescr.ToString();
+            return this.MethodDescr ?? "";
         }
     }
     
