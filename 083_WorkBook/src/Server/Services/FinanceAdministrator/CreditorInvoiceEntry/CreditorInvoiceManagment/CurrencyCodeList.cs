@@ -119,7 +119,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         /// </summary>
         public override string ToString()
         {
-            return this.CurrencyCode.ToString();
+            return this.CurrencyCode ?? string.Empty;
         }
     }
 }
