@@ -139,9 +139,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         }
         
         public override string ToString() {
-            // This throws if MethodDescr is null, because Required is only checked when the
+            // MethodDescr can be null, because Required is only checked when the
             // property is set.
-            return this.MethodDescr.ToString();
+            return this.MethodDescr ?? string.Empty;
         }
     }
 }
