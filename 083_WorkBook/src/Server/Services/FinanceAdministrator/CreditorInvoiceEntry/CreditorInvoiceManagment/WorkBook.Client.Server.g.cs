@@ -777,7 +777,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         /// </summary>
         /// <returns>A <see cref="T:System.String" /> for this instance.</returns>
         public override string ToString() {
-            return this.CountyName.ToString();
+            return this.CountyName;
         }
     }
     #endregion
