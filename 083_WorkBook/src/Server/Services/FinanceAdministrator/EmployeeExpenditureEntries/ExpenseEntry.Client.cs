@@ -251,7 +251,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntri
         /// </summary>
         /// <returns>An object containing the entity's key values.</returns>
         public override object GetIdentity() {
-            return this._jobID;
+            return this._recID;
         }
     }
 }
