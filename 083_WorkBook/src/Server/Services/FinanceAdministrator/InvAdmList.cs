@@ -1283,7 +1283,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         /// </summary>
         public override string ToString() {
             // The display text of a row is the responsible person's name, not the invoice number.
-            return this.RespName.ToString();
+            return this.RespName ?? string.Empty;
         }
     }
 }
