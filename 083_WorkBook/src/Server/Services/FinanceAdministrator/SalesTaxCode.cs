@@ -374,9 +374,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         /// <returns>String representation of this entity instance.</returns>
         public override string ToString()
         {
-            // TaxCode is required but can still be null on a new instance; ToString then throws a
-            // NullReferenceException.
-            return this.TaxCode.ToString();
+            // TaxCode is required but can still be null on a new instance; an empty string is
+            // returned then.
+            return (this.TaxCode ?? string.Empty);
         }
     }
 }
