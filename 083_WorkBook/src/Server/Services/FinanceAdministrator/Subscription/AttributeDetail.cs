@@ -156,12 +156,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
         }
         
         /// <summary>
-        /// This throws a NullReferenceException while DetailName is still null, for example on a
+        /// This returns an empty string while DetailName is still null, for example on a
         /// freshly created instance shown in a list.
         /// </summary>
         public override string ToString()
         {
-            return this.DetailName.ToString();
+            return this.DetailName ?? string.Empty;
         }
     }
 }
