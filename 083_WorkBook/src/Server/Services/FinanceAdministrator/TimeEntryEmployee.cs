@@ -217,9 +217,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         /// <returns>String representation of this entity instance.</returns>
         public override string ToString()
         {
-            // EmpName is required but can be null on a new instance; ToString then throws a
-            // NullReferenceException.
-            return this.EmpName.ToString();
+            // EmpName is required but can be null on a new instance; ToString then returns an
+            // empty string.
+            return this.EmpName ?? string.Empty;
         }
     }
 }
