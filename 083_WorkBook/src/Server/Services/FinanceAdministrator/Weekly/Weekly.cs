@@ -271,7 +271,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
         /// </summary>
         public override string ToString()
         {
-            return this.Title.ToString();
+            return this.Title ?? string.Empty;
         }
     }
 
