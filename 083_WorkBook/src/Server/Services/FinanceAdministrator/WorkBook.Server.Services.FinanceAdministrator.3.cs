@@ -350,7 +350,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         
         public override string ToString() {
             // Uses AfdNavn, which Required keeps non-empty once validated.
-            return this.AfdNavn.ToString();
+            return this.AfdNavn;
         }
     }
     
