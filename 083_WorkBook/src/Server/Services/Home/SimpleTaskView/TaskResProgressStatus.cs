@@ -21,11 +21,12 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
         private int _taskResProgressStatusId;
     
         /// <summary>
-        /// Used by the RIA client when materialising instances. OnCreated is only declared here, so
-        /// nothing runs on construction.
+        /// Used by the RIA client when materialising instances. Runs the OnCreated partial hook on
+        /// construction.
         /// </summary>
         public TaskResProgressStatus()
         {
+            this.OnCreated();
         }
 
         /// <summary>
