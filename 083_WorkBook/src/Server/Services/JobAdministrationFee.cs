@@ -18,9 +18,9 @@ namespace WorkBook.Server.Services
 
         public override string ToString() 
         {
-        // MatDesc is Required, but it is null until set. While it is null this throws
-        // NullReferenceException.
-        return MatDesc.ToString();
+        // MatDesc is Required, but it is null until set. While it is null this returns
+        // an empty string.
+        return MatDesc ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
