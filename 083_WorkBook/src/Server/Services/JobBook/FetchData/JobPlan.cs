@@ -23,6 +23,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         /// </summary>
         public JobPlan()
         {
+            this.OnCreated();
         }
         #region Extensibility Method Definitions
 
