@@ -91,7 +91,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         public override string ToString()
         {
             // The displayed text is the customer name, so lists bound to this entity show names.
-            return this.CustName.ToString();
+            return this.CustName ?? string.Empty;
         }
     }
 }
