@@ -201,7 +201,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
 
         public override string ToString() {
-            return this.RessNavn.ToString() + " (" + this.ResInitials + ")";
+            return this.RessNavn + " (" + this.ResInitials + ")";
         }
     }
 
@@ -290,7 +290,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
 
         public override string ToString() {
-            return this.RessNavn.ToString();
+            return this.RessNavn ?? string.Empty;
         }
     }
 
@@ -467,7 +467,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
 
         public override string ToString() {
-            return this.ProjektNavn.ToString();
+            return this.ProjektNavn ?? string.Empty;
         }
 
         private global::System.ServiceModel.DomainServices.Client.EntityRef<RessProdukt> _ressProdukts;
@@ -675,7 +675,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
 
         public override string ToString() {
-            return this.AfdNavn.ToString();
+            return this.AfdNavn ?? string.Empty;
         }
     }
 
@@ -879,7 +879,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
 
         public override string ToString() {
-            return this.TaxCode.ToString();
+            return this.TaxCode ?? string.Empty;
         }
     }
 }
