@@ -627,7 +627,7 @@ namespace WorkBook.Server.Services.JobBook {
         /// Computes the string display for this instance.
         /// </summary>
         public override string ToString() {
-            return this.TypeText.ToString();
+            return this.TypeText ?? string.Empty;
         }
     }
 
@@ -1263,7 +1263,7 @@ namespace WorkBook.Server.Services.JobBook {
         public override string ToString() {
             // The display text prefixes the id to the text, joined by " - ". For example, id 12
             // with text "Design" gives "12 - Design".
-            return this.ActivityId+" - "+this.ActivityText.ToString();
+            return this.ActivityId+" - "+this.ActivityText;
         }
     }
 }
