@@ -184,7 +184,7 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription
         /// <returns>A string representation of the current entity.</returns>
         public override string ToString()
         {
-            return this.CurrencyName.ToString();
+            return this.CurrencyName ?? string.Empty;
         }
     }
     #endregion
