@@ -44,9 +44,9 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
 		/// <returns>A string representation of this instance.</returns>
 		public override string ToString()
 		{
-		    // Throws a NullReferenceException when ResourceName is null, because nothing marks
+		    // Returns an empty string when ResourceName is null, which it can be, as nothing marks
 		    // that property as Required.
-		    return this.ResourceName.ToString();
+		    return this.ResourceName ?? string.Empty;
 		}
         
         /// <summary>
