@@ -1348,9 +1348,13 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
 
         public override String ToString()
         {
-            // This reads RessProjekter.Cust with no null check, so it throws when the job has no
-            // loaded project or the project has no loaded customer. Example: job 12 named "Print"
+            // When the job has no loaded project or the project has no loaded customer, the
+            // customer part is left out. Example: job 12 named "Print"
             // for customer "Acme" gives "12 - Print, Acme".
+            if (this.RessProjekter == null || this.RessProjekter.Cust == null)
+            {
+                return this.JobID + " - " + this.JobNavn;
+            }
             return this.JobID + " - " + this.JobNavn + ", " + this.RessProjekter.Cust.CustName;
         }
 
