@@ -180,7 +180,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
         /// </summary>
         public override string ToString()
         {
-            return this.ResourceName.ToString();
+            return this.ResourceName ?? string.Empty;
         }
     }
 }
