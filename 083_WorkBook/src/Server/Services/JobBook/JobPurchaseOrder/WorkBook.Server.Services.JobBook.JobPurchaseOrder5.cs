@@ -93,7 +93,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
         /// </summary>
         public override string ToString()
         {
-            return this.JobTypeName.ToString();
+            return this.JobTypeName ?? string.Empty;
         }
     }
 }
