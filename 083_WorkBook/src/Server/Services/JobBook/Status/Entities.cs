@@ -707,9 +707,9 @@ namespace WorkBook.Server.Services.JobBook.Status
         /// </summary>
         public override string ToString()
         {
-            // Calling ToString on a null DivisionName throws a NullReferenceException. This
-            // happens on a new Division whose name has not been set yet.
-            return this.DivisionName.ToString();
+            // A new Division whose name has not been set yet holds a null DivisionName, which is
+            // shown as an empty string.
+            return this.DivisionName ?? string.Empty;
         }
     }
 }
