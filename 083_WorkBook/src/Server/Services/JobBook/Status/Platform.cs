@@ -205,12 +205,12 @@ namespace WorkBook.Server.Services.JobBook.Status
         }
 
         /// <summary>
-        /// Used as the display text in lists. It throws if PlatformName is still null, for example
-        /// on a freshly constructed instance.
+        /// Used as the display text in lists. It returns an empty string if PlatformName is still
+        /// null, for example on a freshly constructed instance.
         /// </summary>
         public override string ToString()
         {
-            return PlatformName.ToString();
+            return PlatformName ?? string.Empty;
         }
     }
 }
