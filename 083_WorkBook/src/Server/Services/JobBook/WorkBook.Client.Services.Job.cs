@@ -700,7 +700,7 @@ namespace WorkBook.Server.Services.JobBook {
         }
         
         public override string ToString() {
-            return this.PriceListName.ToString();
+            return this.PriceListName;
         }
     }
     
