@@ -937,10 +937,10 @@ namespace WorkBook.Server.Services.JobBook {
 
         /// <summary>
         /// LangName is Required, but the field can still be null on an entity that has not been
-        /// populated or validated. This call assumes LangName already holds a value.
+        /// populated or validated. In that case an empty string is returned.
         /// </summary>
         public override string ToString() {
-            return this.LangName.ToString();
+            return (this.LangName ?? string.Empty);
         }
     }
 }
