@@ -128,11 +128,11 @@ namespace WorkBook.Server.Services.JobBook
         }
         
         /// <summary>
-        /// Throws if MatDesc is null, for example on a new record not yet filled in.
+        /// Returns an empty string if MatDesc is null, for example on a new record not yet filled in.
         /// </summary>
         public override string ToString()
         {
-            return this.MatDesc.ToString();
+            return this.MatDesc ?? string.Empty;
         }
     }
 }
