@@ -20,8 +20,8 @@ namespace WorkBook.Server.Services
         public override string ToString() 
         {
         // LangName is Required and capped at 255 characters. It is null until set, and while it is
-        // null this throws NullReferenceException.
-        return LangName.ToString();
+        // null this returns an empty string.
+        return LangName ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
