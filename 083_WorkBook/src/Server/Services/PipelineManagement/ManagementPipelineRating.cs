@@ -50,7 +50,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         }
         
         /// <summary>
-        /// Required and at most 200 characters. ToString relies on it being set.
+        /// Required and at most 200 characters. ToString shows it after the number.
         /// </summary>
         [StringLengthAttribute(200)]
         [DataMember()]
@@ -108,7 +108,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         {
             // Formats as number, dash, name. For example, RatingNum 3 and RatingName "High" give
             // "3 - High".
-            return RatingNum.ToString() + " - " + RatingName.ToString();
+            return RatingNum.ToString() + " - " + RatingName;
         }
     }
 }
