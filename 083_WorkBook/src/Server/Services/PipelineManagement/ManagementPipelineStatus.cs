@@ -109,7 +109,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         {
             // Formats as number, dash, name. For example, StatusNum 2 and StatusName "Open" give
             // "2 - Open".
-            return StatusNum.ToString() + " - " + StatusName.ToString();
+            return StatusNum.ToString() + " - " + StatusName;
         }
     }
 }
