@@ -962,7 +962,7 @@ namespace WorkBook.Server.Services.PipelineManagement
 
         override public string ToString()
         {
-            return RatingName.ToString();
+            return RatingName;
         }
     }
 }
