@@ -203,9 +203,8 @@ namespace WorkBook.Server.Services.PipelineManagement
 
         public override string ToString()
         {
-            // The null check relies on ResourceNameText being set, since calling ToString on a
-            // null name throws.
-            return ResourceNameText.ToString();
+            // A null name is shown as an empty string.
+            return ResourceNameText ?? string.Empty;
         }
     }
     
