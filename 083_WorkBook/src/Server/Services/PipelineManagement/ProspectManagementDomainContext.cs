@@ -32,7 +32,7 @@ namespace WorkBook.Server.Services.PipelineManagement {
         /// Initializes a new instance of the <see cref="ProspectManagementDomainContext"/> class.
         /// </summary>
         public ProspectManagementDomainContext() : 
-                this(new System.ServiceModel.DomainServices.Client.WebDomainClient<WorkBook.Server.Services.PipelineManagement.ProspectManagementDomainContext.IProspectManagementDomainServiceContract>(new System.Uri("WorkBook-Server-Services-PipelineManagement-ProspectManagementDomainService.svc", System.UriKind.Relative))) {
+                base(new System.ServiceModel.DomainServices.Client.WebDomainClient<WorkBook.Server.Services.PipelineManagement.ProspectManagementDomainContext.IProspectManagementDomainServiceContract>(new System.Uri("WorkBook-Server-Services-PipelineManagement-ProspectManagementDomainService.svc", System.UriKind.Relative))) {
             // Each constructor calls OnCreated after the base DomainContext is fully built.
             // Partial implementations can therefore rely on the entity container and domain client
             // being ready.
@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.PipelineManagement {
         /// Initializes a new instance of the <see cref="ProspectManagementDomainContext"/> class.
         /// </summary>
         public ProspectManagementDomainContext(System.Uri serviceUri) : 
-                this(new System.ServiceModel.DomainServices.Client.WebDomainClient<WorkBook.Server.Services.PipelineManagement.ProspectManagementDomainContext.IProspectManagementDomainServiceContract>(serviceUri)) {
+                base(new System.ServiceModel.DomainServices.Client.WebDomainClient<WorkBook.Server.Services.PipelineManagement.ProspectManagementDomainContext.IProspectManagementDomainServiceContract>(serviceUri)) {
             this.OnCreated();
         }
         
