@@ -308,9 +308,9 @@ namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches
         
         public override string ToString()
         {
-            // EnumDesc is Required, but an entity built without it still holds null, and this call
-            // would then throw NullReferenceException.
-            return this.EnumDesc.ToString();
+            // EnumDesc is Required, but an entity built without it still holds null, and an empty
+            // string is then returned.
+            return this.EnumDesc ?? string.Empty;
         }
     }
 }
