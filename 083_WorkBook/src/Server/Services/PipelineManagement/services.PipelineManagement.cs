@@ -474,8 +474,8 @@ namespace WorkBook.Server.Services.PipelineManagement {
         /// </summary>
         public override string ToString() {
             if (RessAktiv)
-                return RessNavn.ToString();
-            return "(" + RessNavn.ToString()  + ")";
+                return RessNavn ?? string.Empty;
+            return "(" + RessNavn + ")";
         }
     }
     
