@@ -332,9 +332,9 @@ namespace WorkBook.Server.Services.Portal.PortalJob
         /// </summary>
         public override string ToString()
         {
-            // JobtypeNavn is null on a freshly created entity until it is set, and calling
-            // ToString on it then throws NullReferenceException.
-            return JobtypeNavn.ToString();
+            // JobtypeNavn is null on a freshly created entity until it is set, and an empty
+            // string is returned then.
+            return JobtypeNavn ?? string.Empty;
         }
 
     }
