@@ -22,9 +22,9 @@ namespace WorkBook.Server.Services
 
         public override string ToString() 
         {
-        // This throws NullReferenceException while PriceListName is null. That member has no
+        // This returns an empty string while PriceListName is null. That member has no
         // Required attribute, so validation does not keep it from being null.
-        return PriceListName.ToString();
+        return PriceListName ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
