@@ -23,9 +23,9 @@ namespace WorkBook.Server.Services
 
         public override string ToString() 
         {
-        // RessNavn is Required, but it is null until set. While it is null this throws
-        // NullReferenceException.
-        return RessNavn.ToString();
+        // RessNavn is Required, but it is null until set. While it is null this returns
+        // an empty string.
+        return RessNavn ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
