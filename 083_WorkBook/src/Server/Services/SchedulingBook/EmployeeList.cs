@@ -181,12 +181,12 @@ namespace WorkBook.Server.Services.SchedulingBook
         }
 
         /// <summary>
-        /// Used for display. ToString on a null EmpName throws NullReferenceException, which can
-        /// happen before the Required rule has been set or checked.
+        /// Used for display. A null EmpName, which can happen before the Required rule has been
+        /// set or checked, gives an empty string.
         /// </summary>
         public override string ToString()
         {
-            return this.EmpName.ToString();
+            return this.EmpName ?? string.Empty;
         }
     }
 }
