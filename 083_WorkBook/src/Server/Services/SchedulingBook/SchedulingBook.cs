@@ -1238,9 +1238,8 @@ namespace WorkBook.Server.Services.SchedulingBook
         /// <returns>Uma cadeia de caracteres que representa o valor atual para esta instância.</returns>
         public override string ToString()
         {
-            // The text is formatted by calling ToString on ResourceText, so it is the resource
-            // text as it stands.
-            return this.ResourceText.ToString();
+            // The text is the resource text as it stands, or an empty string when it is not set.
+            return this.ResourceText ?? string.Empty;
         }
     }
 }
