@@ -371,7 +371,7 @@ namespace WorkBook.Server.Services.SchedulingBook
 
             this.ObjectContext.ExecuteFunction("[SchedulingBookDomainService].[PlanTaskResAdd]", parameters);
 
-            if (("True" == parameters[4].Value.ToString()))
+            if (parameters.Length > 4 && ("True" == parameters[4].Value.ToString()))
             {
                 this.ErrorList.Add(new System.ServiceModel.DomainServices.Server.DomainError("SchedulingBookDomainService.PlanTaskResAdd(): " + parameters[4].Value));
             }
@@ -389,7 +389,7 @@ namespace WorkBook.Server.Services.SchedulingBook
 
             this.ObjectContext.ExecuteFunction("[SchedulingBookDomainService].[PlanTaskResMove]", parameters);
 
-            if (("True" == parameters[3].Value.ToString()))
+            if (parameters.Length > 3 && ("True" == parameters[3].Value.ToString()))
             {
                 this.ErrorList.Add(new System.ServiceModel.DomainServices.Server.DomainError("SchedulingBookDomainService.PlanTaskResMove(): " + parameters[3].Value));
             }
