@@ -291,7 +291,7 @@ namespace WorkBook.Server.Services.Selvovo.ProjectSetup
             }
         }
         /// <summary>
-        /// Required with StringLength(255). ToString depends on this value being present.
+        /// Required with StringLength(255). ToString returns this value, or an empty string when it is not set.
         /// </summary>
         private string _projectName;
         
@@ -388,7 +388,7 @@ namespace WorkBook.Server.Services.Selvovo.ProjectSetup
         /// <returns>A String that represents the current ProjectName.</returns>
         public override string ToString()
         {
-            return this.ProjectName.ToString();
+            return this.ProjectName ?? string.Empty;
         }
         
         /// <summary>
