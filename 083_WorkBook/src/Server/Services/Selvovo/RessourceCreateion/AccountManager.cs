@@ -106,7 +106,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         /// <returns>A String that represents the current RessNavn.</returns>
         public override string ToString()
         {
-            return this.RessNavn.ToString();
+            return this.RessNavn;
         }
     }
 }
