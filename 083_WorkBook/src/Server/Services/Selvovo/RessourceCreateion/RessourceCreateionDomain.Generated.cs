@@ -322,7 +322,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         {
             // The display text is the Title, which is what list and combo bindings show when no
             // DisplayMemberPath is set.
-            return this.Title.ToString();
+            return this.Title;
         }
 
         #endregion
@@ -1029,7 +1029,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         /// <returns>A <see cref="string"/> that represents the current <see cref="Object"/>.</returns>
         public override string ToString()
         {
-            return this.MatDesc.ToString();
+            return this.MatDesc;
         }
 
         #endregion
@@ -1188,7 +1188,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         /// <returns>A <see cref="string"/> that represents the current <see cref="Object"/>.</returns>
         public override string ToString()
         {
-            return this.LangName.ToString();
+            return this.LangName;
         }
 
         #endregion
@@ -1642,7 +1642,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         /// <returns>A <see cref="string"/> that represents the current <see cref="Object"/>.</returns>
         public override string ToString()
         {
-            return this.PriceListName.ToString();
+            return this.PriceListName;
         }
 
         #endregion
@@ -1801,7 +1801,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         /// <returns>A <see cref="string"/> that represents the current <see cref="Object"/>.</returns>
         public override string ToString()
         {
-            return this.PAName.ToString();
+            return this.PAName;
         }
 
         #endregion
