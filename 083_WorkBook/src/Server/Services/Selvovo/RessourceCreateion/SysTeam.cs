@@ -237,8 +237,8 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion {
         /// </summary>
         /// <returns>A string that represents this entity.</returns>
         public override string ToString() {
-            // The name must be set before this is called. A null TeamNavn throws here.
-            return this.TeamNavn.ToString();
+            // A team whose name is not yet set is shown as an empty string.
+            return this.TeamNavn ?? string.Empty;
         }
     }
 }
