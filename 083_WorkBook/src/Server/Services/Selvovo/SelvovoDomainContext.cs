@@ -255,7 +255,7 @@ namespace WorkBook.Server.Services.Selvovo
 
 		public override string ToString()
 		{
-			return this.CompName.ToString();
+			return this.CompName ?? string.Empty;
 		}
 	}
 
@@ -325,7 +325,7 @@ namespace WorkBook.Server.Services.Selvovo
 
 		public override string ToString()
 		{
-			return this.CompName.ToString();
+			return this.CompName ?? string.Empty;
 		}
 	}
 	
@@ -398,7 +398,7 @@ namespace WorkBook.Server.Services.Selvovo
 		
 		public override string ToString()
 		{
-			return this.CountryName.ToString();
+			return this.CountryName ?? string.Empty;
 		}
 	}
 	
@@ -469,7 +469,7 @@ namespace WorkBook.Server.Services.Selvovo
 		
 		public override string ToString()
 		{
-			return this.Name.ToString();
+			return this.Name ?? string.Empty;
 		}
 	}
 }
