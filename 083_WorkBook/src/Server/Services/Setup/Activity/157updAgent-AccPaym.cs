@@ -497,7 +497,7 @@ namespace WorkBook.Server.Services.Setup.Activity
         /// <returns>A human readable representation of the entity.</returns>
         public override string ToString()
         {
-            return this.LangName.ToString();
+            return this.LangName ?? string.Empty;
         }
     }
 }
