@@ -972,7 +972,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval
         /// </summary>
         public override string ToString()
         {
-            return this.AccountName.ToString();
+            return this.AccountName ?? string.Empty;
         }
 
     }
