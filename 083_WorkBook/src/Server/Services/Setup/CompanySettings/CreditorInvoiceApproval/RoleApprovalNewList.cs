@@ -79,8 +79,8 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval
 
         public override string ToString()
         {
-            // Throws NullReferenceException when RoleName is null.
-            return RoleName.ToString();
+            // Returns an empty string when RoleName is null.
+            return RoleName ?? string.Empty;
         }
     }
 }
