@@ -262,10 +262,10 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval
             return this._accountId;
         }
         /// <summary>
-        /// Calling ToString on the name throws NullReferenceException when AccountName is null.
+        /// Returns an empty string when AccountName is null.
         /// </summary>
         public override string ToString () {
-            return this.AccountName.ToString();
+            return this.AccountName ?? string.Empty;
         }
     }
 }
