@@ -828,7 +828,8 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment {
         /// The row is shown by the description of its linked PayMethod.
         /// </summary>
         public override string ToString() {
-            return this.PayMethods.MethodDescr;
+            WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment.PayMethod payMethod = this.PayMethods;
+            return ((payMethod != null) ? payMethod.MethodDescr : base.ToString());
         }
     }
 }
