@@ -462,9 +462,9 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
         /// </summary>
         public override string ToString()
         {
-            // This throws NullReferenceException while PayModeName is still null, for example
+            // This returns an empty string while PayModeName is still null, for example
             // right after construction; [Required] is only checked on set and on submit.
-            return this.PayModeName.ToString();
+            return this.PayModeName ?? string.Empty;
         }
     }
 
