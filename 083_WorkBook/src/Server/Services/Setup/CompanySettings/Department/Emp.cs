@@ -23,6 +23,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.Department
         
         public Emp()
         {
+            this.OnCreated();
         }
 
         /// <summary>
