@@ -135,7 +135,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup {
         /// Returns a string representation of the MaterialGroup.
         /// </summary>
         public override string ToString() {
-            return this.MatGrpName.ToString();
+            return this.MatGrpName ?? string.Empty;
         }
     }
     
