@@ -82,9 +82,9 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         }
         public override string ToString()
         {
-            // Throws when LangName is null, which [Required] does not prevent on a new or
+            // Returns an empty string when LangName is null, which [Required] does not prevent on a new or
             // unvalidated instance.
-            return LangName.ToString();
+            return LangName ?? string.Empty;
         }
     }
 }
