@@ -39,7 +39,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
             }
         }
         /// <summary>
-        /// Not [Required], so the name may be null even though ToString dereferences it.
+        /// Not [Required], so the name may be null; ToString shows it as empty.
         /// </summary>
         [RoundtripOriginal()]
         [StringLength(255)]
@@ -104,10 +104,10 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         {
             if (IsBlocked)
             {
-                // Throws when PriceListName is null.
-                return "(" + PriceListName.ToString() + ")";
+                // A null PriceListName is shown as empty.
+                return "(" + PriceListName + ")";
             }
-            return PriceListName.ToString();
+            return PriceListName ?? string.Empty;
         }
     }
 }
