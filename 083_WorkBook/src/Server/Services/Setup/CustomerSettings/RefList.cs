@@ -192,8 +192,8 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         }
         public override string ToString()
         {
-            // Throws when RefName is null before validation has run.
-            return RefName.ToString();
+            // Returns an empty string when RefName is null before validation has run.
+            return RefName ?? string.Empty;
         }
     }
 }
