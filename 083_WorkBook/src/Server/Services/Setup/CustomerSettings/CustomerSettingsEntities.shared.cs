@@ -659,7 +659,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
 		{
             // Joins the code and the name with " - ", e.g. IsoCode "EUR" and CurrencyName "Euro"
             // give "EUR - Euro".
-            return IsoCode.ToString() + " - " + CurrencyName.ToString();
+            return IsoCode + " - " + CurrencyName;
         }
 	}
 
