@@ -29,12 +29,12 @@ namespace WorkBook.Server.Services {
         #endregion
 
         /// <summary>
-        /// Throws NullReferenceException while TeamNavn is null, for example on a new instance
+        /// Empty while TeamNavn is null, for example on a new instance
         /// before the name is set.
         /// </summary>
         public override string ToString()
         {
-            return TeamNavn.ToString();
+            return TeamNavn ?? string.Empty;
         }
 
         /// <summary>
@@ -232,8 +232,8 @@ namespace WorkBook.Server.Services {
 
         public override string ToString()
         {
-            // Throws while RessNavn is null.
-            return RessNavn.ToString();
+            // Empty while RessNavn is null.
+            return RessNavn ?? string.Empty;
         }
 
         /// <summary>
@@ -309,8 +309,8 @@ namespace WorkBook.Server.Services {
 
         public override string ToString()
         {
-            // Throws while PAName is null.
-            return PAName.ToString();
+            // Empty while PAName is null.
+            return PAName ?? string.Empty;
         }
 
         /// <summary>
@@ -398,8 +398,8 @@ namespace WorkBook.Server.Services {
 
         public override string ToString()
         {
-            // Throws while Title is null.
-            return Title.ToString();
+            // Empty while Title is null.
+            return Title ?? string.Empty;
         }
 
         /// <summary>
@@ -666,8 +666,8 @@ namespace WorkBook.Server.Services {
 
         public override string ToString()
         {
-            // Throws while AfdNavn is null.
-            return AfdNavn.ToString();
+            // Empty while AfdNavn is null.
+            return AfdNavn ?? string.Empty;
         }
 
         /// <summary>

@@ -610,7 +610,7 @@ namespace WorkBook.Server.Services
         public override string ToString()
         {
             // Returns the county name alone.
-            return this.CountyName.ToString();
+            return this.CountyName ?? string.Empty;
         }
     }
     

@@ -199,9 +199,7 @@ namespace WorkBook.Server.Services.ConversationCenter {
         /// Returns a string representation for this entity.
         /// </summary>
         public override string ToString() {
-            // This throws if GroupName is null, for example on a new entity before a name has been
-            // set.
-            return this.GroupName.ToString();
+            return this.GroupName ?? string.Empty;
         }
     }
 }

@@ -164,11 +164,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         }
         
         /// <summary>
-        /// Calling ToString on the string throws a NullReferenceException while IsoCode is still
-        /// null, for example on a freshly constructed entry.
+        /// Returns an empty string while IsoCode is still null, for example on a freshly
+        /// constructed entry.
         /// </summary>
         public override string ToString() {
-            return this.IsoCode.ToString();
+            return this.IsoCode ?? string.Empty;
         }
     }
     
@@ -297,11 +297,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         }
         
         /// <summary>
-        /// This throws while CustName is null. Required only reports the null during validation and
+        /// This is empty while CustName is null. Required only reports the null during validation and
         /// does not prevent it on a new Cust.
         /// </summary>
         public override string ToString() {
-            return this.CustName.ToString();
+            return this.CustName ?? string.Empty;
         }
     }
     

@@ -101,11 +101,11 @@ namespace WorkBook.Server.Services.JobBook
         }
         
         /// <summary>
-        /// Throws if JobtypeNavn is null, for example on a new record before a name is set.
+        /// Empty if JobtypeNavn is null, for example on a new record before a name is set.
         /// </summary>
         public override string ToString()
         {
-            return this.JobtypeNavn.ToString();
+            return this.JobtypeNavn ?? string.Empty;
         }
     }
 }

@@ -59,7 +59,7 @@ namespace WorkBook.Server.Services.JobBook
         }
 
         /// <summary>
-        /// Required, at most 250 characters; ToString depends on this value being present.
+        /// Required, at most 250 characters; ToString returns it, or an empty string while it is not set.
         /// </summary>
         [DataMember()]
         [Required()]
@@ -204,11 +204,11 @@ namespace WorkBook.Server.Services.JobBook
         }
         
         /// <summary>
-        /// Throws if TeamNavn is null, as it is before a name is assigned.
+        /// Empty if TeamNavn is null, as it is before a name is assigned.
         /// </summary>
         public override string ToString()
         {
-            return this.TeamNavn.ToString();
+            return this.TeamNavn ?? string.Empty;
         }
     }
 }

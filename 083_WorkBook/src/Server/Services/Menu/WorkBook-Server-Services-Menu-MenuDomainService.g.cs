@@ -211,7 +211,7 @@ namespace WorkBook.Server.Services.Menu {
         }
         
         public override string ToString() {
-            return this.EmpName.ToString();
+            return this.EmpName ?? string.Empty;
         }
     }
 

@@ -413,7 +413,7 @@ namespace WorkBook.Server.Services.PipelineManagement
             }
         }
         /// <summary>
-        /// Required, at most 250 characters. ToString depends on this value being set.
+        /// Required, at most 250 characters. ToString returns it, or an empty string while it is not set.
         /// </summary>
         [DataMember()]
         [Required()]
@@ -475,9 +475,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         /// <returns>A string representation for the current instance. Will not return <c>null</c>.</returns>
         public override string ToString()
         {
-            // Calling ToString on the string returns the same text, so a null CountyName makes
-            // this call fail rather than return null.
-            return this.CountyName.ToString();
+            return this.CountyName ?? string.Empty;
         }
     }
     

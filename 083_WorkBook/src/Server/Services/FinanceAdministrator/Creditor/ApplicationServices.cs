@@ -621,8 +621,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
         /// A string that represents the current object.
         /// </returns>
         public override string ToString() {
-            // CountyName is Required, and ToString uses it without a null check.
-            return this.CountyName.ToString();
+            return this.CountyName ?? string.Empty;
         }
     }
 	

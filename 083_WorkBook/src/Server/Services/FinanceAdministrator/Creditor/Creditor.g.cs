@@ -639,7 +639,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         /// <returns>A string representation of the entity.</returns>
         public override string ToString()
         {
-            return (this.LangName).ToString();
+            return (this.LangName ?? string.Empty);
         }
     }
 

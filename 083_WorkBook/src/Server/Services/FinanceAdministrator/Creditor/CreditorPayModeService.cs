@@ -527,7 +527,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
         }
         
         public override string ToString() {
-            return this.MethodDescr.ToString();
+            return this.MethodDescr ?? string.Empty;
         }
     }
     

@@ -30,9 +30,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 		/// <returns>A string representation of this instance.</returns>
 		public override string ToString()
 		{
-		    // Calling ToString on a null CurrencyCode throws, even though Required only flags null
-		    // during validation.
-		    return this.CurrencyCode.ToString();
+		    return this.CurrencyCode ?? string.Empty;
 		}
         
         /// <summary>
@@ -131,8 +129,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 		/// <returns>A string representation of this instance.</returns>
 		public override string ToString()
 		{
-		    // Throws when MethodDescr is null.
-		    return this.MethodDescr.ToString();
+		    return this.MethodDescr ?? string.Empty;
 		}
         
         /// <summary>

@@ -142,12 +142,12 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription
             }
 
         /// <summary>
-        /// Display text for lists. This throws NullReferenceException while RessNavn is still null,
-        /// for example on a freshly constructed instance.
+        /// Display text for lists. This is empty while RessNavn is still null, for example on a
+        /// freshly constructed instance.
         /// </summary>
         public override string ToString()
             {
-            return RessNavn.ToString();
+            return RessNavn ?? string.Empty;
             }
         }
 
@@ -412,11 +412,11 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription
             }
 
         /// <summary>
-        /// This throws NullReferenceException while JobtypeNavn is null.
+        /// This returns an empty string while JobtypeNavn is null.
         /// </summary>
         public override string ToString()
             {
-            return JobtypeNavn.ToString();
+            return JobtypeNavn ?? string.Empty;
             }
         }
 

@@ -399,9 +399,9 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
 
         public override String ToString()
         {
-            // This throws when CurrencyCode is null; Required only flags a null when validation
+            // This is empty when CurrencyCode is null; Required only flags a null when validation
             // runs, and does not stop a value arriving from the server.
-            return this.CurrencyCode.ToString();
+            return this.CurrencyCode ?? string.Empty;
         }
 
         partial void OnCurrencyCodeChanging(string value);

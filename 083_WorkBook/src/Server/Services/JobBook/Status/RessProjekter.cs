@@ -129,11 +129,11 @@ namespace WorkBook.Server.Services.JobBook.Status
         }
 
         /// <summary>
-        /// Display text such as "12 - Name", with the id first. It throws if ProjektNavn is null.
+        /// Display text such as "12 - Name", with the id first. A null ProjektNavn gives "12 - ".
         /// </summary>
         public override string ToString()
         {
-            return ProjektID + " - " + ProjektNavn.ToString();
+            return ProjektID + " - " + ProjektNavn;
         }
     }
 }

@@ -158,7 +158,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         }
 
         public override string ToString() {
-            return RessNavn.ToString();
+            return RessNavn ?? string.Empty;
         }
     }
 }

@@ -131,8 +131,8 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion {
         /// </summary>
         /// <returns>A string that represents this entity.</returns>
         public override string ToString() {
-            // A null AfdNavn, as on a freshly created instance, makes this throw.
-            return this.AfdNavn.ToString();
+            // A null AfdNavn, as on a freshly created instance, gives an empty string.
+            return this.AfdNavn ?? string.Empty;
         }
     }
 }

@@ -387,7 +387,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
         /// </summary>
         /// <returns></returns>
         public override string ToString() {
-            return this.IsoCode.ToString();
+            return this.IsoCode ?? string.Empty;
         }
     }
     

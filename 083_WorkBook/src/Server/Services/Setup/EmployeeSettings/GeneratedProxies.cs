@@ -155,9 +155,8 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         /// <returns>The Title formatted for display.</returns>
         public override string ToString()
         {
-            // A null Title, such as on a freshly constructed instance, throws
-            // NullReferenceException here. Set Title before the entity is displayed.
-            return this.Title.ToString();
+            // A null Title, such as on a freshly constructed instance, gives an empty string.
+            return this.Title ?? string.Empty;
         }
     }
 
@@ -942,8 +941,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         /// <returns>The LangName formatted for display.</returns>
         public override string ToString()
         {
-            // A null LangName throws NullReferenceException here.
-            return this.LangName.ToString();
+            return this.LangName ?? string.Empty;
         }
     }
 

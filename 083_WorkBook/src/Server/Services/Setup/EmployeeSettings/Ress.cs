@@ -484,7 +484,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         /// </returns>
         public override string ToString()
         {
-            return this.RessNavn.ToString();
+            return this.RessNavn ?? string.Empty;
         }
     }
 }

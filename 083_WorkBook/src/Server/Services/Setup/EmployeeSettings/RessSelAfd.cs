@@ -110,7 +110,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         /// </returns>
         public override string ToString()
         {
-            return this.AfdNavn.ToString();
+            return this.AfdNavn ?? string.Empty;
         }
     }
 }

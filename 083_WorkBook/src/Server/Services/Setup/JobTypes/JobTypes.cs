@@ -825,11 +825,11 @@ namespace WorkBook.Server.Services.Setup.JobTypes
         }
 
         /// <summary>
-        /// This calls ToString on JobtypeNavn, so it depends on the name being set.
+        /// This returns JobtypeNavn, or an empty string while the name is not set.
         /// </summary>
         public override string ToString()
         {
-            return this.JobtypeNavn.ToString();
+            return this.JobtypeNavn ?? string.Empty;
         }
     }
 

@@ -211,12 +211,12 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         }
 
         /// <summary>
-        /// Throws when ProjektNavn is null, for example on a new record that has not yet been given
-        /// a name.
+        /// Returns an empty string when ProjektNavn is null, for example on a new record that has
+        /// not yet been given a name.
         /// </summary>
         public override string ToString()
         {
-            return this.ProjektNavn.ToString();
+            return this.ProjektNavn ?? string.Empty;
         }
     }
 }

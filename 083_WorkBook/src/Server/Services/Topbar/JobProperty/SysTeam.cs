@@ -93,12 +93,12 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         }
 
         /// <summary>
-        /// Throws when TeamNavn is null, for example on a team created on the client before a name
+        /// Empty when TeamNavn is null, for example on a team created on the client before a name
         /// is set.
         /// </summary>
         public override string ToString()
         {
-            return this.TeamNavn.ToString();
+            return this.TeamNavn ?? string.Empty;
         }
     }
 }

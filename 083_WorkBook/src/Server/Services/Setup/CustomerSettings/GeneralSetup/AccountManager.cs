@@ -72,12 +72,12 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
         }
 
         /// <summary>
-        /// Gives the name shown when the entity is displayed without a template. It throws if
+        /// Gives the name shown when the entity is displayed without a template. It is empty if
         /// EmpName is null, for example on a new, unfilled entity.
         /// </summary>
         public override string ToString()
         {
-            return this.EmpName.ToString();
+            return this.EmpName ?? string.Empty;
         }
     }
 }
