@@ -29,6 +29,7 @@ namespace WorkBook.Server.Services.Development
         /// </summary>
         public TestMig()
         {
+            this.OnCreated();
         }
         
         /// <summary>

@@ -21,6 +21,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         /// </summary>
         public PlanSchedule()
         {
+            this.OnCreated();
         }
         #region Extensibility Method Definitions
 
