@@ -49,6 +49,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             // Each column is bound to a live entity collection, so the lists fill in when the
             // loads in OnLoadData complete, not here.
             MainGrid.ItemsSource = domainContext.JobsReadyForInvoicingWithNoFinalInvoices;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
             ((WBAutoCompleteColumn)MainGrid["CustomerColumn"]).ItemsSource = invoicedomainContext.Custs;
             ((WBAutoCompleteColumn)MainGrid["ProjectManagerColumn"]).ItemsSource = SchedulingdomainContext.Resses;
             ((WBAutoCompleteColumn)MainGrid["AccountManagerColumn"]).ItemsSource = SchedulingdomainContext.Resses;

@@ -36,6 +36,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             NewLoadDataMethod = true;
             InitializeComponent();
             MainGrid.ItemsSource = domainContext.JobsReadyForInvoicingWithNoFinalInvoices;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
             ((WBAutoCompleteColumn)MainGrid["ProjectManagerColumn"]).ItemsSource = SchedulingdomainContext.Resses;
             ((WBAutoCompleteColumn)MainGrid["AccountManagerColumn"]).ItemsSource = SchedulingdomainContext.Resses;
             ((WBAutoCompleteColumn)MainGrid["FinanceManagerColumn"]).ItemsSource = SchedulingdomainContext.Resses;

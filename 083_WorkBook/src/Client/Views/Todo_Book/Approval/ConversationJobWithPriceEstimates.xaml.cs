@@ -31,6 +31,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // Rows are shown straight from the context's entity set, so loads and refreshes update
             // the grid in place.
             MainGrid.ItemsSource = domainContext.BillableCustomerOpenPriceEstimates;
+            domainContext.PropertyChanged += domainContext_PropertyChanged;
         }
 
         protected override void OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs e)
