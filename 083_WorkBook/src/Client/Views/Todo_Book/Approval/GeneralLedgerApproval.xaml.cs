@@ -325,6 +325,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                      LoadBehavior.RefreshCurrent, loadOperation =>
                      {
                          this.IsEnabled = true;
+                         if (loadOperation.HasError) return;
                          // Journals no longer returned by the server, because they were approved
                          // or rejected, are detached so they leave the grid.
                          var detachables = domainContext.FinJournalForApprovals.Where(entity => !loadOperation.Entities.Contains(entity)).ToList();

@@ -269,6 +269,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                         // Re-enables the page only after the reload completes, keeping it disabled
                         // for the whole approve or reject round trip.
                         IsEnabled = true;
+                        if (loadOperation.HasError)
+                            return;
                         // The refresh with RefreshCurrent only updates or adds entities; rows the
                         // server no longer returns (approved or rejected) stay cached, so they are
                         // detached here to drop them from the grid.

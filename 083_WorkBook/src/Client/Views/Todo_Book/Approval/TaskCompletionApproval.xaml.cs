@@ -193,6 +193,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     domainContext.Load(domainContext.GetTaskDoneApprovalListQuery(CurrentUserId), LoadBehavior.RefreshCurrent,
                         loadOperation =>
                         {
+                            if (loadOperation.HasError)
+                                return;
                             // Rows the refreshed query no longer returns are detached so approved
                             // or rejected items leave the grid; RefreshCurrent alone only updates
                             // entities that come back and keeps the rest in the set.
