@@ -68,10 +68,14 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
     private void OnTaskGridRowEditEnded(object sender, DataGridRowEditEndedEventArgs e)
     {
       // Checks every entity set of the context, not just tasks, and saves as soon as a row edit
-      // ends.
+      // ends; a failed save is rolled back.
       if (dc.HasChanges)
       {
-        dc.SubmitChanges();
+        dc.SubmitChanges(so =>
+        {
+          if (so.HasError)
+            dc.RejectChanges();
+        }, null);
       }
     }
 
