@@ -29,7 +29,6 @@ namespace WorkBook.Server.Services.Todo.Approval {
             // served beside the application. The service path is built from the server type's full
             // name with dots replaced by dashes, so renaming or moving that type changes the
             // address.
-            this.OnCreated();
         }
         
         /// <summary>
@@ -42,7 +41,6 @@ namespace WorkBook.Server.Services.Todo.Approval {
                 this(new WebDomainClient<IJobAdjustApprovalDomainServiceContract>(serviceUri)) {
             // Use this overload when the service is hosted somewhere other than beside the
             // application. The Uri is handed to WebDomainClient as given.
-            this.OnCreated();
         }
 
         /// <summary>
