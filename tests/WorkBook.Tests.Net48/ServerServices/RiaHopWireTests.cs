@@ -9,9 +9,12 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.ServiceModel.DomainServices.Client;
 using System.Text;
+using System.Web;
 using WorkBook.Server.Services;
+using WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries;
 using WorkBook.Server.Services.Help;
 using WorkBook.Server.Services.Setup.BasicSettings;
 using WorkBook.Server.Services.StorageProvider;
@@ -56,6 +59,25 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class SettingService : BasicSettingDomainService
         {
             protected override BasicSettingDataClassesDataContext CreateDataContext() => new SettingContext();
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ExpenditureContext : EmployeeExpenditureDataClassesDataContext
+        {
+            public ExpenditureContext() : base(connection) { }
+        }
+
+        private sealed class ExpenditureService : EmployeeExpenditureService
+        {
+            public ExpenditureService()
+            {
+                // The company the client chose (the cookie SetCurrentCompany sets), read on the same recording connection.
+                HttpContext.Current.Request.Cookies.Add(new HttpCookie("SelectedCompany", "3"));
+                typeof(WorkBookDomainService<EmployeeExpenditureDataClassesDataContext>).GetField("utilityContext", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(this, new UtilityDataClassesDataContext(connection));
+            }
+
+            protected override EmployeeExpenditureDataClassesDataContext CreateDataContext() => new ExpenditureContext();
         }
 
         [Fact]
@@ -141,6 +163,30 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Null(load.Error);
             Assert.Equal(new[] { 12 }, load.Entities.Select(s => s.SettingID).ToArray());
             Assert.Equal(1, load.TotalEntityCount);
+        }
+
+        [Fact]
+        public void The_employee_expenditure_list_keeps_every_expense_entry_of_one_job()
+        {
+            connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("FROM [dbo].[Comp] AS [t0]")
+                    ? Rows<WorkBook.Server.BusinessLogic.CurrentCompany>(r => r["CompID"] = 3)
+                    : Rows<ExpenseEntry>(
+                        r => { r["RecID"] = 71; r["EmpName"] = "Hanne"; r["JobID"] = 40; r["Description"] = "Taxi"; r["CompId"] = 3; },
+                        r => { r["RecID"] = 72; r["EmpName"] = "Hanne"; r["JobID"] = 40; r["Description"] = "Hotel"; r["CompId"] = 3; })
+            };
+            client::WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries.EmployeeExpenditureContext context = null;
+            LoadOperation<client::WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries.ExpenseEntry> load = null;
+            using (var hop = new InProcessSite(typeof(ExpenditureService), "wire"))
+            {
+                context = new client::WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries.EmployeeExpenditureContext(new Uri(hop.Address + "Service.svc"));
+                // The view's load (KeepCurrent), whose entity set the entries list shows.
+                load = DomainServicesServedTests.Await<LoadOperation<client::WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries.ExpenseEntry>>(done => context.Load(context.GetExpenseEntryListQuery(), LoadBehavior.KeepCurrent, done, null));
+            }
+
+            Assert.Null(load.Error);
+            Assert.Equal(new[] { "71 40 Taxi", "72 40 Hotel" }, context.ExpenseEntries.Select(e => e.RecID + " " + e.JobID + " " + e.Description).ToArray());
         }
     }
 }
