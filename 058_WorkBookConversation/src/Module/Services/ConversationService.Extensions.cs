@@ -97,8 +97,8 @@ public partial class ConversationService
 
 		await SetCommentVisibility(request.ConversationId, request.CommentId, (comment) =>
 		{
-			// The loaded comment is cleared as well, so the broadcast afterwards carries the shown
-			// state.
+			// The loaded comment is cleared; the update and the broadcast afterwards both take the
+			// shown state from it.
 			comment.HiddenDate = null;
 			comment.HiddenByResourceId = null;
 		});

@@ -229,11 +229,10 @@ namespace WorkBook.Client.Views.Scheduling
             InitializeComponent();
 
             // Møde event og få kontrol over datovalg og valg i tasklist.
-            MainPage.Instance.Menu.SchedulingMenu.SchedulingDateChange += new SchedulingMainMenu.SchedulingDateChangedHandler(SchedulingMenu_SchedulingDateChange);
             // These handlers are added here and again on Loaded (SetMenuHandlers removes them
             // first, so never twice), and removed on Unloaded, so the menu does not keep old page
             // instances.
-            MainPage.Instance.Menu.SchedulingMenu.SchedulingWeeklyItemChange += new SchedulingMainMenu.SchedulingWeeklyItemChangedHandler(SchedulingMenu_SchedulingWeeklyItemChange);
+            SetMenuHandlers(true);
             Loaded += (s, e) => SetMenuHandlers(true);
             Unloaded += (s, e) => SetMenuHandlers(false);
 

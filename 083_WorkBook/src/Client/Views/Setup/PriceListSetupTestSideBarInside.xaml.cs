@@ -153,65 +153,38 @@ namespace WorkBook.Client.Views.Setup
 
                 //get hour cost
                 var opHourCost = this.domainContext.GetPriceHourCost(JobId, SelectedActivityId, SelectedEmpId, SelectedDate, SelectedCurrencyId);
-                opHourCost.Completed += new EventHandler((s2, e2) =>
-                {
-                    // A failed or empty result leaves the box as it was.
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    HourTxt.Text = outputValue.ToString("N2");
-                });
+                opHourCost.Completed += new EventHandler((s2, e2) => ShowAmount(s2, HourTxt));
 
                 //get hour sale
                 var opHourSale = this.domainContext.GetPriceHourSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
-                opHourSale.Completed += new EventHandler((s2, e2) =>
-                {
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    HourSaleTxt.Text = outputValue.ToString("N2");
-                });
+                opHourSale.Completed += new EventHandler((s2, e2) => ShowAmount(s2, HourSaleTxt));
 
                 //get hour sale IC
                 var opHourSaleIC = this.domainContext.GetPriceHourSaleIC(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
-                opHourSaleIC.Completed += new EventHandler((s2, e2) =>
-                {
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    HourSaleICTxt.Text = outputValue.ToString("N2");
-                });
+                opHourSaleIC.Completed += new EventHandler((s2, e2) => ShowAmount(s2, HourSaleICTxt));
 
                 //get material unit sale
                 var opMaterialUnitSale = this.domainContext.GetPriceMaterialsUnitSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
-                opMaterialUnitSale.Completed += new EventHandler((s2, e2) =>
-                {
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    MaterialSaleTxt.Text = outputValue.ToString("N2");
-                });
+                opMaterialUnitSale.Completed += new EventHandler((s2, e2) => ShowAmount(s2, MaterialSaleTxt));
 
                 //get external profit factor
                 var opExternalProfitFactor = this.domainContext.GetPriceExternalProfitFactor(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate);
-                opExternalProfitFactor.Completed += new EventHandler((s2, e2) =>
-                {
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    ExternalProfitTxt.Text = outputValue.ToString("N2");
-                });
+                opExternalProfitFactor.Completed += new EventHandler((s2, e2) => ShowAmount(s2, ExternalProfitTxt));
 
                 //get external cost
                 var opExternalCost = this.domainContext.GetPriceExternalCost(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
-                opExternalCost.Completed += new EventHandler((s2, e2) =>
-                {
-                    var op = (InvokeOperation)s2;
-                    if (op.HasError || op.Value == null) return;
-                    decimal outputValue = (decimal)op.Value;
-                    ExternalCostTxt.Text = outputValue.ToString("N2");
-                });
+                opExternalCost.Completed += new EventHandler((s2, e2) => ShowAmount(s2, ExternalCostTxt));
             });
+        }
+
+        /// <summary>
+        /// Shows a lookup's result in N2 format; a failed or empty result leaves the box as it was.
+        /// </summary>
+        private static void ShowAmount(object operation, TextBox target)
+        {
+            var op = (InvokeOperation)operation;
+            if (op.HasError || op.Value == null) return;
+            target.Text = ((decimal)op.Value).ToString("N2");
         }
 
         /// <summary>

@@ -103,22 +103,16 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp {
                 if (o == MessageBoxResult.Yes) {
                     var userId = MainPage.Instance.CurrentAccount.UserID;
                     var selectedItems = this.TimeApprovalGrid.SelectedItems;
-                    var pending = 1;
+                    var revokes = new BatchLoader();
                     foreach (var item in selectedItems) {
                         var model = item as GetAdminFollowUpTimeRegResult;
                         if (model !=null) {
-                            pending++;
-                            this.domainContext.TimeRegApprovalRevoke(userId, null, 1, model.TimeRecId, null).Completed+= (s2,e2) => {
+                            revokes.Add(this.domainContext.TimeRegApprovalRevoke(userId, null, 1, model.TimeRecId, null), (s2,e2) => {
                               Client.Helper.RIAHelper.CheckError(s2 as OperationBase, false);
-                              if (--pending == 0) {
-                                  OnLoadData(true);
-                              }
-                            };
+                            }, false);
                         }
                     }
-                    if (--pending == 0) {
-                        OnLoadData(true);
-                    }
+                    revokes.Execute((s2, e2) => OnLoadData(true));
                 }
             };
             wm.Show();

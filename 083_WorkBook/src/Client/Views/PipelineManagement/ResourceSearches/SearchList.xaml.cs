@@ -608,12 +608,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         private void grdSearchList_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
         {
             this.grdSearchList.CommitEdit();
-            // A server error on this submit is rolled back through HandleErrors.
-            if (!this.IsBusy && this.ResourceSearchDomainContext.HasChanges)
-            {
-                this.rejectChanges = false;
-                this.ResourceSearchDomainContext.SubmitChanges(new Action<SubmitOperation>(this.HandleErrors), this.pcvSearchList.CurrentItem as Search);
-            }
+            this.DomainServiceSubmitChanged(this.pcvSearchList.CurrentItem as Search);
         }
 
         private void clActive_CurrentCellValueChanged(object sender, WBCheckBoxColumnEventArgs e)

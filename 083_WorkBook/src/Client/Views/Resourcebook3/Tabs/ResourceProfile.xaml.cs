@@ -438,10 +438,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                         {
                             RIAHelper.SubmitChangesAndHandleErrors(this.RessProfileContext);
 
-                            var insertedItem = (sender as WBDataGrid).SelectedItem as WorkBook.Server.Services.Selvovo.ResourceProfile;
-
-                            if (insertedItem != null && insertedItem.ProfileID != null)
-                                this.ProfileId = insertedItem.ProfileID.Value;
+                            this.grdProfile_SelectionChanged(sender, null);
                         }
                 }
             }

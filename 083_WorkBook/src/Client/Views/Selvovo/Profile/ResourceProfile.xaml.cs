@@ -316,11 +316,7 @@ namespace WorkBook.Client.Views.Selvovo.Profile
                     if (RessProfileContext.HasChanges && !IsBusy)
                     {
                         RIAHelper.SubmitChangesAndHandleErrors(RessProfileContext);
-                        var entrySource = (sender as WBDataGrid).SelectedItem as ResourceProfileEntity;
-                        if (entrySource != null && entrySource.ProfileID != null)
-                        {
-                            ProfileId = entrySource.ProfileID.Value;
-                        }
+                        grdProfile_SelectionChanged(sender, null);
                     }
                 }
             }

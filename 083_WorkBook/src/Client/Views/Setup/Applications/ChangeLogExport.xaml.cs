@@ -76,17 +76,16 @@ namespace WorkBook.Client.Views.Setup.Applications
                 InvokeOperation invoke = ss as InvokeOperation;
 
                 bool hasError = RIAHelper.CheckError(invoke, false);
+                isExporting = false;
 
                 if (!hasError)
                 {
-                    isExporting = false;
                     OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.InitLoad);
                 }
                 else
                 {
-                    // On failure no reload is started, so the flag is cleared and IsBusy recomputed
-                    // here; on success the reload recomputes IsBusy.
-                    isExporting = false;
+                    // On failure no reload is started, so IsBusy is recomputed here; on success
+                    // the reload recomputes it.
                     domainContext_PropertyChanged(null, null);
                 }
             };

@@ -131,15 +131,7 @@ namespace WorkBook.Client.Views.Setup.BankReconciliation
                     CurrentRule = newRule;
                     // Reloads after the submit completes so the new rule comes back with its
                     // server state.
-                    domainContext.SubmitChanges().Completed += (s3, e3) =>
-                        {
-                            var op = (SubmitOperation)s3;
-                            if (op.HasError)
-                            {
-                                domainContext.RejectChanges();
-                            }
-                            RulesDataSource.Load();
-                        };
+                    domainContext.SubmitChanges().Completed += OnRuleSubmitCompleted;
                 }
             };
             dlg.Show();
@@ -149,15 +141,17 @@ namespace WorkBook.Client.Views.Setup.BankReconciliation
         {
             // A null CurrentRule is still passed on to Remove and then submitted.
             RulesDataSource.DataView.Remove(CurrentRule);
-            domainContext.SubmitChanges().Completed += (s2, e2) =>
-                {
-                    var op = (SubmitOperation)s2;
-                    if (op.HasError)
-                    {
-                        domainContext.RejectChanges();
-                    }
-                    RulesDataSource.Load();
-                };
+            domainContext.SubmitChanges().Completed += OnRuleSubmitCompleted;
+        }
+
+        private void OnRuleSubmitCompleted(object sender, EventArgs e)
+        {
+            var op = (SubmitOperation)sender;
+            if (op.HasError)
+            {
+                domainContext.RejectChanges();
+            }
+            RulesDataSource.Load();
         }
 
         private void PreviousButton_OnClick(object sender, RoutedEventArgs e)

@@ -162,9 +162,8 @@ namespace WorkBook.Client.Views.Setup.BasicSetting
                     if (dlg.DialogResult == true)
                     {
                         // Distance and duration are kept when the suggestion is missing or 0.
-                        float? suggestedKm = (float?)dlg.GoogleDistance;
-                        if (suggestedKm.HasValue && suggestedKm.Value != 0)
-                            selectedDriveCombinationLocation.DistanceKM = suggestedKm;
+                        if (dlg.GoogleDistance != 0)
+                            selectedDriveCombinationLocation.DistanceKM = (float?)dlg.GoogleDistance;
                         long tmp = 0;
                         long.TryParse(dlg.DurationInSeconds, out tmp);
                         if (tmp != 0)

@@ -150,11 +150,6 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
 
         private void btnRecalculate_Click(object sender, RoutedEventArgs e)
         {
-            // An empty or non-numeric box yields 0; the parsed values are not passed on,
-            // as the server call sends nulls.
-            int.TryParse(txtStart.Text, out start);
-            int.TryParse(txtEnd.Text, out end);
-
             companySettingsDomainContext.SetNewJobNumber(compId, null, null).Completed += new EventHandler(Recalculated_Completed);
         }
 

@@ -160,8 +160,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
             // The direction comes from which list was clicked. A customer double-clicked in the
             // right-hand list (the ungrouped customers) is added to the group; one double-clicked
             // in the group list is taken out.
-            var hasSameInCustomerView = lb == this.CustomerListBox;
-            if (hasSameInCustomerView)
+            if (lb == this.CustomerListBox)
             {
                 this.CustomerListBoxMouseDoubleClick();
             }

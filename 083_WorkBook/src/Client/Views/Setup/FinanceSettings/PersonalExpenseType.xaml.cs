@@ -192,11 +192,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                     if (this.reloadCompsAfterSubmit)
                     {
                         this.reloadCompsAfterSubmit = false;
-                        var selected = this.ExpenseEntryTypeDataGrid.SelectedItem as ExpenseEntryType;
-                        if (selected != null)
-                        {
-                            this.DomainContext.Refresh(this.DomainContext.GetExpenseEntryTypeCompsQuery(selected.ExpenseEntryTypeId));
-                        }
+                        this.ExpenseEntryTypeDataGrid_SelectionChanged(this.ExpenseEntryTypeDataGrid, null);
                     }
                 };
             }

@@ -912,10 +912,17 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             dicCurrentArpVat = this.domainContext.ArpVats.Where(a => !a.ArpVatCd.Contains("OLD")).ToDictionary(a => a.ArpVatId, a => a.ArpVatName);
             oldArpVats = this.domainContext.ArpVats.Where(a => a.ArpVatCd.Contains("OLD") && a.ArpVatCd.Substring(0, 3) == "OLD").ToList();
 
-            // Only the first old activity code is shown here; the rest are taken one at a time in
-            // OnStandardVatReplaceCompleted, each after the previous replace succeeded. With no
-            // old activity codes the chain starts with the old customer/vendor codes, and with
-            // neither part 2 is submitted right away.
+            this.ReplaceNextOldVat();
+        }
+
+        /// <summary>
+        /// Offers the next old code for replacement, activity codes before customer/vendor codes,
+        /// and submits part 2 of the standard setup once both lists are empty. Runs after the codes
+        /// are loaded and again after each replace that succeeded, so a failed replace stops the
+        /// chain there.
+        /// </summary>
+        private void ReplaceNextOldVat()
+        {
             if (oldActVats.Count > 0)
             {
                 ActVat act = oldActVats.First();
@@ -967,28 +974,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         {
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
-                // Activity codes are drained before customer/vendor codes. Part 2 of the standard
-                // setup is submitted only once both lists are empty, and any failed replace stops
-                // the chain there.
-                if (oldActVats.Count > 0)
-                {
-                    ActVat act = oldActVats.First();
-                    oldActVats.Remove(act);
-
-                    this.ShowVatReplacePopup(this.dicCurrentActVat, "Vælg en aktivitetsmomskode til at erstatte momskoden '{0}':", act.ActVatId, act.ActVatName, false);
-                }
-                else if (oldArpVats.Count > 0)
-                {
-                    ArpVat arp = oldArpVats.First();
-                    oldArpVats.Remove(arp);
-
-                    this.ShowVatReplacePopup(this.dicCurrentArpVat, "Vælg en aktivitetsmomskode til at erstatte momskoden '{0}':", arp.ArpVatId, arp.ArpVatName, true);
-                }
-                else if (this.oldActVats.Count == 0 && this.oldArpVats.Count == 0)
-                {
-                    InvokeOperation op = this.domainContext.VatImplementStandardPart2(this.CompanyId);
-                    op.Completed += new EventHandler(OnVatImplementStandardPart2Completed);
-                }
+                this.ReplaceNextOldVat();
             }
         }
 

@@ -40,9 +40,7 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
                 dc.RepPorfileListDatas.Clear();
                 tree.ItemsSource = null;
                 Source.Clear();
-                if (this.repPorfileListLoad != null && this.repPorfileListLoad.CanCancel) this.repPorfileListLoad.Cancel();
-                this.repPorfileListLoad = dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, this.RepId));
-                this.repPorfileListLoad.Completed += RepPorfileListQuery_Completed;
+                this.LoadRepPorfileListData(repProfileId);
             }
         }
         #endregion
@@ -185,11 +183,16 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
                     dc.RepPorfileListDatas.Clear();
                     tree.ItemsSource = null;
                     Source.Clear();
-                    if (this.repPorfileListLoad != null && this.repPorfileListLoad.CanCancel) this.repPorfileListLoad.Cancel();
-                    this.repPorfileListLoad = dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, RepId));
-                    this.repPorfileListLoad.Completed += RepPorfileListQuery_Completed;
+                    this.LoadRepPorfileListData(repProfileId);
                 }
                 IsReloadRepPorfileList = true;
+        }
+
+        private void LoadRepPorfileListData(int repProfileId)
+        {
+            if (this.repPorfileListLoad != null && this.repPorfileListLoad.CanCancel) this.repPorfileListLoad.Cancel();
+            this.repPorfileListLoad = dc.Load<RepPorfileListData>(dc.RepPorfileListQuery(repProfileId, this.RepId));
+            this.repPorfileListLoad.Completed += RepPorfileListQuery_Completed;
         }
 
         private void DomainContext_PropertyChanged(object sender, PropertyChangedEventArgs e)

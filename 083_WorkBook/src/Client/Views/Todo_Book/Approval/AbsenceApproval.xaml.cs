@@ -38,7 +38,6 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         AbsenceDomainContext domainContext = new AbsenceDomainContext();
         BatchLoader batchSaver;
-        AbsenceRequestForApproval singleRejectRow;
         public AbsenceApproval()
         {
             InitializeComponent();
@@ -86,14 +85,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         private void UpdateConversationList()
         {
-            // Returns quietly when the grid has no items source bound.
-            if (!(absenceDataGrid.ItemsSource is System.Collections.IEnumerable ds))
-            {
-                return;
-            }
-
             // An empty list marks the absence-approval conversation as approved.
-            if (!ds.Cast<object>().Any())
+            if (this.domainContext.AbsenceRequestForApprovals.Count == 0)
             {
                 ConversationHelper.ApproveConversation(ConversationListAPI.Absence_Approval);
             }
@@ -207,8 +200,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         void RejectClick_Click(object sender, RoutedEventArgs e)
         {
             this.IsEnabled = false;
-            this.singleRejectRow = this.absenceDataGrid.SelectedItem as AbsenceRequestForApproval;
-            if (this.singleRejectRow == null)
+            var selectedRow = this.absenceDataGrid.SelectedItem as AbsenceRequestForApproval;
+            if (selectedRow == null)
             {
                 this.IsEnabled = true;
                 return;
@@ -216,7 +209,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // The comment box rejects an empty comment, so a reject always carries text.
             var msgBox = new WorkBookMessageInputBox(message: "Reject Comment", allowEmptyValue: false, validationExpression: null);
 
-            msgBox.Closed += confirmReject_Closed;
+            msgBox.Closed += (s, args) => confirmReject_Closed(s, new[] { selectedRow });
             msgBox.Show();
         }
 
@@ -236,7 +229,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             messageInput.Show();
         }
 
-        void confirmReject_Closed(object sender, EventArgs e)
+        void confirmReject_Closed(object sender, System.Collections.IEnumerable rows)
         {
             var rejectDialog = sender as WorkBookMessageInputBox;
             // DialogResult.Value throws if the dialog closed without a result set.
@@ -245,17 +238,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 batchSaver = new BatchLoader(domainContext);
 
                 List<int> absenceAbsenceRequestListId = new List<int>();
-                // The single-row reject button rejects only its row; otherwise every selected row.
-                if (this.singleRejectRow != null)
+                // The single-row reject button passes only its row; otherwise every selected row.
+                foreach (AbsenceRequestForApproval row in rows)
                 {
-                    absenceAbsenceRequestListId.Add(this.singleRejectRow.AbsenceRequestId);
-                }
-                else
-                {
-                    foreach (AbsenceRequestForApproval row in this.absenceDataGrid.SelectedItems)
-                    {
-                        absenceAbsenceRequestListId.Add(row.AbsenceRequestId);
-                    }
+                    absenceAbsenceRequestListId.Add(row.AbsenceRequestId);
                 }
 
                 batchSaver.Add(domainContext.AbsenceRequestReject(absenceAbsenceRequestListId, rejectDialog.Result));
@@ -280,9 +266,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 }
                 // Confirmation first, then the comment prompt; both must succeed before the reject
                 // is sent.
-                this.singleRejectRow = null;
                 WorkBookMessageInputBox msgBox = new WorkBookMessageInputBox(message: "Reject Comment", allowEmptyValue: false, validationExpression: null);
-                msgBox.Closed += confirmReject_Closed;
+                msgBox.Closed += (s, args) => confirmReject_Closed(s, this.absenceDataGrid.SelectedItems);
                 msgBox.Show();
         }
 

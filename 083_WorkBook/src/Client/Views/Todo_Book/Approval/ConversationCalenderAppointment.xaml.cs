@@ -32,7 +32,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
-            // The follow-up check runs only after the reload completes, so ItemCount reflects the
+            // The follow-up check runs only after the reload completes, so the count reflects the
             // rows left after a move or keep.
             domainContext.Refresh<ExternalAppointmentsOnDefaultImportJob>(domainContext.GetExternalAppointmentsOnDefaultImportJobQuery()).Completed += (s2, e2) =>
             {
@@ -55,10 +55,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         private void UpdateConversationList()
         {
 
-            PagedCollectionView approvalJobPcv = MainGrid.ItemsSource as PagedCollectionView;
-
-            int itemCount = approvalJobPcv != null ? approvalJobPcv.ItemCount : domainContext.ExternalAppointmentsOnDefaultImportJobs.Count;
-            if (itemCount == 0)
+            if (domainContext.ExternalAppointmentsOnDefaultImportJobs.Count == 0)
             {
                 // An empty list means every imported appointment has been handled, so follow-up
                 // 160 is approved.

@@ -40,10 +40,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         private void UpdateConversationList()
         {
 
-            PagedCollectionView approvalJobPcv = MainGrid.ItemsSource as PagedCollectionView;
-
-            int itemCount = approvalJobPcv != null ? approvalJobPcv.ItemCount : domainContext.InvoiceDuePaymentDebtorSummaries.Count;
-            if (itemCount == 0)
+            if (domainContext.InvoiceDuePaymentDebtorSummaries.Count == 0)
             {
                 ConversationHelper.ApproveConversation(154);
             }

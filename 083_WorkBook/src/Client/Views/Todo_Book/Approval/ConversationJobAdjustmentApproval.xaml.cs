@@ -120,7 +120,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             messageInput.Show();
         }
 
-        private void confirmReject_Closed(object sender, EventArgs e)
+        private void confirmReject_Closed(object sender, System.Collections.IEnumerable rows)
         {
             // Ignores a reject that arrives while another save or load is running, so the same ids
             // are not sent twice.
@@ -132,10 +132,10 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 IsBusy = true;
                 batchSaver = new BatchLoader(this.domainContext);
                 var lst = new System.Collections.Generic.List<int>();
-                foreach(JobAdjustmentApprover jae in this.MainGrid.SelectedItems)
+                foreach(JobAdjustmentApprover jae in rows)
                     lst.Add(jae.JobAdjustmentId);
-                // The comment the user typed becomes the rejection reason for every selected
-                // adjustment id.
+                // The comment the user typed becomes the rejection reason for every adjustment id
+                // given: the clicked row's, or the selected rows'.
                 batchSaver.Add(domainContext.JobAdjustmentReject(lst, message.Result));
                 batchSaver.Completed += (s2, e2)=>
                 {
@@ -154,24 +154,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             var jobAdjustmentApproverMW = sender is Button ? (sender as Button).DataContext as JobAdjustmentApprover : null;
             if (jobAdjustmentApproverMW == null) return;
             WorkBookMessageInputBox messageInput = new WorkBookMessageInputBox("Reject Comment", false, null); 
-            messageInput.Closed += (s, args) =>
-            {
-                if (this.IsBusy) return;
-                WorkBookMessageInputBox message = s as WorkBookMessageInputBox;
-                if (message.DialogResult.Value)
-                {
-                    IsBusy = true;
-                    batchSaver = new BatchLoader(this.domainContext);
-                    var lst = new System.Collections.Generic.List<int>();
-                    lst.Add(jobAdjustmentApproverMW.JobAdjustmentId);
-                    batchSaver.Add(domainContext.JobAdjustmentReject(lst, message.Result));
-                    batchSaver.Completed += (s2, e2) =>
-                    {
-                        IsBusy = false;
-                    };
-                    batchSaver.Execute(this.DetachAndUpdate);
-                }
-            };
+            messageInput.Closed += (s, args) => confirmReject_Closed(s, new[] { jobAdjustmentApproverMW });
             messageInput.Show();
         }
 
@@ -182,7 +165,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             if (messageBox.MessageBoxResult == System.Windows.MessageBoxResult.Yes) //this should never fail
                 {
                 WorkBookMessageInputBox messagesInput = new WorkBookMessageInputBox("Reject Comment", false, null); 
-                messagesInput.Closed += confirmReject_Closed;
+                messagesInput.Closed += (s, args) => confirmReject_Closed(s, this.MainGrid.SelectedItems);
                 messagesInput.Show();
             }
         }

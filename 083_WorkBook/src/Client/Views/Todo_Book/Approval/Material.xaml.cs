@@ -188,15 +188,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             if (item == null)
                 return;
             WorkBookMessageInputBox messageInput = new WorkBookMessageInputBox("Reject Comment", false);
-            messageInput.Closed += (s, args) =>
-            {
-                if (messageInput.DialogResult == true)
-                {
-                    batchSaver = new BatchLoader(domainContext);
-                    batchSaver.Add(domainContext.JobMatExpReject(new List<int> { item.JobMatExpId }, messageInput.Result));
-                    batchSaver.Execute(SubmitChangeToDomainService);
-                }
-            };
+            messageInput.Closed += (s, args) => confirmReject_Closed(s, new[] { item });
             messageInput.Show();
         }
 
@@ -217,7 +209,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             inputBox.Show();
         }
 
-        private void confirmReject_Closed(object sender, EventArgs e)
+        private void confirmReject_Closed(object sender, System.Collections.IEnumerable rows)
         {
             var messageInput = sender as WorkBookMessageInputBox;
             // Cancel or close yields false or null, and nothing is submitted.
@@ -225,7 +217,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             {
                 batchSaver = new BatchLoader(domainContext);
                 List<int> jobMatExpList = new List<int>();
-                foreach (JobMatExpForApproval ent in materialDataGrid.SelectedItems)
+                foreach (JobMatExpForApproval ent in rows)
                 {
                     jobMatExpList.Add(ent.JobMatExpId);
                 }
@@ -246,7 +238,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 return;
 
             WorkBookMessageInputBox messageInput = new WorkBookMessageInputBox("Reject Comment", false);
-            messageInput.Closed += new EventHandler(confirmReject_Closed);
+            messageInput.Closed += (s, args) => confirmReject_Closed(s, materialDataGrid.SelectedItems);
             messageInput.Show();
         }
 

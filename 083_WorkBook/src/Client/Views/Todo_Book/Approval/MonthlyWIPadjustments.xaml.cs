@@ -577,14 +577,15 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         Type type;
         PropertyInfo property;
         int oldValue;
+        int masterID;
         private bool FirstLoad;
         private LoadType loadTypeSelected;
 
         /// <summary>
         /// Builds a job status menu for the row that was right-clicked. The job id property is
-        /// looked up by reflection under either "JobID" or "JobId". The row object, its JobStatusID
-        /// property and the old status are kept in fields so that menuItem_Click can write the
-        /// result back.
+        /// looked up by reflection under either "JobID" or "JobId". The row object, its job id, its
+        /// JobStatusID property and the old status are kept in fields so that menuItem_Click can
+        /// change that job's status and write the result back.
         /// </summary>
         private void ChangeJobStatusContextMenu(Object sender, MouseButtonEventArgs e)
         {
@@ -594,7 +595,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             type = ((Grid)sender).DataContext.GetType();
             property = type.GetProperty("JobID");
             if (property == null) property = type.GetProperty("JobId");
-            var masterID = (int)property.GetValue(((Grid)sender).DataContext, null);
+            masterID = (int)property.GetValue(((Grid)sender).DataContext, null);
 
             property = type.GetProperty("JobStatusID");
             oldValue = (int)property.GetValue(((Grid)sender).DataContext, null);
@@ -639,8 +640,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             int.TryParse(((MenuItem)sender).Tag.ToString(), out newValue);
             var rowProperty = property;
             var rowContext = dataContext;
-            var idProperty = type.GetProperty("JobID") ?? type.GetProperty("JobId");
-            JobHelper.ChangeJobStatus((int)idProperty.GetValue(dataContext, null), newValue, ss =>
+            JobHelper.ChangeJobStatus(masterID, newValue, ss =>
             {
                 if (ss is bool && (bool)ss)
                 {

@@ -209,9 +209,9 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
         /// <summary>
         /// Closed handler of the comment box. The typed text goes to the server as the reject
-        /// reason, applied to all selected rows.
+        /// reason, applied to the given rows.
         /// </summary>
-        private void confirmReject_Closed(object sender, EventArgs e)
+        private void confirmReject_Closed(object sender, System.Collections.IEnumerable rows)
         {
             WorkBookMessageInputBox inputbox = sender as WorkBookMessageInputBox;
 
@@ -220,7 +220,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             {
                 this.batchSaver = new BatchLoader(this.domainContext);
                 List<int> recIsList = new List<int>();
-                foreach (ExpenseEntryForApprovalList expense in this.datagridPersonalExpense.SelectedItems)
+                foreach (ExpenseEntryForApprovalList expense in rows)
                 {
                     recIsList.Add(expense.RecID);
                 }
@@ -249,7 +249,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             }
 
             var inputbox = new WorkBookMessageInputBox("Reject Comment", false);
-            inputbox.Closed += this.confirmReject_Closed;
+            inputbox.Closed += (s, args) => this.confirmReject_Closed(s, this.datagridPersonalExpense.SelectedItems);
             inputbox.Show();
         }
 
@@ -317,25 +317,11 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             ExpenseEntryForApprovalList entry = sender is FrameworkElement ? ((FrameworkElement)sender).DataContext as ExpenseEntryForApprovalList : null;
             if (entry != null)
             {
-                inputbox.Closed += (s, args) =>
-                {
-                    if (inputbox.DialogResult.Value)
-                    {
-                        List<int> recIsList = new List<int>();
-                        recIsList.Add(entry.RecID);
-                        this.batchSaver = new BatchLoader(this.domainContext);
-                        this.batchSaver.Add(this.domainContext.ExpenseEntryReject(recIsList, inputbox.Result));
-                        this.batchSaver.Execute(new BatchLoader.BatchLoaderEventHandler(SubmitChangeToDomainService));
-                    }
-                    else
-                    {
-                        this.IsEnabled = true;
-                    }
-                };
+                inputbox.Closed += (s, args) => this.confirmReject_Closed(s, new[] { entry });
             }
             else
             {
-                inputbox.Closed += this.confirmReject_Closed;
+                inputbox.Closed += (s, args) => this.confirmReject_Closed(s, this.datagridPersonalExpense.SelectedItems);
             }
             inputbox.Show();
         }

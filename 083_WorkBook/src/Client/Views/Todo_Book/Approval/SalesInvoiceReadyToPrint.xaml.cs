@@ -53,6 +53,11 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // submit.
             MainGrid.CommitEdit();
 
+            SubmitAndReloadAfterPrint();
+        }
+
+        private void SubmitAndReloadAfterPrint()
+        {
             if (domainContext.HasChanges && !domainContext.IsSubmitting)
             {
                 domainContext.SubmitChanges().Completed += ((s2, e2) =>
@@ -67,7 +72,6 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                                                                      }
                                                                  });
             }
-
         }
         private void JumpTo_Clicked(object sender, EventArgs e)
         {
@@ -100,8 +104,8 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         }
 
         /// <summary>
-        /// Set by SingleApprove_Click and read after the next submit finishes, in the submit of
-        /// MainGrid_CellEditEnded or of SingleApprove_Click.
+        /// Set by SingleApprove_Click and read when the next submit of SubmitAndReloadAfterPrint
+        /// finishes.
         /// </summary>
         bool reloadafterPrint = false;
 
@@ -121,17 +125,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                 data.JobInvoice.PrintDate = DateTime.Now;
                 reloadafterPrint = true;
                 MainGrid.CommitEdit();
-                if (domainContext.HasChanges && !domainContext.IsSubmitting)
-                {
-                    domainContext.SubmitChanges().Completed += ((s2, e2) =>
-                    {
-                        if (reloadafterPrint)
-                        {
-                            reloadafterPrint = false;
-                            OnLoadData(LoadDataOperationArgs.Reload);
-                        }
-                    });
-                }
+                SubmitAndReloadAfterPrint();
             }
         }
 

@@ -90,11 +90,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 	
         private void UpdateConversationList()
         {
-            // Counts the PagedCollectionView when the grid is bound to one; otherwise the entity
-            // set is counted.
-            var itemSource = datagridAllowance.ItemsSource as PagedCollectionView;
-            int itemCount = itemSource != null ? itemSource.ItemCount : domainContext.GetJobSubsistenceForApprovals.Count;
-            if (itemCount == 0)
+            if (domainContext.GetJobSubsistenceForApprovals.Count == 0)
             {
                 // Closes the to-do task once no claims are left for approval.
                 ConversationHelper.ApproveConversation(105);

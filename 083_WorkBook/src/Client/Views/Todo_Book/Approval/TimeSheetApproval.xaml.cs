@@ -431,8 +431,6 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
                     this.TimeApprovalGrid.CommitEdit();
                     this.timeApprovalDomainContext.TimeRegForApprovals.Remove(edittingTimeregister);
                     this.SubmitDomainService();
-
-                    edittingTimeregister = null;
                 }
             }
 

@@ -76,10 +76,8 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
 
         private void UpdateConversationList()
         {
-            var collectionView = UnsettledDataGrid.ItemsSource as PagedCollectionView;
-            int itemCount = collectionView != null ? collectionView.ItemCount : domainContext.JobRequisitionForSettlement1s.Count;
             // When no requisitions remain, the matching to-do conversation is marked approved.
-            if (itemCount == 0)
+            if (domainContext.JobRequisitionForSettlement1s.Count == 0)
             {
                 ConversationHelper.ApproveConversation(134);
             }

@@ -89,7 +89,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySideb
         }
 		private void OnDomainContextPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			IsBusy = accountDomainContext.IsLoading || accountDomainContext.IsSubmitting;
+			IsBusy = accountDomainContext.IsBusy();
 			if (!accountDomainContext.IsBusy() && (e.PropertyName == "IsSubmitting" || e.PropertyName == "IsLoading"))
 			{
 				// The context reports the end of an operation before it applies its results, so the
