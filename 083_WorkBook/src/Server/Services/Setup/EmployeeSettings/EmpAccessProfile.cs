@@ -218,9 +218,9 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
         /// </returns>
         public override string ToString()
         {
-            // A null Title makes this throw rather than return an empty string, even though Title
-            // is marked Required.
-            return this.Title.ToString();
+            // A null Title returns an empty string, since a new profile may not have a title yet
+            // even though Title is marked Required.
+            return this.Title ?? string.Empty;
         }
     }
 }
