@@ -219,11 +219,12 @@ namespace WorkBook.Server.Services.Setup {
         }
 
         /// <summary>
-        /// Inactive budgets show their title in brackets, e.g. "(Plan) (3)" for year index 3; this
-        /// throws when the FinYear is not loaded.
+        /// Inactive budgets show their title in brackets, e.g. "(Plan) (3)" for year index 3; the
+        /// year part is left off when the FinYear is not loaded.
         /// </summary>
         public override string ToString() {
-            return (IsActive? Title : "(" + Title + ")") + " (" + FinYear.FinYearIdx + ")";
+            FinYear year = FinYear;
+            return (IsActive? Title : "(" + Title + ")") + (year != null ? " (" + year.FinYearIdx + ")" : "");
         }
     }
 }
