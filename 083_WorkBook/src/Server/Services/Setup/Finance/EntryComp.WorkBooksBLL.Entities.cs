@@ -15,6 +15,7 @@ namespace WorkBook.Server.Services.Setup.Finance
 
         public EntryComp()
         {
+            this.OnCreated();
         }
 
         #region Extensibility Method Definitions
