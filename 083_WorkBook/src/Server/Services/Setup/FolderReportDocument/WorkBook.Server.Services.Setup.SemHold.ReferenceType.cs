@@ -120,7 +120,7 @@ namespace WorkBook.Server.Services.Setup.FolderReportDocument
         /// <returns>A string representation of this 'ReferenceType'.</returns>
         public override string ToString()
         {
-            return this.Name.ToString();
+            return this.Name ?? string.Empty;
         }
     }
 }
