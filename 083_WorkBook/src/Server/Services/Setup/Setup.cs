@@ -1040,7 +1040,7 @@ namespace WorkBook.Server.Services.Setup {
         /// </summary>
         public override string ToString()
         {
-            return CategoryName.ToString();
+            return CategoryName ?? string.Empty;
         }
     }
 }
