@@ -923,9 +923,9 @@ namespace WorkBook.Server.Services.Setup.Ticket
 
         public override string ToString()
         {
-            // IconName is Required only at validation, so a new icon with no name yet makes this
-            // call throw on a null reference.
-            return IconName.ToString();
+            // IconName is Required only at validation, so a new icon with no name yet returns
+            // null here.
+            return IconName;
         }
         #endregion
 
@@ -969,8 +969,8 @@ namespace WorkBook.Server.Services.Setup.Ticket
         }
 
         /// <summary>
-        /// This value is required and capped at 128 characters. ToString relies on it being
-        /// non-null.
+        /// This value is required and capped at 128 characters. ToString returns it as is, so
+        /// it may be null.
         /// </summary>
         private string _iconName;
 
