@@ -143,9 +143,9 @@ namespace WorkBook.Server.Services.Setup.Ticket
         }
         public override string ToString()
         {
-            // Throws NullReferenceException while TicketStatusName is null, as on a newly
+            // Returns an empty string while TicketStatusName is null, as on a newly
             // constructed status.
-            return this.TicketStatusName.ToString();
+            return this.TicketStatusName ?? string.Empty;
         }
     }
 }
