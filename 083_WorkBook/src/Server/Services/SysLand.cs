@@ -23,9 +23,9 @@ namespace WorkBook.Server.Services
 
         public override string ToString() 
         {
-        // LandeNavn is Required, but it is null until set. While it is null this throws
-        // NullReferenceException.
-        return LandeNavn.ToString();
+        // LandeNavn is Required, but it is null until set. While it is null this returns
+        // an empty string.
+        return LandeNavn ?? string.Empty;
         }
         #region Extensibility Method Definitions
 
