@@ -111,11 +111,11 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement {
         }
 
         /// <summary>
-        /// This throws when CompName is null, which can happen before the value is set despite the
-        /// Required rule.
+        /// CompName can be null before the value is set despite the
+        /// Required rule; an empty string is returned then.
         /// </summary>
         public override string ToString() {
-            return this.CompName.ToString();
+            return this.CompName ?? string.Empty;
         }
     }
 }
