@@ -131,9 +131,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         /// <returns>A System.String representation of this instance.</returns>
         public override string ToString()
         {
-            // Throws NullReferenceException when ResourceName is null, which can happen on a new
+            // Returns an empty string when ResourceName is null, which can happen on a new
             // entity before Required validation has run.
-            return this.ResourceName.ToString();
+            return this.ResourceName ?? string.Empty;
         }
     }
 }
