@@ -121,11 +121,11 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         }
 
         /// <summary>
-        /// Throws when Prostatus is null, which the Required check allows until validation runs.
+        /// Returns an empty string when Prostatus is null, which the Required check allows until validation runs.
         /// </summary>
         public override string ToString()
         {
-            return this.Prostatus.ToString();
+            return this.Prostatus ?? string.Empty;
         }
     }
 }
