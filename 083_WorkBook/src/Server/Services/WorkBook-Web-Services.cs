@@ -244,7 +244,7 @@ namespace WorkBook.Server.Services {
         
         public override string ToString() {
             // This is the display text used when the entity is shown, for example in a list.
-            return this.CountyName.ToString();
+            return (this.CountyName ?? string.Empty);
         }
     }
     
