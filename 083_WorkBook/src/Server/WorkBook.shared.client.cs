@@ -987,9 +987,9 @@ namespace WorkBook.Server.Services {
         }
         
         public override string ToString() {
-            // The display text is BusinessName. The ToString call on it adds nothing beyond
-            // reading the name.
-            return this.BusinessName.ToString();
+            // The display text is BusinessName as it stands. A name not yet set shows as no
+            // text.
+            return this.BusinessName;
         }
     }
 }
