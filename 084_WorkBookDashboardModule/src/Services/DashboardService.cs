@@ -102,6 +102,8 @@ namespace WorkBook.Dashboard.Module.Services
             }
 
             WidgetVisualization widget = await Db.SingleAsync<WidgetVisualization>(q);
+            if (widget == null)
+                return null;
           
             switch (UserSession.UserAccountType)
             {
@@ -311,7 +313,7 @@ namespace WorkBook.Dashboard.Module.Services
         {
             var dashboard = await Db.SingleByIdAsync<Dashboard>(request.Id);
 
-            if (dashboard == null)
+            if (dashboard == null || !(await GetUsersForDashboard(request.Id)).Any(x => x.Id == UserSession.UserId || x.ReferenceType == (int)UserReferenceType.Public))
                 throw new WorkBookMessageException("Dashboard not found or you don't have access to delete it");
 
             var widgets = await Db.SelectAsync<DashboardWidget>(x => x.DashboardId == request.Id);
@@ -483,8 +485,8 @@ namespace WorkBook.Dashboard.Module.Services
 
         public async Task<List<DashboardWidget>> Get(DashboardWidgetsRequest request)
         {
-            var dashboardUsers = await GetUsersForDashboard(request.Id, null, UserSession.UserId);
-            if (dashboardUsers.Count == 0)
+            var dashboardUsers = await GetUsersForDashboard(request.Id);
+            if (!dashboardUsers.Any(x => x.Id == UserSession.UserId || x.ReferenceType == (int)UserReferenceType.Public))
                 return new List<DashboardWidget>();
 
             var q = Db.From<DashboardWidget>();
@@ -614,6 +616,19 @@ namespace WorkBook.Dashboard.Module.Services
                 request.ResourceId = UserSession.UserId;
                 request.Id = (int)(await Db.InsertAsync(request, true));
                 request.DashboardWidgetParameters = request.DashboardWidgetParameters ?? new List<DashboardWidgetParameter>();
+                for (int i = 0; i < request.DashboardWidgetParameters.Count; i++)
+                {
+                    var wp = request.DashboardWidgetParameters[i];
+                    if (wp.DashboardParameterData != null)
+                        request.DashboardWidgetParameters[i] = await Put(new InsertDashboardWidgetParameterRequest()
+                        {
+                            Id = request.Id,
+                            Value = wp.DashboardParameterData.Value,
+                            Name = wp.Label,
+                            Type = wp.DataType,
+                            Setting = wp.Setting
+                        });
+                }
 
 
                 SendToUser(UserSession.UserId, SignalMessageEnum.DashboardWidgetUpdated.ToString(), new
@@ -649,24 +664,27 @@ namespace WorkBook.Dashboard.Module.Services
                     po.Original.CoordinateY == x.CoordinateY);
 
                 request.Patch["Id"] = widget.Id.ToString();
-                await this.PatchObject<DashboardWidget>(_userSessionProvider, request.Patch);
+                request.Patch["DashboardId"] = dashboard.Id.ToString();
+                po = await this.PatchObject<DashboardWidget>(_userSessionProvider, request.Patch);
 
             }
 
             if (po.Changed(x => x.SortIndex))
             {
-                await Db.ExecuteNonQueryAsync("UPDATE DashboardDetail SET SortIndex = SortIndex - 1 WHERE SortIndex <= @NewIndex AND SortIndex > @OldIndex AND SortIndex IS NOT NULL AND DashboardDetailId <> @Id", new
+                await Db.ExecuteNonQueryAsync("UPDATE DashboardDetail SET SortIndex = SortIndex - 1 WHERE SortIndex <= @NewIndex AND SortIndex > @OldIndex AND SortIndex IS NOT NULL AND DashboardDetailId <> @Id AND DashboadId = @DashboardId", new
                 {
                     NewIndex = po.Current.SortIndex,
                     OldIndex = po.Original.SortIndex,
-                    po.Current.Id
+                    po.Current.Id,
+                    po.Current.DashboardId
                 });
 
-                await Db.ExecuteNonQueryAsync("UPDATE DashboardDetail SET SortIndex = SortIndex + 1 WHERE SortIndex >= @NewIndex AND SortIndex < @OldIndex AND SortIndex IS NOT NULL AND DashboardDetailId <> @Id", new
+                await Db.ExecuteNonQueryAsync("UPDATE DashboardDetail SET SortIndex = SortIndex + 1 WHERE SortIndex >= @NewIndex AND SortIndex < @OldIndex AND SortIndex IS NOT NULL AND DashboardDetailId <> @Id AND DashboadId = @DashboardId", new
                 {
                     NewIndex = po.Current.SortIndex,
                     OldIndex = po.Original.SortIndex,
-                    po.Current.Id
+                    po.Current.Id,
+                    po.Current.DashboardId
                 });
             }
 
@@ -1069,6 +1087,8 @@ namespace WorkBook.Dashboard.Module.Services
 
         public async Task<DashboardAccess> Put(DashboardAccess request)
         {
+            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == request.DashboardId && x.ResourceId == UserSession.UserId))
+                throw new WorkBookMessageException("You do not have access to this dashboard");
             var dashboardAccess = await SetDashboardAccess(request);
             var users = await GetUsersForDashboard(request.DashboardId, request.ReferenceType);
             foreach (var user in users)
@@ -1111,6 +1131,8 @@ namespace WorkBook.Dashboard.Module.Services
             {
                 return false;
             }
+            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == dbAccss.DashboardId && x.ResourceId == UserSession.UserId))
+                throw new WorkBookMessageException("You do not have access to this dashboard");
             var dashboard = await Get(new DashboardRequest { Id = dbAccss.DashboardId });
 
             var dashboardAccess = await Get(new DashboardUserAccessesRequest { Id = dbAccss.DashboardId });
@@ -1153,6 +1175,9 @@ namespace WorkBook.Dashboard.Module.Services
             }
 
             var po = await this.PatchObject<DashboardAccess>(_userSessionProvider, request.Patch);
+            foreach (var dashboardId in new[] { po.Original.DashboardId, po.Current.DashboardId })
+                if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == dashboardId && x.ResourceId == UserSession.UserId))
+                    throw new WorkBookMessageException("You do not have access to this dashboard");
 
             await po.Execute();
             var users = await GetUsersForDashboard(po.Current.DashboardId, po.Current.ReferenceType);
