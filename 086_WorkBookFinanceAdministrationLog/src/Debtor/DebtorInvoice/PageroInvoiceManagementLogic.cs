@@ -162,7 +162,10 @@ public class PageroInvoiceManagementLogic : IPageroInvoiceManagementLogic
         using (var pageroClient = await _pageroClientFactory.Create(_pageroAuthenticationLogic, _messageProvider, _applicationSettings, _configurationFromDb))
         {
             // This call comes before any invoice is posted.
-            pageroClient.HasAccessToCompany(companyId);
+            if (!pageroClient.HasAccessToCompany(companyId))
+            {
+                throw new UnauthorizedAccessException();
+            }
 
             foreach (var item in generatedUblInvoices)
             {
