@@ -215,7 +215,7 @@ public class FinanceAccountSubType : IIdentifier
 
     public FinanceAccountSubType Copy()
     {
-        return new FinanceAccountSubType(Id, CompanyId, IsPredefined, Name, ParentAccountType, _companyRepository);
+        return new FinanceAccountSubType(Id, CompanyId, IsPredefined, Name, ParentAccountType, EnumValue, _companyRepository);
     }
 
     /// <summary>
