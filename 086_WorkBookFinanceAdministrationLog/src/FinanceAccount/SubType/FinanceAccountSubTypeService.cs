@@ -211,6 +211,11 @@ public class FinanceAccountSubTypeService
 
         var originalSubType = originalSubTypeResult.Value;
 
+        if (originalSubType == null)
+        {
+            return Result.Error<FinanceAccountSubType>("The finance account sub-type was not found.");
+        }
+
         // The settings check is on the stored company, not one taken from the command, so a
         // command cannot redirect the update to another company.
         await _settingsAccessChecker.CheckAccessToSettings(originalSubType.ConvertToState().CompanyId);
