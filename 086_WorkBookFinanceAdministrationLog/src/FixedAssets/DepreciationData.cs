@@ -265,7 +265,7 @@ public record DepreciationData
     }
     
     /// <summary>
-    /// Rebases the history on the last revaluation. Cost up to that period becomes the initial
+    /// Rebases the history on the last revaluation. Book value up to that period becomes the initial
     /// value, the life is shortened and later periods are renumbered from 1. Example: life 60 with
     /// a revaluation in 24 gives life 36, and period 25 becomes 1. Entries in the cutoff period
     /// itself are dropped. A revaluation in or after the final month of life gives 0 months, which
@@ -280,7 +280,7 @@ public record DepreciationData
         }
         
         var cutoffPeriod = lastRevaluationPeriod.Value;
-        var newInitialValue = AssetCostToMonth(cutoffPeriod);
+        var newInitialValue = AssetCostToMonth(cutoffPeriod) - AccumulatedDepreciation(cutoffPeriod);
         var newUsefulLifeMonths = Math.Max(UsefulLifeMonths - cutoffPeriod, 0);
         var newHistory = History
             .Where(h => h.Period > cutoffPeriod)
