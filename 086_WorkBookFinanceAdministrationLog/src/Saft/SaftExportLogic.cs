@@ -286,8 +286,7 @@ namespace WorkBook.FinanceAdministration.Logic.Saft
         }
 
         /// <summary>
-        /// When companyResource is null, its members are read without a null check, so a null
-        /// resource throws instead of being reported as missing.
+        /// When companyResource is null, its required fields are reported as missing.
         /// </summary>
         private static AddressStructure CreateAddressStructure(ResourceCommonDTO? companyResource,
                                                                CountryModel? country,
@@ -296,21 +295,21 @@ namespace WorkBook.FinanceAdministration.Logic.Saft
             return new AddressStructure
             {
                 // Street name is address line 1
-                StreetName = rv.Required(companyResource.Address1.Map(SaftType.SAFmiddle2textType), MissingField.CompanyStreetName),
+                StreetName = rv.Required(companyResource?.Address1.Map(SaftType.SAFmiddle2textType), MissingField.CompanyStreetName),
 
                 // House number is not applicable in DK
                 Number = string.Empty.Map(SaftType.SAFshorttextType),
 
                 // Additional address info / second address line
-                AdditionalAddressDetail = string.IsNullOrEmpty(companyResource.Address2)
+                AdditionalAddressDetail = string.IsNullOrEmpty(companyResource?.Address2)
                                               ? null
-                                              : companyResource.Address2.Map(SaftType.SAFmiddle2textType),
+                                              : companyResource!.Address2.Map(SaftType.SAFmiddle2textType),
 
                 // City
-                City = rv.Required(companyResource.City.Map(SaftType.SAFmiddle1textType), MissingField.CompanyCity),
+                City = rv.Required(companyResource?.City.Map(SaftType.SAFmiddle1textType), MissingField.CompanyCity),
 
                 // Postal code is applicable in DK
-                PostalCode = rv.Required(companyResource.PostCode.Map(SaftType.SAFshorttextType), MissingField.CompanyPostalCode),
+                PostalCode = rv.Required(companyResource?.PostCode.Map(SaftType.SAFshorttextType), MissingField.CompanyPostalCode),
 
                 // Country ISO 3166-1 alpha 2 country code (Denmark: DK)
                 Country = rv.Required(GetIso2Code(country).Map(SaftType.ISOCountryCode), MissingField.CompanyCountry)
@@ -344,11 +343,11 @@ namespace WorkBook.FinanceAdministration.Logic.Saft
                     LastName = rv.Required(contact?.Name.Map(SaftType.SAFmiddle2textType), MissingField.ContactName)
                 },
 
-                Telephone = companyResource.Phone1.Map(SaftType.SAFshorttextType),
-                Fax = companyResource.Fax.Map(SaftType.SAFshorttextType),
-                Email = companyResource.Email.Map(SaftType.SAFmiddle2textType),
-                Website = companyResource.WebAddress.Map(SaftType.Url),
-                MobilePhone = companyResource.CellPhone.Map(SaftType.SAFshorttextType),
+                Telephone = companyResource?.Phone1.Map(SaftType.SAFshorttextType),
+                Fax = companyResource?.Fax.Map(SaftType.SAFshorttextType),
+                Email = companyResource?.Email.Map(SaftType.SAFmiddle2textType),
+                Website = companyResource?.WebAddress.Map(SaftType.Url),
+                MobilePhone = companyResource?.CellPhone.Map(SaftType.SAFshorttextType),
             };
         }
 
