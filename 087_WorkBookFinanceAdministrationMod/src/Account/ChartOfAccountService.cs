@@ -87,9 +87,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             var hideNullBalanceAccounts = request.HideNullAccounts != false ? 1 : 0;
             // HideNullAccounts is mapped to 1 when it is true or null and to 0 only when it is
             // explicitly false, so a request that leaves the flag out hides accounts with no
-            // balance. The dates are placed inside quotes as text, so they reach the table
-            // function in whatever format the runtime uses to render them.
-            q.CustomJoin($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate}', '{request.EndDate}', {hideNullBalanceAccounts}) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId");
+            // balance. The dates are placed inside quotes as text in an invariant ISO 8601 format,
+            // so the table function reads them the same way under any culture.
+            q.CustomJoin(FormattableString.Invariant($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate:yyyy-MM-dd'T'HH:mm:ss}', '{request.EndDate:yyyy-MM-dd'T'HH:mm:ss}', {hideNullBalanceAccounts}) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId"));
 
             // Only the translation with LCID 1033 is joined. An account with no row for that
             // language still comes back, just with no translated name.
@@ -132,7 +132,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             // HideNullAccounts is mapped here as in the single-account read: null or true becomes
             // 1, explicit false becomes 0.
             var hideNullBalanceAccounts = request.HideNullAccounts != false ? 1 : 0;
-            q.CustomJoin($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate}', '{request.EndDate}', {hideNullBalanceAccounts}) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId");
+            q.CustomJoin(FormattableString.Invariant($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate:yyyy-MM-dd'T'HH:mm:ss}', '{request.EndDate:yyyy-MM-dd'T'HH:mm:ss}', {hideNullBalanceAccounts}) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId"));
 
             q.LeftJoin<FinanceAccountLanguage>((x, y) => x.Id == y.AccountId && y.LCID == 1033);
 
@@ -553,7 +553,7 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
 
             // The last argument is fixed at 0, so every account of the company is returned
             // whatever HideNullAccounts says. No order is applied.
-            q.CustomJoin($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate}', '{request.EndDate}', 0) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId");
+            q.CustomJoin(FormattableString.Invariant($"LEFT JOIN [GetFinAccountBalance]({UserSession.UserId}, {request.CompanyId}, '{request.FromDate:yyyy-MM-dd'T'HH:mm:ss}', '{request.EndDate:yyyy-MM-dd'T'HH:mm:ss}', 0) as GetFinAccountBalance on GetFinAccountBalance.AccId = FinAccount.AccId"));
             q.LeftJoin<FinanceAccountLanguage>((x, y) => x.Id == y.AccountId && y.LCID == 1033);
             q.Where(x => x.CompanyId == request.CompanyId);
 
