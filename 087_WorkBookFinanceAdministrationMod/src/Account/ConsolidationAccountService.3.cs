@@ -31,7 +31,7 @@ public partial class ConsolidationAccountService : WorkBookService
     {
         await CheckAccessToFinance([request.CompanyId, request.OperatingCompanyId], true);
 
-        var q = Db.From<ConsolidationJournal>().Where(x => x.CompanyId == request.CompanyId);
+        var q = Db.From<ConsolidationJournal>().Where(x => x.CompanyId == request.CompanyId && x.OperatingCompanyId == request.OperatingCompanyId);
 
         return await Db.SelectAsync(q);
     }
@@ -74,6 +74,12 @@ public partial class ConsolidationAccountService : WorkBookService
         ConsolidationJournalPostingsRequest request)
     {
         await CheckAccessToFinance([request.CompanyId, request.OperatingCompanyId]);
+
+        var journal = await Db.SingleByIdAsync<ConsolidationJournal>(request.ConsolidationJournalId);
+        if (journal is null || journal.CompanyId != request.CompanyId || journal.OperatingCompanyId != request.OperatingCompanyId)
+        {
+            throw MessageException(MessageEnum.ConsolidationJournalNotFound);
+        }
 
         var q = Db.From<ConsolidationJournalPosting>().Where(x => x.ConsolidationJournalId == request.ConsolidationJournalId);
 
