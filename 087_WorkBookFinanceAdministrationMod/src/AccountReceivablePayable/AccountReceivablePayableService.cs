@@ -131,8 +131,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.AccountReceivablePayabl
         }
 
         /// <summary>
-        /// Returns the invoice ids that have at least one on-hold pay-when-paid ledger row among
-        /// the given ids. The status method treats these as not yet releasable.
+        /// Returns the invoice ids among the given ids whose on-hold pay-when-paid ledger rows are
+        /// linked to more than one job. The status method treats these as not yet releasable.
         /// </summary>
         public async Task<IEnumerable<int>> getInvoiceIdsWithMultipleJobsPayWhenPaid(IEnumerable<int> invoiceIds)
         {
@@ -141,6 +141,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.AccountReceivablePayabl
                 .Where(x => x.PaymentOnHold)
                 .WBIn(x => x.CreditorInvoiceId, invoiceIds)
                 .GroupBy(x => x.CreditorInvoiceId)
+                .Having<CreditorInvoiceDetail>(cid => Sql.CountDistinct(cid.JobId) > 1)
                 .Select(x => x.CreditorInvoiceId);
 
             return await Db.WBSelectAsync<AccountReceivableTransactions, int>(aprInvoiceQuery);
