@@ -123,12 +123,12 @@ namespace WorkBook.FinanceAdministration.Module.Services
                                 // commas inside SQL. An empty list never reaches this point,
                                 // because the enclosing block only runs when details were found.
                                 command.AddParameter("Ids", toDelete.Select(x => x.Id).ToArray());
-                                command.CommandText = "DELETE FROM BankReconciliationDetail WHERE Id IN (SELECT * FROM string_split(CAST(@Ids as nvarchar), ','))";
+                                command.CommandText = "DELETE FROM BankReconciliationDetail WHERE Id IN (SELECT * FROM string_split(CAST(@Ids as nvarchar(max)), ','))";
                                 await command.ExecuteNonQueryAsync();
                                 // Both statements below delete the same set of detail rows, so
                                 // when this second one runs, the first has already removed all of
                                 // them.
-                                command.CommandText = "DELETE FROM BankReconciliationDetail WHERE Id IN (SELECT * FROM string_split(CAST(@Ids as nvarchar), ','))";
+                                command.CommandText = "DELETE FROM BankReconciliationDetail WHERE Id IN (SELECT * FROM string_split(CAST(@Ids as nvarchar(max)), ','))";
                                 await command.ExecuteNonQueryAsync();
                             }
                         }
