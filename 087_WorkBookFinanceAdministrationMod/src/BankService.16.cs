@@ -65,8 +65,16 @@ public partial class BankService : WorkBookService
 				return true;
 		}
 
+		[EnforceAccessFilter(CompanyEmployeeAccess.FinanceAdministratorAccess |
+				CompanyEmployeeAccess.EconomyAccess)]
 		public async Task<ABRBankStatementImport> Put(ABRBankStatementImportUpdateBalanceRequest request)
 		{
+				var statementImport = await this.Db.SingleByIdAsync<ABRBankStatementImport>(request.Id);
+				if (statementImport != null)
+				{
+						await CheckAccessToFinance(statementImport.CompanyId);
+				}
+
 				var importDataRowsToUpdate = (await this.Db.SelectAsync(this.Db.From<ABRImportData>().
 								Where(x => x.ABRBankStatementImportId == request.Id)))
 								.OrderBy(x => x.TransactionDate)
@@ -120,10 +128,17 @@ public partial class BankService : WorkBookService
 		}
 
 
+		[EnforceAccessFilter(CompanyEmployeeAccess.FinanceAdministratorAccess |
+				CompanyEmployeeAccess.EconomyAccess)]
 		public async Task<FinancePosting> Post(BankReconciliationImportJournalizeSingleEntry request)
 		{
 				var abrBankStatementImport = await Db.SingleByIdAsync<ABRBankStatementImport>(request.Id);
+				await CheckAccessToFinance(abrBankStatementImport.CompanyId);
 				var abrImportData = await Db.SingleByIdAsync<ABRImportData>(request.ABRImportDataId);
+				if (abrImportData.ABRBankStatementImportId != request.Id)
+				{
+						throw new WorkBookServerException("Import data does not belong to the bank statement import");
+				}
 				var isUpdated = await new BankAdministrator(Db)
 						.UpdateBalancePositiveNegative(request.ABRImportDataId, request.Id);
 				var bank = await Get(new BankRequest { Id = abrImportData.BankId.Value });
@@ -135,11 +150,11 @@ public partial class BankService : WorkBookService
 				{
 						abrImportData.BankReconcileHeaderId = financePosting.Id;
 						abrImportData.BankReconcileHeaderBlankPageNumber = financePosting.PostNumber;
+						await Db.UpdateOnlyAsync(abrImportData, new (string, object)[] {
+										("BankReconcileHeaderId", financePosting.Id),
+										("BankReconcileHeaderBlankPageNumber",financePosting.PostNumber)
+						});
 				}
-				await Db.UpdateOnlyAsync(abrImportData, new (string, object)[] {
-								("BankReconcileHeaderId", financePosting.Id),
-								("BankReconcileHeaderBlankPageNumber",financePosting.PostNumber)
-				});
 				return financePosting;
 
 
