@@ -33,26 +33,26 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 if (po.Changed(x => x.Reconciled))
                 {
                     if (!po.Current.Reconciled.GetValueOrDefault())
-                        await Db.WBUpdateOnlyAsync(new BankReconciliation
+                        await Db.UpdateOnlyAsync(new BankReconciliation
                         {
                             ReconcileSubTotal = false,
                             ABR = false,
-                        }, x => new { x.ReconcileSubTotal, x.ABR });
+                        }, x => new { x.ReconcileSubTotal, x.ABR }, x => x.Id == po.Current.Id);
                     else
-                        await Db.WBUpdateOnlyAsync(new BankReconciliation
+                        await Db.UpdateOnlyAsync(new BankReconciliation
                         {
                             ABR = false,
-                        }, x => new { x.ABR });
+                        }, x => new { x.ABR }, x => x.Id == po.Current.Id);
                 }
                 if (po.Changed(x => x.ReconcileSubTotal))
                 {
                     po.Current.Reconciled = po.Current.ReconcileSubTotal;
-                    await Db.WBUpdateOnlyAsync(new BankReconciliation
+                    await Db.UpdateOnlyAsync(new BankReconciliation
                     {
                         Reconciled = po.Current.ReconcileSubTotal,
                         ReconcileSubTotal = po.Current.ReconcileSubTotal,
                         ABR = po.Current.ReconcileSubTotal
-                    }, x => new { x.Reconciled, x.ReconcileSubTotal, x.ABR });
+                    }, x => new { x.Reconciled, x.ReconcileSubTotal, x.ABR }, x => x.Id == po.Current.Id);
                 }
 
                 // Perform actual patch
