@@ -92,9 +92,9 @@ public class BankService : WorkBookService
         // A null request does nothing and raises no error.
         if (request != null)
         {
-            // Rows are filtered by their own Id against the statement Id, not by
-            // ABRBankStatementImportId, so at most one import line is read here.
-            var ABRImportDataRecorsToUpdate = await Db.SelectAsync(Db.From<ABRImportData>().Where(x => x.Id == request.Id));
+            // Rows are filtered by ABRBankStatementImportId, so every import line of the
+            // statement is read here.
+            var ABRImportDataRecorsToUpdate = await Db.SelectAsync(Db.From<ABRImportData>().Where(x => x.ABRBankStatementImportId == request.Id));
             decimal TotalBalance = request.BankStatementStartingBalance;
             foreach (var item in ABRImportDataRecorsToUpdate)
             {
