@@ -164,7 +164,7 @@ public class BankService : WorkBookService
 
         if ( request.Default
   &&
-  ! await Db.ExistsAsync( Db.From<Bank>().Where( x => x.Default && x.AccountId == request.AccountId && x.Id != request.Id ) ) )
+  await Db.ExistsAsync( Db.From<Bank>().Where( x => x.Default && x.AccountId == request.AccountId && x.Id != request.Id ) ) )
         {
             throw new WorkBookException( GetMessage( MessageEnum.WB_API_3004 ), MessageEnum.WB_API_3004 );
         }
@@ -275,16 +275,16 @@ public class BankService : WorkBookService
 
         await Db.WBUpdateOnlyAsync( new ABRImportData { BankReconcileHeaderId = null }, x => new { x.BankReconcileHeaderId }, importDataExpression );
 
-        SqlExpression<BankReconciliation> bankReconciliationExpression = Db.From<BankReconciliation>()
-                                                                           .Where( x => x.BankReconcileHeaderId == data.Id );
-
-        await Db.WBUpdateOnlyAsync( new BankReconciliation { BankReconcileHeaderId = null }, x => new { x.BankReconcileHeaderId }, bankReconciliationExpression );
-
         SqlExpression<BankReconciliation> abrExpression = Db.From<BankReconciliation>()
                                                             .Where( x => x.BankReconcileHeaderId == data.Id )
                                                             .And( x => x.Matched == false );
 
         await Db.WBUpdateOnlyAsync( new BankReconciliation { ABR = false }, x => new { x.ABR }, abrExpression );
+
+        SqlExpression<BankReconciliation> bankReconciliationExpression = Db.From<BankReconciliation>()
+                                                                           .Where( x => x.BankReconcileHeaderId == data.Id );
+
+        await Db.WBUpdateOnlyAsync( new BankReconciliation { BankReconcileHeaderId = null }, x => new { x.BankReconcileHeaderId }, bankReconciliationExpression );
 
         // The header row is deleted last, after the rows that referenced it have been updated.
         await Db.DeleteByIdAsync<BankReconciliationHeader>( request.Id );
