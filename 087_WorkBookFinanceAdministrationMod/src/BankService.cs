@@ -144,11 +144,11 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
             // Switching reconciliation on is allowed freely, but switching it off is blocked above
             // when reconciliation rows or statement imports exist.
-            if ((po.Changed(x => x.UseReconsiliation) && po.Current.UseReconsiliation) || (po.Changed(x => x.Active) && po.Current.Active))
+            if (po.Current.AccountId != null && ((po.Changed(x => x.UseReconsiliation) && po.Current.UseReconsiliation) || (po.Changed(x => x.Active) && po.Current.Active)))
             {
                 // Runs again when reconciliation or Active is switched on, even if the account is
                 // unchanged, so the account is rechecked under the new flags. AccountId is taken
-                // with .Value here, so this path assumes the bank has an account set.
+                // with .Value here, so this path runs only when the bank has an account set.
                 await this.ValidateBankLinkAccounts(po.Current.Id, po.Current.AccountId.Value, po.Current.Active, po.Current.UseReconsiliation);
             }
 
