@@ -169,7 +169,7 @@ public partial class CreditorService : WorkBookService
         {
             // The change is recorded as a change request before the posting-account flag is
             // cleared below.
-            await ResolveAsync(new FinancialPartnerChangeRequestRequest(po.Current.Id, FinancialPartnerAccountType.Creditor, po.Changed(x => x.IsPayableApproverOnly) ? PrivilegeEnum.PayableApproverOnlyTick : PrivilegeEnum.PayableApproverOnlyNoTick, po.Current.IsPayableApproverOnly.ToString() == true.ToString()&&po.Current.IsPostingAccountSupplier == false ? "Checked" : "Unchecked"), HttpMethods.Put);
+            await ResolveAsync(new FinancialPartnerChangeRequestRequest(po.Current.Id, FinancialPartnerAccountType.Creditor, po.Current.IsPayableApproverOnly is true ? PrivilegeEnum.PayableApproverOnlyTick : PrivilegeEnum.PayableApproverOnlyNoTick, po.Current.IsPayableApproverOnly.ToString() == true.ToString()&&po.Current.IsPostingAccountSupplier == false ? "Checked" : "Unchecked"), HttpMethods.Put);
         }
 
         // Approver-only and posting-account supplier are kept mutually exclusive: setting one
@@ -181,7 +181,7 @@ public partial class CreditorService : WorkBookService
 
         if (po.Changed(x => x.IsPostingAccountSupplier))
         {
-            await ResolveAsync(new FinancialPartnerChangeRequestRequest(po.Current.Id, FinancialPartnerAccountType.Creditor, po.Changed(x => x.IsPostingAccountSupplier) ? PrivilegeEnum.PostingAccountSupplierTick : PrivilegeEnum.PostingAccountSupplierNoTick, po.Current.IsPostingAccountSupplier.ToString()), HttpMethods.Put);
+            await ResolveAsync(new FinancialPartnerChangeRequestRequest(po.Current.Id, FinancialPartnerAccountType.Creditor, po.Current.IsPostingAccountSupplier is true ? PrivilegeEnum.PostingAccountSupplierTick : PrivilegeEnum.PostingAccountSupplierNoTick, po.Current.IsPostingAccountSupplier.ToString()), HttpMethods.Put);
         }
 
         if (po.Changed(x => x.IsPostingAccountSupplier) && po.Current.IsPostingAccountSupplier is true)
