@@ -47,8 +47,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 x.CompanyId
             });
             var paymentproposals = await Db.WBSelectAsync(paymentproposalsSql);
+            if(administrativeApproval)
+            {
+                await CheckAccessToFinance(paymentproposals.Select(x => x.CompanyId), true);
+            }
 
-            var checkNegativeConstraintSql = Db.From<FinancialPartnerPaymentProposal>().WBIn(x => x.AccountReceivablePayablePayId, paymentproposalIds);
+            var checkNegativeConstraintSql = Db.From<FinancialPartnerPaymentProposal>().WBIn(x => x.AccountReceivablePayablePayId, paymentproposals.Select(x => x.Id).ToList());
             var checkNegativeConstraintResult = await Db.WBSelectAsync(checkNegativeConstraintSql);
 
             var payMethodIds = checkNegativeConstraintResult.Where(x => x.PaymentMethodId.HasValue).Select(x => x.PaymentMethodId.Value);
@@ -71,10 +75,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // and the sum is zero or positive.
             if(errornousInvoices.Any() && paymentProposalSum >= 0)
                 throw new WorkBookMessageException($"{GetMessage(MessageEnum.Financeadministration_PaymentproposalNotifyTransfersNegativeConstraint)}{Environment.NewLine}{string.Join(", ", errornousInvoices)}", MessageEnum.Financeadministration_PaymentproposalNotifyTransfersNegativeConstraint);
-            if(administrativeApproval)
-            {
-                await CheckAccessToFinance(paymentproposals.Select(x => x.CompanyId), true);
-            }
 
             // An empty result is rejected as well, so ids that do not resolve to any visible
             // proposal cannot produce an empty approval.
