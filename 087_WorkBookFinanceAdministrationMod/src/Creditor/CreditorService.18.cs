@@ -97,6 +97,9 @@ public partial class CreditorService : WorkBookService
 
     public async Task<bool> Post(CreditorPaymentPatternRemoveStandardRequest request)
     {
+        var mode = await Db.SingleByIdAsync<PaymentMode>(request.PaymentModeId) ?? throw new WorkBookMessageException(GetMessage(MessageEnum.PaymentModeNotFound));
+        await CheckAccessToFinance(mode.CompanyId, true);
+
         await UpdateUsingQEx<CreditorPaymentPattern>(x => x.Standard = false, x => x.PaymentModeCompanyId == request.PaymentModeId);
         BumpCounter = true;
         return true;
@@ -150,12 +153,14 @@ public partial class CreditorService : WorkBookService
             throw new WorkBookMessageException(GetMessage(MessageEnum.MissingBankIdentificationNumber, nameof(paymentCompany.OwnBankIdentificationNumber), paymentCompany.Name));
         }
 
+        var creditorPaymentPo = await CreatePatchAsync<CreditorPaymentPattern>(((List<CreditorPaymentPattern>)request.CreditorPayment).First());
+
         var creditorPayment = await Db
-            .SingleByIdAsync<CreditorPaymentPattern>(((List<CreditorPaymentPattern>)request.CreditorPayment).First().Id);
+            .SingleByIdAsync<CreditorPaymentPattern>(creditorPaymentPo.Current.Id) ?? throw await HttpException.ResourceNotFoundAsync();
 
         await CheckAccessToFinance(creditorPayment.CompanyId, true);
 
-        await Db.UpdateAsync(creditorPayment, ApplyAuditTrail);
+        await Db.UpdateAsync(creditorPaymentPo.Current, ApplyAuditTrail);
 
         return new CreditorPaymentPattern();
     }
@@ -253,15 +258,15 @@ public partial class CreditorService : WorkBookService
 
                 foreach (var approverToAdd in approversToAdd)
                 {
-                    var proposalApproverToAdd = new CreditorPaymentProposalApprover
-                    {
-                        DownLimit = approverToAdd.DownLimit,
-                        Id = 0,
-                        UserLogin = approverToAdd.UserLogin
-                    };
-
                     foreach (var paymentproposalId in paymentproposalIds)
                     {
+                        var proposalApproverToAdd = new CreditorPaymentProposalApprover
+                        {
+                            DownLimit = approverToAdd.DownLimit,
+                            Id = 0,
+                            UserLogin = approverToAdd.UserLogin
+                        };
+
                         var proposalApprover = alreadyExistedProposalApprovers.FirstOrDefault(x => x.CreditorPaymentProposalId == paymentproposalId && x.UserLogin == approverToAdd.UserLogin);
                         // add if approver isn't already existing on said payment proposal
                         if (proposalApprover == null)
@@ -371,6 +376,12 @@ public partial class CreditorService : WorkBookService
 
         await CheckAccessToFinance(companyIds);
 
+        var existingProposal = await Db.SingleByIdAsync<CreditorPaymentProposal>(request.CreditorPayment.Id);
+        if (existingProposal != null)
+        {
+            await CheckAccessToFinance(existingProposal.CompanyId, true);
+        }
+
         var (creditorsWithActiveEmployees, creditorsWithNoTransactionsLessThan6MonthsOld) = await GetCreditorIdsWithActiveEmployeesAndNoTransactionsLessThan6MonthsOld(-120);
 
         var forms =
@@ -387,6 +398,12 @@ public partial class CreditorService : WorkBookService
                 .Concat(
                     request.PaymentproposalLines.Where(x => x.PaymentType == 1)
                         .Select(x => x.InternationalBankAccountNumber))
+                .ToList();
+
+        var formIdentificationNumbers =
+            request.PaymentproposalLines.FindAll(x => x.PaymentType == 2)
+                .Concat(request.PaymentproposalLines.FindAll(x => x.PaymentType == 3))
+                .Select(x => x.InternationalBankAccountNumber)
                 .ToList();
 
         // Set default form type if needed
@@ -409,9 +426,9 @@ public partial class CreditorService : WorkBookService
                             return x;
                         }
 
-                        var creditorIsFingerBank = identificationNumbers[i].Length == 14 && identificationNumbers[i].StartsWith("8657");
+                        var creditorIsFingerBank = formIdentificationNumbers[i].Length == 14 && formIdentificationNumbers[i].StartsWith("8657");
 
-                        var formType = identificationNumbers[i].Length == 14 && identificationNumbers[i].StartsWith("8657") ? fingerNumberFormat : defaultFormType;
+                        var formType = formIdentificationNumbers[i].Length == 14 && formIdentificationNumbers[i].StartsWith("8657") ? fingerNumberFormat : defaultFormType;
 
                         if (bool.Parse(companyParameter.FirstOrDefault(x => x.Code == WorkBookCustomParameter.CreditorPaymentLineFingerNumberFormatOverrideAutoDetection)?.Value ?? "False"))
                         {
@@ -426,10 +443,10 @@ public partial class CreditorService : WorkBookService
                                 if (paymentMode.OwnBankIdentificationNumber == "117000" || paymentMode.OwnBankIdentificationNumber == "118000")
                                 {
                                     // Sanity check - if number already starts with this formType - don't append it to it
-                                    if (!identificationNumbers[i].StartsWith(formType))
+                                    if (!formIdentificationNumbers[i].StartsWith(formType))
                                     {
                                         // Double sanity check - only add this if there's margin in the length
-                                        if (identificationNumbers[i].Length <= 10)
+                                        if (formIdentificationNumbers[i].Length <= 10)
                                         {
                                             formType = formType switch
                                             {
@@ -536,11 +553,11 @@ public partial class CreditorService : WorkBookService
 
         if (request.PassToFinance == true && isDebtorReplaceTransfer == false)
         {
-            _ = SyncCreditorBankAccountCountryCodeAsync(request);
+            await SyncCreditorBankAccountCountryCodeAsync(request);
 
-            _ = CreateCreditorPaymentFinanceSummaryAsync(request);
+            await CreateCreditorPaymentFinanceSummaryAsync(request);
 
-            _ = SyncPaymentProposalAccountsToFintechAsync(request);
+            await SyncPaymentProposalAccountsToFintechAsync(request);
         }
 
         return request.CreditorPayment.Id;
@@ -1000,12 +1017,12 @@ public partial class CreditorService : WorkBookService
 
     public async Task<CreditorPaymentPattern> Post(CreditorPaymentPatternPatchRequest request)
     {
-        var creditorPaymentPatternTask = Db.SingleByIdAsync<CreditorPaymentPattern>(request.Id);
+        var creditorPayment = await Db.SingleByIdAsync<CreditorPaymentPattern>(request.Id);
 
         var po = await CreatePatchAsync<CreditorPaymentPattern>(request.CreditorPaymentPattern);
 
         var finCompany = await Db.SelectAsync(new FinancialPartnerModelWithManyToManyIdsVisualization().From<FinancialPartner>().Where(x => x.CompanyId == po.Current.CompanyId && x.Type == "COMPANY"));
-        var finModel = finCompany.FirstOrDefault(x => x.AccountType == 2 && x.ManyToManyRequestIds.Contains(request.UserSession.PrimaryCompany.ResourceId));
+        var finModel = finCompany.FirstOrDefault(x => x.AccountType == 2 && x.ManyToManyRequestIds.Contains(request.UserSession.PrimaryCompany.ResourceId)) ?? throw new WorkBookMessageException(GetMessage(MessageEnum.DataNotFound));
 
         var paymentCompany = await Db.LoadSingleByIdAsync<PaymentMode>(po.Current.PaymentModeCompanyId) ?? throw new WorkBookMessageException(GetMessage(MessageEnum.DataNotFound));
 
@@ -1040,8 +1057,6 @@ public partial class CreditorService : WorkBookService
 
             patchLayout = await Db.SingleByIdAsync<ReportLayout>(po.Current.PatternReportLayoutId);
         }
-
-        var creditorPayment = await creditorPaymentPatternTask;
 
         if (creditorPayment.PatternWorkbenchFolderId == null)
         {
