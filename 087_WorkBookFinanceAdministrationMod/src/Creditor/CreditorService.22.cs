@@ -61,7 +61,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 {
                     // UpdateOnly writes only the Status column, and the CompanyId filter keeps the
                     // change from touching another company's proposal that shares the same id.
-                    Db.UpdateOnly(new FinancialPartnerPaymentProposal { Status = "Deleted" },
+                    Db.UpdateOnly(() => new FinancialPartnerPaymentProposal { Status = "Deleted" },
                         where: x => x.CompanyId == settlement.CompanyId &&
                                     x.FinancialPartnerPaymentProposalId == settlement.FinancialPartnerPaymentProposalId);
 
