@@ -40,6 +40,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 
     public async Task<List<FinancialPartnerPaymentCreditorSummationVisualization>> Get(FinancialPartnerPaymentCreditorSummationVisualizationRequest request)
     {
+      var paymentproposal = await paymentproposalSqlExpression(x => x.Id == request.FinancialPartnerPaymentPayId);
+
+      if (await Db.SingleAsync<FinancialPartnerPaymentHeaderVisualization>(paymentproposal) == null)
+      {
+        throw MessageException(FinancialAdministrationCreditor.CreditorPaymentProposalWithGivenIdDoesNotExist);
+      }
+
       return await Db.SelectAsync<FinancialPartnerPaymentCreditorSummationVisualization>(x => x.Id == request.FinancialPartnerPaymentPayId);
     }
 
