@@ -157,6 +157,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         {
             await CheckAccessToFinance(request.CompanyId);
 
+            var payment = await Db.SingleAsync<FinancialPartnerPaymentHeaderVisualization>(x => x.CompanyId == request.CompanyId && x.Id == request.Id);
+            if (payment == null)
+                throw new WorkBookServerException("Invalid CompanyId value");
+
             using (var sp = Db.SqlProc("ArpCrPayCreateRecalc", new { ARPPayId = request.Id, PerId = UserSession.UserId }))
             {
                 await sp.ExecuteNonQueryAsync();
