@@ -153,7 +153,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                     {
                         // try to find the newly added paymentmode credits set, if not, set to null
 
-                        header.PaymentModeCreditorCompanyCredsId = await Db.SqlScalarAsync<int>(@"
+                        var paymentModeCreds = await Db.SqlScalarAsync<int>(@"
                         SELECT ""Id"" FROM ""FinancialPartnerPaymentModeCompanyCreds""
                         WHERE ""CompanyId"" = @CompanyId AND ""PaymentModeCodeId"" = @PaymentModeCodeId AND
                         ""PaymentModeCreditorCompanyId"" = @PaymentModeCreditorCompanyId AND ""PaymentModePurposeId"" = @PaymentModePurposeId ORDER BY ""Id"" DESC", new
@@ -163,6 +163,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                             PaymentModeCreditorCompanyId = paymentMode.Id,
                             PaymentModePurposeId = paymentPurpose.Id
                         }); // get the first one for now
+                        header.PaymentModeCreditorCompanyCredsId = paymentModeCreds > 0 ? (int?)paymentModeCreds : null;
                     }
                     else
                     {
@@ -233,6 +234,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                         await CheckIncomplete<FinancialPartnerPayableHeader>(patchRequest.FinancialPartnerId);
                 }
             }
+
+            if (lastPersistedPayable != null)
+                await CheckCreditLimitFor<FinancialPartnerPayableHeader>(lastPersistedPayable, creditor);
 
             // Update CreditorInvoices status here
             if (request.CreditorInvoiceId.HasValue)
