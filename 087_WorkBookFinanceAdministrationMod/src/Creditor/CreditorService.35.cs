@@ -177,7 +177,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 
 								var apartner = Db.SingleById<Partner>(paymentMode.RecipientId);
 
-								paymentFiles = PaymentFileHelper.GetBbsPaymentFile(string.Empty, paymentMode, paymentFile, paymentFileLines, UserSession, request.TransactionDate, acompany, apartner);
+								paymentFiles.AddRange(PaymentFileHelper.GetBbsPaymentFile(string.Empty, paymentMode, paymentFile, paymentFileLines, UserSession, request.TransactionDate, acompany, apartner));
 
 								break;
 
@@ -249,7 +249,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 							
 							// An AkademieKreditering file with errors is returned to the caller as
 							// is. It is never patched or saved as a document.
-							if (paymentFile.PaymentModeIntegrationType == PaymentMethodIntegrationTypes.AkademieKreditering && akademieKrediteringFileErrors != 0)
+							if (paymentFile.PaymentModeIntegrationType == PaymentMethodIntegrationTypes.AkademieKreditering && paymentFile.RejectedDocuments != 0)
 							{
                                 result.Add(paymentFile);
 								continue;
