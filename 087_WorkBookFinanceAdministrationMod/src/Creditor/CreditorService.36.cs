@@ -48,7 +48,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 // When the payment mode has no file encoding set, enum value 5 is used. The
                 // resolved entry's Name must be a name Encoding.GetEncoding accepts, or the call
                 // below throws.
-                var pagezone = await this.ResolveAsync(new WBEnumSingleRequest() { Id = WBEnumsEnum.FileEncoding, Value = (fileencode.FileEncoding != null) ? (int)fileencode.FileEncoding : 5 });
+                var pagezone = await this.ResolveAsync(new WBEnumSingleRequest() { Id = WBEnumsEnum.FileEncoding, Value = (fileencode?.FileEncoding != null) ? (int)fileencode.FileEncoding : 5 });
                 var encoding = Encoding.GetEncoding(pagezone.Name);
                 // Number is the 1-based position of the file in the returned list, not its stored
                 // id.
