@@ -143,7 +143,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                     // This reuses the company loaded on the change-request path and queries only
                     // when that path did not run. The trade-reference logging below needs it.
                     company ??= await Db.SingleByIdAsync<Company>(request.CompanyId);
-                    await Db.TransactionAsync(async () =>
+                    return await Db.TransactionAsync(async () =>
                     {
                         var customerMasterFileResponse = await Db.GetCustomerMasterFileAsync(request.CompanyId, requestPatchData.Id);
                         customerMasterFileResponse.Company = company;
@@ -202,7 +202,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // logging runs.
             if (( patchFields.Contains("IbanAccountNumber") || patchFields.Contains("BicSwiftCode")) )
             {
-                await Db.TransactionAsync(async () =>
+                return await Db.TransactionAsync(async () =>
                 {
                     CreditorTradeReferenceUtil creditorTradeReferenceUtil = new CreditorTradeReferenceUtil(this as PelreTiaService);
                     // Logging is skipped for a non-positive company id, but the save below still
@@ -221,7 +221,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // EP365	System shall automatically create a Trade Reference when withholding tax Country and Tax division (custom8) are changed
             if (patchFields.Contains("CountryId") && patchFields.Contains("Custom8"))
             {
-                await Db.TransactionAsync(async () =>
+                return await Db.TransactionAsync(async () =>
                 {
                     CreditorTradeReferenceUtil creditorTradeReferenceUtil = new CreditorTradeReferenceUtil(this as PelreTiaService);
                     if (request.CompanyId > 0)
