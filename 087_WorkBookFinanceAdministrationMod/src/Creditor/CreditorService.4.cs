@@ -36,10 +36,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         {
             var po = await this.PatchObject<FinancialPartnerPaymentProposal>(_userSessionProvider, request.Patch);
 
-            // A line with no CompanyId skips the finance access check.
+            // A line with no CompanyId is checked against the company of its proposal header.
             if (po.Original.CompanyId != null)
             {
                 await CheckAccessToFinance(po.Original.CompanyId.Value);
+            }
+            else
+            {
+                var payableHeader = await Db.SingleByIdAsync<FinancialPartnerPayableHeader>(po.Original.AccountReceivablePayablePayId);
+                if (payableHeader == null)
+                {
+                    throw new WorkBookServerException($"Could not find payment proposal header with id {po.Original.AccountReceivablePayablePayId}");
+                }
+                await CheckAccessToFinance(payableHeader.CompanyId);
             }
 
             // Any patched field outside this list is rejected.
