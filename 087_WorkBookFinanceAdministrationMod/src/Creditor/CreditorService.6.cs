@@ -70,6 +70,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         [RequiredRole(RoleEnum.LoggedInUser)]
         public async Task<List<FinancialPartnerPaymentCreditorSummationVisualization>> Get(FinancialPartnerPaymentCreditorSummationVisualizationRequest request)
         {
+            var paymentproposal = await Db.SingleAsync(await paymentproposalSqlExpression(x => x.Id == request.FinancialPartnerPaymentPayId));
+            if (paymentproposal == null)
+            {
+                throw MessageException(MessageEnum._67027_PaymentProposalNotFound);
+            }
             return (await Db.SelectAsync<FinancialPartnerPaymentCreditorSummationVisualization>(x => x.Id == request.FinancialPartnerPaymentPayId));
         }
 
