@@ -56,7 +56,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             await CreateTransactionAsync(async () =>
             {
                 // Re-read under the lock, replacing the earlier list. The status notification
-                // after the transaction is built from these rows.
+                // after the transaction is built from a later read of these rows.
                 paymentproposal = await Db.SelectAsync<FinancialPartnerPaymentHeaderVisualization>(paymentproposalQuery);
 
                 // In case of concurrency, when the document is located from the document list it is necessary to validate if still available
@@ -80,6 +80,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 // This runs after the approver reset, inside the same transaction, so a failure
                 // here rolls back the reset as well.
                 await Approve.ApproveStaticMethods<FinancialPartnerPayableApprover, FinancialPartnerPayableHeader>.Reject(this, lookup);
+
+                // Read again so the notification carries the status after the rejection.
+                paymentproposal = await Db.SelectAsync<FinancialPartnerPaymentHeaderVisualization>(paymentproposalQuery);
             });
 
             // each paymentproposal will have seperate topic and id -> group parameter is used for matching
