@@ -56,7 +56,10 @@ public class CreditorInvoiceOcrService : WorkBookService
         }
         
         var directoryPath = Path.Combine(company.VoucherFileArchivePath, request.DirectoryPath);
-        if (!directoryPath.StartsWith(company.VoucherFileArchivePath, StringComparison.OrdinalIgnoreCase))
+        var relativeToArchive = Path.GetRelativePath(Path.GetFullPath(company.VoucherFileArchivePath), Path.GetFullPath(directoryPath));
+        if (relativeToArchive == ".."
+            || relativeToArchive.StartsWith(".." + Path.DirectorySeparatorChar, StringComparison.Ordinal)
+            || Path.IsPathRooted(relativeToArchive))
         {
             throw new InvalidOperationException("The provided directory path is invalid or attempts to access unauthorized locations.");
         }
