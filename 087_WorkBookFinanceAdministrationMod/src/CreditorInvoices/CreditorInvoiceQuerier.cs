@@ -76,8 +76,8 @@ public class CreditorInvoiceQuerier : ICreditorInvoiceQuerier
     public async Task<Dictionary<int, decimal?>> GetPriceFactorByDetailIds(IEnumerable<int> detailIds)
     {
         // Each detail is joined to the ArpActPair matching any of its three VAT references
-        // (ArpVAT, reverse charge, prepaid), so one detail can yield several rows; ToDictionary
-        // below then throws on the duplicate detail id.
+        // (ArpVAT, reverse charge, prepaid), so one detail can yield several rows; these are
+        // grouped by detail id below and the first non-null price factor is kept.
         var DetailAndTheirPriceFactorList = (await _dbConnector.Db.SelectAsync<dynamic>(_dbConnector.Db
                 .From<ArpActPair>()
                 .LeftJoin<CreditorInvoiceDetail>(
@@ -100,7 +100,9 @@ public class CreditorInvoiceQuerier : ICreditorInvoiceQuerier
                 PriceFactor = (decimal?)x.PriceFactor
             })
             .ToList();
-        return DetailAndTheirPriceFactorList.ToDictionary(x => x.Id, y => y.PriceFactor);
+        return DetailAndTheirPriceFactorList
+            .GroupBy(x => x.Id)
+            .ToDictionary(g => g.Key, g => g.Select(y => y.PriceFactor).FirstOrDefault(p => p.HasValue));
     }
 
     /// <summary>
