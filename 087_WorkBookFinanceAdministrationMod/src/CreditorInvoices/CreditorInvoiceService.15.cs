@@ -81,31 +81,26 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 case CreditorInvoiceApproverFilterEnum.WithOpenCreditorInvoicesOnly:
                 {
-                    var subQuery = db.From<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>();
-                    subQuery.Join<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == false);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
+                    expression.Join<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover, Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == false);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
 
-                    // This keeps only approver rows whose voucher number belongs to an invoice
-                    // that is not ready for payment, not fully paid and not deleted. The subquery
-                    // matches on voucher number alone, not on company.
-                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>(via => Sql.In(via.VoucherNumber, subQuery.Select<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>(y => y.VoucherNumber)));
+                    // This keeps only approver rows whose company and voucher number belong to an
+                    // invoice that is not ready for payment, not fully paid and not deleted.
 
                     break;
                 }
                 case CreditorInvoiceApproverFilterEnum.WithReadyForPaymentCreditorInvoicesOnly:
                 {
-                    var subQuery = db.From<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>();
-                    subQuery.Join<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == true);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
-                    subQuery.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
+                    expression.Join<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover, Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == true);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
+                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
 
                     // The same test as the open filter, except the invoice must be ready for
                     // payment while still not fully paid. Any other filter value adds no invoice
                     // condition at all.
-                    expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>(via => Sql.In(via.VoucherNumber, subQuery.Select<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover>(y => y.VoucherNumber)));
 
                     break;
                 }
