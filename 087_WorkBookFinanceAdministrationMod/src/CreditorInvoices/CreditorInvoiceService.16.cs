@@ -38,12 +38,23 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         }
 
         /// <summary>
-        /// This method runs no access check, unlike the two methods below it.
+        /// For a creditor invoice detail (reference type 0) this method runs an access check on the
+        /// detail, like the methods below it.
         /// </summary>
-        public async Task<List<AccrualDetail>> Post(VoucherAccrualDetailsRequest request) =>
-            await Db.SelectAsync<AccrualDetail>(x =>
+        public async Task<List<AccrualDetail>> Post(VoucherAccrualDetailsRequest request)
+        {
+            if (request.ReferenceType == 0)
+            {
+                await _creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest
+                {
+                    Id = request.Id
+                });
+            }
+
+            return await Db.SelectAsync<AccrualDetail>(x =>
                 x.ReferenceId == request.Id && x.ReferenceType == request.ReferenceType
             );
+        }
 
         public async Task<DateTime?> Post(AccrualVoucherFirstPeriodRequest request)
         {
