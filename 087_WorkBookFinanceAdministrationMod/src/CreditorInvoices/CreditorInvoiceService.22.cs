@@ -31,7 +31,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             // Vouchers and companies load concurrently. Each task assigns only its own variable.
             var tasks = new[] { Task.Run(async () => vouchers = await GetInterCompanyVouchers(request.FirstVoucherNumber, request.LastVoucherNumber)), Task.Run(async () => companies = await GetInterCompanies()) };
             await Task.WhenAll(tasks);
-            if (errors.Any())
+            if (!errors.Any())
             {
                 await CopyVouchersToDrafts(vouchers, companyVouchers, companies, errors);
             }
@@ -52,11 +52,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                     errors.Add(MessageException(MessageEnum.Cant_delete_journallized_voucher_number_0, [voucher.VoucherNumber]));
                     continue;
                 }
-                await Db.DeleteByIdAsync<CreditorInvoice>(copyVoucher.Id);
                 try
                 {
                     await CreateTransactionAsync(async () =>
                     {
+                        await Db.DeleteByIdAsync<CreditorInvoice>(copyVoucher.Id);
 #pragma warning disable CS8629
                         var customer = companies.FirstOrDefault(x => x.Key == voucher.CompanyId).Value;
 #pragma warning restore CS8629
