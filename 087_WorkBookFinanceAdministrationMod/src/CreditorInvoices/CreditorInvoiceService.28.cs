@@ -58,6 +58,10 @@ public partial class CreditorInvoiceService : WorkBookService
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.InvoiceNumberAlreadyExist), MessageEnum.InvoiceNumberAlreadyExist);
         }
+        if (request.CopyVoucherFile == true && !string.IsNullOrEmpty(invoice.VoucherFileName) && (request.VoucherNumber?.IndexOfAny(new[] { '/', '\\' }) >= 0 || request.VoucherNumber is "." or ".."))
+        {
+            throw new ArgumentException("Voucher number cannot be used as a file name.", nameof(request.VoucherNumber));
+        }
         using (var command = Db.SqlProc("VendInvCopy", new 
         { 
             Idg = UserSession.UserId,
