@@ -60,10 +60,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Credit
             if (basedOnField == CreditorInvoicesBasedOnField.Net)
             {
                 decimal one_Dec = one;
-                var helper = detail.VATRate * detail.DeductableShare;
+                var helper = detail.VATRate * (one_Dec - detail.DeductableShare);
                 var totalAmount = one_Dec + helper;
                 // The entered net already holds the non-deductible VAT, so dividing by 1 + rate *
-                // share gives back the original net. For example, 112.50 / 1.125 = 100.
+                // (1 - share) gives back the original net. For example, 112.50 / 1.125 = 100.
                 detail.OriginalCurrencyNetAmount = detail.NetCurrencyAmount / totalAmount;
 
                 detail.VATCurrencyAmount = detail.NetCurrencyAmount / totalAmount * detail.VATRate * detail.DeductableShare;
