@@ -93,11 +93,13 @@ internal class CreditorInvoiceDetailSetVatUsaCanada
 		// other types use purchase only.
 		container.UseType = specialTypes.Contains(container.Invoice.VoucherType) ? TaxCodeUse.SalesPurchase : TaxCodeUse.Purchase;
 		container.SalesTaxLines = await _creditorInvoiceDetailSetVatLoader.GetSalesTaxLines(container, detail);
-		// Single throws unless exactly one total row is returned, so this fails for a line with no
-		// tax code, which gets an empty list.
-		var totalRowFromGetSalesTax = container.SalesTaxLines.Where(x => x.TaxCodeId == totalRowFromSalesTax).Single();
+		// A line with no tax code gets an empty list and so has no total row.
+		var totalRowFromGetSalesTax = container.SalesTaxLines.Where(x => x.TaxCodeId == totalRowFromSalesTax).SingleOrDefault();
 		// The total row's TaxAmount is stored as the net currency amount of the line.
-		container.SetAmountNetCurrency(detail.Id, totalRowFromGetSalesTax.TaxAmount);
+		if (totalRowFromGetSalesTax != null)
+		{
+			container.SetAmountNetCurrency(detail.Id, totalRowFromGetSalesTax.TaxAmount);
+		}
 
 		var detailRows = container.SalesTaxLines.Where(x => x.TaxCodeId != totalRowFromSalesTax).ToList();
 		CreditorInvoiceDetailSetVatCalculator.CalculateVatRateAndDeductableShareFromSalesTaxLines(container, detail, detailRows);
