@@ -128,7 +128,7 @@ public class CreditorInvoiceVatQuerier(IDbConnector dbConnector) : ICreditorInvo
     {
         // The rate date is the invoice date, falling back to today when the invoice has none; both
         // null leaves Date5 null.
-        var vatHeaders = await dbConnector.Db.SqlListAsync<VatHeaderWithRateAndDeductable>(dbConnector.Db.GetWBUnionAllSql(CreditorInvoiceVatHeaderLookup.Sql, invoices.Distinct().SelectMany(x => x.Value.Select(y => new WBMultiValues { Id1 = y.Id, Id2 = y.ActivityVATId, Id3 = y.CreditorVATId, Id4 = y.CompanyId, Date5 = x.Key.InvoiceDate ?? today }))));
+        var vatHeaders = await dbConnector.Db.SqlListAsync<VatHeaderWithRateAndDeductable>(dbConnector.Db.GetWBUnionAllSql(CreditorInvoiceVatHeaderLookup.Sql, invoices.Distinct().SelectMany(x => x.Value.Select(y => new WBMultiValues { Id1 = y.Id, Id2 = y.ActivityVATId, Id3 = y.CreditorVATId, Id4 = y.CompanyId, Date5 = x.Key.InvoiceDate ?? today })).DistinctBy(v => v.Id1)));
 
         var vatHeadersPerDetail = vatHeaders.ToDictionary(y => y.Id, z => z);
 
