@@ -138,6 +138,11 @@ public partial class DebtorInvoiceManagementService : WorkBookService
 
             var test = await ResolveAsync<List<XmlValues>>(new AccountInvoiceElectronicFileContentRequest { VariableType = "Output", XmlId = Id});
 
+            if (filename.CompanyId != null && filename.CompanyId != request.CompanyId)
+            {
+                throw new WorkBookServerException("Files CompanyId does not match");
+            }
+
             var htmlContent = new StringBuilder();
             foreach (var value in test)
             {
@@ -160,7 +165,14 @@ public partial class DebtorInvoiceManagementService : WorkBookService
         var q = Db.From<XmlValues>();
         q.Where(x => x.VariableType == requets.VariableType && x.XmlId == requets.XmlId).OrderBy(x => x.LineNumber);
 
-        return await Db.SelectAsync(q);
+        var result = await Db.SelectAsync(q);
+
+        foreach (var companyId in result.Select(x => x.CompanyId).Where(x => x != null).Distinct())
+        {
+            await CheckAccessToFinance((int)companyId, true);
+        }
+
+        return result;
 
     }
 
@@ -477,7 +489,8 @@ public partial class DebtorInvoiceManagementService : WorkBookService
         var qry = Db.From<DebtorInvoiceManagement>().WBIn(x => x.Id, ids)
             .GroupBy(x => x.CompanyId).Select(x => x.CompanyId);
 
-        if ((await Db.WBSelectAsync(qry)).Count() != 1)
+        var companyRows = (await Db.WBSelectAsync(qry)).ToList();
+        if (companyRows.Count != 1 || companyRows[0].CompanyId != request.CompanyId)
         {
             throw new WorkBookServerException("Company does not match all provided Ids");
         }
