@@ -106,7 +106,8 @@ public partial class DebtorInvoiceManagementService : WorkBookService
 
         // The grouped query yields one row per distinct company, so exactly one row means all
         // invoices share a company; an empty filtered set gives zero rows and throws.
-        if ((await Db.WBSelectAsync(test)).Count() != 1)
+        var companyRows = (await Db.WBSelectAsync(test)).ToList();
+        if (companyRows.Count != 1 || companyRows[0].CompanyId != request.CompanyId)
             throw new WorkBookServerException("Company does not match all provided Ids");
 
         foreach (var invoiceId in invoiceIds)
