@@ -13,7 +13,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 
     [Authenticate]
-    public class DebtorService : WorkBookService
+    public partial class DebtorService : WorkBookService
     {
         public async Task<List<Elimination>> Post(EliminationRequest request)
         {
