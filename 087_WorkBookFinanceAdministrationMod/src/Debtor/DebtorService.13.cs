@@ -24,7 +24,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     using WorkBook.Shared.ServiceModel.Wrappers;
 
     [ServiceStack.Authenticate()]
-    public class DebtorService : WorkBookService
+    public partial class DebtorService : WorkBookService
     {
         public async Task<List<TransactionsVoucherDetailsVisualization>> Get(TransactionVoucherDetailsVisualizationRequest request)
         {
