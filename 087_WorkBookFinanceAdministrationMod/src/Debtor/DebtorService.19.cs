@@ -163,6 +163,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 throw new InvalidOperationException("The debtor reminder text does not exist");
             }
 
+            await CheckAccessToFinance((await Db.SingleByIdAsync<DebtorReminderText>(dbDebtorReminderText.DebtorReminderTextId)).CompanyId);
+
             if (dbDebtorReminderText.ReminderSubject != request.ReminderSubject)
             {
                 dbDebtorReminderText.ReminderSubject = request.ReminderSubject;
