@@ -39,6 +39,10 @@ public class DebtorService : WorkBookService
 		// Check access to finance
 		await this.CheckAccessToFinance(residualCost.CompanyId, true);
 
+		// Check if admin only cost code and user is not an administrator
+		if (residualCost.AdminOnly && this.UserSession.UserAccountType != 1)
+			throw new WorkBookMessageException(GetMessage(MessageEnum.UserNotAuthorised), MessageEnum.UserNotAuthorised);
+
 		// Create temporary residual apply cost
 		using (var q = Db.SqlProc("ArpEqResidualApplyCostTmp", new { IdUser = this.UserSession.UserId, ApArTransId = request.TransactionId, ResidualCostId = request.CostId }))
 		{
@@ -82,12 +86,12 @@ public class DebtorService : WorkBookService
 
 		// Any selected transaction that matches this filter rejects the whole request, so the
 		// conditions here describe transactions the cost code may not be applied to.
-		var filter = "dbo.ArpTransGetRemAmt({ArpTrans.ArpTransId}, null, null) IS NOT NULL";
+		var filter = "dbo.ArpTransGetRemAmt({ArpTrans.ArpTransId}, null, null) IS NOT NULL AND (1 = 0";
 		if (arpEqCost.MaxAmount != null)
 		{
 			// Compares the absolute remaining amount, so negative remainders such as credit notes
 			// are tested by size against MaxAmount.
-			filter += $"{Environment.NewLine}AND ABS(dbo.ArpTransGetRemAmt({{ArpTrans.ArpTransId}}, null, null)) > @MaxAmount";
+			filter += $"{Environment.NewLine}OR ABS(dbo.ArpTransGetRemAmt({{ArpTrans.ArpTransId}}, null, null)) > @MaxAmount";
 			q.Params.Add(CreateSqlParameter("MaxAmount", SqlDbType.Decimal, arpEqCost.MaxAmount, ParameterDirection.Input, 18, 2));
 		}
 		if (arpEqCost.MaxPct != null)
@@ -95,12 +99,12 @@ public class DebtorService : WorkBookService
 			// The ratio is remaining over original amount, for example 50 remaining on 200 gives
 			// 0.25, so MaxPct is compared as a fraction. Both values are sent as decimal(18,2),
 			// which rounds the threshold to two places.
-			filter += $"{Environment.NewLine}AND (dbo.ArpTransGetRemAmt({{ArpTrans.ArpTransId}}, null, null) / {{ArpTrans.OrgAmt}}) > @MaxPercent";
+			filter += $"{Environment.NewLine}OR (dbo.ArpTransGetRemAmt({{ArpTrans.ArpTransId}}, null, null) / {{ArpTrans.OrgAmt}}) > @MaxPercent";
 			q.Params.Add(CreateSqlParameter("MaxPercent", SqlDbType.Decimal, arpEqCost.MaxPct, ParameterDirection.Input, 18, 2));
 		}
 		// The placeholders are swapped for the dialect's quoted column names before the raw SQL is
 		// added, and the same placeholder text is used in both optional clauses above.
-		q.UnsafeWhere(filter
+		q.UnsafeWhere((filter + ")")
 			.Replace("{ArpTrans.ArpTransId}", q.Column<AccountReceivableTransactions>(x => x.Id))
 			.Replace("{ArpTrans.OrgAmt}", q.Column<AccountReceivableTransactions>(x => x.OriginalAmount)));
 
@@ -193,7 +197,7 @@ public class DebtorService : WorkBookService
 			#region Fees
 			if (request.CreateFees)
 			{
-				var financeAccount = await Db.WBSingleByIdAsync<FinanceAccount>(request.AccountId, x => x.CompanyId);
+				var financeAccount = await Db.WBSingleByIdAsync<FinanceAccount>(request.AccountId, x => new { x.Id, x.CompanyId, x.CompanyType, x.CurrencyId, x.AccountTypeId });
 				var company = await Db.WBSingleByIdAsync<FinancialCompany>(financeAccount.CompanyId, x => new { x.CompanyRegistration, x.Language, x.PartnerId });
 				var settings = await GetCompanySettings(financeAccount.CompanyId);
 
@@ -307,9 +311,13 @@ public class DebtorService : WorkBookService
 
 				// This procedure is passed the newest transaction from a reminder dunning letter
 				// journal.
+				var dunningQuery = Db.From<FinanceJournalTransactions>();
+				dunningQuery.WBJoin<FinanceJournalTransactions, FinanceJournal>((x, y) => x.JournalId == y.Id, JoinType.Inner);
+				dunningQuery.WBWhere<FinanceJournal>(x => x.JournalTypeId == (int)FinanceJournalType.ReminderDunningLetter);
+				dunningQuery.Select(x => x.Id);
 				await Db.SqlListAsync<int>("exec FinanceExtCalculateAndInsertRemainingFees @TransId", new
 				{
-					TransId = Db.From<FinanceJournalTransactions>().Select(x => x.Id).WBWhere<FinanceJournal>(x => x.JournalTypeId == (int)FinanceJournalType.ReminderDunningLetter).OrderByDescending(x => x.Id).Limit(1),
+					TransId = Db.WBMax(dunningQuery),
 				});
 
 				await Db.ExecuteSqlAsync("exec FinanceAccountAddTransChangeQue @AccountId, @Id, @AccountTransType", new
