@@ -154,7 +154,7 @@ public partial class DebtorService : WorkBookService
                        request.VoucherType
                    }))
             {
-                await command.ExecuteNonQueryAsync();
+                journalNumber = Convert.ToInt32(command.ExecuteScalar());
             }
         });
 
