@@ -156,7 +156,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 else
                 {
                     var unSettled = await Db.SelectAsync<AccountReceivableTransactions>(x =>
-                        x.Remaining == request.Residual && !x.IsClosed && !x.IsSuggested);
+                        x.Remaining == request.Residual && !x.IsSuggested);
 
                     if (unSettled.Count == 0 || unSettled.Any(x => !x.IsClosed))
                     {
