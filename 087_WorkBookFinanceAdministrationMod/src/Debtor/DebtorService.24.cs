@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtor;
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor;
 
 [Authenticate]
-public class DebtorService : WorkBookService
+public partial class DebtorService : WorkBookService
 {
     #region Match Invoices
 
