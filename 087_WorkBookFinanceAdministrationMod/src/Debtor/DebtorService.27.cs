@@ -302,16 +302,16 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 arp.Current.CountryStateId = countryState;
                 arp.Current.CountryCountyId = countryCounty;
                 
-                // The second lookup uses only the zip code, with no country, and overwrites the
-                // country, state and county again and also sets City. Because it runs last, its
-                // result is what is saved.
+                // The second lookup uses the zip code with the country from the first lookup, and
+                // overwrites the country, state and county again and also sets City. Because it
+                // runs last, its result is what is saved.
                 var (newCountryId, city, newCountryState, newCountryCounty) = await RunInProcessAsync(async () =>
                 {
                     var location = await this.ResolveAsync<GetCountryAndCityFromZipcodeResponse>(
                         new GetCountryAndCityFromZipcodeRequest
                         {
                             ZipCode = arp.Current.ZipCode ?? arp.Original.ZipCode,
-                            CountryId = null,
+                            CountryId = arp.Current.CountryId,
                             CountryCode = null
                         });
                     return (
