@@ -49,7 +49,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         /// </returns>
         public async Task<ResidualCostCode> Get(ResidualCostCodeRequest request)
         {
-            return await Db.SingleByIdAsync<ResidualCostCode>(request.Id);
+            var residualCostCode = await Db.SingleByIdAsync<ResidualCostCode>(request.Id);
+            if (residualCostCode != null)
+            {
+                await CheckAccessToFinance(residualCostCode.CompanyId);
+            }
+
+            return residualCostCode;
         }
     }
 }
