@@ -90,6 +90,9 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
 
             List<ConsolidationOperatingCompany> entities = await Db.SelectAsync(expression); 
 
+            if (entities.Any())
+                await CheckAccessToFinance(entities.SelectMany(e => new List<int> { e.CompanyId, e.OperatingCompanyId }).Distinct().ToList(), true);
+
             foreach (ConsolidationOperatingCompany entity in entities)
             {
                 IEnumerable<int?> accounts = await ConsolidationAccountLogic.CalculateAccountsNumber(Db, entity.CompanyId); 
@@ -100,11 +103,13 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
 
             List<FinanceAccount> allAccounts = await Db.SelectAsync(Db.From<FinanceAccount>().Where(x => Sql.In(x.AccountId, accountsList)));
 
+            List<int> existingCompaniesIds = companiesIds.Any() ? companiesIds.ToList() : allAccounts.Select(a => a.CompanyId).Distinct().ToList();
+
             List<ConsolidationAccount> calculatedAccounts = await Db.SelectAsync<ConsolidationAccount>(Db.From<ConsolidationAccount>().Where(x =>
                                                                                  Sql.In(x.AccountId, accountsList) &&
                                                                                  Sql.In(x.OperatingAccountId, accountsList) &&       
-                                                                                 Sql.In(x.CompanyId, companiesIds) &&
-                                                                                 Sql.In(x.OperatingCompanyId, companiesIds)
+                                                                                 Sql.In(x.CompanyId, existingCompaniesIds) &&
+                                                                                 Sql.In(x.OperatingCompanyId, existingCompaniesIds)
             )); 
 
             ParallelForEach(allAccounts, account =>
@@ -166,7 +171,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
                                  {
                                      x.FinanceAccountId,
                                      x.FinanceAccountCompanyId,
-                                     x.ConsolidationAccountElimination
+                                     x.ConsolidationAccountElimnationType
                                  }));
                     }
 
@@ -356,8 +361,8 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
                         CompanyId                     = operatingCompany.CompanyId
                     };
 
-                FinanceAccount destAccount = accounts.FirstOrDefault(r => r.AccountId == destAccountId) ??
-                                             throw new NullReferenceException();
+                FinanceAccount? destAccount = accounts.FirstOrDefault(r => r.AccountId == destAccountId) ??
+                                             (destAccountId is null ? (FinanceAccount?)null : throw new NullReferenceException());
 
                 string destAccountPlan = destinationAccountPlan.AccountPlanParentAccountId is null ? "" :
                     (await Db.SingleByIdAsync<AccountPlan>(destinationAccountPlan.AccountPlanParentAccountId.Value)).ToString();
@@ -371,7 +376,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
                 consolidationJournalVisualization.CompanyName = operatingCompany.Name;
                 consolidationJournalVisualization.CompanyId   = operatingCompany.CompanyId;
                 
-                if (destAccount.AccountType == FinanceAccountTypeEnum.Income && destAccountId == reportResultEntry.AccountId)
+                if (destAccount?.AccountType == FinanceAccountTypeEnum.Income && destAccountId == reportResultEntry.AccountId)
                 {
                     consolidationJournalVisualization.JournalEntryText            = reportResultEntry.Text;
                     consolidationJournalVisualization.CurrencyValue        = convertedDebit.CurrencyValue == 0 ? -convertedCredit.CurrencyValue : convertedDebit.CurrencyValue;
@@ -429,8 +434,8 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
             (decimal CurrencyValue, decimal OriginalCurrencyValue) convertedCredit = await (new GeneralLedgerLogic()).ExchangeRate(entry.CreditAmount, company.Id, entry.FinanceCurrencyId, exchangeRate);
             (decimal CurrencyValue, decimal OriginalCurrencyValue) convertedDepreciation = await (new GeneralLedgerLogic()).ExchangeRate(entry.DepreciationCurrencySumAmount, company.Id, entry.FinanceCurrencyId, exchangeRate);
 
-            visualization.CurrencyValue         += convertedDebit.CurrencyValue == 0 ? convertedCredit.CurrencyValue : convertedDebit.CurrencyValue;
-            visualization.OriginalCurrencyValue += convertedDebit.OriginalCurrencyValue == 0 ? convertedCredit.OriginalCurrencyValue : convertedDebit.OriginalCurrencyValue;
+            visualization.CurrencyValue         += convertedDebit.CurrencyValue == 0 ? -convertedCredit.CurrencyValue : convertedDebit.CurrencyValue;
+            visualization.OriginalCurrencyValue += convertedDebit.OriginalCurrencyValue == 0 ? -convertedCredit.OriginalCurrencyValue : convertedDebit.OriginalCurrencyValue;
             visualization.CurrencyDepreciation          += convertedDepreciation.CurrencyValue;
             visualization.OriginalCurrencyDepreciation  += convertedDepreciation.OriginalCurrencyValue;
         }
