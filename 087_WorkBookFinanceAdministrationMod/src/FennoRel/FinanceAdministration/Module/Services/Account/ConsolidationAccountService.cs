@@ -133,6 +133,10 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
             {
                 // Check if the consolidation journal contains posted postings
                 SqlExpression<FinancePosting> postingCheckQuery = Db.From<FinancePosting>().Where(x => x.ConsolidationJournalId == request.Id);
+                if (await Db.ExistsAsync(postingCheckQuery))
+                {
+                    throw this.MessageException(MessageEnum._66672_Can_not_be_deleted_because_the_consolidation_company_is_initialized);
+                }
 
                 await CreateTransactionAsync(async () =>
                 {
@@ -146,6 +150,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Account
                         await Db.DeleteByIdAsync<ConsolidationDimensionValues>(item.Id);
 
                     }
+                    await Db.DeleteByIdAsync<ConsolidationJournal>(request.Id);
                 });
 
             }
