@@ -275,7 +275,7 @@ namespace FennoRel.FinanceAdministration.Module.Services
                                                                                 ResetABR = result.LastReconciliationEntry != null,
                                                                                 Amount = result.LastReconciliationEntry?.ReconcileAmount};
 
-                this.Post(headerAddRequest);
+                this.Post(headerAddRequest).GetAwaiter().GetResult();
 
                 var newReconcileHeaderIds = Db.Column<int>(Db.From<BankReconciliation>()
                                                 .Select(x => x.BankReconcileHeaderId)
@@ -390,7 +390,7 @@ namespace FennoRel.FinanceAdministration.Module.Services
 
             foreach(var x in bankStatementImportAL)
             {
-                if(x.Id == null)
+                if(x.ReconcileAmount == null)
                     x.AmountOnState = 0;
                 else
                     x.AmountOnState = x.ReconcileAmount;
@@ -409,7 +409,7 @@ namespace FennoRel.FinanceAdministration.Module.Services
                     EntryId = importAL.Id.Value,
                     TransactionDate = importAL.TransactionDate.Value,
                     AmountOnState = importAL.AmountOnState.Value,
-                    Reconciled = importAL.Id != null
+                    Reconciled = importAL.ReconcileAmount != null
                 });
                 
                 //the stored value will start from beginning.
@@ -419,8 +419,8 @@ namespace FennoRel.FinanceAdministration.Module.Services
                     if(bankStatementDefaultBalanceEntriesAL.Any(x => x.Id == importAL.Id))
                     {
                         var bportEnd = Db.SingleById<BankStatementImport>(importAL.ImportId.Value).BalanceEnd;
-                        var difference = bportEnd - TotalBalance;
                         TotalBalance -= importAL.AmountOnState.Value;
+                        var difference = bportEnd - TotalBalance;
                         entryUpdate.Amount = difference;
                         TotalBalance += difference.Value;
                         entryUpdate.Update();
