@@ -96,7 +96,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Creditor
 
                         // The stored turn must equal the value the client sent for this id. If
                         // another approver moved it on meanwhile, the request is refused.
-                        if (pp.ApprovalTurn != lookup[pp.Id])
+                        if (pp.ApprovalTurn.ToString() != lookup[pp.Id])
                             throw new UserCentricException("Concurrent changed approval on this payment proposal, it is no longer affected. Please restart your browser.");
 
                         pp.PaymentComments = ppvis.PaymentComments;
@@ -114,7 +114,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Creditor
                                     ApprovalTurn = pp.ApprovalTurn + 1,
                                     PaymentComments = pp.PaymentComments
                                     },
-                                Db.WBFrom<FinancialPartnerPaymentHeader>(WBSqlServerTableHint.UpdateLock).WBIn(x => x.Id, paymentproposals.Select(x => x.FinancialPartnerPaymentHeader.Id).Distinct().ToList())
+                                Db.WBFrom<FinancialPartnerPaymentHeader>(WBSqlServerTableHint.UpdateLock).WBIn(x => x.Id, new[] { pp.Id })
                                                             .Where(x => x.CompanyId == CompanyId && x.Status == (int)StatusEnum.Active && x.ApprovalTurn <= x.NumberOfApprovers)) : 0;
 
                             // Reached at the last approver or when the filter matched no row, and
