@@ -370,10 +370,9 @@ public partial class CreditorInvoiceService : FennoRelService
             purchaseOrderLines = purchaseOrderLines
                 .Select(x =>
                 {
-                    // Every remaining line must have an entry in the dictionary. The indexer
-                    // throws when a line has none, for example when its remaining cost is 0 on a
-                    // normal invoice.
-                    x.UnitCostTotal = remainingCostsDictionary[x.Id].RemainingCost;
+                    // A line without an entry in the dictionary, for example when its remaining
+                    // cost is 0 on a normal invoice, gets no cost and is skipped below.
+                    x.UnitCostTotal = remainingCostsDictionary.TryGetValue(x.Id, out var remaining) ? remaining.RemainingCost : null;
                     return x;
                 })
                 .ToList();
