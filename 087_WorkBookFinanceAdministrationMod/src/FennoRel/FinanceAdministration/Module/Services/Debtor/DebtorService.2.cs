@@ -69,7 +69,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Debtor
                         BCC = debtorReminderOperation.EmailBcc,
                         Archive = string.IsNullOrEmpty(request.TestMail),
                         ReferenceType = 4,
-                        ReferenceId = debtor.Id
+                        ReferenceId = debtorReminderOperation.DebtorId
                     },
                     IncludeSignature = request.IncludeMySignature ?? false
                 }, HttpMethods.Put);
@@ -95,7 +95,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Debtor
                     var debtorOperationInvoiceList = await Get(new FinanceDebtorReminderOperationInvoicesRequest
                     {
                         DebtorReminderId = debtorReminderOperation.DebtorReminderId,
-                        DebtorId = debtor.Id,
+                        DebtorId = debtorReminderOperation.DebtorId,
                         OperationInclude = true
                     });
 
@@ -168,8 +168,8 @@ namespace FennoRel.FinanceAdministration.Module.Services.Debtor
             var newCreditorNoId = await Db.ScalarAsync<long?>(Db.From<FinancialPartner>()
                 .Where(x => x.CompanyId == request.CompanyId
                             && x.CreditorNumber == request.CreditorCode), " ID");
-            if (intAccountNo == newAccountNoId && newCostCenterCodeId == intCostCenterCode &&
-                intCreditorNo == newCreditorNoId)
+            if (intAccountNo != newAccountNoId || newCostCenterCodeId != intCostCenterCode ||
+                intCreditorNo != newCreditorNoId)
             {
                 if (request.AccountNo != null) dbRow.AccountCode = request.AccountNo;
                 if (!string.IsNullOrEmpty(request.AccountName)) dbRow.AccountName = request.AccountName;
@@ -196,7 +196,7 @@ namespace FennoRel.FinanceAdministration.Module.Services.Debtor
                 if (request.IsNew)
                 {
                     var resiDualCostCode = await Db.CountAsync<ResidualCostCode>(q => q.CompanyId == UserSession.CompanyId);
-                    debitAccount = await Db.SingleAsync<FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Account.FinanceAccount>(f => f.CompanyId == UserSession.CompanyId && f.No == GetSystemVariable<string>(SystemVariableEnum.residual_cost_debit_account));
+                    debitAccount = await Db.SingleAsync<FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Account.FinanceAccount>(f => f.CompanyId == request.CompanyId && f.No == GetSystemVariable<string>(SystemVariableEnum.residual_cost_debit_account));
                     request.Code = (await GetSeriesNumberAsync(SeriesID.ResidualCostCode)).ToString();
                 }
 
