@@ -144,11 +144,10 @@ namespace FennoRel.FinanceAdministration.Module.Services.GeneralLedger
 
             await CreateTransactionAsync(async () =>
             {
-                // A journal row is inserted and numbered only when AddNewEntry is true or neither
-                // flag is set; with UseHeaderTemplate alone nothing is inserted, so the lookup
-                // below runs with the default JournalNumber.
+                // A journal row is inserted and numbered when AddNewEntry is true, when
+                // UseHeaderTemplate is true, or when neither flag is set.
                 if ((request.UseHeaderTemplate != true && request.AddNewEntry != true) ||
-                    request.AddNewEntry == true)
+                    request.AddNewEntry == true || request.UseHeaderTemplate == true)
                 {
                     // The number is drawn inside the same transaction as the insert, so a failed
                     // insert does not leave a committed row without its number.
