@@ -109,7 +109,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         {
             IPatchDataObject<FinanceYear> patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
             await CheckAccessToFinance(patchObject.Original.CompanyId);
-            if (!patchObject.Changed(x => x.FinYearNumber) && patchObject.GetChangedFields().Count > 1)
+            if (patchObject.GetChangedFields().Count > (patchObject.Changed(x => x.FinYearNumber) ? 1 : 0))
             {
                 throw new WorkBookMessageException("Not allowed to change field(s) " + string.Join(", ", patchObject.GetChangedFields()));
             }
@@ -373,7 +373,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
                      };
                      if((await Db.SelectAsync<FinancePeriod>(x => x.CompanyId == request.CompanyId && x.YearId == request.FinanceYearId && x.PeriodNo == PeriodNumber)).Count == 0)
                      {
-                         await Db.InsertAsync(period);
+                         period.Id = (int)await Db.InsertAsync(period, selectIdentity: true);
+                         periodList.Add(period);
                      }
                      ThisStart = ThisEnd.AddDays(1);
                      PeriodNumber++;
