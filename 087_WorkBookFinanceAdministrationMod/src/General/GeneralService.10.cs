@@ -258,7 +258,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 // A FinanceYear of 0 means "not given"; the value is compared against
                 // FinanceYearId of the periods, so only check lists whose period belongs to that
                 // year id are returned.
-                request.FinanceYear = 2025;
+                request.FinanceYear = await Db.ScalarAsync<FinancePeriod, int>(t => Sql.Max(t.FinanceYearId), t => t.CompanyId == request.CompanyId);
             }
 
             return await Db.AsyncLogicExecutor(request, "Could not get finance period check list", async (logicExecutor, dbAsync) =>
@@ -332,10 +332,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             .ToDictionary(y => y.Key, y => y.Select(x=>x.AccountNumber.ToString()).ToHashSet());
 
             var query = Db.From<FinanceJournalFileImportData>()
+            .Where(x => x.CompanyId == request.CompanyId && x.FinancePeriodId == request.PeriodId)
             .GroupBy(x => (x.GlNumber));
 
-            // Distinct GlNumber values across all import rows; the query has no company or period
-            // filter, so numbers from other companies and periods are also walked.
+            // Distinct GlNumber values across the import rows of this company and period.
             var activeJournalNumbers = Db.Column<int>(query.Select(x=>x.GlNumber));
 
 
@@ -352,15 +352,15 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 }
                 if(isCopy){
                     // GlNumber is an int, so interpolating it into the SQL gives a plain number.
-                    // All four copy flags are set together, and the update has no company or
-                    // period filter, so it touches every import row with that GlNumber.
+                    // All four copy flags are set together on the import rows of this company and
+                    // period with that GlNumber.
                     var sql = $@"UPDATE [dbo].[FinanceAdministration.FinanceJournalFileImportData] 
                     SET [GlaEntryCopyFlag] = 1,
                     [FaeEntryFullCopyFlag] = 1,
                     [ArPostingCopyFlag] = 1,
                     [ApPostingCopyFlag] = 1
-                    WHERE [GlNumber] = {activeJournalNumber}";
-                    await Db.ExecuteSqlAsync(sql);
+                    WHERE [GlNumber] = {activeJournalNumber} AND [CompanyId] = @CompanyId AND [FinancePeriodId] = @FinancePeriodId";
+                    await Db.ExecuteSqlAsync(sql, new { CompanyId = request.CompanyId, FinancePeriodId = request.PeriodId });
                 }
             }
 
