@@ -111,7 +111,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 result.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalCancelledCannotBeEdited });
             }
 
-            if (journalVisualization.SourceType != FinancialJournalSourceTypeCode.Manual)
+            if (journalVisualization.SourceType != FinancialJournalSourceTypeCode.Manual && journalVisualization.SourceType != FinancialJournalSourceTypeCode.ManualReversing)
             {
                 result.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalCannotBeEditedNotManualOrManualReversing });
             }
