@@ -173,12 +173,14 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 if (result.IsError)
                     throw new WorkBookServerException(result.DeveloperMessage);
 
-                if (!await FinanceAdministrationService.IsFinanceJournalBookedAsync(Db, request.JournalNumber))
+                if (await FinanceAdministrationService.IsFinanceJournalBookedAsync(Db, request.JournalNumber))
                     await FinanceAdministrationService.UnbookFinanceJournalAsync(Db, this, request.JournalNumber);
             }
 
             var postResult = await FinanceAdministrationService
                 .BookFinanceJournalAsync(Db, this, request, request.Amount);
+            if (postResult.IsError)
+                throw new WorkBookServerException(postResult.DeveloperMessage);
 
             return new FinanceJournalBookInsertResponse();
         }
@@ -208,8 +210,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             if (!await CanEditFinanceJournal(request.JournalNumber))
                 throw new WorkBookAccessException(GetMessage(MessageEnum.JournalEditNoAccessToCompanyDenied));
 
-            if (await FinanceAdministrationService.IsFinanceJournalBookedAsync(Db, request.JournalNumber))
-                throw new WorkBookServerException("Cannot unbook finance journal, the journal has been booked! Only unbook unbooked journals!");
+            if (!await FinanceAdministrationService.IsFinanceJournalBookedAsync(Db, request.JournalNumber))
+                throw new WorkBookServerException("Cannot unbook finance journal, the journal has not been booked! Only unbook booked journals!");
 
             var entries = await Db.SelectAsync<FinanceJournalEntry>(x => x.JournalId == request.JournalNumber);
             var gls = await Db.SelectAsync<FinanceJournalGlcomponent>(x => x.FinanceJournalEntryId.In(entries.Select(j => j.Id)));
@@ -231,7 +233,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                         throw new WorkBookMessageException(GetMessage(MessageEnum.UnbookJournalEditJournalIsReconciledDenied));
 
                     await OrmLiteDeleteApi.DeleteAsync<BankStatementEntryFinanceJournalEntry>(Db, x => x.BankStatementEntryId.In(bankStatementEntries.Select(y => y.Id)));
-                    await OrmLiteDeleteApi.DeleteByIdsAsync<BankStatementEntryFinanceJournalEntry>(Db, bankStatementEntries.Select(x => x.Id));
+                    await OrmLiteDeleteApi.DeleteByIdsAsync<BankStatementEntry>(Db, bankStatementEntries.Select(x => x.Id));
                     var journal = await OrmLiteWriteApi.LoadSingleByIdAsync<FinanceJournal>(Db, request.JournalNumber);
                     journal.Booked = false;
                     await OrmLiteWriteApi.UpdateAsync(Db, journal, x => x.Booked);
@@ -531,7 +533,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 var jobImportSpecColumns = JsonConvert.DeserializeObject<(WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField,WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField, WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField, WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField, WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField, WorkBook.Shared.ServiceModel.Interfaces.Base.SpecField)>(jobImportSpecData.JobImportSpecificationDetailsForJournal);
 
 
-                jobNumbers.Add(jobNumber.ToString());
+                if (!jobNumbers.Add(jobNumber.ToString())) continue;
                 query.Or(p => p.Id, (string) jobNumber);
 
                 if (jobImportSpecColumns.Item4 is not null)
@@ -573,9 +575,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 
 
                 }
-
-                result.ImportJobErrorCountryDictionary.Add(ReadDb.Column<string>(OrmLiteReadExpressionsApi.From<WorkBook.Shared.ServiceModel.DTO.Job.Base.Item.Job>(ReadDb).Where((string x) => jobNumbers.Contains(x) && !jobsKeyValueDictionary.ContainsValue(x)).GroupBy(x => Sql.Cast(x.Billed, Sql.Boolean)))[0],
-                    ServiceResources.Get(MessageKeys.TheJobHasAnIncorrectId));
+                else
+                    result.ImportJobErrorCountryDictionary.Add(ReadDb.Column<string>(OrmLiteReadExpressionsApi.From<WorkBook.Shared.ServiceModel.DTO.Job.Base.Item.Job>(ReadDb).Where((string x) => jobNumbers.Contains(x) && !jobsKeyValueDictionary.ContainsValue(x)).GroupBy(x => Sql.Cast(x.Billed, Sql.Boolean)))[0],
+                        ServiceResources.Get(MessageKeys.TheJobHasAnIncorrectId));
 
 
                 jobNumbers.Remove(ReadDb.Column<string>(OrmLiteReadExpressionsApi.From<WorkBook.Shared.ServiceModel.DTO.Job.Base.Item.Job>(ReadDb).Where((string x) => jobNumbers.Contains(x) && !jobsKeyValueDictionary.ContainsValue(x)).GroupBy(x => Sql.Cast(x.Billed, Sql.Boolean)))[0]);
@@ -852,7 +854,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                     }
                     // Only check here for financeInvoiceCreditNoteCreate = 4. 
                     // Skip generation if the setting is set '4' and invoice is a creditnote and normal creditor is set
-                    if (financeInvoiceCreditNoteCreate == "4" && invoice.TransactionType == InvoiceTransactionTypeEnum.Credit && creditorJournal.CategoryId == scheduleJournal.CategoryId)
+                    if (financeInvoiceCreditNoteCreate == "4" && invoice.TransactionType == InvoiceTransactionTypeEnum.Credit && creditorJournal != null && creditorJournal.CategoryId == scheduleJournal.CategoryId)
                     {
                         creditorJournal = null;
                     }
@@ -864,7 +866,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 
                         if (unbooking)
                         {
-                            if (financeJournal is {Booked: false})
+                            if (await Db.SingleByIdAsync<FinanceJournal>(financeJournal.Id) is {Booked: false})
                             {
                                 if (Settings.Logic.Preferences.DoAsyncPostingEnabled.AsUserPreference(this) == "true")
                                 {
@@ -962,13 +964,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                     {
                         await RabbitMQHandler.PublishScheduleJobAsync(Request, WebRequest,
                             await MessageQueueService.BuildScheduledJobMessageAsync(ScheduledJobType.Book,
-                                $"OriginId: {request.PrimaryFinanceJournalEntryIdInput}"
+                                $"OriginId: {financeJournal.Id}"
                             ).ConfigureAwait(false));
                     }
                     else
                     {
                          var incomeResult = await FinanceAdministrationService
-                            .BookFinanceJournalAsync(Db, this, request.PrimaryFinanceJournalEntryIdInput);
+                            .BookFinanceJournalAsync(Db, this, financeJournal.Id);
 
                          if (incomeResult.IsError)
                              throw new WorkBookServerException(incomeResult.DeveloperMessage);
@@ -980,7 +982,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                         {
                             await RabbitMQHandler.PublishScheduleJobAsync(Request, WebRequest,
                                 await MessageQueueService.BuildScheduledJobMessageAsync(ScheduledJobType.Book,
-                                    $"OriginId: {request.SecondaryFinanceJournalEntryIdInput}"
+                                    $"OriginId: {Db.SingleById<FinanceJournalEntry>(request.SecondaryFinanceJournalEntryIdInput).JournalId}"
                                 ).ConfigureAwait(false));
                         }
                         else
