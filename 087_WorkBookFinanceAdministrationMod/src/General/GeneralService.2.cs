@@ -230,7 +230,8 @@ public partial class GeneralService : WorkBookService
 					if ( !changes.Contains( nameof( FinanceJournalEntry.AccountReceiveableOrPayableVATId ) ) )
 						patchObject.Current.AccountReceiveableOrPayableVATId = null;
 
-					patchObject.Current.TaxCodeId = null;
+					if ( !changes.Contains( nameof( FinanceJournalEntry.TaxCodeId ) ) )
+						patchObject.Current.TaxCodeId = null;
 
 					calculateVat = true;
 				}
