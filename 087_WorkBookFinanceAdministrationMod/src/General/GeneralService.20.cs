@@ -28,11 +28,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         /// </summary>
         private async Task setAccNoAndDesc(Company company, bool isOffset, FinanceJournalEntry row, List<string> changes)
         {
-            // Both the main and offset field names count as a change whichever side isOffset
-            // selects, so editing OffsetAccountNumber also marks the main side's number as
-            // changed.
-            var accountNumberChanged = changes.Any(c => c == $"{nameof(row.AccountNumber)}" || c == $"{nameof(row.OffsetAccountNumber)}");
-            var accountIdChanged = changes.Any(c => c == $"{nameof(row.AccountId)}" || c == $"{nameof(row.OffsetAccountId)}");
+            // Only the field names of the side that isOffset selects count as a change, so editing
+            // the offset fields does not mark the main side as changed.
+            var accountNumberChanged = changes.Any(c => c == (isOffset ? $"{nameof(row.OffsetAccountNumber)}" : $"{nameof(row.AccountNumber)}"));
+            var accountIdChanged = changes.Any(c => c == (isOffset ? $"{nameof(row.OffsetAccountId)}" : $"{nameof(row.AccountId)}"));
 
             // Work on locals first; the row's id is only written back after a successful number
             // lookup, and number and description are written by the overload at the end.
