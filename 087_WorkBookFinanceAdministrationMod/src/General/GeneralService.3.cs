@@ -94,10 +94,9 @@ public partial class GeneralService : WorkBookService
             foreach (var defaultdim in await base.Db.SelectAsync(Db.From<Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.FinanceAccountDefaultDimension>().Where(x =>
                 (x.AccountNumber == row.AccountNumber && x.AccountType == row.AccountType) || (x.FinanceAccountId == row.Id))))
             {
-                // Dictionary.Add throws ArgumentException when two matching rows share a dimension
-                // configuration id, for example one linked by number and type and one linked by
-                // id.
-                defaultDimensions.Add(defaultdim.DimensionConfigurationId, defaultdim.DefaultDimensionValueId);
+                // When two matching rows share a dimension configuration id, for example one linked
+                // by number and type and one linked by id, the later row's value is kept.
+                defaultDimensions[defaultdim.DimensionConfigurationId] = defaultdim.DefaultDimensionValueId;
             }
         }
 
