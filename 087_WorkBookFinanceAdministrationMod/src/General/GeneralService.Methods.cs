@@ -138,6 +138,11 @@ public partial class GeneralService : WorkBookService
                 };
             }
         }
+        if (result == null)
+        {
+            return new DimensionEditCheckResponse();
+        }
+
         var hasAccess = await HasAccessToFinanceJournal(request.CompanyId, result.Id, "D");
 
         if (!hasAccess)
