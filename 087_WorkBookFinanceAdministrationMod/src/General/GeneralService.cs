@@ -118,7 +118,13 @@ public partial class GeneralService : WorkBookService
 
     public async Task<FinanceJournal> Get(FinanceJournalRequest request)
     {
-        return (await Get(new[] { request })).SingleOrDefault();
+        FinanceJournal journal = (await Get(new[] { request })).SingleOrDefault();
+        if (journal != null && !await Get(new FinanceJournalAccessRequest { CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber }))
+        {
+            throw HttpError.Forbidden("Access to this journal is not allowed.");
+        }
+
+        return journal;
     }
 
     [RequiredRole("2")]
