@@ -65,9 +65,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
         {
             SqlExpression<FinanceJournal> sqlExpression = Db.From<FinanceJournal>();
             sqlExpression.Where(x => x.JournalNumber == request.JournalNumber);
-            sqlExpression.Select(x => x.Booked);
+            sqlExpression.Select(x => new { x.Booked, x.CompanyId });
 
             FinanceJournal response = (await Db.SelectAsync(sqlExpression)).SingleOrDefault();
+
+            if (response != null)
+                await CheckAccessToFinance(response.CompanyId);
 
             return response.Booked;
         }
