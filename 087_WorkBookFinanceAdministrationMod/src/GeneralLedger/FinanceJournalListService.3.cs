@@ -47,7 +47,7 @@ public partial class FinanceJournalListService : WorkBookService
         // Throws if the sequence response carries no value, before anything is inserted.
         newJournal.JournalNumber = result.Value.Value;
 
-        if (isInProcess)
+        if (!isInProcess)
             Request.ReleaseIfInProcessRequest();
 
         // Writes only the listed columns; other mapped properties copied from the request DTO are
