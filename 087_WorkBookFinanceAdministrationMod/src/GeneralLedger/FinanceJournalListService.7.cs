@@ -64,15 +64,25 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
 
         public async Task<FinanceJournalHeader> Get(FinanceJournalHeaderSingleRequest request)
         {
-            return await Db.SingleByIdAsync<FinanceJournalHeader>(request.Id);
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(request.Id);
+            if (header != null)
+            {
+                await CheckAccessToFinance(header.CompanyId, true);
+            }
+            return header;
         }
 
         public async Task<bool> Get(FinanceJournalIsBlockedRequest request)
         {
             var sqlExpression = Db.From<FinanceJournal>();
             sqlExpression.Where(x => x.JournalNumber == request.JournalNumber);
-            sqlExpression.Select(x => x.Booked);
-            return (await Db.SelectAsync<FinanceJournal>(sqlExpression)).SingleOrDefault().Booked;
+            sqlExpression.Select(x => new { x.Booked, x.CompanyId });
+            var journal = (await Db.SelectAsync<FinanceJournal>(sqlExpression)).SingleOrDefault();
+            if (journal != null)
+            {
+                await CheckAccessToFinance(journal.CompanyId, true);
+            }
+            return journal.Booked;
         }
     }
 }
