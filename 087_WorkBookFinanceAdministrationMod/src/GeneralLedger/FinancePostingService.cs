@@ -25,12 +25,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
 
             var email = Db.From<FinancePostingVisualization>().Where(x => x.JournalNumber == request.JournalNumber);
 
-            // Without a company, all companies' rows for this journal number are returned.
+            // Without a company, only the session company's rows for this journal number are returned.
             if (request.CompanyId != null)
             {
                 // OrmLite's Where appends with AND to the same expression, so the result needs no
                 // reassignment.
                 email.Where(x => x.CompanyId == request.CompanyId);
+            }
+            else
+            {
+                var sessionCompanyId = UserSession.CompanyId;
+                email.Where(x => x.CompanyId == sessionCompanyId);
             }
 
             return await Db.SelectAsync(email);
