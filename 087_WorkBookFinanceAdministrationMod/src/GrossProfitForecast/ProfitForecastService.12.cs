@@ -109,7 +109,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             {
                 ProfitForecastList = profitForecastList.Results,
                 TotalForecastList = totalForecastData,
-                CompanyDetailList = (from company in resourceMasterData.CompanyList where company.Resource != null && profitForecastList.Results.Any(x => company.Equals(x.CompanyId)) orderby company.Resource.Name select (Name: company.Resource.Name, Id: resourceMasterData.GetCompanyMasterDataByCompanyId(company.Id).CompanyResourceId, IsSalesOrgFD: company.CompanyIndustrySegmentType == IndustrySegmentTypeConstant.FinanceDomain)).ToList(),
+                CompanyDetailList = (from company in resourceMasterData.CompanyList where company.Resource != null && profitForecastList.Results.Any(x => x.CompanyId == company.Id) orderby company.Resource.Name select (Name: company.Resource.Name, Id: resourceMasterData.GetCompanyMasterDataByCompanyId(company.Id).CompanyResourceId, IsSalesOrgFD: company.CompanyIndustrySegmentType == IndustrySegmentTypeConstant.FinanceDomain)).ToList(),
                 CurrencyList = resourceMasterData.CurrencyList.ToList(),
                 PipelineDescriptionList = GetPipelineDescriptionList(request),
                 PipelineSpecificationResourceNameList = resourceMasterData.PipelineSpecificationMasterDataList.Select(x => x.Name).ToList(),
@@ -134,6 +134,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 var (companyDetailsList, profitForecastList, errorList) = be.GetProfitForecastList(request);
                 if (errorList.Count > 0)
                 {
+                    _errors.Add(new ErrorInfo() { ErrorDescription = $"Could not retrieve Profit Forecast List data caused by an internal service error: {string.Join(", ", errorList)}" });
                     return new ProfitForecastListPostDataResponse() { Errors = base._errors };
                 }
                 return toProfitForecastListPostResponse(profitForecastList);
