@@ -35,14 +35,13 @@ public partial class ProfitForecastService : WorkBookService
         var pricing = await PipelineLogic.GetPipelines(Db, jobIds, methods, true);
         var priceDict = pricing.ToDictionary(x => x.Id);
 
-        var companyIds = pricing.Where(x => x.CurrencyId.HasValue).Select(x => x.CompanyId).Distinct().ToList();
+        var companyIds = pricing.Select(x => x.CompanyId).Distinct().ToList();
         var companies = await CommonService.GetCompanies<Company>(Db, companyIds);
         var currencyRows = await GetCurrencyRows(companies, sourceIsCompany: true);
 
         // Both lookups index directly: every Method must have a pipeline, and every pipeline
         // company must have currency rows, or a KeyNotFoundException is thrown. Companies are
-        // collected only from pipelines with a currency, so a pipeline without one relies on its
-        // company being present for another reason.
+        // collected from every pipeline, so each pipeline company is included in the lookup.
         return data.Select(x => new ProfitForecastData(priceDict[x.Method], currencyRows[priceDict[x.Method].CompanyId]).ApplyCalculationAndCostData(x)).ToList();
     }
 
@@ -225,9 +224,8 @@ public partial class ProfitForecastService : WorkBookService
 
         #region Budget Responsible
 
-        // ArchivePipelines holds only ReferenceTypeId 1 rows, so this filter for type 2 selects
-        // nothing and the responsible loop below has no items to fill.
-        var backlogData = priceData.ArchivePipelines.Where(x => x.ReferenceTypeId == 2).ToList();
+        // The returned rows with ReferenceTypeId 2 are the items the responsible loop below fills.
+        var backlogData = data.Where(x => x.ReferenceTypeId == 2).ToList();
         var respData = GetAndEnsureResponsibleConfigurations(ResponsibleLogic, 2, backlogData, loadStructureElems: false);
 
         // Employee ids from function, element and role assignments are combined, deduplicated and
@@ -340,10 +338,10 @@ public partial class ProfitForecastService : WorkBookService
         // Only won backlog whose access end date reaches the window start is kept.
         backlogData.Backlog = backlogData.Backlog.Where(x => x.TechnicalStatus == TechnicalStatus.ConcludedWon && x.AccessEndDate >= fromDate).ToList();
 
-        // jobResults is reused for backlog rows, so the actual-price view below is built from
-        // backlog, not from job data.
-        jobResults = ProfitForecastDataDetailDataVisualization.Create(backlogData.Backlog, request.ExchangeRates ?? [], actual);
-        var backlogCalculatedData = ProfitForecastBudgetLogic.CalculateBudget(jobResults.GroupBy(x => new ProfitForecastDataKey(x.ReferenceTypeId, x.ReferenceId, null, null)).ToDictionary(x => x.Key, y => y.ToList()), budgetRefs, request.ExchangeRates ?? [], actual);
+        // Backlog rows are kept apart from jobResults, so the actual-price view below is built
+        // from job data.
+        var backlogJobResults = ProfitForecastDataDetailDataVisualization.Create(backlogData.Backlog, request.ExchangeRates ?? [], actual);
+        var backlogCalculatedData = ProfitForecastBudgetLogic.CalculateBudget(backlogJobResults.GroupBy(x => new ProfitForecastDataKey(x.ReferenceTypeId, x.ReferenceId, null, null)).ToDictionary(x => x.Key, y => y.ToList()), budgetRefs, request.ExchangeRates ?? [], actual);
 
         var backlogResults = Process(ProfitForecastDataDetailDataVisualization.Create(backlogCalculatedData, request.ExchangeRates ?? [], actual));
         var actualData = Process(jobResults.Where(x => x.Method.CalculationMethod == PriceCalculationMethod.ActualPrice && x.ReferenceTypeId == 1).ToList());
@@ -422,7 +420,7 @@ public partial class ProfitForecastService : WorkBookService
 
         if (request.File != null)
         {
-            var user = await Db.Exec(x => x.SingleByIdAsync<Settings.Logic.DataModel.Settings.User.User>(EmployeeId));
+            var user = await Db.Exec(x => x.SingleAsync<Settings.Logic.DataModel.Settings.User.User>(u => u.EmployeeID == EmployeeId));
             // The file name joins version id, user name, current date in ISO form and version
             // name, plus the uploaded file's extension, so names from different versions do not
             // collide.
