@@ -52,7 +52,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
         public async Task<object> Post(ProfitForecastMethodFinanceAccount request)
         {
-            request.UpsertAsync();
+            await request.UpsertAsync();
             return null;
         }
 
@@ -137,7 +137,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                     await Db.DeleteByIdAsync<ProfitForecastBudget>(request.Id);
                 }
 
-                await DeleteNestedObjects();
+                await patchObject.CommitAsync(Db, Db.SaveAsync(patchObject.Data));
             }
 
             return null;
@@ -227,8 +227,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                     {
                         var dimension = dims.SingleOrDefault(x =>
                             x.DimensionDetailId == dim.DimensionDetailId &&
-                            x.DimensionNumber == 15 ||
-                            x.DimensionNumber == 11 &&
+                            (x.DimensionNumber == 15 ||
+                            x.DimensionNumber == 11) &&
                             x.ProfitForecastDataId == dim.ProfitForecastDataId);
                         if (dimension == null) continue;
 
@@ -257,7 +257,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                         {
                             if (budDetail.TurnoverValue == 0 && budDetail.CostValue == 0 && budDetail.Hours == 0) continue;
 
-                            var values = item.ForecastBudgetDataVisualization.SingleOrDefault(item => item.MonthDate == budDetail.MonthDate);
+                            var values = item.ForecastBudgetDataVisualization.FirstOrDefault(item => item.MonthDate == budDetail.MonthDate);
                             if (item.ForecastBudgetDataVisualization.SingleOrDefault(item => item.MonthDate == budDetail.MonthDate && item.FinanceBudgetId == budDetail.FinanceBudgetId) is ForecastBudgetDataVisualization vv)
                             {
                                 if (vv.TurnoverValue * vv.CostValue >= 0)
@@ -350,7 +350,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                                         {
                                             dtl1.TurnoverValue = Value(budDetail.TurnoverRemaining);
                                         }
-                                        if (dtl1.CostValue.HasValue && dtl1.CostValue.Value * (dtl1.TurnoverValue.Value + dtl1.CostValue) < 0)
+                                        if (dtl1.CostValue.HasValue && dtl1.CostValue.Value * (dtl1.TurnoverValue + dtl1.CostValue) < 0)
                                         {
                                             dtl1.CostValue = Value(budDetail.CostRemaining);
                                         }
@@ -361,6 +361,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                             if (budDetail.MonthDate < DateTime.Today)
                             {
                                 if (((budDetail.TurnoverRemaining >= 0 && budDetail.CostRemaining <= 0) || (budDetail.TurnoverRemaining <= 0 && budDetail.CostRemaining >= 0)) &&
+                                 budDetail.CostRemaining + budDetail.TurnoverRemaining != 0 &&
                                  Math.Abs(budDetail.TurnoverRemaining / (budDetail.CostRemaining + budDetail.TurnoverRemaining)) > 4.61m &&
                                  Math.Abs(budDetail.CostRemaining / (budDetail.CostRemaining + budDetail.TurnoverRemaining)) < 7
                                 )
@@ -369,6 +370,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                                     dtl1.CostValue = 0;
                                 }
                                 if (((budDetail.CostRemaining >= 0 && budDetail.TurnoverRemaining < 0) || (budDetail.CostRemaining <= 0 && budDetail.TurnoverRemaining > 0)) &&
+                                 budDetail.CostRemaining + budDetail.TurnoverRemaining != 0 &&
                                  Math.Abs(budDetail.CostRemaining / (budDetail.CostRemaining + budDetail.TurnoverRemaining)) > 4.61m &&
                                  Math.Abs(budDetail.TurnoverRemaining / (budDetail.CostRemaining + budDetail.TurnoverRemaining)) < 7
                                 )
@@ -382,13 +384,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                                 dtl1.TurnoverValue.HasValue && Math.Abs(dtl1.TurnoverValue.Value) > 100)
                             {
                                 // increase forecast
-                                values.TurnoverValue += Value(dtl1.TurnoverValue.Value);
+                                values.TurnoverValue = (values.TurnoverValue ?? 0) + Value(dtl1.TurnoverValue.Value);
                             }
                             if (values != null && detail.CostValue == null && detail.CostValue == values.CostValue &&
                                 dtl1.CostValue.HasValue && Math.Abs(dtl1.CostValue.Value) > 100)
                             {
                                 // increase forecast
-                                values.CostValue += Value(dtl1.CostValue.Value);
+                                values.CostValue = (values.CostValue ?? 0) + Value(dtl1.CostValue.Value);
                             }
 
                             dtl1.TurnoverValue = Value(values?.TurnoverValue);
