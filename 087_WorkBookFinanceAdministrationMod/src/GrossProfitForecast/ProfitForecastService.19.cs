@@ -149,7 +149,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                             CumulatedAmount = x.ProdAmount
                         }));
 
-                    forecasts.AddRange(jobScheduleData[jobid]);
+                    if (jobScheduleData.TryGetValue(jobid, out var scheduled))
+                        forecasts.AddRange(scheduled);
                 }
             }
 
@@ -160,14 +161,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 .GroupBy(x => x.Value.PipelineId)
                 .ToDictionary(x => x.Key, x => x);
 
-            // Pipelines are loaded only for ids that have schedules in the window. Their currency
-            // code is used to convert each schedule's SalesAmount.
-            var pipelinesAmountsDictionary = (await Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.Pipeline.Pipeline> (x => pipelinePaymentData.Keys.Contains(x.Id))).ToDictionary(x => x.Id, x => x);
-             
             // Actual pipeline payments use the same three-year lookback and the same exclusive
             // upper month as the job actuals. They are limited to confirmed rows of the Actual
             // schedule type.
-            var pipelineActualPaymentData = (await Db.SelectAsync<PipelinePaymentSchedule>(view => view.PaymentDate >= financeStartDate.AddYears(-3) && view.PaymentDate < request.MonthDate && view.ScheduleTypeId == (int)PipelinePaymentScheduleType.Actual && view.IsConfirmed == true))
+            var pipelineActualPayments = await Db.SelectAsync<PipelinePaymentSchedule>(view => view.PaymentDate >= financeStartDate.AddYears(-3) && view.PaymentDate < request.MonthDate && view.ScheduleTypeId == (int)PipelinePaymentScheduleType.Actual && view.IsConfirmed == true);
+
+            // Pipelines are loaded for ids that have schedules in the window or actual payments.
+            // Their currency code is used to convert each schedule's SalesAmount.
+            var pipelineIds = pipelinePaymentData.Keys.Union(pipelineActualPayments.Select(x => x.PipelineId)).ToList();
+            var pipelinesAmountsDictionary = (await Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.Pipeline.Pipeline> (x => pipelineIds.Contains(x.Id))).ToDictionary(x => x.Id, x => x);
+             
+            var pipelineActualPaymentData = pipelineActualPayments
                 .Select(schedule => new { schedule, pipelineAmount = schedule.SalesAmount.ToTargetCurrency(pipelinesAmountsDictionary[schedule.PipelineId].CurrencyCodeCurrencyCode) })
                 .NegativeIf(x => x.schedule.Liability == true)
                 .Select(x => new { x.schedule.PipelineId, x.schedule.PaymentDate, marginAmount = CalculateGrossRevenueOfPipelineSchedule(x.pipelineAmount, x.schedule) })
@@ -263,11 +267,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 .GroupBy(x => x.Value.PipelineId)
                 .ToDictionary(x => x.Key, x => x);
 
-            var pipelinesAmountsDictionary = (await Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.Pipeline.Pipeline>(x => pipelinePaymentData.Keys.Contains(x.Id))).ToDictionary(x => x.Id, x => x);
+            var actualPaymentSchedules = Db.Select<PipelinePaymentSchedule>(x => x.ScheduleTypeId == (int)PipelinePaymentScheduleType.Actual);
+            var pipelineIds = pipelinePaymentData.Keys.Union(actualPaymentSchedules.Select(x => x.PipelineId)).ToList();
+            var pipelinesAmountsDictionary = (await Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.Pipeline.Pipeline>(x => pipelineIds.Contains(x.Id))).ToDictionary(x => x.Id, x => x);
 
             // Union merges the stored actual schedules with the resolved planned ones and drops
             // entries that compare equal.
-            var pipelinesPaymentSchedules = Db.Select<PipelinePaymentSchedule>(x => x.ScheduleTypeId == (int)PipelinePaymentScheduleType.Actual).Union(pipelinePaymentData.Values.SelectMany(x => x.Select(y => y.Value))).GroupBy(x => x.PipelineId);
+            var pipelinesPaymentSchedules = actualPaymentSchedules.Union(pipelinePaymentData.Values.SelectMany(x => x.Select(y => y.Value))).GroupBy(x => x.PipelineId);
 
             var PipelineData = pipelinesPaymentSchedules.GroupBy(x => x.Key)
                 .Select(group => group.SelectMany(innerGroup => innerGroup)
@@ -291,7 +297,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             // Only the listed fields are written, and only for the active forecast's Id. Other
             // columns on the new object are ignored.
             await Db.UpdateOnlyAsync(new WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.ProfitForecast { IsActive = true, AdministrationCosts = administrationCost, AdministrationCostPercentage = costPercentage, LiquidAssets = ledgerSums.LiquidAssets, ToBeCollected = ledgerSums.ToBeCollected, ToBePaid = ledgerSums.ToBePaid, MarginPercentage = marginPercentage.MarginPercentage }, 
-                                                                                 fields => new { fields.MarginPercentage, fields.CostPercentage, fields.IsActive, fields.AdministrationCosts, fields.AdministrationCostPercentage, fields.LiquidAssets, fields.ToBeCollected, fields.ToBePaid }, 
+                                                                                 fields => new { fields.MarginPercentage, fields.IsActive, fields.AdministrationCosts, fields.AdministrationCostPercentage, fields.LiquidAssets, fields.ToBeCollected, fields.ToBePaid }, 
                                                                      projectCard => projectCard.Id == profitForecast.Id);
             return profitForecast.Id;
         }
