@@ -161,10 +161,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 							var dic = dimensions[kvp.Key.ReferenceId];
 							var currencyRate = currencyRates[new { CurrencyTableId = companiesLookup[dic.CompanyId].CurrencyTableID.Value, FromCurrency = dic.CurrencyId, ToCurrency = profitForecast.CurrencyId.Value, Date = dic.StartDate }];
 							// The expired amount is the sum of the non-null schedule amounts
-							// returned for the pipeline, after probability and rate are applied
+							// dated before the forecast start, after probability and rate are applied
 							// the same way as for Amount. A pipeline with no schedule data keeps a
 							// null ExpiredAmount.
-							var remainingAmount = jaGroupId[kvp.Key.ReferenceId].Where(x => x.Item3.HasValue).Sum(x => x.Item3);
+							var remainingAmount = jaGroupId[kvp.Key.ReferenceId].Where(x => x.Item3.HasValue && x.Item2 < forecastStartDate).Sum(x => x.Item3);
 							kvp.Value.ExpiredAmount = (remainingAmount * (profitForecast.UseProbabilityOnPipeline ? dimensions[kvp.Key.ReferenceId].Probability : 1)) * currencyRate;
 						}
 					}
@@ -193,10 +193,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
 			var responsibleEmployees = await getPipelineClientResponsibles(dimensions.Values.Select(x => x.ResourceId).ToWBHashSet());
 
-			foreach (var x in detailTexts)
+			foreach (var x in detailTexts.Where(d => dimensions.ContainsKey(d.Key)))
 			{
-				// This indexer assumes every dimension value id also exists as a pipeline id in
-				// dimensions. Any other id throws. The values added here are the dimension numbers
+				// Only dimension value ids that also exist as pipeline ids in dimensions are
+				// extended. The values added here are the dimension numbers
 				// later turned into ProfitForecastDataDimension rows.
 				x.Value.Add(new DimensionValueData() { Number = 15, Value = dimensions[x.Key].ResourceId });
 				x.Value.Add(new DimensionValueData() { Number = 20, Value = dimensions[x.Key].ResponsibleId });
