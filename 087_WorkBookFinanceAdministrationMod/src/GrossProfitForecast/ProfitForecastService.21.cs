@@ -86,6 +86,20 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
         public async Task<GenericBoolResponse> Delete(ProfitForecastMethodResponsibleRoleDeleteRequest request)
         {
+            // check if user have rights for that
+            checkUserAccountType(UserAccountTypeEnum.Editor);
+
+            // have we access? A role has no company of its own; its method's companies are those of the method's finance accounts.
+            var responsibleRole = await Db.SingleByIdAsync<ProfitForecastMethodResponsibleRole>(request.Id);
+            if (responsibleRole != null)
+            {
+                var companyIds = await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastMethodFinanceAccount>()
+                    .Where(x => x.ProfitForecastMethodId == responsibleRole.ProfitForecastMethodId)
+                    .Select(x => x.CompanyId));
+                if (companyIds.Any())
+                    await CheckAccess(companyIds, CompanyEmployeeAccess.ProfitForecastManager);
+            }
+
             await Db.DeleteByIdAsync<ProfitForecastMethodResponsibleRole>(request.Id);
             SendToChannel("ProfitForecastMethodResponsibleRoleUpdated", new { Id = request.Id, Action = "Delete" });
             
