@@ -49,7 +49,7 @@ public partial class ProfitForecastService : WorkBookService
 				group schedule by new { schedule.PipelineId } into grp
 				from schedule in grp
 				let pipeline = pipelinesAmountsDictionary[grp.Key.PipelineId]
-				select (schedule.PipelineId, schedule.PaymentDate, PaymentAmount: schedule.PaymentAmount * (Convert.ToDecimal(pipeline.Amount) / pipeline.GrossRevenue)))
+				select (schedule.PipelineId, schedule.PaymentDate, PaymentAmount: pipeline.GrossRevenue == 0 ? (decimal?)null : schedule.PaymentAmount * (Convert.ToDecimal(pipeline.Amount) / pipeline.GrossRevenue)))
 			.OrderBy(x => x.PipelineId)
 			.ThenBy(x => x.PaymentDate)
 			.GroupBy(x => x.PipelineId)
