@@ -121,13 +121,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
                 foreach (var user in profitForecastDataAccessModelDictionary)
                 {
-                    // Keys are employee ids, so an employee who reviews several rows keeps only
-                    // the list from the last row visited. With rows 7 and 8 both reviewed by
-                    // employee 3, the entry for 3 holds only row 8's detail ids.
-                    profitForecastDataAccessModel[user.Value] = profitForecastDataModel
+                    // Keys are employee ids, so an employee who reviews several rows gets the
+                    // detail ids of all those rows. With rows 7 and 8 both reviewed by
+                    // employee 3, the entry for 3 holds the detail ids of both rows.
+                    var detailIds = profitForecastDataModel
                         .Where(x => x.Key == user.Key)
                         .Select(x => x.Value)
                         .ToList();
+                    if (profitForecastDataAccessModel.TryGetValue(user.Value, out var existingDetailIds))
+                        existingDetailIds.AddRange(detailIds);
+                    else
+                        profitForecastDataAccessModel[user.Value] = detailIds;
                 }
                 
                 // This is sent once for the whole forecast. Each client picks its own user's entry
