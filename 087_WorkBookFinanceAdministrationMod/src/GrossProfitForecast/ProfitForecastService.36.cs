@@ -82,8 +82,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
         {
             checkUserAccountType(2);
 
-            // exist is always false here, so only the insert branch runs.
-            var exist = false;
+            // exist is true when a row with the request's primary key is already stored.
+            var exist = await Db.SingleByIdAsync<ProfitForecastMethodFinanceAccount>(request.GetId()) != null;
             if (exist)
             {
                 await Db.UpdateAsync(request);
