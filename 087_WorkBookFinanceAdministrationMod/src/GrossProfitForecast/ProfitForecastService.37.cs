@@ -80,9 +80,9 @@ public partial class ProfitForecastService : WorkBookService
             // December 2024 gives (12 - 1) + 12 * 0 + 1 = 12 months, and April 2024 to March 2025
             // gives (3 - 4) + 12 * 1 + 1 = 12.
             request.Months = ((year.EndDate.Month - year.StartDate.Month) + (12 * (year.EndDate.Year - year.StartDate.Year))) + 1;
-            // For an actual-only forecast the start date is set to the year's end date, not its
-            // start date; the month count above is what spans the year.
-            request.StartDate = year.EndDate;
+            // For an actual-only forecast the start date is set to the year's start date; the
+            // month count above is what spans the year.
+            request.StartDate = year.StartDate;
 
             finataYearStartDate = year.StartDate;
             // An actual-only forecast never copies, so the copy id is cleared before it reaches
