@@ -61,7 +61,7 @@ public partial class ProfitForecastService : WorkBookService
         var sql = Db.From<Shared.ServiceModel.DTO.Job.Job>()
             .Join<Shared.ServiceModel.DTO.Job.Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id)
             .Join<CustomerProject, Shared.ServiceModel.DTO.Resources.Customer>((cp, c) => cp.ResourceId == c.Id)
-            .WBIn(c => (int?)c.TypeId, customerTypes)
+            .Where<Shared.ServiceModel.DTO.Resources.Customer>(c => Sql.In((int?)c.TypeId, customerTypes))
             .Select(x => x.Id);
 
         if (!profitForecast.IncludeJobOnHold)
