@@ -39,16 +39,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 .Where<ProfitForecastBudget>(x => x.Id == request.Id)
                 .Select(x => x.Companies);
 
-            // Null when the budget id does not exist or the forecast has no companies; the access
-            // check is then skipped and the single-by-id read below returns null.
+            // Null when the budget id does not exist or the forecast has no companies; an existing
+            // budget always goes through the access check, which rejects an empty company list.
             string Companies = await this.Db.ScalarAsync<string>(companiesQuery);
             
-            if (!string.IsNullOrEmpty(Companies))
+            var budget = await this.Db.SingleByIdAsync<ProfitForecastBudget>(request.Id);
+            if (budget != null)
             {
                 await CheckAccessToFinance(GetCompanies(Companies), true);
             }
             
-            return await this.Db.SingleByIdAsync<ProfitForecastBudget>(request.Id);
+            return budget;
         }
         /// <summary>
         /// adds profit forecast budget
