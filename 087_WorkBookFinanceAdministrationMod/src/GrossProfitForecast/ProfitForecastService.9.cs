@@ -295,11 +295,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             {
                 if (manual.Any(x => x.ReviewAccess))
                 {
-                    // Single() throws when the setup list holds zero or several review-access
-                    // entries. A manual reviewer therefore requires exactly one setup reviewer to
-                    // replace.
-                    var setupReviewer = merged.Where(x => x.ReviewAccess).Single();
-                    merged.Remove(setupReviewer);
+                    // SingleOrDefault() throws when the setup list holds several review-access
+                    // entries. Without a setup reviewer the manual reviewer is simply added.
+                    var setupReviewer = merged.Where(x => x.ReviewAccess).SingleOrDefault();
+                    if (setupReviewer != null)
+                        merged.Remove(setupReviewer);
                 }
                 merged.AddRange(manual);
             }
@@ -321,13 +321,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 return true;
             }
 
-            // Without a resource the current user is written into the request, but the check below
-            // is skipped and the result is true.
+            // Without a resource the current user is written into the request, and the check below
+            // runs for that user.
             if (request.ResourceId == null || request.ResourceId == 0)
             {
                 request.ResourceId = UserSession.UserId;
             }
-            else
             {
                 var response = await Get(new ProfitForecastReviewItemsVisualizationRequest() { Id = request.Id, ResourceId = request.ResourceId });
 
@@ -342,8 +341,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                     return response.TotalItems == response.TotalReviewedItems;
                 }
             }
-
-            return true;
         }
         #endregion
     }
