@@ -26,8 +26,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             throw MessageException(MessageEnum.DataNotFoundError);
         }
 
-        // Submitted forecasts are locked against budget changes.
-        if (forecast.ApprovalStatus == (int)ProfitForecast.EnumApprovalStatus.Submitted)
+        // Submitted and approved forecasts are locked against budget changes.
+        if (forecast.ApprovalStatus == (int)ProfitForecast.EnumApprovalStatus.Submitted
+            || forecast.ApprovalStatus == (int)ProfitForecast.EnumApprovalStatus.Approved)
         {
             throw MessageException(MessageEnum.CanNotChangeApprovedProfitForecast);
         }
