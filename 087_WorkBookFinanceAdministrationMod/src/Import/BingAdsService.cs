@@ -147,10 +147,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Import
             // has to appear there.
             sqlExpression.UnsafeSelect("VendInv.Comment, VendInv.CompId as CompanyId, VendInv.VouchNo as VoucherNumber, InvDate as InvoiceDate, VendInv.CurrencyId AS CurrencyId,ArpAccNo as AccountNumber, ArpAccName as AccountName, SUM(VendInvDtl.AmtSale) as SaleAmount");
             sqlExpression.PrefixFieldWithTableName = true;
-            // Joining the imported rows on company and voucher number means an invoice with
-            // several imported rows repeats its detail lines, so the sum counts them once per
-            // imported row.
-            sqlExpression.Join<CampaignDataBingAds>((x, y) => x.CompanyId == y.CompanyId && x.VoucherNumber == y.VoucherNumber);
+            // Only invoices with at least one imported row on the same company and voucher number
+            // are included; each detail line is counted once however many imported rows exist.
+            var imported = Db.From<CampaignDataBingAds>();
+            imported.PrefixFieldWithTableName = true;
+            imported.Where<CampaignDataBingAds, CreditorInvoice>((y, x) => y.CompanyId == x.CompanyId && y.VoucherNumber == x.VoucherNumber);
+            imported.UnsafeSelect("1");
+            sqlExpression.UnsafeWhere("EXISTS (" + imported.ToSelectStatement() + ")");
             sqlExpression.Join<CreditorInvoiceDetail>((x, y) => x.VoucherNumber == y.VoucherNumber && x.CompanyId == y.CompanyId);
             sqlExpression.Join<FinancialPartner>((x, y) => x.VendorId == y.Id);
 
