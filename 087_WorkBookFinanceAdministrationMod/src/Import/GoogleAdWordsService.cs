@@ -92,9 +92,8 @@ public class GoogleAdWordsService : WorkBookService
             }
 
             var sql = Db.From<CurrencyDTO>();
-            // This is a substring match on the ISO code, so a partial code that appears inside any
-            // stored code is accepted.
-            sql.Where<CurrencyDTO>((x) => x.IsoCode.Contains(po.Current.CurrencyCode));
+            // The code must equal a stored ISO code exactly.
+            sql.Where<CurrencyDTO>((x) => x.IsoCode == po.Current.CurrencyCode);
             var currencies = await Db.SelectAsync(sql);
             if (!currencies.Any())
             {
