@@ -33,11 +33,11 @@ public partial class ProjectPostingTimeService : WorkBookService
     private async Task PostTime(int companyId, DateTime endDate, int? jobId, bool outputOnly = false,
         bool outputOnlySummary = false, Func<int, List<FinanceJournalEntry>, Task> callback = null, bool recursive = false)
     {
-        // Summary preview needs the raw rows too, so it is run as a summary preview only, never as
-        // both modes at once.
+        // Summary preview needs the raw rows too, so raw output is switched on alongside the
+        // summary preview.
         if (outputOnlySummary)
         {
-            outputOnly = false; //Need to output the raw data
+            outputOnly = true; //Need to output the raw data
         }
 
         // A preview rolls everything back, so the registrations stay open and each queued run
