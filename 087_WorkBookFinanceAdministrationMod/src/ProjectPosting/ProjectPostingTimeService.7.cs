@@ -96,11 +96,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
             int valueOrDefault = (GetSystemVariable<int?>(SystemVariableEnum.InterfaceLCID) ?? UserSession.InterfaceLCID);
             wbEnum sourceEnum = await ResolveAsync<wbEnum>(new WBEnumSingleRequest
             {
-                Id = WBEnumsEnum.TimetagStatus,
+                Id = WBEnumsEnum.FinanceJournalSourceType,
                 Value = 2,
                 LCID = valueOrDefault
             });
-            // This falls back to a fixed English text when the TimetagStatus value 2 has no
+            // This falls back to a fixed English text when the FinanceJournalSourceType value 2 has no
             // description.
             string serviceEnumDescription = sourceEnum?.Description ?? "Time entry";
             List<wbEnum> list = await ResolveAsync<List<wbEnum>>(new WBEnumRequest
