@@ -59,14 +59,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                     if (!outputOnlySummary)
                     {
                         // The join on the approval log keeps only registrations with a confirmed
-                        // approval. A registration with several confirmed log rows is repeated per
-                        // approver, and the grouping merges rows only when every key field
-                        // matches.
+                        // approval. Only one confirmed log row per registration is joined, so each
+                        // registration appears once.
                         var hourGroups = from tr in this.Db.Select<TimeEntryRegistration>()
                                          join j in this.Db.Select<JobModel>() on tr.JobId equals j.Id
                                          join jt in this.Db.Select<JobType>() on j.JobTypeId equals jt.Id
                                          join postSpec in this.Db.Select<PostingConfigurationModel>() on jt.PostingConfigurationId equals (int)postSpec.Id
-                                         join aLog in this.Db.Select<TimeEntryApprovalLog>() on tr.Id equals aLog.TimeEntryRegistrationId
+                                         join aLog in this.Db.Select<TimeEntryApprovalLog>(l => l.IsConfirmed == true).GroupBy(l => l.TimeEntryRegistrationId).Select(l => l.First()) on tr.Id equals aLog.TimeEntryRegistrationId
                                          where tr.HourTypeId != null
                                          && j.CompanyId == companyId
                                          && postSpec.PostTime
@@ -77,9 +76,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                          && (jobId == null || tr.JobId == jobId)
                                          group tr by new
                                          {
-                                             // The key has no registration id, so two
-                                             // registrations that match on every field collapse
-                                             // into one group and are booked once.
+                                             // The registration id keeps separate registrations
+                                             // in separate groups even when every other field
+                                             // matches.
+                                             tr.Id,
                                              j.JobTypeId,
                                              tr.JobId,
                                              tr.UserId,
@@ -98,6 +98,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                          select new
                                          {
                                              g.Key.JobTypeId,
+                                             g.Key.JobId,
                                              g.Key.JobNumber,
                                              g.Key.UserId,
                                              g.Key.ApproverUserId,
@@ -154,8 +155,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                 var contact = Db.Select<ContactModel>(i => i.Id == job.ContactId).FirstOrDefault();
 
 
-                                var contactDeliveryAddresses = Db.Select<ContactDeliveryAddressModel>(i => i.ContactId == contact.Id);
-                                var customerCreditAccount = Db.Single<FinanceAccount>(i => i.Id == contact.DefaultFinanceAccountId);
+                                var contactDeliveryAddresses = contact == null ? new List<ContactDeliveryAddressModel>() : Db.Select<ContactDeliveryAddressModel>(i => i.ContactId == contact.Id);
+                                var customerCreditAccount = contact == null ? null : Db.Single<FinanceAccount>(i => i.Id == contact.DefaultFinanceAccountId);
 
                                 // If the customer's default account number does not start with the
                                 // contact's company id, the contact id is appended to the label.
@@ -169,7 +170,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                 int jobId_ = job.Id;
                                 string jobNumber = job.Number;
                                 string jobDataBase2 = jobDataBase;
-                                string locationName = location.Name;
+                                string locationName = location?.Name;
                                 var templates = new List<FinanceSettingsPostingTemplate>();
                                 var skat = Resolve<GetFinanceSettingsValuesRequest, Dictionary<FinanceSettingsValueType, object>>(new GetFinanceSettingsValuesRequest { CompanyId = companyId }).GetAwaiter().GetResult();
                                 var mergedTemplates = new List<FinanceSettingsPostingTemplate>(idGlobalTemplates);
@@ -214,6 +215,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                 }
 
                                 List<FinanceJournalEntry> entries = new List<FinanceJournalEntry>();
+                                var errorEntryJournals = new List<Tuple<FinanceJournalEntry, FinanceJournal>>();
 
 
                                 var jobTypeIds = hourGroups.Select(i => i.JobTypeId).Distinct().ToList();
@@ -297,6 +299,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 
                                             journals.Add(journal2);
                                             entry = CreateEntryWithError(journal2, $"Csn relaterer til ikke eksisterende timetype {hourGroup.HourTypeId} (kan pga. konvertering også være typer som ikke skal bruges mere), feltet skal tilrettes.");
+                                            errorEntryJournals.Add(Tuple.Create(entry, journal2));
                                             entries.Add(entry);
                                             continue;
                                         }
@@ -321,6 +324,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 
                                         journals.Add(journal2);
                                         entry = CreateEntryWithError(journal2, $"Konto er enten ikke oprettet eller skrivebeskyttet.");
+                                        errorEntryJournals.Add(Tuple.Create(entry, journal2));
                                         entries.Add(entry);
                                         continue;
                                     }
@@ -331,7 +335,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                     // the factor. For example, 7.5 times a factor of 2 gives 15.
                                     // The lines below may override this with the registration's
                                     // own rate or the static norm rate.
-                                    var rate = (hourSpec.Wage != null || hourSpec.Factor == null) ? hourSpec.Wage : ((decimal)hourGroup.SalaryLevelTimeRateId * (decimal)hourSpec.Factor);
+                                    var rate = (hourSpec.Wage != null || hourSpec.Factor == null || (hourGroup.RateHour != null && hourGroup.SalaryLevelTimeRateId == null)) ? hourSpec.Wage : ((decimal)hourGroup.SalaryLevelTimeRateId * (decimal)hourSpec.Factor);
                                     var kmPost = hourSpec.KmPost ?? false;
                                     if (hourGroup.RateHour != null && hourGroup.SalaryLevelTimeRateId == null)
                                     {
@@ -363,13 +367,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                                 entries.Add(CreateEntry(0, journal, 0,
                                                templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber,
                                                templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].Description,
-                                                (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, jobId, consumedUser: hourGroup.UserId,
+                                                (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                 settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
 
                                                 entries.Add(CreateEntry(0, journal, 0,
                                                 templates.SingleOrDefault(j => j.ConfigurationType == hourSpec.FinanceAccount.Type && j.FinanceSettingsValueType == FinanceSettingsValueType.JobTypeSalesAccountNumber)?.Value ?? jobTypeSalesAccountNumberGroupeds[jobTypeSalesAccountNumberLast.Id].AccountNumber,
                                                 templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeSalesAccountNumberGroupeds[jobTypeSalesAccountNumberLast.Id].Description,
-                                                (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, jobId, consumedUser: hourGroup.UserId,
+                                                (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                 settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                             }
                                             else if(kmRate != 0){
@@ -380,26 +384,26 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                                     entries.Add(CreateEntry(0, journal, 0,
                                                     templates.SingleOrDefault(j => j.ConfigurationType == postSpec.Id.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber,
                                                     templates.SingleOrDefault(j => j.ConfigurationType == postSpec.Id.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].Description,
-                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, jobId, consumedUser: hourGroup.UserId,
+                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                     settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
 
                                                     entries.Add(CreateEntry(0, journal, 0,
                                                     hourSpec.FinanceAccount.AccountNumber,
                                                     postSpec.JournalDescription,
-                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, jobId, consumedUser: hourGroup.UserId,
+                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                     settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                                }
                                                else{
                                                     entries.Add(CreateEntry(0, journal, 0,
                                                     hourSpec.FinanceAccount.AccountNumber,
                                                     postSpec.JournalDescription,
-                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, jobId, consumedUser: hourGroup.UserId,
+                                                    (int)(kmAmount * (postSpec == null ? rate : kmRate)), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                     settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
 
                                                    entries.Add(CreateEntry(0, journal, 0,
                                                    templates.SingleOrDefault(j => j.ConfigurationType == postSpec.Id.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber,
                                                    templates.SingleOrDefault(j => j.ConfigurationType == postSpec.Id.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].Description,
-                                                   (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, jobId, consumedUser: hourGroup.UserId,
+                                                   (int)(kmAmount * (postSpec == null ? rate : kmRate)) * -1, null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                    settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
                                                }
                                             }
@@ -416,18 +420,18 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                             entries.Add(CreateEntry(0, journal, 0,
                                             templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber,
                                             templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].Description,
-                                            (int)(kmAmount * kmRate) * (kmRate < 0 && (Db.Any<JobTypeConfigurationModel>(j => j.Id == job.JobTypeId && (j.InvoiceAmount.Status == MoneyStatus.Unvalid || j.InvoiceAmount.Status == MoneyStatus.Unlimited))) ? 1 : -1), null, jobId, consumedUser: hourGroup.UserId,
+                                            (int)(kmAmount * kmRate) * (kmRate < 0 && (Db.Any<JobTypeConfigurationModel>(j => j.Id == job.JobTypeId && (j.InvoiceAmount.Status == MoneyStatus.Unvalid || j.InvoiceAmount.Status == MoneyStatus.Unlimited))) ? 1 : -1), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                             settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
                                             if(kmRate < 0 && (Db.Any<JobTypeConfigurationModel>(j => j.Id == job.JobTypeId && (j.InvoiceAmount.Status == MoneyStatus.Unvalid || j.InvoiceAmount.Status == MoneyStatus.Unlimited)))){
                                                 entries.Add(CreateEntry(0, journal, 0, hourSpec.FinanceAccount.AccountNumber,
                                                 hourSpec.FinanceAccount.AccountDescription,
-                                                (int)(kmAmount * kmRate), null, jobId, consumedUser: hourGroup.UserId,
+                                                (int)(kmAmount * kmRate), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                 settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                             }else{
                                                 entries.Add(CreateEntry(0, journal, 0,
                                                 templates.SingleOrDefault(j => j.ConfigurationType == hourSpec.FinanceAccount.Type && j.FinanceSettingsValueType == FinanceSettingsValueType.JobTypeSalesAccountNumber)?.Value ?? jobTypeSalesAccountNumberGroupeds[jobTypeSalesAccountNumberLast.Id].AccountNumber,
                                                 templates.SingleOrDefault(j => j.ConfigurationType == JobAccounts.KM.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeSalesAccountNumberGroupeds[jobTypeSalesAccountNumberLast.Id].Description,
-                                                (int)(kmAmount * kmRate), null, jobId, consumedUser: hourGroup.UserId,
+                                                (int)(kmAmount * kmRate), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                                 settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                             }
                                         }
@@ -454,12 +458,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                             }
                                             entries.Add(CreateEntry(0, journal, 0,
                                            templates.SingleOrDefault(j => j.ConfigurationType == hourSpec.FinanceAccount.Type && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber, null,
-                                           (int)(amount * rate) * -1, null, jobId, consumedUser: hourGroup.UserId,
+                                           (int)(amount * rate) * -1, null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                            settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
 
                                             entries.Add(CreateEntry(0, journal, 0,
                                             templates.SingleOrDefault(j => j.ConfigurationType == hourSpec.FinanceAccount.Type && j.FinanceSettingsValueType == FinanceSettingsValueType.JobTypeSalesAccountNumber)?.Value ?? jobTypeSalesAccountNumberGroupeds[jobTypeSalesAccountNumberLast.Id].AccountNumber, null,
-                                           (int)(amount * rate), null, jobId, consumedUser: hourGroup.UserId,
+                                           (int)(amount * rate), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                            settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                         }
                                         else
@@ -474,17 +478,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                         // level is enough to enter this branch.
                                         if (hourSpec.Factor != null && hourGroup.SalaryLevelTimeRateId > 0 || hourSpec.Wage != null || hourSpec.Factor == null ||  (hourGroup.RateHour != null && hourGroup.SalaryLevelTimeRateId == null))
                                         {
-                                            if(hourSpec.Wage == null && postSpec.ShowSalaryLevel){
+                                            if(hourSpec.Wage == null && postSpec.ShowSalaryLevel && hourGroup.SalaryLevelTimeRateId != null){
                                                 amount = (int)hourGroup.SalaryLevelTimeRateId;
                                             }
                                             entries.Add(CreateEntry(0, journal, 0,
                                             templates.SingleOrDefault(j => j.ConfigurationType == hourSpec.FinanceAccount.Type && j.FinanceSettingsValueType == FinanceSettingsValueType.DebetAccountNumberTime)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].AccountNumber,
                                             templates.SingleOrDefault(j => j.ConfigurationType == postSpec.Id.ToString() && j.FinanceSettingsValueType == FinanceSettingsValueType.InvoiceDescription)?.Value ?? jobTypeAccountNumberGroupeds[jobTypeAccountNumberLast.Id].Description,
-                                            (int)(amount * rate) * -1, null, jobId, consumedUser: hourGroup.UserId,
+                                            (int)(amount * rate) * -1, null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                             settingsValueType: FinanceSettingsValueType.JobTypeAccountNumber));
                                             entries.Add(CreateEntry(0, journal, 0, hourSpec.FinanceAccount.AccountNumber,
                                             postSpec.JournalDescription,
-                                            (int)(amount * rate), null, jobId, consumedUser: hourGroup.UserId,
+                                            (int)(amount * rate), null, hourGroup.JobId, consumedUser: hourGroup.UserId,
                                             settingsValueType: FinanceSettingsValueType.JobTypeSalesAccountNumber));
                                         }
                                         else
@@ -494,16 +498,18 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                                     }
                                 }
 
-                                journal.FinanceJournalEntries = entries;
+                                var journalEntries = entries.Where(e => !errorEntryJournals.Any(p => ReferenceEquals(p.Item1, e))).ToList();
+                                journal.FinanceJournalEntries = journalEntries;
 
                                 // Entries are linked only to the new journal. Error entries keep
                                 // the journal they were created with.
-                                entries.ForEach(e => e.FinanceJournalId = journal.Id);
+                                journalEntries.ForEach(e => e.FinanceJournalId = journal.Id);
 
                                 ////Save
                                 journals.Sort((i1, i2) => DateTime.Compare((i1.BalanceDate ?? i1.VoucherDate.ToString("yyyy-MM-dd")).ToDateTime(), (i2.BalanceDate ?? i2.VoucherDate.ToString("yyyy-MM-dd")).ToDateTime()));
                                 journals.Add(journal);
                                 this.Db.SaveAll(journals);
+                                errorEntryJournals.ForEach(p => p.Item1.FinanceJournalId = p.Item2.Id);
                                 this.Db.SaveAll(entries);
                             }
                         }
