@@ -50,8 +50,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
                 foreach (var group in data.GroupBy(x => new { x.CompanyId, x.AccountId, x.EntryType }))
                 {
                     // One row per company, account and entry type, so an account can appear more
-                    // than once. AccountId.Value throws if any entry has no account. Example:
+                    // than once. Groups whose entries have no account are skipped. Example:
                     // amounts 100, -30, 50 give Amount 120, AmountDebit 150, AmountCredit 30.
+                    if (group.Key.AccountId == null)
+                    {
+                        continue;
+                    }
+
                     var temp = new SummaryVisualization()
                     {
                         Id = group.Key.AccountId.Value,
