@@ -148,9 +148,9 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 // invoice. Every other field of the clone is ignored.
                 var patchCreditor = await changedCreditor.CreatePatchDictionary().PatchObject(_userSessionProvider, GetFieldNames((CreditorInvoice s) => new { s.TaxAmountItems, s.VatItems, s.VatOriginalCurrencyItems, s.TaxOriginalCurrencyItems, s.InvoiceSource, s.CurrencyCode }));
                 await patchCreditor.Execute();
-                // Dictionary.Add throws if two requests refer to the same invoice, so each batch
-                // may carry at most one tax patch per invoice.
-                patchedCreditors.Add(patch.Value.Current.RefInvoiceId, changedCreditor);
+                // When two requests refer to the same invoice, the later one replaces the earlier
+                // entry, so each invoice is kept once.
+                patchedCreditors[patch.Value.Current.RefInvoiceId] = changedCreditor;
             }
 
             var result = new List<CreditorInvoiceSalesTax>();
