@@ -104,9 +104,14 @@ public partial class SalesTaxService : WorkBookService
             throw new WorkBookServerException("ParentTaxCodeId does not exist");
         }
 
-        // ParentTaxCodeId is assumed set here; a request still without a parent at this point
-        // fails on .Value rather than with a server message.
-        var parent = await Get(new SalesTaxCodeRequest { Id = request.ParentTaxCodeId!.Value });
+        // ParentTaxCodeId is required here; a request still without a parent at this point
+        // is rejected with a server message.
+        if (request.ParentTaxCodeId == null)
+        {
+            throw new WorkBookServerException("ParentTaxCodeId is required.");
+        }
+
+        var parent = await Get(new SalesTaxCodeRequest { Id = request.ParentTaxCodeId.Value });
         if (parent == null)
         {
             throw new WorkBookServerException("ParentCode does not exist.");
