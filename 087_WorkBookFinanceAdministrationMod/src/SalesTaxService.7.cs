@@ -208,10 +208,10 @@ public class SalesTaxService : WorkBookService
             new SqlParameter("CompanyId", request.CompanyId)
         };
 
-        return await Db.SelectMultipleResultsAsync<List<SalesTaxCodeRatesAndAccountDto>>(
+        return (await Db.SelectMultipleResultsAsync<List<SalesTaxCodeRatesAndAccountDto>>(
             CommandType.StoredProcedure,
             FinanceAdministrationProcedures.Usp_Fin_SalesTaxCodeRates_Get,
-            sqlParameters);
+            sqlParameters))[0];
     }
 
     #endregion
@@ -373,9 +373,11 @@ public class SalesTaxService : WorkBookService
     /// <summary>
     /// Add new tax value in SalesTaxCodeGroup2
     /// </summary>
-    public Task Post(SalesTaxCodeGroup2PostRequest request)
+    public async Task Post(SalesTaxCodeGroup2PostRequest request)
     {
-        return Db.InsertAsync(request);
+        await CheckAccessToFinance();
+
+        await Db.InsertAsync(request);
     }
 
     #endregion
@@ -476,6 +478,8 @@ public class SalesTaxService : WorkBookService
 
     public async Task Post(SalesTaxCodeRatePutRequest request)
     {
+        await CheckAccessToFinance();
+
         var sqlParameters = new List<SqlParameter>
         {
             new SqlParameter("TaxCodeRateId", request.TaxCodeRateId),
@@ -593,6 +597,7 @@ public class SalesTaxService : WorkBookService
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
