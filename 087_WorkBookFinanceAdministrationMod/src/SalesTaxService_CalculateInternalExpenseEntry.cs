@@ -33,7 +33,7 @@ public partial class SalesTaxService : WorkBookService
     /// </summary>
     private async Task LedgerPostCalculationRecalculateSalesTaxCodes(CalculateSalesTaxOnLedgerLinesRequest request, List<int> ids, SalesTaxRequestInternalLedger salesTaxRecalculationRequest)
     {
-        var salesTaxCodesToUpdate = await Db.WBSelectAsync<SalesTaxCodeRate, int>(x => x.Id, x => ids.Contains(x.TaxCodeId));
+        var salesTaxCodesToUpdate = await Db.WBSelectAsync<SalesTaxCodeRate, int>(x => x.TaxCodeId, x => ids.Contains(x.TaxCodeId));
 
         var hasRateDict = ids.ToDictionary(x => x, x => salesTaxCodesToUpdate.Contains(x));
 
@@ -82,6 +82,8 @@ public partial class SalesTaxService : WorkBookService
         {
             throw new RequiredException("request");
         }
+
+        request.Id = (int)await Db.InsertAsync<SalesTaxCodeActivity>(request, selectIdentity: true);
 
         await CalculateSalesTaxes(new SalesTaxRequestInternalLedger
         {
@@ -205,7 +207,7 @@ public partial class SalesTaxService : WorkBookService
 
         await Db.DeleteAsync<SalesTaxCodeActivityDTO>(activity.FirstOrDefault());
 
-        SalesTaxVisualizationPatchRequest patch = this.ConvertTo<SalesTaxVisualizationPatchRequest>();
+        SalesTaxVisualizationPatchRequest patch = request.ConvertTo<SalesTaxVisualizationPatchRequest>();
         patch.po = [new WBPatchValueUpdate($@"Jurisdictions", null)];
 
         if (activity.FirstOrDefault().Jurisdictions is not null && activity.First().Jurisdictions.Count == 1)
@@ -383,7 +385,7 @@ public partial class SalesTaxService : WorkBookService
         var returnData = patchObjects.GroupBy(x => new { x.Key.CreditorInvoiceId, x.Key.VendorInvoiceLineId, x.Key.TaxCodeId }).Select(
             x =>
             {
-                CreditorInvoiceSalesTax creditorInvoiceSalesTax = x.Key.TaxCodeId.WBFindById<CreditorInvoiceSalesTax>(Db);
+                CreditorInvoiceSalesTax creditorInvoiceSalesTax = Db.Single<CreditorInvoiceSalesTax>(s => s.CreditorInvoiceId == x.Key.CreditorInvoiceId && s.VendorInvoiceLineId == x.Key.VendorInvoiceLineId && s.TaxCodeId == x.Key.TaxCodeId);
                 DeltaPatchV2<CreditorInvoiceSalesTax, CreditorInvoiceSalesTaxPatchDTO> patch = new(new List<CreditorInvoiceSalesTax>() { creditorInvoiceSalesTax });
                 foreach (KeyValuePair<VendorInvoiceSaleTaxPatchRequest, IPatchDataObject<CreditorInvoiceSalesTax>> item2 in x)
                 {
