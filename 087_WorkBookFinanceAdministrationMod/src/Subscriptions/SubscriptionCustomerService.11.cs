@@ -126,15 +126,20 @@ public partial class SubscriptionCustomerService : WorkBookService
         var historyRecord = new SubscriptionCustomerItemHistory();
         historyRecord.PopulateWithNonDefaultValues(tempRecord);
 
-        historyRecord.SubscriptionCustomerItemId = request.SubscriptionItemId;
         historyRecord.CreateResourceId = UserSession.UserId;
         historyRecord.CreatedDate = DateTime.UtcNow;
         historyRecord.UpdateResourceId = historyRecord.CreateResourceId;
         historyRecord.UpdateDate = historyRecord.CreatedDate;
         historyRecord.UpdateType = (int)HistoryUpdateType.Insert;
 
-        // The insert runs inside a transaction, and the row is read back only after it commits.
-        var id = await CreateTransactionAsync(async () => await Db.InsertAsync(tempRecord, true));
+        // The inserts run inside a transaction, and the row is read back only after it commits.
+        var id = await CreateTransactionAsync(async () =>
+        {
+            var newId = await Db.InsertAsync(tempRecord, true);
+            historyRecord.SubscriptionCustomerItemId = (int)newId;
+            await Db.InsertAsync(historyRecord);
+            return newId;
+        });
         var item = await Db.SingleByIdAsync<SubscriptionCustomerItem>(id);
 
         return item;
