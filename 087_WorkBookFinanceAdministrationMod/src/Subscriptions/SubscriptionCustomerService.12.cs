@@ -148,6 +148,7 @@ public partial class SubscriptionCustomerService : WorkBookService
         // because every heading, group and item points back to it through SubCustomerId.
         async Task InsertNewRecordInDatabaseAsync()
         {
+            await Db.SaveAsync(newRecord);
             // DebitCredit picks the schedule type: a debit account gets a debtor schedule, and
             // every other value gets a creditor schedule built with the pagination service.
             if (sub.DebitCredit == (int)SubscriptionAccountTypeEnum.DebitAccount)
@@ -212,7 +213,13 @@ public partial class SubscriptionCustomerService : WorkBookService
                         Blocked = false
                     };
 
-                    var newGroup = AutoMapping.Convert<SubscriptionGroup, SubscriptionCustomerGroup>(sourceGroup);
+                    var newGroup = new SubscriptionCustomerGroup
+                    {
+                        GroupText = sourceGroup.GroupText,
+                        SequenceNumber = sourceGroup.SequenceNumber,
+                        SortOrderOnInvoice = sourceGroup.SortOrderOnInvoice,
+                        Blocked = false
+                    };
                     newGroup.SubCustomerId = newRecord.Id;
 
                     await Db.InsertAsync(subHeading);
@@ -443,7 +450,7 @@ public partial class SubscriptionCustomerService : WorkBookService
             IsValuePositiveInteger(subscriptionCustomerItemId));
 
         // Rows with IsDeleted null count as not deleted and are kept.
-        query = query.WhereIf(x => x.IsDeleted != true, !includeDeleted);
+        query = query.WhereIf(x => x.IsDeleted == null || x.IsDeleted != true, !includeDeleted);
         
         // With filterOnQuantity, rows with zero or negative quantity are left out.
         query = query.WhereIf(s => s.ItemQuantity > 0, filterOnQuantity);
