@@ -45,7 +45,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 			if (filterOnQuantity)
 			{
 				// A null quantity counts as having no quantity, the same as zero.
-				query.Where(x => x.Quantity == null || x.Quantity == 0);
+				query.Where(x => x.Quantity != null && x.Quantity != 0);
 			}
 
 			return await this.Db.SelectAsync(query);
