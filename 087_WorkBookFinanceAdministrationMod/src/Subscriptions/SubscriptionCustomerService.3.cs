@@ -317,7 +317,7 @@ public partial class SubscriptionCustomerService : WorkBookService
         await CreateTransactionAsync(async () =>
         {
             await Db.ExecuteSqlAsync(
-                "exec usp_WB_SubscriptionCustomerItem_set_Deleted_For_Unused"
+                "exec usp_WB_SubscriptionCustomerItem_set_Deleted_For_Unused @SubscriptionCustomerId"
                 , new DbParameter[] { new SqlParameter() { ParameterName = "SubscriptionCustomerId", Value = request.SubscriptionCustomerId, DbType = DbType.Int32 } });
         });
 
@@ -337,7 +337,7 @@ public partial class SubscriptionCustomerService : WorkBookService
             var parameters = new DbParameter[] { new SqlParameter() { ParameterName = "SubscriptionCustomerId", Value = request.SubscriptionCustomerId, DbType = DbType.Int32 },
                                                  new SqlParameter() { ParameterName = "DaysBeforeExpire", Value = request.DaysBeforeExpire, DbType = DbType.Int32 } };
 
-            await Db.ExecuteSqlAsync("exec usp_WB_SubscriptionCustomerItem_concentrate", parameters);
+            await Db.ExecuteSqlAsync("exec usp_WB_SubscriptionCustomerItem_concentrate @SubscriptionCustomerId, @DaysBeforeExpire", parameters);
         });
     }
 }
