@@ -134,24 +134,25 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
             var historyRecord = new SubscriptionCustomerItemHistory();
             historyRecord.PopulateWithNonDefaultValues(tempRecord);
 
-            // The history row is keyed by the template item id from the request, since the new
-            // line's own id does not exist until the insert below.
-            historyRecord.SubscriptionCustomerItemId = request.SubscriptionItemId;
+            // The history row is keyed by the new line's own id, which is set after the line
+            // insert below.
             historyRecord.CreateResourceId = UserSession.UserId;
             historyRecord.CreatedDate = DateTime.UtcNow;
             historyRecord.UpdateResourceId = historyRecord.CreateResourceId;
             historyRecord.UpdateDate = historyRecord.CreatedDate;
             // UpdateType 1 marks this history entry as the creation of the line; the history row
-            // copies the new line's non-default values, so it is filled before the insert and
-            // carries no generated Id of the line.
+            // copies the new line's non-default values, so it is filled before the insert; the
+            // line's generated id is set on it inside the transaction below.
             historyRecord.UpdateType = 1;
 
             // Both inserts run in one transaction so a line is never stored without its history
             // entry, or the reverse; the value returned is the id generated for the new line.
             var id = await CreateTransactionAsync(async () =>
             {
+                var newId = await Db.InsertAsync(tempRecord, true);
+                historyRecord.SubscriptionCustomerItemId = (int)newId;
                 await Db.InsertAsync(historyRecord);
-                return await Db.InsertAsync(tempRecord, true);
+                return newId;
             });
 
             return await Db.SingleByIdAsync<SubscriptionCustomerItem>(id);
