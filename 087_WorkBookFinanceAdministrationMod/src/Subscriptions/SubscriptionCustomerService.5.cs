@@ -103,7 +103,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
                 if (firstId != null)
                 {
                     // Update the quantity of the first found record
-                    await Db.UpdateOnlyFieldsAsync(new SubscriptionCustomerItem() { Quantity = CSResults.Sum(x => x.Quantity) },
+                    await Db.UpdateOnlyFieldsAsync(new SubscriptionCustomerItem() { Quantity = data.Sum(x => x.Quantity) },
                         x => x.Quantity,
                         x => x.Id == firstId
                     );
