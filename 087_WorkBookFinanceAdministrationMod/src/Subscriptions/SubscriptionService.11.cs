@@ -45,6 +45,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
     {
         public async Task<List<SubscriptionAttribute>> Post(SubscriptionAttributesRequest request)
         {
+            var subscription = await Db.SingleByIdAsync<Subscription>(request.SubscriptionId);
+            if (subscription == null) { return new List<SubscriptionAttribute>(); }
+            await this.CheckAccessToFinance(subscription.CompanyId, true);
             return await this.Db.SelectAsync(Db.From<SubscriptionAttribute>().Where(x => x.SubscriptionId == request.SubscriptionId));
         }
 
@@ -177,6 +180,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
             sql.Take(5000);
 
             var result = await this.Db.SelectAsync(sql);
+            if (request.CompanyId == null && request.DepartmentId == null && (request.DepartmentIds == null || (request.DepartmentIds.Count() <= 1 && request.DepartmentIds.FirstOrDefault() == 0)))
+            {
+                await this.CheckAccessToFinance(result.Select(x => (int)x.CompanyId).Distinct().ToList(), true);
+            }
             return result;
         }
     }
