@@ -246,14 +246,25 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 				}
 			}
 
-			// ListId is patchable, so the target list must exist; only existence is checked for
-			// the target list, not the company it belongs to.
+			// ListId is patchable, so the target list must exist; when it changes, access is also
+			// checked against the company the target list belongs to.
 			if (patchObject.Current.ListId != null)
 			{
-				var exists = await this.Db.ExistsAsync<SubscriptionItemList>(x => x.Id == patchObject.Current.ListId.Value);
-				if (!exists)
+				var targetList = await this.Db.SingleByIdAsync<SubscriptionItemList>(patchObject.Current.ListId.Value);
+				if (targetList == null)
 				{
 					throw new WorkBookMessageException(this.GetMessage(MessageEnum.SubscriptionListNotFound), MessageEnum.SubscriptionListNotFound);
+				}
+
+				if (patchObject.Changed(x => x.ListId))
+				{
+					var targetSubscription = await this.Db.SingleByIdAsync<Subscription>(targetList.SubscriptionId);
+					if (targetSubscription == null)
+					{
+						throw new WorkBookMessageException(this.GetMessage(MessageEnum.SubscriptionNotExist), MessageEnum.SubscriptionNotExist);
+					}
+
+					await this.CheckAccess(targetSubscription.CompanyId, CompanyEmployeeAccess.SalesModule);
 				}
 			}
 
