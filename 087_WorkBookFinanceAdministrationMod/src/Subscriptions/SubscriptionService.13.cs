@@ -220,10 +220,13 @@ public partial class SubscriptionService : WorkBookService
 
         // The payment bank details are copied from the chosen accounting account onto the patched
         // object before Execute, so they are saved together with the PaymentAccountId change.
-        patch.Current.PaymentSortingCode = paymentAccount.BankIdCode;
-        patch.Current.PaymentBankName = paymentAccount.BankName;
-        patch.Current.PaymentIban = paymentAccount.BankIbanNumber;
-        patch.Current.PaymentAccountNumber = paymentAccount.PaymentAccountNumber;
+        if (paymentAccount != null)
+        {
+            patch.Current.PaymentSortingCode = paymentAccount.BankIdCode;
+            patch.Current.PaymentBankName = paymentAccount.BankName;
+            patch.Current.PaymentIban = paymentAccount.BankIbanNumber;
+            patch.Current.PaymentAccountNumber = paymentAccount.PaymentAccountNumber;
+        }
 
         // Check access to the attribute list
         if (patch.Current.AttributeListId.HasValue)
