@@ -217,7 +217,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
                 var relatedItems = await Db.SelectAsync<SubscriptionItem>(
                     Db.From<SubscriptionItem>(TableHint.Serializable)
                     .Where(o => o.SubscriptionAttributeId == request.From.Id)
-                    .GroupBy(o => o.Number)
+                    .Select(o => new { o.Number, o.SubscriptionId })
+                    .GroupBy(o => new { o.Number, o.SubscriptionId })
                 );
                 if (relatedItems.Count == 1)
                 {
