@@ -84,6 +84,9 @@ public partial class SubscriptionService : WorkBookService
 
             //Delete attributes
             await Db.DeleteAsync(attributesSql);
+
+            //Delete subscription
+            await Db.DeleteByIdAsync<Subscription>(sub.Id);
         });
 
         // A subscription that was already missing also returns true, so repeating the delete is
