@@ -129,10 +129,10 @@ namespace WorkBook.Jobs.BusinessModel.DirtyJobsContext
                 ? null
                 : jobInvoices.Sum(x => x.InvExternal);
             // ProjectRetainerOriginalAmount is read as it stands when this runs. While it is null
-            // every term is null, so the result is null.
-            this.ProjectRetainerInvoiceRemaining = jobInvoices.Sum(x => x.InvExternal - ProjectRetainerOriginalAmount) == 0
+            // the difference is null, so the result is null.
+            this.ProjectRetainerInvoiceRemaining = ProjectRetainerOriginalAmount - jobInvoices.Sum(x => x.InvExternal) == 0
                 ? null
-                : jobInvoices.Sum(x => x.InvExternal - ProjectRetainerOriginalAmount);
+                : ProjectRetainerOriginalAmount - jobInvoices.Sum(x => x.InvExternal);
         }
 
         /// <summary>
