@@ -164,6 +164,8 @@ public partial class JobPlanDbContext : IJobPlanDbContext
 
         q.Where<Template>(t => t.Id == templateId);
 
+        q.Select<JobPlan>(jp => new { jp });
+
         var jobPlan = await DbConnection.SingleAsync<JobPlan>(q);
 
         if (jobPlan is null)
