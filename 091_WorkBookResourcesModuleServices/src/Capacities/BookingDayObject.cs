@@ -195,6 +195,10 @@ public class BookingDayObject
             {
                 spaceToCarve.Value.StartHour = endTime;
             }
+            else if (spaceToCarve.Value.StartHour >= startTime && spaceToCarve.Value.EndHour <= endTime)
+            {
+                shouldRemove = true;
+            }
 
             if (spaceToCarve.Value.OpenSpace == decimal.Zero)
             {
