@@ -155,6 +155,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             {
                 // Each field prefers the company value and falls back to the system value field by
                 // field. A company default can therefore override only some days.
+                systemDefault = systemDefault ?? new CapacityProfileDefault();
                 newItem.HoursNormalMonday = companyDefault?.HoursNormalMonday ?? systemDefault.HoursNormalMonday;
                 newItem.HoursNormalTuesday = companyDefault?.HoursNormalTuesday ?? systemDefault.HoursNormalTuesday;
                 newItem.HoursNormalWednesday = companyDefault?.HoursNormalWednesday ?? systemDefault.HoursNormalWednesday;
@@ -436,6 +437,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
             if (changed.Contains("ValidFrom"))
             {
+                po.Current.ValidFrom = po.Current.ValidFrom.Date;
                 //Check if a profile allready exists for the date. 
                 //This will always result in an exception, no matter if the authenticated user has access or not.
                 SqlExpression<CapacityProfile> q = Db.From<CapacityProfile>();
@@ -1163,6 +1165,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
         /// Runs the duplicate action of the profile procedure starting on ValidFrom for a set of
         /// active employees: all of them, those of given companies, or given employee ids.
         /// </summary>
+        [RequiredRole("2")]
         public async Task<bool> Put(CapacityProfileCompanyMultiAddRequest request)
         {
             // The reference type must lie within the All..Employee range of the enum. Anything
@@ -1404,7 +1407,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                     {
                         // A placeholder has Id set to the negative resource id. It can then be
                         // told apart from stored rows, whose identity ids are positive.
-                        profiles.Add((T)this.CreateDefaultForResource(resId, defaultProfile));
+                        profiles.Add(this.CreateDefaultForResource(resId, defaultProfile).ConvertTo<T>());
                     }
                 }
             }
