@@ -239,7 +239,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			if (request.DisplayType == EmployeeCapacityTimeFilterType.ThisWeek)
 			{
 				DateTime today = System.DateTime.Today;
-				DateTime fromDate = today.AddDays(-(int)today.DayOfWeek - 6);
+				DateTime fromDate = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
 				DateTime toDate = fromDate.AddDays(6);
 				request.StartDate = fromDate;
 				request.EndDate = toDate;
@@ -530,6 +530,8 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			await update.Execute(false);
 
 			await calculateCapacity([update.Current.ResourceId], update.Current.From, update.Current.From);
+			if (update.Original.ResourceId != update.Current.ResourceId || update.Original.From != update.Current.From)
+				await calculateCapacity([update.Original.ResourceId], update.Original.From, update.Original.From);
 
 			return await Get(new CapacityExceptionSingleRequest { Id = update.Current.Id });
 		}
