@@ -151,7 +151,6 @@ namespace WorkBook.Resources.Module.Services.Capacities
             // Check all resources are active
             var sqlResources = Db.From<Resource>();
             sqlResources.WBIn(x => x.Id, resourceIds);
-            sqlResources.Where(x => x.Active == false);
             var resources = await Db.SelectAsync(sqlResources);
 
             if (resources.Exists(x => x.Active == false))
