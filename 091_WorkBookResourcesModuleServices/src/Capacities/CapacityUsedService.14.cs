@@ -100,7 +100,7 @@ public partial class CapacityUsedService : WorkBookService {
 
         // overbooking validation on target
         if (request.CheckOverbooking.HasValue && request.CheckOverbooking.Value) {
-            var (canBook, hours) = await CheckOverbooking(taskRes.TaskId, taskRes.ResId.Value, request.NewDayDate, request.HoursUsed);
+            var (canBook, hours) = await CheckOverbooking(newTaskRes.TaskId, newTaskRes.ResId.Value, request.NewDayDate, request.HoursUsed);
             // The checked hours replace the caller's hoursToBook even when booking is allowed.
             hoursToBook = hours;
             if (!canBook && !(request.Reschedule != null && request.Reschedule.Value))
