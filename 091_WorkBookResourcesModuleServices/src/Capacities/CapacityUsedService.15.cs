@@ -117,7 +117,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             //Get only the existing tasks that are inside the time period
             var tasksWithResourceRequests = tasksWithResources
                 .Where(x => tasksDictionary.ContainsKey(x.TaskId))
-                .Where(x => x.EndDate >= now).ToList();
+                .Where(x => now == null || x.EndDate >= now).ToList();
             // Levels are requested for every accessible task, including those removed by the date
             // filter.
             var taskLevels = await Get(new TaskParentTreeLevelInternalRequest()
