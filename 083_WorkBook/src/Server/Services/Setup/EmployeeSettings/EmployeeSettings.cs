@@ -731,7 +731,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
         /// </summary>
         /// <returns></returns>
         public override string ToString() {
-            return this.DimDtlName.ToString();
+            return this.DimDtlName ?? string.Empty;
         }
     }
     
