@@ -232,7 +232,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             await CheckAccessToFinance(new List<int> { request.CompanyId, request.OperatingCompanyId });
 
             var query = Db.From<ConsolidationJournal>()
-                .Where(x => x.CompanyId == request.CompanyId);
+                .Where(x => x.CompanyId == request.CompanyId && x.OperatingCompanyId == request.OperatingCompanyId);
 
             return await Db.SelectAsync(query);
         }
