@@ -95,16 +95,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
                     x.BankReconcileHeaderId
                 }, undoABRImport, false);
 
-                // Clear Bank Rec lines
-
-                await Db.WBUpdateOnlyAsync(new BankReconciliation
-                {
-                    BankReconcileHeaderId = null
-                }, x => new
-                {
-                    x.BankReconcileHeaderId
-                }, undoABR, false);
-
                 // UnReconcile bank lines
 
                 await Db.WBUpdateOnlyAsync(new BankReconciliation
@@ -114,6 +104,16 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 {
                     x.ABR
                 }, matchedRecords, false);
+
+                // Clear Bank Rec lines
+
+                await Db.WBUpdateOnlyAsync(new BankReconciliation
+                {
+                    BankReconcileHeaderId = null
+                }, x => new
+                {
+                    x.BankReconcileHeaderId
+                }, undoABR, false);
 
                 // delete header
                 await Db.DeleteByIdAsync<BankReconciliationHeader>(request.Id);

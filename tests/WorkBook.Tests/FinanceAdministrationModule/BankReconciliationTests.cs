@@ -43,9 +43,9 @@ public class BankReconciliationTests
         var writes = host.Connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE") || c.CommandText.StartsWith("DELETE")).ToList();
         Assert.Equal(4, writes.Count);
         Assert.Contains("\"ABRImportData\"", writes[0].CommandText);
-        Assert.Contains("\"BankReconcileHdrId\"", writes[1].CommandText);
-        Assert.Contains("\"ABR\"", writes[2].CommandText);
-        Assert.Contains("\"Reconciled\"", writes[2].CommandText);
+        Assert.Contains("\"ABR\"", writes[1].CommandText);
+        Assert.Contains("\"Reconciled\"", writes[1].CommandText);
+        Assert.Contains("\"BankReconcileHdrId\"", writes[2].CommandText);
         Assert.StartsWith("DELETE FROM \"BankReconciliationHdr\"", writes[3].CommandText);
         Assert.Contains(4, writes[3].Values.Values);
         Assert.Equal(new[] { "BankReconciliationManualUpdated" }, channels.Sent);
