@@ -79,8 +79,15 @@ public partial class CreditorService : WorkBookService
             });
             paymentproposals = await Db.WBSelectAsync(paymentproposalSql);
 
+            if (administrativeApproval)
+            {
+                // Runs before the lines are read, inside the transaction, so a failed access check
+                // rolls back the row locks.
+                await CheckAccessToFinance(paymentproposals.Select(x => x.CompanyId), true);
+            }
+
             List<string> errors = new List<string>();
-            var paymentproposalProposalSql = Db.From<FinancialPartnerPaymentProposal>().WBIn(x => x.AccountReceivablePayablePayId, paymentproposalIds);
+            var paymentproposalProposalSql = Db.From<FinancialPartnerPaymentProposal>().WBIn(x => x.AccountReceivablePayablePayId, paymentproposals.Select(x => x.Id));
             var paymentsProposalsData = await Db.WBSelectAsync(paymentproposalProposalSql);
             var payIds = paymentsProposalsData.Where(x => x.PaymentMethodId.HasValue).Select(x => x.PaymentMethodId.Value);
 
@@ -105,13 +112,6 @@ public partial class CreditorService : WorkBookService
             if (errors.Any() && amount >= 0)
             {
                 throw new WorkBookMessageException($"{GetMessage(MessageEnum.NegativePaymentNotAllowed)}{Environment.NewLine}{string.Join(", ", errors)}", MessageEnum.NegativePaymentNotAllowed);
-            }
-
-            if (administrativeApproval)
-            {
-                // Runs after the reads but inside the transaction, so a failed access check rolls
-                // back the row locks and reads.
-                await CheckAccessToFinance(paymentproposals.Select(x => x.CompanyId), true);
             }
 
             // Every proposal found must be awaiting secondary approval; a single one in another
