@@ -287,7 +287,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
                 var genericResponse = await ResolveAsync<GenericIntResponse>(sequenceRq);
                 newJournal.JournalNumber = genericResponse.Value.Value;
 
-                if (wasinprocess)
+                if (!wasinprocess)
                 {
                     Request.ReleaseIfInProcessRequest();
                 }
