@@ -26,7 +26,7 @@ using WorkBook.Utility.Extensions;
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor;
 
 [Authenticate]
-public class DebtorService : WorkBookService
+public partial class DebtorService : WorkBookService
 {
 	#region Debtor
 

@@ -63,7 +63,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
     [Authenticate]
-    public class DebtorService : WorkBookService
+    public partial class DebtorService : WorkBookService
     {
         #region Finance Account Eliminations Equalization Request
 

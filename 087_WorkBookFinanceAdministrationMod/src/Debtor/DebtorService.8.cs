@@ -94,7 +94,7 @@ using DebtorTransaction = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
     [Authenticate]
-    public class DebtorService : WorkBookService
+    public partial class DebtorService : WorkBookService
     {
         /// <summary>
         /// Updates the account number of the attached debtor or creditor.

@@ -27,7 +27,7 @@ using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtors;
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
     [Authenticate]
-    public class DebtorService : WorkBookService
+    public partial class DebtorService : WorkBookService
     {
 
         /// <summary>
