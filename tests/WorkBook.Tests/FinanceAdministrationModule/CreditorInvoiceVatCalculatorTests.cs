@@ -35,6 +35,17 @@ public class CreditorInvoiceVatCalculatorTests
     }
 
     [Fact]
+    public void A_net_based_line_gives_back_the_original_net_for_a_deductible_share_other_than_one_half()
+    {
+        // Net 100 at rate 0.25 and share 0.8 is entered as 105 (100 + the non-deductible 5).
+        var net = new CreditorInvoiceDetail { NetCurrencyAmount = 105m, VATRate = 0.25m, DeductableShare = 0.8m };
+        CreditorInvoiceDetailSetVatCalculator.CalculateAmountsForEuropeanVat(CreditorInvoicesBasedOnField.Net, net);
+        Assert.Equal(100m, net.OriginalCurrencyNetAmount);
+        Assert.Equal(20m, net.VATCurrencyAmount);
+        Assert.Equal(125m, net.TotalCurrencyAmount);
+    }
+
+    [Fact]
     public void A_line_without_VAT_rate_is_left_as_it_was_and_an_entered_total_is_kept()
     {
         var noRate = new CreditorInvoiceDetail { OriginalCurrencyNetAmount = 100m, DeductableShare = 1m, TotalCurrencyAmount = 7m };

@@ -1,5 +1,8 @@
+using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -25,5 +28,28 @@ public class FinanceAccountGetTests
         Assert.Equal(3, dimension.DimensionNumber);
         var load = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"FinAccount\""));
         Assert.Contains("\"AccId\" = @", load.CommandText);
+    }
+
+    [Fact]
+    public async Task Chart_of_account_balances_are_read_for_the_dates_in_iso_form_whatever_the_culture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("da-DK");
+            using var host = new ModuleTestHost(new FinanceAdministrationModule());
+            host.Connection.Answer = c =>
+                c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+                : null;
+
+            await host.SendAsync<ChartOfAccountsVisualization>(new ChartOfAccountRequest { CompanyId = 1, Id = 42, FromDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31) }, "GET");
+
+            var read = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("[GetFinAccountBalance]"));
+            Assert.Contains("'2024-05-01T00:00:00', '2024-05-31T00:00:00'", read.CommandText);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }

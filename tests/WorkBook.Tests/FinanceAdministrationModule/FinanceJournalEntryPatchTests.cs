@@ -56,4 +56,17 @@ public class FinanceJournalEntryPatchTests
         Assert.Equal(MessageEnum.CannotChangeJournalEntryBookedNotPossible, ex.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("UPDATE"));
     }
+
+    [Fact]
+    public async Task A_tax_code_sent_with_a_debtor_entry_type_is_kept()
+    {
+        using var host = Host(salesTaxMethod: 1);
+        var answer = host.Connection.Answer;
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"SalesTaxCode\"") ? RecordingConnection.Table(new[] { "TaxCodeId", "IsActive", "SalesTaxMethodId" }, new object[] { 99, true, 1 }) : answer(c);
+
+        await host.SendAsync<FinanceJournalEntry>(new FinanceJournalEntryPatchRequest { Patch = new Dictionary<string, string> { ["Id"] = "21", ["EntryType"] = "1", ["TaxCodeId"] = "99" } }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("UPDATE \"FinJournalEntry\""));
+        Assert.Contains(99, update.Values.Values);
+    }
 }

@@ -36,13 +36,14 @@ public class JournalBookingVisualizationTests
     }
 
     [Fact]
-    public async Task Without_a_company_the_journal_is_not_limited_to_one()
+    public async Task Without_a_company_the_journal_is_read_in_the_session_company()
     {
         using var host = Host();
 
         await host.SendAsync<List<FinancePostingVisualization>>(new JournalBookingVisualizationRequests { JournalNumber = 42 }, "GET");
 
         var query = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"FinPosting\""));
-        Assert.DoesNotContain("\"CompId\"", query.CommandText.Substring(query.CommandText.IndexOf("WHERE")));
+        Assert.Contains("\"CompId\" = @", query.CommandText.Substring(query.CommandText.IndexOf("WHERE")));
+        Assert.Contains(host.Session.CompanyId, query.Values.Values);
     }
 }

@@ -51,6 +51,26 @@ public class ProfitForecastCreateTests
     }
 
     [Fact]
+    public async Task An_actual_only_forecast_starts_at_the_start_of_the_chosen_finance_year()
+    {
+        using var host = Host(userRoleReview: true);
+        var answer = host.Connection.Answer;
+        // Finance year 4 of company 1 runs from January to December 2026.
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"FinYear\"")
+            ? RecordingConnection.Table(new[] { "FinYearId", "CompId", "StartDate", "EndDate" }, new object[] { 4, 1, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31) })
+            : answer(c);
+
+        var request = Request();
+        request.OnlyActual = true;
+        request.OnlyActualFinanceYearId = 4;
+        await host.SendAsync<int>(request, "PUT");
+
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"ProfitForecast\""));
+        Assert.Equal(new DateTime(2026, 1, 1), insert.Values["StartDate"]);
+        Assert.Equal(12, insert.Values["Months"]);
+    }
+
+    [Fact]
     public async Task A_method_without_a_user_review_role_creates_nothing()
     {
         using var host = Host(userRoleReview: false);

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using WorkBook.Jobs.Module;
+using WorkBook.Resources.Module;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
 using WorkBook.Tests.Support;
@@ -31,4 +33,47 @@ public class SubscriptionCustomerItemTests
         Assert.Contains("ORDER BY", log.CommandText);
         Assert.Contains("DESC", log.CommandText);
     }
+
+    [Fact]
+    public async Task An_added_item_s_history_row_is_keyed_by_the_new_line_not_by_the_subscription_item()
+    {
+        using var host = CustomerHost();
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("INSERT INTO \"SubsCustItemList\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 77L })
+            : c.CommandText.Contains("FROM \"SubsItemList\"") ? RecordingConnection.Table(new[] { "SubsItemId", "SubsId", "ItemId", "Qty" }, new object[] { 12, 8, 3, 2 })
+            : CustomerRows(c);
+
+        await host.SendAsync<SubscriptionCustomerItem>(new SubscriptionCustomerItemAddRequest { SubscriptionCustomerId = 4, SubscriptionId = 8, SubscriptionItemId = 12 }, "PUT");
+
+        var history = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"SubsCustItemListHistory\""));
+        Assert.Equal(77, history.Values["SubsCustItemId"]);
+    }
+
+    [Fact]
+    public async Task Concentrating_hands_the_customer_and_the_days_before_expiry_to_the_procedure()
+    {
+        using var host = CustomerHost();
+        host.Connection.Answer = CustomerRows;
+
+        await host.SendAsync<object>(new SubscriptionCustomerItemConcentrateRequest { SubscriptionCustomerId = 4, DaysBeforeExpire = 30 }, "POST");
+
+        var exec = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("usp_WB_SubscriptionCustomerItem_concentrate"));
+        Assert.Contains("@SubscriptionCustomerId", exec.CommandText);
+        Assert.Contains("@DaysBeforeExpire", exec.CommandText);
+        Assert.Equal((4, 30), ((int)exec.Values["SubscriptionCustomerId"], (int)exec.Values["DaysBeforeExpire"]));
+    }
+
+    private static ModuleTestHost CustomerHost()
+    {
+        var host = new ModuleTestHost(new FinanceAdministrationModule(), new ResourcseModule(), new JobModule());
+        host.Container.Register<WorkBook.Utility.Abstractions.IMailer>(new WorkBook.Utility.Mailer());
+        host.Session.ResourceTypeId = 2;
+        return host;
+    }
+
+    private static System.Data.DataTable CustomerRows(RecordingCommand c) =>
+        c.CommandText.Contains("FROM \"SubsCust\"") ? RecordingConnection.Table(new[] { "SubsCustId", "CustId", "SubsId", "CompId" }, new object[] { 4, 30, 8, 1 })
+        : c.CommandText.Contains("FROM \"Ress\"") ? RecordingConnection.Table(new[] { "RessId", "RessNavn", "RessTypeID" }, new object[] { 30, "Customer A", (short)3 })
+        : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+        : null;
 }

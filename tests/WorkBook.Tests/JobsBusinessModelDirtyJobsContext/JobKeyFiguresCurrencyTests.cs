@@ -42,4 +42,18 @@ public class JobKeyFiguresCurrencyTests
         Assert.Null(figures.ProjectRetainerInvoicedExternal);
         Assert.Null(figures.ProjectRetainerInvoiceRemaining);
     }
+
+    [Fact]
+    public void RetainerRemainingIsTheOriginalAmountLessTheExternalInvoices()
+    {
+        var figures = new JobKeyFiguresCurrency(10, 1) { ProjectRetainerOriginalAmount = 100m };
+
+        figures.UpdateJobInvoice(new[]
+        {
+            new JobInvoice(Job, Dkk, null, null, null, null, null, null, null, 30m, null),
+            new JobInvoice(Job, Dkk, null, null, null, null, null, null, null, 20m, null),
+        });
+
+        Assert.Equal(50m, figures.ProjectRetainerInvoiceRemaining);
+    }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using WorkBook.Resources.Module.Services;
 using WorkBook.Resources.Module.Services.Capacities;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using Xunit;
 
@@ -53,6 +55,19 @@ namespace WorkBook.Tests.ResourcesModule
 
             Assert.Single(day.Spaces);
             Assert.Equal(8m, day.Spaces.First!.Value.OpenSpace);
+        }
+
+        [Fact]
+        public void ABookingThatCoversAWholeGapClosesIt()
+        {
+            var day = new BookingDayObject(8m, 16m);
+            day.CutoutEmptySpace(new CapacityUsed { DayDate = new DateTime(2026, 3, 4, 10, 0, 0), HoursUsed = 1m }, true);
+            day.CutoutEmptySpace(new CapacityUsed { DayDate = new DateTime(2026, 3, 4, 12, 0, 0), HoursUsed = 1m }, true);
+
+            // 10:30 to 12:30 covers the whole gap from 11 to 12.
+            day.CutoutEmptySpace(new CapacityUsed { DayDate = new DateTime(2026, 3, 4, 10, 30, 0), HoursUsed = 2m }, true);
+
+            Assert.Equal(new[] { (8m, 10m), (13m, 16m) }, day.Spaces.Select(x => (x.StartHour, x.EndHour)));
         }
     }
 }
