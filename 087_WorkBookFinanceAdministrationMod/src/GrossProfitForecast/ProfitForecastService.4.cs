@@ -245,6 +245,22 @@ public partial class ProfitForecastService : WorkBookService
     
     public async Task<GenericBoolResponse> Delete(ProfitForecastMethodResponsibleRoleDeleteRequest request)
     {
+        checkUserAccountType((int)UserAccountType.Normal);
+
+        // A role has no company of its own; its method's companies are those of the method's finance accounts.
+        var responsibleRole = await Db.SingleByIdAsync<ProfitForecastMethodResponsibleRole>(request.Id);
+        if (responsibleRole != null)
+        {
+            var linkedCompanyIds = await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastMethodFinanceAccount>()
+                .Where(x => x.ProfitForecastMethodId == responsibleRole.ProfitForecastMethodId)
+                .Select(x => x.CompanyId));
+
+            if (linkedCompanyIds.Any())
+            {
+                await CheckAccess(linkedCompanyIds, CompanyEmployeeAccess.AccountingGroup);
+            }
+        }
+
         await Db.DeleteByIdAsync<ProfitForecastMethodResponsibleRole>(request.Id);
         
         SendToChannel("ProfitForecastMethodResponsibleRoleUpdated", new { Id = request.Id, Action = "Delete" });
