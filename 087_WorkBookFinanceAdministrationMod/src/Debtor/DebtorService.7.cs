@@ -102,7 +102,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                         BCC = reminderOperation.EmailBcc,
                         Archive = String.IsNullOrEmpty(request.TestMail), 
                         ReferenceType = (int)ReferenceTypes.Debtor,
-                        ReferenceId = debtor.Id                        
+                        ReferenceId = reminderOperation.DebtorId                        
                     },
                     IncludeSignature = request.IncludeMySignature.GetValueOrDefault(false)
                 }, "PUT");
@@ -134,7 +134,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                     var invoicelist = await Any(new FinanceDebtorReminderOperationInvoicesRequest()
                     {
                         DebtorReminderId = reminderOperation.DebtorReminderId,
-                        DebtorId = debtor.Id,
+                        DebtorId = reminderOperation.DebtorId,
                         OperationInclude = true
                     });
 
