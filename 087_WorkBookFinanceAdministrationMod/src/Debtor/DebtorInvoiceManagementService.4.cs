@@ -28,7 +28,14 @@ public partial class DebtorInvoiceManagementService : WorkBookService
                   .Where(a => a.VariableType == requets.VariableType && a.XmlId == requets.XmlId)
                   .OrderBy(a => a.LineNumber);
 
-        return await Db.SelectAsync(q);
+        var result = await Db.SelectAsync(q);
+
+        foreach (var companyId in result.Select(x => x.CompanyId).Where(x => x != null).Distinct())
+        {
+            await CheckAccessToFinance((int)companyId, true);
+        }
+
+        return result;
 
     }
 
