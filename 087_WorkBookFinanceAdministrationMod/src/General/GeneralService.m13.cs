@@ -248,7 +248,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                             po.Current.ActivityVATId = null;
                         if (!changedFields.Contains("AccountReceiveableOrPayableVATId"))
                             po.Current.AccountReceiveableOrPayableVATId = null;
-                        po.Current.TaxCodeId = null;
+                        if (!changedFields.Contains("TaxCodeId"))
+                            po.Current.TaxCodeId = null;
                         vatChanged = true;
                     }
                     else
