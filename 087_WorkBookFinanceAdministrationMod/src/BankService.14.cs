@@ -113,9 +113,9 @@ public partial class BankService : WorkBookService
         }
 
         // && binds tighter than ||, so this runs when reconciliation was switched on or the bank
-        // was switched on. AccountId.Value assumes an account is set here; a bank with no
-        // AccountId throws InvalidOperationException instead of a message.
-        if (bank.Changed(x => x.UseReconsiliation) && bank.Current.UseReconsiliation || bank.Changed(x => x.Active) && bank.Current.Active)
+        // was switched on. AccountId.Value is read here, so this runs only when the bank has an
+        // account set.
+        if (bank.Current.AccountId.HasValue && (bank.Changed(x => x.UseReconsiliation) && bank.Current.UseReconsiliation || bank.Changed(x => x.Active) && bank.Current.Active))
             await BankAccountAvailableCheck(bank.Current.Id, bank.Current.AccountId.Value, bank.Current.Active, bank.Current.UseReconsiliation);
 
         if (bank.Changed(x => x.AccountReceivablePayableVatId) && bank.Current.AccountReceivablePayableVatId.HasValue)
