@@ -91,6 +91,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         {
             await CheckAccessToFinance(request.CompanyId, writeAccess: true);
 
+            var payment = await Db.SingleAsync<FinancialPartnerPaymentHeaderVisualization>(x => x.CompanyId == request.CompanyId && x.Id == request.Id);
+            if (payment == null)
+                throw new WorkBookServerException("Invalid CompanyId value");
+
             using (var command = Db.SqlProc("ArpCrPayCreateRecalc", new { CompanyId = UserSession.UserId, Id = request.Id }, false))
             {
                 // The recalculation finishes before the notification and the header read, so
