@@ -30,12 +30,21 @@ public partial class CreditorService : WorkBookService
 	public async Task<FinancialPartnerPaymentProposal> PatchFinancialPartnerPaymentProposal(
 		FinancialPartnerPaymentLinesPatchRequest request)
 	{
-		// Company access is checked only when the stored proposal has a CompanyId; a proposal
-		// without one skips the finance access check.
+		// Company access is checked on the stored proposal's CompanyId; a proposal without one
+		// is checked against the company of its proposal header.
 		var po = await PatchObject(_userSessionProvider, request.Patch);
 		if (po.Original.CompanyId is not null)
 		{
 			await CheckAccessToFinance(po.Original.CompanyId.Value);
+		}
+		else
+		{
+			var payableHeader = await Db.SingleByIdAsync<FinancialPartnerPayableHeader>(po.Original.AccountReceivablePayablePayId);
+			if (payableHeader == null)
+			{
+				throw new WorkBookServerException($"Could not find payment proposal header with id {po.Original.AccountReceivablePayablePayId}");
+			}
+			await CheckAccessToFinance(payableHeader.CompanyId);
 		}
 		// options: Company is not allowed to be updated, can only change on new
 		po.CheckForAllowedChanges(x => new
