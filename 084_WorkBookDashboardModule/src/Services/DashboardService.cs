@@ -294,6 +294,17 @@ namespace WorkBook.Dashboard.Module.Services
             return users.GroupBy(x => x.Id).Select(x => x.First()).ToList();
         }
 
+        // Whether the dashboard is shared with the session's user, by name or publicly.
+        private async Task<bool> IsSharedWithUser(int dashboardId) =>
+            (await GetUsersForDashboard(dashboardId)).Any(x => x.Id == UserSession.UserId || x.ReferenceType == (int)UserReferenceType.Public);
+
+        // Only the dashboard's owner, or an admin, changes who has access to it.
+        private async Task CheckDashboardOwnerOrAdmin(int dashboardId)
+        {
+            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == dashboardId && x.ResourceId == UserSession.UserId))
+                throw new WorkBookMessageException("You do not have access to this dashboard");
+        }
+
         // The resources that a dashboard share reaches: the shared resources themselves, or for a public share every
         // employee that is not disabled. Written from its caller above.
         private async Task<List<int>> GetUserResourcesForReferenceIds(List<int> referenceIds, UserReferenceType referenceType)
@@ -313,7 +324,7 @@ namespace WorkBook.Dashboard.Module.Services
         {
             var dashboard = await Db.SingleByIdAsync<Dashboard>(request.Id);
 
-            if (dashboard == null || !(await GetUsersForDashboard(request.Id)).Any(x => x.Id == UserSession.UserId || x.ReferenceType == (int)UserReferenceType.Public))
+            if (dashboard == null || !await IsSharedWithUser(request.Id))
                 throw new WorkBookMessageException("Dashboard not found or you don't have access to delete it");
 
             var widgets = await Db.SelectAsync<DashboardWidget>(x => x.DashboardId == request.Id);
@@ -485,8 +496,7 @@ namespace WorkBook.Dashboard.Module.Services
 
         public async Task<List<DashboardWidget>> Get(DashboardWidgetsRequest request)
         {
-            var dashboardUsers = await GetUsersForDashboard(request.Id);
-            if (!dashboardUsers.Any(x => x.Id == UserSession.UserId || x.ReferenceType == (int)UserReferenceType.Public))
+            if (!await IsSharedWithUser(request.Id))
                 return new List<DashboardWidget>();
 
             var q = Db.From<DashboardWidget>();
@@ -1087,8 +1097,7 @@ namespace WorkBook.Dashboard.Module.Services
 
         public async Task<DashboardAccess> Put(DashboardAccess request)
         {
-            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == request.DashboardId && x.ResourceId == UserSession.UserId))
-                throw new WorkBookMessageException("You do not have access to this dashboard");
+            await CheckDashboardOwnerOrAdmin(request.DashboardId);
             var dashboardAccess = await SetDashboardAccess(request);
             var users = await GetUsersForDashboard(request.DashboardId, request.ReferenceType);
             foreach (var user in users)
@@ -1131,8 +1140,7 @@ namespace WorkBook.Dashboard.Module.Services
             {
                 return false;
             }
-            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == dbAccss.DashboardId && x.ResourceId == UserSession.UserId))
-                throw new WorkBookMessageException("You do not have access to this dashboard");
+            await CheckDashboardOwnerOrAdmin(dbAccss.DashboardId);
             var dashboard = await Get(new DashboardRequest { Id = dbAccss.DashboardId });
 
             var dashboardAccess = await Get(new DashboardUserAccessesRequest { Id = dbAccss.DashboardId });
@@ -1175,9 +1183,8 @@ namespace WorkBook.Dashboard.Module.Services
             }
 
             var po = await this.PatchObject<DashboardAccess>(_userSessionProvider, request.Patch);
-            foreach (var dashboardId in new[] { po.Original.DashboardId, po.Current.DashboardId })
-                if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Admin && !await Db.ExistsAsync<Dashboard>(x => x.Id == dashboardId && x.ResourceId == UserSession.UserId))
-                    throw new WorkBookMessageException("You do not have access to this dashboard");
+            await CheckDashboardOwnerOrAdmin(po.Original.DashboardId);
+            await CheckDashboardOwnerOrAdmin(po.Current.DashboardId);
 
             await po.Execute();
             var users = await GetUsersForDashboard(po.Current.DashboardId, po.Current.ReferenceType);

@@ -119,9 +119,10 @@ public partial class GeneralService : WorkBookService
     public async Task<FinanceJournal> Get(FinanceJournalRequest request)
     {
         FinanceJournal journal = (await Get(new[] { request })).SingleOrDefault();
-        if (journal != null && !await Get(new FinanceJournalAccessRequest { CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber }))
+        if (journal != null)
         {
-            throw HttpError.Forbidden("Access to this journal is not allowed.");
+            // The journal's approvers pass; anyone else needs finance access to its company, or this throws.
+            await Get(new FinanceJournalAccessRequest { CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber });
         }
 
         return journal;

@@ -45,9 +45,7 @@ public partial class ProfitForecastService : WorkBookService
         
         await CreateTransactionAsync(async () =>
         {
-            var linkedCompanyIds = await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastMethodFinanceAccount>()
-                .Where(x => x.ProfitForecastMethodId == request.Id)
-                .Select(x => x.CompanyId));
+            var linkedCompanyIds = await GetMethodCompanyIds(request.Id);
 
             if (linkedCompanyIds.Any())
             {
@@ -243,17 +241,21 @@ public partial class ProfitForecastService : WorkBookService
         return await Db.SelectAsync(query);
     }
     
+    // A method's companies are those of its finance accounts.
+    private async Task<HashSet<int>> GetMethodCompanyIds(int methodId) =>
+        await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastMethodFinanceAccount>()
+            .Where(x => x.ProfitForecastMethodId == methodId)
+            .Select(x => x.CompanyId));
+
     public async Task<GenericBoolResponse> Delete(ProfitForecastMethodResponsibleRoleDeleteRequest request)
     {
         checkUserAccountType((int)UserAccountType.Normal);
 
-        // A role has no company of its own; its method's companies are those of the method's finance accounts.
+        // A role has no company of its own; it is checked against its method's companies.
         var responsibleRole = await Db.SingleByIdAsync<ProfitForecastMethodResponsibleRole>(request.Id);
         if (responsibleRole != null)
         {
-            var linkedCompanyIds = await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastMethodFinanceAccount>()
-                .Where(x => x.ProfitForecastMethodId == responsibleRole.ProfitForecastMethodId)
-                .Select(x => x.CompanyId));
+            var linkedCompanyIds = await GetMethodCompanyIds(responsibleRole.ProfitForecastMethodId);
 
             if (linkedCompanyIds.Any())
             {
