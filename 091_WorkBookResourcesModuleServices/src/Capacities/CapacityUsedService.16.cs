@@ -180,10 +180,12 @@ public partial class CapacityUsedService: WorkBookService {
 		}
 
 		// Derives each task's span from its booked days. For example, bookings on the 3rd, 5th and
-		// 4th give start 3rd, end 5th, with HoursUsedLast taken from the 5th. A grouped task must
-		// have a matching update object, or taskUpdate is null.
+		// 4th give start 3rd, end 5th, with HoursUsedLast taken from the 5th. A grouped task
+		// without a matching update object in this batch is skipped.
 		foreach (var bookingsList in bookingsByTask) {
 			var taskUpdate = taskUpdateObjects.FirstOrDefault(x => x.TaskId == bookingsList.Key);
+			if (taskUpdate == null)
+				continue;
 			foreach (var booking in bookingsList.Value) {
 				if (!taskUpdate.LastSet) {
 					taskUpdate.LastSet = true;
