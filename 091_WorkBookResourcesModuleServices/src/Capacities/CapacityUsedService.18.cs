@@ -232,10 +232,10 @@ namespace WorkBook.Resources.Module.Services.Capacities
 						taskResIsNew = true;
 					}
 
-					// A booking the target person already has on the old day for the same line is
+					// A booking the target person already has on the new day for the same line is
 					// merged by taking its Id and adding its hours, e.g. 2 + 3 = 5; its change
 					// history is then deleted.
-					var existingOldBooking = await Db.SingleAsync<CapacityUsed>(x => x.DayDate != DateTime.MinValue && x.DayDate.Date == request.OldDayDate.Date && x.ResourceId == request.NewResourceId && x.ProjectsDataId == request.ProjectsDataId && x.TaskResType != (int)TaskResType.NotSelected);
+					var existingOldBooking = await Db.SingleAsync<CapacityUsed>(x => x.DayDate != DateTime.MinValue && x.DayDate.Date == request.NewDayDate.Date && x.ResourceId == request.NewResourceId && x.ProjectsDataId == request.ProjectsDataId && x.TaskResType != (int)TaskResType.NotSelected);
 					if (existingOldBooking != null)
 					{
 						// The booking already exists - Merge into it
@@ -306,7 +306,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			// Both resource rows get their booked hours recalculated because hours may have left
 			// one and arrived at the other. In the reorder branch newTaskRes is still null at this
 			// point.
-			await UpdateBookingHours(new List<int>() { taskRes.Id, newTaskRes.Id });
+			await UpdateBookingHours(newTaskRes != null ? new List<int>() { taskRes.Id, newTaskRes.Id } : new List<int>() { taskRes.Id });
 
 			if (skipRunAutomaticCapacityCalculation == false)
 			{
@@ -331,7 +331,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			// version is above 0; all other cases send a single booking update.
 			if (request.ManualReorder != null && request.ManualReorder.Value && GetSystemVariable<int>(SystemVariableEnum.WPBPulsePointNotificationVersion) > 0)
 			{
-				await Reorder(request.NewDayDate, newTaskRes.ResId.Value, ret.Id, "Move", oldBooking?.Id ?? -1, merged, null, occurringAdjustments);
+				await Reorder(request.NewDayDate, request.NewResourceId, ret.Id, "Move", oldBooking?.Id ?? -1, merged, null, occurringAdjustments);
 			}
 			else
 			{
@@ -351,7 +351,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			
 			// A cross-person move updates both resource rows, the target as Insert if it was
 			// created here.
-			if (newTaskRes.ResId != taskRes.ResId)
+			if (newTaskRes != null && newTaskRes.ResId != taskRes.ResId)
 			{
 				SendToChannel("TaskResourceUpdated", new
 				{
@@ -366,8 +366,8 @@ namespace WorkBook.Resources.Module.Services.Capacities
 				SendToChannel("TaskResourceUpdated", new
 				{
 					OldTaskResourceId = taskRes.Id,
-					NewTaskResourceId = taskRes.ResId.Value,
-					RequestId = taskRes.ResId.Value, 
+					NewTaskResourceId = taskRes.ResId,
+					RequestId = taskRes.ResId, 
 					ProjectDataId = taskRes.TaskId,
 					PlanId = task.PlanId,
 					ActionEnum = "Update"
