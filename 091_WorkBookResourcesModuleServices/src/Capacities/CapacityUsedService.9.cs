@@ -126,6 +126,8 @@ namespace WorkBook.Resources.Module.Services.Capacities
             foreach ((DateTime startDate, int resourceId, int taskResId, string userCode, int planId, bool forceReorder, CapacityProfile profile) booking in bookingsToReorder)
             {
                 DateTime date = booking.startDate.Date;
+                if (periodLookup.Exists(x => x.ResId == booking.resourceId && x.date == date))
+                    continue;
                 // Every resource and day pair has a profile by now. It comes either from the
                 // caller or from the loaded set above.
                 var newProfile = newProfiles[(booking.resourceId, booking.startDate.Date)];
@@ -194,8 +196,8 @@ namespace WorkBook.Resources.Module.Services.Capacities
             #region Sort backwards
 
             List<CapacityUsed> FinalBookings = new();
-            // Each entry in periodLookup comes from one input booking. Several inputs on the same
-            // resource and day therefore repeat the pass for that day.
+            // Each entry in periodLookup is a distinct resource and day pair, so each day is
+            // processed once.
             foreach ((int resourceId, DateTime date, decimal weekDayStartDecimal, decimal weekDayEndDecimal) lookup in periodLookup)
             {
                 List<CapacityUsed> bookedHours = new();
