@@ -76,7 +76,8 @@ namespace WorkBook.Resources.Module.Services
       {
         if (allResourcesList.Contains(Id))
         {
-          supervisors.Add(Id);
+          if (hierarchyList.Any(r => r.SupervisorId == Id))
+            supervisors.Add(Id);
           // A SupervisorId of 0 marks a top-level resource, so the resource itself is recorded in
           // place of a supervisor; otherwise its supervisor is recorded and later added with
           // access even if it is not a customer resource.
