@@ -101,6 +101,7 @@ namespace WorkBook.Resources.Module.Services
         public async Task<CustomerProduct> Get(CustomerProductRequest request)
         {
             var record = await Db.SingleByIdAsync<CustomerProduct>(request.Id);
+            if (record == null) throw HttpError.NotFound("Customer product not found");
             _ = await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest { ResourceId = record.CustomerId });
             return record;
         }
@@ -126,6 +127,7 @@ namespace WorkBook.Resources.Module.Services
                 throw new WorkBookMessageException("Please provide a valid CustomerId.");
 
 
+            _ = await ResolveAsync<Resource>(new ResourceForSetupAccessRequest { ResourceId = request.CustomerId });
             var id = (int)await Db.InsertAsync(request, true);
             return await Get(new CustomerProductRequest { Id = id });
         }
@@ -188,6 +190,7 @@ namespace WorkBook.Resources.Module.Services
             if (0 >= request.ProjectId) throw new ArgumentOutOfRangeException("ProjectId", request.ProjectId, "Project id must be larger then 0");
 
             var project = await Db.SingleAsync(expr);
+            if (project == null) return null;
 
             _ = await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest { ResourceId = project.ResourceId });
 
