@@ -84,7 +84,19 @@ namespace WorkBook.Resources.Module.Services
 
             var moveOperationsSuccess = new List<dynamic>();
 
-            foreach(var moveOperation in moveOperationList)
+            var moveOperations = new List<dynamic>();
+            try
+            {
+                moveOperations.AddRange(moveOperationList);
+            }
+            catch (Exception ex)
+            {
+                success = false;
+                message = $"{GetMessage(MessageEnum.AnErrorOccurred)}{Environment.NewLine}{ex.Message}";
+                moveOperations.Clear();
+            }
+
+            foreach(var moveOperation in moveOperations)
             {
                 try
                 {
