@@ -295,7 +295,7 @@ namespace WorkBook.Resources.Module.Services
             DtoDimensionDetail? projectTeamDim = teamDimensionDetails.FirstOrDefault();
 
             // new project emails
-            if (proj.CustomerProjectContactId != Empty.Int)
+            if (projectTeamDim != null && proj.CustomerProjectContactId != Empty.Int)
             {
                 ReCuffManager cuff = new ReCuffManager(db);
                 (int bccId, int? contactId)[] combos = [(projectTeamDim.PrimaryContactEmailId.ToInt(), proj.CustomerProjectContactId)];
@@ -304,7 +304,7 @@ namespace WorkBook.Resources.Module.Services
             }
 
             // Department Emails
-            if (projectTeamDim.PrimaryContactEmailId != Empty.Int)
+            if (projectTeamDim != null && projectTeamDim.PrimaryContactEmailId != Empty.Int)
             {
                 ReCuffManager cuff = new ReCuffManager(db);
                 (int bccId, int? contactId)[] combos = [(projectTeamDim.PrimaryContactEmailId.ToInt(), proj.CustomerProjectContactId)];
