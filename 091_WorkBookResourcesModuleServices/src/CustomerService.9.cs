@@ -77,7 +77,7 @@ public partial class CustomerService : WorkBookService
 
             var checkCurrencyExists = Db.From<CurrencyDTO>().Where(x => x.Id == customerProject.Current.ClientPOValueCurrencyId && x.ReportingCurrency == true);
             
-            if (!await Db.ExistsAsync(checkCurrencyExists))
+            if (customerProject.Current.ClientPOValueCurrencyId != null && !await Db.ExistsAsync(checkCurrencyExists))
                 throw new WorkBookMessageException(GetMessage(MessageEnum.CurrencyForReportingDoesNotExist), MessageEnum.CurrencyForReportingDoesNotExist);
         }
         if (changedFields.Contains(nameof(customerProject.Current.Active)) && customerProject.Current.Active == false)
