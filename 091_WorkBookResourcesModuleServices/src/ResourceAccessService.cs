@@ -23,6 +23,7 @@ using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using RoleNames = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.Resources.Module.Services
 {
@@ -42,12 +43,14 @@ namespace WorkBook.Resources.Module.Services
             return await this.Db.SelectAsync<ResourceCompanyAccess>(x => x.ResourceId == request.ResourceId && x.CompanyId == request.CompanyId);
         }
 
+        [RequiredRole(RoleNames.Admin)]
         public async Task<ResourceCompanyAccess> Post(ResourceCompanyAccess request)
         {
             var patchRequest = new UpdateResourcePermissionRequest { Patch = CreatePatchDictionary(request) };
 
             return await Patch(patchRequest);
         }
+        [RequiredRole(RoleNames.Admin)]
         public async Task<ResourceCompanyAccess> Patch(UpdateResourcePermissionRequest request)
         {
             if (request == null) throw new ArgumentNullException(nameof(request));
