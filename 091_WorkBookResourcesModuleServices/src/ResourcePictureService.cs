@@ -120,6 +120,10 @@ public class ResourcePictureService : WorkBookService
 
 		var resource = await Db.SingleByIdAsync<ResourceSimpleDTO>(Id);
 		lastUpdated = resource?.UpdateDate ?? DateTime.MinValue;
+		if (resourcePictureRow != null && resourcePictureRow.LastUpdated > lastUpdated)
+		{
+			lastUpdated = (DateTime) resourcePictureRow.LastUpdated;
+		}
 
 		if (resourcePictureRow != null)
 		{
@@ -128,12 +132,15 @@ public class ResourcePictureService : WorkBookService
 		else if (resource != null && !string.IsNullOrEmpty(resource.Initials))
 		{
 			image = _resourcePictureLogic.GenerateResourceImage(databaseSize ?? 512, resource.Initials);
-			CreateBackgroundWork(new CreateMessageQueueRequest
+			if (databaseSize != null)
 			{
-				Request = new InternalResourceInitialImageRequest() { Data = image, Id = resource.Id, Size = databaseSize ?? 64 },
-				Verb = "PUT",
-				ErrorType = CreateTaskErrorType.SendToNotificationChannel
-			});
+				CreateBackgroundWork(new CreateMessageQueueRequest
+				{
+					Request = new InternalResourceInitialImageRequest() { Data = image, Id = resource.Id, Size = databaseSize ?? 64 },
+					Verb = "PUT",
+					ErrorType = CreateTaskErrorType.SendToNotificationChannel
+				});
+			}
 		}
 		else
 		{
@@ -267,7 +274,8 @@ public class ResourcePictureService : WorkBookService
 			}
 		}
 
-		if (!int.TryParse(Request.GetParam("Id"), out var id) || id <= 0)
+		var id = request.Id;
+		if (id <= 0)
 		{
 			throw new ArgumentOutOfRangeException("Id", id, "Resource id must be larger than 0.");
 		}
