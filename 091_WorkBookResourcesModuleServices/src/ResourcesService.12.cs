@@ -323,6 +323,8 @@ public partial class ResourcesService : WorkBookService
 
     public async Task<ResourceSecondaryEmail> Put(ResourceSecondaryEmail request)
     {
+        await ResourceForSetupAccess(request.ResourceId); // Auth
+
         var id = await Db.InsertAsync(request, true);
 
         return await Get(new SecondaryEmailRequest { Id = (int)id });
