@@ -31,7 +31,7 @@ public partial class ResourcesService : WorkBookService
         }
 
         var membersToAdd = new List<ResourceTeamMember>();
-        var allMembers = _resourceTeamMembers.Where(x => !request.TeamsIds.Contains(x.ResourceId) && request.TeamsIds.Contains(x.TeamId)).ToList();
+        var allMembers = _resourceTeamMembers.Where(x => x.TeamId != request.TeamId && request.TeamsIds.Contains(x.TeamId)).ToList();
         // Resource ids already in the target team; these are not inserted again. For example,
         // target members {1, 2} and source members 2 and 3 give one insert, for 3.
         var replacementTeamMembers = _resourceTeamMembers.Where(x => x.TeamId == request.TeamId).Select(x => x.ResourceId).ToHashSet();
