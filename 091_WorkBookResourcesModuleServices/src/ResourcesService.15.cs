@@ -337,6 +337,8 @@ public partial class ResourcesService : WorkBookService
             if (dataset.FileName == "EmptyDatasetFile.json")
             {
                 dataset = Resolve<IDatasetService>().GetDataSetFromName("DayMapBlotter", true);
+                dataset.FileRoot = (this as PelreTiaService).Datasets;
+                dataset.WhereClause = dataset.WhereClause.Replace("@idlist", UserSession.UserId.ToString());
             }
 
             themeSwitch = true;
@@ -375,6 +377,8 @@ public partial class ResourcesService : WorkBookService
         if (dataset.FileName == "EmptyDatasetFile.json")
         {
             dataset = Resolve<IDatasetService>().GetDataSetFromName("DayMapBlotter", true);
+            dataset.FileRoot = (this as PelreTiaService).Datasets;
+            dataset.WhereClause = dataset.WhereClause.Replace("@idlist", UserSession.UserId.ToString());
         }
 
         return dataset;
@@ -442,7 +446,7 @@ public partial class ResourcesService : WorkBookService
 
     public async Task<GenericEmptyResponse> RemoveUserInterestProfiles(ResourceInterest[] requests)
     {
-        foreach (var request in requests.Where(x => x.ResourceId != UserSession.UserId))
+        foreach (var request in requests.Where(x => x.ResourceId == UserSession.UserId))
         {
             await Db.DeleteAsync<ResourceInterest>(x =>
                 x.ResourceId == request.ResourceId && x.InterestId == request.InterestId);
