@@ -190,11 +190,13 @@ namespace WorkBook.Resources.Module.Services
                 throw new NotImplementedException("This functionality is supported only for 'AnyReports'.");
 
             var interests = await Db.GetReportUsersInterestsAsync().ConfigureAwait(false);
+            if (!interests.Any())
+                return new List<int>();
 
             query.Join<ResourceInterest>();
 
-            // The interest ids are concatenated straight into the SQL text. If there are no
-            // interests this produces "IN ()", which is invalid SQL.
+            // The interest ids are concatenated straight into the SQL text. The empty case returns
+            // above, so the IN list always has at least one id.
             query.UnsafeWhere($"INTERESTID IN ({interests.Select(x => x.InterestId).Join(",")})");
 
             var result = await Db.ColumnDistinctAsync<int>(query);
@@ -393,7 +395,7 @@ namespace WorkBook.Resources.Module.Services
                 Code = q.ResourceCode,
                 Name = q.ResourceName,
                 CustomerTitle = q.AssociationText,
-                RelationGroupOrder = q.RelationGroupOrder == 0 ? maxGroupOrder : q.RelationGroupOrder.GetValueOrDefault(),
+                RelationGroupOrder = q.RelationGroupOrder == null ? maxGroupOrder : q.RelationGroupOrder.GetValueOrDefault(),
                 Email = q.Email,
                 PhoneNumber = q.PrimaryPhone,
                 DepartmentId = q.DepartmentId
@@ -499,7 +501,7 @@ namespace WorkBook.Resources.Module.Services
                 {
                     await Save(placementData.Id, placementData).ConfigureAwait(false);
                     // This uses contact.StandardFlag.Value, which throws if the flag is null.
-                    if (Get(StandardFlags.PersonPartOverview).Value && contact.StandardFlag.Value)
+                    if (Get(StandardFlags.PersonPartOverview).Value && !contact.StandardFlag.Value)
                         await AddPersonToCustomerOverview(resource.Id, placementData.ParentId, Db).ConfigureAwait(false);
                 }
 
