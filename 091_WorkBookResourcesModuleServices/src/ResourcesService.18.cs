@@ -597,7 +597,7 @@ namespace WorkBook.Resources.Module.Services
                         patchObject.Current.Country = country.CountryCode;
                     }
                 }
-                else
+                else if (patchObject.Current.CountryStateId != null)
                 {
                     patchObject.Current.Country = null;
                 }
@@ -605,32 +605,35 @@ namespace WorkBook.Resources.Module.Services
                 patchObject.Current.CountryStateId = stat.Item2;
                 patchObject.Current.CountryCountyId = stat.Item3;
 
-                // search for county
-                var stre = await RunInProcessAsync<Tuple<int?, string, int?, int?>>(async () =>
+                if (patchObject.Current.CountryCountyId != null)
                 {
-                    var where = new { ctid = patchObject.Current.CountryCountyId }.ToDynamic();
-                    return await CountryUtility.AttemptResolveStateAndCountyByIds(this, where, true);
-                });
-
-                if (stre.Item1 != null)
-                {
-                    // short circuit edit
-                    country = await Db.SingleByIdAsync<CountryDTO>(stre.Item1);
-
-                    if (country != null)
+                    // search for county
+                    var stre = await RunInProcessAsync<Tuple<int?, string, int?, int?>>(async () =>
                     {
-                        patchObject.Current.Country = country.CountryCode;
+                        var where = new { ctid = patchObject.Current.CountryCountyId }.ToDynamic();
+                        return await CountryUtility.AttemptResolveStateAndCountyByIds(this, where, true);
+                    });
+
+                    if (stre.Item1 != null)
+                    {
+                        // short circuit edit
+                        country = await Db.SingleByIdAsync<CountryDTO>(stre.Item1);
+
+                        if (country != null)
+                        {
+                            patchObject.Current.Country = country.CountryCode;
+                        }
                     }
-                }
-                else
-                {
-                    patchObject.Current.Country = null;
-                }
+                    else
+                    {
+                        patchObject.Current.Country = null;
+                    }
 
-                patchObject.Current.City = stre.Item2;
+                    patchObject.Current.City = stre.Item2;
 
-                patchObject.Current.CountryStateId = stre.Item3;
-                patchObject.Current.CountryCountyId = stre.Item4;
+                    patchObject.Current.CountryStateId = stre.Item3;
+                    patchObject.Current.CountryCountyId = stre.Item4;
+                }
             }
 
             // we do validate language type if changed
@@ -696,14 +699,16 @@ namespace WorkBook.Resources.Module.Services
                         var contactPersonGVId = await Db.ScalarAsync<int?>(contactPersonGVs);
 
                         // we match any views and give them what they need
-                        if (contactGVId != null)
+                        var contactMv = resMv.MsgViews.FirstOrDefault(x => x.ObjectType == (int)WBEnumsEnum.ModuleType_Contact);
+                        if (contactGVId != null && contactMv != null)
                         {
-                            resMv.MsgViews.FirstOrDefault(x => x.ObjectType == (int)WBEnumsEnum.ModuleType_Contact).GroupViewId = contactGVId;
+                            contactMv.GroupViewId = contactGVId;
                         }
 
-                        if (contactPersonGVId != null)
+                        var contactPersonMv = resMv.MsgViews.FirstOrDefault(x => x.ObjectType == (int)WBEnumsEnum.ModuleType_ContactPerson);
+                        if (contactPersonGVId != null && contactPersonMv != null)
                         {
-                            resMv.MsgViews.FirstOrDefault(x => x.ObjectType == (int)WBEnumsEnum.ModuleType_ContactPerson).GroupViewId = contactPersonGVId;
+                            contactPersonMv.GroupViewId = contactPersonGVId;
                         }
 
                         await Rdal.NewUpdateAsync(resMv);
