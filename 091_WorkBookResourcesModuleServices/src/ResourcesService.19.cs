@@ -125,7 +125,7 @@ namespace WorkBook.Resources.Module.Services
             // an exception in any step leaves every source team and its members in place.
             await CreateTransactionAsync(async () =>
             {
-                foreach (int teamId in request.TeamsIds)
+                foreach (int teamId in request.TeamsIds.Where(x => x != request.TeamId))
                 {
                     await Db.DeleteByIdAsync<ResourceTeam>(teamId);
                 }
@@ -150,12 +150,12 @@ namespace WorkBook.Resources.Module.Services
                     }
                 }
 
-                await Db.DeleteAsync<ResourceTeamMember>(x => x.TeamId == request.TeamId && request.TeamsIds.Contains(x.TeamId));
+                await Db.DeleteAsync<ResourceTeamMember>(x => x.TeamId != request.TeamId && request.TeamsIds.Contains(x.TeamId));
 
                 // The source teams' member rows are removed before the copies are inserted. The
                 // copies were built in memory from allMembers, which was read before the
                 // transaction.
-                await Db.DeleteAsync<ResourceTeamMember>(x => Sql.In(x.TeamId, request.TeamsIds));
+                await Db.DeleteAsync<ResourceTeamMember>(x => Sql.In(x.TeamId, request.TeamsIds) && x.TeamId != request.TeamId);
 
                 // The bulk inserter receives teamsWithInserts. Its contents after this call decide
                 // whether the insert notification below is sent.
@@ -256,11 +256,11 @@ namespace WorkBook.Resources.Module.Services
 
             deletes.AddRange(teamDeletes);
 
-            // This holds every resource that has at least one interest being removed. Inserts
+            // This holds the resources already given the current interest value. Inserts
             // below are skipped for any resource already in this set, and each insert adds its
             // resource to the set.
             HashSet<int> currentlyDeallocated =
-                deletes.Select(x => x.ResourceId).ToHashSet();
+                new HashSet<int>();
 
             foreach (var resourceInterest in requests.GroupBy(x => x.ResourceId))
             {
@@ -268,6 +268,7 @@ namespace WorkBook.Resources.Module.Services
                 // candidate row.
                 foreach (var value in resourceInterest.GroupBy(x => x.Value)) // remove duplicates
                 {
+                    currentlyDeallocated.Clear();
                     // An unknown interest code aborts the whole call before any database change.
                     // For example, a value missing from the Interest table throws
                     // Resource_BadInterest.
