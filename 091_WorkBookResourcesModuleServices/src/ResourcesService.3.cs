@@ -228,9 +228,9 @@ public partial class ResourcesService
     [RequiredRole([WorkBookStatics.EmployeeSetupAccessLevel])]
     public async Task<bool> Delete(SetupResourceProfileTypeReferenceRequest request)
     {
-        // The ID from the reference request is used to delete a template row, relying on the two
-        // tables sharing Ids.
-        await Db.DeleteByIdAsync<SetupRessourceProfile>(request.Id);
+        // The ID from the reference request is used to delete the reference row; the template row
+        // it points to is kept.
+        await Db.DeleteByIdAsync<SetupResourceProfileTypeReference>(request.Id);
 
         return true;
     }
