@@ -296,7 +296,7 @@ public partial class ResourcesService : WorkBookService
                         var createNewRootFolder = new DocumentsCreateRequest
                         {
                             Id = newResourceFolder.StorageProviderId!.Value,
-                            DirectoryPath = oldResourceFolder.UNC
+                            DirectoryPath = newResourceFolder.UNC
                         };
                         await ResolveAsync<object?>(createNewRootFolder, "PUT", null);
                     }
