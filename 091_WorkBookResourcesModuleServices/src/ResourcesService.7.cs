@@ -146,7 +146,7 @@ public partial class ResourcesService : WorkBookService
     if (request.ResourceId.HasValue)
       q.Where<Resource>(x => x.ParentResourceId == request.ResourceId);
     if (request.Active.HasValue)
-      q.Where<Resource>(x => x.Active);
+      q.Where<Resource>(x => x.Active == request.Active.Value);
     if (request.ApplicationAccessRoleId.HasValue)
       q.Where<Resource>(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId);
 
@@ -214,6 +214,8 @@ public partial class ResourcesService : WorkBookService
       throw new WorkBookMessageException("Access settings have already been defined for this contact and/or customer.");
 
     if (request.CreateJobDefaultCompanyId == 0) request.CreateJobDefaultCompanyId = null;
+
+    await ResourceForSetupAccess(request.Id);
 
     var newId = await Db.InsertAsync(new ContactCustomerAccess()
     {
