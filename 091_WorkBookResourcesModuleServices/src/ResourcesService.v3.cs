@@ -54,6 +54,7 @@ namespace WorkBook.Resources.Module.Services
         public async Task<Resource?> Get(PartnerRequest request)
         {
             var resource = await ResolveAsync<Resource?>(new ResourceRequest() { Id = request.Id });
+            if (resource == null) throw MessageException(MessageEnum.NotFound);
             // Partners are suppliers, resource type 4.
             if (resource.TypeId != 4) throw new WorkBookMessageException("This resource is not a supplier");
             if (!resource.IsPartner) throw new WorkBookMessageException("This resource is not a partner");
@@ -72,6 +73,7 @@ namespace WorkBook.Resources.Module.Services
         public async Task<Resource?> Get(LeadSourceRequest request)
         {
             var resource = await ResolveAsync<Resource?>(new ResourceRequest() { Id = request.Id });
+            if (resource == null) throw MessageException(MessageEnum.NotFound);
             // Lead sources are employees (2) or contacts (10).
             if (resource.TypeId != 2 && resource.TypeId != 10) throw new WorkBookMessageException("This resource is not an employee or a contact");
             if (!resource.IsLeadSource) throw new WorkBookMessageException("This resource is not a lead source");
