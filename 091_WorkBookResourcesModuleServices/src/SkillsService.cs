@@ -65,7 +65,7 @@ namespace WorkBook.Resources.Module.Services
 			//Check skill doesnt already exist and ignore if not
 			var existingSkill = await CheckSkillName(request.Name, ignoreDuplicate: request.IgnoreDuplicateError ?? false);
 			if (existingSkill != null)
-				throw new WorkBookMessageException(GetMessage(MessageEnum.SKILL_ALREADY_EXISTS), MessageEnum.SKILL_ALREADY_EXISTS);
+				return existingSkill;
 
 			var skillId = (int) await Db.InsertAsync(new Skills
 			{
