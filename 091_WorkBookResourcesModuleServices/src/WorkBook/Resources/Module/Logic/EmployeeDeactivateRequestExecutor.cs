@@ -63,11 +63,11 @@ public class EmployeeDeactivateRequestExecutor
         // This runs only when an exchange default job is configured.
         await CloseTaskResAndTaskOnExchangeDefaultJob(request.Id);
 
-        await SetResourceAsDone(request.Id);
-
         // Takes request.TaskResource as the resource whose planned hours move, rather than
         // request.Id.
         await UpdateTaskResHours(request.TaskResource, request.TaskTakeOverResourceId);
+
+        await SetResourceAsDone(request.Id);
 
         await DeleteAbsences(request.Id, request.ExpiryDate.Value);
 
@@ -134,6 +134,11 @@ public class EmployeeDeactivateRequestExecutor
         // That field was defaulted on the line above, so the chain still ends at
         // GeneralTakeOverResourceId when both are unset.
         request.VoucherApprovalResourceId = request.VoucherApprovalResourceId ?? request.ApprovalResponsibleResourceId;
+        request.ResourceResponsibleResourceId = request.ResourceResponsibleResourceId ?? request.GeneralTakeOverResourceId;
+        request.AdditionalApproverResourceId = request.AdditionalApproverResourceId ?? request.GeneralTakeOverResourceId;
+        request.TicketAuthorResourceId = request.TicketAuthorResourceId ?? request.GeneralTakeOverResourceId;
+        request.TicketAssignedResourceId = request.TicketAssignedResourceId ?? request.GeneralTakeOverResourceId;
+        request.SalesResponsibleResourceId = request.SalesResponsibleResourceId ?? request.GeneralTakeOverResourceId;
     }
 
     private async Task UpdateConversationResource(int id)
@@ -548,18 +553,6 @@ public class EmployeeDeactivateRequestExecutor
             return;
         }
 
-        var closeQuery = _service.Db.From<TaskResDTO>()
-            .Join<TaskResDTO, TaskEntity>((taskRes, task) => taskRes.TaskId == task.Id)
-            .Join<TaskEntity, JobPlan>((task, plan) => task.PlanId == plan.Id)
-            .Join<JobPlan, Job>((plan, job) => plan.JobId == job.Id)
-            .Where<Job>(x => x.Id == jobId.Value)
-            .Where<TaskResDTO>(x => x.ResId == id && x.Done == false);
-        var updateFields = new Dictionary<string, string>();
-        updateFields.Add(closeQuery.Column<TaskResDTO>(x => x.Done, true), 1.ToString());
-
-        var updateSql = ToUpdateStatement<TaskResDTO>(closeQuery, updateFields);
-        await _service.Db.ExecuteSqlAsync(updateSql);
-
         //update wb Task to completed
         var closeTaskQuery = _service.Db.From<TaskEntity>()
             .Join<TaskResDTO>((task, taskRes) => task.Id == taskRes.TaskId)
@@ -568,10 +561,22 @@ public class EmployeeDeactivateRequestExecutor
             .Where<Job>(x => x.Id == jobId.Value)
             .Where<TaskResDTO>(x => x.ResId == id && x.Done == false);
 
-        updateFields = new Dictionary<string, string>();
+        var updateFields = new Dictionary<string, string>();
         updateFields.Add(closeTaskQuery.Column<TaskEntity>(x => x.TaskStatus, true), ((int)TaskStatusEnum.Done).ToString());
 
-        updateSql = ToUpdateStatement<TaskEntity>(closeTaskQuery, updateFields);
+        var updateSql = ToUpdateStatement<TaskEntity>(closeTaskQuery, updateFields);
+        await _service.Db.ExecuteSqlAsync(updateSql);
+
+        var closeQuery = _service.Db.From<TaskResDTO>()
+            .Join<TaskResDTO, TaskEntity>((taskRes, task) => taskRes.TaskId == task.Id)
+            .Join<TaskEntity, JobPlan>((task, plan) => task.PlanId == plan.Id)
+            .Join<JobPlan, Job>((plan, job) => plan.JobId == job.Id)
+            .Where<Job>(x => x.Id == jobId.Value)
+            .Where<TaskResDTO>(x => x.ResId == id && x.Done == false);
+        updateFields = new Dictionary<string, string>();
+        updateFields.Add(closeQuery.Column<TaskResDTO>(x => x.Done, true), 1.ToString());
+
+        updateSql = ToUpdateStatement<TaskResDTO>(closeQuery, updateFields);
         await _service.Db.ExecuteSqlAsync(updateSql);
     }
 
