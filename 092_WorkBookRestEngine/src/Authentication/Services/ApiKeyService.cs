@@ -109,6 +109,7 @@ public class ApiKeyService : WorkBookService
     public async Task<string> Post(APIKeyGenerateRequest request)
     {
         var userId = request.ResourceId ?? UserSession.UserId;
+        await ThrowIfCurrentUserCannotAccessApiKeysOf(userId);
         await ThrowIfNotApiOnlyUser(userId);
 
         var currentKeys = await _apiKeyRepository.GetApiKeysForUser(userId);
@@ -128,7 +129,7 @@ public class ApiKeyService : WorkBookService
 
         foreach (var key in activeKeys)
         {
-            await _apiKeyRepository.InvalidateApiKey(key.Id, UserSession.UserId, "New key generated");
+            await DeleteApiKeyCachedSessions([await _apiKeyRepository.InvalidateApiKey(key.Id, UserSession.UserId, "New key generated")]);
         }
 
         return plainTextApiKey;
@@ -162,6 +163,7 @@ public class ApiKeyService : WorkBookService
     public async Task<bool> Post(APIKeyInvalidateRequest request)
     {
         var userId = request.ResourceId ?? UserSession.UserId;
+        await ThrowIfCurrentUserCannotAccessApiKeysOf(userId);
         await ThrowIfNotApiOnlyUser(userId);
         var invalidatedKeys = await _apiKeyRepository.InvalidateApiKeysForUser(userId, UserSession.UserId, request.Note);
         await DeleteApiKeyCachedSessions(invalidatedKeys);
