@@ -47,7 +47,7 @@ public class PersonalApiKeyService : WorkBookService
 
     public async Task<GeneratedApiKey> Post(PersonalAPIKeyGenerateRequest request)
     {
-        if (!GetSystemVariable<bool>(SystemVariableEnum.Env_KeyPersonalAPIKeysDisabled))
+        if (GetSystemVariable<bool>(SystemVariableEnum.Env_KeyPersonalAPIKeysDisabled))
             throw new ServiceStack.FluentValidation.ValidationException("Personal keys are disabled (system variable 1198)");
         
         var currentUserId = UserSession.UserId;
