@@ -160,7 +160,7 @@ namespace WorkBook.RestEngine.Cache
                 return String.Format(attr.RemoveAllPattern);
 
             // The trailing wildcard matches every argument list of this exact signature.
-            return GetMethodName(methodInfo) + "*";
+            return GetMethodName(methodInfo).Replace("[", "?").Replace("]", "?") + "*";
         }
 
         static string ToString(object argument)
