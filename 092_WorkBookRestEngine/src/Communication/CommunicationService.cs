@@ -411,7 +411,7 @@ namespace WorkBook.RestEngine.Communication
 
 
             NotificationUser mySession = null;
-            mySession = _communication.GetUserNotification(UserSession.SessionId, UserSession.SessionId);
+            mySession = _communication.GetUserNotification(UserSession.SessionId, UserSession.UserId);
             
             if (mySession != null && mySession.Channels.ContainsKey(request.Channel))
             {
