@@ -73,14 +73,13 @@ public partial class ConfigurationInDbSetter : IConfigurationInDbSetter
 
                 if (definition.DataType == (int)SystemVariableDataType.Date)
                 {
-                    // Parts are joined without padding, so 2024-03-05 gives "2024" + "3" + the
-                    // result of val.Date.ToString().
-                    stringValue = val.Year.ToString() + val.Month.ToString() + val.Date.ToString();
+                    // Parts are joined with zero padding, so 2024-03-05 gives "20240305".
+                    stringValue = val.Year.ToString("D4", CultureInfo.InvariantCulture) + val.Month.ToString("D2", CultureInfo.InvariantCulture) + val.Day.ToString("D2", CultureInfo.InvariantCulture);
                 }
                 else if (definition.DataType == (int)SystemVariableDataType.Time)
                 {
-                    // No padding either: 09:05:07 gives "957".
-                    stringValue = val.Hour.ToString() + val.Minute.ToString() + val.Second.ToString();
+                    // Zero padded as well: 09:05:07 gives "090507".
+                    stringValue = val.Hour.ToString("D2", CultureInfo.InvariantCulture) + val.Minute.ToString("D2", CultureInfo.InvariantCulture) + val.Second.ToString("D2", CultureInfo.InvariantCulture);
                 }
             }
 
