@@ -42,8 +42,8 @@ public class AllowedFileExtensionsValidator {
         var forbiddenExtList = forbiddenExtensions.Split(Convert.ToChar(",")).ToList();
 
         for (var i = 0;i < extensionsList.Count;i++) {
-            // Matching is exact and case-sensitive, so "PDF" does not match "pdf".
-            if (forbiddenExtList.Contains(extensionsList[i])) {
+            // Matching ignores letter case, so "PDF" matches "pdf".
+            if (forbiddenExtList.Contains(extensionsList[i], StringComparer.OrdinalIgnoreCase)) {
                 // The message receives the whole forbidden list, not the offending entry.
                 throw _messageProvider.MessageException(MessageEnum.AttachmentFileExtensionsContainForbiddenExtension, forbiddenExtensions);
             }
