@@ -24,10 +24,14 @@ namespace WorkBook.RestEngine
         }
         public bool Add<T>(string key, T value, TimeSpan expiresIn)
         {
-            // The database row is written before the memory call, so it is stored even when the
-            // memory Add returns false for an existing key.
-            InsertIntoDatabase<T>(key, value, DateTime.UtcNow.Add(expiresIn));
-            return cacheclient.Add(key, value, expiresIn);
+            // The database row is written only when the memory Add succeeds, so an existing key
+            // keeps its stored value.
+            var added = cacheclient.Add(key, value, expiresIn);
+            if (added)
+            {
+                InsertIntoDatabase<T>(key, value, DateTime.UtcNow.Add(expiresIn));
+            }
+            return added;
         }
 
         public bool Add<T>(string key, T value, DateTime expiresAt)
@@ -49,6 +53,10 @@ namespace WorkBook.RestEngine
 
         public void FlushAll()
         {
+            using (var con = factory.OpenDbConnection())
+            {
+                con.DeleteAll<CacheDTO>();
+            }
             cacheclient.FlushAll();
         }
 
@@ -106,7 +114,15 @@ namespace WorkBook.RestEngine
 
         public void RemoveAll(IEnumerable<string> keys)
         {
-            cacheclient.RemoveAll(keys);
+            var keyList = keys.ToList();
+            using (var con = factory.OpenDbConnection())
+            {
+                foreach (var key in keyList)
+                {
+                    con.Delete<CacheDTO>(p => p.Id == key);
+                }
+            }
+            cacheclient.RemoveAll(keyList);
         }
 
         public bool Replace<T>(string key, T value, TimeSpan expiresIn)
