@@ -288,7 +288,7 @@ public static class ApproveStaticMethods<TApprover, TItem>
                         FROM    {{approvertable}} AS T
                                 INNER JOIN #I I ON I.IDValue = T.{{ItemId}}{" AND T.{ReferenceType} = @REFERENCETYPE".AddIfReferenceType(approver)}
                                 INNER JOIN {{approvertable}} AS T2
-                                    ON  T2.{{ItemId}} = T.{{ItemId}}
+                                    ON  T2.{{ItemId}} = T.{{ItemId}}{" AND T2.{ReferenceType} = T.{ReferenceType}".AddIfReferenceType(approver)}
                                     AND T2.{{ResourceId}} = @UID
                                     AND T2.{{RoleId}} = 80
                                     AND T2.{{Approved}} = 0
@@ -597,7 +597,7 @@ public static class ApproveStaticMethods<TApprover, TItem>
   public static SqlExpression<TApprover> NoLowerPriortyApprover(SqlExpression<TApprover> ev)
   {
     ev.CustomJoin($@"LEFT JOIN (SELECT  T.{{ItemId}},
-                                                T.{{Priority}}
+                                                T.{{Priority}}{", T.{ReferenceType}".AddIfReferenceType(approver)}
                                         FROM    {{approvertable}} T
                                         WHERE   T.{{Approved}} = 0
                                         AND     T.{{Deleted}} = 0) HigherPriority
