@@ -30,16 +30,20 @@ public static IDbConnection CreateNewDbConnection(this WorkBookService service)
 {
 // Throws InvalidCastException if the registered factory is not an OrmLiteConnectionFactory.
 var dbFactory = (OrmLiteConnectionFactory)service.TryResolve<IDbConnectionFactory>();
-dbFactory.OpenDbConnectionString(dbFactory.ConnectionString);
-// Each call adds another OnDispose handler to the shared factory, so handlers accumulate.
-dbFactory.OnDispose += connection => {
+dbFactory.OpenDbConnectionString(dbFactory.ConnectionString).Dispose();
+// The OnDispose handler is attached to the shared factory at most once.
+dbFactory.OnDispose -= CloseOnDispose;
+dbFactory.OnDispose += CloseOnDispose;
+return dbFactory.OpenDbConnectionString(dbFactory.ConnectionString);
+}
+
+private static void CloseOnDispose(OrmLiteConnection connection)
+{
 var dbConnection = WBTransaction.UnwrapConnection(connection);
 if (dbConnection?.State == System.Data.ConnectionState.Open)
 {
 dbConnection.Close();
 }
-};
-return dbFactory.OpenDbConnectionString(dbFactory.ConnectionString);
 }
 }
 }
