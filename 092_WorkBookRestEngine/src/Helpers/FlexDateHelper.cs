@@ -38,7 +38,7 @@ case "s": return new DateTime (now.Year, 1, 1);
 case "k": return await GetLastWorkDate(service, new DateTime (now.Year, now.Month, 1).AddMonths (1), first: false);
 case "o": return await GetLastWorkDate(service, now, first: false); // Today or previous work day
 case "y": return await GetLastWorkDate(service, now, first: true); // Today or next work day
-case "w": return await GetLastWorkDate(service, new DateTime (now.Year, 12, 1), first: false); // Last Work date in December
+case "w": return await GetLastWorkDate(service, new DateTime (now.Year, 12, 31), first: false); // Last Work date in December
 default:
 try
 {
