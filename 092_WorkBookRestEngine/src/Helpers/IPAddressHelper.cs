@@ -93,7 +93,7 @@ if (IPAddress.TryParse(ipSegments.First(), out IPAddress ip) && ip.AddressFamily
 values.Add(Tuple.Create(ip, ipSegments.Length > 1 ? ipSegments.Last() : string.Empty));
 }
 // Ipv6 with port
-else if (IPAddress.TryParse(string.Join(":", ipSegments.Take(ipSegments.Length - 1)), out ip) && ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+else if ((ipAddress.Contains("]:") || !IPAddress.TryParse(ipAddress, out ip)) && IPAddress.TryParse(string.Join(":", ipSegments.Take(ipSegments.Length - 1)), out ip) && ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
 {
 values.Add(Tuple.Create(ip, ipSegments.Length > 1 ? ipSegments.Last() : string.Empty));
 }
