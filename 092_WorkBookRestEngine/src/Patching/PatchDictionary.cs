@@ -117,7 +117,10 @@ public class PatchDictionary<T> where T : new()
     public IEnumerable<(FieldDefinition field, object value)> EnumeratePrimaryKeys()
     {
         foreach ((string key, var ormLiteModelFieldDefinition) in PatchTypeDefinition.PrimaryKeyFields)
-            yield return (ormLiteModelFieldDefinition, convertedPatch[key]);
+            yield return (ormLiteModelFieldDefinition,
+                          convertedPatch.ContainsKey(key)
+                              ? convertedPatch[key]
+                              : PatchFieldValueSerializer.FromString(ormLiteModelFieldDefinition, RawPatch[key]));
     }
 
     public void ApplyTo(T target)
