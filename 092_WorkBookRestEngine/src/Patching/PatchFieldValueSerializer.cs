@@ -79,7 +79,11 @@ public static class PatchFieldValueSerializer
             object restPatchValue = inputValue;
 
             if (datatype.IsEnum)
+            {
+                if (!string.IsNullOrEmpty(inputValue))
+                    restPatchValue = Convert.ChangeType(Enum.Parse(datatype, inputValue, true), datatype.GetEnumUnderlyingType());
                 datatype = datatype.GetEnumUnderlyingType();
+            }
 
             if (datatype == typeof(bool))
             {
