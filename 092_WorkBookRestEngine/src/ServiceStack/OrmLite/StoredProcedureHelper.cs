@@ -85,6 +85,7 @@ namespace ServiceStack.OrmLite
                 }
                 else
                 {
+                    ret = new TReturn();
                     using (var reader = command.ExecuteReader())
                     {
                         var indexCache = new Dictionary<string, int>();
