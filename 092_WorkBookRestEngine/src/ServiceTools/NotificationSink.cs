@@ -87,7 +87,7 @@ namespace WorkBook.RestEngine.ServiceTools
 
 			// Each element becomes its own message, so an empty collection produces no
 			// notification at all.
-			if (payload is IEnumerable enumerable)
+			if (payload is IEnumerable enumerable && payload is not IDictionary)
 			{
 				foreach (var item in enumerable)
 				{
