@@ -35,16 +35,18 @@ public partial class RunInProcessExecutor : IRunInProcessExecutor
             _requestProvider.Request.SetInProcessRequest();
         }
 
-        // If the action throws, the release below is skipped and the request stays marked
-        // in-process.
-        var result = await action();
-
-        if (!wasInProcess)
+        // The release below runs whether or not the action throws.
+        try
         {
-            _requestProvider.Request.ReleaseIfInProcessRequest();
+            return await action();
         }
-
-        return result;
+        finally
+        {
+            if (!wasInProcess)
+            {
+                _requestProvider.Request.ReleaseIfInProcessRequest();
+            }
+        }
     }
 
     /// <summary>
