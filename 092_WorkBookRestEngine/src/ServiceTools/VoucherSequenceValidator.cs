@@ -63,7 +63,7 @@ public class VoucherSequenceValidator : IVoucherSequenceValidator
 
         if (!sequencePrefix.IsNullOrEmpty())
         {
-            if (!PrefixValidation(prefix, sequencePrefix))
+            if (prefix == null || !PrefixValidation(prefix, sequencePrefix))
             {
                 var errorCode = MessageEnum.invalidVoucherSequence;
                 var config = await _configurationFromDbGetter.GetConfigurationFromDb();
@@ -83,7 +83,7 @@ public class VoucherSequenceValidator : IVoucherSequenceValidator
         {
             // The configured suffix itself is not compared; the input suffix is only checked for
             // allowed characters.
-            if (!PrefixSuffixValidation(suffix, true))
+            if (suffix == null || !PrefixSuffixValidation(suffix, true))
             {
                 var param = new[] { suffix, "#" + sequenceSuffix, sequenceName };
                 throw _messageProvider.MessageException(MessageEnum.invalidVoucherSequence, param);
