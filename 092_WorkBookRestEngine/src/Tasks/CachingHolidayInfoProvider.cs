@@ -23,7 +23,7 @@ namespace WorkBook.RestEngine.Tasks
         {
             await this.ReadYear(holidayCalendarId, date.Year);
             // ReadYear has just filled this calendar's entry, so the indexer cannot miss.
-            return this._holidays[holidayCalendarId].Contains(date);
+            return this._holidays[holidayCalendarId].Contains(date.Date);
         }
 
         private async Task ReadYear(int holidayCalendarId, int year)
@@ -67,6 +67,7 @@ namespace WorkBook.RestEngine.Tasks
             if (periods.Count == 0) { return; }
 
             var resultBatch = await this._holidayReader.GetOffDaysBatched(periods);
+            var p = 0;
 
             for (var i = 0; i < input.Count; i++)
             {
@@ -76,13 +77,14 @@ namespace WorkBook.RestEngine.Tasks
                     this._holidays[cal] = holidaysSoFar = new();
                 }
 
-                // The reader must return one set per period, in order. Results are indexed by
-                // input entry, so this lines up only while each entry holds a single year; entries
-                // with more years would misalign.
-                foreach (var date in resultBatch[i])
+                // The reader must return one set per period, in order. Each entry takes one set
+                // for each of its years, counted by period index.
+                foreach (var date in resultBatch.Skip(p).Take(input[i].years.Count).SelectMany(x => x))
                 {
                     holidaysSoFar.Add(date);
                 }
+
+                p += input[i].years.Count;
 
                 // Years are marked as read only after their dates are stored, so a failed read
                 // leaves them to be fetched again.
