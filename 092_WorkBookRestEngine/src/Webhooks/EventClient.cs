@@ -89,15 +89,15 @@ namespace WorkBook.RestEngine.Webhooks
                 }
             } while (attempts <= Retries);
 
-            // Reached when Retries is zero or below: one attempt fails without matching attempts
-            // == Retries, and the loop ends with no result.
+            // Not reached in practice: a failed attempt at or past Retries returns a result
+            // before the loop condition is checked.
             return null;
         }
 
         private bool HasNoMoreRetries(int attempts)
         {
-            // Uses equality, so the check only fires when attempts lands exactly on Retries.
-            return attempts == Retries;
+            // Fires once attempts reaches Retries, or on the first attempt when Retries is zero or below.
+            return attempts >= Retries;
         }
 
         private static WebhookEventResult CreateDeliveryResult(string subscriptionId, string webhookId, string messageId
