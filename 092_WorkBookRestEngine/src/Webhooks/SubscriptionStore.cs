@@ -425,7 +425,7 @@ namespace WorkBook.RestEngine.Webhooks
                     anySubscriptions = true;
                 }
 
-                _subscriptionsBag.AddOrUpdate(subscription.Id, subscription, (key, sub) =>
+                (await GetSubscriptionsBag()).AddOrUpdate(subscription.Id, subscription, (key, sub) =>
                 {
                     return subscription;
                 });
