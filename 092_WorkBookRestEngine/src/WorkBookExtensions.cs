@@ -376,7 +376,7 @@ namespace WorkBook.RestEngine
         private static string FormatDate(CultureInfo cultureinfo, DateTime date, bool shortFormat = true)
         {
             string pattern = shortFormat ? cultureinfo.DateTimeFormat.ShortDatePattern : cultureinfo.DateTimeFormat.LongDatePattern;
-            return date.ToString(pattern);
+            return date.ToString(pattern, cultureinfo);
         }
 
         public static decimal? ParseDecimal(this WorkBookService service, string value)
