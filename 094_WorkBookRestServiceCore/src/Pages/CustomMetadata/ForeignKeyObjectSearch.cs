@@ -23,10 +23,10 @@ public class ForeignKeyObjectSearch
             var type = attrib != null ? attrib.ForeignKeyInformation.Name : prop.Name.Substring(0, prop.Name.Length - 2);
 
             ipr.ForeignObjectReferenceKeyName = prop.Name;
-            // A name ending in "Id" always takes this branch, even with an attribute. The target
+            // A property without the attribute takes this branch. The target
             // is then looked up by simple name in T's own assembly, and its key is assumed to be
             // "Id".
-            if (prop.Name.EndsWith("Id"))
+            if (attrib == null && prop.Name.EndsWith("Id"))
             {
                 var asmb = T.Assembly;
                 try
@@ -54,7 +54,7 @@ public class ForeignKeyObjectSearch
             }
             else
             {
-                // Only attribute-marked properties whose names do not end in "Id" reach here, so
+                // Only attribute-marked properties reach here, so
                 // the attribute supplies both the target type and its key name.
                 ipr.ForeignObject = attrib?.ForeignKeyInformation;
                 ipr.ForeignObjectFullAssemblyName = attrib?.ForeignKeyInformation.AssemblyQualifiedName;
@@ -167,7 +167,7 @@ public class ForeignKeyObjectSearch
                                 ForeignObjectFullAssemblyName = type.AssemblyQualifiedName,
                                 ForeignObjectName = type.Name,
                                 ForeignObjectKeyName = propertyInfo.Name,
-                                ForeignObjectReferenceKeyName = targetname,
+                                ForeignObjectReferenceKeyName = "Id",
                                 EnumId = attrib?.EnumId ?? 0,
                                 Description = attrib?.Description ?? string.Empty
                             };
