@@ -72,7 +72,7 @@ namespace WorkBook.Server.Services.Authentication
                 
                 try
                 {
-                    retVal.DatabaseConnectionEstablished = true;
+                    retVal.DatabaseConnectionEstablished = CheckConnection(DataContext.Connection.ConnectionString);
                 }
                 catch
                 {
@@ -125,10 +125,13 @@ namespace WorkBook.Server.Services.Authentication
             {
                 if (int.TryParse(HttpContext.Current.Request.Cookies["SessionId"].Value, out sessionId))
                 {
-                    var session = DataContext.LoginSessions.Single(x => x.LoginSessionId == sessionId);
-                    session.LastSeen = DateTime.UtcNow;
-                    session.LogoutDate = DateTime.UtcNow;
-                    DataContext.SubmitChanges();
+                    var session = DataContext.LoginSessions.SingleOrDefault(x => x.LoginSessionId == sessionId);
+                    if (session != null)
+                    {
+                        session.LastSeen = DateTime.UtcNow;
+                        session.LogoutDate = DateTime.UtcNow;
+                        DataContext.SubmitChanges();
+                    }
                 }
             }
             return retVal;
