@@ -298,9 +298,12 @@ namespace WorkBook.Server.Services.ConversationCenter
         {
             var query = from b in this.DataContext.Jobs
                         where b.JobID == currentJob.JobID
+                        && b.JobAnsvarID == CurrentUser.UserID
                         select b;
 
             var oldjob = query.FirstOrDefault();
+            if (oldjob == null)
+                throw new UnauthorizedAccessException();
             oldjob.CompletePhase = currentJob.CompletePhase;
             oldjob.AfslutningsDato = currentJob.AfslutningsDato;
             this.DataContext.SubmitChanges();
