@@ -133,7 +133,7 @@ namespace WorkBook.Server.Services.ConversationCenter
 		{
 
 			[IncludeAttribute()]
-			public RessProjekter2 RessProjekter2
+			public RessProjekter2 RessProjekter21
 			{
 				get;
 				set;
