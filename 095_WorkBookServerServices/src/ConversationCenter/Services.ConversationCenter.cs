@@ -300,7 +300,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         /// </summary>
         public override string ToString()
         {
-            return this.DimDtlName.ToString();
+            return this.DimDtlName ?? String.Empty;
         }
     }
 
