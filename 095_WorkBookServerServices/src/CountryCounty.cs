@@ -21,9 +21,9 @@ public partial class CountryCounty : INotifyPropertyChanging, INotifyPropertyCha
 	
 	private EntityRef<Ressource> _Ressource;
     public override string ToString() {
-        // CountyName must be non-null here. Calling ToString on a null reference throws, whereas
+        // CountyName may still be null here. Calling ToString on a null reference throws, whereas
         // concatenation would not.
-        return CountyName.ToString();
+        return CountyName ?? String.Empty;
     }
 	public CountryCounty()
 	{
