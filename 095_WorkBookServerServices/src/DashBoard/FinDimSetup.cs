@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.DashBoard
 
         public override string ToString()
         {
-            return DimName.ToString();
+            return DimName ?? string.Empty;
         }
 
         /// <summary>
