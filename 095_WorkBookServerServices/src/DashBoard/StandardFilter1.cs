@@ -30,9 +30,9 @@ namespace WorkBook.Server.Services.DashBoard
         #region Overrides
         public override string ToString()
         {
-            // Throws NullReferenceException when RefText is null, which the nullable NVarChar
-            // column allows, so a row with no text cannot be displayed.
-            return RefText.ToString();
+            // RefText may be null, which the nullable NVarChar column allows, so a row with
+            // no text is displayed as an empty string.
+            return RefText ?? String.Empty;
         }
         #endregion
 		public StandardFilter1()
