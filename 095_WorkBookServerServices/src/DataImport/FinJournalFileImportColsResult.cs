@@ -19,10 +19,10 @@ namespace WorkBook.Server.Services.DataImport {
         private System.Nullable<int> _ValNum;
 
         /// <summary>
-        /// Throws when FieldDescr is null, because ToString is called on it.
+        /// Returns FieldDescr, or an empty string when FieldDescr is null.
         /// </summary>
         public override string ToString() {
-            return this.FieldDescr.ToString();
+            return this.FieldDescr ?? string.Empty;
         }
 
         public FinJournalFileImportColsResult() {
