@@ -46,7 +46,7 @@ namespace WorkBook.Server.Services.DataImport
 
         public override string ToString()
         {
-            return ScriptName.ToString();
+            return ScriptName ?? string.Empty;
         }
 
         /// <summary>
