@@ -49,6 +49,10 @@ namespace WorkBook.Server.Services.Development
             {
                 BaseStorageProvider storage = this.GetStorageProvider();
                 string mailRichStorageId = this.DataContext.GetSysVal("724");
+                if (storage == null || mailRichStorageId == null)
+                {
+                    return null;
+                }
 
                 // The separators are trimmed so the folder and id are joined by exactly one "/". A
                 // null storage id becomes 0, giving "folder/0".
