@@ -40,9 +40,9 @@ namespace WorkBook.Server.Services.Documents
                 var subfolder        = GetBasicSetting("RichTextStorageProviderSubFolder", true);
                 var richText         = DataContext.RichTextStorages.SingleOrDefault(
                     x => x.RefId == entity.MailImportId && x.RefType == 1);
-                if (richText == null) return;
                 var provider         = StorageProviderDomainService.GetStorageProvider(providerId);
-                provider.DeleteFile(Path.Combine(subfolder,
+                if (richText != null)
+                    provider.DeleteFile(Path.Combine(subfolder,
                                                                      Path.ChangeExtension(richText.RichTextStorageId.ToString(), ".docx")));
 
                 foreach (var attachment in DataContext.MailImportAttachments.Where(x => x.MailImportId == entity.MailImportId).ToArray())
