@@ -98,7 +98,9 @@ namespace FennoRel.Server.Reporting
 
 						if (string.IsNullOrEmpty(Request["layoutid"]))
 							layoutIds.Add(dc.RepParmDatas.Where(x => x.RepParmDataId == int.Parse(item)).SingleOrDefault().LayoutId.GetValueOrDefault(0));
-						else
+						else if (!Request["layoutid"].Contains(','))
+							layoutIds.Add(int.Parse(Request["layoutid"]));
+						else if (layoutIds.Count == 0)
 							foreach (var layoutIdVar in Request["layoutid"].Split(','))
 								layoutIds.Add(int.Parse(layoutIdVar));
 					}
@@ -336,6 +338,13 @@ namespace FennoRel.Server.Reporting
 			Response.Cache.SetCacheability(HttpCacheability.NoCache);
 			stream.Dispose();
 			Response.Flush();
+		}
+
+		protected override void OnUnload(EventArgs e)
+		{
+			if (dc != null)
+				dc.Dispose();
+			base.OnUnload(e);
 		}
 
 		private string ExportDataSetToExcel(DataSet ds)
