@@ -734,7 +734,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
             int errorid= DataContext.TimeRegTaskCreateNew(CurrentUser.UserID, empId, null, jobId, null, newTask, null, taskEndDate, hours,  ref phase, ref plan, ref taskid);
             if (errorid > 0)
-                GetMessageByID(errorid);
+                ThrowExceptionFromErrorID(errorid);
 
 
             if (taskid.HasValue)
