@@ -152,8 +152,8 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 		}
 		
 		/// <summary>
-		/// CompId and FinYearId together form the mapped key, and AccId is not part of it. Rows
-		/// that share company and year but differ in account therefore map to the same identity.
+		/// CompId, FinYearId and AccId together form the mapped key. Rows that share company and
+		/// year but differ in account therefore map to distinct identities.
 		/// Within one DataContext, the identity cache hands back the first instance it materialised
 		/// for that key.
 		/// </summary>
@@ -181,7 +181,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 		}
 		
 		/// <summary>
-		/// This is the second half of the composite key. Changing it on a tracked instance alters
+		/// This is the second part of the composite key. Changing it on a tracked instance alters
 		/// the identity the row is addressed by when updated.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FinYearId", DbType="Int NOT NULL", IsPrimaryKey=true)]
@@ -205,10 +205,10 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 		}
 		
 		/// <summary>
-		/// AccId is mapped as a plain non-key column, so two accounts for the same company and year
-		/// cannot be told apart by identity.
+		/// AccId is the third part of the composite key, so two accounts for the same company and year
+		/// are told apart by identity.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AccId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AccId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int AccId
 		{
 			get
