@@ -114,7 +114,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 		/// Id is the only primary key member. Identity caching and the WHERE clause of updates and
 		/// deletes rely on it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="", Storage="_Id", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", IsPrimaryKey=true)]
 		public int Id
 		{
 			get
