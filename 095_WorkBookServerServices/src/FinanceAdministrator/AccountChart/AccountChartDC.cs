@@ -499,7 +499,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 		{
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumHdrId
 		{
 			get
@@ -519,7 +519,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumVal
 		{
 			get
@@ -540,9 +540,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 		}
 		
 		/// <summary>
-		/// LangId is the only key column yet nullable; the translation rows are told apart by
-		/// language alone, while EnumHdrId and EnumVal, which link a row to its wbEnum, are not key
-		/// columns.
+		/// LangId is a key column yet nullable; the translation rows are told apart by language
+		/// together with EnumHdrId and EnumVal, which link a row to its wbEnum and are key columns
+		/// too.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LangId", DbType="Int", IsPrimaryKey=true)]
 		public System.Nullable<int> LangId
