@@ -147,7 +147,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
                 dateEnd = sqlDateTime.Value;
             }
             
-            return this.DataContext.FinPostingDimensionTextWithPrimo(compId, accId, dateStart, dateEnd).Skip(2000*index).Take((index+1) * 2000);
+            return this.DataContext.FinPostingDimensionTextWithPrimo(compId, accId, dateStart, dateEnd).Skip(2000*index).Take(2000);
         }
 
         public Int64? GetFinPostingDimensionTextCount(int compId, int accId, DateTime dateStart, DateTime dateEnd)
