@@ -27,7 +27,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 
 		public override string ToString()
 		{
-			return this.LangName.ToString();
+			return this.LangName ?? String.Empty;
 		}
 		
 		public Lang()
