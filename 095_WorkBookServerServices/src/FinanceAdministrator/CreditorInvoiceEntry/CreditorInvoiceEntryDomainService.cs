@@ -182,7 +182,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
                 }
             }
 
-            if (vendorResult != 0)
+            if (vend.VendId != db_vict.VendId)
             {
                 db_vict.VendId = (vend.VendId == vendorId) ? vend.VendId : vendorId;
                 db_vict.CurrencyId = (vend.CurrencyId == currencyId) ? vend.CurrencyId : currencyId;
@@ -354,7 +354,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
                     ThrowExceptionFromErrorID(result);
                 }
 
-                if (dbEntry.JobId != null)
+                if (vendDtl.JobId != null)
                 {
                     dbEntry.GoodsOrServices = goodsId;
                     dbEntry.PriceFct = price;
