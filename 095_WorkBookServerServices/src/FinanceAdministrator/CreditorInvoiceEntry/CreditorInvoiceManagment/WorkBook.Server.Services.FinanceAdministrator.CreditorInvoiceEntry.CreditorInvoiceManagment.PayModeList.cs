@@ -162,8 +162,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
         public override string ToString()
         {
-            // Throws NullReferenceException when MethodDescr has not been set.
-            return MethodDescr.ToString();
+            // Returns an empty string when MethodDescr has not been set.
+            return (MethodDescr ?? String.Empty).ToString();
         }
     }
 }
