@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 		{
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int CompId
 		{
 			get
@@ -65,7 +65,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VouchNo", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VouchNo", DbType="NVarChar(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
 		public string VouchNo
 		{
 			get
@@ -102,8 +102,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 		}
 		
 		/// <summary>
-		/// ResourceID is the only key column here, so the context treats two rows with the same
-		/// resource as one entity even if their CompId or VouchNo differ.
+		/// ResourceID forms the key together with CompId and VouchNo, so the context treats two
+		/// rows as one entity only when all three match.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResourceID", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int ResourceID
