@@ -132,7 +132,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             var query = (
                     from a in base.DataContext.Acts
                     join al in base.DataContext.ActLangs on a.AID equals al.Aid
-                    where a.AllowExpReg == true && al.ActTxt != null
+                    where a.AllowExpReg == true && al.ActTxt != null && al.LCID == lcid
                     orderby al.Aid, al.ActTxt
                     select new { al.Aid, ActTxt = al.Aid.ToString() + " - " + al.ActTxt}
                 );
