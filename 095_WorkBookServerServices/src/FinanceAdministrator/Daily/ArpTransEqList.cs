@@ -79,7 +79,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
             }
         }
         
-        [Column(Name="int", Storage="_ArpTransParentId")]
+        [Column(Storage="_ArpTransParentId", DbType="Int")]
         public int ArpTransParentId
         {
             get
