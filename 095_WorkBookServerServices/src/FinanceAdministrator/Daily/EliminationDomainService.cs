@@ -266,7 +266,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
         }
         public void UpdateArpEliminationList(ArpEliminationList arpEliminationList)
         {
-            DataContext.ArpEqResidualApplyCostTmp(CurrentUser.UserID, arpEliminationList.ArpTransId, arpEliminationList.CostId);
+            var result = DataContext.ArpEqResidualApplyCostTmp(CurrentUser.UserID, arpEliminationList.ArpTransId, arpEliminationList.CostId);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
         }
 
         public void ClearPendingEliminations()
