@@ -91,15 +91,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.DataExport
         public IQueryable<Recordset> GetRecordset(int dataExpId,int dataExpParmId,int activeCompId)
         {
             IList<Recordset> recordsets = new List<Recordset>();
-            // A record is selected only when its RecordId, as a string, equals the stored RefCd.
+            // A record is selected only when its RecordId, as a string, equals one of the stored RefCd values.
             // With no stored row, nothing is selected.
-            var dataExpParm = DataContext.DataExpParmLists.SingleOrDefault(item => item.ExpId == dataExpId && item.ParmId == dataExpParmId);
+            var selectedRefCds = DataContext.DataExpParmLists.Where(item => item.ExpId == dataExpId && item.ParmId == dataExpParmId).Select(item => item.RefCd).ToList();
 
             foreach (DataExpParmRecordSet dataExpParmRecordSet in DataContext.DataExpParmRecordSets.Where(x => x.ExpId == dataExpId && x.ParmId == dataExpParmId))
             {
                 var record = new Recordset
                              {
-                                 IsSelected = dataExpParm != null && dataExpParm.RefCd == dataExpParmRecordSet.RecordId.ToString(),
+                                 IsSelected = selectedRefCds.Contains(dataExpParmRecordSet.RecordId.ToString()),
                                  ExpId = dataExpId, 
                                  ParmId = dataExpParmId, 
                                  Text = dataExpParmRecordSet.RecordText,
