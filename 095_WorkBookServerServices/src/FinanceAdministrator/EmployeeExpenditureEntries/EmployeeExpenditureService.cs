@@ -36,7 +36,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntri
         /// Int NOT NULL maps to a non-nullable int, so a missing value reads as 0 on a new
         /// instance.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_RecID", DbType = "Int NOT NULL")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_RecID", DbType = "Int NOT NULL", IsPrimaryKey = true)]
         public int RecID
         {
             get
@@ -96,10 +96,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntri
             }
         }
         /// <summary>
-        /// JobID is the only column marked as primary key. LINQ to SQL identity tracking therefore
-        /// keys entries on JobID alone, not on RecID.
+        /// JobID is not a primary key. LINQ to SQL identity tracking keys entries on RecID, so
+        /// several entries may share a job or have none.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_JobID", DbType = "Int", IsPrimaryKey = true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_JobID", DbType = "Int")]
         public int? JobID
         {
             get
