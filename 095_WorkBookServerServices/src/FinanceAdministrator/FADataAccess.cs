@@ -434,9 +434,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 
         public override string ToString()
         {
-            // Throws NullReferenceException for rows whose DimDtlName is NULL, which the nullable
-            // column allows.
-            return this.DimDtlName.ToString();
+            // Rows whose DimDtlName is NULL, which the nullable column allows, display as an
+            // empty string.
+            return this.DimDtlName ?? String.Empty;
         }
         
         protected virtual void SendPropertyChanged(String propertyName)
