@@ -271,7 +271,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 		private int _EnumVal;
 		
 		/// <summary>
-		/// A null LangId is allowed by the column type even though it is the key.
+		/// A null LangId is allowed by the column type even though it is part of the key.
 		/// </summary>
 		private System.Nullable<int> _LangId;
 		
@@ -298,7 +298,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 			OnCreated();
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumHdrId
 		{
 			get
@@ -318,7 +318,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumVal
 		{
 			get
@@ -339,8 +339,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 		}
 		
 		/// <summary>
-		/// LangId is the only key column here. Rows that share a LangId, whatever their EnumHdrId
-		/// and EnumVal, are tracked as one entity.
+		/// LangId is part of the key together with EnumHdrId and EnumVal. Rows are tracked as one
+		/// entity only when all three match.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LangId", DbType="Int", IsPrimaryKey=true)]
 		public System.Nullable<int> LangId
