@@ -638,7 +638,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
 
         public override string ToString() {
             // Example: AID 7 and ActTxt "Travel" give "7 - Travel".
-            return this.AID.ToString() + " - " + this.ActTxt.ToString();
+            return this.AID.ToString() + " - " + this.ActTxt;
         }
     }
 }
