@@ -115,7 +115,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         }
 
         // Column Atributes for Id
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Name = "", Storage = "_Id", IsPrimaryKey = true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Name = "Id", Storage = "_Id", IsPrimaryKey = true)]
         public int Id
         {
             get
