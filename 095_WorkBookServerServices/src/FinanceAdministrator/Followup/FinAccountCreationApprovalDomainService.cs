@@ -102,13 +102,17 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
         [System.ServiceModel.DomainServices.Server.Invoke]
         public void JobMatExpDeleteSP(int? jobMatExpId)
         {
-            // The return status is discarded, so a failed delete is not reported.
-            this.DataContext.JobMatExpDelete(CurrentUser.UserID, jobMatExpId);
+            // A non-zero procedure status is turned into an exception for the client.
+            int Status = this.DataContext.JobMatExpDelete(CurrentUser.UserID, jobMatExpId);
+            if (Status != 0)
+                ThrowExceptionFromErrorID(Status);
         }
 
         public void JobAbsenceDeleteSP(int? jobAbsenceId)
         {
-            this.DataContext.AbsenceRequestDelete(CurrentUser.UserID, jobAbsenceId);
+            int Status = this.DataContext.AbsenceRequestDelete(CurrentUser.UserID, jobAbsenceId);
+            if (Status != 0)
+                ThrowExceptionFromErrorID(Status);
         }
 
         /// <summary>
@@ -121,11 +125,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
             {
                 Status = 0;
                 Status = this.DataContext.AdministrativeApproval(CurrentUser.UserID, Approvertype, _apprvId);
-                // The loop stops at the first failed approval without raising an error. Earlier
+                // The loop stops at the first failed approval and raises an error. Earlier
                 // ids stay approved and later ids are left untouched.
                 if (Status != 0)
                 {
-
+                    ThrowExceptionFromErrorID(Status);
                     return;
                 }
             }
