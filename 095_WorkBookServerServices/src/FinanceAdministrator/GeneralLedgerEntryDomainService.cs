@@ -119,6 +119,8 @@ finJournalEntry.CustSegmentID != updatedItem.CustSegmentID || finJournalEntry.Cu
                     {
                         finJournalEntry.VouchDate = updatedItem.PostDate;
                         finJournalEntry.PostDate = updatedItem.PostDate;
+                        finJournalEntry.AmountCurr = updatedItem.AmountCurr;
+                        finJournalEntry.CurrencyID = updatedItem.CurrencyID;
                         finJournalEntry.Amount = this.CurrencyConvert(updatedItem.AmountCurr, updatedItem.CurrencyID, company.CurrencyID, updatedItem.PostDate, company.CurrencyTableID);
                         updatedItem.Amount = finJournalEntry.Amount;
                     }
