@@ -505,12 +505,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
 		}
 		
 		/// <summary>
-		/// Throws NullReferenceException when RuleName has not been set, for example on a freshly
+		/// Returns an empty string when RuleName has not been set, for example on a freshly
 		/// constructed rule.
 		/// </summary>
 		public override string ToString()
         {
-            return this.RuleName.ToString();
+            return this.RuleName ?? String.Empty;
         }
     }
 }
