@@ -108,8 +108,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
         }
         
         public override string ToString() {
-            // Throws while BankName1 is still null, as on a new instance.
-            return this.BankName1.ToString();
+            // Returns an empty string while BankName1 is still null, as on a new instance.
+            return this.BankName1 ?? string.Empty;
         }
     }
 }
