@@ -38,7 +38,7 @@ foreach(var item in result)
 {
     if(item.CurrencyId!=null)
     {
-    item.CurrencyName= DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault().CurrencyName;
+    item.CurrencyName= ((DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault()==null? string.Empty : DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault().CurrencyName ));
     }
     if(item.EmpId!=null)
     {
