@@ -948,7 +948,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
                         // The key is copied into the field directly, not through ArpAccId, because
                         // that setter would now throw while the reference holds a value. This
                         // keeps ArpAccId equal to the linked detail's ArpAccId.
-                        this._ArpAccId = value.ArpAccId;
+                        this._ArpAccId = value.ArpAccId ?? default(int);
                     }
                     else
                     {

@@ -844,7 +844,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 
         private int _CommissionId;
 
-        private int _ArpAccId;
+        private System.Nullable<int> _ArpAccId;
 
         private System.Nullable<int> _CommissionTypeId;
 
@@ -909,7 +909,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 
         #region int _ArpAccId
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ArpAccId", DbType = "Int")]
-        public int ArpAccId
+        public System.Nullable<int> ArpAccId
         {
             get
             {

@@ -722,7 +722,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministra" +
         "tor.Subscription")]
     public sealed class SubsCustCommissionDetail : global::System.ServiceModel.DomainServices.Client.Entity {
-        private int _arpAccId;
+        private int? _arpAccId;
         private int _commissionId;
         private decimal? _commissionPerCent;
         private int? _commissionTypeId;
@@ -740,7 +740,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
         [global::System.ComponentModel.DataAnnotations.ConcurrencyCheckAttribute()]
         [global::System.ComponentModel.DataAnnotations.RoundtripOriginalAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public int ArpAccId {
+        public int? ArpAccId {
             get {
                 return this._arpAccId;
             }
