@@ -461,7 +461,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 			this._wbEnum = default(EntityRef<wbEnum>);
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumHdrId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumHdrId
 		{
 			get
@@ -486,7 +486,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int EnumVal
 		{
 			get
@@ -510,8 +510,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 		}
 		
 		/// <summary>
-		/// This is the only column marked as primary key, so LINQ to SQL identifies rows of this
-		/// table by it alone.
+		/// Together with EnumHdrId and EnumVal this forms the primary key that LINQ to SQL uses
+		/// to identify rows of this table.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LangId", DbType="Int", IsPrimaryKey=true)]
 		public System.Nullable<int> LangId
