@@ -351,7 +351,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
 		public void InsertSubsItemList(SubsItemList subsItemList)
 		{
 			this.DataContext.SubsItemLists.InsertOnSubmit(subsItemList);
-			this.DataContext.SubmitChanges();
 		}
 		public void UpdateSubsItemList(SubsItemList currentSubsItemList)
 		{
