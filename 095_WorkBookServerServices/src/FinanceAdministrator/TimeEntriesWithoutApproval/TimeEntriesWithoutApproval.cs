@@ -33,7 +33,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.TimeEntriesWithoutApprov
 
         public TimeRegUnApprovedEmployeeRecord() {}
 
-        [Column(Storage = "_EmpId", DbType = "Int NOT NULL")]
+        [Column(Storage = "_EmpId", DbType = "Int NOT NULL", IsPrimaryKey = true)]
         public int EmpId
         {
             get { return this._EmpId; }
@@ -65,7 +65,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.TimeEntriesWithoutApprov
             }
         }
 
-        [Column(Storage = "_RegDate", DbType = "DateTime NOT NULL")]
+        [Column(Storage = "_RegDate", DbType = "DateTime NOT NULL", IsPrimaryKey = true)]
         public System.DateTime RegDate
         {
             get { return this._RegDate; }
@@ -96,9 +96,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.TimeEntriesWithoutApprov
         }
 
         /// <summary>
-        /// JobId is the only primary key column, so LINQ to SQL identity tracking treats rows with
-        /// the same job as one entity. Several entries for the same job, for instance from
-        /// different employees or dates, would then come back as the same tracked object.
+        /// JobId forms the primary key together with EmpId and RegDate, so LINQ to SQL identity
+        /// tracking keeps entries for the same job from different employees or dates apart as
+        /// separate tracked objects.
         /// </summary>
         [Column(Storage = "_JobId", DbType = "Int NOT NULL", IsPrimaryKey = true)]
         public int JobId
