@@ -561,9 +561,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.TimeEntryStatistics
             {
                 nullable = new DateTime?(DateTime.Now);
             }
-            // A null IsHeadLine is reported as false. Label and Value are trimmed, so a row with a
-            // null Label or Value throws NullReferenceException while the results are enumerated.
-            return (from item in base.DataContext.GetTimeEntry8WeekDetails(nullable, nullable2, nullable3) select new BusinessLogic.Sidebar { IsHeadLine = item.IsHeadLine ?? false, KeyId = item.KeyId, Label = item.Label.Trim(), Value = item.Value.Trim() });
+            // A null IsHeadLine is reported as false. Label and Value are trimmed, and a null
+            // Label or Value is passed on as null.
+            return (from item in base.DataContext.GetTimeEntry8WeekDetails(nullable, nullable2, nullable3) select new BusinessLogic.Sidebar { IsHeadLine = item.IsHeadLine ?? false, KeyId = item.KeyId, Label = (item.Label != null) ? item.Label.Trim() : null, Value = (item.Value != null) ? item.Value.Trim() : null });
         }
     }
 }
