@@ -107,7 +107,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ArpAccId", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ArpAccId", DbType="Int NOT NULL")]
 		public int ArpAccId
 		{
 			get
