@@ -115,8 +115,8 @@ namespace WorkBook.Server.Services.ImportExport
 							sbc.ColumnMappings.Add(protoColumnName, sqlColumnName);
 						}
 
-						// BulkCopyTimeout is not set, so SqlBulkCopy keeps its own default of 30
-						// seconds instead of the 600 used elsewhere.
+						// BulkCopyTimeout uses the same 600 seconds as the commands elsewhere.
+						sbc.BulkCopyTimeout = 600;
 						sbc.WriteToServer(protoReader);
 						sbc.Close();
 					}
