@@ -1369,6 +1369,14 @@ namespace WorkBook.Server.Services.JobBook.Invoice
                     jobInvoiceActivity.TaxCodeId = detailsFirstOrDefault.TaxCodeId;
                     this.UpdateSalesTax(jobInvoiceActivity);
                 }
+                else if (valid != null)
+                {
+                    jobInvoiceActivity.TSaleCurr = valid.TimeSale;
+                    jobInvoiceActivity.MatSaleCurr = valid.MaterialSale;
+                    jobInvoiceActivity.ProfitFactor = valid.ProfitFactor;
+                    jobInvoiceActivity.ExtCostCurr = valid.ExternalCost;
+                    this.ReCalculate(jobInvoiceActivity, null);
+                }
 
                 if (valid != null)
                 {
