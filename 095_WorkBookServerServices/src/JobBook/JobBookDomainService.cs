@@ -464,6 +464,8 @@ namespace WorkBook.Server.Services.JobBook
                 }
             }
 
+            DataContext.SubmitChanges();
+
             //Additional
             foreach (var folderId in JobFolderIds)
             {
