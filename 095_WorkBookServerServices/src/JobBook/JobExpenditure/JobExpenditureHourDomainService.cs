@@ -24,7 +24,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
         public IQueryable<JobExpendiureHour> GetJobExpenditureHourByApprStatus(int currentJob, DateTime? fromDate, DateTime? toDate)
         {
             int? uid = this.DataContext.UserLCID(this.DataContext.GetUID());
-            int u = uid.Value;
+            int u = uid.GetValueOrDefault();
 
             List<JobExpendiureHour> lst = new List<JobExpendiureHour>();
 
