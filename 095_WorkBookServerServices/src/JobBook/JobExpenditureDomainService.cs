@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
@@ -226,7 +227,7 @@ namespace WorkBook.Server.Services.JobBook
                     CostPriceSum = item.CostPriceSum.GetValueOrDefault(),
                     AmtSaleSum = item.AmtSaleSum.GetValueOrDefault(),
                     GrossProfitSum = item.GrossProfitSum.GetValueOrDefault(),
-                    ProfitMargin = (item.ProfitMargin.GetValueOrDefault() * 100).ToString().Replace(".00", String.Empty) + "%"
+                    ProfitMargin = (item.ProfitMargin.GetValueOrDefault() * 100).ToString("0.00", CultureInfo.InvariantCulture).Replace(".00", String.Empty) + "%"
                 });
             }
             return ret.AsQueryable();
