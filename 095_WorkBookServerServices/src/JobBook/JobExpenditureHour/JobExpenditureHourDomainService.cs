@@ -448,7 +448,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
 
         public void CancelUpdateActivityTypeOnTimeEntries(int jobId)
         {
-            var query = this.DataContext.TimeRegChangeActivityTemporaries.Where(t => t.JobId == jobId);
+            var query = this.DataContext.TimeRegChangeActivityTemporaries.Where(t => t.UserId == CurrentUser.UserID && t.JobId == jobId);
             this.DataContext.TimeRegChangeActivityTemporaries.DeleteAllOnSubmit(query);
             this.DataContext.SubmitChanges();
         }
