@@ -69,6 +69,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
 		{
 			this._Emp = default(EntityRef<Emp>);
 			this._Job = default(EntityRef<Job>);
+			this._RecCustVis = false;
 		}
 		
 		/// <summary>
@@ -351,7 +352,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
 				if ((this._RecCustVis != value))
 				{
 					this.SendPropertyChanging();
-					this._RecCustVis = value;
+					this._RecCustVis = value ?? false;
 					this.SendPropertyChanged("RecCustVis");
 				}
 			}
