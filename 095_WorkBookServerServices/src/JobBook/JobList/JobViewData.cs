@@ -710,7 +710,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 				originalEntity.CompletePhase = entity.CompletePhase;
 				originalEntity.ProjektID = entity.ProjectId;
 
-				entity.ProjectName = DataContext.RessProjekters.FirstOrDefault(x => x.ProjektID == entity.ProjectId).ProjektNavn;
+				entity.ProjectName = DataContext.RessProjekters.Where(x => x.ProjektID == entity.ProjectId).Select(x => x.ProjektNavn).FirstOrDefault();
 				DataContext.SubmitChanges();
 			}
 		}
