@@ -178,14 +178,27 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 				    break;
 				case ActionType.UpdateStatus:
                     {
-                        feedback = price.Stat;
+                        var requestedStat = price.Stat;
+                        price.Stat = this.ChangeSet.GetOriginal(price).Stat;
+                        try
+                        {
+                            this.DataContext.JobPrices.Attach(price, this.ChangeSet.GetOriginal(price));
+                            this.DataContext.SubmitChanges();
+                        }
+                        catch (System.Data.Linq.ChangeConflictException)
+                        {
+                            this.DataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.KeepChanges);
+                            this.DataContext.SubmitChanges();
+                        }
+                        feedback = requestedStat;
                         result = DataContext.JobPriceApproveSet(CurrentUser.UserID, price.PriceId, ref feedback, null);
                         if (result != 0)
                         {
                             ThrowExceptionFromErrorID(result);
                         }
-                        if ((price.Stat == 40 ||
-                             price.Stat == 50) &&
+                        this.DataContext.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, price);
+                        if ((requestedStat == 40 ||
+                             requestedStat == 50) &&
                              feedback == 20)
                         {
                             ThrowExceptionFromErrorID(JobPriceDenyChangeStatus);
