@@ -227,14 +227,19 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
                 join actLang in DataContext.ActLangs on act.AID equals actLang.Aid
                 where act.IsActive == true && actLang.LCID == lcid
                 orderby act.AID
-                select new Act
+                select new
                 {
                     AID = act.AID,
                     ActTxt = (actLang.ActTxt == null || actLang.ActTxt == String.Empty) ? act.ActTxt : actLang.ActTxt,
                     AllowExpReg = act.AllowExpReg
                 };
 
-            var result = results.ToList().AsQueryable();
+            var result = results.ToList().Select(a => new Act
+            {
+                AID = a.AID,
+                ActTxt = a.ActTxt,
+                AllowExpReg = a.AllowExpReg
+            }).AsQueryable();
 
             return result;
         }
@@ -251,24 +256,24 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
 
         public IQueryable<Ress> GetSupplierAttentionPerson(int parentRessID)
         {
-            var results = DataContext.Resses.Where(r => r.ParentResId == parentRessID && r.RessAktiv == true).OrderBy(r => r.RessName).Select(r => new Ress()
+            var results = DataContext.Resses.Where(r => r.ParentResId == parentRessID && r.RessAktiv == true).OrderBy(r => r.RessName).Select(r => new
             {
                 RessID = r.RessID,
                 RessName = r.RessName
             });
 
-            return results;
+            return results.ToList().Select(r => new Ress() { RessID = r.RessID, RessName = r.RessName }).AsQueryable();
         }
 
         public IQueryable<Ress> GetRessByParentRessID(int parentRessID)
         {
-            var results = DataContext.Resses.Where(r => r.ParentResId == parentRessID && r.RessAktiv == true).OrderBy(r => r.RessName).Select(r => new Ress()
+            var results = DataContext.Resses.Where(r => r.ParentResId == parentRessID && r.RessAktiv == true).OrderBy(r => r.RessName).Select(r => new
             {
                 RessID = r.RessID,
                 RessName = r.RessName
             });
 
-            return results;
+            return results.ToList().Select(r => new Ress() { RessID = r.RessID, RessName = r.RessName }).AsQueryable();
         }
 
         public IQueryable<Ress> GetActiveResource()
