@@ -144,7 +144,6 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         public void DeleteTask(Task task)
         {
             DataContext.Tasks.Attach(task);
-            DataContext.Tasks.DeleteOnSubmit(task);
             this.PlanTaskDelete(task.TaskId);
         }
         #endregion
@@ -421,6 +420,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
                     }
                     catch
                     {
+                        throw;
                     }
                 }
             }
