@@ -36,7 +36,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 
         private System.Nullable<int> _AId;
 
-        private System.Nullable<decimal> _Hrs;
+        private System.Nullable<decimal> _Hrs = 0m;
 
         private decimal _HrsNotBooked;
 
