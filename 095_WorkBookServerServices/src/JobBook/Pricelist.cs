@@ -125,11 +125,11 @@ namespace WorkBook.Server.Services.JobBook
 		}
 		
 		/// <summary>
-		/// Call only when PriceListName is set, because ToString is called on it directly.
+		/// Returns PriceListName, or an empty string when it is not set.
 		/// </summary>
 		public override string ToString()
 		{
-			return this.PriceListName.ToString();
+			return this.PriceListName ?? String.Empty;
 		}
 	}
 }
