@@ -275,11 +275,11 @@ namespace WorkBook.Server.Services.JobBook {
 			entity.RessProjekter = null;
 		}
         /// <summary>
-        /// ProjektNavn starts null on a new object, so this throws NullReferenceException until a
+        /// ProjektNavn starts null on a new object, so this returns an empty string until a
         /// name is set.
         /// </summary>
         public override string ToString() {
-            return ProjektNavn.ToString();
+            return ProjektNavn ?? String.Empty;
         }
 	}
 }
