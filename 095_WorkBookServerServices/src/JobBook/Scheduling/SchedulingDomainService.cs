@@ -663,7 +663,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
 
                     while (currentDate <= end)
                     {
-                        if (currentDate.DayOfWeek == DayOfWeek.Friday || currentDate.DayOfWeek == DayOfWeek.Saturday)
+                        if (currentDate.DayOfWeek != DayOfWeek.Friday && currentDate.DayOfWeek != DayOfWeek.Saturday)
                         {
                             workDays += 1;
                         }
@@ -671,13 +671,13 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
                     }
 
                     // count off day
-                    workDays += _dayOff; 
+                    workDays -= _dayOff; 
 
                 }
                 else
                 {
                     TimeSpan t = (end.Value - start.Value);
-                    workDays = t.Days;
+                    workDays = t.Days + 1;
                 }
 
                 if (workDays == 0)
@@ -778,11 +778,14 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
         [Invoke]
         public void UpdateTaskColor(TaskPh taskPh, int colorId)
         {
-            Task task = this.DataContext.Tasks.Where(t => t.PlanId == taskPh.PlanId && t.PhsNo == taskPh.PhsNo).FirstOrDefault();
+            List<Task> tasks = this.DataContext.Tasks.Where(t => t.PlanId == taskPh.PlanId && t.PhsNo == taskPh.PhsNo).ToList();
 
-            if (task != null)
+            if (tasks.Count > 0)
             {
-                task.TColourID = taskPh.PhsColorId;
+                foreach (Task task in tasks)
+                {
+                    task.TColourID = colorId;
+                }
                 this.DataContext.SubmitChanges();
             }
         }
@@ -909,7 +912,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
         [Invoke]
         public int GetPhsNo(int planId)
         {
-            TaskPh lastTaskPh = this.DataContext.TaskPhs.OrderBy(item => item.PhsNo).Where(item=>item.PlanId == planId).First();
+            TaskPh lastTaskPh = this.DataContext.TaskPhs.OrderByDescending(item => item.PhsNo).Where(item=>item.PlanId == planId).First();
             int returnValue = lastTaskPh.PhsNo;
             return returnValue;
         }
@@ -952,6 +955,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
             catch (Exception e)
             {
                 var msg = e.Message;
+                throw;
             }
         }
 
