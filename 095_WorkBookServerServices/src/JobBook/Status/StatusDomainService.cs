@@ -42,10 +42,10 @@ namespace WorkBook.Server.Services.JobBook.Status
 			IQueryable<JobBonus> t = GetBonusDistribute(jobId);
 			IQueryable<JobExpTotal> k = (from j in DataContext.JobExpTotals where j.JobID == jobId select j);
 			// Each bonus kind is summed separately, with a null Amount counted as zero.
-			decimal? calcBonus = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.CalcBonus select j).Sum(j => j.Amount ?? 0);
-			decimal? ressBonus = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.RessBonus select j).Sum(j => j.Amount ?? 0);
-			decimal? jobBonusBasic = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.JobBonusBasic select j).Sum(j => j.Amount ?? 0);
-			decimal? jobBonusTotal = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.JobBonusTotal select j).Sum(j => j.Amount ?? 0);
+			decimal? calcBonus = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.CalcBonus select j).Sum(j => (decimal?)(j.Amount ?? 0)) ?? 0;
+			decimal? ressBonus = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.RessBonus select j).Sum(j => (decimal?)(j.Amount ?? 0)) ?? 0;
+			decimal? jobBonusBasic = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.JobBonusBasic select j).Sum(j => (decimal?)(j.Amount ?? 0)) ?? 0;
+			decimal? jobBonusTotal = (from j in t where j.BonusInfo == (int)TvLib.BonusInfo.JobBonusTotal select j).Sum(j => (decimal?)(j.Amount ?? 0)) ?? 0;
 			// Bonus after costs: job total minus (invoiced total minus vendor cost). Example:
 			// total 1000, invoiced 5000, vendor cost 4200 gives 1000 - 800 = 200. If the job has
 			// no expense rows the sums are null and this result is null.
