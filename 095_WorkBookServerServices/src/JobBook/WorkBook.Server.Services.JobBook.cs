@@ -134,8 +134,8 @@ namespace WorkBook.Server.Services.JobBook
 		}
 		
 		/// <summary>
-		/// This is also the key behind JobFakturaPhase. Setting it here leaves the loaded phase
-		/// reference untouched, whereas assigning JobFakturaPhase rewrites this field.
+		/// This is also the key behind JobFakturaPhase. Setting it here is refused once the phase
+		/// reference is loaded or assigned, whereas assigning JobFakturaPhase rewrites this field.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="PhsNo", Storage="_PhsNo", DbType="Int")]
 		public global::System.Nullable<int> PhaseNumber
@@ -148,6 +148,10 @@ namespace WorkBook.Server.Services.JobBook
 			{
 				if ((this._PhsNo != value))
 				{
+					if (this._JobFakturaPhase.HasLoadedOrAssignedValue)
+					{
+						throw new global::System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.OnPhaseNumberChanging(value);
 					this.SendPropertyChanging();
 					this._PhsNo = value;
