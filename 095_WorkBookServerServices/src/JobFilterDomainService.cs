@@ -125,7 +125,7 @@ namespace WorkBook.Server.Services
                 JobProjectFilter.JobFilter j_item = new JobProjectFilter.JobFilter()
                 {
                     ID = Guid.NewGuid(),
-                    FilterType = JobGroupTypeId,
+                    FilterType = ClientGroupTypeId,
                     FilterId = item.CustGrpId,
                     ParentItemID = ClientGroupItem.ID,
                     Name = item.Title
@@ -148,7 +148,7 @@ namespace WorkBook.Server.Services
 
             var tempResult = this.GetAllClients(uId).Where(i => i.Display==true).ToList();
             
-            foreach (JobProjectFilter.Client item in this.GetAllClients(uId).OrderBy(c=>c.CustName))
+            foreach (JobProjectFilter.Client item in tempResult.OrderBy(c=>c.CustName))
             {
                 JobProjectFilter.JobFilter j_item = new JobProjectFilter.JobFilter()
                 {
@@ -274,9 +274,10 @@ namespace WorkBook.Server.Services
                 JobProjectFilter.JobFilter j_item = new JobProjectFilter.JobFilter()
                 {
                     ID = Guid.NewGuid(),
-                    FilterType = JobGroupTypeId,
+                    FilterType = ClientGroupTypeId,
                     FilterId = item.CustGrpId,
-                    ParentItemID = ClientGroupItem.ID
+                    ParentItemID = ClientGroupItem.ID,
+                    Name = item.Title
                 };
 
                 jobFilterResult.Add(j_item);
@@ -296,7 +297,7 @@ namespace WorkBook.Server.Services
 
             var tempResult = this.GetAllClients(uId).Where(i => i.Display == true).ToList();
 
-            foreach (JobProjectFilter.Client item in this.GetAllClients(uId).OrderBy(c => c.CustName))
+            foreach (JobProjectFilter.Client item in tempResult.OrderBy(c => c.CustName))
             {
                 JobProjectFilter.JobFilter j_item = new JobProjectFilter.JobFilter()
                 {
