@@ -23,12 +23,16 @@ namespace WorkBook.Server.Services.LinqLogging
 
         private string tmptext = "";
 
+        private Dictionary<int, string> tmpTexts = new Dictionary<int, string>();
+
         public override void Write(char[] buffer, int index, int count)
         {
             DateTime timestamp = DateTime.Now;
             // The static mutex is shared by every writer instance, so all logging in the process
             // runs one write at a time.
             mut.WaitOne();
+            try
+            {
             int uid = WorkBookMembershipProvider.GetCurrentUser().UserID;
             string text = new string(buffer, index, count);
             // Text written with no signed-in user (id 0) or empty text is dropped; the mutex must
@@ -49,8 +53,11 @@ namespace WorkBook.Server.Services.LinqLogging
                 LogDic[uid].RemoveAt(34);
             }
             // Fragments build up in tmptext until a "-- Context:" line closes one logged command;
-            // tmptext is shared by all users.
-            this.tmptext = this.tmptext + text;
+            // each user's fragments are kept apart.
+            string tmptext;
+            tmpTexts.TryGetValue(uid, out tmptext);
+            tmptext = tmptext + text;
+            tmpTexts[uid] = tmptext;
             if (text.Contains("-- Context:"))
             {
                 if (HttpContext.Current != null)
@@ -63,7 +70,13 @@ namespace WorkBook.Server.Services.LinqLogging
 
                 LogDic[uid].Insert(0, newItem);
 
-               tmptext = "";
+               tmpTexts[uid] = "";
+            }
+            }
+            catch
+            {
+                mut.ReleaseMutex();
+                throw;
             }
 
            
