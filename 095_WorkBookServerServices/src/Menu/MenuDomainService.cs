@@ -12,7 +12,12 @@ namespace WorkBook.Server.Services.Menu
         public IQueryable<MenuItem> GetMenuItems(int empID, int menuId, int companyId)
         {
             // Menu text follows the signed-in user's interface language, not a caller-supplied
-            // one, while the employee ID is taken from the caller.
+            // one. The employee ID is the signed-in user's or one that the sub menu's selector
+            // offers (GetEmployees, GetResources); any other is refused.
+            if (empID != CurrentUser.UserID && !GetEmployees().Any(e => e.EmpId == empID) && !GetResources().Any(r => r.UID == empID))
+            {
+                throw new System.UnauthorizedAccessException();
+            }
             return DataContext.AppMenuTreeList(empID, menuId, companyId, CurrentUser.InterfaceLCID).AsQueryable();
         }
 
