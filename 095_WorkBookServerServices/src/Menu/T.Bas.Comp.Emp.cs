@@ -149,9 +149,9 @@ namespace WorkBook.Server.Services.Menu {
 		/// The returned name is the text that lists and bindings show for an Emp.
 		/// </summary>
 		public override string ToString() {
-			// This call requires EmpName to be non-null. A freshly constructed Emp has a null
-			// EmpName until it is assigned.
-			return this.EmpName.ToString();
+			// A freshly constructed Emp has a null EmpName until it is assigned. In that case an
+			// empty string is returned.
+			return this.EmpName ?? String.Empty;
 		}
 		
 		/// <summary>
