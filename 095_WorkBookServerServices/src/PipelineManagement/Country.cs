@@ -42,12 +42,11 @@ namespace WorkBook.Server.Services.PipelineManagement
         private System.Nullable<int> _BuildNo;
         
         /// <summary>
-        /// Requires CountryName to be set. A null name throws NullReferenceException here instead
-        /// of returning text.
+        /// Returns CountryName, or an empty string when no name has been set yet.
         /// </summary>
         public override string ToString()
         {
-            return CountryName.ToString();
+            return CountryName ?? String.Empty;
         }
 
         public Country()
