@@ -487,8 +487,9 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting
 			}
 		
 			// The query is deferred, so it runs when the caller enumerates it, after the fill
-			// above. It filters on GUID alone.
-			return this.DataContext.PipelineGanttDatas.Where(x => x.GUID == GUIDcode);	
+			// above. It filters on GUID and on the signed-in user.
+			var userId = CurrentUser.UserID;
+			return this.DataContext.PipelineGanttDatas.Where(x => x.GUID == GUIDcode && x.UserId == userId);	
 
 		}
 
