@@ -47,7 +47,7 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting
 
         public IQueryable<PipelineForecastJobDetailData> GetPipelineForecastJobDetailData(int? uid, int? compId, DateTime? startPoint, int? dimNum , int? dimDtlId)
         {
-            var jResult = from pjd in DataContext.PipelineForecastJobDetails(uid, compId, startPoint, false, dimNum ,dimDtlId)
+            var jResult = from pjd in DataContext.PipelineForecastJobDetails(CurrentUser.UserID, compId, startPoint, false, dimNum ,dimDtlId)
                           select new { pjd };
 
             var pjdList = new List<PipelineForecastJobDetailData>();
