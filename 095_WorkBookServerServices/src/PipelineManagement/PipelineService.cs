@@ -54,7 +54,7 @@ namespace WorkBook.Server.Services.PipelineManagement
 
         public override string ToString()
         {
-            return RefName.ToString();
+            return RefName ?? String.Empty;
         }
 
         public DimensionGetValueListResult()
