@@ -285,7 +285,6 @@ namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches {
         public void DeleteSearchExpressionCriteria(SearchExpressionCriteria criteria) {
             var criteriaRecord = this.DataContext.ResourceSearchExpressionCriterias.Where(c => c.RecID == criteria.RecID).SingleOrDefault();
             if (criteriaRecord != null) {
-                this.DataContext.ResourceSearchExpressionCriterias.Attach(criteriaRecord);
                 this.DataContext.ResourceSearchExpressionCriterias.DeleteOnSubmit(criteriaRecord);
             }
         }
@@ -443,14 +442,13 @@ namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches {
         // get the list of available attributes
         public IQueryable<Attribute> GetAvailableAttributes(int searchId) {
 
-            var query = from attribute in this.DataContext.Attributes
-                        join searchAttribute in this.DataContext.SearchAttributes on attribute.AttributeId equals searchAttribute.AttributeId
-                        select new {
-                            attribute,
-                            searchAttribute
-                        };
+            var usedAttributes = this.DataContext.SearchAttributes.Where(item => item.ResourceSearchId == searchId).Select(item => item.AttributeId);
 
-            return query.Where(h => h.searchAttribute.ResourceSearchId != searchId && h.attribute.IsActive == true).Select(h => h.attribute);
+            var query = from attribute in this.DataContext.Attributes
+                        where !usedAttributes.Contains(attribute.AttributeId) && attribute.IsActive == true
+                        select attribute;
+
+            return query;
         }
 
         // get the list of available owners
