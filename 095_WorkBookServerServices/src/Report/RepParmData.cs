@@ -198,7 +198,7 @@ namespace WorkBook.Server.Services.Report
 		
 		private System.Nullable<int> _OutputType;
 		
-		private int _OutputCurrencyID;
+		private System.Nullable<int> _OutputCurrencyID;
 		
 		private string _DisplayFilename;
 
@@ -1812,11 +1812,10 @@ namespace WorkBook.Server.Services.Report
 		}
 		
 		/// <summary>
-		/// The property is a non-nullable int, so the record always carries a value here; a new
-		/// record holds 0 until set.
+		/// The column allows NULL, so the property is nullable; a new record holds null until set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutputCurrencyID", DbType="int null")]
-		public int OutputCurrencyID
+		public System.Nullable<int> OutputCurrencyID
 		{
 			get
 			{

@@ -80,7 +80,7 @@ namespace WorkBook.Server.Services.Report
             reportData.LCID = item.LCID;
             reportData.WatermarkID = item.WatermarkID;
             reportData.ActiveCompanyId = item.ActiveCompId ?? 0;
-            reportData.OutputCurrencyID = item.OutputCurrencyID;
+            reportData.OutputCurrencyID = item.OutputCurrencyID ?? 0;
             reportData.NewDataLoad = rep.IsXMLOutput ?? false;
             reportData.EnableLayoutOption = rep.EnableLayoutOption;
             reportData.EnableLanguageOption = rep.EnableLanguageOption;
