@@ -109,7 +109,7 @@ namespace WorkBook.Server.Services.ResourceImage
                         {
                             SaveImage(resourceId, singleRess.Picture.ToArray(), true);
                         }
-                        catch
+                        catch (ArgumentException)
                         {
                             singleRess.Picture = null;
                             DataContext.SubmitChanges();
@@ -243,7 +243,7 @@ namespace WorkBook.Server.Services.ResourceImage
                     g.DrawImage(imgToResize, new Rectangle(0, 0, sourceSize, sourceSize), new Rectangle(widthDisp, heightDisp, sourceSize, sourceSize), GraphicsUnit.Pixel);
                 }
 
-                return ResizeImage((Image)b.Clone(), new Size(size, size));
+                return ResizeImage(b, new Size(size, size));
             }
         }
     }
