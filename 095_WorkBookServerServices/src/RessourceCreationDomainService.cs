@@ -312,7 +312,7 @@ namespace WorkBook.Server.Services
             if (userLogin != null && !UserLoginIsUnique(userLogin))
                 throw new System.Exception("Login name is already in use");
 
-            int result = DataContext.ResCreateNewEmployee(resName, userID, compId, compDepId, aId, positionId, managerId, employDate.GetValueOrDefault().ToLocalTime(), resIni, email, userLogin, userPW, userAcountType, ref newResId, ignoreDup, forceResId, estimatedSalePrice, costPrice, profitTarget, accessRoleId);
+            int result = DataContext.ResCreateNewEmployee(resName, userID, compId, compDepId, aId, positionId, managerId, employDate.HasValue ? employDate.Value.ToLocalTime() : (DateTime?)null, resIni, email, userLogin, userPW, userAcountType, ref newResId, ignoreDup, forceResId, estimatedSalePrice, costPrice, profitTarget, accessRoleId);
             if (result != 0)
             {
                 ThrowExceptionFromErrorID(result);
