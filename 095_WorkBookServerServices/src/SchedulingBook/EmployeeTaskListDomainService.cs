@@ -289,7 +289,10 @@ namespace WorkBook.Server.Services.SchedulingBook
         public void PlanTaskResMoveSP(int? taskResId,int? move2ResId, decimal? allocateHours)
         {
             int? NewTaskReaId = null;
-            DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, move2ResId, allocateHours, ref NewTaskReaId);
+            int retVal = DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, move2ResId, allocateHours, ref NewTaskReaId);
+
+            if (retVal != 0)
+                ThrowExceptionFromErrorID(retVal);
         }
 
         [Invoke]
