@@ -116,7 +116,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 		/// IDENTITY: the database assigns this key on insert and LINQ to SQL writes it back after
 		/// SubmitChanges, so a value set before insert is not stored.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PostCodeId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PostCodeId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int PostCodeId
 		{
 			get
