@@ -23,11 +23,11 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         private bool _IsBlocked;
         /// <summary>
         /// Display text for lists. PriceListName maps to a nullable column, so a row stored without
-        /// a name makes ToString throw.
+        /// a name shows as empty text.
         /// </summary>
         public override string ToString()
         {
-            return PriceListName.ToString();
+            return PriceListName ?? String.Empty;
         }
         #region Extensibility Method Definitions
         partial void OnCreated();
