@@ -33,12 +33,12 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 
         /// <summary>
         /// Used as the display text in lists. RessNavn maps to a NOT NULL column, but an instance
-        /// built in code before the name is set still holds null, and calling ToString on it then
-        /// throws.
+        /// built in code before the name is set still holds null, and ToString then returns an
+        /// empty string.
         /// </summary>
         public override string ToString()
         {
-            return RessNavn.ToString();
+            return RessNavn ?? String.Empty;
         }
 		#region Extensibility Method Definitions
 		partial void OnCreated();
