@@ -313,9 +313,12 @@ namespace WorkBook.Server.Services.ConversationCenter
         {
             var query = from b in this.DataContext.BillableCustomerJobsReadyForInvoicings
                         where b.JobID == currentJob.JobID
+                        && b.ProjectManagerId == CurrentUser.UserID
                         select b;
 
             var oldjob = query.FirstOrDefault();
+            if (oldjob == null)
+                throw new UnauthorizedAccessException();
             oldjob.JobEndDate = currentJob.JobEndDate;
             
 
