@@ -505,7 +505,7 @@ namespace WorkBook.Server.Services.JobBook
 
     public override string ToString()
     {
-        return this.LangName.ToString();
+        return this.LangName ?? String.Empty;
     }
 	}
 

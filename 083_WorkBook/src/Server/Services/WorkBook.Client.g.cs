@@ -110,7 +110,7 @@ namespace WorkBook.Server.Services
         /// </summary>
         public override string ToString()
         {
-            return this.LangName.ToString();
+            return this.LangName ?? string.Empty;
         }
     }
 

@@ -27,12 +27,11 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         private bool _ExtUse;
 
         /// <summary>
-        /// LangName must be set before this is called, because a null name throws
-        /// NullReferenceException instead of returning text.
+        /// A null name, before LangName is set, gives an empty string.
         /// </summary>
         public override string ToString()
         {
-            return LangName.ToString();
+            return LangName ?? String.Empty;
         }
 
         public Lang()

@@ -23,11 +23,11 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 		private bool _ExtUse;
       /// <summary>
       /// Display text for lists. LangName is NOT NULL in the database, but a newly constructed Lang
-      /// holds null until set, and ToString then throws.
+      /// holds null until set, and ToString then gives an empty string.
       /// </summary>
       public override string ToString()
       {
-          return LangName.ToString();
+          return LangName ?? String.Empty;
       }
 		#region Extensibility Method Definitions
 		partial void OnCreated();

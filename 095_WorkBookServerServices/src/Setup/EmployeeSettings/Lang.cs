@@ -26,7 +26,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         public override string ToString()
         {
             // LangName is mapped NOT NULL, so a row read from the database always has a name here.
-            return this.LangName.ToString();
+            return this.LangName ?? String.Empty;
         }
 		
 		public Lang()
