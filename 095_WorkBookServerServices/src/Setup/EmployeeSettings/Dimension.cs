@@ -213,9 +213,9 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         #endregion
         public override string ToString()
         {
-            // Throws NullReferenceException when DimDtlName is null, which the nullable
-            // NVarChar(255) column allows.
-            return this.DimDtlName.ToString();
+            // A null DimDtlName, which the nullable NVarChar(255) column allows, gives an empty
+            // string.
+            return this.DimDtlName ?? String.Empty;
         }
         public DimensionDetailNameList()
         {

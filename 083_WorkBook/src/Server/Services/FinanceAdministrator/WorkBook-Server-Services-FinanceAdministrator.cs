@@ -781,10 +781,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         }
         
         /// <summary>
-        /// This throws when DimDtlName is null, which validation permits for this member.
+        /// A null DimDtlName, which validation permits for this member, gives an empty string.
         /// </summary>
         public override string ToString() {
-            return this.DimDtlName.ToString();
+            return this.DimDtlName ?? string.Empty;
         }
     }
     
