@@ -308,7 +308,7 @@ namespace WorkBook.Server.Services.Dimensions
 
         public override string ToString()
         {
-            return RefName.ToString();
+            return RefName ?? String.Empty;
         }
     }
 
