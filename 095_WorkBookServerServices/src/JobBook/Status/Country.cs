@@ -30,12 +30,11 @@ namespace WorkBook.Server.Services.JobBook.Status
         private System.Nullable<int> _BuildNo;
 
         /// <summary>
-        /// Throws NullReferenceException while CountryName is null, as on a record made with the
-        /// parameterless constructor before the name is assigned.
+        /// Returns CountryName, or an empty string when no name has been set yet.
         /// </summary>
         public override string ToString()
         {
-            return CountryName.ToString();
+            return CountryName ?? String.Empty;
         }
 
         public Country()

@@ -312,9 +312,8 @@ namespace WorkBook.Server.Services.PipelineManagement
         /// <returns>A string representation for the current instance. Will not return <c>null</c>.</returns>
         public override string ToString()
         {
-            // Calling ToString on the string returns the same text. This member therefore depends
-            // on CountryName being set, which its Required rule also demands.
-            return this.CountryName.ToString();
+            // A Country whose name is not yet set shows as an empty string.
+            return this.CountryName ?? string.Empty;
         }
     }
     

@@ -409,11 +409,11 @@ namespace WorkBook.Server.Services.JobBook.Status {
         }
         
         /// <summary>
-        /// Country uses its name as display text. Calling ToString on a null CountryName throws
-        /// NullReferenceException, as on a newly constructed Country before the name is set.
+        /// Country uses its name as display text; a newly constructed Country whose name is not
+        /// yet set shows as an empty string.
         /// </summary>
         public override string ToString() {
-            return this.CountryName.ToString();
+            return this.CountryName ?? string.Empty;
         }
     }
     
