@@ -31,9 +31,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 
 		public override string ToString()
 		{
-			// CountyName must be set; null throws NullReferenceException. The column is NOT NULL,
+			// CountyName is null only on a new instance, which gives an empty string. The column is NOT NULL,
 			// so rows read from the table have one.
-			return this.CountyName.ToString();
+			return this.CountyName ?? String.Empty;
 		}
 		
 		public CountryCounty()

@@ -225,8 +225,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         public override string ToString()
         {
             // CountyName maps to a NOT NULL column, so loaded rows always have one. On a new
-            // instance whose name is still null, this call throws NullReferenceException.
-            return CountyName.ToString();
+            // instance whose name is still null, this gives an empty string.
+            return CountyName ?? String.Empty;
         }
     }
     #endregion
