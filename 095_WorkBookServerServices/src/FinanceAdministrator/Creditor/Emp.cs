@@ -38,9 +38,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 
         public override string ToString()
         {
-            // This throws NullReferenceException while EmpName is null, as on a new Emp whose name
-            // has not yet been assigned.
-            return EmpName.ToString();
+            // A new Emp whose name has not yet been assigned shows as an empty string.
+            return EmpName ?? String.Empty;
         }
 		
 		public Emp()
