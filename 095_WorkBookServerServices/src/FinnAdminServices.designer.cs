@@ -269,7 +269,7 @@ namespace WorkBook.Server.Services
 
 		public override string ToString()
 		{
-			return RessNavn.ToString();
+			return RessNavn ?? String.Empty;
 		}
 		
 		public Ress()

@@ -594,7 +594,7 @@ namespace WorkBook.Server.Services.ConversationCenter
 		
 		public override string ToString()
 		{
-			return RessNavn.ToString() + " (@" + ResInitials + ")";
+			return RessNavn + " (@" + ResInitials + ")";
 		}
 	}
 

@@ -516,7 +516,7 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription {
 
 		public override string ToString()
 		{
-			return this.RessNavn.ToString();
+			return this.RessNavn ?? String.Empty;
 		}
 		
 		public Ress()

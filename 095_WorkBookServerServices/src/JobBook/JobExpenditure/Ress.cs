@@ -35,12 +35,11 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
 		/// <summary>
-		/// Calling ToString on RessNavn throws if RessNavn is still null, for example on a newly
-		/// built instance before the name is set.
+		/// A newly built instance whose RessNavn is not set yet gives an empty string.
 		/// </summary>
 		public override string ToString()
 		{
-			return  this.RessNavn.ToString();
+			return  this.RessNavn ?? String.Empty;
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
     public override string ToString()
     {
       // RessNavn maps to a NOT NULL column, so loaded rows always have a name.
-      return this.RessNavn.ToString();
+      return this.RessNavn ?? String.Empty;
     }
 
     public Ress()

@@ -53,7 +53,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
 
         public override string ToString()
         {
-            return this.RessNavn.ToString();
+            return this.RessNavn ?? String.Empty;
         }
 		
 		public Ress()
