@@ -141,8 +141,8 @@ namespace WorkBook.Server.Services.JobBook
 
         public override string ToString()
         {
-            // Throws when RessNavn is null, for example on a freshly constructed instance.
-            return this.RessNavn.ToString();
+            // A freshly constructed instance has no RessNavn yet; it then gives string.Empty.
+            return this.RessNavn ?? String.Empty;
         }
     }
 

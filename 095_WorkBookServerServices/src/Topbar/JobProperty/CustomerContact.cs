@@ -149,9 +149,8 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         //    A string that represents the current object.
         public override string ToString()
         {
-            // Throws NullReferenceException while RessNavn is null, as on a new instance before it
-            // is set; loaded rows are mapped non-null.
-            return this.RessNavn.ToString();
+            // A new instance has no RessNavn until it is set; it then gives string.Empty.
+            return this.RessNavn != null ? this.RessNavn.ToString() : string.Empty;
         }      
 	}
 }

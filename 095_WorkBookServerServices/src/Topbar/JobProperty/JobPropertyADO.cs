@@ -207,10 +207,10 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         #region Public methods
 
         /// <summary>
-        /// ProjektNavn must be set before this runs; a null name throws NullReferenceException when
-        /// the object is shown in a selection list.
+        /// ProjektNavn starts null on a new object, so this returns an empty string until a name is
+        /// set.
         /// </summary>
-        public override string ToString() { return ProjektNavn.ToString(); }
+        public override string ToString() { return ProjektNavn ?? String.Empty; }
 
         #endregion
     }
@@ -305,10 +305,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         #region public methods
 
         /// <summary>
-        /// AfdName must be non-null here, or showing the department in a list throws
-        /// NullReferenceException.
+        /// A department whose AfdName is not set yet gives string.Empty.
         /// </summary>
-        public override string ToString() { return AfdName.ToString(); }
+        public override string ToString() { return AfdName != null ? AfdName.ToString() : string.Empty; }
 
         #endregion
     }
