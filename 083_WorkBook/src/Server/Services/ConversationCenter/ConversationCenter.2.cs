@@ -761,7 +761,6 @@ namespace WorkBook.Server.Services.ConversationCenter {
         [ConcurrencyCheck()]
         [DataMember()]
         [Editable(false, AllowInitialValue=true)]
-        [Key()]
         [RoundtripOriginal()]
         public Nullable<int> TagId {
             get {
@@ -779,6 +778,7 @@ namespace WorkBook.Server.Services.ConversationCenter {
         [ConcurrencyCheck()]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [DataMember()]
+        [Key()]
         [RoundtripOriginal()]
         public int TagRefId {
             get {
@@ -853,9 +853,8 @@ namespace WorkBook.Server.Services.ConversationCenter {
         }
 
         public override object GetIdentity() {
-            // Identity is TagId rather than TagRefId, so TagRefs sharing a TagId count as the same
-            // entity in the client cache.
-            return this._tagId;
+            // Identity is TagRefId, so TagRefs sharing a TagId stay apart in the client cache.
+            return this._tagRefId;
         }
     }
     
