@@ -43,7 +43,11 @@ namespace WorkBook.Server.Services.TimeAndExpense
         {
             foreach (var id in ids)
             {
-                DataContext.AbsenceRequestDelete(CurrentUser.UserID, id);
+                int errorId = DataContext.AbsenceRequestDelete(CurrentUser.UserID, id);
+                if (errorId != 0)
+                {
+                    ThrowExceptionFromErrorID(errorId);
+                }
             }
         }
 
