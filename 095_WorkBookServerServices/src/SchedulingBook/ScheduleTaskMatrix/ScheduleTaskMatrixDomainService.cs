@@ -86,7 +86,10 @@ namespace WorkBook.Server.Services.SchedulingBook.ScheduleTaskMatrix
         {
             int? result;
             result = null;
-            DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, move2ResId, null, ref result);
+            int retVal = DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, move2ResId, null, ref result);
+
+            if (retVal != 0)
+                ThrowExceptionFromErrorID(retVal);
 
             return result;
         }
