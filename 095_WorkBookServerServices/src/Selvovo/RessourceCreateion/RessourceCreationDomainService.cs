@@ -364,7 +364,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 
              }
 
-             var errorCode = this.DataContext.ResCreateNewEmployee(resName, CurrentUser.UserID, compId, compDepId, aId, positionId, managerId, employDate.GetValueOrDefault().ToLocalTime(), resIni, email, userLogin, userPW, userAcountType
+             var errorCode = this.DataContext.ResCreateNewEmployee(resName, CurrentUser.UserID, compId, compDepId, aId, positionId, managerId, employDate.HasValue ? employDate.Value.ToLocalTime() : (DateTime?)null, resIni, email, userLogin, userPW, userAcountType
                                                   , ref newResId, ignoreDup, forceResId, estimatedSalePrice, costPrice, profitTarget, accessRoleId);
              
              if (errorCode != 0)
