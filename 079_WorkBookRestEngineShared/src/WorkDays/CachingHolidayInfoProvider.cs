@@ -28,7 +28,7 @@ namespace WorkBook.RestEngine.Shared.WorkDays
             await ReadYear(holidayCalendarId, date.Year);
             // ReadYear always creates the calendar entry before this lookup, so the indexer does
             // not throw for a new id.
-            return _holidays[holidayCalendarId].Contains(date);
+            return _holidays[holidayCalendarId].Contains(date.Date);
         }
 
         private async Task ReadYear(int holidayCalendarId, int year)
