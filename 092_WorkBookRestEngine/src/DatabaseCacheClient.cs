@@ -36,14 +36,22 @@ namespace WorkBook.RestEngine
 
         public bool Add<T>(string key, T value, DateTime expiresAt)
         {
-            InsertIntoDatabase(key, value, expiresAt);
-            return cacheclient.Add(key, value, expiresAt);
+            var added = cacheclient.Add(key, value, expiresAt);
+            if (added)
+            {
+                InsertIntoDatabase(key, value, expiresAt);
+            }
+            return added;
         }
 
         public bool Add<T>(string key, T value)
         {
-            InsertIntoDatabase<T>(key, value);
-            return cacheclient.Add(key, value);
+            var added = cacheclient.Add(key, value);
+            if (added)
+            {
+                InsertIntoDatabase<T>(key, value);
+            }
+            return added;
         }
 
         public long Decrement(string key, uint amount)
