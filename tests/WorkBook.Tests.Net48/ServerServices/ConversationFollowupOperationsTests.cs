@@ -1,6 +1,7 @@
 // The follow-up lists and actions that 095's ConversationFollowupDomainService gained with issue #29 for the client's
 // built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
-// makes of their queries; two of its view rows edited in their grids go with a submit and write nothing (issue #62).
+// makes of their queries; two of its view rows edited in their grids go with a submit and write nothing (issue #62);
+// a collected data row is saved on its job only among the user's own jobs.
 using System;
 using System.Data;
 using System.Data.Linq.Mapping;
@@ -85,6 +86,26 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
 
             Assert.Empty(connection.Commands);
+        }
+
+        [Fact]
+        public void A_collected_data_row_saves_its_phase_and_end_date_only_on_a_job_the_user_is_responsible_for()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("FROM [dbo].[Job]") ? Rows<Job>(r => { r["JobID"] = 12; r["JobAnsvarID"] = 57; }) : new DataTable()
+            };
+            AsUser("cfjobowner", 57, 1030, () =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new CollectedDataView { JobID = 12, CompletePhase = 50f, AfslutningsDato = new DateTime(2027, 3, 1) },
+                        new CollectedDataView { JobID = 12 }, DomainOperation.Update));
+                }
+            });
+
+            var read = Assert.Single(connection.Commands, c => c.CommandText.Contains("FROM [dbo].[Job]"));
+            Assert.Equal(57, ValueOf(read, "[JobAnsvarID]"));
         }
     }
 }

@@ -86,6 +86,33 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void An_approval_or_a_delete_that_the_procedure_refuses_is_reported()
+        {
+            var connection = new RecordingConnection
+            {
+                Returns = c => c.CommandText.Contains("AdministrativeApproval") || c.CommandText.Contains("JobMatExpDelete") ? 64320 : 0,
+                Answer = c => OneValue("The entry is posted")
+            };
+
+            Exception approve = null, delete = null;
+            AsUser("fin5followup", 57, 1030, () =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    // The service's message lookup reads the same recording connection.
+                    typeof(WorkBook.Server.Services.WorkBookDomainService<FinAccountCreationApprovalDataClassesDataContext>).GetField("utilityContext", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .SetValue(service, new WorkBook.Server.Services.UtilityDataClassesDataContext(connection));
+                    approve = Record.Exception(() => service.MultiApprove(57, 3, new List<int> { 601, 602 }));
+                    delete = Record.Exception(() => service.JobMatExpDeleteSP(603));
+                }
+            });
+
+            Assert.Contains("The entry is posted", Assert.IsType<WorkBook.Server.Shared.WorkBookError>(approve).Message);
+            Assert.Contains("The entry is posted", Assert.IsType<WorkBook.Server.Shared.WorkBookError>(delete).Message);
+            Assert.Single(connection.Commands, c => c.CommandText.Contains("AdministrativeApproval"));
+        }
+
+        [Fact]
         public void A_receipt_uploaded_for_a_personal_expense_entry_is_set_on_the_entry()
         {
             var connection = new RecordingConnection();

@@ -287,6 +287,25 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void Cancelling_an_activity_change_deletes_only_the_users_own_staged_rows_of_the_job()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<TimeRegChangeActivityTemporary>(r => { r["TimeRegChangeActivityTmpiD"] = 9; r["UserId"] = 57; r["JobId"] = 40; }) };
+            AsUser("hj58activity", 57, 1030, () =>
+            {
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    service.CancelUpdateActivityTypeOnTimeEntries(40);
+                }
+            });
+
+            var staged = connection.Commands.First();
+            Assert.Contains("FROM [dbo].[TimeRegChangeActivityTmp] AS [t0]", staged.CommandText);
+            Assert.Equal(57, ValueOf(staged, "[t0].[UserId]"));
+            Assert.Equal(40, ValueOf(staged, "[t0].[JobId]"));
+            Assert.StartsWith("DELETE FROM [dbo].[TimeRegChangeActivityTmp]", connection.Commands.Last().CommandText);
+        }
+
+        [Fact]
         public void A_job_adjustment_lines_new_adjustment_saves_its_new_talrator_and_completion_rate()
         {
             var connection = new RecordingConnection();
@@ -326,6 +345,20 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[FinPostingDimensionTextWithPrimo](@p0, @p1, @p2, @p3) AS [t0]", connection.Commands.Last().CommandText);
             Assert.Equal(17, Parameter(connection.Commands.Last(), "@p1"));
             Assert.Equal("1 100;2 70", string.Join(";", rows.Select(r => r.Id + " " + r.Balance)));
+        }
+
+        [Fact]
+        public void The_account_statements_second_page_holds_the_next_2000_postings()
+        {
+            InRequest(() =>
+            {
+                using (var service = new AccountChartService())
+                {
+                    var page = service.Context.GetCommand(service.GetFinPostingDimensionText(3, 17, new DateTime(2027, 1, 1), new DateTime(2027, 1, 31), 1));
+                    Assert.Contains("BETWEEN @p4 + 1 AND @p4 + @p5", page.CommandText);
+                    Assert.Equal(new object[] { 2000, 2000 }, new[] { "@p4", "@p5" }.Select(p => Parameter(page, p)).ToArray());
+                }
+            });
         }
 
         [Fact]

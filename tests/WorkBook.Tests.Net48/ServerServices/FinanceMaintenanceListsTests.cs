@@ -54,6 +54,16 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override CreditorInvoiceEntrySubGridDataClassesDataContext CreateDataContext() => context;
         }
 
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class EliminationContext : EliminationDataClassesDataContext { public EliminationContext(IDbConnection connection) : base(connection) { } }
+
+        private sealed class Elimination : EliminationDomainService
+        {
+            private readonly EliminationDataClassesDataContext context;
+            public Elimination(IDbConnection connection) { context = new EliminationContext(connection); }
+            protected override EliminationDataClassesDataContext CreateDataContext() => context;
+        }
+
         private sealed class Caller : IServiceProvider
         {
             public object GetService(Type serviceType)
@@ -118,6 +128,26 @@ namespace WorkBook.Tests.Net48.ServerServices
                 + " AND EXISTS (SELECT 1 FROM dbo.VendInvApprover WHERE CompId = @p1 AND VouchNo = @p2 AND ResourceID = @p3 AND RoleId = 17)", c.CommandText));
             Assert.Equal(new[] { "2 3 K-104 57", "2 3 K-104 57", "0 3 K-104 61", "0 3 K-104 61" },
                 connection.Commands.Select(c => string.Join(" ", new[] { "@p0", "@p1", "@p2", "@p3" }.Select(p => Parameter(c, p)))).ToArray());
+        }
+
+        [Fact]
+        public void A_cost_code_that_the_procedure_refuses_on_an_elimination_line_is_reported()
+        {
+            var connection = new RecordingConnection { Returns = c => 63103, Answer = c => OneValue("The cost code cannot be used") };
+            Exception error = null;
+            AsUser("fin4elimination", 57, 1030, () =>
+            {
+                using (var service = new Elimination(connection))
+                {
+                    // The service's message lookup reads the same recording connection.
+                    typeof(WorkBook.Server.Services.WorkBookDomainService<EliminationDataClassesDataContext>).GetField("utilityContext", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .SetValue(service, new WorkBook.Server.Services.UtilityDataClassesDataContext(connection));
+                    error = Record.Exception(() => service.UpdateArpEliminationList(new ArpEliminationList { ArpTransId = 801, CostId = 4 }));
+                }
+            });
+
+            Assert.Contains("The cost code cannot be used", Assert.IsType<WorkBook.Server.Shared.WorkBookError>(error).Message);
+            Assert.Contains("[dbo].[ArpEqResidualApplyCostTmp]", connection.Commands.First().CommandText);
         }
 
         // The account's translations are joined with the language names in memory; the operation the account chart

@@ -113,6 +113,26 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void The_purchases_profit_margin_of_money_sums_is_shown_as_a_percent_without_zero_decimals()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => Table(new[] { "CostPriceSum", "AmtSaleSum", "GrossProfitSum", "ProfitMargin" }, new[] { typeof(decimal), typeof(decimal), typeof(decimal), typeof(decimal) },
+                    new object[] { 100.0000m, 125.0000m, 25.0000m, 0.2500m })
+            };
+            PriceSumValue[] sums = null;
+            InRequest(() =>
+            {
+                using (var service = new ExpenditureService(connection))
+                {
+                    sums = service.GetPriceSumValue(417).ToArray();
+                }
+            });
+
+            Assert.Equal("25%", Assert.Single(sums).ProfitMargin);
+        }
+
+        [Fact]
         public void Moving_a_job_to_another_customer_answers_the_move_dialog_with_the_moves_result_code()
         {
             Assert.Equal(typeof(JobManMoveCustResult), DomainServiceDescription.GetDescription(typeof(DimensionsDomainService)).GetInvokeOperation("JobManMoveCust").ReturnType);

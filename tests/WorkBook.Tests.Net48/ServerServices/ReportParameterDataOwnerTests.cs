@@ -84,5 +84,21 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal(DBNull.Value, Parameter(c, "@p2"));
             });
         }
+
+        [Fact]
+        public void A_stored_parameter_row_without_an_output_currency_is_read()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<RepParmData>(r => { r["RepId"] = 351; r["UID"] = 7; r["OutputCurrencyID"] = DBNull.Value; }) };
+            RepParmData item = null;
+            AsUser("ot59report", 7, 1033, () =>
+            {
+                using (var service = new ReportOnNamedDatabase(connection))
+                {
+                    item = service.GetRepParmDataId(351);
+                }
+            });
+
+            Assert.Null(item.OutputCurrencyID);
+        }
     }
 }

@@ -67,6 +67,17 @@ namespace WorkBook.Tests.Net48.ServerServices
             public ExpenditureContext() : base(connection) { }
         }
 
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionContext : WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext
+        {
+            public SubscriptionContext() : base(connection) { }
+        }
+
+        private sealed class SubscriptionService : WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService
+        {
+            protected override WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext CreateDataContext() => new SubscriptionContext();
+        }
+
         private sealed class ExpenditureService : EmployeeExpenditureService
         {
             public ExpenditureService()
@@ -187,6 +198,27 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             Assert.Null(load.Error);
             Assert.Equal(new[] { "71 40 Taxi", "72 40 Hotel" }, context.ExpenseEntries.Select(e => e.RecID + " " + e.JobID + " " + e.Description).ToArray());
+        }
+
+        [Fact]
+        public void A_commission_detail_without_an_account_reaches_the_client_with_no_account()
+        {
+            connection = new RecordingConnection
+            {
+                Answer = c => Rows<WorkBook.Server.Services.FinanceAdministrator.Subscription.SubsCustCommissionDetail>(
+                    r => { r["RecordId"] = 81; r["CommissionId"] = 9; r["ArpAccId"] = DBNull.Value; r["CommissionTypeId"] = 1; },
+                    r => { r["RecordId"] = 82; r["CommissionId"] = 9; r["ArpAccId"] = 4410; r["CommissionTypeId"] = 1; })
+            };
+            client::WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainContext context = null;
+            LoadOperation<client::WorkBook.Server.Services.FinanceAdministrator.Subscription.SubsCustCommissionDetail> load = null;
+            using (var hop = new InProcessSite(typeof(SubscriptionService), "wire"))
+            {
+                context = new client::WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainContext(new Uri(hop.Address + "Service.svc"));
+                load = DomainServicesServedTests.Await<LoadOperation<client::WorkBook.Server.Services.FinanceAdministrator.Subscription.SubsCustCommissionDetail>>(done => context.Load(context.GetSubsCustCommissionDetailQuery(9), LoadBehavior.KeepCurrent, done, null));
+            }
+
+            Assert.Null(load.Error);
+            Assert.Equal(new[] { "81 -", "82 4410" }, context.SubsCustCommissionDetails.OrderBy(d => d.RecordId).Select(d => d.RecordId + " " + ((object)d.ArpAccId ?? "-")).ToArray());
         }
     }
 }

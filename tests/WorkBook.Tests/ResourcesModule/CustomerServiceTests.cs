@@ -49,6 +49,14 @@ public class CustomerServiceTests
     }
 
     [Fact]
+    public async Task A_project_that_the_customer_does_not_have_answers_null_for_its_callers_to_report()
+    {
+        using var host = new ModuleTestHost(new ResourcseModule());
+
+        Assert.Null(await host.SendAsync<WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject>(new CustomerProjectRequest { CustomerId = 9, ProjectId = 4 }, "GET"));
+    }
+
+    [Fact]
     public async Task Applying_a_group_as_dimension_outside_client_and_client_group_is_refused_before_the_procedure()
     {
         using var host = new ModuleTestHost(new ResourcseModule());

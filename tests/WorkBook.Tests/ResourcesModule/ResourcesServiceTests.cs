@@ -66,6 +66,26 @@ public class ResourcesServiceTests
         Assert.DoesNotContain(host.Connection.Sql, sql => sql.StartsWith("DELETE"));
     }
 
+    [Fact]
+    public async Task A_secondary_email_for_a_resource_the_user_cannot_see_is_not_stored()
+    {
+        using var host = NewHost(out _);
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() =>
+            host.SendAsync<ResourceSecondaryEmail>(new ResourceSecondaryEmail { ResourceId = 9, Email = "a@example.com" }, "PUT"));
+        Assert.DoesNotContain(host.Connection.Sql, sql => sql.StartsWith("INSERT"));
+    }
+
+    [Fact]
+    public async Task Deleting_a_profile_type_reference_deletes_the_reference_row_and_keeps_the_template()
+    {
+        using var host = NewHost(out _);
+
+        Assert.True(await host.SendAsync<bool>(new SetupResourceProfileTypeReferenceRequest { Id = 7 }, "DELETE"));
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+        Assert.Contains("\"SetupResProfileTypeRef\"", delete.CommandText);
+    }
+
     /// <summary>Answers the job access query that ResourcesService limits resources by (its service, 074's JtalteVo,
     /// is not built): every job.</summary>
     public class JobAccessQuery : Service

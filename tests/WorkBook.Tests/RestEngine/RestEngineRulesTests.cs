@@ -47,4 +47,20 @@ public class RestEngineRulesTests
         Assert.Empty(ExtendedDataHelper.GenerateExtendedData(null));
         Assert.ThrowsAny<Exception>(() => ExtendedDataHelper.GenerateExtendedData("not a filter"));
     }
+
+    private sealed class RequestProvider : WorkBook.RestEngine.Shared.ServiceTools.IRequestProvider
+    {
+        public ServiceStack.Web.IRequest Request { get; } = new ServiceStack.Host.BasicRequest(new object());
+    }
+
+    [Fact]
+    public async System.Threading.Tasks.Task A_call_that_fails_in_process_leaves_the_request_no_longer_in_process()
+    {
+        var provider = new RequestProvider();
+        var executor = new WorkBook.RestEngine.ServiceTools.RunInProcessExecutor(provider);
+
+        await Assert.ThrowsAsync<InvalidOperationException>(() => executor.RunInProcessAsync<int>(() => throw new InvalidOperationException("failed")));
+
+        Assert.False(ServiceStack.RequestExtensions.IsInProcessRequest(provider.Request));
+    }
 }

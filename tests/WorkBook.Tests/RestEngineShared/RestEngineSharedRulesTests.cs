@@ -160,6 +160,17 @@ public class RestEngineSharedRulesTests
     }
 
     [Fact]
+    public async Task AHolidayWithATimeOfDayIsStillAHoliday()
+    {
+        var provider = new CachingHolidayInfoProvider(new HolidayReader(new Dictionary<int, DateTime[]>
+        {
+            [1] = new[] { new DateTime(2026, 12, 25) },
+        }));
+
+        Assert.True(await provider.IsHolidayAsync(1, new DateTime(2026, 12, 25, 14, 30, 0)));
+    }
+
+    [Fact]
     public void ACachingProxyPassesVoidCallsThroughAndRethrowsTheTargetsOwnException()
     {
         var target = new CachedWork();
