@@ -76,8 +76,6 @@ namespace WorkBook.Resources.Module.Services
       {
         if (allResourcesList.Contains(Id))
         {
-          if (hierarchyList.Any(r => r.SupervisorId == Id))
-            supervisors.Add(Id);
           // A SupervisorId of 0 marks a top-level resource, so the resource itself is recorded in
           // place of a supervisor; otherwise its supervisor is recorded and later added with
           // access even if it is not a customer resource.
@@ -95,6 +93,7 @@ namespace WorkBook.Resources.Module.Services
           }
           else
           {
+            supervisors.Add(Id);
             foreach (var directReport in directReports)
             {
               // Direct reports are queued so they receive their own entries in the backup pass,

@@ -122,7 +122,7 @@ public class ResourcePictureService : WorkBookService
 		lastUpdated = resource?.UpdateDate ?? DateTime.MinValue;
 		if (resourcePictureRow != null && resourcePictureRow.LastUpdated > lastUpdated)
 		{
-			lastUpdated = (DateTime) resourcePictureRow.LastUpdated;
+			lastUpdated = resourcePictureRow.LastUpdated;
 		}
 
 		if (resourcePictureRow != null)
@@ -136,7 +136,7 @@ public class ResourcePictureService : WorkBookService
 			{
 				CreateBackgroundWork(new CreateMessageQueueRequest
 				{
-					Request = new InternalResourceInitialImageRequest() { Data = image, Id = resource.Id, Size = databaseSize ?? 64 },
+					Request = new InternalResourceInitialImageRequest() { Data = image, Id = resource.Id, Size = databaseSize.Value },
 					Verb = "PUT",
 					ErrorType = CreateTaskErrorType.SendToNotificationChannel
 				});
@@ -284,7 +284,6 @@ public class ResourcePictureService : WorkBookService
 		bool.TryParse(Request.GetParam("CropImageToCenter"), out cropImageToCenter);
 		request.CropImageToCenter = cropImageToCenter;
 
-		request.Id = id;
 		if (data == null)
 		{
 			data = new ResourcePictureDTO { ResourceId = request.Id, };

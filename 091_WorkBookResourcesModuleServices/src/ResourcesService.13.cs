@@ -68,7 +68,7 @@ namespace WorkBook.Resources.Module.Services
             // Reads the user id first, so that a missing session fails here before any query is
             // built.
             _ = UserSession.UserId;
-           var qry = await GetResourceSqlExpression(request.AccessResourceId);
+            var qry = await GetResourceSqlExpression(request.AccessResourceId);
             qry.WBIn(x => x.Id, request.ResourceIds);        
             qry.Select(x => x.Id);
             var resourceIds = await Db.WBSelectAsync<Resource, int>(qry);

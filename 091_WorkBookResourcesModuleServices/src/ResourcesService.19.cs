@@ -150,8 +150,6 @@ namespace WorkBook.Resources.Module.Services
                     }
                 }
 
-                await Db.DeleteAsync<ResourceTeamMember>(x => x.TeamId != request.TeamId && request.TeamsIds.Contains(x.TeamId));
-
                 // The source teams' member rows are removed before the copies are inserted. The
                 // copies were built in memory from allMembers, which was read before the
                 // transaction.

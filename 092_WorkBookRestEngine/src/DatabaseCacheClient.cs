@@ -10,8 +10,9 @@ namespace WorkBook.RestEngine
     using System.Linq;
 
     /// <summary>
-    /// Two-level cache: writes go to the database table first, then to the in-memory client; reads
-    /// fall back to the table when memory has no value.
+    /// Two-level cache: writes go to the database table first, then to the in-memory client, except
+    /// Add, which writes the table only after the memory Add succeeds; reads fall back to the table
+    /// when memory has no value.
     /// </summary>
     public class DatabaseCacheClient : ICacheClient
     {

@@ -21,8 +21,7 @@ public partial class CountryCounty : INotifyPropertyChanging, INotifyPropertyCha
 	
 	private EntityRef<Ressource> _Ressource;
     public override string ToString() {
-        // CountyName may still be null here. Calling ToString on a null reference throws, whereas
-        // concatenation would not.
+        // CountyName may still be null here; a null name gives an empty string.
         return CountyName ?? String.Empty;
     }
 	public CountryCounty()

@@ -96,7 +96,8 @@ namespace WorkBook.RestEngine.Webhooks
 
         private bool HasNoMoreRetries(int attempts)
         {
-            // Fires once attempts reaches Retries, or on the first attempt when Retries is zero or below.
+            // Fires once attempts reaches Retries, or on the first attempt when Retries is zero or
+            // below.
             return attempts >= Retries;
         }
 

@@ -21,8 +21,6 @@ namespace WorkBook.Server.Services.LinqLogging
 
         private static Mutex mut = new Mutex();
 
-        private string tmptext = "";
-
         private Dictionary<int, string> tmpTexts = new Dictionary<int, string>();
 
         public override void Write(char[] buffer, int index, int count)
@@ -33,45 +31,45 @@ namespace WorkBook.Server.Services.LinqLogging
             mut.WaitOne();
             try
             {
-            int uid = WorkBookMembershipProvider.GetCurrentUser().UserID;
-            string text = new string(buffer, index, count);
-            // Text written with no signed-in user (id 0) or empty text is dropped; the mutex must
-            // be released on this early return too.
-            if ((uid == 0) || (text == null) || (text == string.Empty))
-            {
-                mut.ReleaseMutex();
-                return;
-            }
-            if (!LogDic.ContainsKey(uid))
-            {
-                LogDic.Add(uid, new List<LinqLogItem>());
-            }
-            // Removing index 34 before inserting at index 0 caps the list at 35; the oldest entry
-            // falls off.
-            if (LogDic[uid].Count >= 35)
-            {
-                LogDic[uid].RemoveAt(34);
-            }
-            // Fragments build up in tmptext until a "-- Context:" line closes one logged command;
-            // each user's fragments are kept apart.
-            string tmptext;
-            tmpTexts.TryGetValue(uid, out tmptext);
-            tmptext = tmptext + text;
-            tmpTexts[uid] = tmptext;
-            if (text.Contains("-- Context:"))
-            {
-                if (HttpContext.Current != null)
+                int uid = WorkBookMembershipProvider.GetCurrentUser().UserID;
+                string text = new string(buffer, index, count);
+                // Text written with no signed-in user (id 0) or empty text is dropped; the mutex must
+                // be released on this early return too.
+                if ((uid == 0) || (text == null) || (text == string.Empty))
                 {
-                    tmptext += string.Format("-- Request: {0}", HttpContext.Current.Request.Path);
+                    mut.ReleaseMutex();
+                    return;
                 }
-                LinqLogItem newItem = new LinqLogItem();
-                newItem.Text = tmptext;
-                newItem.TimeStamp = timestamp;
+                if (!LogDic.ContainsKey(uid))
+                {
+                    LogDic.Add(uid, new List<LinqLogItem>());
+                }
+                // Removing index 34 before inserting at index 0 caps the list at 35; the oldest entry
+                // falls off.
+                if (LogDic[uid].Count >= 35)
+                {
+                    LogDic[uid].RemoveAt(34);
+                }
+                // Fragments build up in tmptext until a "-- Context:" line closes one logged command;
+                // each user's fragments are kept apart.
+                string tmptext;
+                tmpTexts.TryGetValue(uid, out tmptext);
+                tmptext = tmptext + text;
+                tmpTexts[uid] = tmptext;
+                if (text.Contains("-- Context:"))
+                {
+                    if (HttpContext.Current != null)
+                    {
+                        tmptext += string.Format("-- Request: {0}", HttpContext.Current.Request.Path);
+                    }
+                    LinqLogItem newItem = new LinqLogItem();
+                    newItem.Text = tmptext;
+                    newItem.TimeStamp = timestamp;
 
-                LogDic[uid].Insert(0, newItem);
+                    LogDic[uid].Insert(0, newItem);
 
-               tmpTexts[uid] = "";
-            }
+                    tmpTexts[uid] = "";
+                }
             }
             catch
             {

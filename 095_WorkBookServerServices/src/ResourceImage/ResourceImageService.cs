@@ -233,7 +233,7 @@ namespace WorkBook.Server.Services.ResourceImage
                 sourceSize = imgToResize.Width;
             }
 
-            // note! using (b = ...) {} will disconnect the bitmap, return image that is cloned instead
+            // note! using (b = ...) {} will disconnect the bitmap, return the new image ResizeImage draws from it
             using (var b = new Bitmap(sourceSize, sourceSize))
             {
                 using (var g = Graphics.FromImage(b))

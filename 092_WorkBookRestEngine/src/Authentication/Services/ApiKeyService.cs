@@ -129,7 +129,8 @@ public class ApiKeyService : WorkBookService
 
         foreach (var key in activeKeys)
         {
-            await DeleteApiKeyCachedSessions([await _apiKeyRepository.InvalidateApiKey(key.Id, UserSession.UserId, "New key generated")]);
+            var invalidatedKey = await _apiKeyRepository.InvalidateApiKey(key.Id, UserSession.UserId, "New key generated");
+            await DeleteApiKeyCachedSessions([invalidatedKey]);
         }
 
         return plainTextApiKey;

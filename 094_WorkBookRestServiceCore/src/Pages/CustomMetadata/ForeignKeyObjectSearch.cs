@@ -23,9 +23,8 @@ public class ForeignKeyObjectSearch
             var type = attrib != null ? attrib.ForeignKeyInformation.Name : prop.Name.Substring(0, prop.Name.Length - 2);
 
             ipr.ForeignObjectReferenceKeyName = prop.Name;
-            // A property without the attribute takes this branch. The target
-            // is then looked up by simple name in T's own assembly, and its key is assumed to be
-            // "Id".
+            // A property without the attribute takes this branch. The target is then looked up by
+            // simple name in T's own assembly, and its key is assumed to be "Id".
             if (attrib == null && prop.Name.EndsWith("Id"))
             {
                 var asmb = T.Assembly;
@@ -42,8 +41,8 @@ public class ForeignKeyObjectSearch
                     ipr.ForeignObjectFullAssemblyName = iType.AssemblyQualifiedName;
                     ipr.ForeignObjectName = iType.Name;
                     ipr.ForeignObjectKeyName = "Id";
-                    ipr.EnumId = attrib != null ? attrib.EnumId : 0;
-                    ipr.Description = attrib != null ? attrib.Description : string.Empty;
+                    ipr.EnumId = 0;
+                    ipr.Description = string.Empty;
                 }
                 catch
                 {
@@ -54,8 +53,8 @@ public class ForeignKeyObjectSearch
             }
             else
             {
-                // Only attribute-marked properties reach here, so
-                // the attribute supplies both the target type and its key name.
+                // Only attribute-marked properties reach here, so the attribute supplies both the
+                // target type and its key name.
                 ipr.ForeignObject = attrib?.ForeignKeyInformation;
                 ipr.ForeignObjectFullAssemblyName = attrib?.ForeignKeyInformation.AssemblyQualifiedName;
                 ipr.ForeignObjectName = attrib?.ForeignKeyInformation.Name;

@@ -205,8 +205,8 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 		}
 		
 		/// <summary>
-		/// AccId is the third part of the composite key, so two accounts for the same company and year
-		/// are told apart by identity.
+		/// AccId is the third part of the composite key, so two accounts for the same company and
+		/// year are told apart by identity.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AccId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int AccId

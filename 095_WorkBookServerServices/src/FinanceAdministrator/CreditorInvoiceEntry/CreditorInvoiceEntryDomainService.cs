@@ -118,7 +118,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
             string bankRegNo = "", bankAccNo = "", swiftNo = "", ibanNo = "";
             decimal? currentFactor = null;
             string payIdentifyingNum = "", payCreditorNum = "";
-            int vendorResult = 0;
 
             db_vict.VouchNo = vend.VouchNo;
             db_vict.InvDate = vend.InvDate;
@@ -173,7 +172,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
             
             if (vend.VendId != db_vict.VendId)
             {
-                result = vendorResult = DataContext.VendInvCheckCreditor(userId, compId, vend.VendId, vend.InvDate, ref vendorId, ref currencyId, 
+                result = DataContext.VendInvCheckCreditor(userId, compId, vend.VendId, vend.InvDate, ref vendorId, ref currencyId, 
                     ref dueDate, ref payMethodId, ref bankRegNo, ref bankAccNo, ref swiftNo, ref ibanNo);
 
                 if (result != 0)

@@ -130,7 +130,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
                 if (Status != 0)
                 {
                     ThrowExceptionFromErrorID(Status);
-                    return;
                 }
             }
         }

@@ -947,7 +947,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
                         value.ArpAccountPxes = this;
                         // The key is copied into the field directly, not through ArpAccId, because
                         // that setter would now throw while the reference holds a value. This
-                        // keeps ArpAccId equal to the linked detail's ArpAccId.
+                        // keeps ArpAccId equal to the linked detail's ArpAccId, or 0 when that is
+                        // null.
                         this._ArpAccId = value.ArpAccId ?? default(int);
                     }
                     else

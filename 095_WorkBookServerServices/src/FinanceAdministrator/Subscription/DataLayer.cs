@@ -907,7 +907,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
         }
         #endregion // _CommissionId
 
-        #region int _ArpAccId
+        #region int? _ArpAccId
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ArpAccId", DbType = "Int")]
         public System.Nullable<int> ArpAccId
         {

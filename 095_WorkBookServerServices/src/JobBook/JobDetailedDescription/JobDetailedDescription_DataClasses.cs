@@ -361,7 +361,7 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription {
 
 		public override string ToString()
 		{
-			return this.CurrencyName ?? "";
+			return this.CurrencyName ?? String.Empty;
 		}
 		
 		public Currency()

@@ -952,9 +952,8 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
                 currentTaskRe.DropCapacityCalc = updateTaskRe.DropCapacityCalc;
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var msg = e.Message;
                 throw;
             }
         }

@@ -149,8 +149,8 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         //    A string that represents the current object.
         public override string ToString()
         {
-            // A new instance has no RessNavn until it is set; it then gives string.Empty.
-            return this.RessNavn != null ? this.RessNavn.ToString() : string.Empty;
+            // A new instance has no RessNavn until it is set; it then gives an empty string.
+            return this.RessNavn ?? String.Empty;
         }      
 	}
 }

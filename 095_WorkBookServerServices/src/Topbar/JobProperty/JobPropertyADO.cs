@@ -305,9 +305,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         #region public methods
 
         /// <summary>
-        /// A department whose AfdName is not set yet gives string.Empty.
+        /// A department whose AfdName is not set yet gives an empty string.
         /// </summary>
-        public override string ToString() { return AfdName != null ? AfdName.ToString() : string.Empty; }
+        public override string ToString() { return AfdName ?? String.Empty; }
 
         #endregion
     }

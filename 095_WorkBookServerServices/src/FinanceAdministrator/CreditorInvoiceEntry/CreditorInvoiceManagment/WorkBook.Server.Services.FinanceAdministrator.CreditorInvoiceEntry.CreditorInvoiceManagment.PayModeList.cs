@@ -163,7 +163,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         public override string ToString()
         {
             // Returns an empty string when MethodDescr has not been set.
-            return (MethodDescr ?? String.Empty).ToString();
+            return MethodDescr ?? String.Empty;
         }
     }
 }
