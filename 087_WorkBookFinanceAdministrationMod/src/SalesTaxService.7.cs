@@ -579,26 +579,19 @@ public class SalesTaxService : WorkBookService
 
         foreach (var line in lines)
         {
-            try
-            {
-                await Db.DeleteAsync<CreditorInvoiceSalesTax>(x => x.VoucherDetailId == line.Id);
-                await ResolveAsync<CreditorInvoiceDetailDTO>(
-                    new CreditorInvoiceDetailPatchInternalRequest
+            await Db.DeleteAsync<CreditorInvoiceSalesTax>(x => x.VoucherDetailId == line.Id);
+            await ResolveAsync<CreditorInvoiceDetailDTO>(
+                new CreditorInvoiceDetailPatchInternalRequest
+                {
+                    Patch = new()
                     {
-                        Patch = new()
-                        {
-                            { nameof(CreditorInvoiceDetailDTO.Id), line.Id.ToString() },
-                            { nameof(CreditorInvoiceDetailDTO.TaxManualEdited), "0" }
-                        },
-                        AllowManualTaxEdit = true,
-                        ForceCalcAmounts = true,
-                        ForceCalcVat = true
-                    });
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+                        { nameof(CreditorInvoiceDetailDTO.Id), line.Id.ToString() },
+                        { nameof(CreditorInvoiceDetailDTO.TaxManualEdited), "0" }
+                    },
+                    AllowManualTaxEdit = true,
+                    ForceCalcAmounts = true,
+                    ForceCalcVat = true
+                });
         }
     }
 

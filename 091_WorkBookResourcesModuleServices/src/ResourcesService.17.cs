@@ -395,7 +395,7 @@ namespace WorkBook.Resources.Module.Services
                 Code = q.ResourceCode,
                 Name = q.ResourceName,
                 CustomerTitle = q.AssociationText,
-                RelationGroupOrder = q.RelationGroupOrder == null ? maxGroupOrder : q.RelationGroupOrder.GetValueOrDefault(),
+                RelationGroupOrder = q.RelationGroupOrder ?? maxGroupOrder,
                 Email = q.Email,
                 PhoneNumber = q.PrimaryPhone,
                 DepartmentId = q.DepartmentId

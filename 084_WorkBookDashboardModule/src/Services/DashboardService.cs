@@ -1184,7 +1184,8 @@ namespace WorkBook.Dashboard.Module.Services
 
             var po = await this.PatchObject<DashboardAccess>(_userSessionProvider, request.Patch);
             await CheckDashboardOwnerOrAdmin(po.Original.DashboardId);
-            await CheckDashboardOwnerOrAdmin(po.Current.DashboardId);
+            if (po.Current.DashboardId != po.Original.DashboardId)
+                await CheckDashboardOwnerOrAdmin(po.Current.DashboardId);
 
             await po.Execute();
             var users = await GetUsersForDashboard(po.Current.DashboardId, po.Current.ReferenceType);

@@ -81,26 +81,24 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 case CreditorInvoiceApproverFilterEnum.WithOpenCreditorInvoicesOnly:
                 {
+                    // This keeps only approver rows whose company and voucher number belong to an
+                    // invoice that is not ready for payment, not fully paid and not deleted.
                     expression.Join<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover, Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == false);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
 
-                    // This keeps only approver rows whose company and voucher number belong to an
-                    // invoice that is not ready for payment, not fully paid and not deleted.
-
                     break;
                 }
                 case CreditorInvoiceApproverFilterEnum.WithReadyForPaymentCreditorInvoicesOnly:
                 {
+                    // The same test as the open filter, except the invoice must be ready for
+                    // payment while still not fully paid. Any other filter value adds no invoice
+                    // condition at all.
                     expression.Join<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval.CreditorInvoiceApprover, Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>((x, via) => x.CompanyId == via.CompanyId && x.VoucherNumber == via.VoucherNumber);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsReadyForPayment == true);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.IsFullyPaid == false);
                     expression.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoice>(x => x.Deleted == false);
-
-                    // The same test as the open filter, except the invoice must be ready for
-                    // payment while still not fully paid. Any other filter value adds no invoice
-                    // condition at all.
 
                     break;
                 }

@@ -30,8 +30,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         {
             // Only the field names of the side that isOffset selects count as a change, so editing
             // the offset fields does not mark the main side as changed.
-            var accountNumberChanged = changes.Any(c => c == (isOffset ? $"{nameof(row.OffsetAccountNumber)}" : $"{nameof(row.AccountNumber)}"));
-            var accountIdChanged = changes.Any(c => c == (isOffset ? $"{nameof(row.OffsetAccountId)}" : $"{nameof(row.AccountId)}"));
+            var accountNumberChanged = changes.Contains(isOffset ? nameof(row.OffsetAccountNumber) : nameof(row.AccountNumber));
+            var accountIdChanged = changes.Contains(isOffset ? nameof(row.OffsetAccountId) : nameof(row.AccountId));
 
             // Work on locals first; the row's id is only written back after a successful number
             // lookup, and number and description are written by the overload at the end.

@@ -69,8 +69,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
 
             FinanceJournal response = (await Db.SelectAsync(sqlExpression)).SingleOrDefault();
 
-            if (response != null)
-                await CheckAccessToFinance(response.CompanyId);
+            await CheckAccessToFinance(response.CompanyId);
 
             return response.Booked;
         }

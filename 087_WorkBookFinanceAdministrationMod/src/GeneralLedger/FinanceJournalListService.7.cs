@@ -78,10 +78,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
             sqlExpression.Where(x => x.JournalNumber == request.JournalNumber);
             sqlExpression.Select(x => new { x.Booked, x.CompanyId });
             var journal = (await Db.SelectAsync<FinanceJournal>(sqlExpression)).SingleOrDefault();
-            if (journal != null)
-            {
-                await CheckAccessToFinance(journal.CompanyId, true);
-            }
+            await CheckAccessToFinance(journal.CompanyId, true);
             return journal.Booked;
         }
     }

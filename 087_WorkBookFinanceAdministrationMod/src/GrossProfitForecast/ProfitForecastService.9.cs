@@ -327,19 +327,18 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             {
                 request.ResourceId = UserSession.UserId;
             }
-            {
-                var response = await Get(new ProfitForecastReviewItemsVisualizationRequest() { Id = request.Id, ResourceId = request.ResourceId });
 
-                if (response == null)// the profitforecast is not a review, it doesn't need completion logic:
-                {
-                    return true;
-                }
-                else
-                {
-                    // The review is complete when every item counted for this employee has been
-                    // reviewed; zero items counts as complete.
-                    return response.TotalItems == response.TotalReviewedItems;
-                }
+            var response = await Get(new ProfitForecastReviewItemsVisualizationRequest() { Id = request.Id, ResourceId = request.ResourceId });
+
+            if (response == null)// the profitforecast is not a review, it doesn't need completion logic:
+            {
+                return true;
+            }
+            else
+            {
+                // The review is complete when every item counted for this employee has been
+                // reviewed; zero items counts as complete.
+                return response.TotalItems == response.TotalReviewedItems;
             }
         }
         #endregion

@@ -73,13 +73,13 @@ public partial class ConfigurationInDbSetter : IConfigurationInDbSetter
 
                 if (definition.DataType == (int)SystemVariableDataType.Date)
                 {
-                    // Parts are joined with zero padding, so 2024-03-05 gives "20240305".
-                    stringValue = val.Year.ToString("D4", CultureInfo.InvariantCulture) + val.Month.ToString("D2", CultureInfo.InvariantCulture) + val.Day.ToString("D2", CultureInfo.InvariantCulture);
+                    // Zero padded, so 2024-03-05 gives "20240305".
+                    stringValue = val.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 }
                 else if (definition.DataType == (int)SystemVariableDataType.Time)
                 {
                     // Zero padded as well: 09:05:07 gives "090507".
-                    stringValue = val.Hour.ToString("D2", CultureInfo.InvariantCulture) + val.Minute.ToString("D2", CultureInfo.InvariantCulture) + val.Second.ToString("D2", CultureInfo.InvariantCulture);
+                    stringValue = val.ToString("HHmmss", CultureInfo.InvariantCulture);
                 }
             }
 

@@ -38,7 +38,8 @@ foreach(var item in result)
 {
     if(item.CurrencyId!=null)
     {
-    item.CurrencyName= ((DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault()==null? string.Empty : DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault().CurrencyName ));
+    var currency = DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault();
+    item.CurrencyName= currency==null? string.Empty : currency.CurrencyName;
     }
     if(item.EmpId!=null)
     {

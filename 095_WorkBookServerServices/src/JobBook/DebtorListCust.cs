@@ -718,7 +718,7 @@ namespace WorkBook.Server.Services.JobBook
 		}
 		public override string ToString()
 		{
-			return RessNavn != null ? RessNavn.ToString() : string.Empty;
+			return RessNavn ?? string.Empty;
 		}
 	}
 	
@@ -906,7 +906,7 @@ namespace WorkBook.Server.Services.JobBook
 		}
 		public override string ToString()
 		{
-			return AfdName != null ? AfdName.ToString() : string.Empty;
+			return AfdName ?? string.Empty;
 		}
 	}
 	

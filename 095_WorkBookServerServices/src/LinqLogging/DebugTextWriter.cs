@@ -33,11 +33,10 @@ namespace WorkBook.Server.Services.LinqLogging
             {
                 int uid = WorkBookMembershipProvider.GetCurrentUser().UserID;
                 string text = new string(buffer, index, count);
-                // Text written with no signed-in user (id 0) or empty text is dropped; the mutex must
-                // be released on this early return too.
+                // Text written with no signed-in user (id 0) or empty text is dropped; the finally
+                // block releases the mutex on this early return too.
                 if ((uid == 0) || (text == null) || (text == string.Empty))
                 {
-                    mut.ReleaseMutex();
                     return;
                 }
                 if (!LogDic.ContainsKey(uid))
@@ -71,14 +70,10 @@ namespace WorkBook.Server.Services.LinqLogging
                     tmpTexts[uid] = "";
                 }
             }
-            catch
+            finally
             {
                 mut.ReleaseMutex();
-                throw;
             }
-
-           
-            mut.ReleaseMutex();
         }
 
          

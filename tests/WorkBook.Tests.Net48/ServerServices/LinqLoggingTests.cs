@@ -1,12 +1,12 @@
 // The LINQ to SQL log writer (095's DebugTextWriter, shared by the data contexts of the application server): a write
 // whose look-up of the current user fails hands the process-wide lock back, so later writes on other threads go on.
 using System;
-using System.IO;
 using System.Security.Principal;
 using System.Threading;
 using System.Web;
 using WorkBook.Server.Services.LinqLogging;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -24,20 +24,11 @@ namespace WorkBook.Tests.Net48.ServerServices
         public void A_write_whose_user_look_up_fails_does_not_block_later_writes()
         {
             var writer = new DebugTextWriter();
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null))
+            InRequest(() =>
             {
-                User = new GenericPrincipal(new UnreadableIdentity(), new[] { "Employee" })
-            };
-            try
-            {
+                HttpContext.Current.User = new GenericPrincipal(new UnreadableIdentity(), new[] { "Employee" });
                 Assert.IsType<InvalidOperationException>(Record.Exception(() => writer.Write("SELECT 1")));
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
+            });
 
             // A later write on another thread (no request there: its text is dropped) gets the lock.
             var later = new Thread(() => writer.Write("SELECT 2")) { IsBackground = true };

@@ -60,7 +60,8 @@ public class SubscriptionCustomerItemTests
         var exec = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("usp_WB_SubscriptionCustomerItem_concentrate"));
         Assert.Contains("@SubscriptionCustomerId", exec.CommandText);
         Assert.Contains("@DaysBeforeExpire", exec.CommandText);
-        Assert.Equal((4, 30), ((int)exec.Values["SubscriptionCustomerId"], (int)exec.Values["DaysBeforeExpire"]));
+        Assert.Equal(4, exec.Values["SubscriptionCustomerId"]);
+        Assert.Equal(30, exec.Values["DaysBeforeExpire"]);
     }
 
     private static ModuleTestHost CustomerHost()

@@ -179,10 +179,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
                 {
                     ThrowExceptionFromErrorID(result);
                 }
-            }
 
-            if (vend.VendId != db_vict.VendId)
-            {
                 db_vict.VendId = (vend.VendId == vendorId) ? vend.VendId : vendorId;
                 db_vict.CurrencyId = (vend.CurrencyId == currencyId) ? vend.CurrencyId : currencyId;
                 db_vict.InvDueDate = (vend.InvDueDate == dueDate) ? vend.InvDueDate : dueDate;

@@ -414,14 +414,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
                     taskList.StartDate = item.StartTime;
                     taskList.EndDate = item.EndTime;
                     taskList.PredecessorIndices = String.IsNullOrEmpty(item.PredecessorIndexString) || item.PredecessorIndexString == "0" ? null : item.PredecessorIndexString;
-                    try
-                    {
-                        DataContext.SubmitChanges();
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    DataContext.SubmitChanges();
                 }
             }
         }

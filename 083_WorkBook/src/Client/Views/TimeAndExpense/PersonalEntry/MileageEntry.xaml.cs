@@ -708,7 +708,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             {
                 // Runs after the column checks and keeps any earlier cancel decision: only rows
                 // with approval status 10 can be edited.
-                e.Cancel = e.Cancel || (((JobMileageList)MileageDataGrid.SelectedItem).ApprovalStatus == 10 ? false : true);
+                e.Cancel = e.Cancel || ((JobMileageList)MileageDataGrid.SelectedItem).ApprovalStatus != 10;
             }
 
             if (e.Column == MileageDataGrid["jobWBA"])

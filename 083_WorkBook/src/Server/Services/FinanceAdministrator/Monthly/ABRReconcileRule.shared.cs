@@ -446,7 +446,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly {
         public override string ToString() {
             // The display text is the rule name alone, so two rules with the same name look alike
             // in lists.
-            return ((this.RuleName ?? string.Empty).ToString());
+            return this.RuleName ?? string.Empty;
         }
     }
 }

@@ -103,8 +103,8 @@ namespace WorkBook.Server.Services.JobBook.Status
         }
         
         /// <summary>
-        /// Required and limited to 200 characters, which ToString relies on to produce a display
-        /// name.
+        /// Required and limited to 200 characters. ToString returns it, or an empty string while
+        /// it is not set.
         /// </summary>
         [RoundtripOriginal()]
         [ConcurrencyCheck()]

@@ -144,18 +144,14 @@ namespace FennoRel.FinanceAdministration.Module.Services.GeneralLedger
 
             await CreateTransactionAsync(async () =>
             {
-                // A journal row is inserted and numbered when AddNewEntry is true, when
-                // UseHeaderTemplate is true, or when neither flag is set.
-                if ((request.UseHeaderTemplate != true && request.AddNewEntry != true) ||
-                    request.AddNewEntry == true || request.UseHeaderTemplate == true)
-                {
-                    // The number is drawn inside the same transaction as the insert, so a failed
-                    // insert does not leave a committed row without its number.
-                    newJournal.JournalNumber =
-                        await new FinanceVoucherStoredProcedures(this).FinNavigationCreateJournalSequenceNumbersAsync(
-                            newJournal.CompanyId);
-                    await Db.InsertAsync(newJournal, selectIdentity: true);
-                }
+                // A journal row is inserted and numbered whichever of AddNewEntry and
+                // UseHeaderTemplate is set, or when neither is. The number is drawn inside the
+                // same transaction as the insert, so a failed insert does not leave a committed
+                // row without its number.
+                newJournal.JournalNumber =
+                    await new FinanceVoucherStoredProcedures(this).FinNavigationCreateJournalSequenceNumbersAsync(
+                        newJournal.CompanyId);
+                await Db.InsertAsync(newJournal, selectIdentity: true);
             });
 
             // The journal is read back by company and number rather than by identity, so the
