@@ -5,7 +5,7 @@ namespace WorkBook.Client.StorageProvider2WCF {
     // Reference.cs and the application server's storage provider service they call: SaveFile, GetDirectoriesFor*Id,
     // GetDirectorie, the directory and file operations), the file and directory data contracts that the service answers
     // (the members of the storage providers' StorageItem / Directory / FileInfo), and the CompletedEventArgs of the
-    // client's event-based operations; in the form of the generated pieces beside them (Reference.2.cs, StorageProvider2WCF.cs).
+    // client's event-based operations; in the form of the generated pieces beside them (Reference.DirectoryRequests.cs, StorageProvider2WCF.cs).
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -5,7 +5,7 @@ namespace WorkBook.Server.Services.PipelineManagement
     using System.ServiceModel.DomainServices.Client;
 
     /// <summary>
-    /// The invoke operations of 'PipelineManagementDomainService' that the service contract (PipelineManagementDomainContext.5.cs)
+    /// The invoke operations of 'PipelineManagementDomainService' that the service contract (PipelineManagementDomainContext.ServiceContract.cs)
     /// declares and no piece of the first commit wraps, written in the generated form of the other pieces for their callers
     /// (the pipeline's contact, interest code, e-mail, job description and lost description tabs, the contact merge and
     /// add-job dialogs, the new pipeline dialog): each sends its parameters by name and returns the operation.
