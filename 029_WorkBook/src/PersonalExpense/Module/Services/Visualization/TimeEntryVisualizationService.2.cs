@@ -677,7 +677,7 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
                 JobDescriptionRequired = x.DescriptionRequired,
                 TaskType = JobLogic.GetTaskType(
             x.HasMilestone.GetValueOrDefault(),
-            x.CustomerType == 1,
+            x.CustomerType == (int)CustomerType.External,
             x.TimeConstrained.GetValueOrDefault(),
             x.MilestoneDate,
             x.StopDate,
