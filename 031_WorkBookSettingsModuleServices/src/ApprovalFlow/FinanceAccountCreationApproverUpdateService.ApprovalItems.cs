@@ -43,13 +43,13 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
 		}
 
 		/// <summary>
-		/// Brings the stored approvers of the type on these items in line with the approvers (.8).
+		/// Brings the stored approvers of the type on these items in line with the approvers (.ApproverTable).
 		/// </summary>
 		private Task updateFinancialPartnerCreationApproverTable(IEnumerable<GenericApprover> approvers, HashSet<int> ids, int approvalType)
 			=> FinanceCreationApprover(approvers, ids, approvalType);
 
 		/// <summary>
-		/// A partner with open approvers of the type is blocked, one with none unblocked (.6).
+		/// A partner with open approvers of the type is blocked, one with none unblocked (.AccountCreation).
 		/// </summary>
 		private Task financialPartnerCreationUpdateApprovalStatus(HashSet<int> ids, int approvalType)
 			=> UpdateAccountCreation(ids, approvalType);
@@ -82,7 +82,7 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
 			=> insertNewFinancialPartnerCreationApprovers(approvers, (int)ApprovalType.FinanceAccountCreation);
 
 		/// <summary>
-		/// An account with open approvers is blocked, one with none unblocked (.5).
+		/// An account with open approvers is blocked, one with none unblocked (.Account).
 		/// </summary>
 		private Task financeAccountCreationUpdateApprovalStatus(HashSet<int> ids)
 			=> Put(ids);

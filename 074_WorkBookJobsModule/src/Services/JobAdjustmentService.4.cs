@@ -54,7 +54,7 @@ public partial class JobAdjustmentService : WorkBookService
 
     /// <summary>
     /// Adds a resource as approver of an adjustment (written: no file holds the route's PUT; the monthly adjustment
-    /// approval, JobAdjustmentService.3, sends it for each manual approver with the approver's priority). As the purchase
+    /// approval, JobAdjustmentService.MonthlyApproval, sends it for each manual approver with the approver's priority). As the purchase
     /// order approver add does, the caller must reach the adjustment's job and a resource that already approves it (a row
     /// not deleted) is refused.
     /// </summary>
@@ -82,7 +82,7 @@ public partial class JobAdjustmentService : WorkBookService
     /// <summary>
     /// Approves an adjustment as administrator, without being one of its approvers (written: the left-out
     /// JobAdjustmentService.2 reads this DTO as a GET of approvers through WBTaskPriceQueries, which no file shows). The
-    /// approval is the JobAdjustmentApprove procedure that the multi approval of adjustments (JobExpenditureService.4)
+    /// approval is the JobAdjustmentApprove procedure that the multi approval of adjustments (JobExpenditureService.MovesAndLogs)
     /// runs, with its refusal of a rejected adjustment and its two notifications.
     /// </summary>
     public async Task<bool> Post(JobTALRATORApproveAdjustmentAdminRequest request)
@@ -127,7 +127,7 @@ public partial class JobAdjustmentService : WorkBookService
     /// <summary>
     /// The open adjustments with their approvers (written: the left-out JobAdjustmentService.5 answers another version of
     /// this DTO, reading its rows by resolving this same request). An adjustment is open while it awaits approval
-    /// (ApprovalStatus AwaitingApproval and not rejected, as the multi approval of JobExpenditureService.4 reads it), on a job
+    /// (ApprovalStatus AwaitingApproval and not rejected, as the multi approval of JobExpenditureService.MovesAndLogs reads it), on a job
     /// the job query gives the user; its total is in the job's company currency. The approvers (rows not deleted) are split
     /// into those that have approved and those still missing; with a resource, only the adjustments that resource has still
     /// to approve.
@@ -176,7 +176,7 @@ public partial class JobAdjustmentService : WorkBookService
 
     /// <summary>
     /// Deletes the dimension values saved on an adjustment line (written: no file of this version holds the route's
-    /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.3 deletes with their lines).
+    /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.MonthlyApproval deletes with their lines).
     /// </summary>
     public async Task Delete(JobAdjustmentLineDimensionRequest request)
     {
@@ -206,7 +206,7 @@ public partial class JobAdjustmentService : WorkBookService
 
     /// <summary>
     /// Approves the job's monthly adjustment (written: no file holds the route's handler; the approval itself is
-    /// JobAdjustmentService.3's ApproveMonthlyTalratorAdjustment, which answers the new adjustment id).
+    /// JobAdjustmentService.MonthlyApproval's ApproveMonthlyTalratorAdjustment, which answers the new adjustment id).
     /// </summary>
     public async Task<int> Post(JobTALRATORAdjustmentApproveRequest request)
     {

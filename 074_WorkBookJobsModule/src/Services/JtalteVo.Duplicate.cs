@@ -22,7 +22,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 namespace WorkBook.Jobs.Module.Services
 {
     /// <summary>
-    /// What the job duplicate (Any(JobDuplicateRequest), JtalteVo.27) prepares and no file of the tree declares, written
+    /// What the job duplicate (Any(JobDuplicateRequest), JtalteVo.DuplicateJob) prepares and no file of the tree declares, written
     /// from that caller and the request's flags: the fields it fills and the copy itself. Each new job (one, or one for
     /// each number of the locked sequence) is created through this service's job create, marked as a copy, with the
     /// prepared dates, status, mandatory dimensions and billable flag; then the other dimension values and, by the

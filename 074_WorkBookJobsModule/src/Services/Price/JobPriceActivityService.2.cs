@@ -586,7 +586,7 @@ internal partial class JobPriceActivityService : WorkBookService
     /// <summary>
     /// Internal put with options, also called from other services (the public put sends its lines here; its
     /// fuller form stands in the left-out JobPriceActivityService.cs, over checks no part holds). As the internal
-    /// put of the left-out JobPriceActivityService.9: a bare line is inserted (unless the request names one), then
+    /// put of the left-out JobPriceActivityService.InternalPut: a bare line is inserted (unless the request names one), then
     /// patched with the request's values, the request's control flags left out.
     /// </summary>
     public async Task<JobPriceActivity> internalJobPriceActivityPut(JobPriceActivityPutRequestParameters request

@@ -103,7 +103,7 @@ namespace WorkBook.Jobs.Module.Services.Price
         }
 
         /// <summary>
-        /// Copies a job plan into an existing price quote. Written (the left-out .4 and .10 hold other versions over request
+        /// Copies a job plan into an existing price quote. Written (the left-out .4 and .InternalRequests hold other versions over request
         /// members 008's DTO lacks): the quote must be editable; the first commit's procedure JobPriceConvertPlan (the one
         /// 095's fetch data service runs with the user, quote, plan and phase text flag) makes the lines; with
         /// ApplyEmployeeDepartment each line of the quote with an employee and no department dimension value takes the
