@@ -29,7 +29,7 @@ namespace WorkBook.Jobs.Module.Services.Expenditure
             // An empty request array returns an empty list at once, before any lookups run.
             if ( requests.IsEmpty() )
                 return new List<PurchaseOrderActivityExpenditureVisualization>();
-            var purchaseOrders = (List<PurchaseOrder>)await ResolveAsync<List<PurchaseOrder>>(requests.Select(x => new PurchaseOrderRequest
+            var purchaseOrders = await ResolveAsync<List<PurchaseOrder>>(requests.Select(x => new PurchaseOrderRequest
             {
                 Id = x.PurchaseOrderId
             }).Distinct().ToArray(), "GET");
@@ -49,7 +49,7 @@ namespace WorkBook.Jobs.Module.Services.Expenditure
             requests = requests.Where(x => linelevel.Any(y => y.Id == x.PurchaseOrderId))
                   .ToArray();
             
-            var pod = (List<PurchaseOrderDetail>)await ResolveAsync<List<PurchaseOrderDetail>>(requests.Select(x => new PurchaseOrderDetailsRequest()
+            var pod = await ResolveAsync<List<PurchaseOrderDetail>>(requests.Select(x => new PurchaseOrderDetailsRequest()
             {
                 PurchaseId = x.PurchaseOrderId,
             }).ToArray(), "GET");
