@@ -2,7 +2,7 @@ using WorkBook.RestEngine;
 
 namespace WorkBook.Core.Module.Services
 {
-    // The existence querier that ActivityService.3.cs's company activity patch checks an expense justification template
+    // The existence querier that ActivityService.CompanyActivityPatches.cs's company activity patch checks an expense justification template
     // with; field and constructor as ActivityService.cs (left out) declares them.
     public partial class ActivityService : WorkBookService
     {

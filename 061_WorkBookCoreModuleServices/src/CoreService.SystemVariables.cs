@@ -13,7 +13,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 namespace WorkBook.Core.Module.Services
 {
     /// <summary>
-    /// What CoreService.cs's system-variable and wbEnum handlers and CoreService.2.cs's material type patch use and no
+    /// What CoreService.cs's system-variable and wbEnum handlers and CoreService.MaterialTypes.cs's material type patch use and no
     /// piece declares: the options service, the wbEnum querier and the material type patcher (built as CompanyService
     /// builds its options service and object patcher), and the handler of several SystemVariableRequest at once, which
     /// Get(SystemVariableRequest) calls with one.

@@ -10,7 +10,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 namespace WorkBook.Core.Module.Services;
 
 /// <summary>
-/// The rate update that Patch(CurrencyRatesPatchRequest) and the rate import (CurrencyService.3.cs, .4.cs) call, and the
+/// The rate update that Patch(CurrencyRatesPatchRequest) and the rate import (CurrencyService.RatesAndTables.cs, CurrencyService.RateImport.cs) call, and the
 /// per-rate dirty marking that Post(InsertJobIsDirtyCurrencyRequest) sends: written from those callers and from
 /// PutInternal beside them (same checks, the same dirty marking and lookup rebuild in the transaction of the write).
 /// </summary>
