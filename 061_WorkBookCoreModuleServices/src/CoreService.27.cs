@@ -76,8 +76,8 @@ public partial class CoreService : WorkBookService
         if (request.ResponsibleId.HasValue)
           await this.DepartmentResponsibleAccessCheck(request.ResponsibleId.Value, request.CompanyId);
         int newId = (int) await this.Db.InsertAsync<Department>(request, true, false, new CancellationToken());
-        Department response = await this.Db.SingleByIdAsync<Department>((object) newId, new CancellationToken());
-        this.SendToChannel((BaseNotification<int>) new DepartmentUpdatedNotification()
+        Department response = await this.Db.SingleByIdAsync<Department>(newId, new CancellationToken());
+        this.SendToChannel(new DepartmentUpdatedNotification()
         {
           Id = response.Id,
           CompanyId = response.CompanyId,
