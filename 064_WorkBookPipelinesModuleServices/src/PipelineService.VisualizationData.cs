@@ -83,7 +83,7 @@ public partial class PipelineService : WorkBookService
     }
 
     /// <summary>
-    /// The price quote figures of each job price (PipelineService.2 converts and sums them per pipeline): its
+    /// The price quote figures of each job price (PipelineService.Visualizations.cs converts and sums them per pipeline): its
     /// activity lines in the record currency, hours and purchases at sale value, the external cost as cost, gross
     /// revenue the sum of hours and purchases before the extras and discounts are spread on them, net the line's net
     /// amount.
