@@ -1,8 +1,0 @@
-using ServiceStack;
-using WorkBook.RestEngine;
-
-namespace WorkBook.Documents.Module.Services;
-
-public partial class DocumentsService : WorkBookService
-{
-}

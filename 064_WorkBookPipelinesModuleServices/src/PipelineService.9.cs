@@ -1,5 +1,0 @@
-namespace WorkBook.Pipelines.Module.Services;
-
-public partial class PipelineService
-{
-}
