@@ -1,6 +1,6 @@
 // The price notes, the rejected approvals, the price estimates to approve and the standard texts of one type (095's
 // PriceCommentDomainService, RejectedApprovalDomainService, Todo PriceEstimateDomainService and StandardPhasesDomainService,
-// written with issue #29 for the client's built contexts of the same names) as the RIA server stand-in describes and runs them.
+// written for the client's built contexts of the same names) as the RIA server stand-in describes and runs them.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

@@ -1,5 +1,5 @@
-// The attribute setup (095's AttributeSetupDomainService on its AttributeSetupDataClassesDataContext, written with
-// issue #29 for the client's built AttributeSetupDomainContext) as the RIA server stand-in describes and runs it.
+// The attribute setup (095's AttributeSetupDomainService on its AttributeSetupDataClassesDataContext, written
+// for the client's built AttributeSetupDomainContext) as the RIA server stand-in describes and runs it.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

@@ -1,4 +1,4 @@
-// The blogs (095's BlogDomainService, which came in with issue #29) as the RIA server stand-in describes them to the
+// The blogs (095's BlogDomainService) as the RIA server stand-in describes them to the
 // client's BlogDomainContext: the entry, blog and comment queries, the inserts of entries and comments, the blog's
 // update (subscribing) and the tag counts are its operations, on the presentation model's entities.
 using System.ServiceModel.DomainServices.Server;

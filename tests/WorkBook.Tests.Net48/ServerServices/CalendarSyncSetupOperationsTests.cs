@@ -1,5 +1,5 @@
-// The calendar sync setup (095's CalendarSyncDomainService on its CalendarSyncDataClassesDataContext, written with issue
-// #29 for the client's built CalendarSyncDomainContext) as the RIA server stand-in runs it: the employees it lists, and
+// The calendar sync setup (095's CalendarSyncDomainService on its CalendarSyncDataClassesDataContext, written
+// for the client's built CalendarSyncDomainContext) as the RIA server stand-in runs it: the employees it lists, and
 // a stored password read back through an invoke (no database is opened).
 using System;
 using System.Data.Linq.Mapping;

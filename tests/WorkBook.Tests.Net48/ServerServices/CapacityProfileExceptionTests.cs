@@ -1,8 +1,8 @@
 // The capacity profile exceptions and flex time surcharges (095's CapacityProfileDomainService, with the operations of
-// the client's built CapacityProfileDomainContext written for issue #29) as the RIA server stand-in describes and runs
+// the client's built CapacityProfileDomainContext) as the RIA server stand-in describes and runs
 // them: an exception and an employee's surcharges read through the LINQ to SQL context, the flex list through its
-// function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection
-// (issue #57); the flex days keep the resource of each row of the flex list procedure (issue #87).
+// function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection;
+// the flex days keep the resource of each row of the flex list procedure.
 using System;
 using System.Collections.Generic;
 using System.Data;

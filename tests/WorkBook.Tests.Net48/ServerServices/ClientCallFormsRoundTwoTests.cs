@@ -1,6 +1,6 @@
 // The operations that the client's proxies call with other parameters or load as other entity types than 095 had:
 // the SQL that LINQ to SQL makes of the rewritten queries on a named database; the Gantt's fill and a task's resource
-// dialog run on a recording connection (issue #58), and a day edited in a task's day grid (issue #62).
+// dialog run on a recording connection, and a day edited in a task's day grid.
 using System;
 using System.Collections.Generic;
 using System.Data;

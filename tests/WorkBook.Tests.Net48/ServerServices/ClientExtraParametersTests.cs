@@ -1,6 +1,6 @@
 // Operations of 095 whose proxies send a parameter the server did not take: each is taken from the RIA server stand-in's
 // description, invoked with the arguments bound by the proxy's parameter names, and its procedure call read on a
-// recording connection; with them, the general ledger's new journal copied from its type's template (issue #56).
+// recording connection; with them, the general ledger's new journal copied from its type's template.
 using System;
 using System.Collections.Generic;
 using System.Data;

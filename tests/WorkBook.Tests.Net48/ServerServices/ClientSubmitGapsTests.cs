@@ -1,4 +1,4 @@
-// The submits that the client's built contexts make and 095 had no method for (issue #29), run as the RIA server stand-in
+// The submits that the client's built contexts make and 095 had no method for, run as the RIA server stand-in
 // runs a submit: the change set goes through the service's update/delete methods, and what LINQ to SQL would write is read
 // from the data context's pending changes in place of saving them (no database is opened).
 using System;

@@ -1,4 +1,4 @@
-// The company creation (095's CompanyCreationDomainService, written with issue #29 for the client's built
+// The company creation (095's CompanyCreationDomainService, written for the client's built
 // CompanyCreationDomainContext) as the RIA server stand-in describes and runs it: the countries and currency tables read
 // through its LINQ to SQL context, the company's creation answering its resource and company ids.
 using System;

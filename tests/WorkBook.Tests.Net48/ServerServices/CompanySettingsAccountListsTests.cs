@@ -1,5 +1,5 @@
 // The company settings' account lists and holiday calendars (095's CompanySettingsDomainService, with the operations of
-// the client's built CompanySettingsDomainContext written for issue #29) as the RIA server stand-in runs them: the
+// the client's built CompanySettingsDomainContext) as the RIA server stand-in runs them: the
 // creditors of every company for the employee mapping and the holiday calendars, read through the LINQ to SQL context.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,4 +1,4 @@
-// The contact pages' lists (095's ContactRessourceDomainService, whose missing operations came in with issue #29) as
+// The contact pages' lists (095's ContactRessourceDomainService) as
 // the RIA server stand-in describes and runs them: moving a contact is an invoke of its procedure, the interest search
 // a query of contacts, and the languages offered are dbo.Lang's with their translated flag, by name.
 using System;

@@ -1,5 +1,5 @@
 // The conversation center (095's ConversationCenterDomainService and ConversationCenterForTasksDomainService, written
-// with issue #29 for the client's built ConversationCenterDomainContext and ConversationCenterForTasksDomainContext) as
+// for the client's built ConversationCenterDomainContext and ConversationCenterForTasksDomainContext) as
 // the RIA server stand-in describes them, with the SQL that LINQ to SQL makes of their queries.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,6 +1,6 @@
-// The follow-up lists and actions that 095's ConversationFollowupDomainService gained with issue #29 for the client's
+// The follow-up lists and actions that 095's ConversationFollowupDomainService gained for the client's
 // built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
-// makes of their queries; two of its view rows edited in their grids go with a submit and write nothing (issue #62);
+// makes of their queries; two of its view rows edited in their grids go with a submit and write nothing;
 // a collected data row is saved on its job only among the user's own jobs.
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
 // The creditor invoice operations (CreditorInvoiceManagment's CreditorInvoiceEntryDomainService) and the invoice type and
-// currency lists (JobInvoiceDomainService) that 095 gained with issue #29 for the client's screens that call them, as the
+// currency lists (JobInvoiceDomainService) that 095 gained for the client's screens that call them, as the
 // RIA server stand-in describes them, with the procedures LINQ to SQL calls for them.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,7 +1,7 @@
 // The creditor and debtor setup (095's CreditorSetupDomainService, with the operations of the client's built
-// CreditorSetupDomainContext written for issue #29) as the RIA server stand-in describes and runs it: a debtor's
+// CreditorSetupDomainContext) as the RIA server stand-in describes and runs it: a debtor's
 // customers through dbo.CustDebtor, the invoice management's jobs ready for invoicing with only the filters given, and
-// the payment lines through their function; on a recording connection (issue #56), a new creditor's and debtor's address
+// the payment lines through their function; on a recording connection, a new creditor's and debtor's address
 // and registration, the payment proposal's deleted lines and the creditor voucher page's vouchers.
 using System;
 using System.Collections.Generic;

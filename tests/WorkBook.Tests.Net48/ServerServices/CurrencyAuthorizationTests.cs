@@ -1,4 +1,4 @@
-// The price's currencies (095's CurrencyDomainService, which came in with issue #29) run as the RIA server stand-in runs
+// The price's currencies (095's CurrencyDomainService) run as the RIA server stand-in runs
 // a query operation: the company's currency list is for signed-in users only, so an anonymous caller is refused before
 // the database is read. The price's currency rate, which carries no [Invoke], is served as the invoke operation that the
 // client's CurrencyDomainContext calls, and is refused the same way.

@@ -1,5 +1,5 @@
-// The data logging setup (095's DataLoggingDomainService on its DataLoggingDataClassesDataContext, written with issue
-// #29 for the client's built DataLoggingDomainContext) as the RIA server stand-in describes and runs it.
+// The data logging setup (095's DataLoggingDomainService on its DataLoggingDataClassesDataContext, written
+// for the client's built DataLoggingDomainContext) as the RIA server stand-in describes and runs it.
 using System;
 using System.Data.Common;
 using System.Linq;

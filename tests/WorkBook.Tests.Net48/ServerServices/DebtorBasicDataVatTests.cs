@@ -1,5 +1,5 @@
 // The debtor basic data's VAT and tax codes (095's BasicDataDomainService, with the operations of the client's built
-// BasicDataDomainContext written for issue #29) as the RIA server stand-in describes and runs them: a company's debtor
+// BasicDataDomainContext) as the RIA server stand-in describes and runs them: a company's debtor
 // VAT codes and tax codes and a customer's debtors read through the LINQ to SQL context.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,4 +1,4 @@
-// The debtor reminders (095's DebtorReminderManagementDomainService, which came in with issue #29) run as the RIA
+// The debtor reminders (095's DebtorReminderManagementDomainService) run as the RIA
 // server stand-in runs a submit: an edited reminder operation (its mail address) is taken by the service's update and
 // the submit succeeds (the store is not reached: the test's service saves nothing).
 using System;

@@ -1,4 +1,4 @@
-// The development pages' data (095's DevelopmentDomainService, which came in with issue #29) run as the RIA server
+// The development pages' data (095's DevelopmentDomainService) run as the RIA server
 // stand-in runs a submit: an inserted grid test row takes the server's description, amount and author, not the
 // client's (the store is not reached: the test's service saves nothing).
 using System;

@@ -1,5 +1,5 @@
 // The dimension settings and values (095's Dimensions DimensionsDomainService and ConversationCenter
-// ActiveJobMissingDimensionDomainService) and the server's update status (ServerVersionService) that issue #29 added for
+// ActiveJobMissingDimensionDomainService) and the server's update status (ServerVersionService) added for
 // the client's built contexts, as the RIA server stand-in describes them, with the SQL of the queries.
 using System;
 using System.Data.Linq.Mapping;

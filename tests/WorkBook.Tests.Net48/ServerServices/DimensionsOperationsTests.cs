@@ -1,4 +1,4 @@
-// The job's dimensions (095's DimensionsDomainService, which came in with issue #29) as the RIA server stand-in
+// The job's dimensions (095's DimensionsDomainService) as the RIA server stand-in
 // describes it: the customer groups and segments are queries on the entities its status context maps (the job
 // property ones), the status change an invoke, the job an update.
 using System.ServiceModel.DomainServices.Server;

@@ -1,4 +1,4 @@
-// The document templates (095's DocumentCreationDomainService, which came in with issue #29) run as the RIA server
+// The document templates (095's DocumentCreationDomainService) run as the RIA server
 // stand-in runs a query operation: the filtered template list needs a job, resource or pipeline id above zero; with
 // none of them set the query is refused before anything is read (no database is opened).
 using System;

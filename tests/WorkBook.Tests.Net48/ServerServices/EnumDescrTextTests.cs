@@ -1,5 +1,5 @@
-// The list texts that the session set-up hands the client (ProfileSettingDomainService.GetEnumDescrs, which came in with
-// issue #29): how one list value reads in the client's drop-downs.
+// The list texts that the session set-up hands the client (ProfileSettingDomainService.GetEnumDescrs):
+// how one list value reads in the client's drop-downs.
 using WorkBook.Server.Services.Authentication;
 using Xunit;
 

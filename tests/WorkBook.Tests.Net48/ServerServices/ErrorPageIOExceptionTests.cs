@@ -1,4 +1,4 @@
-// The error test page's I/O error (095's ErrorDomainService.IOException, which came in with issue #29) run as the RIA
+// The error test page's I/O error (095's ErrorDomainService.IOException) run as the RIA
 // server stand-in runs an invoke: the call fails with an IOException (no database is opened).
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
-// The export and import definitions (095's ExportDomainService, ImportDomainService and ChangeLogExportDomainService,
-// which came in with issue #29) as the RIA server stand-in describes them: the definitions are their queries, a change
+// The export and import definitions (095's ExportDomainService, ImportDomainService and ChangeLogExportDomainService)
+// as the RIA server stand-in describes them: the definitions are their queries, a change
 // log export definition is inserted; the file work itself stays out.
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.ImportExport;

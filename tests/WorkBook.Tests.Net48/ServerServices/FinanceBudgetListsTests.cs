@@ -1,7 +1,7 @@
 // The finance budget's lists (095's FinanceBudgetDomainService, with the operations of the client's built
-// FinanceBudgetDomainContext written for issue #29) as the RIA server stand-in runs them: each list through its
+// FinanceBudgetDomainContext) as the RIA server stand-in runs them: each list through its
 // function with the client's parameters; the budget setup's added and deleted accounts and duplicated budget on a
-// recording connection (issue #59).
+// recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

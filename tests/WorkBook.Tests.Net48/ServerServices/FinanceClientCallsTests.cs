@@ -1,4 +1,4 @@
-// The finance screens' calls that 095 now answers as the client's domain contexts send and read them (issue #56): each
+// The finance screens' calls that 095 now answers as the client's domain contexts send and read them: each
 // operation is taken from the RIA server stand-in's description and run with the arguments bound by the proxy's
 // parameter names, on a recording connection (the procedure calls and SQL LINQ to SQL sends, and what it reads back).
 using System;

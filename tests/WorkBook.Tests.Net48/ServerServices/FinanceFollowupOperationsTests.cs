@@ -1,8 +1,8 @@
 // The finance follow-up (095's FinAccountCreationApprovalDomainService, with the operations of the client's built
-// FinAccountCreationApprovalDomainContext written for issue #29) as the RIA server stand-in describes and runs it: the
+// FinAccountCreationApprovalDomainContext) as the RIA server stand-in describes and runs it: the
 // unsettled requisitions through their function; mileage, subsistence allowance and requisition status procedures are
-// its invokes; the change log, the rejected material entries (issue #56) and a receipt set on a personal expense entry
-// (issue #62) on a recording connection.
+// its invokes; the change log, the rejected material entries and a receipt set on a personal expense entry
+// on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,5 @@
 // The finance maintenance lists (095's FollowUpActiveJob, AdminEditApprovedDomainService and EliminationDomainService,
-// with the operations of the client's built contexts written for issue #29) as the RIA server stand-in runs them: the
+// with the operations of the client's built contexts) as the RIA server stand-in runs them: the
 // user's expired active jobs and an employee's activities through their functions, the elimination clean-up as an
 // invoke; the creditor invoice's approver priorities saved from its sub-grid on a recording connection.
 using System;

@@ -1,5 +1,5 @@
 // The domain services that answer the client's account chart (FinanceAdministrator), currency revaluation, quick
-// search, quick time registration, voucher number and resource ticket domain contexts (095, issue #29), as the RIA
+// search, quick time registration, voucher number and resource ticket domain contexts (095), as the RIA
 // server stand-in describes and runs them, with their LINQ to SQL contexts on a named database (the SQL read as
 // LINQ to SQL generates it).
 using System;

@@ -1,6 +1,6 @@
 // The finance year end, the monthly checklist's companies and the debtor reminders' operations and texts (095's
 // FinanceEndDomainService, MonthlyChecklistDomainService and DebtorReminderManagementDomainService, with the operations
-// of the client's built contexts written for issue #29) as the RIA server stand-in runs their queries.
+// of the client's built contexts) as the RIA server stand-in runs their queries.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

@@ -1,4 +1,4 @@
-// The follow-up lists of an employee that 095's FollowUpDomainService gained with issue #29 for the client's
+// The follow-up lists of an employee that 095's FollowUpDomainService gained for the client's
 // FollowUpDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL makes of their queries
 // and the procedures it calls for the others.
 using System;

@@ -1,7 +1,7 @@
 // The general approval setup's pick lists (095's GeneralApprovalDomainService, with the operations of the client's
-// built GeneralApprovalDomainContext written for issue #29) as the RIA server stand-in runs them: the active employees
+// built GeneralApprovalDomainContext) as the RIA server stand-in runs them: the active employees
 // with initials and the dimension roles, read through the LINQ to SQL context; the company's approval roles of a type on a
-// recording connection (issue #57).
+// recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

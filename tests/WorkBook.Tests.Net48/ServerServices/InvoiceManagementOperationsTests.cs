@@ -1,4 +1,4 @@
-// The invoice management (095's InvoiceManagementDomainService, which came in with issue #29) as the RIA server stand-in
+// The invoice management (095's InvoiceManagementDomainService) as the RIA server stand-in
 // describes it to the client's InvoiceManagementDomainContext: the list load and watermark change are its invokes, the
 // watermarks a query on the moved RepWatermark entity, and the invoice item its update.
 using System.ServiceModel.DomainServices.Server;

@@ -1,5 +1,5 @@
 // The invoice management's sidebars, e-mail list and electronic invoices (095's InvoiceManagementDomainService, with
-// the operations of the client's built InvoiceManagementDomainContext written for issue #29) as the RIA server
+// the operations of the client's built InvoiceManagementDomainContext) as the RIA server
 // stand-in describes and runs them: the project managers are those of the jobs ready for invoicing, the e-mail list
 // is the user's scope.
 using System;

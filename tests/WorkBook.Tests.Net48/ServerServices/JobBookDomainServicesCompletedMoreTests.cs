@@ -1,7 +1,7 @@
-// More operations written with issue #29 into the job book's built domain services for the client's contexts (095's
+// More operations written into the job book's built domain services for the client's contexts (095's
 // JobInvoice, JobPurchaseOrder, FetchData, JobDetailedDescription, JobPrice and scheduling data copy second pieces) as
 // the RIA server stand-in describes and runs them, their LINQ to SQL contexts on a named database; on a recording
-// connection (issue #58), the price header's phase display option, the receiving debtor's label and the copied tasks.
+// connection, the price header's phase display option, the receiving debtor's label and the copied tasks.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// The operations written with issue #29 into the job book's built domain services that the client's contexts call and
+// The operations written into the job book's built domain services that the client's contexts call and
 // the services lacked (095's JobSchedulingDomainService, JobListDomainService and JobBookDomainService second
 // pieces) as the RIA server stand-in describes and runs them, their LINQ to SQL contexts on a named database.
 using System;

@@ -1,4 +1,4 @@
-// The job book's domain services written with issue #29 for the client's built contexts that had none (095's
+// The job book's domain services written for the client's built contexts that had none (095's
 // JobExpenditureMaterial, Phase, JobInvoiceNew, GanttChart, SchedulingMoveTasks and JobMenu services) as the RIA
 // server stand-in describes and runs them, their LINQ to SQL contexts on a named database.
 using System;

@@ -1,4 +1,4 @@
-// The job book service (095's JobBookDomainService, which came in with issue #29 on the written JobBook context) as the
+// The job book service (095's JobBookDomainService, on the written JobBook context) as the
 // RIA server stand-in describes it to the client's JobBookDomainContext: the debtor lists, the job create and copy,
 // the retainers and the dashboard's job list; LINQ to SQL maps the written context (its tables, functions and the job's
 // budget time rows).

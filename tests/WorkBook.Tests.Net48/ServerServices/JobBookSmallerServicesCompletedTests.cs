@@ -1,4 +1,4 @@
-// The operations written with issue #29 into the job book's smaller built services that the client's contexts call
+// The operations written into the job book's smaller built services that the client's contexts call
 // (095's job team, task widgets, price debtor list, scheduling, status, dimensions, language, price activity, hour and job expenditure
 // services) as the RIA server stand-in describes and runs them.
 using System;

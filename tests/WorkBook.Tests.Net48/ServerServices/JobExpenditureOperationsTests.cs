@@ -1,8 +1,8 @@
-// The job's expenditures (095's JobExpenditureDomainService of the JobExpenditure folder, written with issue #29 for the
+// The job's expenditures (095's JobExpenditureDomainService of the JobExpenditure folder, written for the
 // client's built JobExpenditureDomainContext on the folder's data context) as the RIA server stand-in describes and
 // runs it: the expense lists are the procedures' results, the currencies a table query, the valuation and the
-// voucher move invokes; the postings, account sums and billable hours read on a recording connection (issue #58); the
-// edit grid's billable box saved to the time entry (issue #62).
+// voucher move invokes; the postings, account sums and billable hours read on a recording connection; the
+// edit grid's billable box saved to the time entry.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// The job and project filter (095's JobFilterDomainService, which came in with issue #29) run as the RIA server
+// The job and project filter (095's JobFilterDomainService) run as the RIA server
 // stand-in runs a query operation: its tree is only for signed-in employees, so a signed-in user without the Employee
 // role is refused before the tree reads anything (no database is opened).
 using System;

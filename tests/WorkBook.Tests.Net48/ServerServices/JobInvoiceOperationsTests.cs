@@ -1,4 +1,4 @@
-// The job invoice service (095's JobInvoiceDomainService, which came in with issue #29 on the written JobBook
+// The job invoice service (095's JobInvoiceDomainService, on the written JobBook
 // JobBookDataClassesDataContext) as the RIA server stand-in describes it to the client's JobInvoiceDomainContext: the
 // invoices and debtors, the invoice create and approval, and the customer's debtor insert.
 using System.ServiceModel.DomainServices.Server;

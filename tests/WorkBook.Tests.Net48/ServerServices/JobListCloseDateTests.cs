@@ -1,4 +1,4 @@
-// The job list (095's JobListDomainService, which came in with issue #29) run as the RIA server stand-in runs a submit:
+// The job list (095's JobListDomainService) run as the RIA server stand-in runs a submit:
 // a job that is not yet closed and whose start is after its closing date gets the start as its closing date (the
 // store is not reached: the test's service saves nothing).
 using System;

@@ -1,4 +1,4 @@
-// Price list entities of other designer states that came in with issue #29 once the other end gained its link (the
+// Price list entities of other designer states that came in once the other end gained its link (the
 // client's associations): the job list's Pricelist (Job_Pricelist) and the price list setup's presentation layers
 // (Pricelist_PricelistPresentationLayer), and the subscription customer's Cust (SubsCust_Cust). LINQ to SQL maps the
 // two ends of each as one pair.

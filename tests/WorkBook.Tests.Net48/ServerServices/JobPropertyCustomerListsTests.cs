@@ -1,5 +1,5 @@
-// The job property page's customer lists (095's JobPropertyDomainService, whose missing operations came in with
-// issue #29) as the RIA server stand-in describes and runs them: adding a team to the job's team is an invoke, and
+// The job property page's customer lists (095's JobPropertyDomainService)
+// as the RIA server stand-in describes and runs them: adding a team to the job's team is an invoke, and
 // the pipelines offered are those of the job's customer (the resource of the job's project).
 using System;
 using System.Data.Linq.Mapping;

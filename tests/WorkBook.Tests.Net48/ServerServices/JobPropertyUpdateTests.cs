@@ -1,4 +1,4 @@
-// The job's properties (095's JobPropertyDomainService, which came in with issue #29) run as the RIA server stand-in runs
+// The job's properties (095's JobPropertyDomainService) run as the RIA server stand-in runs
 // a submit: a job whose completion is set outside 0 to 100 is refused with the service's WorkBookError before the job is
 // attached (no database is opened).
 using System;

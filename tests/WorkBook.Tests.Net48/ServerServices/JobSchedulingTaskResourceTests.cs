@@ -1,4 +1,4 @@
-// The job plan's scheduling (095's JobSchedulingDomainService, which came in with issue #29) runs as the RIA server
+// The job plan's scheduling (095's JobSchedulingDomainService) runs as the RIA server
 // stand-in runs a query operation: a task that is not saved yet (task id 0) has no resources, so the query answers an
 // empty set without reading the database.
 using System;

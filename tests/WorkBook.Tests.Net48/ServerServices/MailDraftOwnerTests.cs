@@ -1,4 +1,4 @@
-// The mail sidebar (095's MailSidebarDomainService, which came in with issue #29) run as the RIA server stand-in runs a
+// The mail sidebar (095's MailSidebarDomainService) run as the RIA server stand-in runs a
 // submit: a mail draft is its author's own, so inserting a draft of another user is refused before anything is written
 // (no database is opened).
 using System;

@@ -1,4 +1,4 @@
-// The mail import's conversions (095's MailImportDomainService, whose missing operations came in with issue #29) as
+// The mail import's conversions (095's MailImportDomainService) as
 // the RIA server stand-in describes and runs them: the convert-to-task invoke takes the client's eighteen arguments,
 // the mail count is an invoke, and a job's tasks for the comment dialog are read through the job's plans.
 using System;

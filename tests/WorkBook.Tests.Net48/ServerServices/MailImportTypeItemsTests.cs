@@ -1,4 +1,4 @@
-// The mail import (095's MailImportDomainService, which came in with issue #29) run as the RIA server stand-in runs a
+// The mail import (095's MailImportDomainService) run as the RIA server stand-in runs a
 // query: the archive targets are listed for jobs (1), resources (2) and pipelines (3) only; another type lists none,
 // without reading the database.
 using System;

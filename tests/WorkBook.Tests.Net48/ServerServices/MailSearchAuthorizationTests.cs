@@ -1,4 +1,4 @@
-// The mail search (095's MailSearchDomainService, which came in with issue #29) run as the RIA server stand-in runs a
+// The mail search (095's MailSearchDomainService) run as the RIA server stand-in runs a
 // query operation: only a signed-in employee may search the archived mails. A caller who is not signed in, and a
 // signed-in user without the Employee role, are refused before the search reads anything (no database is opened).
 using System;

@@ -1,4 +1,4 @@
-// The mail sidebar (095's MailSidebarDomainService, whose missing operations came in with issue #29, and the
+// The mail sidebar (095's MailSidebarDomainService, and the
 // MailSiderbarDomainService address of the client's attachment uploader) as the RIA server stand-in describes and
 // runs it: the uploader's address serves the drafts with their inserts, and the address suggestions are the active
 // resources that have a mail address.

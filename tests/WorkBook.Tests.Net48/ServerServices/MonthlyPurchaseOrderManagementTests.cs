@@ -1,5 +1,5 @@
 // The monthly purchase order management (095's FinanceAdministrator.Monthly.PurchaseOrderManagementDomainService,
-// written with issue #29 for the client's built Monthly PurchaseOrderManagementDomainContext) as the RIA server
+// written for the client's built Monthly PurchaseOrderManagementDomainContext) as the RIA server
 // stand-in describes and runs it: a company's job requests filtered by status and supplier, the status and accrual
 // voucher procedures as its invokes.
 using System;

@@ -1,4 +1,4 @@
-// The user's own settings (095's MySettingDomainService, which came in with issue #29) run as the RIA server stand-in
+// The user's own settings (095's MySettingDomainService) run as the RIA server stand-in
 // runs a submit: a change to a resource row that is not the signed-in user's is refused before anything is written
 // (no database is opened).
 using System;

@@ -1,6 +1,6 @@
 // The new job dialog's lists of 095's JobBookDomainService (the customers the user may create a job for and the job
-// statuses a new job may take, issue #29) as the RIA server stand-in describes them, with the SQL that LINQ to SQL
-// makes of their queries; the job copy dialog's reserved job numbers released on a recording connection (issue #62).
+// statuses a new job may take) as the RIA server stand-in describes them, with the SQL that LINQ to SQL
+// makes of their queries; the job copy dialog's reserved job numbers released on a recording connection.
 using System;
 using System.Data;
 using System.Linq;

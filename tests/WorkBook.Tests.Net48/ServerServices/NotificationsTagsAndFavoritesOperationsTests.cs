@@ -1,5 +1,5 @@
 // The session notifications, tags, quick menu and saved views (095's SessionNotificationService, TagDomainService,
-// FavoriteDomainService and FavoriteViewDomainService, written with issue #29 for the client's built contexts of the
+// FavoriteDomainService and FavoriteViewDomainService, written for the client's built contexts of the
 // same names) as the RIA server stand-in describes them, with the SQL that LINQ to SQL makes of their queries.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,7 +1,7 @@
-// The client's calls outside the finance, set-up and job book areas that 095 answered in another form or not at all
-// (issue #59): each operation is taken from the RIA server stand-in's description and run with the arguments bound by
+// The client's calls outside the finance, set-up and job book areas that 095 answered in another form or not at all:
+// each operation is taken from the RIA server stand-in's description and run with the arguments bound by
 // the proxy's parameter names, on a recording connection: the SQL and procedure calls it sends and the rows it reads;
-// the progress status setup's submit (issue #62).
+// the progress status setup's submit.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// The personal calendar's submit methods (095's PersonalCalendarDomainService, written with issue #29 for the client's
+// The personal calendar's submit methods (095's PersonalCalendarDomainService, written for the client's
 // built PersonalCalendarDomainContext, whose calendar submits its rows): the day-total rows that the calendar adds and
 // sums itself are not stored, while a booking's removal goes to the database (here a named one that cannot be
 // reached, so the removal fails there).

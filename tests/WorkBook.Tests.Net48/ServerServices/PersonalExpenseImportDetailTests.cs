@@ -1,5 +1,5 @@
 // The personal expense import (095's PersonalExpenseEntryImportDomainService, with the operations of the client's built
-// PersonalExpenseEntryImportDomainContext written for issue #29) as the RIA server stand-in describes and runs it: the
+// PersonalExpenseEntryImportDomainContext) as the RIA server stand-in describes and runs it: the
 // mapped creditor accounts are those employees are mapped to; parking, transfer, rejection and rescan of import
 // details are its invokes.
 using System;

@@ -1,5 +1,5 @@
 // The personal expense types' setup (095's EntryConfigurationDomainService, with the operations of the client's built
-// EntryConfigurationDomainContext written for issue #29) as the RIA server stand-in describes and runs it: a type's
+// EntryConfigurationDomainContext) as the RIA server stand-in describes and runs it: a type's
 // company rows and the activities in the user's language read through its LINQ to SQL context; a type is added and
 // removed by its procedures.
 using System;

@@ -1,6 +1,6 @@
 // The pipeline filter's resource list and start time and the activity follow-up's pipelines and updated-date filter
-// (095's PipelineManagementFilterDomainService and ActivityFollowUpDomainService, answering the client's contexts with
-// issue #29) as the RIA server stand-in describes them, with the SQL of their reads (no database is opened).
+// (095's PipelineManagementFilterDomainService and ActivityFollowUpDomainService, answering the client's contexts)
+// as the RIA server stand-in describes them, with the SQL of their reads (no database is opened).
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

@@ -1,4 +1,4 @@
-// The pipeline log (095's PipelineLogDomainService, which came in with issue #29) run as the RIA server stand-in runs a
+// The pipeline log (095's PipelineLogDomainService) run as the RIA server stand-in runs a
 // query operation: its operations are for employees only, so a signed-in caller without the Employee role is refused
 // before the database is reached.
 using System;

@@ -1,4 +1,4 @@
-// The pipeline log (095's PipelineLogDomainService with its PipelineLogDataClassesDataContext, which came in with issue #29
+// The pipeline log (095's PipelineLogDomainService with its PipelineLogDataClassesDataContext, which came in
 // once their entities were written) as the RIA server stand-in describes it to the client's PipelineLogDomainContext.
 using System;
 using System.Data.Linq.Mapping;

@@ -1,4 +1,4 @@
-// The pipeline filter lists (095's PipelineManagementFilterDomainService, which came in with issue #29) run as the RIA
+// The pipeline filter lists (095's PipelineManagementFilterDomainService) run as the RIA
 // server stand-in runs a query operation: the overview's filter parameters are held by the client, so a signed-in
 // employee's query for them answers an empty set without reading the database.
 using System;

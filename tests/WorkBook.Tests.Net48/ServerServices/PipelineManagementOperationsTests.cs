@@ -1,5 +1,5 @@
 // The pipeline management (095's PipelineManagementDomainService on the designer's PipelineManagementDataClassesDataContext,
-// which came in with issue #29 for the client's PipelineManagementDomainContext) as the RIA server stand-in describes it,
+// which came in for the client's PipelineManagementDomainContext) as the RIA server stand-in describes it,
 // and the SQL that LINQ to SQL makes of its overview filter and an activity's attribute values (no database is opened).
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// The portal's job book (095's portal JobBookDomainService, whose missing operations came in with issue #29) as the
+// The portal's job book (095's portal JobBookDomainService) as the
 // RIA server stand-in describes and runs it: a status change takes the client's new close date, and the new-job
 // dialog's job types are the active ones by name.
 using System;

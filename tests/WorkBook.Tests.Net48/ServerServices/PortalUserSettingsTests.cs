@@ -1,6 +1,6 @@
 // The portal setup's user settings and contacts (095's Setup.Portal PortalDomainService, with the operations of the
-// client's built PortalDomainContext written for issue #29) as the RIA server stand-in describes and runs them; a
-// password reset is refused for a login that is no active portal user (issue #87).
+// client's built PortalDomainContext) as the RIA server stand-in describes and runs them; a
+// password reset is refused for a login that is no active portal user.
 using System;
 using System.Collections.Generic;
 using System.Data;

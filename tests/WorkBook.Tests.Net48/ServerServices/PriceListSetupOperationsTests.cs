@@ -1,5 +1,5 @@
-// The price list setup (095's PriceListDomainService, with the operations of the client's built PriceListDomainContext
-// written for issue #29) as the RIA server stand-in describes and runs it: the customer sidebar and the used priorities
+// The price list setup (095's PriceListDomainService, with the operations of the client's built PriceListDomainContext)
+// as the RIA server stand-in describes and runs it: the customer sidebar and the used priorities
 // read through its LINQ to SQL context, the price test's functions and the invoice titles' operations offered.
 using System;
 using System.Data.Linq.Mapping;

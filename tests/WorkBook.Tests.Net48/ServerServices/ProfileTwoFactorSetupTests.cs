@@ -1,5 +1,5 @@
-// The two-factor setup of the profile settings (095's ProfileSettingDomainService, whose missing operations came in
-// with issue #29) run as the RIA server stand-in runs an invoke: a code that the authenticator did not make from the
+// The two-factor setup of the profile settings (095's ProfileSettingDomainService)
+// run as the RIA server stand-in runs an invoke: a code that the authenticator did not make from the
 // key is refused, and the key is not stored (no database is opened).
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// The general ledger project posting (095's GeneralLedgerProjectPostingDomainService, which came in with issue #29)
+// The general ledger project posting (095's GeneralLedgerProjectPostingDomainService)
 // run as the RIA server stand-in runs a submit: the page's saved setting is always setting 27 of the signed-in user,
 // whatever the client sent (the store is not reached: the test's service saves nothing).
 using System;

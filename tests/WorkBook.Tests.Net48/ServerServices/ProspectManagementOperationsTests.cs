@@ -1,4 +1,4 @@
-// The prospect management (095's ProspectManagementDomainService, written with issue #29 for the client's built
+// The prospect management (095's ProspectManagementDomainService, written for the client's built
 // ProspectManagementDomainContext on the ProspectManagementDataClassesDataContext that came in with it) as the RIA
 // server stand-in describes and runs it: the prospect accounts are those the current employee has access to and
 // displays, and the new business dialog's creation and the deactivation are its invokes.

@@ -1,6 +1,6 @@
 // The report 264 column editor's setup rows (095's FinanceReportsDomainService.GetRepSetupDatas, written for the client's
 // FinanceReportsDomainContext.GetRepSetupDatasQuery) as LINQ to SQL sends the query; report 308's setup loads and its
-// added group on a recording connection (issue #57).
+// added group on a recording connection.
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq.Mapping;

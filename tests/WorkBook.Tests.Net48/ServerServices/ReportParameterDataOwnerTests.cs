@@ -1,6 +1,6 @@
-// The report domain service (095's ReportDomainService, which came in with issue #29) run as the RIA server stand-in
+// The report domain service (095's ReportDomainService) run as the RIA server stand-in
 // runs a submit: report parameter data is a user's own, so inserting a row of another user is refused before anything
-// is written (no database is opened); the report tree's procedure call on a recording connection (issue #59).
+// is written (no database is opened); the report tree's procedure call on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

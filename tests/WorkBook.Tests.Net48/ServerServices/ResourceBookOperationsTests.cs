@@ -1,7 +1,7 @@
-// The resource book (095's ResourceBookDomainService, written with issue #29 for the client's built
+// The resource book (095's ResourceBookDomainService, written for the client's built
 // ResourceBookDomainContext) as the RIA server stand-in describes and runs it: the user's simple resource list through
 // its function, narrowed to one resource for the selected one, and the active businesses; a listed resource's save on a
-// recording connection (issue #62).
+// recording connection.
 using System;
 using System.Data;
 using System.Linq;

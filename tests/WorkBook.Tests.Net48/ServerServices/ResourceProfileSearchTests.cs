@@ -1,5 +1,5 @@
 // The resource profile search (095's ResourceProfileDomainService, with the operations of the client's built
-// ResourceProfileDomainContext written for issue #29) as the RIA server stand-in describes and runs it: the user's own
+// ResourceProfileDomainContext) as the RIA server stand-in describes and runs it: the user's own
 // search criteria and a resource's profiles read through the LINQ to SQL context; the search's result procedure and
 // the criteria's removal are its invokes.
 using System;

@@ -1,4 +1,4 @@
-// The resource searches (095's ResourceSearchDomainService, which came in with issue #29) run as the RIA server stand-in
+// The resource searches (095's ResourceSearchDomainService) run as the RIA server stand-in
 // runs a submit: an approver added to a search gets the signed-in user as its author, whatever author the client
 // sent (the store is not reached: the test's service saves nothing).
 using System;

@@ -1,7 +1,7 @@
 // The resource creation (095's RessourceCreationDomainService, with the operations of the client's built
-// RessourceCreationDomainContext written for issue #29) as the RIA server stand-in describes and runs it: a resource's
+// RessourceCreationDomainContext) as the RIA server stand-in describes and runs it: a resource's
 // full row and the active price groups read through its LINQ to SQL context, the e-mail check, initials and reopening
-// offered as invokes; a new customer made with the number the client types, on a recording connection (issue #59).
+// offered as invokes; a new customer made with the number the client types, on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

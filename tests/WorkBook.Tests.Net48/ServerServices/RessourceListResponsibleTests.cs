@@ -1,4 +1,4 @@
-// The resource list's lists (095's RessourceListDomainService, whose missing operations came in with issue #29) as
+// The resource list's lists (095's RessourceListDomainService) as
 // the RIA server stand-in runs them: the responsibles offered are the employees (resource type 2) by name.
 using System;
 using System.Data.Linq.Mapping;

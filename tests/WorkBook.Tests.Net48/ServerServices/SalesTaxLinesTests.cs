@@ -1,4 +1,4 @@
-// The sales tax lines (095's SalesTaxDomainService, written with issue #29 for the client's built SalesTaxDomainContext)
+// The sales tax lines (095's SalesTaxDomainService, written for the client's built SalesTaxDomainContext)
 // as the RIA server stand-in describes and runs the query: the lines in level order from dbo.SalesTaxLine.
 using System;
 using System.Data.Linq.Mapping;

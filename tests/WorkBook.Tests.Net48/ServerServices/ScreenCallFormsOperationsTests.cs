@@ -1,4 +1,4 @@
-// 095's operations in the form the client's screens call them (issue #29, second round): the employee reactivation that
+// 095's operations in the form the client's screens call them: the employee reactivation that
 // disables another employee, the material added under a given id, the creditor voucher copy that sets the posting date,
 // the employees to notify of the vouchers selected or shown, a voucher line's update with the user the line's entity sends;
 // each as the RIA server stand-in describes it, and its procedure as the data context's mapping hands it the values.

@@ -1,5 +1,5 @@
-// Operations of 095 domain services that built client contexts call and that no built method answered (second round of
-// issue #29): the procedures the REST parts run for the same work, the portal job book, absence, time approval, the
+// Operations of 095 domain services that built client contexts call and that no built method answered:
+// the procedures the REST parts run for the same work, the portal job book, absence, time approval, the
 // employee task list and the material registrations, as the RIA server stand-in describes them and LINQ to SQL maps
 // and translates them (each data context on a named database that is never opened).
 using System;

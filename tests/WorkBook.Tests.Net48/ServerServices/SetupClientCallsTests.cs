@@ -1,6 +1,6 @@
-// The setup screens' calls that 095 did not answer as the client's contexts read them (issue #57), run as the RIA server
+// The setup screens' calls that 095 did not answer as the client's contexts read them, run as the RIA server
 // stand-in runs them (the proxy's parameter names) on a recording connection as a signed-in user: the procedure calls
-// and SQL each sends, and the rows it reads; a new AR/AP reporting group takes the key its procedure gives (issue #87).
+// and SQL each sends, and the rows it reads; a new AR/AP reporting group takes the key its procedure gives.
 using System;
 using System.Collections.Generic;
 using System.Data;

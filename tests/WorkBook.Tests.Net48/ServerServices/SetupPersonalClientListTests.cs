@@ -1,5 +1,5 @@
 // The personal client list (095's SetupPersonalDomainService on its SetupPersonalDataClassesDataContext, which came in
-// with issue #29 for the client's built SetupPersonalDomainContext) as the RIA server stand-in describes and runs it.
+// for the client's built SetupPersonalDomainContext) as the RIA server stand-in describes and runs it.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

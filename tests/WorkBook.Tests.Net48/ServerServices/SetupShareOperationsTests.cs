@@ -2,8 +2,8 @@
 // (with the setup filter's enum table) and keyboard mapping setups, with their LINQ to SQL contexts on a named database
 // (the SQL read as LINQ to SQL generates it; a submit read from the pending changes in place of saving them); the agent's
 // single run and the employee's work day average method run on a recording connection (the row inserted; the method read
-// from the employee, else the company), as are an employee's holiday periods and an agent's multi-select grid header
-// (issue #57); the user's selected cars deleted on a recording connection (issue #87).
+// from the employee, else the company), as are an employee's holiday periods and an agent's multi-select grid header;
+// the user's selected cars deleted on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

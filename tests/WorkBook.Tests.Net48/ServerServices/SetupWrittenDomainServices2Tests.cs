@@ -1,4 +1,4 @@
-// More setup domain services of 095 that issue #29 wrote for the client's built setup contexts that no server file
+// More setup domain services of 095 written for the client's built setup contexts that no server file
 // answered (user setting defaults, notification mail texts, notification setup, conversation groups, customer groups,
 // dimension setup, ticket setup, data import, job default settings, reminders, the import procedures' catalog), as the RIA server stand-in describes them and
 // LINQ to SQL translates their queries (each data context on a named database that is never opened).

@@ -1,4 +1,4 @@
-// The setup domain services of 095 that issue #29 wrote for the client's built setup contexts that no server file
+// The setup domain services of 095 written for the client's built setup contexts that no server file
 // answered (holding account groups, mail sync, sender accounts, job types, creditor invoice approvals, customer general
 // setup, holiday calendars, teams, departments), as the RIA server stand-in describes them and LINQ to SQL translates
 // their queries (each data context on a named database that is never opened).

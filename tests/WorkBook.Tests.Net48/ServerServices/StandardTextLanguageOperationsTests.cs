@@ -1,5 +1,5 @@
 // The standard text languages (095's StandardTextLanguageDomainService, written for the client's built
-// StandardTextLanguageDomainContext with issue #29) as the RIA server stand-in describes and runs it.
+// StandardTextLanguageDomainContext) as the RIA server stand-in describes and runs it.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;

@@ -1,4 +1,4 @@
-// The storage and printing operations of 095 (issue #29): StorageProviderDomainService and the pieces that reach the
+// The storage and printing operations of 095: StorageProviderDomainService and the pieces that reach the
 // files through its GetStorageProvider (097's provider base with operation results), and the printing pieces on
 // WorkBookReport / ServerReportDataAccess, came in; the RIA server stand-in describes the operations that the client's
 // domain contexts call.

@@ -1,4 +1,4 @@
-// The subscriptions (095's SubscriptionDomainService, which came in with issue #29) run as the RIA server stand-in runs
+// The subscriptions (095's SubscriptionDomainService) run as the RIA server stand-in runs
 // a submit: changing a subscription customer's yearly indexation percentage stamps the time of the change (the store
 // is not reached: the test's service saves nothing).
 using System;

@@ -1,7 +1,7 @@
 // The subscriptions' invoice dialog and contacts (095's SubscriptionDomainService, with the operations of the client's
-// built SubscriptionDomainContext written for issue #29) as the RIA server stand-in describes and runs them: the
+// built SubscriptionDomainContext) as the RIA server stand-in describes and runs them: the
 // invoice's e-mail address is its subscription customer's, the employees are the active ones; the created invoices'
-// phase display read as a number on a recording connection (issue #56).
+// phase display read as a number on a recording connection.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// The task card's operations (095's TaskControlDomainService, whose missing operations came in with issue #29) as
+// The task card's operations (095's TaskControlDomainService) as
 // the RIA server stand-in describes and runs them: the convert-task-to-job procedure and the done status are
 // invokes, and a task's change log is read newest first.
 using System;

@@ -1,4 +1,4 @@
-// The task helper (095's TaskHelperDomainService, written with issue #29 for the client's TaskHelperDomainContext)
+// The task helper (095's TaskHelperDomainService, written for the client's TaskHelperDomainContext)
 // as the RIA server stand-in describes and runs it: it is served to clients, stopping the timer is a query of the
 // procedure's rows, a job's active tasks are those of an active plan with task status 1, and a task's information
 // is read with its plan, job and customer.

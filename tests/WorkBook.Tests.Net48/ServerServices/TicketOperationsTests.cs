@@ -1,4 +1,4 @@
-// The tickets (095's TicketDomainService, written with issue #29 for the client's built TicketDomainContext) as the RIA
+// The tickets (095's TicketDomainService, written for the client's built TicketDomainContext) as the RIA
 // server stand-in describes them, with the SQL that LINQ to SQL makes of their queries.
 using System;
 using System.Data.Linq.Mapping;

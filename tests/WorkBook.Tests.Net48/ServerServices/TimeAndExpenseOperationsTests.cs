@@ -1,4 +1,4 @@
-// The time entry service (095's FennoRel TimeAndExpenseDomainService, which came in with issue #29 on the built
+// The time entry service (095's FennoRel TimeAndExpenseDomainService, on the built
 // WorkBook.Server.Services.TimeAndExpense context and entities) as the RIA server stand-in describes it to the client's
 // TimeAndExpenseDomainContext: the time entries and headers, their updates, and the day's clean-up; a task that the
 // create procedure refuses is reported with the procedure's message.

@@ -1,4 +1,4 @@
-// The domain services of 095 written with issue #29 for the client's built time and expense, task list, approval and
+// The domain services of 095 written for the client's built time and expense, task list, approval and
 // scheduling book contexts, as the RIA server stand-in describes them to the clients, and their data contexts' reads
 // on a named database (the SQL as LINQ to SQL makes it; nothing is sent); a project manager's pending time entries and
 // the monthly adjustment's inbox unsubscribe on a recording connection.

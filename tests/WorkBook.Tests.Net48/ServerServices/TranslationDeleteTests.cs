@@ -1,4 +1,4 @@
-// The translation layer (095's TranslationDomainService, which came in with issue #29) run as the RIA server stand-in
+// The translation layer (095's TranslationDomainService) run as the RIA server stand-in
 // runs a submit: a signed-in user's request to delete a translation is refused with the service's error, before
 // anything is written (no database is opened).
 using System;

@@ -1,5 +1,5 @@
-// The creditor invoice entry of the CreditorInvoiceManagment pages (095's CreditorInvoiceEntryDomainService, which came
-// in with issue #29) run as the RIA server stand-in runs an invoke: a voucher file name that climbs out of the archive
+// The creditor invoice entry of the CreditorInvoiceManagment pages (095's CreditorInvoiceEntryDomainService)
+// run as the RIA server stand-in runs an invoke: a voucher file name that climbs out of the archive
 // folder is refused before any voucher is read (no database is opened).
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// The application server's two WCF services that came in with issue #29 (the storage provider service, which the
+// The application server's two WCF services (the storage provider service, which the
 // subscription invoicing also runs in process, and the email-client add-in's service): WCF describes each service
 // class on its contract, with the operations the agents' / add-in's proxies call.
 using System.Linq;

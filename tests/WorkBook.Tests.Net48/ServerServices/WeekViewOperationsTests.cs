@@ -1,4 +1,4 @@
-// The week view's service (095's WeekViewDomainService, written with issue #29 for the client's WeekViewDomainContext
+// The week view's service (095's WeekViewDomainService, written for the client's WeekViewDomainContext
 // on the week view's data context) as the RIA server stand-in describes it, with the SQL that LINQ to SQL makes of its
 // queries.
 using System;

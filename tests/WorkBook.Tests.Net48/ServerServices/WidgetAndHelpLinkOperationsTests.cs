@@ -1,5 +1,5 @@
 // The dashboard widgets and the help links (095's WidgetDomainService and Help2DomainService, written for the client's
-// built WidgetDomainContext and Help2DomainContext with issue #29) as the RIA server stand-in describes and runs them.
+// built WidgetDomainContext and Help2DomainContext) as the RIA server stand-in describes and runs them.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
