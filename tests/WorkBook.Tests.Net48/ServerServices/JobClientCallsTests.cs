@@ -1,8 +1,8 @@
 // The job screens' calls (083's contexts under JobBook.) in the form the client sends and reads them, through 095's
 // services on a recording connection as a signed-in user: the invoice's finalizing and the partial invoice's tax codes.
 // (The job price's, expenditure's, hour move's, scheduling's and data copy's are with the older tests of their services:
-// JobBookDomainServicesCompletedMoreTests, JobExpenditureOperationsTests, FinanceListsAndWeekGapsTests and
-// ClientCallFormsRoundTwoTests.)
+// JobBookInvoicePurchaseAndPriceDomainServicesTests, JobExpenditureOperationsTests, FinanceListsAndWeekGapsTests and
+// SchedulingAndEntityQueryCallFormsTests.)
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// More setup domain services of 095 written for the client's built setup contexts that no server file
+// Setup domain services of 095 written for the client's built setup contexts that no server file
 // answered (user setting defaults, notification mail texts, notification setup, conversation groups, customer groups,
 // dimension setup, ticket setup, data import, job default settings, reminders, the import procedures' catalog), as the RIA server stand-in describes them and
 // LINQ to SQL translates their queries (each data context on a named database that is never opened).
@@ -23,7 +23,7 @@ using UserSettings = WorkBook.Server.Services.Setup.Miscellaneous.UserSettings;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
-    public class SetupWrittenDomainServices2Tests
+    public class SetupNotificationGroupAndImportDomainServicesTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 

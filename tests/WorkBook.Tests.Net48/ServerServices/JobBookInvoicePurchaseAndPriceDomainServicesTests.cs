@@ -1,4 +1,4 @@
-// More operations written into the job book's built domain services for the client's contexts (095's
+// Operations written into the job book's built domain services for the client's contexts (095's
 // JobInvoice, JobPurchaseOrder, FetchData, JobDetailedDescription, JobPrice and scheduling data copy second pieces) as
 // the RIA server stand-in describes and runs them, their LINQ to SQL contexts on a named database; on a recording
 // connection, the price header's phase display option, the receiving debtor's label and the copied tasks.
@@ -24,7 +24,7 @@ using TaskCopied = WorkBook.Server.Services.JobBook.Scheduling.DataCopy.TaskCopi
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
-    public class JobBookDomainServicesCompletedMoreTests
+    public class JobBookInvoicePurchaseAndPriceDomainServicesTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 

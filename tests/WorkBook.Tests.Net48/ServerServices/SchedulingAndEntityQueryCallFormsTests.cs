@@ -20,7 +20,7 @@ using JobPropertyDataClassesDataContext = WorkBook.Server.Services.Topbar.JobPro
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
-    public class ClientCallFormsRoundTwoTests
+    public class SchedulingAndEntityQueryCallFormsTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 

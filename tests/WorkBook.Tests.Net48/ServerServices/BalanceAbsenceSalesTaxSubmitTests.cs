@@ -15,7 +15,7 @@ using ArpAccount = WorkBook.Server.Services.FinanceAdministrator.Creditor.ArpAcc
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
-    public class SubmitGapsRoundTwoTests
+    public class BalanceAbsenceSalesTaxSubmitTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
 
