@@ -1,4 +1,4 @@
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -11,7 +11,7 @@ namespace WorkBook.Report.WebSite
 {
     public class Document : ReportPage
     {
-        protected override async Task HandleOutput(DalratraReport report, RepParmData data)
+        protected override async Task HandleOutput(XtraReport report, RepParmData data)
         {
             report.CreateDocument();
 

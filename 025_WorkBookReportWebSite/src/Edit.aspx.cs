@@ -1,9 +1,9 @@
 using DevExpress.Xml;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraReports.Native;
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraReports.Web;
-using DevExpress.DalratraReports.Web.ClientControls;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.Web;
+using DevExpress.XtraReports.Web.ClientControls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -27,7 +27,7 @@ namespace WorkBook.Report.WebSite
         private WorkBook.Report.Server.WorkBookReport report;
 
         protected System.Web.UI.HtmlControls.HtmlForm form1;
-        protected DevExpress.DalratraReports.Web.ASPxReportDesigner ASPxReportDesigner;
+        protected DevExpress.XtraReports.Web.ASPxReportDesigner ASPxReportDesigner;
         protected DevExpress.Web.ASPxPopupControl LayoutNamePopup;
         protected DevExpress.Web.ASPxTextBox layoutNameTextBox;
         protected DevExpress.Web.ASPxButton btOK;
@@ -216,28 +216,28 @@ namespace WorkBook.Report.WebSite
 
         public void ASPxReportDesigner_SaveReportLayout(object sender, SaveReportLayoutEventArgs e)
         {
-            using (var dalratraReport1 = new WorkBook.Report.Server.WorkBookReport())
+            using (var xtraReport1 = new WorkBook.Report.Server.WorkBookReport())
             {
                 using (var ms = new MemoryStream(e.ReportLayout))
-                    dalratraReport1.LoadLayoutFromXml(ms, false);
+                    xtraReport1.LoadLayoutFromXml(ms, false);
 
                 connectionString = Helpers.GetConnectionString(Context);
                 using (var dataContext = new ReportDataClassesDataContext(new Microsoft.Data.SqlClient.SqlConnection(connectionString)))
                 {
                     var dataAccess = new ServerReportDataAccess(Helpers.GetLoggerFactory(), connectionString);
 
-                    dalratraReport1.DataAccess = new WorkBook.Report.Server.ServerReportDataAccess(Helpers.GetLoggerFactory(), Helpers.GetConnectionString(Context));
+                    xtraReport1.DataAccess = new WorkBook.Report.Server.ServerReportDataAccess(Helpers.GetLoggerFactory(), Helpers.GetConnectionString(Context));
 
-                dalratraReport1.ReportID = ReportId;
+                xtraReport1.ReportID = ReportId;
         
-                    dalratraReport1.LayoutID = LayoutId;
-                    dalratraReport1.ReportLayoutName = layoutNameTextBox.Text;
-                dalratraReport1.Custom = Custom;
+                    xtraReport1.LayoutID = LayoutId;
+                    xtraReport1.ReportLayoutName = layoutNameTextBox.Text;
+                xtraReport1.Custom = Custom;
 
                 var existing = dataContext.RepLayouts.Where(x => x.RepId == ReportId && x.LayoutName == layoutNameTextBox.Text && x.LayoutId != LayoutId).SingleOrDefault();
                 if (existing == null)
                 {
-                    dalratraReport1.SaveLayout(UserId, dalratraReport1.LayoutID, dalratraReport1.ReportLayoutName, true);
+                    xtraReport1.SaveLayout(UserId, xtraReport1.LayoutID, xtraReport1.ReportLayoutName, true);
                 }
                 else
                 {
@@ -250,12 +250,12 @@ namespace WorkBook.Report.WebSite
                             existing = dataContext.RepLayouts.Where(x => x.RepId == ReportId && x.LayoutName == layoutNameTextBox.Text).SingleOrDefault();
                         }
 
-                        dalratraReport1.ReportLayoutName = layoutNameTextBox.Text;
-                        dalratraReport1.SaveLayout(UserId, dalratraReport1.LayoutID, dalratraReport1.ReportLayoutName, true);
+                        xtraReport1.ReportLayoutName = layoutNameTextBox.Text;
+                        xtraReport1.SaveLayout(UserId, xtraReport1.LayoutID, xtraReport1.ReportLayoutName, true);
                 }
             }
 
-            LayoutId = dalratraReport1.LayoutID;
+            LayoutId = xtraReport1.LayoutID;
         }
 
         }

@@ -1,8 +1,8 @@
 using DevExpress.Security.Resources;
-using DevExpress.DalratraReports.Security;
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraReports.Web.Azure.ReportDesigner;
-using DevExpress.DalratraReports.Web.Azure.WebDocumentViewer;
+using DevExpress.XtraReports.Security;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.Web.Azure.ReportDesigner;
+using DevExpress.XtraReports.Web.Azure.WebDocumentViewer;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using ServiceStack;

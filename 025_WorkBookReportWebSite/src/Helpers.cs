@@ -3,7 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Security.Principal;
 using WorkBook;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using WorkBook.Utility;
 using WorkBook.Server.Report;
 using WorkBook.Utility.Resources;

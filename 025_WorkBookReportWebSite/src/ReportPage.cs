@@ -1,5 +1,5 @@
-// using DevExpress.DalratraReports.Printing; (namespace held by no part)
-using DevExpress.DalratraReports.UI;
+// using DevExpress.XtraReports.Printing; (namespace held by no part)
+using DevExpress.XtraReports.UI;
 using Microsoft.Data.SqlClient;
 using ServiceStack.Redis;
 using System;
@@ -217,7 +217,7 @@ namespace WorkBook.Report.WebSite
             Response.Write("</body></html>");
         }
 
-        protected abstract Task HandleOutput(DalratraReport report, RepParmData data);
+        protected abstract Task HandleOutput(XtraReport report, RepParmData data);
 
         public class TokenTime
         {

@@ -1,6 +1,6 @@
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
-using DevExpress.DalratraSpreadsheet.Import;
+using DevExpress.XtraSpreadsheet.Import;
 using System;
 using WorkBook.Shared.ServiceModel.Requests.Integration.ImportExport;
 

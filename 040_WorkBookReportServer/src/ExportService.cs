@@ -16,7 +16,7 @@ using System.Text;
 using System.Web.Configuration;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using DevExpress.Export.Xl;
-using DevExpress.DalratraExport.Csv;
+using DevExpress.XtraExport.Csv;
 using System.Drawing;
 using System.Threading.Tasks;
 

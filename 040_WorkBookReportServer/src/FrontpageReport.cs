@@ -1,5 +1,5 @@
-using DevExpress.DalratraReports.Parameters;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
 
 namespace WorkBook.Report.Server
 {
@@ -9,7 +9,7 @@ namespace WorkBook.Report.Server
     /// Value columns of its data source). Written for the build in its plainest form (the first commit
     /// lacks the report), from FrontpageHandler's calls.
     /// </summary>
-    public class FrontpageReport : DalratraReport
+    public class FrontpageReport : XtraReport
     {
         public FrontpageReport()
         {

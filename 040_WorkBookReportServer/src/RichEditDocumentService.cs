@@ -1,5 +1,5 @@
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.Export.Html;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Export.Html;
 using ServiceStack;
 using ServiceStack.Web;
 using System.IO;

@@ -9,9 +9,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using DevExpress.DalratraPrinting.Drawing;
-using DevExpress.DalratraReports.Parameters;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
 using WorkBook.Report.Server.Handlers;
@@ -24,7 +24,7 @@ namespace WorkBook.Report.Server
     /// <summary>
     /// Represents an report deployed with a report server.
     /// </summary>
-    public class WorkBookReport : DalratraReport
+    public class WorkBookReport : XtraReport
     {
         /// <summary>
         /// Each of these characters is replaced by a space in translated text, so the text keeps
@@ -102,7 +102,7 @@ namespace WorkBook.Report.Server
             this.BeforePrint += this.WorkBookReport_BeforePrint;
 
             // Assemblies made available to scripts in loaded layouts.
-            this.ScriptReferences = new string[] { "WorkBook.Report.Server", "DevExpress.DalratraReports.UI" };
+            this.ScriptReferences = new string[] { "WorkBook.Report.Server", "DevExpress.XtraReports.UI" };
         }
 
         /// <summary>
@@ -614,9 +614,9 @@ namespace WorkBook.Report.Server
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Detail = new DevExpress.DalratraReports.UI.DetailBand();
-            this.TopMargin = new DevExpress.DalratraReports.UI.TopMarginBand();
-            this.BottomMargin = new DevExpress.DalratraReports.UI.BottomMarginBand();
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // TopMargin
@@ -629,7 +629,7 @@ namespace WorkBook.Report.Server
             // 
             // WorkBookReport
             // 
-            this.Bands.AddRange(new DevExpress.DalratraReports.UI.Band[] {
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
             this.TopMargin,
             this.BottomMargin});
@@ -638,9 +638,9 @@ namespace WorkBook.Report.Server
         }
 
         private System.ComponentModel.IContainer components;
-        private DevExpress.DalratraReports.UI.DetailBand Detail;
-        private DevExpress.DalratraReports.UI.TopMarginBand TopMargin;
-        private DevExpress.DalratraReports.UI.BottomMarginBand BottomMargin;
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
 
         #endregion
     }

@@ -1,5 +1,5 @@
-using DevExpress.DalratraPrinting.Drawing;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.UI;
 using ServiceStack;
 using Newtonsoft.Json;
 using System;
@@ -18,7 +18,7 @@ using System.Threading.Tasks;
 
 namespace WorkBook.Server.Report
 {
-    public class WorkBookReport : DalratraReport
+    public class WorkBookReport : XtraReport
     {
         private static char[] IllegalCharacters = new char[] { '{', '}' };
 
@@ -35,9 +35,9 @@ namespace WorkBook.Server.Report
         private bool haveBeenLocalized;
 
         private System.ComponentModel.IContainer components;
-        private DevExpress.DalratraReports.UI.DetailBand Detail;
-        private DevExpress.DalratraReports.UI.TopMarginBand TopMargin;
-        private DevExpress.DalratraReports.UI.BottomMarginBand BottomMargin;
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
 
         public WorkBookReport()
         {
@@ -55,7 +55,7 @@ namespace WorkBook.Server.Report
             ScriptReferences = new string[]
            {
                 "WorkBook.Server.Report",
-                "DevExpress.DalratraReports.UI",
+                "DevExpress.XtraReports.UI",
            };
         }
 
@@ -146,13 +146,13 @@ namespace WorkBook.Server.Report
                     // BeforePrint. They are added after LoadLayout(stream), so a stored layout
                     // that already contains them ends up with duplicates, which LoadParameters
                     // later thins out.
-                    Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter()
+                    Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter()
                     {
                         Name = "ConnectionString",
                         Visible = false,
                         Type = typeof(string),
                         Value = DataAccess.WorkBookConnectionString
-                    }); Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter()
+                    }); Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter()
                     {
                         Name = "RepParmDataId",
                         Type = typeof(int),
@@ -251,7 +251,7 @@ namespace WorkBook.Server.Report
             // Where a name appears more than once, only the first occurrence is removed per group,
             // so a name present three times still leaves two entries. The ToList runs the query
             // before any removal, so the collection is not changed while it is being enumerated.
-            Parameters.Cast<DevExpress.DalratraReports.Parameters.Parameter>()
+            Parameters.Cast<DevExpress.XtraReports.Parameters.Parameter>()
                 .GroupBy(x => x.Name)
                 .Where(x => x.Count() > 1)
                 .ToList()
@@ -264,7 +264,7 @@ namespace WorkBook.Server.Report
                     var reportParam = this.Parameters[param.ParmName];
                     if (reportParam == null)
                     {
-                        reportParam = new DevExpress.DalratraReports.Parameters.Parameter();
+                        reportParam = new DevExpress.XtraReports.Parameters.Parameter();
                         reportParam.Name = param.ParmName;
                     }
                     // Every data type, including unknown ones, becomes a string parameter; a null
@@ -467,9 +467,9 @@ namespace WorkBook.Server.Report
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Detail = new DevExpress.DalratraReports.UI.DetailBand();
-            this.TopMargin = new DevExpress.DalratraReports.UI.TopMarginBand();
-            this.BottomMargin = new DevExpress.DalratraReports.UI.BottomMarginBand();
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // TopMargin
@@ -482,7 +482,7 @@ namespace WorkBook.Server.Report
             //
             // WorkBookReport
             //
-            this.Bands.AddRange(new DevExpress.DalratraReports.UI.Band[] {
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
             this.TopMargin,
             this.BottomMargin});

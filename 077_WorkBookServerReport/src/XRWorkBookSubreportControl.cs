@@ -3,8 +3,8 @@ namespace WorkBook.Server.Report
     using System;
     using System.Drawing.Printing;
     using System.ComponentModel;
-    using DevExpress.DalratraReports;
-    using DevExpress.DalratraReports.UI;
+    using DevExpress.XtraReports;
+    using DevExpress.XtraReports.UI;
     using DevExpress.Utils.Serializing;
 
     /// <summary>
@@ -170,7 +170,7 @@ namespace WorkBook.Server.Report
         /// <summary>
         /// Overridden to skip validation of the report source.
         /// </summary>
-        protected override void ValidateReportSource(DalratraReport reportOnException)
+        protected override void ValidateReportSource(XtraReport reportOnException)
         { }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(0)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [EditorBrowsable(EditorBrowsableState.Always)]
         public int ReportID { get; set; }
@@ -232,7 +232,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(0)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [EditorBrowsable(EditorBrowsableState.Always)]
         public int LayoutID { get; set; }
@@ -244,7 +244,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(1033)] // /CULTURE:en-US /LCID:1033
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int LCID { get; set; }
 
@@ -255,7 +255,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt1 { get; set; }
 
@@ -266,7 +266,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt2 { get; set; }
 
@@ -277,7 +277,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt3 { get; set; }
 
@@ -288,7 +288,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt4 { get; set; }
 
@@ -299,7 +299,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt5 { get; set; }
 
@@ -310,7 +310,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt6 { get; set; }
 
@@ -321,7 +321,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt7 { get; set; }
 
@@ -332,7 +332,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt8 { get; set; }
 
@@ -343,7 +343,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num1 { get; set; }
 
@@ -354,7 +354,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num2 { get; set; }
 
@@ -365,7 +365,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num3 { get; set; }
 
@@ -376,7 +376,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num4 { get; set; }
 
@@ -387,7 +387,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num5 { get; set; }
 
@@ -398,7 +398,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? Num6 { get; set; }
 
@@ -409,7 +409,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money1 { get; set; }
 
@@ -420,7 +420,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money2 { get; set; }
 
@@ -431,7 +431,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money3 { get; set; }
 
@@ -442,7 +442,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money4 { get; set; }
 
@@ -453,7 +453,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money5 { get; set; }
 
@@ -464,7 +464,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money6 { get; set; }
 
@@ -475,7 +475,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date1 { get; set; }
 
@@ -486,7 +486,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date2 { get; set; }
 
@@ -497,7 +497,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date3 { get; set; }
 
@@ -508,7 +508,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date4 { get; set; }
 
@@ -519,7 +519,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date5 { get; set; }
 
@@ -530,7 +530,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public DateTime? Date6 { get; set; }
 
@@ -543,7 +543,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo1 { get; set; }
 
@@ -554,7 +554,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo2 { get; set; }
 
@@ -565,7 +565,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo3 { get; set; }
 
@@ -576,7 +576,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo4 { get; set; }
 
@@ -587,7 +587,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo5 { get; set; }
 
@@ -598,7 +598,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo6 { get; set; }
 
@@ -609,7 +609,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo7 { get; set; }
 
@@ -620,7 +620,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo8 { get; set; }
 
@@ -631,7 +631,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo9 { get; set; }
 
@@ -642,7 +642,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Combo10 { get; set; }
 
@@ -655,7 +655,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? List1 { get; set; }
 
@@ -666,7 +666,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? List2 { get; set; }
 
@@ -677,7 +677,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? List3 { get; set; }
 
@@ -688,7 +688,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? List4 { get; set; }
 
@@ -701,7 +701,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? ListMulti1 { get; set; }
 
@@ -712,7 +712,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? ListMulti2 { get; set; }
 
@@ -723,7 +723,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? ListMulti3 { get; set; }
 
@@ -736,7 +736,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk1 { get; set; }
 
@@ -747,7 +747,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk2 { get; set; }
 
@@ -758,7 +758,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk3 { get; set; }
 
@@ -769,7 +769,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk4 { get; set; }
 
@@ -780,7 +780,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk5 { get; set; }
 
@@ -791,7 +791,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk6 { get; set; }
 
@@ -802,7 +802,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk7 { get; set; }
 
@@ -813,7 +813,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk8 { get; set; }
 
@@ -824,7 +824,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk9 { get; set; }
 
@@ -835,7 +835,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk10 { get; set; }
 
@@ -846,7 +846,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk11 { get; set; }
 
@@ -857,7 +857,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk12 { get; set; }
 
@@ -868,7 +868,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk13 { get; set; }
 
@@ -879,7 +879,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk14 { get; set; }
 
@@ -890,7 +890,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk15 { get; set; }
 
@@ -903,7 +903,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int FormCtlValueId1 { get; set; }
 
@@ -914,7 +914,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? FormCtlValueId2 { get; set; }
 
@@ -925,7 +925,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? FormCtlValueId3 { get; set; }
 
@@ -936,7 +936,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? FormCtlValueId4 { get; set; }
 
@@ -947,7 +947,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int? FormCtlValueId5 { get; set; }
 
@@ -958,7 +958,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string FormCtlValueCd1 { get; set; }
 
@@ -969,7 +969,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string FormCtlValueCd2 { get; set; }
 
@@ -980,7 +980,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string FormCtlValueCd3 { get; set; }
 
@@ -991,7 +991,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string FormCtlValueCd4 { get; set; }
 
@@ -1002,7 +1002,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string FormCtlValueCd5 { get; set; }
 

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Data.Browsing.DataContextBase and DevExpress.DalratraReports.Native.Data.XRDataContextBase
+// Stand-in for DevExpress.Data.Browsing.DataContextBase and DevExpress.XtraReports.Native.Data.XRDataContextBase
 // (no registry serves DevExpress).
 using System.ComponentModel;
 
@@ -31,7 +31,7 @@ namespace DevExpress.Data.Browsing
     }
 }
 
-namespace DevExpress.DalratraReports.Native.Data
+namespace DevExpress.XtraReports.Native.Data
 {
     /// <summary>The data context of a report.</summary>
     public class XRDataContextBase : DevExpress.Data.Browsing.DataContextBase

@@ -1,14 +1,14 @@
 // Stand-in for DevExpress.Data.Browsing.Design (TreeListPickManager, DesignTreeListBindingPicker, DataMemberListNodeBase)
-// and DevExpress.DalratraReports.Native.DesignBindingEditor (no registry serves DevExpress).
+// and DevExpress.XtraReports.Native.DesignBindingEditor (no registry serves DevExpress).
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Design;
-using DevExpress.DalratraPrinting.Native;
+using DevExpress.XtraPrinting.Native;
 
 namespace DevExpress.Data.Browsing.Design
 {
     /// <summary>A node of the data member tree: a data source, or one of its properties.</summary>
-    public class DataMemberListNodeBase : DalratraListNode
+    public class DataMemberListNodeBase : XtraListNode
     {
         public DataMemberListNodeBase(object dataSource, string dataMember, PropertyDescriptor property)
         {
@@ -55,7 +55,7 @@ namespace DevExpress.Data.Browsing.Design
         }
 
         /// <summary>Adds one node for each property of the data member that the filter keeps.</summary>
-        public void FillNodes(DalratraListNode parent, object dataSource, string dataMember)
+        public void FillNodes(XtraListNode parent, object dataSource, string dataMember)
         {
             if (parent == null) throw new ArgumentNullException(nameof(parent));
             var properties = dataSource == null ? new PropertyDescriptorCollection(null) : TypeDescriptor.GetProperties(dataSource);
@@ -80,7 +80,7 @@ namespace DevExpress.Data.Browsing.Design
 
         public TreeListPickManager PickManager { get; private set; }
 
-        public DalratraListNode SelectedNode { get; private set; }
+        public XtraListNode SelectedNode { get; private set; }
 
         public bool IsDroppedDown { get; private set; }
 
@@ -90,7 +90,7 @@ namespace DevExpress.Data.Browsing.Design
         }
 
         /// <summary>Selects a node; the drop-down closes when the node may end the pick.</summary>
-        public void SelectNode(DalratraListNode node)
+        public void SelectNode(XtraListNode node)
         {
             SelectedNode = node;
             if (node != null && CanCloseDropDown(node))
@@ -99,14 +99,14 @@ namespace DevExpress.Data.Browsing.Design
             }
         }
 
-        protected virtual bool CanCloseDropDown(DalratraListNode node)
+        protected virtual bool CanCloseDropDown(XtraListNode node)
         {
             return node != null;
         }
     }
 }
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     /// <summary>The property-grid editor for a binding: a drop-down picker.</summary>
     public class DesignBindingEditor : UITypeEditor

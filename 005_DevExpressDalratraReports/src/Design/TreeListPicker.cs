@@ -2,16 +2,16 @@ using System.ComponentModel;
 using System.Collections;
 
 using DevExpress.Data.Browsing.Design;
-using DevExpress.DalratraReports.Native;
-using DevExpress.DalratraReports.Native.Data;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraReports.Native.Data;
 using DevExpress.Data.Browsing;
 
-namespace DevExpress.DalratraReports.Design {
+namespace DevExpress.XtraReports.Design {
 	public class TreeListPicker : DesignTreeListBindingPicker {
 		public TreeListPicker()
-			: base(new DalratraTreeListPickManager()) {
+			: base(new XtraTreeListPickManager()) {
 		}
-		protected override bool CanCloseDropDown(DevExpress.DalratraPrinting.Native.DalratraListNode node) {
+		protected override bool CanCloseDropDown(DevExpress.XtraPrinting.Native.XtraListNode node) {
 			DataMemberListNodeBase nodeBase = node as DataMemberListNodeBase;
 			// Data-source nodes and nodes of other kinds keep the picker open.
 			if(nodeBase == null || nodeBase.IsDataSourceNode)
@@ -19,8 +19,8 @@ namespace DevExpress.DalratraReports.Design {
 			// A node without a property, or whose type is IList or IListSource, closes the picker.
 			return nodeBase.Property == null || typeof(IList).IsAssignableFrom(nodeBase.Property.PropertyType) || typeof(IListSource).IsAssignableFrom(nodeBase.Property.PropertyType);
 		}
-		class DalratraTreeListPickManager : TreeListPickManager {
-			public DalratraTreeListPickManager() : base(typeof(DesignBindingEditor)) { }
+		class XtraTreeListPickManager : TreeListPickManager {
+			public XtraTreeListPickManager() : base(typeof(DesignBindingEditor)) { }
 			protected override SortedList FilterProperties(PropertyDescriptorCollection properties, object dataSource, string dataMember) {
 				SortedList list = base.FilterProperties(properties, dataSource, dataMember);
 				// Walks backwards because RemoveAt shifts later indices down.

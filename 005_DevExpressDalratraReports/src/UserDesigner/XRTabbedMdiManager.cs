@@ -1,4 +1,4 @@
-namespace DevExpress.DalratraReports.UserDesigner {
+namespace DevExpress.XtraReports.UserDesigner {
     using System.ComponentModel;
     using DevExpress.Utils.About;
     /// <summary>
@@ -8,7 +8,7 @@ namespace DevExpress.DalratraReports.UserDesigner {
     ToolboxItem(false),
     LicenseProvider(typeof(DXDalratraReportLicenseProvider))
     ]
-    public class XRTabbedMdiManager : DevExpress.DalratraTabbedMdi.DalratraTabbedMdiManager {
+    public class XRTabbedMdiManager : DevExpress.XtraTabbedMdi.XtraTabbedMdiManager {
         public XRTabbedMdiManager(IContainer container)
             : base(container) {
         }

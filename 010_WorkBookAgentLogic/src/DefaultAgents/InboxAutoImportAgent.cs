@@ -1,5 +1,5 @@
 using DevExpress.Office.Utils;
-using DevExpress.DalratraRichEdit.Export;
+using DevExpress.XtraRichEdit.Export;
 using ServiceStack;
 using Microsoft.Extensions.Logging;
 using System;
@@ -121,7 +121,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             loginFailed = false;
             loginFailedReason = null;
 
-            using (var documentServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+            using (var documentServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
             {
                 // Turns off the metafile copy of embedded objects whenever the document server
                 // exports RTF.

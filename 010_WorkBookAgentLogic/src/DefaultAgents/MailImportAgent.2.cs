@@ -1,5 +1,5 @@
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.Export;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Export;
 using MailBee.Html;
 using MailBee.ImapMail;
 using Microsoft.Data.SqlClient;
@@ -661,9 +661,9 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 using (MemoryStream ms = new MemoryStream(file))
                 using (MemoryStream docx = new MemoryStream())
                 {
-                    server.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                    server.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.Html);
                     // CreateRichTextDocument reads the document it is given as OpenXml.
-                    server.SaveDocument(docx, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    server.SaveDocument(docx, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                     TicketImportAgentOauth2.CreateRichTextDocument(ticketDataContext, client, 2, TID.Value, docx.ToArray(), actuallMail.BodyPlainText, true);
                     att.CommentHTML = server.HtmlText;
                     dataContext.SubmitChanges();
@@ -938,7 +938,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                             // Embedding keeps the data-URI images inside the single stored HTML
                             // file.
                             richEditDocumentServer.Options.Export.Html.EmbedImages = true;
-                            richEditDocumentServer.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                            richEditDocumentServer.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Html);
                         }
                         catch
                         {

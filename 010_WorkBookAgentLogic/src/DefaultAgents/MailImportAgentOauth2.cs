@@ -129,14 +129,14 @@ namespace WorkBook.Agent.Logic.DefaultAgents
         {
             loginFailed = false;
             loginFailedReason = null;
-            using (var editor = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+            using (var editor = new DevExpress.XtraRichEdit.RichEditDocumentServer())
             {
 
                 // Switching off DuplicateObjectAsMetafile makes RTF export leave out the extra
                 // metafile copy of embedded objects.
                 editor.BeforeExport += (s, e) =>
                 {
-                    var options = e.Options as DevExpress.DalratraRichEdit.Export.RtfDocumentExporterOptions;
+                    var options = e.Options as DevExpress.XtraRichEdit.Export.RtfDocumentExporterOptions;
                     if (options != null)
                     {
                         options.Compatibility.DuplicateObjectAsMetafile = false;
@@ -512,16 +512,16 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 // comment HTML.
                 var byteData = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextStorage.RichTextStorageId.ToString(), ".html"));
 
-                using (DevExpress.DalratraRichEdit.RichEditDocumentServer editor = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                using (DevExpress.XtraRichEdit.RichEditDocumentServer editor = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                 {
                     using (MemoryStream stream = new MemoryStream(byteData))
                     {
-                        editor.LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                        editor.LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Html);
                     }
                     // CreateRichTextDocument reads the document it is given as OpenXml.
                     using (MemoryStream stream = new MemoryStream())
                     {
-                        editor.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        editor.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         TicketImportAgentOauth2.CreateRichTextDocument(new TicketDataClassesDataContext(dataContext.Connection), client, 2, taskNo.Value, stream.ToArray(), actuallMail.BodyPlainText, true);
                     }
                     // The comment HTML comes from the downloaded document, not from the mail body.
@@ -561,11 +561,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
             try
             {
-                using (var editor = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                using (var editor = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                 {
                     editor.BeforeExport += (s, e) =>
                     {
-                        var options = e.Options as DevExpress.DalratraRichEdit.Export.RtfDocumentExporterOptions;
+                        var options = e.Options as DevExpress.XtraRichEdit.Export.RtfDocumentExporterOptions;
                         if (options != null)
                         {
                             options.Compatibility.DuplicateObjectAsMetafile = false;
@@ -784,7 +784,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                 // If export fails, the user is told, and the stream, which may be
                                 // empty or partly written, is uploaded anyway.
                                 editor.Options.Export.Html.EmbedImages = true;
-                                editor.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                                editor.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Html);
                             }
                             catch
                             {

@@ -184,7 +184,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                         continue;
                                     }
 
-                                    using (var richEditDocumentServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                                    using (var richEditDocumentServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                                     {
                                         // If the HTML body cannot be loaded, the plain-text body
                                         // is used instead, so the comment always has some content.
@@ -203,7 +203,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                             // The body is saved as OpenXml because
                                             // CreateRichTextDocument loads documentData in that
                                             // format.
-                                            richEditDocumentServer.SaveDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                            richEditDocumentServer.SaveDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
 
                                             //This code add comment for ticket
                                             CreateRichTextDocument(dataContext, client, 2, conversationCommentId.Value, ms.ToArray(), message.BodyPlainText, true);
@@ -357,11 +357,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             // Plain text is extracted from the document only when the caller did not pass any.
             if (plainText == null && documentData != null)
             {
-                using (var richEditDocumentServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                using (var richEditDocumentServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                 {
                     using (MemoryStream ms = new MemoryStream(documentData))
                     {
-                        richEditDocumentServer.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        richEditDocumentServer.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         newDocument.PlainText = richEditDocumentServer.Text;
                     }
                 }
@@ -407,11 +407,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 }
                 else
                 {
-                    using (var richEditDocumentServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                    using (var richEditDocumentServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                     {
                         using (MemoryStream ms = new MemoryStream(documentData))
                         {
-                            richEditDocumentServer.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                            richEditDocumentServer.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         }
 
                         using (MemoryStream ms = new MemoryStream())

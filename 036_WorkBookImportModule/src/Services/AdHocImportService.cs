@@ -12,7 +12,7 @@ using System.Xml;
 using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
-using DevExpress.DalratraSpreadsheet.Import;
+using DevExpress.XtraSpreadsheet.Import;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;

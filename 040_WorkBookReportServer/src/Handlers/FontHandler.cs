@@ -1,4 +1,4 @@
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -45,7 +45,7 @@ namespace WorkBook.Report.Server.Handlers
       }
     }
 
-    private void UpdateFont(DalratraReport report, FontFamily regularFamily, FontFamily boldFamily)
+    private void UpdateFont(XtraReport report, FontFamily regularFamily, FontFamily boldFamily)
     {
       foreach (var item in report.AllControls<XRControl>())
       {

@@ -1,7 +1,7 @@
 namespace WorkBook.Report.Server.Handlers
 {
-    using DevExpress.DalratraReports.Parameters;
-    using DevExpress.DalratraReports.UI;
+    using DevExpress.XtraReports.Parameters;
+    using DevExpress.XtraReports.UI;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -5,7 +5,7 @@ namespace WorkBook.Report.Server.Handlers
     using System.Threading.Tasks;
     using System.Web;
 
-    using DevExpress.DalratraReports.UI;
+    using DevExpress.XtraReports.UI;
 
     using ServiceStack.Data;
     using ServiceStack.OrmLite;

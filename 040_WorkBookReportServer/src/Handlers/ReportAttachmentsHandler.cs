@@ -5,8 +5,8 @@ using System.Threading.Tasks;
 using System.Web;
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.Merger;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 using Microsoft.Extensions.Logging;
 // using WorkBook.RestEngine.Service.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;

@@ -7,8 +7,8 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
-using DevExpress.DalratraReports.Native;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraReports.UI;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.ServiceModel.Static;
 

@@ -1,4 +1,4 @@
-using DevExpress.DalratraReports.Parameters;
+using DevExpress.XtraReports.Parameters;
 using System;
 using System.Collections.Generic;
 using System.Data;

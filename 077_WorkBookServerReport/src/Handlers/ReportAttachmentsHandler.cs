@@ -5,7 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 
 namespace WorkBook.Server.Report.Handlers
 {
@@ -140,7 +140,7 @@ namespace WorkBook.Server.Report.Handlers
             {
                 using (var tmpServer = new RichEditDocumentServer())
                 {
-                    tmpServer.LoadDocument(fileStream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    tmpServer.LoadDocument(fileStream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                     using (var outputFileStream = new MemoryStream())
                     {
                         tmpServer.ExportToPdf(outputFileStream);

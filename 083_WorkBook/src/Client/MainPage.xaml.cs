@@ -42,7 +42,7 @@ namespace WorkBook.Client
     using Client.Views.Setup.MySettings;
     using Client.Views.TimeAndExpense.PersonalEntry.Controls;
     using Common;
-    using DevExpress.DalratraRichEdit.Commands;
+    using DevExpress.XtraRichEdit.Commands;
     using Infrastructure.Helper;
     using Infrastructure.View;
     using Infrastructure.View.MenuFactory;

@@ -318,9 +318,9 @@ namespace WorkBook.Server.Services.Documents
                 throw new WorkBookMessageException(string.Format("Failed to load the file from storage: {0}", op.ErrorMessage));
 
             using (op.Value)
-            using (var server = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+            using (var server = new DevExpress.XtraRichEdit.RichEditDocumentServer())
             {
-                server.LoadDocument(op.Value, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                server.LoadDocument(op.Value, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                 for (var i = 0; i < server.Document.Images.Count; i++)
                 {
                     var fileName = "attachement_" + i + ".png";

@@ -8,14 +8,14 @@ using System.Transactions;
 using System.Data.Linq;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
 using System.ComponentModel.DataAnnotations;
-using DevExpress.DalratraPrinting;
+using DevExpress.XtraPrinting;
 
 using System.Web;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 
-// using DevExpress.DalratraPrinting.DataNodes; (namespace of no referenced library or stand-in; nothing of it is used)
-// using DevExpress.DalratraPrinting.Native; (namespace of no referenced library or stand-in; nothing of it is used)
-// using DevExpress.DalratraPrinting.Utils; (namespace of no referenced library or stand-in; nothing of it is used)
+// using DevExpress.XtraPrinting.DataNodes; (namespace of no referenced library or stand-in; nothing of it is used)
+// using DevExpress.XtraPrinting.Native; (namespace of no referenced library or stand-in; nothing of it is used)
+// using DevExpress.XtraPrinting.Utils; (namespace of no referenced library or stand-in; nothing of it is used)
 using System.ComponentModel;
 
 namespace WorkBook.Server.Services.Help

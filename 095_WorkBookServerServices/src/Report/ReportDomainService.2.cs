@@ -30,8 +30,8 @@ using WorkBook.Server.Services.Report.FileNameEntities;
 using System.CodeDom;
 using WorkBook.Server.Helpers;
 
-using DevExpress.DalratraReports;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.UI;
 using ceTe.DynamicPDF.Merger;
 using System.Configuration;
 using WorkBook.Utility.Authentication;

@@ -30,8 +30,8 @@ using WorkBook.Server.Services.Report.FileNameEntities;
 using System.CodeDom;
 using WorkBook.Server.Helpers;
 
-using DevExpress.DalratraReports;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.UI;
 using ceTe.DynamicPDF.Merger;
 using System.Configuration;
 using WorkBook.Utility.Authentication;
@@ -129,8 +129,8 @@ namespace WorkBook.Server.Services.Report
             }
 
             //Now create one overriding the visibility
-            report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
-            report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = repParmData.UID });
+            report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
+            report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = repParmData.UID });
 
             report.LoadLayout(repParmData.LayoutId.Value);
             report.LoadData(repParmData.RepId);
@@ -171,8 +171,8 @@ namespace WorkBook.Server.Services.Report
             }
 
             //Now create one overriding the visibility
-            report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
-            report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = repParmData.UID });
+            report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
+            report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = repParmData.UID });
 
             report.LoadLayout(repParmData.LayoutId.Value);
             if (!report.LoadData(repParmData.RepId))

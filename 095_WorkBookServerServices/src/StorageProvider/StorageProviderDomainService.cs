@@ -625,11 +625,11 @@ namespace WorkBook.Server.Services.StorageProvider
 
                 if (plainText == null && documentData != null)
                 {
-                    using (var richTextServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                    using (var richTextServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                     {
                         using (var ms = new MemoryStream(documentData))
                         {
-                            richTextServer.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                            richTextServer.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                             rts.PlainText = richTextServer.Text;
                         }
                     }
@@ -824,14 +824,14 @@ namespace WorkBook.Server.Services.StorageProvider
                     }
 
                     int pageSize = int.Parse(GetBasicSetting("779", true));
-                    using (var richTextServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                    using (var richTextServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                     {
-                        richTextServer.LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        richTextServer.LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
 
                         var document = richTextServer.Document;
                         var t = document.InsertTable(richTextServer.Document.CreatePosition(0), 5, 2);
 
-                        t.SetPreferredWidth(5000, DevExpress.DalratraRichEdit.API.Native.WidthType.FiftiethsOfPercent);
+                        t.SetPreferredWidth(5000, DevExpress.XtraRichEdit.API.Native.WidthType.FiftiethsOfPercent);
                         t.Style.FontName = "Arial";
                         t.Style.FontSize = 10;
                         t.Style.ForeColor = System.Drawing.Color.Black;
@@ -881,7 +881,7 @@ namespace WorkBook.Server.Services.StorageProvider
                         }
                         else
                         {
-                            richTextServer.Document.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                            richTextServer.Document.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         }
                     }
                     stream.Seek(0, SeekOrigin.Begin);

@@ -9,8 +9,8 @@ using System.ServiceModel.DomainServices.Server;
 using System.Data.Objects;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services;
-using DevExpress.DalratraReports.Service;
-using DevExpress.DalratraPrinting;
+using DevExpress.XtraReports.Service;
+using DevExpress.XtraPrinting;
 using System.Data.Linq.Mapping;
 
 namespace WorkBook.Server.Services.TimeAndExpense

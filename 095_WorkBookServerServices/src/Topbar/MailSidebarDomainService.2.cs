@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq;
 using System.IO;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using WorkBook.StorageProvider.Base;
 using System.Text;
 using WorkBook.Server.Helpers;

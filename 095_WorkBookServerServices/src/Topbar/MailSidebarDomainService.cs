@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq;
 using System.IO;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using WorkBook.StorageProvider.Base;
 using System.Text;
 using WorkBook.Server.Helpers;
@@ -91,9 +91,9 @@ namespace WorkBook.Server.Services.Topbar
                 // The rich text document goes to the mail as a PDF of the same name.
                 fileStream = new MemoryStream();
                 using (op.Value)
-                using (var richTextServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                using (var richTextServer = new DevExpress.XtraRichEdit.RichEditDocumentServer())
                 {
-                    richTextServer.LoadDocument(op.Value, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    richTextServer.LoadDocument(op.Value, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                     richTextServer.ExportToPdf(fileStream);
                 }
                 fileStream.Seek(0, SeekOrigin.Begin);

@@ -11,8 +11,8 @@ using WorkBook.License;
 using WorkBook.Utility;
 using System.Data;
 // using WorkBook.Server.Services.PrintHandler; (namespace held by no part)
-using DevExpress.DalratraReports.Parameters;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
 using System.IO;
 // using WorkBook.Server.Util; (namespace held by no part)
 // using WorkBook.Server.Services.Appointment; (namespace held by no part)

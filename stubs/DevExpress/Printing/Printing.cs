@@ -1,15 +1,15 @@
-// Stand-in for DevExpress's printing export (DevExpress.DalratraPrinting and DevExpress.DalratraPrintingLinks) (no registry serves DevExpress).
+// Stand-in for DevExpress's printing export (DevExpress.XtraPrinting and DevExpress.XtraPrintingLinks) (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using DevExpress.Drawing;
 using DevExpress.Drawing.Printing;
 using DevExpress.Pdf.Native;
 using ImageMagick;
 
-namespace DevExpress.DalratraPrinting
+namespace DevExpress.XtraPrinting
 {
     public class PdfDocumentOptions
     {
@@ -58,9 +58,9 @@ namespace DevExpress.DalratraPrinting
     }
 }
 
-namespace DevExpress.DalratraPrintingLinks
+namespace DevExpress.XtraPrintingLinks
 {
-    using DevExpress.DalratraPrinting;
+    using DevExpress.XtraPrinting;
 
     /// <summary>Lays out a component (a rich text server) on pages and exports them.</summary>
     public class PrintableComponentLinkBase : IDisposable

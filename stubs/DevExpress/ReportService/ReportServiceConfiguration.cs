@@ -1,5 +1,5 @@
 // Stand-in for the configuration hook of DevExpress's report service (DevExpress.Xpf.Printing.Service.Native.Services
-// and DevExpress.DalratraReports.Service.Native.Services), as the application server sets it (no registry serves DevExpress).
+// and DevExpress.XtraReports.Service.Native.Services), as the application server sets it (no registry serves DevExpress).
 namespace DevExpress.Xpf.Printing.Service.Native.Services
 {
     /// <summary>What the report service and its report wizard take from the application: the database to report on.</summary>
@@ -9,7 +9,7 @@ namespace DevExpress.Xpf.Printing.Service.Native.Services
     }
 }
 
-namespace DevExpress.DalratraReports.Service.Native.Services
+namespace DevExpress.XtraReports.Service.Native.Services
 {
     using DevExpress.Xpf.Printing.Service.Native.Services;
 

@@ -2,7 +2,7 @@
 // options it hands to its handlers (no registry serves DevExpress).
 using System;
 
-namespace DevExpress.DalratraRichEdit.Export
+namespace DevExpress.XtraRichEdit.Export
 {
     /// <summary>Options of the RTF export (Options.Export.Rtf).</summary>
     public class RtfDocumentExporterOptions
@@ -18,7 +18,7 @@ namespace DevExpress.DalratraRichEdit.Export
     }
 }
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     /// <summary>Raised by SaveDocument before the document is written; Options is the options object of the
     /// target format (Options.Export.Html, .PlainText or .Rtf; null for the other formats), which the

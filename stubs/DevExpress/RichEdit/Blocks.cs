@@ -1,8 +1,8 @@
 // Stand-in for DevExpress's rich text layout: the document read as paragraphs and tables (no registry serves DevExpress).
 using System.Collections.Generic;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal abstract class Block { }
 

@@ -1,11 +1,11 @@
-// Stand-in for DevExpress's DevExpress.DalratraRichEdit.API.Native.Document (no registry serves DevExpress).
+// Stand-in for DevExpress's DevExpress.XtraRichEdit.API.Native.Document (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace DevExpress.DalratraRichEdit.API.Native
+namespace DevExpress.XtraRichEdit.API.Native
 {
     /// <summary>
     /// The document as one sequence of elements (characters, paragraph marks, images, table

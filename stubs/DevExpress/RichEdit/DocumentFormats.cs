@@ -5,9 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal static class DocumentFormats
     {

@@ -10,13 +10,13 @@ using System.Text;
 using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
 using AngleSharp.Html.Parser;
-using DevExpress.DalratraRichEdit.API.Native;
-using DevExpress.DalratraRichEdit.Export;
-using DevExpress.DalratraRichEdit.Export.Html;
+using DevExpress.XtraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.Export;
+using DevExpress.XtraRichEdit.Export.Html;
 using DevExpress.Office.Utils;
-using Document = DevExpress.DalratraRichEdit.API.Native.Document;
+using Document = DevExpress.XtraRichEdit.API.Native.Document;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal static class HtmlFormat
     {

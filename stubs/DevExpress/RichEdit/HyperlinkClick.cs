@@ -1,9 +1,9 @@
 // Stand-in for DevExpress's rich text hyperlink click (HyperlinkClickEventArgs, HyperlinkClickEventHandler), which the
 // rich edit control raises when a link of its document is clicked (no registry serves DevExpress).
 using System;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     public class HyperlinkClickEventArgs : EventArgs
     {

@@ -1,10 +1,10 @@
-// Stand-in for DevExpress's rich text document model (DevExpress.DalratraRichEdit.API.Native) (no registry serves DevExpress).
+// Stand-in for DevExpress's rich text document model (DevExpress.XtraRichEdit.API.Native) (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Office.Utils;
 
-namespace DevExpress.DalratraRichEdit.API.Native
+namespace DevExpress.XtraRichEdit.API.Native
 {
     internal enum ElemKind { Char, ParaEnd, Image, TableStart, CellEnd, RowEnd, TableEnd }
 

@@ -8,11 +8,11 @@ using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.Office.Utils;
-using Document = DevExpress.DalratraRichEdit.API.Native.Document;
+using Document = DevExpress.XtraRichEdit.API.Native.Document;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal static class OdtFormat
     {

@@ -1,15 +1,15 @@
 // Stand-in for DevExpress's rich text server options (no registry serves DevExpress).
 using System.Text;
-using DevExpress.DalratraRichEdit.Export.Html;
+using DevExpress.XtraRichEdit.Export.Html;
 
-namespace DevExpress.DalratraRichEdit.Export.Html
+namespace DevExpress.XtraRichEdit.Export.Html
 {
     public enum CssPropertiesExportType { Style = 0, Link = 1, Inline = 2 }
 
     public enum HtmlFontUnit { Point = 0, Pixel = 1 }
 }
 
-namespace DevExpress.DalratraRichEdit.Export
+namespace DevExpress.XtraRichEdit.Export
 {
     public class HtmlDocumentExporterOptions
     {
@@ -25,7 +25,7 @@ namespace DevExpress.DalratraRichEdit.Export
     }
 }
 
-namespace DevExpress.DalratraRichEdit.Import
+namespace DevExpress.XtraRichEdit.Import
 {
     public class PlainTextDocumentImporterOptions
     {
@@ -34,7 +34,7 @@ namespace DevExpress.DalratraRichEdit.Import
     }
 }
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     public class RichEditDocumentExportOptions
     {

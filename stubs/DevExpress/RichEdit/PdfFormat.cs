@@ -3,13 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.Office.Utils;
 using DevExpress.Pdf.Native;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal sealed class PdfFormat
     {

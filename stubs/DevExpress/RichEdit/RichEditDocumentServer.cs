@@ -1,10 +1,10 @@
-// Stand-in for DevExpress's DevExpress.DalratraRichEdit.RichEditDocumentServer (no registry serves DevExpress).
+// Stand-in for DevExpress's DevExpress.XtraRichEdit.RichEditDocumentServer (no registry serves DevExpress).
 using System;
 using System.IO;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraRichEdit.API.Native;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     /// <summary>A rich text document without UI: load, edit, save and export.</summary>
     public class RichEditDocumentServer : IDisposable

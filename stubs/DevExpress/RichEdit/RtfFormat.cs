@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     internal static class RtfFormat
     {

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.Office.Utils;
 
-namespace DevExpress.DalratraRichEdit
+namespace DevExpress.XtraRichEdit
 {
     /// <summary>
     /// Reads the text of an RTF document with its character formatting (font, size, colour, bold,

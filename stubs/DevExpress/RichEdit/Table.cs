@@ -1,8 +1,8 @@
-// Stand-in for DevExpress's rich text tables (DevExpress.DalratraRichEdit.API.Native) (no registry serves DevExpress).
+// Stand-in for DevExpress's rich text tables (DevExpress.XtraRichEdit.API.Native) (no registry serves DevExpress).
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace DevExpress.DalratraRichEdit.API.Native
+namespace DevExpress.XtraRichEdit.API.Native
 {
     public enum TableBorderLineStyle { None = 0, Single = 1, Double = 2, Dotted = 3, Dashed = 4 }
 

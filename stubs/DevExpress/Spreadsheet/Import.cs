@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
-namespace DevExpress.DalratraSpreadsheet.Import
+namespace DevExpress.XtraSpreadsheet.Import
 {
     /// <summary>How the importer reads a column: detected from the text, or kept as text.</summary>
     public enum ColumnDataType

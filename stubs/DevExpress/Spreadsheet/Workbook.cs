@@ -8,7 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
-using DevExpress.DalratraSpreadsheet.Import;
+using DevExpress.XtraSpreadsheet.Import;
 using ExcelDataReader;
 
 namespace DevExpress.Spreadsheet

@@ -5,12 +5,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using DevExpress.DalratraPrinting;
+using DevExpress.XtraPrinting;
 using DevExpress.Drawing;
 using DevExpress.Pdf.Native;
 using ImageMagick;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal static class ImageWriter
     {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's report layout storage (DevExpress.DalratraReports.Native) (no registry serves DevExpress):
+// Stand-in for DevExpress's report layout storage (DevExpress.XtraReports.Native) (no registry serves DevExpress):
 // the layout is XML of the control tree, each control with its type and its serializable properties; it is loaded only
 // where AccessSettings.ReportingSpecificResources allows the XML format.
 using System;
@@ -8,17 +8,17 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
-using DevExpress.DalratraReports.Parameters;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
 using DevExpress.Utils.Serializing;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     public static class LayoutSerializer
     {
-        public static void Save(DalratraReport report, Stream stream)
+        public static void Save(XtraReport report, Stream stream)
         {
-            var root = new XElement("DalratraReport", new XAttribute("Type", report.GetType().AssemblyQualifiedName));
+            var root = new XElement("XtraReport", new XAttribute("Type", report.GetType().AssemblyQualifiedName));
             WriteProperties(report, root);
             var parameters = new XElement("Parameters");
             foreach (Parameter parameter in report.Parameters)
@@ -33,29 +33,29 @@ namespace DevExpress.DalratraReports.Native
             new XDocument(root).Save(stream);
         }
 
-        /// <summary>A report of the stored type (DalratraReport when it is not found), with the layout loaded.</summary>
-        public static DalratraReport CreateReport(Stream stream)
+        /// <summary>A report of the stored type (XtraReport when it is not found), with the layout loaded.</summary>
+        public static XtraReport CreateReport(Stream stream)
         {
             SerializationFormatRule.CheckLoad(SerializationFormat.Xml);
             var root = XDocument.Load(stream).Root ?? throw new InvalidDataException("The report layout is empty.");
             var type = FindType((string)root.Attribute("Type"));
-            var report = type != null && typeof(DalratraReport).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null
-                ? (DalratraReport)Activator.CreateInstance(type)
-                : new DalratraReport();
+            var report = type != null && typeof(XtraReport).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null
+                ? (XtraReport)Activator.CreateInstance(type)
+                : new XtraReport();
             Load(report, root);
             return report;
         }
 
-        public static void Load(DalratraReport report, Stream stream)
+        public static void Load(XtraReport report, Stream stream)
         {
             SerializationFormatRule.CheckLoad(SerializationFormat.Xml);
             var root = XDocument.Load(stream).Root ?? throw new InvalidDataException("The report layout is empty.");
-            if (root.Name.LocalName != "DalratraReport")
+            if (root.Name.LocalName != "XtraReport")
                 throw new InvalidDataException("The stream does not hold a report layout.");
             Load(report, root);
         }
 
-        private static void Load(DalratraReport report, XElement root)
+        private static void Load(XtraReport report, XElement root)
         {
             foreach (var band in report.Bands.Cast<Band>().ToList())
                 report.Bands.Remove(band);
@@ -134,7 +134,7 @@ namespace DevExpress.DalratraReports.Native
         private static PropertyInfo[] SerializableProperties(Type type) =>
             type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
-                .Where(p => p.GetCustomAttribute<DalratraSerializablePropertyAttribute>(true)?.Serialize == true)
+                .Where(p => p.GetCustomAttribute<XtraSerializablePropertyAttribute>(true)?.Serialize == true)
                 .Where(p => TypeDescriptor.GetConverter(p.PropertyType).CanConvertFrom(typeof(string)))
                 .ToArray();
 

@@ -6,13 +6,13 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraPrinting.Drawing;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.UI;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal static class PdfWriter
     {
@@ -23,7 +23,7 @@ namespace DevExpress.DalratraReports.Native
         public static List<(ReportPage Page, int Number)> Number(IEnumerable<ReportPage> pages, bool continuous)
         {
             var numbered = new List<(ReportPage, int)>();
-            DalratraReport previous = null;
+            XtraReport previous = null;
             var number = 0;
             foreach (var page in pages)
             {

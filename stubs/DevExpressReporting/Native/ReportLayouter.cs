@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's report document building (DevExpress.DalratraReports.Native) (no registry serves
+// Stand-in for DevExpress's report document building (DevExpress.XtraReports.Native) (no registry serves
 // DevExpress): prints the bands over the data rows onto pages of the report's paper size.
 using System;
 using System.Collections;
@@ -8,10 +8,10 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using DevExpress.DalratraReports.Parameters;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
 
-namespace DevExpress.DalratraReports.UI
+namespace DevExpress.XtraReports.UI
 {
     /// <summary>One laid-out page: text items placed in hundredths of an inch.</summary>
     public class ReportPage
@@ -29,7 +29,7 @@ namespace DevExpress.DalratraReports.UI
         public List<ReportTextItem> Items { get; } = new List<ReportTextItem>();
 
         /// <summary>The report that laid the page out (its watermark marks the page).</summary>
-        internal DalratraReport Report { get; set; }
+        internal XtraReport Report { get; set; }
     }
 
     public class ReportTextItem
@@ -42,7 +42,7 @@ namespace DevExpress.DalratraReports.UI
     }
 }
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal sealed class ReportDocument
     {
@@ -51,7 +51,7 @@ namespace DevExpress.DalratraReports.Native
 
     internal sealed class ReportLayouter
     {
-        private readonly DalratraReport report;
+        private readonly XtraReport report;
         private readonly ReportDocument document = new ReportDocument();
         private readonly float pageWidth;
         private readonly float pageHeight;
@@ -60,7 +60,7 @@ namespace DevExpress.DalratraReports.Native
         private ReportPage page;
         private float y;
 
-        public ReportLayouter(DalratraReport report)
+        public ReportLayouter(XtraReport report)
         {
             this.report = report;
             var size = PaperSize(report.PaperKind);
@@ -81,7 +81,7 @@ namespace DevExpress.DalratraReports.Native
         }
 
         /// <summary>Prints a report's bands (header, detail per row, footer) at the current position, shifted by x.</summary>
-        private void PrintReportBody(DalratraReport source, float x, IList<object> parentRow)
+        private void PrintReportBody(XtraReport source, float x, IList<object> parentRow)
         {
             var bands = source.Bands.Cast<Band>().ToList();
             var rows = Rows(source).ToList();
@@ -94,7 +94,7 @@ namespace DevExpress.DalratraReports.Native
                 PrintBand(source, band, x, rows.LastOrDefault());
         }
 
-        private void PrintBand(DalratraReport source, Band band, float x, object row)
+        private void PrintBand(XtraReport source, Band band, float x, object row)
         {
             if (!band.Visible || !band.RaiseBeforePrint())
                 return;
@@ -112,7 +112,7 @@ namespace DevExpress.DalratraReports.Native
         }
 
         /// <summary>Prints a control; returns how far below the band's top it reached.</summary>
-        private float PrintControl(DalratraReport source, XRControl control, float x, float top, object row)
+        private float PrintControl(XtraReport source, XRControl control, float x, float top, object row)
         {
             if (!control.Visible)
                 return 0;
@@ -185,7 +185,7 @@ namespace DevExpress.DalratraReports.Native
         }
 
         /// <summary>The rows of the report's data source (one empty row when it has none).</summary>
-        private static IEnumerable<object> Rows(DalratraReport source)
+        private static IEnumerable<object> Rows(XtraReport source)
         {
             var data = source.DataSource;
             if (data is DataSet set)
@@ -208,7 +208,7 @@ namespace DevExpress.DalratraReports.Native
         }
 
         /// <summary>A data member's value: "Parameters.Name" from the parameters, else a column or property of the row.</summary>
-        private static object Value(DalratraReport source, object row, string member)
+        private static object Value(XtraReport source, object row, string member)
         {
             if (string.IsNullOrEmpty(member))
                 return null;

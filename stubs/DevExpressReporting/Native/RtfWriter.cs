@@ -7,20 +7,20 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraPrinting.Drawing;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.UI;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal static class RtfWriter
     {
-        public static void Write(ReportDocument document, DalratraReport report, RtfExportOptions options, Stream stream)
+        public static void Write(ReportDocument document, XtraReport report, RtfExportOptions options, Stream stream)
         {
             var fonts = new List<string> { "Arial" };
             foreach (var item in document.Pages.SelectMany(p => p.Items))
             {
-                var name = (item.Font ?? DalratraReport.DefaultFont).FontFamily.Name;
+                var name = (item.Font ?? XtraReport.DefaultFont).FontFamily.Name;
                 if (!fonts.Contains(name)) fonts.Add(name);
             }
 
@@ -47,7 +47,7 @@ namespace DevExpress.DalratraReports.Native
                     var first = true;
                     foreach (var item in line)
                     {
-                        var font = item.Font ?? DalratraReport.DefaultFont;
+                        var font = item.Font ?? XtraReport.DefaultFont;
                         if (!first) rtf.Append(@"\tab");
                         first = false;
                         rtf.Append(@"\f").Append(fonts.IndexOf(font.FontFamily.Name))

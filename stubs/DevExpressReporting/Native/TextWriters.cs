@@ -7,9 +7,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal static class TextWriters
     {
@@ -44,7 +44,7 @@ namespace DevExpress.DalratraReports.Native
                     .Append("px;page-break-after:always\">\r\n");
                 foreach (var item in page.Items)
                 {
-                    var font = item.Font ?? DalratraReport.DefaultFont;
+                    var font = item.Font ?? XtraReport.DefaultFont;
                     html.Append("<div style=\"position:absolute;left:").Append(Px(item.Bounds.X)).Append("px;top:").Append(Px(item.Bounds.Y))
                         .Append("px;width:").Append(Px(item.Bounds.Width)).Append("px;font-family:'").Append(WebUtility.HtmlEncode(font.FontFamily.Name))
                         .Append("';font-size:").Append(font.SizeInPoints.ToString(System.Globalization.CultureInfo.InvariantCulture)).Append("pt")

@@ -6,9 +6,9 @@ using System.Linq;
 using System.IO.Compression;
 using System.Security;
 using System.Text;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 
-namespace DevExpress.DalratraReports.Native
+namespace DevExpress.XtraReports.Native
 {
     internal static class XlsxWriter
     {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's DevExpress.DalratraReports.Parameters (Parameter, ParameterCollection) (no registry
+// Stand-in for DevExpress's DevExpress.XtraReports.Parameters (Parameter, ParameterCollection) (no registry
 // serves DevExpress).
 using System;
 using System.Collections;
@@ -6,20 +6,20 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Serializing;
 
-namespace DevExpress.DalratraReports.Parameters
+namespace DevExpress.XtraReports.Parameters
 {
     /// <summary>A named report value that expressions and bindings ("Parameters.Name") read.</summary>
     public class Parameter
     {
         private object value;
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string Name { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string Description { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public bool Visible { get; set; } = true;
 
         /// <summary>The value's type; a value set later is converted to it.</summary>
@@ -44,7 +44,7 @@ namespace DevExpress.DalratraReports.Parameters
             { ParameterType.Boolean, typeof(bool) },
         };
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string TypeName
         {
             get => Type?.FullName;
@@ -57,7 +57,7 @@ namespace DevExpress.DalratraReports.Parameters
             set => this.value = Convert(value, Type);
         }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string ValueText
         {
             get => value == null ? null : System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);

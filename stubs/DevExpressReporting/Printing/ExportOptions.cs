@@ -1,13 +1,13 @@
-// Stand-in for DevExpress's report export options and printing system (DevExpress.DalratraPrinting) (no registry serves
+// Stand-in for DevExpress's report export options and printing system (DevExpress.XtraPrinting) (no registry serves
 // DevExpress): the settings the report exports read, and a printing system that writes the pages of several laid-out
 // reports as one PDF.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using DevExpress.DalratraReports.Native;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraReports.UI;
 
-namespace DevExpress.DalratraPrinting
+namespace DevExpress.XtraPrinting
 {
     public enum RtfExportMode
     {

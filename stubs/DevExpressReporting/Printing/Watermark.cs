@@ -1,7 +1,7 @@
-// Stand-in for DevExpress's DevExpress.DalratraPrinting.Drawing watermark types (no registry serves DevExpress).
+// Stand-in for DevExpress's DevExpress.XtraPrinting.Drawing watermark types (no registry serves DevExpress).
 using System.Drawing;
 
-namespace DevExpress.DalratraPrinting.Drawing
+namespace DevExpress.XtraPrinting.Drawing
 {
     public enum ImageViewMode
     {

@@ -1,5 +1,5 @@
-// Stand-in for DevExpress's DevExpress.DalratraReports.Security script permission (no registry serves DevExpress).
-namespace DevExpress.DalratraReports.Security
+// Stand-in for DevExpress's DevExpress.XtraReports.Security script permission (no registry serves DevExpress).
+namespace DevExpress.XtraReports.Security
 {
     /// <summary>What the scripts of a report layout may do.</summary>
     public enum ExecutionMode

@@ -1,19 +1,19 @@
-// Stand-in for DevExpress's DevExpress.Utils.Serializing.DalratraSerializablePropertyAttribute and
-// DevExpress.DalratraReports.DefaultBindablePropertyAttribute (no registry serves DevExpress).
+// Stand-in for DevExpress's DevExpress.Utils.Serializing.XtraSerializablePropertyAttribute and
+// DevExpress.XtraReports.DefaultBindablePropertyAttribute (no registry serves DevExpress).
 using System;
 
 namespace DevExpress.Utils.Serializing
 {
-    /// <summary>Marks a property that the report layout stores (see DalratraReport.SaveLayout).</summary>
+    /// <summary>Marks a property that the report layout stores (see XtraReport.SaveLayout).</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public class DalratraSerializablePropertyAttribute : Attribute
+    public class XtraSerializablePropertyAttribute : Attribute
     {
-        public DalratraSerializablePropertyAttribute()
+        public XtraSerializablePropertyAttribute()
         {
             Serialize = true;
         }
 
-        public DalratraSerializablePropertyAttribute(bool serialize)
+        public XtraSerializablePropertyAttribute(bool serialize)
         {
             Serialize = serialize;
         }
@@ -22,7 +22,7 @@ namespace DevExpress.Utils.Serializing
     }
 }
 
-namespace DevExpress.DalratraReports
+namespace DevExpress.XtraReports
 {
     /// <summary>Names the property of a control that a data binding without a property name binds.</summary>
     [AttributeUsage(AttributeTargets.Class, Inherited = true)]

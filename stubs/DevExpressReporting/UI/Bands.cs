@@ -1,10 +1,10 @@
-// Stand-in for DevExpress's report bands (DevExpress.DalratraReports.UI) (no registry serves DevExpress).
+// Stand-in for DevExpress's report bands (DevExpress.XtraReports.UI) (no registry serves DevExpress).
 using System;
 using System.Collections;
 using System.Linq;
 using DevExpress.Utils.Serializing;
 
-namespace DevExpress.DalratraReports.UI
+namespace DevExpress.XtraReports.UI
 {
     /// <summary>A horizontal strip of the report that holds controls; printed once, or once per data row (Detail).</summary>
     public abstract class Band : XRControl
@@ -66,9 +66,9 @@ namespace DevExpress.DalratraReports.UI
 
     public class BandCollection : CollectionBase, IEnumerable
     {
-        private readonly DalratraReport owner;
+        private readonly XtraReport owner;
 
-        internal BandCollection(DalratraReport owner)
+        internal BandCollection(XtraReport owner)
         {
             this.owner = owner;
         }
@@ -102,7 +102,7 @@ namespace DevExpress.DalratraReports.UI
     public class DesignerOptions
     {
         /// <summary>Whether the designer warns about controls that overlap in exports.</summary>
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public bool ShowExportWarnings { get; set; } = true;
     }
 }

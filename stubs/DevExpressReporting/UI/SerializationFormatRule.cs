@@ -1,10 +1,10 @@
-// Stand-in for DevExpress's report layout serialization rule (DevExpress.DalratraReports.UI) (no registry serves
+// Stand-in for DevExpress's report layout serialization rule (DevExpress.XtraReports.UI) (no registry serves
 // DevExpress).
 using System.Linq;
 using System.Security;
 using DevExpress.Security.Resources;
 
-namespace DevExpress.DalratraReports.UI
+namespace DevExpress.XtraReports.UI
 {
     /// <summary>The forms a report layout is stored in.</summary>
     public enum SerializationFormat

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's report controls (DevExpress.DalratraReports.UI: XRControl, XRLabel, XRSubreport, XRBinding
+// Stand-in for DevExpress's report controls (DevExpress.XtraReports.UI: XRControl, XRLabel, XRSubreport, XRBinding
 // and their collections) (no registry serves DevExpress).
 using System;
 using System.Collections;
@@ -9,7 +9,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.Utils.Serializing;
 
-namespace DevExpress.DalratraReports.UI
+namespace DevExpress.XtraReports.UI
 {
     /// <summary>
     /// A control of a report: a rectangle (in hundredths of an inch) inside its parent, with text, font and data
@@ -25,25 +25,25 @@ namespace DevExpress.DalratraReports.UI
             DataBindings = new XRBindingCollection(this);
         }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public virtual string Name { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public virtual string Text { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public float LeftF { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public float TopF { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public float WidthF { get; set; } = 100;
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public float HeightF { get; set; } = 23;
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public bool Visible { get; set; } = true;
 
         /// <summary>The bounds in whole report units (hundredths of an inch).</summary>
@@ -78,7 +78,7 @@ namespace DevExpress.DalratraReports.UI
             set => font = value;
         }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string FontText
         {
             get => font == null ? null : new FontConverter().ConvertToInvariantString(font);
@@ -106,14 +106,14 @@ namespace DevExpress.DalratraReports.UI
         }
 
         /// <summary>The report the control lies in.</summary>
-        public DalratraReport RootReport
+        public XtraReport RootReport
         {
             get
             {
                 var control = this;
                 while (control.Parent != null)
                     control = control.Parent;
-                return control as DalratraReport;
+                return control as XtraReport;
             }
         }
 
@@ -127,7 +127,7 @@ namespace DevExpress.DalratraReports.UI
             for (var control = this; control != null; control = control.Parent)
                 if (control.font != null)
                     return control.font;
-            return DalratraReport.DefaultFont;
+            return XtraReport.DefaultFont;
         }
 
         /// <summary>The control of that name among the children (all descendants when deep).</summary>
@@ -172,24 +172,24 @@ namespace DevExpress.DalratraReports.UI
 
     public class XRLabel : XRControl
     {
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string TextFormatString { get; set; }
     }
 
     /// <summary>A report printed inside another report's band.</summary>
     public class XRSubreport : XRControl
     {
-        private DalratraReport reportSource;
+        private XtraReport reportSource;
 
         /// <summary>The report printed in place of the control (made before printing by the BeforePrint handlers).</summary>
-        public DalratraReport ReportSource
+        public XtraReport ReportSource
         {
             get => reportSource;
             set => reportSource = value;
         }
 
         /// <summary>Checks the report source before it is printed; a derived control may refuse it by throwing.</summary>
-        protected virtual void ValidateReportSource(DalratraReport reportOnException)
+        protected virtual void ValidateReportSource(XtraReport reportOnException)
         {
             if (reportOnException != null && ReferenceEquals(reportOnException, RootReport))
                 throw new InvalidOperationException("A report cannot be its own subreport.");

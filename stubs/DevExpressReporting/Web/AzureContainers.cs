@@ -1,6 +1,6 @@
 // Stand-in for DevExpress's Azure containers of the web document viewer and the web report designer
-// (DevExpress.DalratraReports.Web.Azure) (no registry serves DevExpress).
-namespace DevExpress.DalratraReports.Web.Azure.WebDocumentViewer
+// (DevExpress.XtraReports.Web.Azure) (no registry serves DevExpress).
+namespace DevExpress.XtraReports.Web.Azure.WebDocumentViewer
 {
     /// <summary>
     /// Keeps the web document viewer's documents in Azure storage. This stand-in has no web document viewer, so the
@@ -17,7 +17,7 @@ namespace DevExpress.DalratraReports.Web.Azure.WebDocumentViewer
     }
 }
 
-namespace DevExpress.DalratraReports.Web.Azure.ReportDesigner
+namespace DevExpress.XtraReports.Web.Azure.ReportDesigner
 {
     /// <summary>
     /// Keeps the web report designer's state in Azure storage. This stand-in has no web report designer, so the

@@ -55,7 +55,7 @@ namespace DevExpress.Xpf.Printing.ReportService
     }
 
     /// <summary>The export formats of the report server (the same contract as the generated client's ExportFormat).</summary>
-    [DataContract(Name = "ExportFormat", Namespace = "http://schemas.datacontract.org/2004/07/DevExpress.DalratraPrinting")]
+    [DataContract(Name = "ExportFormat", Namespace = "http://schemas.datacontract.org/2004/07/DevExpress.XtraPrinting")]
     public enum ExportFormat : int
     {
         [EnumMember] Pdf = 0,

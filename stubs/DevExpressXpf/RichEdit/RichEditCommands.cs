@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 
 namespace DevExpress.Xpf.RichEdit
 {
@@ -174,7 +174,7 @@ namespace DevExpress.Xpf.RichEdit
                     break;
                 case "CheckSpelling":
                     // Runs as a command, so that a command execution listener added to the control sees it first.
-                    var check = new DevExpress.DalratraRichEdit.Commands.CheckSpellingCommand(() => box.SpellCheck.IsEnabled = true)
+                    var check = new DevExpress.XtraRichEdit.Commands.CheckSpellingCommand(() => box.SpellCheck.IsEnabled = true)
                     {
                         Listener = control.GetService(typeof(DevExpress.Services.ICommandExecutionListenerService)) as DevExpress.Services.Implementation.CommandExecutionListenerService,
                     };

@@ -12,10 +12,10 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
-using DevExpress.DalratraRichEdit.Export;
-using DevExpress.DalratraSpellChecker;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.Export;
+using DevExpress.XtraSpellChecker;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.RichEdit.Controls.Internal;
@@ -319,7 +319,7 @@ namespace DevExpress.Xpf.RichEdit
 
         private void OnRequestNavigate(object sender, RequestNavigateEventArgs e)
         {
-            var link = new DevExpress.DalratraRichEdit.API.Native.Hyperlink { NavigateUri = e.Uri == null ? null : e.Uri.ToString() };
+            var link = new DevExpress.XtraRichEdit.API.Native.Hyperlink { NavigateUri = e.Uri == null ? null : e.Uri.ToString() };
             var args = new HyperlinkClickEventArgs(link);
             HyperlinkClick?.Invoke(this, args);
             if (!args.Handled && !string.IsNullOrEmpty(link.NavigateUri))

@@ -1,9 +1,9 @@
-// Stand-in for DevExpress's rich-text editor commands (DevExpress.DalratraRichEdit.Commands) as the client calls them:
+// Stand-in for DevExpress's rich-text editor commands (DevExpress.XtraRichEdit.Commands) as the client calls them:
 // the spell checker that the editors and text boxes share, and the spell-check command that the command listener
 // intercepts.
-namespace DevExpress.DalratraRichEdit.Commands
+namespace DevExpress.XtraRichEdit.Commands
 {
-    using DevExpress.DalratraSpellChecker;
+    using DevExpress.XtraSpellChecker;
 
     public static class SpellCheckerHelper
     {

@@ -1,11 +1,11 @@
-// Stand-in for DevExpress's scheduler appointment (DevExpress.DalratraScheduler): an appointment's subject, start and
+// Stand-in for DevExpress's scheduler appointment (DevExpress.XtraScheduler): an appointment's subject, start and
 // end, description, and its custom fields (values by name; a name never set reads as null), as the client's scheduler
 // converters and appointment form read them. Copy makes the independent copy that an appointment form edits; an
 // appointment knows the storage that holds it, and Delete removes it from there.
 using System;
 using System.Collections.Generic;
 
-namespace DevExpress.DalratraScheduler
+namespace DevExpress.XtraScheduler
 {
     public class Appointment
     {

@@ -11,7 +11,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 using DevExpress.Xpf.Bars;
 
 namespace DevExpress.Xpf.Scheduler
@@ -312,7 +312,7 @@ namespace DevExpress.Xpf.Scheduler.Drawing
 {
     public class VisualAppointmentViewInfo
     {
-        public DevExpress.DalratraScheduler.Appointment Appointment { get; set; }
+        public DevExpress.XtraScheduler.Appointment Appointment { get; set; }
 
         public object CustomViewInfo { get; set; }
 

@@ -1,5 +1,5 @@
 // Stand-in for the storage of DevExpress's WPF scheduler (DevExpress.Xpf.Scheduler.SchedulerStorage, its appointment
-// storage and mappings) and the scheduler types of DevExpress.DalratraScheduler it raises and reads (persistent object
+// storage and mappings) and the scheduler types of DevExpress.XtraScheduler it raises and reads (persistent object
 // events, the appointment operation event, date saving and in-place editor options, the pop-up menu names), as the
 // client's calendar calls them. The appointments are made from the data source's items through the mappings (subject,
 // start, end, description, all day, label and the custom fields, read by member name); Add asks AppointmentInserting
@@ -11,7 +11,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 
 namespace DevExpress.Xpf.Scheduler
 {
@@ -292,7 +292,7 @@ namespace DevExpress.Xpf.Scheduler
     }
 }
 
-namespace DevExpress.DalratraScheduler
+namespace DevExpress.XtraScheduler
 {
     public enum DateSavingType
     {

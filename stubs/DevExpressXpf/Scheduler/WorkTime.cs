@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's scheduler time and resource types (DevExpress.DalratraScheduler: TimeInterval,
+// Stand-in for DevExpress's scheduler time and resource types (DevExpress.XtraScheduler: TimeInterval,
 // TimeOfDayInterval and their collection, WeekDays, FirstDayOfWeek and the work days collection, Resource and the resource storage) and the
 // work time query of its WPF control (DevExpress.Xpf.Scheduler.QueryWorkTimeEventArgs), as the client's personal calendar
 // calls them. WorkDaysCollection.IsWorkDay answers from the week days added; the week day values are this stand-in's own
@@ -7,7 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace DevExpress.DalratraScheduler
+namespace DevExpress.XtraScheduler
 {
     /// <summary>An interval of time: its start and its duration (End is Start plus Duration).</summary>
     public class TimeInterval
@@ -134,7 +134,7 @@ namespace DevExpress.DalratraScheduler
 
 namespace DevExpress.Xpf.Scheduler
 {
-    using DevExpress.DalratraScheduler;
+    using DevExpress.XtraScheduler;
 
     public delegate void QueryWorkTimeEventHandler(object sender, QueryWorkTimeEventArgs e);
 

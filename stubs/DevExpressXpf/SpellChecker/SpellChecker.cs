@@ -1,7 +1,7 @@
-// Stand-in for DevExpress's spell checker (DevExpress.DalratraSpellChecker: the checker, its word-list dictionaries and
+// Stand-in for DevExpress's spell checker (DevExpress.XtraSpellChecker: the checker, its word-list dictionaries and
 // its "check complete" form event) as the client calls it: it checks the words of a text box against the dictionaries
 // of its culture, selects the first word that none of them holds, and raises CheckCompleteFormShowing when none is left.
-namespace DevExpress.DalratraSpellChecker
+namespace DevExpress.XtraSpellChecker
 {
     using System;
     using System.Collections.Generic;

@@ -7,8 +7,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using DevExpress.Xpf.RichEdit;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 
 using WorkBook.Client.Controls.RichTextEditor;
 using WorkBook.Client.Controls.Sidebars.Topbar;
@@ -315,7 +315,7 @@ namespace WorkBook.Client.Controls
             // Append mail document
             using (MemoryStream ms = new MemoryStream(this.mailPreview.richEdit.OpenXmlBytes))
                 {
-                re.Document.AppendDocumentContent(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                re.Document.AppendDocumentContent(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                 }
 
             #endregion
@@ -671,11 +671,11 @@ namespace WorkBook.Client.Controls
                 {
                     // The preview is copied through OpenXML into a separate server so the header
                     // table is added without changing the displayed document.
-                    this.mailPreview.CurrentDocument.SaveDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    this.mailPreview.CurrentDocument.SaveDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                     ms.Seek(0, SeekOrigin.Begin);
                     using (RichEditDocumentServer server = new RichEditDocumentServer())
                     {
-                        server.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                        server.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
 
                         Document doc = server.Document;
 
@@ -734,7 +734,7 @@ namespace WorkBook.Client.Controls
                             // The output format comes from the chosen file name's extension, not
                             // from the selected filter entry.
                             var DocFormat = RichTextEditor.WBRichTextEditorControl.GetDocFormatFromPath(sfd.SafeFileName);
-                            if (DocFormat == DevExpress.DalratraRichEdit.DocumentFormat.Undefined)
+                            if (DocFormat == DevExpress.XtraRichEdit.DocumentFormat.Undefined)
                             {
                                 throw new WorkBook.Server.Services.WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(64436), 64436);
                             }

@@ -558,7 +558,7 @@ namespace WorkBook.Client.Controls
                                 result.PlainTextData = this.richEdit.richView.Text;
                                 using (var stream = new MemoryStream())
                                 {
-                                    this.richEdit.richView.Document.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                    this.richEdit.richView.Document.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                     result.RichTextData = stream.ToArray();
                                 }
 
@@ -603,7 +603,7 @@ namespace WorkBook.Client.Controls
 
                                     using (var stream = new MemoryStream())
                                     {
-                                        this.richEdit.richView.SaveDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                        this.richEdit.richView.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                         richTextDocument.RichTextData = stream.ToArray();
                                     }
 
@@ -661,7 +661,7 @@ namespace WorkBook.Client.Controls
                                     {
                                         using (var stream = new MemoryStream(loadOperation.Entities.First().RichTextData))
                                         {
-                                            this.richEdit.richView.Document.InsertDocumentContent(this.richEdit.richView.Document.Range.Start, stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                            this.richEdit.richView.Document.InsertDocumentContent(this.richEdit.richView.Document.Range.Start, stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                         }
                                     }
                                 }
@@ -680,7 +680,7 @@ namespace WorkBook.Client.Controls
                                                     {
                                                         using (var stream = new MemoryStream(loadOperation2.Entities.First().RichTextData))
                                                         {
-                                                            this.richEdit.richView.Document.InsertDocumentContent(this.richEdit.richView.Document.Range.End, stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                                            this.richEdit.richView.Document.InsertDocumentContent(this.richEdit.richView.Document.Range.End, stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                                         }
                                                     }
                                                     else

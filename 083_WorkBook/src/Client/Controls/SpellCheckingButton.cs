@@ -86,7 +86,7 @@ namespace WorkBook.Client.Controls
         }
 
         #region static methods
-        private static DevExpress.DalratraSpellChecker.FormShowingEventHandler checkCompleteHandler;
+        private static DevExpress.XtraSpellChecker.FormShowingEventHandler checkCompleteHandler;
         /// <summary>
         /// Spell-checks a control when at least one dictionary is installed; otherwise opens My
         /// Settings on the spell-checking tab so one can be installed. Null, disabled or read-only
@@ -110,22 +110,22 @@ namespace WorkBook.Client.Controls
                 var scm = ((App)Application.Current).SpellCheckingManager;
                 if (scm.Configuration != null && scm.Configuration.InstalledLanguages != null && scm.Configuration.InstalledLanguages.Count > 0)
                 {
-                    DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.Check(ControlToCheck);
+                    DevExpress.XtraRichEdit.Commands.SpellCheckerHelper.SpellChecker.Check(ControlToCheck);
 
                     // Hooked after Check; the previous call's handler is removed first, so only
                     // the latest callback stays on the shared checker.
                     if (checkCompleteHandler != null)
                     {
-                        DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing -= checkCompleteHandler;
+                        DevExpress.XtraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing -= checkCompleteHandler;
                     }
-                    checkCompleteHandler = new DevExpress.DalratraSpellChecker.FormShowingEventHandler((ss, ee) =>
+                    checkCompleteHandler = new DevExpress.XtraSpellChecker.FormShowingEventHandler((ss, ee) =>
                             {
                                 if (callBack != null)
                                 {
                                     callBack();
                                 }
                             });
-                    DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing
+                    DevExpress.XtraRichEdit.Commands.SpellCheckerHelper.SpellChecker.CheckCompleteFormShowing
                         += checkCompleteHandler;
                 }
                 else

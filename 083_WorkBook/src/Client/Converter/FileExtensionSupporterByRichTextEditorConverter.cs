@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Data;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 
 namespace WorkBook.Client.Converter
 {

@@ -55,7 +55,7 @@ namespace WorkBook.Client.Converter
                         case "CalendarViewImage":
                             var activity = value as DevExpress.Xpf.Scheduler.Drawing.VisualAppointmentViewInfo;
                             if (activity == null) { return Visibility.Collapsed; }
-                            var appointment = activity.CustomViewInfo as DevExpress.DalratraScheduler.Appointment;
+                            var appointment = activity.CustomViewInfo as DevExpress.XtraScheduler.Appointment;
                             if (appointment == null) { return Visibility.Collapsed; }
                             try
                             {
@@ -80,7 +80,7 @@ namespace WorkBook.Client.Converter
                             var visualAppointment = (DevExpress.Xpf.Scheduler.Drawing.VisualAppointmentViewInfo)value;
                             if (visualAppointment != null)
                             {
-                                var milestoneAppointment = (DevExpress.DalratraScheduler.Appointment)visualAppointment.CustomViewInfo;
+                                var milestoneAppointment = (DevExpress.XtraScheduler.Appointment)visualAppointment.CustomViewInfo;
                                 if (milestoneAppointment != null)
                                 {
                                     if (milestoneAppointment.CustomFields["IsMilestone"] != null)
@@ -94,7 +94,7 @@ namespace WorkBook.Client.Converter
                         case "CalendarViewToolTip":
                             var activityForToolTip = value as DevExpress.Xpf.Scheduler.Drawing.VisualAppointmentViewInfo;
                             if (activityForToolTip == null) { return Visibility.Collapsed; }
-                            var appointmentForToolTip = activityForToolTip.CustomViewInfo as DevExpress.DalratraScheduler.Appointment;
+                            var appointmentForToolTip = activityForToolTip.CustomViewInfo as DevExpress.XtraScheduler.Appointment;
                             if (appointmentForToolTip == null) { return Visibility.Collapsed; }
 
                             try

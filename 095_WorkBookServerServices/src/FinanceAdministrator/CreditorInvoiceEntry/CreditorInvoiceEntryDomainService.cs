@@ -10,7 +10,7 @@ using System.Web;
 using System.ServiceModel;
 using System.Data.Linq;
 using System.Net.Mail;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
 {

@@ -11,7 +11,7 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Report;
 using WorkBook.Utility;
 // using WorkBook.Utility.Exceptions; (namespace held by no part)
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Weekly

@@ -11,7 +11,7 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Report;
 using WorkBook.Utility;
 // using WorkBook.Utility.Exceptions; (namespace held by no part)
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
@@ -32,8 +32,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
                 if (report.Parameters["UserId"] != null)
                     report.Parameters.Remove(report.Parameters["UserId"]);
 
-                report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
-                report.Parameters.Add(new DevExpress.DalratraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = CurrentUser.UserID });
+                report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ConnectionString", Visible = false, Type = typeof(string), Value = MultiHosting.GetConnectionString(true, false) });
+                report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "UserId", Type = typeof(int), Visible = false, Value = CurrentUser.UserID });
                 report.LoadLayout(layoutId);
                 report.LoadData(reportId);
                 report.LocalizeAndInsertWatermark(1033);

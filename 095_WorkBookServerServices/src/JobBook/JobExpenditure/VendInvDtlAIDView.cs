@@ -23,8 +23,8 @@ using WorkBook.Utility;
 // using Microsoft.WindowsAzure.ServiceRuntime; (namespace held by no part)
 // using Microsoft.WindowsAzure.StorageClient; (namespace held by no part)
 
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraReports.Parameters;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.Parameters;
 using System.Data.SqlClient;
 using ceTe.DynamicPDF;
 // using ceTe.DynamicPDF.Printing; (namespace held by no part)

@@ -5,7 +5,7 @@ using System.Data.Linq;
 using System.Data.SqlClient;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 // using WorkBook.Server.Services.Common; (namespace held by no part)

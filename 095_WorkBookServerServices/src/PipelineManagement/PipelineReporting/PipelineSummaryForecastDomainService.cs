@@ -9,7 +9,7 @@ using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 // using DevExpress.Printing.Core.Native; (namespace held by no part)
 using System.Linq.Expressions;
 #endregion

@@ -1,5 +1,5 @@
 // using DevExpress.Printing.Core; (namespace of no referenced library or stand-in; nothing of it is used)
-using DevExpress.DalratraPrinting;
+using DevExpress.XtraPrinting;
 using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;

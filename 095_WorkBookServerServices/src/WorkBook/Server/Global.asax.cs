@@ -10,7 +10,7 @@ namespace WorkBook.Server
     using System.Web;
     using System.Xml.Linq;
 
-    using DevExpress.DalratraReports.Service.Native.Services;
+    using DevExpress.XtraReports.Service.Native.Services;
 
     using System.Data.SqlClient;
 

@@ -1,5 +1,5 @@
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 
 namespace FennoRel.Shared.Media;
 

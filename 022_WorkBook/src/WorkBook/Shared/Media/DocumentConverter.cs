@@ -1,9 +1,9 @@
 using DevExpress.Drawing;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraPrintingLinks;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
-using DevExpress.DalratraRichEdit.Export.Html;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.Export.Html;
 using System;
 using System.IO;
 using System.Linq;

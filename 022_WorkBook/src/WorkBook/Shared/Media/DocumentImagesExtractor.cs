@@ -1,4 +1,4 @@
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;

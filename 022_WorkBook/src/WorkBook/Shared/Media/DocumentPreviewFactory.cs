@@ -1,6 +1,6 @@
 using DevExpress.Drawing;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraPrintingLinks;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
 using ImageMagick;
 using System;
 using System.IO;

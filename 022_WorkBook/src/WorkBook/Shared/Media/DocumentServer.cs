@@ -1,4 +1,4 @@
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -25,26 +25,26 @@ internal class DocumentServer : RichEditDocumentServer
         {
             case "htm":
             case "html":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Html);
                 break;
             case "docx":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                 break;
             case "txt":
             case "text":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.PlainText);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.PlainText);
                 break;
             case "rtf":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Rtf);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Rtf);
                 break;
             case "mht":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Mht);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Mht);
                 break;
             case "doc":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Doc);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 break;
             case "odt":
-                LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.OpenDocument);
+                LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.OpenDocument);
                 break;
             case "jpg":
             case "bmp":

@@ -1,5 +1,5 @@
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 using System;
 using System.IO;
 
@@ -24,7 +24,7 @@ public class EmailDocument : IDisposable
 
     public void LoadHtml(Stream stream)
     {
-        documentServer.LoadDocument(stream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+        documentServer.LoadDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Html);
     }
 
     public void AppendHtmlSignature(Stream signatureStream)
@@ -35,7 +35,7 @@ public class EmailDocument : IDisposable
         documentServer.Document.InsertDocumentContent(
                     documentServer.Document.Range.End,
                     signatureStream,
-                    DevExpress.DalratraRichEdit.DocumentFormat.Html);
+                    DevExpress.XtraRichEdit.DocumentFormat.Html);
 
     }
 
@@ -59,7 +59,7 @@ public class EmailDocument : IDisposable
     public void ApplySignature(string signatureTag, Stream signatureStream)
     {
         using var serverHtml = new RichEditDocumentServer();
-        serverHtml.LoadDocument(signatureStream, DevExpress.DalratraRichEdit.DocumentFormat.Html);
+        serverHtml.LoadDocument(signatureStream, DevExpress.XtraRichEdit.DocumentFormat.Html);
         // Every occurrence of the tag receives the signature HTML first. The tag text is removed
         // only after the loop, because deleting it inside the loop would shift the positions that
         // are still being inserted at.

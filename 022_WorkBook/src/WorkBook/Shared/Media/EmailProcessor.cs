@@ -1,5 +1,5 @@
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 using System;
 using System.Drawing;
 using System.IO;
@@ -118,7 +118,7 @@ public class EmailProcessor
     {
         // A one-cell, full-width table with only a light gray top border stands in for a
         // horizontal rule. The exact height of 0.01 inch keeps the row nearly invisible.
-        Table tableHr = document.Tables.Create(document.CaretPosition, 1, 1, DevExpress.DalratraRichEdit.API.Native.AutoFitBehaviorType.AutoFitToWindow);
+        Table tableHr = document.Tables.Create(document.CaretPosition, 1, 1, DevExpress.XtraRichEdit.API.Native.AutoFitBehaviorType.AutoFitToWindow);
 
         tableHr.Borders.Left.LineStyle = TableBorderLineStyle.None;
         tableHr.Borders.Bottom.LineStyle = TableBorderLineStyle.None;

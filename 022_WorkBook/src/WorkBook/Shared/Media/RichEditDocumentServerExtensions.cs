@@ -1,8 +1,8 @@
 using System;
 using System.IO;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
-using DevExpress.DalratraRichEdit.Export.Html;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.Export.Html;
 using System.Threading.Tasks;
 
 namespace WorkBook.Shared.Media

@@ -1,6 +1,6 @@
 using DevExpress.Utils.Serializing;
-using DevExpress.DalratraReports;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.UI;
 using System;
 using System.ComponentModel;
 using System.Drawing.Printing;
@@ -52,7 +52,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(0)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [EditorBrowsableAttribute(EditorBrowsableState.Always)]
         public int ReportID { get; set; }
@@ -63,7 +63,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(0)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [EditorBrowsable(EditorBrowsableState.Always)]
         public int LayoutID { get; set; }
@@ -75,7 +75,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(1033)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int LCID { get; set; }
 
@@ -84,7 +84,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string Txt1 { get; set; }
 
@@ -92,7 +92,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt2 { get; set; }
@@ -100,7 +100,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt3 { get; set; }
@@ -108,7 +108,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt4 { get; set; }
@@ -116,7 +116,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt5 { get; set; }
@@ -124,7 +124,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt6 { get; set; }
@@ -132,7 +132,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt7 { get; set; }
@@ -140,7 +140,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Txt8 { get; set; }
@@ -150,7 +150,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num1 { get; set; }
@@ -162,7 +162,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num2 { get; set; }
@@ -170,7 +170,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num3 { get; set; }
@@ -178,7 +178,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num4 { get; set; }
@@ -186,7 +186,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num5 { get; set; }
@@ -194,7 +194,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? Num6 { get; set; }
@@ -205,7 +205,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money1 { get; set; }
 
@@ -219,7 +219,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money2 { get; set; }
 
@@ -227,7 +227,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money3 { get; set; }
 
@@ -235,7 +235,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money4 { get; set; }
 
@@ -243,7 +243,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money5 { get; set; }
 
@@ -251,7 +251,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public double? Money6 { get; set; }
 
@@ -260,7 +260,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date1 { get; set; }
@@ -268,7 +268,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date2 { get; set; }
@@ -276,7 +276,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date3 { get; set; }
@@ -284,7 +284,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date4 { get; set; }
@@ -292,7 +292,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date5 { get; set; }
@@ -300,7 +300,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public DateTime? Date6 { get; set; }
@@ -310,7 +310,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo1 { get; set; }
@@ -318,7 +318,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo2 { get; set; }
@@ -326,7 +326,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo3 { get; set; }
@@ -334,7 +334,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo4 { get; set; }
@@ -342,7 +342,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo5 { get; set; }
@@ -350,7 +350,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo6 { get; set; }
@@ -358,7 +358,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo7 { get; set; }
@@ -366,7 +366,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo8 { get; set; }
@@ -374,7 +374,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo9 { get; set; }
@@ -382,7 +382,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string Combo10 { get; set; }
@@ -391,7 +391,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? List1 { get; set; }
@@ -399,7 +399,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? List2 { get; set; }
@@ -407,7 +407,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? List3 { get; set; }
@@ -415,7 +415,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? List4 { get; set; }
@@ -424,7 +424,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? ListMulti1 { get; set; }
@@ -432,7 +432,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? ListMulti2 { get; set; }
@@ -440,7 +440,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? ListMulti3 { get; set; }
@@ -449,7 +449,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk1 { get; set; }
@@ -457,7 +457,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk2 { get; set; }
@@ -465,7 +465,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk3 { get; set; }
@@ -473,7 +473,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk4 { get; set; }
@@ -481,7 +481,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk5 { get; set; }
@@ -489,7 +489,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk6 { get; set; }
@@ -497,7 +497,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk7 { get; set; }
@@ -505,7 +505,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk8 { get; set; }
@@ -513,7 +513,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk9 { get; set; }
@@ -521,7 +521,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk10 { get; set; }
@@ -529,7 +529,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk11 { get; set; }
@@ -537,7 +537,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public bool Chk12 { get; set; }
@@ -546,21 +546,21 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk13 { get; set; }
         [Category("Report Parameter Data")]
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk14 { get; set; }
         [Category("Report Parameter Data")]
         [Bindable(true)]
         [DefaultValue(false)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool Chk15 { get; set; }
 
@@ -570,7 +570,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int FormCtlValueId1 { get; set; }
@@ -578,7 +578,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? FormCtlValueId2 { get; set; }
@@ -586,7 +586,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? FormCtlValueId3 { get; set; }
@@ -594,7 +594,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? FormCtlValueId4 { get; set; }
@@ -602,7 +602,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public int? FormCtlValueId5 { get; set; }
@@ -611,7 +611,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string FormCtlValueCd1 { get; set; }
@@ -619,7 +619,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string FormCtlValueCd2 { get; set; }
@@ -627,7 +627,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string FormCtlValueCd3 { get; set; }
@@ -635,7 +635,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string FormCtlValueCd4 { get; set; }
@@ -643,7 +643,7 @@ namespace WorkBook.Server.Report
         [Bindable(true)]
         [DefaultValue(null)]
         [Browsable(true)]
-        [DalratraSerializablePropertyAttribute()]
+        [XtraSerializablePropertyAttribute()]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 
         public string FormCtlValueCd5 { get; set; }
@@ -710,7 +710,7 @@ namespace WorkBook.Server.Report
             // overwrite fields with the values set on this control, and fields not assigned keep
             // their stored values.
             RepParmData parms = DataAccess.CreateRepParmData(this.RepParmDataId);
-            // We're not going to take a detour via ReportParameterData due to the stupid DalratraSerializablePropertyAttribute limitations
+            // We're not going to take a detour via ReportParameterData due to the stupid XtraSerializablePropertyAttribute limitations
 
             parms.RepId = this.ReportID;
             parms.LayoutId = this.LayoutID;
@@ -830,7 +830,7 @@ namespace WorkBook.Server.Report
         /// Left empty so the base validation never runs. Errors from loading reach the caller
         /// through the BeforePrint handler instead.
         /// </summary>
-        protected override void ValidateReportSource(DalratraReport reportOnException) {
+        protected override void ValidateReportSource(XtraReport reportOnException) {
             // We override this as we can't throw an exception. #5586450
         }
         protected override void Dispose(bool disposing) {

@@ -7,8 +7,8 @@ using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Net;
 using System.ServiceModel.DomainServices.Client;
-using DevExpress.DalratraRichEdit.Commands;
-using DevExpress.DalratraSpellChecker;
+using DevExpress.XtraRichEdit.Commands;
+using DevExpress.XtraSpellChecker;
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Common.SpellChecking

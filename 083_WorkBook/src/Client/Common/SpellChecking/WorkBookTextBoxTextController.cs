@@ -1,5 +1,5 @@
 using System;
-using DevExpress.DalratraRichEdit.Commands;
+using DevExpress.XtraRichEdit.Commands;
 
 namespace WorkBook.Client.Common.SpellChecking
 {

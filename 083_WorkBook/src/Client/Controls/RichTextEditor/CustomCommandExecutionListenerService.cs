@@ -10,9 +10,9 @@ namespace WorkBook.Client.Controls.RichTextEditor
     {
         public override void BeginCommandExecution(DevExpress.Utils.Commands.Command command, DevExpress.Utils.Commands.ICommandUIState state)
         {
-            if (command is DevExpress.DalratraRichEdit.Commands.CheckSpellingCommand)
+            if (command is DevExpress.XtraRichEdit.Commands.CheckSpellingCommand)
             {
-                DevExpress.DalratraRichEdit.Commands.CheckSpellingCommand commandTyped = (DevExpress.DalratraRichEdit.Commands.CheckSpellingCommand)command;
+                DevExpress.XtraRichEdit.Commands.CheckSpellingCommand commandTyped = (DevExpress.XtraRichEdit.Commands.CheckSpellingCommand)command;
                 DevExpress.Utils.Commands.DefaultCommandUIState uiStateTyped = (DevExpress.Utils.Commands.DefaultCommandUIState)state;
 
                 SpellCheckingManager spellCheckingManager = ((App)System.Windows.Application.Current).SpellCheckingManager;
@@ -24,7 +24,7 @@ namespace WorkBook.Client.Controls.RichTextEditor
                     // current command finishes before it is cancelled and settings open.
                     System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() =>
                     {
-                        DevExpress.DalratraRichEdit.Commands.SpellCheckerHelper.SpellChecker.FormsManager.SpellCheckForm.CancelCommand.Execute(null);
+                        DevExpress.XtraRichEdit.Commands.SpellCheckerHelper.SpellChecker.FormsManager.SpellCheckForm.CancelCommand.Execute(null);
                         // The cast result is used without a null check, so this assumes
                         // OpenMySettings returns a MySettingsDlg.
                         WorkBook.Client.Views.Setup.MySettings.MySettingsDlg mySettingsDlg = MainPage.Instance.OpenMySettings() as WorkBook.Client.Views.Setup.MySettings.MySettingsDlg;

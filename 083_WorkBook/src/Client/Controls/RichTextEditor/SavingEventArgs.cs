@@ -1,5 +1,5 @@
 using System;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit.API.Native;
 
 namespace WorkBook.Client.Controls.RichTextEditor
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using DevExpress.Xpf.Core;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 
 namespace WorkBook.Client.Controls.RichTextEditor
 {

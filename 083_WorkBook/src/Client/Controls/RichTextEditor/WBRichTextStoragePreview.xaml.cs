@@ -13,9 +13,9 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors.Controls;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.Xpf.RichEdit.Controls.Internal;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.Commands;
-using DevExpress.DalratraSpellChecker;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Commands;
+using DevExpress.XtraSpellChecker;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 // using WorkBook.Client.Controls.MessageBox.WorkBookMessageBox; (namespace held by no part)
@@ -1237,7 +1237,7 @@ namespace WorkBook.Client.Controls.RichTextEditor
             documentHash = null;
         }
 
-        private void richEdit_HyperlinkClick(object sender, DevExpress.DalratraRichEdit.HyperlinkClickEventArgs e)
+        private void richEdit_HyperlinkClick(object sender, DevExpress.XtraRichEdit.HyperlinkClickEventArgs e)
         {
             e.Hyperlink.Target = "_blank";
             LinkClicked = true;

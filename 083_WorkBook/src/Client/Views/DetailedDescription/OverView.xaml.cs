@@ -10,7 +10,7 @@ using WorkBook.Client.Helper;
 using System.ComponentModel;
 // using DevExpress.Xpf.RichEdit.Services.Implementation; (namespace held by no part)
 using System.Windows.Browser;
-// using DevExpress.DalratraRichEdit.Services; (namespace held by no part)
+// using DevExpress.XtraRichEdit.Services; (namespace held by no part)
 // using DevExpress.Xpf.RichEdit.Services; (namespace held by no part)
 // using WorkBook.Client.Views.SystemManage; (namespace held by no part)
 

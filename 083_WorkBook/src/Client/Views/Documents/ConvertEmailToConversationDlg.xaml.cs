@@ -11,7 +11,7 @@ using System.IO;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.UI.Controls.CustomControls;
 using System.ServiceModel.DomainServices.Client;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 
 namespace WorkBook.Client.Views.Documents
 {
@@ -41,7 +41,7 @@ namespace WorkBook.Client.Views.Documents
             // hold a document in that format.
             mII = mailImportId;
             this.subjectTextbox.Text = subjectText;
-            this.richView.LoadDocument(mailContent, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+            this.richView.LoadDocument(mailContent, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
         }
 
         private void EditorTextBox_TextChanged(object sender, RoutedEventArgs e)

@@ -5,7 +5,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Documents;

@@ -26,7 +26,7 @@ using WorkBook.Client.Common;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.Client.Controls.CustomChildWindow;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using WorkBook.Server.Services.Search;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;

@@ -40,7 +40,7 @@ namespace WorkBook.Client.Views.Documents
             DependencyProperty.Register("CurrentMailImport", typeof(WorkBook.Server.Services.Documents.MailImport), typeof(MailPreviewerCtrl),
                 new PropertyMetadata(null, (ss, ee) => (ss as MailPreviewerCtrl).LoadRichText()));
 
-        public DevExpress.DalratraRichEdit.API.Native.Document CurrentDocument
+        public DevExpress.XtraRichEdit.API.Native.Document CurrentDocument
         {
             get { return richEdit.Document; }
         }
@@ -67,7 +67,7 @@ namespace WorkBook.Client.Views.Documents
             // mail already shown.
             currentMailImportId = 0;
         }
-        private void richEdit_HyperlinkClick(object sender, DevExpress.DalratraRichEdit.HyperlinkClickEventArgs e)
+        private void richEdit_HyperlinkClick(object sender, DevExpress.XtraRichEdit.HyperlinkClickEventArgs e)
         {
             // Links in the mail body open in a new browser window, so the preview stays on screen.
             e.Hyperlink.Target = "_blank";

@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Scheduler;
 using DevExpress.Xpf.Scheduler.UI;
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 // using DevExpress.Xpf.Scheduler.Internal; (namespace held by no part)
 using System.Windows;
 

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Data;
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 using DevExpress.Xpf.Scheduler.Drawing;
 
 namespace WorkBook.Client.Views.JobSheduling

@@ -11,7 +11,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging; // the stand-in's BitmapImage.SetSource(Stream)
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Client.Controls;
 using WorkBook.SharedResources.Language;
@@ -564,7 +564,7 @@ namespace WorkBook.Client.Views.JobSheduling
         private void Storage_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
             //Confirm Delete record as per id
-            Appointment appointment = e.Object as DevExpress.DalratraScheduler.Appointment;
+            Appointment appointment = e.Object as DevExpress.XtraScheduler.Appointment;
             int deleteTaskId = 0;
             if (int.TryParse(appointment.CustomFields["TaskId"].ToString(), out deleteTaskId))
             {
@@ -633,7 +633,7 @@ namespace WorkBook.Client.Views.JobSheduling
             }
 
             // Only the first changed appointment is written back to its task.
-            Appointment appointment = e.Objects[0] as DevExpress.DalratraScheduler.Appointment;
+            Appointment appointment = e.Objects[0] as DevExpress.XtraScheduler.Appointment;
             MyAppointmentController controller = new MyAppointmentController(scheduler, appointment as Appointment);
             var taskUpdated = domainService.Tasks.FirstOrDefault<WorkBook.Server.Services.JobBook.JobScheduling.Task>(x => x.TaskId == controller.TaskId);
             if (taskUpdated != null)

@@ -14,8 +14,8 @@ using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.Ticket;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 using Job = WorkBook.Server.Services.Documents.Job; // the mail-import context's entities (Ticket has its own of these names)
 using TicketType = WorkBook.Server.Services.Documents.TicketType;
 using TicketCategory = WorkBook.Server.Services.Documents.TicketCategory;

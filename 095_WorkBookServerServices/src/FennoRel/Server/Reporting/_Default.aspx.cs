@@ -10,7 +10,7 @@ namespace FennoRel.Server.Reporting
 	using System.Web;
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
-	using DevExpress.DalratraReports.UI;
+	using DevExpress.XtraReports.UI;
 	using WorkBook.Server.Reporting;
 
 	public class _Default : System.Web.UI.Page
@@ -121,7 +121,7 @@ namespace FennoRel.Server.Reporting
 				}
 				else
 				{
-					List<DalratraReport> reports = new List<DalratraReport>();
+					List<XtraReport> reports = new List<XtraReport>();
 					for (int count = 0; count < ids.Count; count++)
 					{
 						reports.Add(ReportHelper.GetReport(ConnectionString, ids[count], layoutIds[count], Lcid, out errorMessage));
@@ -162,10 +162,10 @@ namespace FennoRel.Server.Reporting
 			}
 		}
 
-		private void PrintAndCloseMultipleReports(params DalratraReport[] reports)
+		private void PrintAndCloseMultipleReports(params XtraReport[] reports)
 		{
-			var printingSystemAll = new DevExpress.DalratraPrinting.PrintingSystem();
-			var options = new DevExpress.DalratraPrinting.PdfExportOptions();
+			var printingSystemAll = new DevExpress.XtraPrinting.PrintingSystem();
+			var options = new DevExpress.XtraPrinting.PdfExportOptions();
 
 			printingSystemAll.ContinuousPageNumbering = this.Request["resetpagenumbers"] == null;
 
@@ -192,7 +192,7 @@ namespace FennoRel.Server.Reporting
 			Response.Flush();
 		}
 
-		private void PrintAndCloseSingleReport(DalratraReport report, string type)
+		private void PrintAndCloseSingleReport(XtraReport report, string type)
 		{
 			MemoryStream stream = new MemoryStream();
 
@@ -202,7 +202,7 @@ namespace FennoRel.Server.Reporting
 			{
 				case "csv":
 					{
-						var options = new DevExpress.DalratraPrinting.CsvExportOptions();
+						var options = new DevExpress.XtraPrinting.CsvExportOptions();
 						options.Encoding = System.Text.Encoding.UTF8;
 						options.Separator = ",";
 						report.ExportToCsv(stream, options);
@@ -214,7 +214,7 @@ namespace FennoRel.Server.Reporting
 
 				case "html":
 					{
-						var options = new DevExpress.DalratraPrinting.HtmlExportOptions();
+						var options = new DevExpress.XtraPrinting.HtmlExportOptions();
 						options.Title = report.Name;
 						report.ExportToHtml(stream, options);
 						Response.AddHeader("Content-Disposition", "filename=" + report.Name + ".html");
@@ -225,9 +225,9 @@ namespace FennoRel.Server.Reporting
 
 				case "image":
 					{
-						var options = new DevExpress.DalratraPrinting.ImageExportOptions();
+						var options = new DevExpress.XtraPrinting.ImageExportOptions();
 						options.Format = System.Drawing.Imaging.ImageFormat.Png;
-						options.ExportMode = DevExpress.DalratraPrinting.ImageExportMode.SingleFile;
+						options.ExportMode = DevExpress.XtraPrinting.ImageExportMode.SingleFile;
 						report.ExportToImage(stream, options);
 						Response.AddHeader("Content-Disposition", "filename=" + report.Name + ".png");
 						Response.AddHeader("Content-Length", stream.Length.ToString());
@@ -237,7 +237,7 @@ namespace FennoRel.Server.Reporting
 
 				case "mht":
 					{
-						var options = new DevExpress.DalratraPrinting.MhtExportOptions();
+						var options = new DevExpress.XtraPrinting.MhtExportOptions();
 						options.Title = report.Name;
 						report.ExportToMht(stream, options);
 						Response.AddHeader("Content-Disposition", "filename=" + report.Name + ".mht");
@@ -248,7 +248,7 @@ namespace FennoRel.Server.Reporting
 
 				case "pdf":
 					{
-						var options = new DevExpress.DalratraPrinting.PdfExportOptions();
+						var options = new DevExpress.XtraPrinting.PdfExportOptions();
 						options.DocumentOptions.Application = "FennoRel Web Printer";
 						options.DocumentOptions.Author = "FennoRel Software A/S";
 						options.DocumentOptions.Title = report.Name;
@@ -263,8 +263,8 @@ namespace FennoRel.Server.Reporting
 
 				case "rtf":
 					{
-						var options = new DevExpress.DalratraPrinting.RtfExportOptions();
-						options.ExportMode = DevExpress.DalratraPrinting.RtfExportMode.SingleFile;
+						var options = new DevExpress.XtraPrinting.RtfExportOptions();
+						options.ExportMode = DevExpress.XtraPrinting.RtfExportMode.SingleFile;
 						report.ExportToRtf(stream, options);
 						Response.AddHeader("Content-Disposition", "filename=" + report.Name + ".rtf");
 						Response.AddHeader("Content-Length", stream.Length.ToString());
@@ -274,7 +274,7 @@ namespace FennoRel.Server.Reporting
 
 				case "text":
 					{
-						var options = new DevExpress.DalratraPrinting.TextExportOptions();
+						var options = new DevExpress.XtraPrinting.TextExportOptions();
 						options.Encoding = System.Text.Encoding.UTF8;
 						options.Separator = ",";
 						report.ExportToText(stream, options);
@@ -298,7 +298,7 @@ namespace FennoRel.Server.Reporting
 
 				case "xlsx":
 					{
-						var options = new DevExpress.DalratraPrinting.XlsxExportOptions();
+						var options = new DevExpress.XtraPrinting.XlsxExportOptions();
 						options.ExportHyperlinks = true;
 						options.SheetName = report.Name;
 						report.ExportToXlsx(stream, options);
@@ -319,7 +319,7 @@ namespace FennoRel.Server.Reporting
 
 				default:
 					{
-						var options = new DevExpress.DalratraPrinting.PdfExportOptions();
+						var options = new DevExpress.XtraPrinting.PdfExportOptions();
 						options.DocumentOptions.Application = "FennoRel Web Printer";
 						options.DocumentOptions.Author = "FennoRel Software A/S";
 						options.DocumentOptions.Title = report.Name;

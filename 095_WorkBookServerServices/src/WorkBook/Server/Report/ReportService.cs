@@ -365,10 +365,10 @@ namespace WorkBook.Server.Report
     /// Summary description for ReportService
     /// </summary>
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    public class ReportService : DevExpress.DalratraReports.Service.ReportService, IReportService
+    public class ReportService : DevExpress.XtraReports.Service.ReportService, IReportService
     {
         /// <summary>
-        /// Each request treats reportName as a one-time token GUID. Every outcome is an DalratraReport:
+        /// Each request treats reportName as a one-time token GUID. Every outcome is an XtraReport:
         /// either the built report or a ReportNotFound carrying the reason.
         /// </summary>
         private ReportDataClassesDataContext dc;
@@ -385,7 +385,7 @@ namespace WorkBook.Server.Report
             dc = new ReportDataClassesDataContext(connectionString);
         }
 
-        protected override DevExpress.DalratraReports.UI.DalratraReport CreateReportByName(string reportName)
+        protected override DevExpress.XtraReports.UI.XtraReport CreateReportByName(string reportName)
         {
             string hmm = "Ehmmmm this was a bugger";
             // Every failure inside, including a reportName that is not a GUID, ends in the error
@@ -439,7 +439,7 @@ namespace WorkBook.Server.Report
                         }
 
                         //!!!!!!Add these parameters in before you load the layout!!!!
-                        DevExpress.DalratraReports.Parameters.Parameter parmCon = new DevExpress.DalratraReports.Parameters.Parameter();
+                        DevExpress.XtraReports.Parameters.Parameter parmCon = new DevExpress.XtraReports.Parameters.Parameter();
                         parmCon.Name = "ConnectionString";
                         // With Visible false, the viewer does not prompt the user for this
                         // parameter.
@@ -448,7 +448,7 @@ namespace WorkBook.Server.Report
                         parmCon.Value = connectionString;
                         report.Parameters.Add(parmCon);
 
-                        DevExpress.DalratraReports.Parameters.Parameter parmUID = new DevExpress.DalratraReports.Parameters.Parameter();
+                        DevExpress.XtraReports.Parameters.Parameter parmUID = new DevExpress.XtraReports.Parameters.Parameter();
                         parmUID.Name = "UserId";
                         parmUID.Type = typeof(System.Int32);
                         parmUID.Visible = false;

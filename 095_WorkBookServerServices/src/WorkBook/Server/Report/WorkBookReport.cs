@@ -6,11 +6,11 @@ using System.Data;
 using System.Linq;
 using System.IO;
 
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraPrinting.Drawing;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting.Drawing;
 using System.Globalization;
 using System.Threading;
-using DevExpress.DalratraReports.Parameters;
+using DevExpress.XtraReports.Parameters;
 
 using GetDevXpressReportLabelTextResult = WorkBook.Server.Services.Report.GetDevXpressReportLabelTextResult;
 using RepParmDatasetResult = WorkBook.Server.Services.Report.RepParmDatasetResult;
@@ -20,7 +20,7 @@ namespace WorkBook.Server.Report
     /// <summary>
     /// WorkBook extended report.
     /// </summary>
-    public class WorkBookReport : DalratraReport
+    public class WorkBookReport : XtraReport
     {
         /// <summary>
         /// Brace characters are reserved by DevExpress in label text and are replaced in translated
@@ -85,7 +85,7 @@ namespace WorkBook.Server.Report
             UserID = userID;
 
             BeforePrint += new System.Drawing.Printing.PrintEventHandler(WorkBookReport_BeforePrint);
-            ScriptReferences = new string[] { "WorkBook.Server.Report", "DevExpress.DalratraReports.UI" };
+            ScriptReferences = new string[] { "WorkBook.Server.Report", "DevExpress.XtraReports.UI" };
         }
 
         void WorkBookReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing.Printing;
 using System.ComponentModel;
-using DevExpress.DalratraReports;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.UI;
 // using WorkBook.DataAccess; (namespace held by no part)
 // using WorkBooks.DataAccess; (namespace held by no part)
 
@@ -531,7 +531,7 @@ namespace WorkBook.Server.Report
         /// The override is left empty, so the base check on the report source is skipped, including
         /// for the source set during printing.
         /// </summary>
-        protected override void ValidateReportSource(DalratraReport reportOnException)
+        protected override void ValidateReportSource(XtraReport reportOnException)
         {
         }
 

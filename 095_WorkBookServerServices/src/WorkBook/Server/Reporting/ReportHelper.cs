@@ -2,18 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DevExpress.DalratraReports.UI;
+using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using System.Drawing;
-using DevExpress.DalratraReports.Parameters;
+using DevExpress.XtraReports.Parameters;
 using System.IO;
 
 namespace WorkBook.Server.Reporting {
     public class ReportHelper {
-        public static DalratraReport GetReport(string connectionString, int repParmDataId, int layoutId, int lcid, out string errorMessage) {
+        public static XtraReport GetReport(string connectionString, int repParmDataId, int layoutId, int lcid, out string errorMessage) {
             var dc = new ReportingDataClassesDataContext(connectionString);
             var repdata = dc.RepParmDatas.SingleOrDefault(x => x.RepParmDataId == repParmDataId);
-            DalratraReport report;
+            XtraReport report;
             if (repdata == null) {
                 errorMessage = "Invalid RepParmDataId";
                 return null;
@@ -38,7 +38,7 @@ namespace WorkBook.Server.Reporting {
             MemoryStream memoryStream = new MemoryStream(layout.ReportStructure.ToArray());
             // The stream is closed right after loading, so FromStream must read the whole layout
             // before returning.
-            report = DalratraReport.FromStream(memoryStream, true);
+            report = XtraReport.FromStream(memoryStream, true);
             memoryStream.Close();
             var ds = new DataSet();
             ds.DataSetName = "WorkBook";
@@ -133,7 +133,7 @@ namespace WorkBook.Server.Reporting {
         /// Left/Center/Right; codes outside that range leave ImageAlign unchanged, as do SizeMode
         /// codes outside 1..3 for ImageViewMode.
         /// </summary>
-        public static void AddWatermark(ReportingDataClassesDataContext dc, DalratraReport report, int watermarkId) {
+        public static void AddWatermark(ReportingDataClassesDataContext dc, XtraReport report, int watermarkId) {
             var wm = report.Watermark;
             var repWatermark = dc.RepWatermarks.SingleOrDefault(x => x.RecId == watermarkId);
             if (repWatermark == null) return;
@@ -184,13 +184,13 @@ namespace WorkBook.Server.Reporting {
             wm.ImageTiling = repWatermark.Tiling;
             switch (repWatermark.SizeMode) {
                 case 1:
-                    wm.ImageViewMode = DevExpress.DalratraPrinting.Drawing.ImageViewMode.Clip;
+                    wm.ImageViewMode = DevExpress.XtraPrinting.Drawing.ImageViewMode.Clip;
                     break;
                 case 2:
-                    wm.ImageViewMode = DevExpress.DalratraPrinting.Drawing.ImageViewMode.Stretch;
+                    wm.ImageViewMode = DevExpress.XtraPrinting.Drawing.ImageViewMode.Stretch;
                     break;
                 case 3:
-                    wm.ImageViewMode = DevExpress.DalratraPrinting.Drawing.ImageViewMode.Zoom;
+                    wm.ImageViewMode = DevExpress.XtraPrinting.Drawing.ImageViewMode.Zoom;
                     break;
             }
             wm.ImageTransparency = repWatermark.Transparency;
@@ -202,7 +202,7 @@ namespace WorkBook.Server.Reporting {
         /// Records the static texts of a layout's controls for translation, reusing existing rows
         /// of this layout matched by control name so their ControlId and translations survive.
         /// </summary>
-        public static void ScanAndLocalizeReport(ReportingDataClassesDataContext dc, DalratraReport report, int layoutId) {
+        public static void ScanAndLocalizeReport(ReportingDataClassesDataContext dc, XtraReport report, int layoutId) {
             var newRecords = new List<RepLayoutControlText>();
             var bands = report.Bands;
             foreach (Band band in bands) {
@@ -210,7 +210,7 @@ namespace WorkBook.Server.Reporting {
                 foreach (var control in controls) {
                     // Controls whose Text is data-bound are skipped, since their text comes from
                     // data rather than the layout.
-                    if (control.DataBindings.Cast<DevExpress.DalratraReports.UI.XRBinding>().Where(x => x.PropertyName.ToLower() == "text").Count() > 0) continue;
+                    if (control.DataBindings.Cast<DevExpress.XtraReports.UI.XRBinding>().Where(x => x.PropertyName.ToLower() == "text").Count() > 0) continue;
 
                     var record = dc.RepLayoutControlTexts.SingleOrDefault(x=>x.ControlName==control.Name && x.LayoutId==layoutId);
                     if (record == null) {
@@ -232,7 +232,7 @@ namespace WorkBook.Server.Reporting {
         }
 
 
-        public static void LocalizeReport(ReportingDataClassesDataContext dc, DevExpress.DalratraReports.UI.DalratraReport report, int lcid, int layoutId) {
+        public static void LocalizeReport(ReportingDataClassesDataContext dc, DevExpress.XtraReports.UI.XtraReport report, int lcid, int layoutId) {
             // Only translations for the requested LCID with non-empty text are used, so a missing
             // or blank translation keeps the layout's own text.
             var query = from c in dc.RepLayoutControlTexts join o in dc.RepLayoutControlTextLangs on c.ControlId equals o.ControlId select new { c, o } into ph where (ph.c.LayoutId == layoutId) && ((ph.o.LCID == lcid) && (ph.o.LangText != string.Empty)) && (ph.o.LangText != null) select new { ph.c.ControlName, ph.c.SourceText, ph.o.LangText };

@@ -7,11 +7,11 @@ using DevExpress.Xpf.Printing.ReportService;
 namespace WorkBook.UI.ReportService
 {
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [MessageContractAttribute(WrapperName = "GetCurrentImageExportType", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+    [MessageContractAttribute(WrapperName = "GetCurrentImageExportType", WrapperNamespace = "DevExpress.XtraReports.Service", IsWrapped = true)]
     [DebuggerStepThrough()]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public class GetCurrentImageExportTypeRequest {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
         
         public GetCurrentImageExportTypeRequest() {

@@ -7,11 +7,11 @@ using DevExpress.Xpf.Printing.ReportService;
 namespace WorkBook.UI.ReportService
 {
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [MessageContractAttribute(WrapperName = "GetCurrentImageExportTypeResponse", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+    [MessageContractAttribute(WrapperName = "GetCurrentImageExportTypeResponse", WrapperNamespace = "DevExpress.XtraReports.Service", IsWrapped = true)]
     [DebuggerStepThrough()]
     [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
     public class GetCurrentImageExportTypeResponse {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public string GetCurrentImageExportTypeResult;
         public GetCurrentImageExportTypeResponse() {
         }

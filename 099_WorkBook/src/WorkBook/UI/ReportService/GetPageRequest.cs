@@ -7,15 +7,15 @@ using DevExpress.Xpf.Printing.ReportService;
 namespace WorkBook.UI.ReportService
 {
         [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-        [MessageContractAttribute(WrapperName = "GetPage", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+        [MessageContractAttribute(WrapperName = "GetPage", WrapperNamespace = "DevExpress.XtraReports.Service", IsWrapped = true)]
         [DebuggerStepThrough()]
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public class GetPageRequest {
             
-            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
             public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
             
-            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=1)]
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=1)]
             public int pageIndex;
 
             public GetPageRequest() {

@@ -7,12 +7,12 @@ using DevExpress.Xpf.Printing.ReportService;
 namespace WorkBook.UI.ReportService
 {
         [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-        [MessageContractAttribute(WrapperName = "GetPageSettingsResponse", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+        [MessageContractAttribute(WrapperName = "GetPageSettingsResponse", WrapperNamespace = "DevExpress.XtraReports.Service", IsWrapped = true)]
         [DebuggerStepThrough()]
         [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
         public class GetPageSettingsResponse {
             
-            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
             public DevExpress.Xpf.Printing.ReportService.PageSettings GetPageSettingsResult;
             
             public GetPageSettingsResponse() {

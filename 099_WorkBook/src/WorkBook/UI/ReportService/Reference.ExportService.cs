@@ -1,6 +1,6 @@
 namespace WorkBook.UI.ReportService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ExportFormat", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraPrinting")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExportFormat", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraPrinting")]
     public enum ExportFormat : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]

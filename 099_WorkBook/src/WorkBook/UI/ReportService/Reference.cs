@@ -5,7 +5,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RootGenericReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="RootGenericReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(WorkBook.UI.ReportService.GenericReportParameterContainer))]
     public class RootGenericReportParameterContainer : object, System.ComponentModel.INotifyPropertyChanged {
@@ -74,7 +74,7 @@ namespace WorkBook.UI.ReportService {
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="GenericReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="GenericReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     public class GenericReportParameterContainer : WorkBook.UI.ReportService.RootGenericReportParameterContainer {
@@ -95,7 +95,7 @@ namespace WorkBook.UI.ReportService {
         }
     }
     
-    [System.Runtime.Serialization.DataContractAttribute(Name="BuildStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="BuildStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -210,18 +210,18 @@ namespace WorkBook.UI.ReportService {
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentData", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentData", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     public class DocumentData : object, System.ComponentModel.INotifyPropertyChanged {
         
-        private DevExpress.DalratraPrinting.Native.AvailableExportModes AvailableExportModesField;
+        private DevExpress.XtraPrinting.Native.AvailableExportModes AvailableExportModesField;
         
-        private DevExpress.DalratraPrinting.Native.DocumentMapTreeViewNode DocumentMapField;
+        private DevExpress.XtraPrinting.Native.DocumentMapTreeViewNode DocumentMapField;
         
         private byte[] ExportOptionsField;
         
-        private System.Collections.ObjectModel.ObservableCollection<DevExpress.DalratraPrinting.ExportOptionKind> HiddenOptionsField;
+        private System.Collections.ObjectModel.ObservableCollection<DevExpress.XtraPrinting.ExportOptionKind> HiddenOptionsField;
         
         private string NameField;
         
@@ -230,7 +230,7 @@ namespace WorkBook.UI.ReportService {
         private System.ComponentModel.PropertyChangedEventHandler EventHandler;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DevExpress.DalratraPrinting.Native.AvailableExportModes AvailableExportModes {
+        public DevExpress.XtraPrinting.Native.AvailableExportModes AvailableExportModes {
             get {
                 return this.AvailableExportModesField;
             }
@@ -243,7 +243,7 @@ namespace WorkBook.UI.ReportService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DevExpress.DalratraPrinting.Native.DocumentMapTreeViewNode DocumentMap {
+        public DevExpress.XtraPrinting.Native.DocumentMapTreeViewNode DocumentMap {
             get {
                 return this.DocumentMapField;
             }
@@ -269,7 +269,7 @@ namespace WorkBook.UI.ReportService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.ObjectModel.ObservableCollection<DevExpress.DalratraPrinting.ExportOptionKind> HiddenOptions {
+        public System.Collections.ObjectModel.ObservableCollection<DevExpress.XtraPrinting.ExportOptionKind> HiddenOptions {
             get {
                 return this.HiddenOptionsField;
             }
@@ -340,7 +340,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PrintId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="PrintId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class PrintId : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -392,7 +392,7 @@ namespace WorkBook.UI.ReportService {
         }
     }
     
-    [System.Runtime.Serialization.DataContractAttribute(Name="PrintStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="PrintStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

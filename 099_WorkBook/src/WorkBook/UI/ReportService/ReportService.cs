@@ -344,13 +344,13 @@ namespace WorkBook.UI.ReportService {
     using DevExpress.Xpf.Printing.ReportService;
     
     
-    [MessageContract(WrapperName="SetXamlCompatibility", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="SetXamlCompatibility", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class SetXamlCompatibilityRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.XamlCompatibility compatibility;
 
         public SetXamlCompatibilityRequest() {
@@ -361,7 +361,7 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="SetXamlCompatibilityResponse", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="SetXamlCompatibilityResponse", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -371,16 +371,16 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="StartBuild", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="StartBuild", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class StartBuildRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public string reportTypeName;
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=1)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=1)]
         public System.Collections.Generic.Dictionary<string, object> parameters;
 
         public StartBuildRequest() {
@@ -392,13 +392,13 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="StartBuildResponse", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="StartBuildResponse", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class StartBuildResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.DocumentId StartBuildResult;
 
         public StartBuildResponse() {
@@ -409,13 +409,13 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="StopBuild", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="StopBuild", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class StopBuildRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
 
         public StopBuildRequest() {
@@ -426,7 +426,7 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="StopBuildResponse", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="StopBuildResponse", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -436,13 +436,13 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="ClearDocument", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="ClearDocument", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class ClearDocumentRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
 
         public ClearDocumentRequest() {
@@ -453,7 +453,7 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="ClearDocumentResponse", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="ClearDocumentResponse", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -463,13 +463,13 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="GetBuildStatus", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="GetBuildStatus", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class GetBuildStatusRequest {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
 
         public GetBuildStatusRequest() {
@@ -480,13 +480,13 @@ namespace WorkBook.UI.ReportService {
         }
     }
 
-    [MessageContract(WrapperName="GetBuildStatusResponse", WrapperNamespace="DevExpress.DalratraReports.Service", IsWrapped=true)]
+    [MessageContract(WrapperName="GetBuildStatusResponse", WrapperNamespace="DevExpress.XtraReports.Service", IsWrapped=true)]
     [DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public partial class GetBuildStatusResponse {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
         public DevExpress.Xpf.Printing.ReportService.BuildResult GetBuildStatusResult;
 
         public GetBuildStatusResponse() {

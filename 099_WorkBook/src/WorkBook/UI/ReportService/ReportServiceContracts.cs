@@ -6,7 +6,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class DocumentId : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -37,7 +37,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ExportId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExportId", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class ExportId : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -68,7 +68,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceFault", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceFault", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class ServiceFault : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -114,7 +114,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ExportStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExportStatus", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class ExportStatus : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -190,7 +190,7 @@ namespace WorkBook.UI.ReportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RootReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.DalratraReports.Service.DataContract" +
+    [System.Runtime.Serialization.DataContractAttribute(Name="RootReportParameterContainer", Namespace="http://schemas.datacontract.org/2004/07/DevExpress.XtraReports.Service.DataContract" +
         "s")]
     public class RootReportParameterContainer : object, System.ComponentModel.INotifyPropertyChanged {
         

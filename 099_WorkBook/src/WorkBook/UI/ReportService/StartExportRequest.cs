@@ -7,15 +7,15 @@ using DevExpress.Xpf.Printing.ReportService;
 namespace WorkBook.UI.ReportService
 {
         [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-        [MessageContractAttribute(WrapperName = "StartExport", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+        [MessageContractAttribute(WrapperName = "StartExport", WrapperNamespace = "DevExpress.XtraReports.Service", IsWrapped = true)]
         [DebuggerStepThrough()]
         [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
         public class StartExportRequest {
             
-            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=0)]
             public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
             
-            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=1)]
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.XtraReports.Service", Order=1)]
             public DevExpress.Xpf.Printing.ReportService.ExportFormat format;
 
             public StartExportRequest() {

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
-using DevExpress.DalratraRichEdit;
-using DevExpress.DalratraRichEdit.API.Native;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 using ImageTools.IO.Png;
 // using ImageTools.Utils; (namespace held by no part)
 // using SharedResources; (namespace held by no part)
@@ -622,7 +622,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                                         {
                                             using (var tmpStream = new MemoryStream(bodyByte))
                                             {
-                                                richTextServer.Document.AppendDocumentContent(tmpStream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                                richTextServer.Document.AppendDocumentContent(tmpStream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                             }
                                         }
                                         // Two line breaks separate the body from the template or
@@ -637,7 +637,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                                         {
                                             using (var tmpStream = new MemoryStream(tmpRichtTextDocuments.First().RichTextData))
                                             {
-                                                richTextServer.Document.AppendDocumentContent(tmpStream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                                richTextServer.Document.AppendDocumentContent(tmpStream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                             }
                                         }
                                         else
@@ -651,7 +651,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
 
                                         using (var tmpStream = new System.IO.MemoryStream())
                                         {
-                                            richTextServer.SaveDocument(tmpStream, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                            richTextServer.SaveDocument(tmpStream, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                                             // The stream is rewound, but ToArray copies the whole
                                             // buffer no matter where the position is.
                                             tmpStream.Seek(0, SeekOrigin.Begin);

@@ -16,7 +16,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.RichEdit;
-using DevExpress.DalratraRichEdit;
+using DevExpress.XtraRichEdit;
 using WorkBook.Client;
 using WorkBook.Client.Controls;
 // using WorkBook.Client.Events; (namespace held by no part)

@@ -21,7 +21,7 @@ using System.IO;
 using System.Windows.Browser;
 using System.Threading;
 using DevExpress.Utils;
-// using DevExpress.DalratraSpreadsheet.Export; (namespace held by no part)
+// using DevExpress.XtraSpreadsheet.Export; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
 {

@@ -57,7 +57,7 @@ using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.SharedResources;
 using System.Xml.Linq;
 using System.Windows.Controls.Primitives;
-// using DevExpress.DalratraScheduler; (namespace held by no part)
+// using DevExpress.XtraScheduler; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts

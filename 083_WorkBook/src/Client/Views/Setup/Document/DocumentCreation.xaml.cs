@@ -33,7 +33,7 @@ namespace WorkBook.Client.Views.Setup.Document
             ((Controls.WBDataGridColumns.WBAutoCompleteColumn)documentCreationSetupDataGrid["companiesACBColumn"]).ItemsSource = MainPage.Instance.Companies;
 
             // The editor uses the Simple view, not a paged layout.
-            richTextEditor.richView.ActiveViewType = DevExpress.DalratraRichEdit.RichEditViewType.Simple;
+            richTextEditor.richView.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
         }
 
         #endregion
@@ -124,7 +124,7 @@ namespace WorkBook.Client.Views.Setup.Document
                                     // .docx uploads are loaded as OpenXml into the editor and
                                     // saved from there, which is why the row is typed Html rather
                                     // than kept as a file.
-                                    richTextEditor.Editor.Document.LoadDocument(ms, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                                    richTextEditor.Editor.Document.LoadDocument(ms, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
 
                                     // Saves the loaded content against the focused row, so the
                                     // focus step above must stay before this call.

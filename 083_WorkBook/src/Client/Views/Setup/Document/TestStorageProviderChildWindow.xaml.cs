@@ -1,6 +1,6 @@
 namespace WorkBook.Client.Views.Setup.Document
 {
-    using DevExpress.DalratraRichEdit;
+    using DevExpress.XtraRichEdit;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.CustomChildWindow;
     using WorkBook.Client.Helper;

@@ -14,7 +14,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
       // The appointment is read from CustomViewInfo, and the custom field name comes from the
       // converter parameter.
-      DevExpress.DalratraScheduler.Appointment resultApp = result.CustomViewInfo as DevExpress.DalratraScheduler.Appointment;
+      DevExpress.XtraScheduler.Appointment resultApp = result.CustomViewInfo as DevExpress.XtraScheduler.Appointment;
 
       // "N/A" is returned when the field is missing or null, or when any lookup throws, since all
       // exceptions are swallowed below.

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Media.Animation;
 
 
-using DevExpress.DalratraScheduler;
+using DevExpress.XtraScheduler;
 using DevExpress.Xpf.Scheduler;
 using DevExpress.Xpf.Scheduler.Drawing;
 // using DevExpress.Xpf.Scheduler.Internal; (namespace held by no part)

@@ -27,8 +27,8 @@ using DevExpress.Xpf.Scheduler.UI;
 using DevExpress.Xpf.Bars;
 // using DevExpress.Xpf.Scheduler.Menu; (namespace held by no part)
 using DevExpress.Xpf.Scheduler.Drawing;
-using DevExpress.DalratraScheduler;
-// using DevExpress.DalratraScheduler.UI; (namespace held by no part)
+using DevExpress.XtraScheduler;
+// using DevExpress.XtraScheduler.UI; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Media.Imaging;
 using DevExpress.Xpf.Core;
@@ -55,7 +55,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         private int? currentUserId;
         private bool editAble;
         private int? colorMethod;
-        private DevExpress.DalratraScheduler.SchedulerViewType viewState;
+        private DevExpress.XtraScheduler.SchedulerViewType viewState;
         private bool canLoad;
 
         public int TodayNumber { get { return System.DateTime.Now.Day; } set { todayNumber = value; NotifyPropertyChanged("TodayNumber"); } }
@@ -102,7 +102,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         /// for create and delete.
         /// </summary>
         public bool EditAble { get{return EditAble = (CurrentUserId == MainPage.Instance.CurrentAccount.UserID && CurrentUserId != null);}set{ editAble = value; } }
-        public DevExpress.DalratraScheduler.SchedulerViewType ViewState { 
+        public DevExpress.XtraScheduler.SchedulerViewType ViewState { 
             get { return viewState; }
             set { viewState = value;NotifyPropertyChanged("ViewState"); }
         }
@@ -222,7 +222,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 			// SchedulerViewType value.
 			var st = 0;
             int.TryParse(SettingHelper.GetAppSetting<string>("PersonalCalendarView"), out st);
-            ViewState = (DevExpress.DalratraScheduler.SchedulerViewType)st;
+            ViewState = (DevExpress.XtraScheduler.SchedulerViewType)st;
             st = 0;
             int.TryParse(SettingHelper.GetAppSetting<string>("PersonalCalendarViewColourMethod"), out st);
             // A stored 0 means no explicit choice, so the ColorMethod getter falls back to 1. The

@@ -1,6 +1,6 @@
 namespace WorkBook.Server.Services.JobBook.JobExpenditure {
     // using DevExpress.Xpf.Scheduler; (namespace held by no part)
-    // using DevExpress.DalratraScheduler; (namespace held by no part)
+    // using DevExpress.XtraScheduler; (namespace held by no part)
     using ImageTools;
     using System;
     using System.Collections.Generic;

@@ -1,7 +1,7 @@
 #region Using directives
 
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraPrintingLinks;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrintingLinks;
 using WorkBook.Utility.Setup;
 using WorkBook.Server.Dto.Report;
 using ServiceStack.ServiceInterface;
@@ -9,7 +9,7 @@ using ServiceStack.WebHost.Endpoints;
 using Microsoft.Practices.ServiceLocation;
 using WorkBook.Server.ServiceHandler;
 using WorkBook.Service.Utility.Functions.Operation.Account;
-using DevExpress.DalratraPrinting.BarCode;
+using DevExpress.XtraPrinting.BarCode;
 using WorkBook.Server.ServiceModel;
 using ceTe.DynamicPDF.PageElements;
 using WorkBook.Utility.Resource;
@@ -19,7 +19,7 @@ using WorkBook.Utility.Resource.Printing.Control;
 #endregion
 
 namespace WorkBook.Server.Reports.Account {
-    public partial class RessNewInvoice : DevExpress.DalratraReports.UI.DalratraReport {
+    public partial class RessNewInvoice : DevExpress.XtraReports.UI.XtraReport {
 
         /// <summary>
         /// InitializeComponent builds the report's bands and controls, so it must run before any

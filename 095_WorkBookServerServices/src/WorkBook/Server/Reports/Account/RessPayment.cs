@@ -1,7 +1,7 @@
 #region Using directives
 
-using DevExpress.DalratraReports.UI;
-using DevExpress.DalratraPrintingLinks;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrintingLinks;
 using WorkBook.Utility.Setup;
 using WorkBook.Server.Dto.Report;
 using ServiceStack.ServiceInterface;
@@ -11,7 +11,7 @@ using WorkBook.Server.ServiceHandler;
 #endregion
 
 namespace WorkBook.Server.Reports.Account {
-    public partial class RessPayment : DevExpress.DalratraReports.UI.DalratraReport {
+    public partial class RessPayment : DevExpress.XtraReports.UI.XtraReport {
 
         public RessPayment() {
             // Builds the report layout; anything touching the report's controls has to come after

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's report class (DevExpress.DalratraReports.UI.DalratraReport): bands, parameters, data source,
+// Stand-in for DevExpress's report class (DevExpress.XtraReports.UI.XtraReport): bands, parameters, data source,
 // watermark, layout save/load and PDF, RTF, XLSX, CSV, text, HTML, MHT and image export (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
@@ -6,26 +6,26 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using DevExpress.DalratraPrinting;
-using DevExpress.DalratraPrinting.Drawing;
-using DevExpress.DalratraReports.Native;
-using DevExpress.DalratraReports.Parameters;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraReports.Parameters;
 using DevExpress.Utils.Serializing;
 
-namespace DevExpress.DalratraReports.UI
+namespace DevExpress.XtraReports.UI
 {
     /// <summary>
     /// A report: bands of controls printed over the rows of its data source. CreateDocument lays the pages out (in
     /// hundredths of an inch, like the control bounds); ExportToPdf writes them as a PDF. SaveLayout/LoadLayout store
     /// and rebuild the control tree (see <see cref="LayoutSerializer"/>).
     /// </summary>
-    public class DalratraReport : Band
+    public class XtraReport : Band
     {
         internal static readonly Font DefaultFont = new Font("Arial", 9.75f);
 
         private ReportDocument document;
 
-        public DalratraReport()
+        public XtraReport()
         {
             Bands = new BandCollection(this);
             Parameters = new ParameterCollection();
@@ -40,19 +40,19 @@ namespace DevExpress.DalratraReports.UI
         /// <summary>A DataTable, DataView, DataSet (with DataMember) or list of objects; one Detail print per row.</summary>
         public object DataSource { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string DataMember { get; set; }
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public bool Landscape { get; set; }
 
         /// <summary>The page margins in hundredths of an inch.</summary>
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string MarginsText
         {
             get => $"{Margins.Left},{Margins.Right},{Margins.Top},{Margins.Bottom}";
@@ -67,7 +67,7 @@ namespace DevExpress.DalratraReports.UI
         /// <summary>Assemblies the layout's scripts may use (kept with the layout).</summary>
         public string[] ScriptReferences { get; set; } = new string[0];
 
-        [DalratraSerializableProperty]
+        [XtraSerializableProperty]
         public string ScriptReferencesText
         {
             get => ScriptReferences == null ? null : string.Join(";", ScriptReferences);
@@ -183,13 +183,13 @@ namespace DevExpress.DalratraReports.UI
         public void LoadLayoutFromXml(Stream stream) => LoadLayout(stream);
 
         /// <summary>A report of the layout's stored type (this class when the type is not found), with the layout loaded.</summary>
-        public static DalratraReport FromStream(Stream stream, bool loadState)
+        public static XtraReport FromStream(Stream stream, bool loadState)
         {
             var report = LayoutSerializer.CreateReport(stream);
             return report;
         }
 
-        public static DalratraReport FromStream(Stream stream) => FromStream(stream, true);
+        public static XtraReport FromStream(Stream stream) => FromStream(stream, true);
 
         /// <summary>Called once when the report is disposed, before its components are.</summary>
         protected virtual void OnDisposing()
