@@ -18,7 +18,7 @@ namespace WorkBook.StorageProvider.Azure
     /// as one too): below the account root the first segment names the container, below a container
     /// root the segments make the blob path. Blob storage has no folders, so a directory is a blob
     /// prefix, kept alive by a placeholder blob (BlobItemPath.GetDummyFilePath) that listings leave out.
-    /// Derived providers say how to reach the account (GetBltalteVoClient) and may set the root.
+    /// Derived providers say how to reach the account (GetBlobServiceClient) and may set the root.
     /// </summary>
     public abstract class AzureStorageProviderBase : BaseStorageProvider
     {
@@ -30,7 +30,7 @@ namespace WorkBook.StorageProvider.Azure
         }
 
         /// <summary>The client for the storage account.</summary>
-        protected abstract BlobServiceClient GetBltalteVoClient();
+        protected abstract BlobServiceClient GetBlobServiceClient();
 
         /// <summary>Separator of the segments of blob names and relative paths.</summary>
         protected string BlobDelimiter
@@ -73,7 +73,7 @@ namespace WorkBook.StorageProvider.Azure
             return RootPathLocator.AddDirectories(segments.Take(segments.Length - 1)).AddFile(segments.Last());
         }
 
-        private BlobContainerClient Container(BlobItemLocator locator) => GetBltalteVoClient().GetBlobContainerClient(locator.ContainerName);
+        private BlobContainerClient Container(BlobItemLocator locator) => GetBlobServiceClient().GetBlobContainerClient(locator.ContainerName);
 
         private BlobClient Blob(BlobItemLocator locator) => Container(locator).GetBlobClient(locator.BlobPath.Path);
 
@@ -98,7 +98,7 @@ namespace WorkBook.StorageProvider.Azure
             {
                 if (includeSubDirectories)
                 {
-                    await foreach (var container in GetBltalteVoClient().GetBlobContainersAsync())
+                    await foreach (var container in GetBlobServiceClient().GetBlobContainersAsync())
                     {
                         var child = locator.AddDirectory(container.Name);
                         subDirectories.Add(recursive ? await ReadDirectoryAsync(child, true, includeFiles, true) : child.ToDirectory(RootPathLocator));

@@ -46,7 +46,7 @@ namespace WorkBook.StorageProvider.Azure
             this.BlobDelimiter = "/";
         }
 
-        protected override global::Azure.Storage.Blobs.BlobServiceClient GetBltalteVoClient()
+        protected override global::Azure.Storage.Blobs.BlobServiceClient GetBlobServiceClient()
         {
             // https://docs.microsoft.com/en-us/azure/storage/common/storage-dotnet-shared-access-signature-part-1
             var blobUriBuilder = new BlobUriBuilder(this.AccountBlobUriFactory(this.AccountName)) { Query = this.SAS };
