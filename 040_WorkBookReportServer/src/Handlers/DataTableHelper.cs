@@ -60,8 +60,7 @@ namespace WorkBook.Report.Server.Handlers
                     }
 
                     // Accepts only the exact UTC form with three millisecond digits.
-                    var dateTime = DateTime.ParseExact(value, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None);
-                    return dateTime;
+                    return DateTime.ParseExact(value, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None);
                 }
 
                 // Invariant culture, so "1.5" parses the same whatever culture Localize set on the
