@@ -253,7 +253,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return request;
     }
 
-    // Moved in from the left-out SalesTaxService.2.cs (the same handler stands in SalesTaxService.8.cs and the FennoRel copy).
+    // Moved in from the left-out SalesTaxService.2.cs (the same handler stands in SalesTaxService.AccountsActivities.cs and the FennoRel copy).
     [RequiredRole("2")]
     public async Task<bool> Delete(SalesTaxCodeActivityDeleteRequest request)
     {
@@ -275,13 +275,13 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return true;
     }
 
-    // Moved in from the left-out SalesTaxService.2.cs (SalesTaxService.8.cs holds the same handler).
+    // Moved in from the left-out SalesTaxService.2.cs (SalesTaxService.AccountsActivities.cs holds the same handler).
     public async Task<ExpenseEntrySalesTax> Get(SalesTaxExpenseEntrySingleRequest request)
     {
       return await Db.SingleByIdAsync<ExpenseEntrySalesTax>(request.Id);
     }
 
-    // Moved in from the left-out FennoRel SalesTaxService.2.cs (SalesTaxService.7.cs's version answers SalesTaxCodeRatesAndAccountDto,
+    // Moved in from the left-out FennoRel SalesTaxService.Codes.cs (SalesTaxService.7.cs's version answers SalesTaxCodeRatesAndAccountDto,
     // not the List<SalesTaxCodeRate> 008's request returns).
     public async Task<List<SalesTaxCodeRate>> Get(SalesTaxCodeRatesRequest request)
     {
@@ -306,7 +306,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return await Db.SelectAsync<SalesTaxCodeDTO>(q);
     }
 
-    // Moved in from the left-out FennoRel SalesTaxService.2.cs: the ids of the codes that the list read above would answer.
+    // Moved in from the left-out FennoRel SalesTaxService.Codes.cs: the ids of the codes that the list read above would answer.
     public async Task<List<int>> Get(SalesTaxCodesFilterRequest request)
     {
       var q = await getFilteredExpression(request);

@@ -103,7 +103,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         /// <summary>
         /// Checks a payment identifying number (and payment creditor number) against the payment method and answers them as
         /// the check gives them back. Declared in no piece; written from its callers (the built DebtorService.3, the
-        /// left-out CreditorService.4 / .31, CreditorInvoiceService.20, which save what it answers) over dbo.VendInvCheckPayIdentifyingNum
+        /// left-out CreditorService.4 / .31, CreditorInvoiceService.VoucherPatch.cs, which save what it answers) over dbo.VendInvCheckPayIdentifyingNum
         /// (UID, PayMethodId, PayIdentifyingNum / PayCreditorNum varchar(20) in/out), the procedure the application server's
         /// vendor invoice entry runs for the same check; a return code other than 0 is the procedure's refusal, raised naming it
         /// (as the built GeneralService.17's voucher sequence does: the message ids of the procedures are no MessageEnum members).
@@ -127,7 +127,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             };
         }
 
-        // Declared in no piece; written from its callers (this piece, .2, .4, .19, .31): the expense account of a voucher
+        // Declared in no piece; written from its callers (this piece, .2, .4, .19, CreditorInvoiceService.LineValidation.cs): the expense account of a voucher
         // line for its company, creditor, job and activity (the line's own account as the fallback), through 018's
         // SPExecutor.GetVouchExpAccId (the SQL function dbo.GetVouchExpAccId); fieldActivityId marks a lookup made for a
         // changed activity. Null when the function finds none.

@@ -144,10 +144,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
         #endregion Controller methods
 
-        // Declared in no piece; written from its callers (.3's approve, this piece's status batch, .32): before invoices
+        // Declared in no piece; written from its callers (.3's approve, this piece's status batch, CreditorInvoiceService.Approval.cs): before invoices
         // move to approval or beyond (status 20 and up, where the batch above also checks costing codes), every purchase
         // order that one of their lines is linked to (RequisitionId) must be approved at least, the rule and message
-        // of .29's Post(CreditorInvoiceAddPurchaseOrderLine). It runs before the status procedure, so a refusal leaves
+        // of CreditorInvoiceService.PurchaseOrderLine.cs's Post(CreditorInvoiceAddPurchaseOrderLine). It runs before the status procedure, so a refusal leaves
         // the invoices as they were.
         private async Task ValidatePurchaseOrderStatus(IEnumerable<(int invoiceId, int newStatus)> invoiceStatuses)
         {
@@ -169,7 +169,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
         }
 
-        // Declared in no piece; written from its callers (.3, .25 and the batch above) with .5's task and purchase order
+        // Declared in no piece; written from its callers (.3, CreditorInvoiceService.ApproveReject.cs and the batch above) with .5's task and purchase order
         // checks, moved beside it into .33: the invoice's lines are read by company and voucher number, and the costing
         // codes of their tasks and of their linked purchase orders are validated.
         private async Task<bool> InvoiceHasInvalidCostingCodes(CreditorInvoice invoice)

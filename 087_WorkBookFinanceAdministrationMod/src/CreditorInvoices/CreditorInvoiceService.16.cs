@@ -227,7 +227,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 throw new WorkBookMessageException(GetMessage(MessageEnum.SelectedAccruedAccountMustBelongToCompany), MessageEnum.SelectedAccruedAccountMustBelongToCompany);
         }
 
-        // As the left-out CreditorInvoiceService.10.cs's accrual post does it: the line takes the accrual account, and its
+        // As the left-out CreditorInvoiceService.Accrual.cs's accrual post does it: the line takes the accrual account, and its
         // accrual rows (reference type 0) are replaced by the given ones, in the invoice's currency.
         private async Task UpdateAccrualDetailsAsync(CreditorInvoiceDetail currentVoucherDetail, IEnumerable<AccrualDetail> accrualDetails, int accrualAccountId)
         {

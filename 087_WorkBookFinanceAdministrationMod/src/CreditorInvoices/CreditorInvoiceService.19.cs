@@ -920,7 +920,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         }
 
         // Written: no file handles 008's line create route (PUT /finance/creditorinvoice/{Id}/line) nor its in-process batch
-        // form (052's CallaNo import resolves CreditorInvoiceAddDetailInternalRequest[] with PUT); the left-out .6 and .9 call
+        // form (052's CallaNo import resolves CreditorInvoiceAddDetailInternalRequest[] with PUT); the left-out CreditorInvoiceService.Create.cs and .9 call
         // the same work as AddCreditorInvoiceDetail, which no file declares. One line is added as the application server adds
         // it (procedure VendInvDtlAddLine: UID, CompId, VouchNo, ArpAccId = the invoice's vendor, output RecId), its line type set
         // through the line type change, and then the request's values, over the previous line's when asked, through the line
@@ -942,7 +942,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return lines;
         }
 
-        // The left-out .6 / .9 call it with the line's values in a detail and their flags in the internal request's order.
+        // The left-out CreditorInvoiceService.Create.cs / .9 call it with the line's values in a detail and their flags in the internal request's order.
         private async Task<CreditorInvoiceDetail> AddCreditorInvoiceDetail(CreditorInvoiceDetail detail, CreditorInvoiceAddLineRequest addLine,
             bool skipPriceFactorCheck = false, bool sendNotification = true, bool allowNetCurrency = false, bool skipAccessCheck = false,
             bool skipActivityVat = false, bool skipCreditorVat = false)
@@ -1080,8 +1080,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
         // 008's PUT /finance/creditorinvoice/{Id}/lines/purchaseorder/{PurchaseOrderId}: its body was the left-out .9's
         // Post(CreditorInvoiceCancelAndCreateInternalRequest) (a request no part declares), which reads ClearLines of 008's
-        // request and an invoice, a purchase order and its lines that it never sets (the left-out .6 calls it as this Put).
-        // Written before it from the other version's steps (.29's Post, which builds lines of another model): the invoice
+        // request and an invoice, a purchase order and its lines that it never sets (the left-out CreditorInvoiceService.Create.cs calls it as this Put).
+        // Written before it from the other version's steps (CreditorInvoiceService.PurchaseOrderLine.cs's Post, which builds lines of another model): the invoice
         // access check, the invoice, the purchase order (approved at least), its lines with cost left to invoice (074's
         // remaining cost per line; an order without amount specification and without lines gives one line of the order's
         // cost and activity), converted into the invoice's (or the request's) currency, the activity and empty checks.

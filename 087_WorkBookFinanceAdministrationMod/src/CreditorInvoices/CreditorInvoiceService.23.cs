@@ -47,7 +47,7 @@ public partial class CreditorInvoiceService : WorkBookService
     }
 
     /// <summary>
-    /// Written (no file declares it) from its caller and the voucher file copies beside it (.28's copy, .10's file copy):
+    /// Written (no file declares it) from its caller and the voucher file copies beside it (.28's copy, CreditorInvoiceService.Accrual.cs's file copy):
     /// the source voucher's file is copied from its company's voucher archive into the archive of each intercompany
     /// counterpart (the invoices whose origin is this company and voucher number), named after the counterpart's voucher
     /// number, and the counterpart gets the file name. A failing copy is logged and collected; the others go on.

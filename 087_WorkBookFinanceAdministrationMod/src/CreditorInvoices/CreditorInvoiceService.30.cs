@@ -347,7 +347,7 @@ public partial class CreditorInvoiceService : WorkBookService
     }
 
     // Written: no file handles 008's line type route (the left-out .19 sends line type changes there; the other product
-    // line's SetLineType, FennoRel CreditorInvoiceService.2, left out, shows the job: the line's access check, then the
+    // line's SetLineType, FennoRel CreditorInvoiceService.SetLineType.cs, left out, shows the job: the line's access check, then the
     // line type patch for each request). It runs the line type patch moved here from .4.
     public async Task<CreditorInvoiceDetail> Post(VendorInvoiceDetailLineTypeRequest request)
     {

@@ -580,7 +580,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return res;
         }
 
-        // Moved here from the left-out CreditorInvoiceService.18.cs. Called in another form there: the built
+        // Moved here from the left-out CreditorInvoiceService.DetailPatch.cs. Called in another form there: the built
         // GetCreditorInvoiceSqlExpression has no join parameter (it never joins the lines itself), and the line is read
         // as CreditorInvoiceDetail from the joined invoice query, as .17's Get(CreditorVouchersDetailsRequest) reads them.
         #region DETAIL
@@ -969,8 +969,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         public async Task Delete(CreditorInvoiceDeleteFileRequest request) => await _creditorInvoiceFileHandler.Delete(request);
 
         // Declared in no piece of the class: CreditorInvoiceFileHandler calls it to set and clear the invoice's
-        // VoucherFileName. The vendor invoice patch it is named after stands in no file (the left-out .20's
-        // Patch(CreditorVoucherPatchRequest) is another version); written after .20's first steps: the invoice read
+        // VoucherFileName. The vendor invoice patch it is named after stands in no file (the left-out CreditorInvoiceService.VoucherPatch.cs's
+        // Patch(CreditorVoucherPatchRequest) is another version); written after CreditorInvoiceService.VoucherPatch.cs's first steps: the invoice read
         // through PatchObject, the access check on the stored invoice (skipped for in-process calls and agents, as
         // there), the changed fields written and the invoice read back.
         internal async Task<CreditorInvoice> PatchCreditorInvoiceInternalRequest(VendorInvoicePatchRequest request)
@@ -1254,7 +1254,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
         /// <summary>
         /// Whether the creditor already has an invoice with the number in the company (no file handled 008's route; the
-        /// invoice create above asks it). As the built CreditorInvoiceService.7's cancellation numbering checks the same: the
+        /// invoice create above asks it). As the built CreditorInvoiceService.Cancel.cs's cancellation numbering checks the same: the
         /// creditor's invoices of the company dated within the system variable VouchVendorInvoiceNumDuplicateCheckDaySpread
         /// (days, negative taken as 0) before or after the comparison date (the server's today when none is given), the invoice
         /// with the request's voucher number left out.

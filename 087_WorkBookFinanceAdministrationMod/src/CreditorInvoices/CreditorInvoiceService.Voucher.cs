@@ -32,7 +32,7 @@ public partial class CreditorInvoiceService : WorkBookService
     /// and posting date kept) to the new voucher number under the request's new invoice number, the old invoice is
     /// deleted and the copy then takes the old invoice number. Notifications are suppressed meanwhile. The FennoRel
     /// handler cancels a temporary voucher instead when automatic voucher deletion is on; no built piece holds that
-    /// cancel (VendorInvoiceCancelRequest's stands only in the left-out .7), so the old invoice is always deleted,
+    /// cancel (VendorInvoiceCancelRequest's stands only in the left-out CreditorInvoiceService.Cancel.cs), so the old invoice is always deleted,
     /// through the delete logic that deletes or cancels each invoice by its kind.
     /// </summary>
     public async Task<CreditorInvoice> Put(CreditorInvoiceReplaceVoucherRequest request)

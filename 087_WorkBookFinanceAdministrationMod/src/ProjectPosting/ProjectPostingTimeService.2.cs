@@ -301,7 +301,7 @@ public partial class ProjectPostingTimeService : WorkBookService
         }).ToDictionary(x => x.Key, x => x.ToDictionary);
     }
 
-    // Declared in no piece of the class; written from its callers (PostTime above, the left-out .6): the posting lines of
+    // Declared in no piece of the class; written from its callers (PostTime above, the left-out ProjectPostingTimeService.JobTimeRegistration.cs): the posting lines of
     // the claimed time registrations, each a signed amount on one account of the job's post specification (GetAccount of
     // ProjectPostingTimeExtensions; ConvertToJournalEntries posts every line as entry type 0). A registration posts its cost
     // to the time cost account against the time debt account, and its sale to the time TALRATOR account against the time
