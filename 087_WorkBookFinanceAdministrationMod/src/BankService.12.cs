@@ -60,8 +60,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
             var query = Db.From<ABRBankStatementImport>()
                 .Where(x => x.BankId == request.BankId && x.CompanyId == request.CompanyId);
 
-            var result = await Db.SelectAsync(query);
-            return result;
+            return await Db.SelectAsync(query);
         }
 
 

@@ -220,8 +220,7 @@ public partial class DebtorInvoiceManagementService : WorkBookService
     [RequiredRole("2")]
     public async Task<List<int>> Post(DebtorInvoiceManagementFilterRequest request)
     {
-        List<int> ids = await Db.WBSelectAsync<DebtorInvoiceManagement, int>((await ResolveAsync(new DebtorInvoiceManagementIdsSqlExpressionRequest())).OrderByDescending(x => x.Id).Select(x => x.Id));
-        return ids.ToList();
+        return await Db.WBSelectAsync<DebtorInvoiceManagement, int>((await ResolveAsync(new DebtorInvoiceManagementIdsSqlExpressionRequest())).OrderByDescending(x => x.Id).Select(x => x.Id));
     }
 
     public async Task<List<DebtorInvoiceManagement>> Post(AccountInvoiceDateRequest request)
