@@ -11,7 +11,7 @@ namespace WorkBook.Resources.Module.Services
 	public partial class ResourcesService
 	{
 		/// <summary>
-		/// The ResourcePatchInternalRequest handler: the patch is read into a patch object and edited by the scope (.16's
+		/// The ResourcePatchInternalRequest handler: the patch is read into a patch object and edited by the scope (ResourcesService.EditResource.cs's
 		/// EditResource). Written from the scope's uses; the values it reads are set as the left-out .18 (this handler's
 		/// validating front, on a data layer no part holds) sets them.
 		/// </summary>

@@ -4,7 +4,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 {
     /// <summary>
     /// The period a booking batch gives one task: the earliest start and latest end of its requests
-    /// (CapacityUsedService.11), or of its booked days once LastSet (CapacityUsedService.16), with the
+    /// (CapacityUsedService.11), or of its booked days once LastSet (CapacityUsedService.TaskUpdateBookings), with the
     /// hours of the last day.
     /// </summary>
     public class TaskUpdateObject

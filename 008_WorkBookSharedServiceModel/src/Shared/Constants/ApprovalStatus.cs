@@ -22,7 +22,7 @@ namespace WorkBook.Shared.Constants
 		// deletes only those (ProfitForecastService.cs, as ApprovalStatus.Draft).
 		public const int Draft = NotInProcess;
 		// An approved creditor (FinancialPartner.RequestStatus, enum group 21), as 052's CallaNoService.6 compares it: 1, the
-		// value 091's ResourcesService.8 compares RequestStatus with (Enums.WB_Status.Approved).
+		// value 091's ResourcesService.AccessSettingsAndSuppliers compares RequestStatus with (Enums.WB_Status.Approved).
 		public const int APPROVED = 1;
 	}
 }

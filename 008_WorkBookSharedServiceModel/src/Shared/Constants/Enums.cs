@@ -1,7 +1,7 @@
 namespace WorkBook.Shared.Constants
 {
     /// <summary>
-    /// The enum groups that ResourcesService.8 names as Enums.X (written from its callers).
+    /// The enum groups that ResourcesService.AccessSettingsAndSuppliers names as Enums.X (written from its callers).
     /// </summary>
     public static class Enums
     {
