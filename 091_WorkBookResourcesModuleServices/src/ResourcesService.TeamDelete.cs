@@ -65,7 +65,7 @@ public partial class ResourcesService
 
         // Remove Conversations
         var conversationsGroupDTODeleteExpression = Db.From<ConversationsGroupDTO>();
-        conversationsGroupDTODeleteExpression.Where(x => x.GroupType == (int)ConversationGroupTypeEnum.Team && x.GroupReferenceId == team.Id);
+        conversationsGroupDTODeleteExpression.Where(x => x.GroupType == ConversationGroupTypeEnum.Team && x.GroupReferenceId == team.Id);
         await Db.ParameterizeDeleteAsync(conversationsGroupDTODeleteExpression);
 
         // Remove Team From Any Dimensions

@@ -138,7 +138,7 @@ namespace WorkBook.Shared.DataAccess.RestEngine.Background
             query.Select(x => x.Id);
 
             var next = await _dbConnector.Db.ColumnAsync<Guid>(query);
-            return next.Count > 0 ? next[0] : (Guid?)null;
+            return next.Count > 0 ? next[0] : null;
         }
 
         public async Task<long> ItemsReadyForPickupCount()
