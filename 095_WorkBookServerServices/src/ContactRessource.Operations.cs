@@ -1,5 +1,5 @@
 // The operations of the client's ContactRessourceDomainContext that ContactRessourceDomainService's first part does
-// not declare (issue #29): the contact pages' country, language and interest lists, the quick search, the city of a
+// not declare: the contact pages' country, language and interest lists, the quick search, the city of a
 // post code, deleting and moving a contact.
 using System.Collections.Generic;
 using System.Data.Linq;

@@ -1,4 +1,4 @@
-// The entities of the client's ContactRessourceDomainContext that this part lacked (issue #29), written from the
+// The entities of the client's ContactRessourceDomainContext that this part lacked, written from the
 // client's proxies of this namespace, and the interest code tables (dbo.InterestGroup, dbo.Interest,
 // dbo.ResourceInterest, as the shared model's InterestGroup, Interest and ResourceInterest name them) that the
 // interest tree and the search by interests read.

@@ -1,5 +1,5 @@
 // The operations of the client's ProfileSettingDomainContext that ProfileSettingDomainService's first part does not
-// declare (issue #29): the companies with the deactivated ones, one resource setting, the data grids' saved layouts
+// declare: the companies with the deactivated ones, one resource setting, the data grids' saved layouts
 // (dbo.DataGridState, as the shared model's DataGridState maps it) and the two-factor setup of a resource (the TOTP key
 // in dbo.Ress.TOTPSecretKey that the REST engine's sign-in verifies, made and checked with Otp.NET as its TotpVerifier
 // does).

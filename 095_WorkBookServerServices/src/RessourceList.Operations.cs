@@ -1,5 +1,5 @@
-// The operations of the client's RessourceListDomainContext that RessourceListDomainService does not declare
-// (issue #29): the resource list's company and responsible lists, the search for a resource's children and the city
+// The operations of the client's RessourceListDomainContext that RessourceListDomainService does not declare:
+// the resource list's company and responsible lists, the search for a resource's children and the city
 // of a post code; the entities written from the client's proxies of this namespace.
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;

@@ -1,5 +1,5 @@
 // The tables and procedures of the mail import that the client's MailImportDomainContext reaches through
-// MailImportDomainService and that the first part of this data context did not map (issue #29). The procedure
+// MailImportDomainService and that the first part of this data context did not map. The procedure
 // parameters of MailImportConvert2Ticket / MailImportConvert2TicketAuto are those of the mail import agent's mapping
 // (010), followed by the ones that the client's operations add.
 using System;

@@ -1,5 +1,5 @@
-// The operations of the client's MailImportDomainContext that MailImportDomainService's first pieces do not declare
-// (issue #29): the mail import page, its convert-to-task/ticket/conversation dialogs, the archive browser and the
+// The operations of the client's MailImportDomainContext that MailImportDomainService's first pieces do not declare:
+// the mail import page, its convert-to-task/ticket/conversation dialogs, the archive browser and the
 // recognition rules call them. Queries read the data context's tables; the conversions and rules run their
 // procedures with the user first, as MailImportConvert2Task does.
 using System;

@@ -1,4 +1,4 @@
-// The entities of the client's MailImportDomainContext that this part lacked (issue #29), written from the client's
+// The entities of the client's MailImportDomainContext that this part lacked, written from the client's
 // proxies of this namespace: tables and views as LINQ to SQL maps them, and the shapes that the procedures and
 // projections of MailImportDomainService return.
 using System;

@@ -6,8 +6,8 @@ namespace WorkBook.Server.Services.JobBook
 	using System;
 
 	/// <summary>
-	/// A value of an enum of dbo.EnumDescr as the job book service lists it (the new job's statuses, GetEnumDescrForNewJob,
-	/// issue #29), written from the client's entity of this name (WorkBook.Server.Services.JobBook.EnumDescr), mapped as the
+	/// A value of an enum of dbo.EnumDescr as the job book service lists it (the new job's statuses, GetEnumDescrForNewJob),
+	/// written from the client's entity of this name (WorkBook.Server.Services.JobBook.EnumDescr), mapped as the
 	/// other contexts map dbo.EnumDescr.
 	/// </summary>
 	[Table(Name="dbo.EnumDescr")]

@@ -1,4 +1,4 @@
-// The operation of the client's MenuDomainContext that MenuDomainService's first part does not declare (issue #29):
+// The operation of the client's MenuDomainContext that MenuDomainService's first part does not declare:
 // the entries of a parent menu that the scheduling home page and its top menu draw as tabs, for the user (the view
 // dbo.ParentMenuHomePageList, the entity's name, with a row per resource that may open the entry).
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,4 @@
-// The operations of the client's ReportDomainContext that ReportDomainService's pieces do not declare (issue #29):
+// The operations of the client's ReportDomainContext that ReportDomainService's pieces do not declare:
 // the reports the user may run (the report menu's items for no page), and the forms authentication ticket as a query
 // string for the pages that the settings open in a popup (the storage provider sign-ins), as the Outlook service
 // hands out the ticket of its sign-in.

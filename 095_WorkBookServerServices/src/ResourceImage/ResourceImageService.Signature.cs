@@ -1,5 +1,5 @@
-// The handwritten signature of the user's settings (the client's ResourceImageContext.GetSignature/SaveSignature,
-// issue #29): the image kept base64 in dbo.ResourcePicture.HandwrittenSignatureBase64, as the shared model's
+// The handwritten signature of the user's settings (the client's ResourceImageContext.GetSignature/SaveSignature):
+// the image kept base64 in dbo.ResourcePicture.HandwrittenSignatureBase64, as the shared model's
 // ResourcePictureDTO maps it.
 using System;
 using System.Data.Linq.Mapping;

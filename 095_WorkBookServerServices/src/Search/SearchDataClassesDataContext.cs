@@ -1,4 +1,4 @@
-// The data context of SearchDomainService (issue #29): the quick search rows and export rows of the client's
+// The data context of SearchDomainService: the quick search rows and export rows of the client's
 // SearchDomainContext, and the user's favourite resources, jobs and tasks that its lists mark.
 using System.Data;
 using System.Data.Linq;

@@ -1,4 +1,4 @@
-// The quick search's domain service (issue #29): the operations of the client's SearchDomainContext, which the search
+// The quick search's domain service: the operations of the client's SearchDomainContext, which the search
 // control's resource, job and task lists, the resource book's search list and the dialogs that pick a resource call.
 // The rows are the user's own search rows (EmpId the user), as the conversation centre reads them; a text search
 // needs the text in the row, the date search (SearchByDate, 4) lists the rows without it, the tasks up to the end date.

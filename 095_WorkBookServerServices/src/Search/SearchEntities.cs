@@ -1,4 +1,4 @@
-// The entities of the client's SearchDomainContext (issue #29), written from the client's proxies of this namespace: the
+// The entities of the client's SearchDomainContext, written from the client's proxies of this namespace: the
 // quick search rows of resources, jobs and tasks (dbo.QuickSearhResourceData, as the conversation centre and the
 // contact resources read it, a user's search rows with EmpId the user; dbo.QuickSearhJobData and
 // dbo.QuickSearhTaskData likewise) and the resource list's export rows (dbo.ResourceDataExport).

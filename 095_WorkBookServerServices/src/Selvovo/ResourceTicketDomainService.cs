@@ -1,4 +1,4 @@
-// The resource's ticket mail domains (issue #29): the service, data context and entity of the client's
+// The resource's ticket mail domains: the service, data context and entity of the client's
 // ResourceTicketDomainContext, which the resource book's and the contact card's ticket tabs call to list, add, edit
 // and remove the mail domains whose mails become the resource's tickets. The rows are dbo.ResourceTicketDomains, the
 // table 008's ResourceTicketDomains DTO names (RecordId, ResourceId, Domain).

@@ -1,5 +1,5 @@
 // The views, lists and procedures of the task card that the client's TaskControlDomainContext reaches through
-// TaskControlDomainService and the first part of this data context did not map (issue #29).
+// TaskControlDomainService and the first part of this data context did not map.
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

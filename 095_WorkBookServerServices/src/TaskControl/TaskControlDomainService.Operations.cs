@@ -1,5 +1,5 @@
-// The operations of the client's TaskControlDomainContext that TaskControlDomainService's first part does not declare
-// (issue #29): the task card's settings, change log and approval tabs and the convert-task-to-job dialog call them.
+// The operations of the client's TaskControlDomainContext that TaskControlDomainService's first part does not declare:
+// the task card's settings, change log and approval tabs and the convert-task-to-job dialog call them.
 using System;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;

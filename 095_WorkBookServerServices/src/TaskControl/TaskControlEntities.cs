@@ -1,4 +1,4 @@
-// The entities of the client's TaskControlDomainContext that this part lacked (issue #29), written from the client's
+// The entities of the client's TaskControlDomainContext that this part lacked, written from the client's
 // proxies of this namespace: the task's change log and approval views, the employee, job contact and price lists that
 // the convert-task-to-job dialog reads, and the task's allocated resources.
 using System;

@@ -1,4 +1,4 @@
-// The data context of TaskHelperDomainService (issue #29): the tables of the client's TaskHelperDomainContext and the
+// The data context of TaskHelperDomainService: the tables of the client's TaskHelperDomainContext and the
 // task/timer/conversion procedures it runs. AllowTimeRegTask, TimeRegUpdateHrs and TimeRegUpdateDescr are mapped as
 // the simple task view's data context maps them; TaskTimerStart/TaskTimerStop with the job and time the client sends.
 using System;

@@ -1,4 +1,4 @@
-// The server side of the client's TaskHelperDomainContext (issue #29): the task timer of the status bar, a task's
+// The server side of the client's TaskHelperDomainContext: the task timer of the status bar, a task's
 // information for the time entry dialog, reminders, and the task/ticket/conversation conversions of the client's
 // TaskHelper. The procedures take the user first, as the simple task view's do.
 using System;

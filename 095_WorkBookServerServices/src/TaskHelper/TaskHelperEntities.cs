@@ -1,4 +1,4 @@
-// The entities of the client's TaskHelperDomainContext (issue #29), written from the client's proxies of this
+// The entities of the client's TaskHelperDomainContext, written from the client's proxies of this
 // namespace: the task with its plan, job and customer (the chain that the time entry dialog reads), the user's timer,
 // the reminders, and the shapes of the timer procedures.
 using System;

@@ -5,7 +5,7 @@ namespace WorkBook.Server.Services.Todo
 	using System.Reflection;
 
 	/// <summary>
-	/// The tables and procedures of the follow-up lists the client's FollowUpDomainContext loads (issue #29): the price
+	/// The tables and procedures of the follow-up lists the client's FollowUpDomainContext loads: the price
 	/// quotes and invoices of their tables, the jobs and tasks of procedures named after their operations (README).
 	/// </summary>
 	public partial class FollowUpDataClassesDataContext

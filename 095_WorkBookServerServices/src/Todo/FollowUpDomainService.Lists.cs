@@ -4,7 +4,7 @@ using System.Linq;
 namespace WorkBook.Server.Services.Todo
 {
 	/// <summary>
-	/// The follow-up lists of an employee that the client's FollowUpDomainContext loads (issue #29): jobs with no
+	/// The follow-up lists of an employee that the client's FollowUpDomainContext loads: jobs with no
 	/// invoice or no price estimate, tasks not fully booked or with extra time requested (procedures of the operations'
 	/// names), and the price quotes, invoices and purchase orders still under preparation (status 10, as the invoice
 	/// services treat an open invoice with no number) he is responsible for, shaped as GetPurchaseOrdersForSettlement

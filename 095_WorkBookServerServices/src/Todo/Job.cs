@@ -5,7 +5,7 @@ namespace WorkBook.Server.Services.Todo {
 	using System;
 
 	/// <summary>
-	/// A job of the follow-up lists of jobs with no invoice or no price estimate (FollowUpDomainService, issue #29),
+	/// A job of the follow-up lists of jobs with no invoice or no price estimate (FollowUpDomainService),
 	/// a row of their procedures, written from the client's entity of this name (WorkBook.Server.Services.Todo.Job).
 	/// </summary>
 	[Table(Name="")]

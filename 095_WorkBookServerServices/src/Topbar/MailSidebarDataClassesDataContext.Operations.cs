@@ -1,5 +1,5 @@
 // The tables and functions of the mail sidebar that the client's MailSidebarDomainContext reaches through
-// MailSidebarDomainService and the first part of this data context did not map (issue #29).
+// MailSidebarDomainService and the first part of this data context did not map.
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;

@@ -1,5 +1,5 @@
-// The operations of the client's MailSidebarDomainContext that MailSidebarDomainService's pieces do not declare
-// (issue #29): the mail sidebar's defaults for a job, an invoice and a purchase order, the mail dialog's address
+// The operations of the client's MailSidebarDomainContext that MailSidebarDomainService's pieces do not declare:
+// the mail sidebar's defaults for a job, an invoice and a purchase order, the mail dialog's address
 // suggestions, zipped attachments from storage, and the attachment uploader's pieces of a file.
 using System;
 using System.IO;

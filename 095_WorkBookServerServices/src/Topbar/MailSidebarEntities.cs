@@ -1,4 +1,4 @@
-// The entities of the client's MailSidebarDomainContext that this namespace lacked (issue #29), written from the
+// The entities of the client's MailSidebarDomainContext that this namespace lacked, written from the
 // client's proxies of this namespace: the resource with its mail address (the suggestions and the purchase order's
 // vendor contact read it), the job's resource mail list, and the two columns of dbo.Job and dbo.Conversations that
 // the job contact and the task's conversation are read from.

@@ -1,4 +1,4 @@
-// The error test page's I/O error (the client's ErrorDomainContext.IOException, issue #29): an invoke that fails with
+// The error test page's I/O error (the client's ErrorDomainContext.IOException): an invoke that fails with
 // an IOException, beside the service's other thrown errors.
 using System.ServiceModel.DomainServices.Server;
 

@@ -1,4 +1,4 @@
-// The company as the client's VoucherNumberDomainContext reads it (issue #29), written from the client's CompanySimple
+// The company as the client's VoucherNumberDomainContext reads it, written from the client's CompanySimple
 // proxy: a row of dbo.Comp with its voucher file archive (path and storage provider).
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;

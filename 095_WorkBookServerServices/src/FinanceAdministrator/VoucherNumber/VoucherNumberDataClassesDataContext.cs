@@ -1,4 +1,4 @@
-// The data context of VoucherNumberDomainService (issue #29): the companies with their voucher file archives.
+// The data context of VoucherNumberDomainService: the companies with their voucher file archives.
 using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

@@ -1,4 +1,4 @@
-// The voucher number service (issue #29): the operations of the client's VoucherNumberDomainContext. The personal
+// The voucher number service: the operations of the client's VoucherNumberDomainContext. The personal
 // expense entry reads the company's voucher archive; the journal entry and the creditor invoice entry staple a voucher
 // file that they uploaded to the company's voucher archive: the file is stamped with its voucher number as the mail
 // voucher agent stamps one (010's VoucherNumberStaplingHelper, PDF only) and stored again under its name.

@@ -1,4 +1,4 @@
-// The data context of QuickTimeRegDomainService (issue #29): the time entries (dbo.TimeReg, the week view's entity) and
+// The data context of QuickTimeRegDomainService: the time entries (dbo.TimeReg, the week view's entity) and
 // dbo.TimeRegAddTaskWeek as the personal calendar's data context maps it.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// The quick time registration's domain service (issue #29): the operations of the client's QuickTimeRegDomainContext.
+// The quick time registration's domain service: the operations of the client's QuickTimeRegDomainContext.
 // A task's hours for a day are added as the personal calendar adds them (dbo.TimeRegAddTaskWeek); the user's entry on
 // a task and day is read back as its hours and description.
 using System;

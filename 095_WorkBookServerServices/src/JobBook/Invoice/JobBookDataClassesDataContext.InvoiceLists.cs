@@ -6,12 +6,12 @@ namespace WorkBook.Server.Services.JobBook
 
 	/// <summary>
 	/// The procedures of the invoice service's invoice type and currency lists (JobInvoiceDomainService's GetInvoiceType
-	/// and GetInvoiceCurr, issue #29), named after their operations; their results are the designer's JobInvoiceType and
+	/// and GetInvoiceCurr), named after their operations; their results are the designer's JobInvoiceType and
 	/// InvoiceCurr (README).
 	/// </summary>
 	public partial class JobBookDataClassesDataContext
 	{
-		/// <summary>The enum values of dbo.EnumDescr (JobBookDomainService.GetEnumDescrForNewJob, issue #29).</summary>
+		/// <summary>The enum values of dbo.EnumDescr (JobBookDomainService.GetEnumDescrForNewJob).</summary>
 		public System.Data.Linq.Table<EnumDescr> EnumDescrs
 		{
 			get

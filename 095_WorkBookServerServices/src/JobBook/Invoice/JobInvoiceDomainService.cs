@@ -1493,7 +1493,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice
         }
 
         // The invoice types and the company's currencies (with the invoice date's rates) the duplicate and add
-        // currency dialogs list, from the procedures of the operations' names (issue #29, README).
+        // currency dialogs list, from the procedures of the operations' names (README).
         public IQueryable<JobInvoiceType> GetInvoiceType()
         {
             return this.DataContext.GetInvoiceType().AsQueryable();

@@ -1,5 +1,5 @@
-// The operations of the client's portal JobBookDomainContext that the portal's JobBookDomainService does not declare
-// (issue #29): the job types of the portal's new-job dialog, and the user's extended access to the job description
+// The operations of the client's portal JobBookDomainContext that the portal's JobBookDomainService does not declare:
+// the job types of the portal's new-job dialog, and the user's extended access to the job description
 // and briefing (the resource setting's level: 1 shown, 2 read-only, 3 hidden; 3 when the user has no such setting).
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;

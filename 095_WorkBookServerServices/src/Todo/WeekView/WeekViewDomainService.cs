@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.Todo.WeekView
 {
 	/// <summary>
 	/// The week view's service (WorkBook-Server-Services-Todo-WeekView-WeekViewDomainService.svc) that the client's
-	/// WeekViewDomainContext calls, written with issue #29 on the week view's data context, which no service used: a task's
+	/// WeekViewDomainContext calls, written on the week view's data context, which no service used: a task's
 	/// sub views, the task resource the stop timer dialog edits, and the start of the user's running timer on it.
 	/// </summary>
 	[EnableClientAccess()]

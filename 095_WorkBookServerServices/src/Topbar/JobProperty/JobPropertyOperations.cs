@@ -1,5 +1,5 @@
-// The operations of the client's JobPropertyDomainContext that JobPropertyDomainService's first part does not declare
-// (issue #29): the job property page's company, account manager, customer contact/product and pipeline lists, the
+// The operations of the client's JobPropertyDomainContext that JobPropertyDomainService's first part does not declare:
+// the job property page's company, account manager, customer contact/product and pipeline lists, the
 // company change and adding a team to the job's team. The Pipeline entity is the client's of this namespace.
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;

@@ -6,7 +6,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 	using System;
 
 	/// <summary>
-	/// A month's share of an accrued creditor invoice line (RefType 0, RefId the line), written with issue #29 from the
+	/// A month's share of an accrued creditor invoice line (RefType 0, RefId the line), written from the
 	/// client's entity of this name for the accrual dialog (CreditorInvoiceEntryDomainService.Accruals.cs); table of its name.
 	/// </summary>
 	[Table(Name="dbo.AccrualDetail")]
@@ -91,7 +91,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 	}
 
 	/// <summary>
-	/// A currency the accrual rows may take (dbo.Currency as the other contexts map it), written with issue #29 from the
+	/// A currency the accrual rows may take (dbo.Currency as the other contexts map it), written from the
 	/// client's entity of this name.
 	/// </summary>
 	[Table(Name="dbo.Currency")]
@@ -148,7 +148,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 		}
 	}
 
-	/// <summary>The line's accrual account, as the client's VendInvDtl carries it (issue #29).</summary>
+	/// <summary>The line's accrual account, as the client's VendInvDtl carries it.</summary>
 	public partial class VendInvDtl
 	{
 		private System.Nullable<int> _AccrualAccId;
@@ -161,7 +161,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 		}
 	}
 
-	/// <summary>The account's type and block, as the client's FinAccount carries them (the accrual account list, issue #29).</summary>
+	/// <summary>The account's type and block, as the client's FinAccount carries them (the accrual account list).</summary>
 	public partial class FinAccount
 	{
 		private int _AccType;
@@ -183,7 +183,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 		}
 	}
 
-	/// <summary>The creditor's accrual defaults, as the client's ArpAccount carries them (issue #29).</summary>
+	/// <summary>The creditor's accrual defaults, as the client's ArpAccount carries them.</summary>
 	public partial class ArpAccount
 	{
 		private System.Nullable<int> _AccrualMonthsDefault;

@@ -4,7 +4,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 {
     /// <summary>
     /// The creditor invoice operations the client's CreditorInvoiceEntryDomainContext calls that its other pieces
-    /// lacked (the voucher's creditor VAT, the approver's rejection, the notification mail), written with issue #29
+    /// lacked (the voucher's creditor VAT, the approver's rejection, the notification mail), written
     /// on the procedures of their names (README).
     /// </summary>
     public partial class CreditorInvoiceEntryDomainService

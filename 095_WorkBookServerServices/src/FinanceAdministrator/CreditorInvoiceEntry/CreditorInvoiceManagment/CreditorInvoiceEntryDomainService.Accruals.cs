@@ -5,8 +5,8 @@ using System.ServiceModel.DomainServices.Server;
 namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment
 {
     /// <summary>
-    /// The accrual dialog's operations (the client's AccrualDlg through CreditorInvoiceEntryDomainContext), written with
-    /// issue #29: an accrued line's monthly rows (refType 0 = a creditor invoice line, refId its record id), the
+    /// The accrual dialog's operations (the client's AccrualDlg through CreditorInvoiceEntryDomainContext):
+    /// an accrued line's monthly rows (refType 0 = a creditor invoice line, refId its record id), the
     /// suggestion, check and reset of the procedures of their names, the line's accrual account and the creditor's
     /// defaults (README).
     /// </summary>

@@ -1,4 +1,4 @@
-// The data context of CurrencyRealizedGainLossDomainService (issue #29): the tables of the client's
+// The data context of CurrencyRealizedGainLossDomainService: the tables of the client's
 // CurrencyRealizedGainLossDomainContext and the revaluation procedures it runs. Calculate, CancelOrRevert and Finalize
 // take the user and the revaluation as 061's CurrencyService runs them (UserId, CurrencyRevaluationId); the check that
 // creates a revaluation and CreateNew answer the new revaluation's id.

@@ -1,4 +1,4 @@
-// The currency revaluation (realized gain/loss) screen's domain service (issue #29): the operations of the client's
+// The currency revaluation (realized gain/loss) screen's domain service: the operations of the client's
 // CurrencyRealizedGainLossDomainContext. The revaluation list keeps to the companies where the user has finance access
 // and hides cancelled runs unless asked, as 061's CurrencyService lists them; the runs are checked/created,
 // calculated, finalized and cancelled or reverted by their procedures.

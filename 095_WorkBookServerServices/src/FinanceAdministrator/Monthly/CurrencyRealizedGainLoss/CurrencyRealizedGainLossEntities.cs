@@ -1,4 +1,4 @@
-// The entities of the client's CurrencyRealizedGainLossDomainContext (issue #29), written from the client's proxies of
+// The entities of the client's CurrencyRealizedGainLossDomainContext, written from the client's proxies of
 // this namespace: the currency revaluations and their lines (dbo.CurrencyRevaluation, dbo.CurrencyRevaluationDetail,
 // the tables and columns 008's CurrencyRevaluation DTOs name), the posting and reporting groups, currencies and
 // employees the revaluation screen's filters and columns list, and the employee's company access the list is limited by.
