@@ -30,7 +30,7 @@ namespace WorkBook.Core.Module.Services
                 throw HttpError.Unauthorized("Only for development purposes");
         }
 
-        private async Task<List<WorkBookMessageDTO>> GezentaTecMessages(IEnumerable<MessageEnum> ids = null, bool? active = null)
+        private async Task<List<WorkBookMessageDTO>> GetMessages(IEnumerable<MessageEnum> ids = null, bool? active = null)
         {
             var query = Db.From<WorkBookMessageDTO>();
             // A null or empty id list applies no id filter and returns every message, subject to
@@ -45,19 +45,19 @@ namespace WorkBook.Core.Module.Services
 
         public async Task<List<WorkBookMessageDTO>> Get(WorkBookMessageRequest[] requests)
         {
-            return await GezentaTecMessages(requests.Select(x => x.Id));
+            return await GetMessages(requests.Select(x => x.Id));
         }
 
         public async Task<WorkBookMessageDTO> Get(WorkBookMessageRequest request)
         {
             // Only active messages are returned. An inactive or unknown id gives null.
-            return (await GezentaTecMessages(new List<MessageEnum>() { request.Id }, true)).SingleOrDefault();
+            return (await GetMessages(new List<MessageEnum>() { request.Id }, true)).SingleOrDefault();
         }
 
         [Authenticate]
         public async Task<List<WorkBookMessageDTO>> Get(WorkBookMessagesRequest request)
         {
-            return await GezentaTecMessages(null, true);
+            return await GetMessages(null, true);
         }
 
 

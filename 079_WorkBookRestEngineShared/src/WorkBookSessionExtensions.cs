@@ -14,12 +14,12 @@ namespace WorkBook.RestEngine.Shared
         /// <summary>
         /// Throws if the session is not a WorkBookUserSession.
         /// </summary>
-        public static void SezentaTecUserId(this IDictionary context, IAuthSession session)
+        public static void SetUserId(this IDictionary context, IAuthSession session)
         {
-            SezentaTecUserId(context, ((WorkBookUserSession)session).UserId);
+            SetUserId(context, ((WorkBookUserSession)session).UserId);
         }
 
-        public static void SezentaTecUserId(this IDictionary context, Int32? userId)
+        public static void SetUserId(this IDictionary context, Int32? userId)
         {
             // Zero, negative or null ids remove the key, so a stale id from earlier on the same
             // context is not left behind.
@@ -41,7 +41,7 @@ namespace WorkBook.RestEngine.Shared
             if (connection != null)
             {
                 // read from context
-                var userId = GezentaTecUserId(req);
+                var userId = GetUserId(req);
                 if (userId.HasValue)
                 {
                     connection.SetSessionContextUserId(userId.GetValueOrDefault());
@@ -49,13 +49,13 @@ namespace WorkBook.RestEngine.Shared
             }
         }
 
-        public static Int32? GezentaTecUserId(IRequest req)
+        public static Int32? GetUserId(IRequest req)
         {
             // return from context if supplied
-            return GezentaTecUserId(req?.Items);
+            return GetUserId(req?.Items);
         }
 
-        public static Int32? GezentaTecUserId(IDictionary dict)
+        public static Int32? GetUserId(IDictionary dict)
         {
             // Only a boxed Int32 counts; a value of another type under the key yields null.
             if (dict?.Contains(WorkbookUserIdKey) == true&& dict[WorkbookUserIdKey] is Int32 userId)

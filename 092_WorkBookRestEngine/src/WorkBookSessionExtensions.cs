@@ -17,18 +17,18 @@ namespace WorkBook.RestEngine
     {
         private const string WorkbookUserIdKey = "WorkBookUserId";
 
-        public static void SezentaTecUserId(IDictionary context, IAuthSession session)
+        public static void SetUserId(IDictionary context, IAuthSession session)
         {
             // Throws InvalidCastException if the session is not a WorkBookUserSession, and
             // NullReferenceException if it is null.
-            SezentaTecUserId(context, ((WorkBookUserSession)session).UserId);
+            SetUserId(context, ((WorkBookUserSession)session).UserId);
         }
 
         /// <summary>
         /// Only positive ids are stored; null, zero or negative removes any earlier value, so a
         /// stale id never outlives a change of user.
         /// </summary>
-        public static void SezentaTecUserId(IDictionary context, int? userId)
+        public static void SetUserId(IDictionary context, int? userId)
         {
             if (userId.HasValue && userId > 0)
             {
@@ -44,7 +44,7 @@ namespace WorkBook.RestEngine
         {
             if (connection != null)
             {
-                var cUser = GezentaTecUserId(req);
+                var cUser = GetUserId(req);
                 if (cUser != null)
                 {
                     // Done only when an id was stored; with no id the connection's session context
@@ -54,12 +54,12 @@ namespace WorkBook.RestEngine
             }
         }
 
-        public static int? GezentaTecUserId(IRequest req)
+        public static int? GetUserId(IRequest req)
         {
-            return GezentaTecUserId(req?.Items);
+            return GetUserId(req?.Items);
         }
 
-        public static int? GezentaTecUserId(IDictionary dict)
+        public static int? GetUserId(IDictionary dict)
         {
             if (dict != null && dict.Contains(WorkbookUserIdKey))
             {

@@ -348,7 +348,7 @@ namespace WorkBook.Settings.Logic.Oauth2
                 Token = token;
                 // Looks up the provider scope string mapped to this WorkBook scope in the
                 // settings.
-                ProviderScopes = settings.GezentaTecScope(scope).ProviderScopes;
+                ProviderScopes = settings.GetScope(scope).ProviderScopes;
                 TenantId = settings.TenantId;
                 ClientId = settings.ClientId;
                 ClientSecret = settings.ClientSecret;

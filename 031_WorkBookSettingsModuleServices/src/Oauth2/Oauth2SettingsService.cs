@@ -300,7 +300,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
                 ClientId = convert.ClientId,
                 ProviderUrl = _logic.GetAuthorizeUrl(convert.Settings),
                 RedirectUrl = convert.Settings.Provider.RedirectUrl,
-                Scope = convert.Settings.GezentaTecScope(request.WbScope).ResourceScopes,
+                Scope = convert.Settings.GetScope(request.WbScope).ResourceScopes,
                 State = state,
                 Provider = (int)convert.Settings.Provider.ProviderType
             };
@@ -324,7 +324,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
                 ClientId = convert.ClientId,
                 ProviderUrl = _logic.GetAuthorizeUrl(convert.Settings),
                 RedirectUrl = convert.Settings.Provider.RedirectUrl,
-                Scope = convert.Settings.GezentaTecScope(request.WbScope).ResourceScopes,
+                Scope = convert.Settings.GetScope(request.WbScope).ResourceScopes,
                 State = state,
                 Provider = (int)convert.Settings.Provider.ProviderType
             };

@@ -49,7 +49,7 @@ public class OAuth2Settings : IUrlProps
     /// Throws ArgumentException for a scope not configured; otherwise returns the first matching
     /// entry if duplicates exist.
     /// </summary>
-    public WorkBookScope GezentaTecScope(OAuthScope scope)
+    public WorkBookScope GetScope(OAuthScope scope)
     {
         if (!AvailableScopes.Contains(scope))
         {
@@ -66,7 +66,7 @@ public class OAuth2Settings : IUrlProps
     {
         return new AuthorizeProps(
             RedirectUrl,
-            GezentaTecScope(scope).ProviderScopes,
+            GetScope(scope).ProviderScopes,
             TenantId,
             ClientId,
             ClientSecret,

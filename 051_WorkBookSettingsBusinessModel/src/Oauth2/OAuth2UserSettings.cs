@@ -26,7 +26,7 @@ public class OAuth2UserSettings
     public INewTokenProps GetNewTokenProps(OAuthScope scope)
     {
         return new NewTokenProps(Oauth2User.RefreshToken,
-                                 Settings.GezentaTecScope(scope).ProviderScopes,
+                                 Settings.GetScope(scope).ProviderScopes,
                                  Settings.TenantId,
                                  Settings.ClientId, Settings.ClientSecret, 
                                  Settings.ProviderUrl);

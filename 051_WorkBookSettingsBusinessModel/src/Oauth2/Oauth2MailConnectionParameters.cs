@@ -16,7 +16,7 @@ public class Oauth2MailConnectionParameters
         Email = userSettings.Oauth2User.AccountEmail;
 
         // Throws ArgumentException when the scope is not configured for this application.
-        var wbScope = userSettings.Settings.GezentaTecScope(scope);
+        var wbScope = userSettings.Settings.GetScope(scope);
         // The scope's Parameters JSON must hold ImapPort and ImapUrl.
         var param = JsonObject.Parse(wbScope.Parameters);
         Port = param.Get<int>("ImapPort");

@@ -26,7 +26,7 @@ namespace WorkBook.RestService.Shared.GlobalFilters
         {
             var userSession = context.UserSession;
 
-            context.HttpRequest.Items.SezentaTecUserId(userSession);
+            context.HttpRequest.Items.SetUserId(userSession);
             _seenUser.Value.Add(userSession, context.HttpRequest.UserAgent);
         }
     }

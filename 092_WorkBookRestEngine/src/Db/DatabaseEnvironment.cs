@@ -29,7 +29,7 @@ public bool IsWbMaster => DatabaseName.StartsWith("wbmaster", StringComparison.I
 public static DatabaseEnvironment From(IDbConnection connection)
 {
 (var dataSource, var dbName) = GetDatabaseDataSourceAndName(connection);
-string workBookVersion = GezentaTecVersion(connection);
+string workBookVersion = GetVersion(connection);
 // Depends on the database-side function dbo.IsProductionDatabase.
 bool isProduction = connection.Scalar<bool>("SELECT dbo.IsProductionDatabase()");
 
@@ -41,7 +41,7 @@ WorkBookVersion = workBookVersion
 };
 }
 
-private static string GezentaTecVersion(IDbConnection connection)
+private static string GetVersion(IDbConnection connection)
 {
 var version = connection.Single(connection.From<WorkBookVersion>().OrderByDescending(x => x.BuildNo));
 int major = int.Parse(version.BuildNo.ToString(CultureInfo.InvariantCulture).Substring(0, 1));

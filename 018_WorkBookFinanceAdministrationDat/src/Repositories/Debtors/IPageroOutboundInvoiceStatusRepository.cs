@@ -22,7 +22,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.Repositories.Debtors
         /// <summary>
         /// Grouped by company, pairing each internal invoice id with its Pagero id.
         /// </summary>
-        Task<Dictionary<int, List<(int invoiceId, string invoiceNumber)>>> GezentaTecInvoiceIdsPerCompany(
+        Task<Dictionary<int, List<(int invoiceId, string invoiceNumber)>>> GetInvoiceIdsPerCompany(
             List<string> pageroInvoiceIds);
 
         Task<IReadOnlyCollection<string>> GetErroneousPageroInvoiceIds(HashSet<int> invoiceIds);

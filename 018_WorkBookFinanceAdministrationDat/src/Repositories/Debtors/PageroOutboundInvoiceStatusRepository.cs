@@ -116,7 +116,7 @@ public class PageroOutboundInvoiceStatusRepository(IDbConnector dbConnector)
     /// <summary>
     /// Companies with no matching invoice are absent from the result.
     /// </summary>
-    public async Task<Dictionary<int, List<(int invoiceId, string invoiceNumber)>>> GezentaTecInvoiceIdsPerCompany(
+    public async Task<Dictionary<int, List<(int invoiceId, string invoiceNumber)>>> GetInvoiceIdsPerCompany(
         List<string> pageroInvoiceIds)
     {
         var query = Db.From<PageroOutboundInvoiceStatus>()

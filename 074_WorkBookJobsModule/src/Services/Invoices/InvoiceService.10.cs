@@ -81,7 +81,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
         private async Task<List<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>> QueryInvoicesByFinalisedDates(InvoicesFilterRequest request)
         {
-            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GezentaTecUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
+            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GetUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
             this.AddSupplierJobsForSearch(request, q);
             var projection = q.SelectSupplierInvoicesSummary();
 
@@ -91,7 +91,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
         private async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>> QueryInvoicesByCompleteDates(InvoicesFilterRequest request, List<int> allowedRequestIds)
         {
-            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GezentaTecUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
+            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GetUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
             this.AddSupplierJobsForSearch(request, q);
 
             q.Where<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>(i => allowedRequestIds.Contains((int)i.RequestId));
@@ -288,7 +288,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
                 if (newInvoiceId > 0)
                 {
-                    var userId = (int)this.GezentaTecUserId();
+                    var userId = (int)this.GetUserId();
 
                     var addressBinding = (await this.Db.LoadSelectParamAsync(SqlExpression<AddressBinding>
                         .Create(this.Db.GetDbOptions(userId))
@@ -379,7 +379,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
         public async Task<List<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.SupplierInvoiceSummarizationVisualization>> GetSupplierInvoicesByInvoiceDates(List<int> reqids, List<int> jobids)
         {
             var request = new InvoicesFilterRequest();
-            var q = await Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GezentaTecUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
+            var q = await Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GetUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
             this.AddSupplierJobsForSearch(request, q);
             q.Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(i => jobids.Contains((int)i.Id));
 
@@ -397,7 +397,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
         public async Task<List<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>> GetInvoicesByInvoiceDates(InvoicesFilterRequest request)
         {
-            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GezentaTecUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
+            var q = await this.Db.CreateQueryWithPrevilegesAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(this.GetUserId(), Enum.Parse<WorkBookProduct>(request.Product ?? "Job"));
 
             this.AddConversationDepartmentRequestFilter(request, q);
             this.AddConversationPersonRequestFilter(request, q);

@@ -341,7 +341,7 @@ public class PageroInvoiceManagementLogic : IPageroInvoiceManagementLogic
     /// </summary>
     private async Task NotifyFinanceResponsibleUsers(List<string> pageroIds)
     {
-        var invoicesPerCompany = await _pageroOutboundInvoiceStatusRepository.GezentaTecInvoiceIdsPerCompany(pageroIds);
+        var invoicesPerCompany = await _pageroOutboundInvoiceStatusRepository.GetInvoiceIdsPerCompany(pageroIds);
         var companyIds = invoicesPerCompany.Keys.ToList();
         var companyResponsiblesLookup = await _companyRepository.GetResponsiblesPerCompany(companyIds);
 

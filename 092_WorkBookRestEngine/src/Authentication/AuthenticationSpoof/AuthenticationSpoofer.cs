@@ -63,7 +63,7 @@ public class AuthenticationSpoofer : IAuthenticationSpoofer
 		_userSessionProvider.PushTempSession(impersonatedSession);
 
 		_requestProvider.Request.SetSessionOnRequest(impersonatedSession);
-		_requestProvider.Request.Items.SezentaTecUserId(userId);
+		_requestProvider.Request.Items.SetUserId(userId);
 
 		await _contextSetter.SetSessionContextUserIdAsync(userId);
 	}
@@ -76,7 +76,7 @@ public class AuthenticationSpoofer : IAuthenticationSpoofer
 		WorkBookUserSession originalSession = await _userSessionProvider.GetUserSessionAsync();
 
 		_requestProvider.Request.SetSessionOnRequest(originalSession);
-		_requestProvider.Request.Items.SezentaTecUserId(originalSession.UserId);
+		_requestProvider.Request.Items.SetUserId(originalSession.UserId);
 
 		// This resets the database session context to the original user ID so that later queries
 		// don't run as the impersonated user.

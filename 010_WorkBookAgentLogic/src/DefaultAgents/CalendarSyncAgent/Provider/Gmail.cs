@@ -48,7 +48,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Provider
             when.AllDay = (item.IsTask || item.AllDay);
             entry.Times.Add(when);
 
-            var postUri = new Uri(GezentaTecCalenderURI(service, User.CalendarImportCalendar));
+            var postUri = new Uri(GetCalenderURI(service, User.CalendarImportCalendar));
 
             AtomEntry insertedEntry = service.Insert(postUri, entry);
             var eventId = insertedEntry.Id.AbsoluteUri.Substring(insertedEntry.Id.AbsoluteUri.LastIndexOf("/")+1);
@@ -140,7 +140,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Provider
             }
         }
 
-        string GezentaTecCalenderURI(CalendarService service, string calendar)
+        string GetCalenderURI(CalendarService service, string calendar)
         {
             if (String.IsNullOrEmpty(calendar)) postUristring = "https://www.google.com/calendar/feeds/" + service.Credentials.Username + "/private/full";
             else
@@ -157,7 +157,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Provider
                 else
                 {
                     CreateCalendar(service, calendar);
-                    GezentaTecCalenderURI(service, calendar);
+                    GetCalenderURI(service, calendar);
                 }
             }
             return postUristring;
