@@ -16,7 +16,7 @@ using WorkBook.Shared.Constants;
 namespace WorkBook.Jobs.Logic.InterCompanySettlements;
 
 /// <summary>
-/// The inter-company settlement in C# (the alternative to the ICCalc procedures that JtalteVo and JobExpenditureService run
+/// The inter-company settlement in C# (the alternative to the ICCalc procedures that JobService and JobExpenditureService run
 /// when SystemVariableEnum.SP_InterCompanyCalculation is off). For each job of the owner company and each vendor company
 /// billing it for time (JobInterCompanyBilling.WithTimeRegistration), the vendor's time up to the cut date is summed: the
 /// time in the finance period(s) of the cut date plus the time of the earlier (excluded) periods. A settlement records that

@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using Data = System.Data;
-using JtalteVoInterface = WorkBook.Shared.ServiceModel.Requests.Job;
+using JobServiceInterface = WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.RestEngine.ServiceTools;
 
 namespace WorkBook.Jobs.Module.DirtyJobs
@@ -65,7 +65,7 @@ namespace WorkBook.Jobs.Module.DirtyJobs
             _request = request;
         }
 
-        public async Task<bool> PostAsync(JtalteVoInterface.UpdateDirtyJobs request)
+        public async Task<bool> PostAsync(JobServiceInterface.UpdateDirtyJobs request)
         {
             // Refreshing may only be triggered from inside the process. Any other caller gets 403.
             if (!_request.IsInProcessRequest())

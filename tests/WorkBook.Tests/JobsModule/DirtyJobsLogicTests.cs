@@ -14,7 +14,7 @@ using DirtyJobsModel = WorkBook.Jobs.BusinessModel.DirtyJobsContext;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// 070's dirty-jobs key figure run over 089's handlers, composed as JtalteVo.Get's CreateDirtyJobsLogic composes it,
+/// 070's dirty-jobs key figure run over 089's handlers, composed as JobService.Get's CreateDirtyJobsLogic composes it,
 /// on the recording connection of a JobModule host.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]

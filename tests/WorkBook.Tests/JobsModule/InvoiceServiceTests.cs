@@ -19,7 +19,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class InvoiceServiceTests
 {
-    /// <summary>Answers the job access check and the job log the invoice handlers call (registered ahead of JobModule, so it answers in place of 074's JtalteVo where JtalteVo is built).</summary>
+    /// <summary>Answers the job access check and the job log the invoice handlers call (registered ahead of JobModule, so it answers in place of 074's JobService where JobService is built).</summary>
     public class JobAccessCheckAndLog : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;

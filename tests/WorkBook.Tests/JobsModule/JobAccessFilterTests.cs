@@ -15,8 +15,8 @@ using Xunit;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// The job access query that JobAccessCheckRequest / JobSqlExpressionRequest run (070 JtalteVoLogic.GetJobs over 089's
-/// JtalteVoDbContext filters), built on the recording connection of a JobModule host.
+/// The job access query that JobAccessCheckRequest / JobSqlExpressionRequest run (070 JobServiceLogic.GetJobs over 089's
+/// JobServiceDbContext filters), built on the recording connection of a JobModule host.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobAccessFilterTests
@@ -26,13 +26,13 @@ public class JobAccessFilterTests
         public WorkBookUserSession UserSession => session;
     }
 
-    private static JtalteVoLogic Logic(ModuleTestHost host, int userAccountType)
+    private static JobServiceLogic Logic(ModuleTestHost host, int userAccountType)
     {
         var db = host.Container.Resolve<IDbConnectionFactory>().OpenDbConnection();
-        var context = new JtalteVoDbContext(null, new DbConnector(() => db, () => db, null, null));
+        var context = new JobServiceDbContext(null, new DbConnector(() => db, () => db, null, null));
         var session = new WorkBookUserSession { UserId = 7, ResourceTypeId = ResourceTypeEnum.Employee, UserAccountType = userAccountType };
         // An employee's own access reads neither system variables nor messages, so no service stands behind the logic.
-        return new JtalteVoLogic(null, context, null, new SessionProvider(session));
+        return new JobServiceLogic(null, context, null, new SessionProvider(session));
     }
 
     [Fact]

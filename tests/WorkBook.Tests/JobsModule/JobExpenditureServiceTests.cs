@@ -25,7 +25,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobExpenditureServiceTests
 {
-    /// <summary>Answers the job access check and the job read (registered ahead of JobModule, so it answers in place of 074's JtalteVo where JtalteVo is built): job 13 posts time manually.</summary>
+    /// <summary>Answers the job access check and the job read (registered ahead of JobModule, so it answers in place of 074's JobService where JobService is built): job 13 posts time manually.</summary>
     public class JobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;

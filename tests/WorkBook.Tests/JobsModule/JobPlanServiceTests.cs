@@ -16,7 +16,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPlanServiceTests
 {
-    /// <summary>Answers PlanRequest (registered ahead of JobModule, so it answers in place of 074's JtalteVo): plan 3 of job 12, active when the id is 4.</summary>
+    /// <summary>Answers PlanRequest (registered ahead of JobModule, so it answers in place of 074's JobService): plan 3 of job 12, active when the id is 4.</summary>
     public class PlanAnswer : Service
     {
         public JobPlan Get(PlanRequest request) => new JobPlan { Id = request.Id, JobId = 12, Title = "Plan", Active = request.Id == 4 };

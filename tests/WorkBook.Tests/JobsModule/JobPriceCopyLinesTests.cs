@@ -88,7 +88,7 @@ public class JobPriceCopyLinesTests
         public void Register(IAppHost appHost) => appHost.RegisterService(typeof(LineCopyAnswers));
     }
 
-    /// <summary>Takes the job log entries (registered ahead of JobModule, in place of JtalteVo's).</summary>
+    /// <summary>Takes the job log entries (registered ahead of JobModule, in place of JobService's).</summary>
     public class JobLogAnswer : Service
     {
         public static List<JobLog> Logged { get; } = new();

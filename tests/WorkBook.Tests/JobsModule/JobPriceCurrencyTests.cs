@@ -16,7 +16,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPriceCurrencyTests
 {
-    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JtalteVo).</summary>
+    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JobService).</summary>
     public class JobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;

@@ -24,7 +24,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class PurchaseOrderServiceTests
 {
-    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JtalteVo) and the conversation broadcast (058's).</summary>
+    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JobService) and the conversation broadcast (058's).</summary>
     public class PurchaseOrderJobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;

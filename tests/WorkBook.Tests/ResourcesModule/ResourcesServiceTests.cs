@@ -86,7 +86,7 @@ public class ResourcesServiceTests
         Assert.Contains("\"SetupResProfileTypeRef\"", delete.CommandText);
     }
 
-    /// <summary>Answers the job access query that ResourcesService limits resources by (its service, 074's JtalteVo,
+    /// <summary>Answers the job access query that ResourcesService limits resources by (its service, 074's JobService,
     /// is not built): every job.</summary>
     public class JobAccessQuery : Service
     {

@@ -38,7 +38,7 @@ namespace WorkBook.Shared.Constants
 		// A finance account's profit and loss type (FinanceAccount.AccountType, wbEnum header 101), which 087's creditor
 		// patch requires of the default accrual account: 086's FinanceAccountTypeLogic gives 0 operating, 1 balance sheet.
 		PAndL = 0,
-		// The user account types 074's job billable change (JtalteVo.13) lets through: the project user
+		// The user account types 074's job billable change (JobService.13) lets through: the project user
 		// (UserAccountType.ProjectUser) and, with LimitedJobAccessForCustomerAccountUsers, a customer (portal) user.
 		Project = UserAccountType.ProjectUser,
 		Customer = Portal

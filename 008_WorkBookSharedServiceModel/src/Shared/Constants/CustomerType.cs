@@ -12,7 +12,7 @@ namespace WorkBook.Shared.Constants
 		// customer types 1 and 2 as work hours: value from the tree.
 		External = 1,
 		Internal = 4,
-		// 074's JtalteVo counts a job as internal when its customer's type is above EU: the type just below Internal.
+		// 074's JobService counts a job as internal when its customer's type is above EU: the type just below Internal.
 		EU = 3,
 		Absence = 101,
 		Illness = 102

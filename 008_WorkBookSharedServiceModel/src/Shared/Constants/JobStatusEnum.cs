@@ -4,7 +4,7 @@ namespace WorkBook.Shared.Constants
 	/// Statuses of a job and of its job descriptions (Job.StatusId, JobDetail.Status). Closed is 3 (055 patches a
 	/// job's StatusId with JobStatusEnum.Closed_3); the open statuses lie below it (a description is open while its
 	/// status is below Closed); no file shows their ids, so InProgress is 1 and FinalInvoice 2.
-	/// Quote is 0 (008's Job.StatusId: "0 (Quotation)"). The statuses a contact (portal) user sees (070 JtalteVoLogic)
+	/// Quote is 0 (008's Job.StatusId: "0 (Quotation)"). The statuses a contact (portal) user sees (070 JobServiceLogic)
 	/// have no id in the tree: values of their own.
 	/// </summary>
 	public enum JobStatusEnum
@@ -26,12 +26,12 @@ namespace WorkBook.Shared.Constants
 		// when it goes in process (1, "In process").
 		DeletedFailed = 5,
 		Awarded = InProgress,
-		// 074's job task-and-resource summary (JtalteVo.10, as JobStatus) accepts the open statuses under these
+		// 074's job task-and-resource summary (JobService.10, as JobStatus) accepts the open statuses under these
 		// names: ongoing = in process, delivered = final invoice, done = closed.
 		Ongoing = InProgress,
 		Delivered = FinalInvoice,
 		Done = Closed,
-		// 074's JtalteVo.5/.6 (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
+		// 074's JobService.5/.6 (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
 		// i.e. below Completed, the closed status.
 		Completed = Closed,
 		// 091's capacity schedule (CapacityUsedService, Post(CapacityUsedScheduleInternalRequest)) rebooks jobs that are open

@@ -13,7 +13,7 @@ namespace WorkBook.Jobs.Module.Services.Plan;
 public partial class JobPlanVirtualizationService
 {
     /// <summary>
-    /// The plans of the jobs the user may see (JtalteVo's job SQL expression, as its job plan read), each pair naming a
+    /// The plans of the jobs the user may see (JobService's job SQL expression, as its job plan read), each pair naming a
     /// job id (Id1) and the plans' active flag (Bool2). Id is the plan's job, PlanId the plan, EndDate its finish date.
     /// </summary>
     private async Task<List<JobPlanVirtualization>> Get(List<WBMultiValues> jobPlans)

@@ -114,7 +114,7 @@ public partial class JobPriceService : WorkBookService {
   /// Every job, price and customer involved passes an access check before anything is copied.
   /// </summary>
   public async Task<JobPrice> Post(JobPriceCopyLinesInternalRequest request) {
-    var jobResource = ResolveService<JtalteVo>();
+    var jobResource = ResolveService<JobService>();
     var jobViewResource = ResolveService<JobViewService>();
     var customerResource = ResolveService<CustomerService>();
     var jobPriceResource = ResolveService<JobPriceService>();
@@ -183,7 +183,7 @@ public partial class JobPriceService : WorkBookService {
 
   internal async Task<JobPrice> UpdatePriceLine(JobPrice sourceline, JobPrice targetline, int sourcebfid, CustomerRecord targetcust, int targetcurr, int sourcecurr, int sourcepricecurr) {
     var pricingResource = ResolveService<PricingService>();
-    var jobResource = ResolveService<JtalteVo>();
+    var jobResource = ResolveService<JobService>();
     var jobViewResource = ResolveService<JobViewService>();
     var customerResource = ResolveService<CustomerService>();
     var jobPriceResource = ResolveService<JobPriceService>();

@@ -51,7 +51,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 // using WorkBook.Shared.ServiceModel.DTO.Resources.Allocation; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Interface.DimensionService; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Interface.JtalteVo; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interface.JobService; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Core.Rates.VT; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 // using WorkBook.Shared.ServiceModel.Requests.Job.Financials.Virtualization; (namespace held by no part)

@@ -7,7 +7,7 @@ using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 namespace WorkBook.Jobs.DataAccess.DirtyJobsContext.Handlers;
 
 /// <summary>
-/// Closes a dirty-jobs run with the UpdateDirtyJobs procedure (the one JtalteVo's stored procedure path runs), which
+/// Closes a dirty-jobs run with the UpdateDirtyJobs procedure (the one JobService's stored procedure path runs), which
 /// takes the records of the ref types the in-process run leaves (job price, requisitions, tasks) for the job, or for
 /// all jobs when no job is given. No result set is asked for.
 /// </summary>

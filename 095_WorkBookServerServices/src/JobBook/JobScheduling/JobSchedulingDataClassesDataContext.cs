@@ -19,7 +19,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
     /// mapped as they map them (PlanTaskAdd and CapBookHrs as in SchedulingBook, the others as in JobBook.Scheduling);
     /// where this service passes more arguments, the further parameters are named after what the service passes.
     /// GetPlanResourceCapacityData and TaskListFillData take the parameters that the REST service's calls of them name
-    /// (074 JtalteVo, 024 SchedulingWeekService); the other names' parameters are chosen here (the tree shows none).
+    /// (074 JobService, 024 SchedulingWeekService); the other names' parameters are chosen here (the tree shows none).
     /// </summary>
     [Database(Name = "wbmaster")]
     public partial class JobSchedulingDataClassesDataContext : DataContext

@@ -5,7 +5,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
 {
     /// <summary>
     /// Stored in the NewJobRequestCompany table; each row links one company to a contact job template. Written from 031's
-    /// ContactNewJtalteVo (its PUT route in the form of the department and custom code links).
+    /// ContactNewJobService (its PUT route in the form of the department and custom code links).
     /// </summary>
     [Alias("NewJobRequestCompany"), Route("/settings/job/contacttemplate/company", "PUT"
     , Summary = "Add a new contact job template company"

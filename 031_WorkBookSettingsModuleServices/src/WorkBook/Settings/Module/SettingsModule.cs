@@ -69,7 +69,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<InterCompanyService>();
             appHost.RegisterService<MailSettingsService>();
             appHost.RegisterService<JobTypesService>();
-            appHost.RegisterService<ContactNewJtalteVo>();
+            appHost.RegisterService<ContactNewJobService>();
             appHost.RegisterService<PriceListService>();
             // appHost.RegisterService<PriceListDataService>(); (no file of the first commit holds this service)
             appHost.RegisterService<TeamsSetupVisualizationService>();

@@ -12,7 +12,7 @@ namespace WorkBook.Job.Module
     {
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService(typeof(JtalteVo));
+            appHost.RegisterService(typeof(JobService));
             appHost.RegisterService(typeof(JobFileService));
             appHost.RegisterService(typeof(JobExpenditureService));
             appHost.RegisterService(typeof(JobVirtualizationService));

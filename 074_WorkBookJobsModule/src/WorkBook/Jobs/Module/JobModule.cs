@@ -24,7 +24,7 @@ namespace WorkBook.Jobs.Module
     {
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService(typeof(JtalteVo));
+            appHost.RegisterService(typeof(JobService));
             appHost.RegisterService(typeof(JobArchiveService));
             appHost.RegisterService(typeof(JobFavouriteService));
             appHost.RegisterService(typeof(LogService));

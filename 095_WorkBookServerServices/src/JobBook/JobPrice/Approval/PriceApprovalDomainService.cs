@@ -5,8 +5,8 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 // using WorkBook.Server.Services.Config; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice.Approval;
-// using WorkBook.Server.Services.JobBook.JtalteVos.JobClass; (namespace held by no part)
-// using WorkBook.Server.Services.JobBook.JtalteVos.Prices; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.JobServices.JobClass; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.JobServices.Prices; (namespace held by no part)
 // using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Server.Shared;
 using System;
