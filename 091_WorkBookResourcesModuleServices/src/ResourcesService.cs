@@ -199,7 +199,7 @@ namespace WorkBook.Resources.Module.Services
                 {
                     using (var pipelineService = ResolveService<PipelineService>())
                     {
-                        // Sent through the pipeline service's route: its Put handler stands in 064's left-out PipelineService.3.cs.
+                        // Sent through the pipeline service's route: its Put handler stands in 064's left-out PipelineService.Create.cs.
                         await pipelineService.ResolveAsync<object>(new PipelineNewRequest
                         {
                             ResourceId = prospect.Id,

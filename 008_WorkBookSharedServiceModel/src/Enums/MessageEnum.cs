@@ -8842,7 +8842,7 @@ namespace WorkBook.Shared.Constants
         ConversationUnsubscribeNotCommenters = 50009104,
         ConversationUnsubscribeOnlyAuthor = 50009105,
         ConversationUnsubscribeCommentersOnlyByAuthor = 50009106,
-        // The refusals of 087's project posting run (ProjectPostingsSuggestionsService.2: an unknown posting kind or action,
+        // The refusals of 087's project posting run (ProjectPostingsSuggestionsService.BookingDates: an unknown posting kind or action,
         // a job given with a kind that cannot be limited to one, a failed FinProjectPosting call or output parameter, an
         // unexpected result); the tree shows no values for them, so values of their own in a range apart from the others.
         WrongPostType = 50019301,

@@ -223,7 +223,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         public int? UpdateResourceId { get; set; }
     }
 
-    /// <summary>An activity type (dbo.ResourceActivityType), as the client's proxy (083 PipelineManagement.4.cs) holds it.</summary>
+    /// <summary>An activity type (dbo.ResourceActivityType), as the client's proxy (083 PipelineManagement.ResourceActivity.cs) holds it.</summary>
     [Table(Name = "dbo.ResourceActivityType")]
     public class ResActivityType
     {
@@ -284,7 +284,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         public string Subject { get; set; }
     }
 
-    /// <summary>A dimension with its pipeline use (dbo.Dimension, as this namespace's Dimension maps it, with the comment and mandatory flag), as the client's proxy (083 PipelineManagement.2.cs) holds it.</summary>
+    /// <summary>A dimension with its pipeline use (dbo.Dimension, as this namespace's Dimension maps it, with the comment and mandatory flag), as the client's proxy (083 PipelineManagement.Dimensions.cs) holds it.</summary>
     [Table(Name = "dbo.Dimension")]
     public class DimensionPipeline
     {

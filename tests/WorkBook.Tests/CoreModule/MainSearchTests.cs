@@ -15,7 +15,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleServices;
 
-/// <summary>061's main search (SearchService.cs with the job search of SearchService.2), run through the service as
+/// <summary>061's main search (SearchService.cs with the job search of SearchService.JobIds), run through the service as
 /// CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class MainSearchTests

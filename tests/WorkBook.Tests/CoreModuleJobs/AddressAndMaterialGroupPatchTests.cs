@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleJobs;
 
-/// <summary>061's address check (CoreService.4) and material group patch (CoreService.27), run through CoreService as CoreModule registers it.</summary>
+/// <summary>061's address check (CoreService.AddressChecks) and material group patch (CoreService.27), run through CoreService as CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class AddressAndMaterialGroupPatchTests
 {

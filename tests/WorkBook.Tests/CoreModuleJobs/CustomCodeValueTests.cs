@@ -17,7 +17,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleJobs;
 
-/// <summary>061's custom code values (CoreService.6), run through CoreService as CoreModule registers it.</summary>
+/// <summary>061's custom code values (CoreService.CustomCodeEdits), run through CoreService as CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CustomCodeValueTests
 {

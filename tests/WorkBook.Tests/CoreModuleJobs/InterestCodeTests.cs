@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleJobs;
 
-/// <summary>061's interest codes and groups (CoreService.Interest, CoreService.8), run through CoreService as CoreModule registers it.</summary>
+/// <summary>061's interest codes and groups (CoreService.Interest, CoreService.InterestGroups), run through CoreService as CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class InterestCodeTests
 {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WorkBook.Tests.CoreModuleJobs;
 
-/// <summary>061's material types (CoreService.2), run through CoreService as CoreModule registers it.</summary>
+/// <summary>061's material types (CoreService.MaterialTypes), run through CoreService as CoreModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class MaterialTypeTests
 {

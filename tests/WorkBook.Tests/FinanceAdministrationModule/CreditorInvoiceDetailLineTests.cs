@@ -7,7 +7,7 @@ using Xunit;
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
 /// <summary>087's single creditor voucher line (Any(CreditorVoucherDetailRequest), moved from the left-out
-/// CreditorInvoiceService.18 into the built .33), as FinanceAdministrationModule registers the service.</summary>
+/// CreditorInvoiceService.DetailPatch into the built .33), as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorInvoiceDetailLineTests
 {

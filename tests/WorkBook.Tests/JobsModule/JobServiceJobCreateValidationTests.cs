@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job create validation (JobService.26, ValidateJobCreateInternalRequest), through JobModule, on a recording connection.</summary>
+/// <summary>074's job create validation (JobService.ValidateCreate, ValidateJobCreateInternalRequest), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobCreateValidationTests
 {

@@ -44,7 +44,7 @@ public class ProgramStartTests(ProgramStartTests.Start start) : IClassFixture<Pr
     [Fact]
     public async Task After_the_start_an_id_list_query_gets_its_temp_table_in_front()
     {
-        // A task's icon (061 CoreService.2) joins the temp table #@Ids that its id-list parameter is copied into.
+        // A task's icon (061 CoreService.MaterialTypes) joins the temp table #@Ids that its id-list parameter is copied into.
         using var host = new ModuleTestHost(new CoreModule());
         await host.SendAsync<object>(new IconAndColorRequest { ReferenceType = 1, ReferenceId = 5 }, "GET");
 

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's CostingCodeService.3 (company and client access of costing codes), through SettingsModule.</summary>
+/// <summary>031's CostingCodeService.Access (company and client access of costing codes), through SettingsModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CostingCodeAccessTests
 {

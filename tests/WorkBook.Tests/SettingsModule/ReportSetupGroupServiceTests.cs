@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's ReportAndWatermarkService.3 (finance posting report data, report setup groups), run through the
+/// <summary>031's ReportAndWatermarkService.SetupGroups (finance posting report data, report setup groups), run through the
 /// service as SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class ReportSetupGroupServiceTests

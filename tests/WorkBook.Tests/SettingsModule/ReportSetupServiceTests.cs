@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's ReportAndWatermarkService.2 (report setups), run through the service as SettingsModule registers it.</summary>
+/// <summary>031's ReportAndWatermarkService.ReportSetups (report setups), run through the service as SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class ReportSetupServiceTests
 {

@@ -408,7 +408,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         public int? FinanceManagerId { get; set; }
 
         /// <summary>
-        /// True when the customer is blocked in this company; 074's job create validation (JobService.26) refuses such a
+        /// True when the customer is blocked in this company; 074's job create validation (JobService.ValidateCreate) refuses such a
         /// customer and company pair.
         /// </summary>
         public bool Blocked { get; set; }

@@ -13,7 +13,7 @@ namespace WorkBook.Shared.Constants
 		User = 3,
 		Portal = 10,
 		// The account type of a financial partner (FinancialPartner.AccountType) under the same name, as 087's
-		// creditor and bank services write it: 1 debtor, 2 creditor (CreditorService.38 answers 1 with the debtor
+		// creditor and bank services write it: 1 debtor, 2 creditor (CreditorService.CreditorPatch answers 1 with the debtor
 		// message, CreditorService.18 picks 2 for the creditor); a bank's holding account is the creditor partner
 		// that carries its BankId (CreditorService.2 tells it by BankId and patches it through the creditor patch).
 		Debtor = 1,
@@ -38,7 +38,7 @@ namespace WorkBook.Shared.Constants
 		// A finance account's profit and loss type (FinanceAccount.AccountType, wbEnum header 101), which 087's creditor
 		// patch requires of the default accrual account: 086's FinanceAccountTypeLogic gives 0 operating, 1 balance sheet.
 		PAndL = 0,
-		// The user account types 074's job billable change (JobService.13) lets through: the project user
+		// The user account types 074's job billable change (JobService.BillableAndCompany) lets through: the project user
 		// (UserAccountType.ProjectUser) and, with LimitedJobAccessForCustomerAccountUsers, a customer (portal) user.
 		Project = UserAccountType.ProjectUser,
 		Customer = Portal

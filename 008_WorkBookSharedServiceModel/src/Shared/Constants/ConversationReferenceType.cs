@@ -86,7 +86,7 @@ namespace WorkBook.Shared.Constants
 		AbsenceRequest = 65,
 		MaterialEntryApprovalRequest = 66,
 		MaterialEntryLinkedToUser = 67,
-		// Names 061's main search (SearchService.5) uses (as ConversationReferenceTypes); values of their own: the tag
+		// Names 061's main search (SearchService.ConversationIds) uses (as ConversationReferenceTypes); values of their own: the tag
 		// reference type of a conversation's tags, and the upper end of the "other" conversations it searches above Job.
 		TopLevel = 68,
 		InventorySettlement = 69,

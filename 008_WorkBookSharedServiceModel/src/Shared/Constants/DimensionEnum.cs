@@ -8,7 +8,7 @@ namespace WorkBook.Shared.Constants
 	{
 		Department = 1,
 		JobType = 2,
-		// 074's job company change (JobService.13, as DimensionEnums.Orgunit) sets this dimension to the target department.
+		// 074's job company change (JobService.BillableAndCompany, as DimensionEnums.Orgunit) sets this dimension to the target department.
 		Orgunit = Department
 	}
 }

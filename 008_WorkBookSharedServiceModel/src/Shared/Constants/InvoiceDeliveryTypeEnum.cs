@@ -2,7 +2,7 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// How a debtor gets its invoices (FinancialPartner.InvoiceDeliveryType), as 087's invoice mail (DebtorInvoiceManagementService.3)
-	/// names them. Values from the other version of that handler (DebtorInvoiceManagementService.7), which switches on the numbers:
+	/// names them. Values from the other version of that handler (DebtorInvoiceManagementService.ElectronicEmail), which switches on the numbers:
 	/// 1, 4, 6 report only (the paper / PDF types here), 2, 3, 5, 7, 9 electronic files only (the OIOUBL / ISO / XML types), 8 both
 	/// (Email); within a group the members take the numbers in the order the switches list them.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace WorkBook.Shared.Constants
 {
 	/// <summary>
-	/// Status of a job log entry (JobLog.Status, column Stat) as 074's job company change (JobService.13) writes it; no
+	/// Status of a job log entry (JobLog.Status, column Stat) as 074's job company change (JobService.BillableAndCompany) writes it; no
 	/// file shows its id (own value).
 	/// </summary>
 	public enum JobLogStatusEnum

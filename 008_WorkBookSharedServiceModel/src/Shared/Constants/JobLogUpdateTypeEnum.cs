@@ -9,7 +9,7 @@ namespace WorkBook.Shared.Constants
 		Insert = 1,
 		Update = 2,
 		Delete = 3,
-		// 074's job company change (JobService.13, as JobUpdateType.Other); no file shows its id (own value).
+		// 074's job company change (JobService.BillableAndCompany, as JobUpdateType.Other); no file shows its id (own value).
 		Other = 4,
 		// 052's price quote create logs the new quote as UpdateType.Created: the insert.
 		Created = Insert

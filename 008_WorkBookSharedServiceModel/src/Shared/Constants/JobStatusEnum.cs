@@ -21,7 +21,7 @@ namespace WorkBook.Shared.Constants
 		ApprovedForWorkTrial = 8,
 		IncompleteJob = 9,
 		CompleteJob = 10,
-		// 064's pipelines: Job.StatusId's enum 33 names 5 "Cancelled" (PipelineService.2 drops jobs of status 5 as
+		// 064's pipelines: Job.StatusId's enum 33 names 5 "Cancelled" (PipelineService.Visualizations drops jobs of status 5 as
 		// cancelled, PipelineService lists jobs "not in DeletedFailed state"); a job leaves the quote and is awarded
 		// when it goes in process (1, "In process").
 		DeletedFailed = 5,

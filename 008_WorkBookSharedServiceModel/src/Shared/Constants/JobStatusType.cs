@@ -14,7 +14,7 @@ namespace WorkBook.Shared.Constants
 		Cancelled = 5,
 		// 070's job plan data preparation: plans cannot be added to completed jobs, the finalized status.
 		Complete = Invoiced,
-		// 061's main search (SearchService.2 as CLOSED, SearchService.5 as JobStatusTypes.Claimed): open jobs lie below
+		// 061's main search (SearchService.JobIds as CLOSED, SearchService.ConversationIds as JobStatusTypes.Claimed): open jobs lie below
 		// it, closed jobs at or above it; the finalized status, as Complete.
 		CLOSED = Invoiced,
 		Claimed = Invoiced,

@@ -3,8 +3,8 @@ namespace WorkBook.Shared.Constants
 	/// <summary>
 	/// Pipeline stage ids (PipelineVisualization.PipelineStage, the WBEnum list PipelineStage). Constants, not an enum:
 	/// 064 compares them with the int stage without a cast and casts them elsewhere. Written from the callers; the tree
-	/// shows Lead and Opportunity below the job stages (064 PipelineService.2 sets stage 3 for a pipeline whose jobs
-	/// are not in process and 4 when one is; PipelineService.4 calls stage 4 the closed-win stage), so AwardedJob is 4;
+	/// shows Lead and Opportunity below the job stages (064 PipelineService.Visualizations sets stage 3 for a pipeline whose jobs
+	/// are not in process and 4 when one is; PipelineService.Patch calls stage 4 the closed-win stage), so AwardedJob is 4;
 	/// Lost has a value of its own.
 	/// </summary>
 	public static class PipelineStageEnum

@@ -13,7 +13,7 @@ namespace WorkBook.Shared.Constants
 		// read-only, as above the rejected status in JobServiceLogic; a quote the customer rejected is a lost one.
 		Lost = RejectedByCustomer,
 		Deleted = 90,
-		// 074's job company change (JobService.13, as JobPriceStatusEnum): quotes past draft (10) block the change; the
+		// 074's job company change (JobService.BillableAndCompany, as JobPriceStatusEnum): quotes past draft (10) block the change; the
 		// first status after draft is 20 (for approval).
 		JobPriceStatus_ReadyForGeneration = 20,
 		// 052's price quote create: a quote linked to the media import is approved to Active and must then be Approved or

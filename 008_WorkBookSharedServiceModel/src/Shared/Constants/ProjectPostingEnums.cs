@@ -2,7 +2,7 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// The source type of a finance journal (FinanceJournalPutInternalRequest.SourceType, wbEnum FinanceJournalSourceType).
-	/// JobOrProject is 2, the source type the other version of 087's time entry posting (ProjectPostingTimeService.6)
+	/// JobOrProject is 2, the source type the other version of 087's time entry posting (ProjectPostingTimeService.JobTimeRegistration)
 	/// gives its journal.
 	/// </summary>
 	public enum FinanceJournalTypeEnum
@@ -12,7 +12,7 @@ namespace WorkBook.Shared.Constants
 
 	/// <summary>
 	/// The posting run of FinPostJournal (its _postingType). JobOrProject is 2, the method the other version of 087's time
-	/// entry posting (ProjectPostingTimeService.6) runs the procedure with.
+	/// entry posting (ProjectPostingTimeService.JobTimeRegistration) runs the procedure with.
 	/// </summary>
 	public enum PostingRunType
 	{
@@ -21,7 +21,7 @@ namespace WorkBook.Shared.Constants
 
 	/// <summary>
 	/// The reference type of a finance journal entry (FinanceJournalEntry.ReferenceType). StateMachine is 2, the reference
-	/// type the other version of 087's time entry posting (ProjectPostingTimeService.7) gives its entries.
+	/// type the other version of 087's time entry posting (ProjectPostingTimeService.JournalConversion) gives its entries.
 	/// </summary>
 	public enum FinanceJournalReferenceTypeEnum
 	{
@@ -30,7 +30,7 @@ namespace WorkBook.Shared.Constants
 
 	/// <summary>
 	/// The update type of a finance journal entry (FinanceJournalEntry.UpdateType). New is 1, the update type the other
-	/// version of 087's time entry posting (ProjectPostingTimeService.7) gives the entries it creates.
+	/// version of 087's time entry posting (ProjectPostingTimeService.JournalConversion) gives the entries it creates.
 	/// </summary>
 	public enum FinanceJournalEntryUpdateType
 	{

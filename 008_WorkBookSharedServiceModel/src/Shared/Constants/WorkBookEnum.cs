@@ -44,7 +44,7 @@ namespace WorkBook.Shared.Constants
 			Active = New,
 			// The name 048's task move test gives a new task: the new status.
 			NotStarted = New,
-			// The name 061's main search (SearchService.5, as TaskStatusTypes) gives an open task: the new status, as Active.
+			// The name 061's main search (SearchService.ConversationIds, as TaskStatusTypes) gives an open task: the new status, as Active.
 			UnderWay = New,
 			// The name 029's time entry allowed check gives the job's budget tasks; the tree shows no value, so one of its own.
 			Budget = 4

@@ -41,7 +41,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document
 
         /// <summary>
         /// InsertMode values that 087's invoice mail (DebtorInvoiceManagementService) names. InsertNewRow takes the mode that
-        /// the other version of that handler (DebtorInvoiceManagementService.7) passes at the same place for a new draft's body.
+        /// the other version of that handler (DebtorInvoiceManagementService.ElectronicEmail) passes at the same place for a new draft's body.
         /// </summary>
         public enum SaveDocumentInsertModeEnum
         {

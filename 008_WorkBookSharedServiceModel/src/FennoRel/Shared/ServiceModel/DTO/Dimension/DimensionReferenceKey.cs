@@ -37,7 +37,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		CompanyFront = 13,
 		JobDefault = 14,
 		JobPriceActivity = JobPriceLine,
-		// The names 074's monthly adjustment approval (JobAdjustmentService.3) gives a price line's and an adjustment
+		// The names 074's monthly adjustment approval (JobAdjustmentService.MonthlyApproval) gives a price line's and an adjustment
 		// line's dimensions (it reads price line dimensions and posts them again under the adjustment line).
 		JobActivity = JobPriceLine,
 		JobActivityAdjustmentLine = JobAdjustmentLine,
@@ -54,7 +54,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		SUBSCRIPTION_CUSTOMER = SubscriptionCustomer,
 		// The name 087's journal import service (GeneralLedgerEntryImportService) gives the ledger dimension structure.
 		DimensionsLedgerUsage = Ledger,
-		// The name 074's purchase order service (PurchaseOrderService.5) gives the dimensions an activity carries: the
+		// The name 074's purchase order service (PurchaseOrderService.DepartmentsAndCosts) gives the dimensions an activity carries: the
 		// activity's default dimensions.
 		Activity = ActivityDefault,
 		// The name 087's creditor invoice detail patch (CreditorInvoiceService.19) gives an invoice line's dimensions.
