@@ -1,4 +1,5 @@
 using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 
 namespace WorkBook.Core.DataAccess
@@ -18,7 +19,7 @@ namespace WorkBook.Core.DataAccess
             return _dbConnector.Db.From<LanguageLayer>()
                 .Join<LanguageLayer, TranslationHtml>((ll, th) => ll.ObjectId == th.TranslationHtmlReferenceId)
                 .Join<LanguageLayer, LanguageLayerBasic>((ll, llb) => llb.LanguageLayerId == ll.Id)
-                .Where<LanguageLayer>(ll => ll.ObjectType == 23)
+                .Where<LanguageLayer>(ll => ll.ObjectType == (int)ObjectTypeEnums.TranslationHtmlRef)
                 .And<LanguageLayerBasic>(llb => llb.LCID == lcid)
                 .Select<LanguageLayer, LanguageLayerBasic>((ll, llb) => new
                 {
