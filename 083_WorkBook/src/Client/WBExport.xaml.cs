@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -79,7 +78,7 @@ namespace WorkBook.Client
             var rows = new List<object[]>();
             if (includeHeader)
                 rows.Add(columns.Select(x => (object)Convert.ToString(x.Header)).ToArray());
-            foreach (var item in (IEnumerable)DataSource.ItemsSource ?? DataSource.Items)
+            foreach (var item in DataSource.ItemsSource ?? DataSource.Items)
             {
                 rows.Add(columns.Select(x => new WBExportTools.BindingEvaluator(item, x.ClipboardContentBinding as Binding, DataSource.Language).Target).ToArray());
             }

@@ -338,7 +338,7 @@ namespace WorkBook.Client.Controls.Finance
                         {
                             if (restwert != 0)
                             {
-                                line.TaxRate = Math.Abs((decimal)((line.taxamount ?? 0) / restwert));
+                                line.TaxRate = Math.Abs((line.taxamount ?? 0) / restwert);
                             }
                             else
                             {

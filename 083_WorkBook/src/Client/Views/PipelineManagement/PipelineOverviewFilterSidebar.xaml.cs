@@ -313,7 +313,7 @@ namespace WorkBook.Client.Views.PipelineManagement
             else
             {
                 stageListBox.SelectAll();
-                currentPipelineFilter.PipelineStage = pipelineStageView.Select(x => (int)x.EnumVal).ToList();
+                currentPipelineFilter.PipelineStage = pipelineStageView.Select(x => x.EnumVal).ToList();
             }
 
             stageListBox.SelectionChanged += stageListBox_SelectionChanged;
@@ -370,7 +370,7 @@ namespace WorkBook.Client.Views.PipelineManagement
             else
             {
                 companyListBox.SelectAll();
-                currentPipelineFilter.CompanyIds = filterDomainContext.CompLists.Select(x => (int)x.CompID).ToList();
+                currentPipelineFilter.CompanyIds = filterDomainContext.CompLists.Select(x => x.CompID).ToList();
             }
 
             companyListBox.SelectionChanged += companyListBox_SelectionChanged;

@@ -46,7 +46,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             this.domainContext = this.Resources["CompanySettingsDomainContextDataSource"] as CompanySettingsDomainContext;
             this.domainContext.PropertyChanged += DomainContext_PropertyChanged;
 
-            (this.AcbComp as WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox).ItemsSource = MainPage.Instance.Companies;
+            this.AcbComp.ItemsSource = MainPage.Instance.Companies;
             this.ICSettlementGrid.ItemsSource = this.domainContext.ICMains;
             // Starts on the current company; assigning the property also starts the first load.
             this.SelectedCompId = MainPage.Instance.CurrentCompany.CompID;

@@ -76,7 +76,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
             domainContext = new ResourceCapacityProfileDomainContext();
             grdRefIds.ItemsSource = domainContext.ResCapProfileAddMultiRefListResults;
 
-            ((WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox)acbRefType).ItemsSource = GetRefTypeList();
+            acbRefType.ItemsSource = GetRefTypeList();
             // Setting the property, not the field, runs RefTypeChanged, so the grid and search
             // panel start out collapsed.
             RefType = 0;

@@ -944,7 +944,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                         default:
                             // For any other unit type the kilometre suggestion is scaled to miles;
                             // for example 16.09 km becomes about 10.00 miles.
-                            selectedJobMileageList.DistanceOneWay = (decimal)(mileagesSugWindow.GoogleDistance * 0.621371m);
+                            selectedJobMileageList.DistanceOneWay = mileagesSugWindow.GoogleDistance * 0.621371m;
                             break;
                     }
                     long durationInSeconds = 0;
