@@ -730,11 +730,11 @@ namespace WorkBook.RestEngine
             DoNotCreate,
             // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
             Complete,
-            // The name 074's job create (JobService.25) passes for its queued job folder generation; a value of its own.
+            // The name 074's job create (JobService.Create) passes for its queued job folder generation; a value of its own.
             OnlyMessageToCurrentUserAndUseErrorTemplate,
             // The name 087's journal entry patch passes when it sets a clashing voucher number back; a value of its own.
             Danger,
-            // The name 074's posting configuration change (JobService.11) passes for the notice it queues to the job's
+            // The name 074's posting configuration change (JobService.PatchInternal) passes for the notice it queues to the job's
             // contacts; a value of its own.
             Contacts,
             // The name 055's task resource patch passes for the job close it queues after a task's last booking is done; a

@@ -371,7 +371,7 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
-		/// Written (no file holds the handler; 074's job plan service, job creation (JobService.25) and plan virtualization send
+		/// Written (no file holds the handler; 074's job plan service, job creation (JobService.Create) and plan virtualization send
 		/// it): the tasks on the jobs the user reaches (.6's GetTaskSqlExpression), narrowed by the filters those callers set:
 		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids; and those 029's time
 		/// entry task list sets: the task statuses (StatusIds), the plan's Active (a task has no flag of its own; an open task is

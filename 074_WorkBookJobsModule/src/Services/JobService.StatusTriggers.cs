@@ -23,7 +23,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 namespace WorkBook.Jobs.Module.Services
 {
     /// <summary>
-    /// Members the job status triggers (JobStatusChangeTriggersHandler, moved into the built JobService.10) call and no file
+    /// Members the job status triggers (JobStatusChangeTriggersHandler, moved into the built JtalteVo.10) call and no file
     /// of the tree declares, written from that caller: the big data access request's text (who asked, with which comment:
     /// the job's latest adjustment, which the adjustment post writes just before the triggers run), the company's access
     /// e-mail recipients (its active administrators with an e-mail address), the assistant's action analysis of the alert,

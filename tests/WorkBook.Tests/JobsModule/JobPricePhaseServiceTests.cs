@@ -16,7 +16,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPricePhaseServiceTests
 {
-    /// <summary>Answers CanEditJobPriceRequest (registered ahead of JobModule, whose JobService.7 handles it from the price's data): every price may be edited.</summary>
+    /// <summary>Answers CanEditJobPriceRequest (registered ahead of JobModule, whose JobService.ProjectsAndPrices handles it from the price's data): every price may be edited.</summary>
     public class CanEditAnswer : Service
     {
         public void Get(CanEditJobPriceRequest request) { }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's hours scheduled on resources of a job (JobService.5, GET JobHoursBookedOnResourcesRequest), through JobModule.</summary>
+/// <summary>074's hours scheduled on resources of a job (JtalteVo.5, GET JobHoursBookedOnResourcesRequest), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceHoursBookedOnResourcesTests
 {

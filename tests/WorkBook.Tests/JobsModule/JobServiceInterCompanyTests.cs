@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService.8 (a job's inter-company settings), through JobModule, on a recording connection.</summary>
+/// <summary>074's JobService.InterCompany (a job's inter-company settings), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceInterCompanyTests
 {

@@ -27,7 +27,7 @@ using Xunit;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// 074's job create by a contact (PUT JobCreateContactRequest, JobService.24 with JobService.22's CreateJobAsync) through
+/// 074's job create by a contact (PUT JobCreateContactRequest, JobService.CreateContact with JobService.CreateContactSteps's CreateJobAsync) through
 /// JobModule; the other modules' requests are answered by a test service.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]

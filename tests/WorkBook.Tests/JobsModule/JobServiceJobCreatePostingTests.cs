@@ -28,8 +28,8 @@ using Xunit;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// 074's job create (JobService.25, PUT JobCreateRequest) through JobModule: the job row is inserted by the create step of
-/// JobService.20 and its posting configuration patched (JobService.11, also reached by a job's dimension change); the other
+/// 074's job create (JobService.Create, PUT JobCreateRequest) through JobModule: the job row is inserted by the create step of
+/// JobService.PostingConfiguration and its posting configuration patched (JobService.PatchInternal, also reached by a job's dimension change); the other
 /// modules' requests are answered by a recording service.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job create (JobService.25, PUT JobCreateRequest), through JobModule, on a recording connection.</summary>
+/// <summary>074's job create (JobService.Create, PUT JobCreateRequest), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobCreateTests
 {

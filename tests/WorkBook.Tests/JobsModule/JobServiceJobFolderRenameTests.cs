@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job folder rename (JobFolderRenameRequest, JobService.12), through JobModule.</summary>
+/// <summary>074's job folder rename (JobFolderRenameRequest, JtalteVo.12), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobFolderRenameTests
 {

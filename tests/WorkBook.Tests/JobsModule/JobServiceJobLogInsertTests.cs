@@ -11,7 +11,7 @@ using Xunit;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// 074's in-process job log insert (Put(JobLogInsertInternalRequest[]), JobService.10, moved from JobService.9) through
+/// 074's in-process job log insert (Put(JobLogInsertInternalRequest[]), JtalteVo.10, moved from JobService.DuplicateAndMove) through
 /// JobModule on a recording connection: the job object and update type are checked against wbEnum headers 290 / 291.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job move to another client (Post(JobMoveJobToClientRequest), JobService.17), through JobModule.</summary>
+/// <summary>074's job move to another client (Post(JobMoveJobToClientRequest), JobService.MoveToClient), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobMoveToClientTests
 {

@@ -12,7 +12,7 @@ using Xunit;
 namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
-/// 074's in-process job patch (Patch(JobPatchInternalRequest), JobService.11), as 064's pipeline service sends it, through
+/// 074's in-process job patch (Patch(JobPatchInternalRequest), JobService.PatchInternal), as 064's pipeline service sends it, through
 /// JobModule on a recording connection.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]

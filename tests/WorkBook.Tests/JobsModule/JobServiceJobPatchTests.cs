@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job patch (Patch(JobPatchRequest), JobService.19), through JobModule on a recording connection.</summary>
+/// <summary>074's job patch (Patch(JobPatchRequest), JtalteVo.19), through JobModule on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobPatchTests
 {

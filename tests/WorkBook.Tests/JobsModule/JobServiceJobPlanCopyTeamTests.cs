@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's team add of a copied plan's resources (JobService.4's Put(JobPlanCopyJobTeamAddRequest[]), which 070's
+/// <summary>074's team add of a copied plan's resources (JobService.TeamAdd's Put(JobPlanCopyJobTeamAddRequest[]), which 070's
 /// JobPlanLogic sends in process), through JobModule on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobPlanCopyTeamTests

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's one-job plan read (JobService.5, GET JobPlansRequest, sent by 029 and 047), through JobModule, on a recording connection.</summary>
+/// <summary>074's one-job plan read (JtalteVo.5, GET JobPlansRequest, sent by 029 and 047), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobPlansTests
 {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService.10 (weekend type, inter-company settlements, retainer and summary views), through JobModule, on a recording connection.</summary>
+/// <summary>074's JtalteVo.10 (weekend type, inter-company settlements, retainer and summary views), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobSettingsTests
 {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService job status flows and job default values (moved from JobService.9 to .10), through JobModule.</summary>
+/// <summary>074's JobService job status flows and job default values (moved from JobService.DuplicateAndMove to JtalteVo.10), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobStatusFlowTests
 {

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's job team refresh from the team setup and its employee add (JobService.5), through JobModule.</summary>
+/// <summary>074's job team refresh from the team setup and its employee add (JtalteVo.5), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobTeamRefreshTests
 {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService job team and job plan handlers (JobService.5), through JobModule, on a recording connection.</summary>
+/// <summary>074's JobService job team and job plan handlers (JtalteVo.5), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobTeamTests
 {

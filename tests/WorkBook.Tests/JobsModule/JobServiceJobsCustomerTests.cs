@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's jobs of given customers (JobService.5, GET JobsCustomerRequest), through JobModule.</summary>
+/// <summary>074's jobs of given customers (JtalteVo.5, GET JobsCustomerRequest), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServiceJobsCustomerTests
 {

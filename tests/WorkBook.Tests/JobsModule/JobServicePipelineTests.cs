@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService (a job's pipeline, moved from JobService.12), through JobModule, on a recording connection.</summary>
+/// <summary>074's JobService (a job's pipeline, moved from JtalteVo.12), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServicePipelineTests
 {

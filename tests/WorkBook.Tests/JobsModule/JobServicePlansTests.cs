@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's plan list over all reachable jobs (JobService.5, GET PlansRequest), through JobModule, on a recording connection.</summary>
+/// <summary>074's plan list over all reachable jobs (JtalteVo.5, GET PlansRequest), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServicePlansTests
 {

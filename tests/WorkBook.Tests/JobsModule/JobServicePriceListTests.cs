@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JobService price-list and headline jobs (JobService.7), through JobModule, on a recording connection.</summary>
+/// <summary>074's JobService price-list and headline jobs (JobService.ProjectsAndPrices), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobServicePriceListTests
 {

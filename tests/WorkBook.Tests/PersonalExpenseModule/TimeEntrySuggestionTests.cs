@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.PersonalExpenseModule;
 
-/// <summary>029's time entry suggestions (moved into TimeEntryVisualizationService.2) as PersonalExpenseModule registers
+/// <summary>029's time entry suggestions (moved into TimeEntryVisualizationService.Core) as PersonalExpenseModule registers
 /// it: the resource's suggestions of the interval, less those whose job and task already have a time entry on the day or
 /// the next day.</summary>
 [Collection(ModuleHostCollection.Name)]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace WorkBook.Tests.ResourcesModule;
 
-/// <summary>The capacity visualization of tasks (CapacityUsedService.19) through CapacityUsedService as ResourcseModule registers it.</summary>
+/// <summary>The capacity visualization of tasks (CapacityUsedService.DeleteBookings) through CapacityUsedService as ResourcseModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CapacityVisualizationTaskMultiTests
 {

@@ -609,7 +609,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         [ApiMember(Name = "PurchaseOrderAllowed", DataType = "boolean", IsRequired = true, Description = "Flags whether or not the purchase orders are allowed on the job.")]
         public bool PurchaseOrderAllowed { get; set; }
         /// <summary>
-        /// Job flags 074's job create (JobService.25) sets on the new job row, stored under their own names.
+        /// Job flags 074's job create (JobService.Create) sets on the new job row, stored under their own names.
         /// </summary>
         public bool AllowTimesheet { get; set; }
         public bool AllJobsActivityTransactions { get; set; }
@@ -639,7 +639,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         [ForeignKeyInformation(typeof(Settings.CostingCodes.CostingCode))]
         public int? CostingCodeId { get; set; }
         /// <summary>
-        /// Ids 074's job patch (JobService.19) watches, stored under their own names: a change of PriceGroupId,
+        /// Ids 074's job patch (JtalteVo.19) watches, stored under their own names: a change of PriceGroupId,
         /// CustomerId or ResourceGroupId runs the company change, of CustomerProjectId, GroupId, MarketId, SectorId or
         /// ServiceLineId the customer / dimension refresh, of the others (with ProductId) the posting configuration check.
         /// </summary>

@@ -14,7 +14,7 @@ namespace WorkBook.Shared.Constants
 		Internal = 5,
 		// 070's batch invoice logic accepts only an operating company (CompanyType.Company).
 		Company = Operating,
-		// 074's JobService.8 lists a job's inter-company settings for active companies of type Financial; 095's job property
+		// 074's JobService.InterCompany lists a job's inter-company settings for active companies of type Financial; 095's job property
 		// service makes the same query with CompanyType == 1.
 		Financial = Operating
 	}

@@ -3,8 +3,8 @@ namespace WorkBook.Shared.Constants
 	/// <summary>
 	/// The kind of object a conversation is attached to.
 	/// The members are the names the callers use; each has a value of its own, except Job: 2, the reference type the first
-	/// commit's SQL gives a job's own conversation (074's JobService.2 reads "conversation WHERE referenceid = @id and
-	/// referencetype = 2 and jobid = @id"; JobService.11 asks ConversationRequest for ReferenceType 2 and the job).
+	/// commit's SQL gives a job's own conversation (074's JobService.PatchAndCreate reads "conversation WHERE referenceid = @id and
+	/// referencetype = 2 and jobid = @id"; JobService.PatchInternal asks ConversationRequest for ReferenceType 2 and the job).
 	/// </summary>
 	public enum ConversationReferenceType
 	{
@@ -96,7 +96,7 @@ namespace WorkBook.Shared.Constants
 		// 029's time entry approval (TimeEntryService.24) removes the approval conversation of time entries; 026's
 		// TimeEntryApprovalLogic removes the same conversation with ReferenceType 138.
 		ApprovalsTimeEntital = 138,
-		// 074's JobService.9 opens a job's own conversation as JobHead.
+		// 074's JobService.DuplicateAndMove opens a job's own conversation as JobHead.
 		JobHead = Job
 	}
 }

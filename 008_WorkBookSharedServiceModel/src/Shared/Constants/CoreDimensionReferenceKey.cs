@@ -2,7 +2,7 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// Dimension numbers of the built-in job dimensions that the job dimension bulk update may not change (074's
-	/// JobService.14 JobDimensionUpdateCheck). JobNumber is number 11, the number under which JobService.14's
+	/// JobService.Dimensions JobDimensionUpdateCheck). JobNumber is number 11, the number under which JobService.Dimensions's
 	/// ConvertJobToDimensionValue gives the job itself; no file shows the other numbers: own values, past the
 	/// numbers (1 to 35) that a job's dimension values carry there.
 	/// </summary>

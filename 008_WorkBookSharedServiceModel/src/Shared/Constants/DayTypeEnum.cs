@@ -17,7 +17,7 @@ namespace WorkBook.Shared.Constants
 		FullAbsenceDay = 102,
 		HalfAbsenceDayFirst = 103,
 		HalfAbsenceDaySecond = 104,
-		// 074's contact job create (JobService.24, as DayTypes) refuses a delivery date on a holiday-calendar day of any other
+		// 074's contact job create (JobService.CreateContact, as DayTypes) refuses a delivery date on a holiday-calendar day of any other
 		// type; no file shows its id: a value of its own.
 		GenerallyHoliday = 105,
 	}

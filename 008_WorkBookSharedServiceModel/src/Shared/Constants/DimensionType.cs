@@ -8,7 +8,7 @@ namespace WorkBook.Shared.Constants
 		public const int Department = (int)DimensionEnum.Department;
 		// The resource team dimension: ResourcesService keeps teams in DimensionDetailCompany under dimension number 22.
 		public const int ResourceTeam = 22;
-		// The dimensions 074's job dimension edit check (JobService.10) requires a value for; no file shows their ids,
+		// The dimensions 074's job dimension edit check (JtalteVo.10) requires a value for; no file shows their ids,
 		// so each has a value of its own.
 		public const int Responsible = 3;
 		public const int Group = 4;

@@ -2,7 +2,7 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// Dimension numbers (DimensionJobDefault.DimensionNumber, the keys of a job's dimension values) as 074's contact job
-	/// create (JobService.24) names them. CompanyDepartment, JobType, ProjectManager and AccountManager take the stored ids that
+	/// create (JobService.CreateContact) names them. CompanyDepartment, JobType, ProjectManager and AccountManager take the stored ids that
 	/// 008's ScheduleDimensions gives (Department 13, JobType 17, ProjectManager 20, JobAccountManager 21), Customer the one of
 	/// DimensionTypeEnum.Customer (15). The others have no id in the tree: values of their own, above every dimension id the
 	/// tree shows, so that they match no stored dimension.

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.Constants
 		TaskPlan = 2,
 		// 074's job plan patch logs a plan change as ObjectEnum.JobPlan: the job (task) plan.
 		JobPlan = TaskPlan,
-		// The job itself: 074's job create log (JobService.21) writes JobObject = 1 "JOB".
+		// The job itself: 074's job create log (JobService.CreateSteps) writes JobObject = 1 "JOB".
 		Job = 1,
 		// 052's price quote create logs the quote as JobObject.Price: no file shows its id, a value of its own.
 		Price = 3

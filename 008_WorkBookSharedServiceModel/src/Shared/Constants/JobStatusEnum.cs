@@ -26,12 +26,12 @@ namespace WorkBook.Shared.Constants
 		// when it goes in process (1, "In process").
 		DeletedFailed = 5,
 		Awarded = InProgress,
-		// 074's job task-and-resource summary (JobService.10, as JobStatus) accepts the open statuses under these
+		// 074's job task-and-resource summary (JtalteVo.10, as JobStatus) accepts the open statuses under these
 		// names: ongoing = in process, delivered = final invoice, done = closed.
 		Ongoing = InProgress,
 		Delivered = FinalInvoice,
 		Done = Closed,
-		// 074's JobService.5/.6 (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
+		// 074's JtalteVo.5/.TeamRefresh (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
 		// i.e. below Completed, the closed status.
 		Completed = Closed,
 		// 091's capacity schedule (CapacityUsedService, Post(CapacityUsedScheduleInternalRequest)) rebooks jobs that are open

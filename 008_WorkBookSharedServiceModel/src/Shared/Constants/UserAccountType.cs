@@ -61,7 +61,7 @@ namespace WorkBook.Shared.Constants
 		// 070's job plan copy (IsCompanyUserAllowedToCopyPlan): the company's ordinary user, the basic user.
 		CompanyUser = BasicUser,
 		// 074's price line dimension edit check (JobPriceActivityService.4, as WBUserAccountTypes.FullUser): types above it
-		// are refused; the same check on jobs (JobService.10) writes `UserAccountType ?? 3) > 2`: the advanced user.
+		// are refused; the same check on jobs (JtalteVo.10) writes `UserAccountType ?? 3) > 2`: the advanced user.
 		FullUser = AdvancedUser,
 		// An employee's own user account (091 EmployeeService: manager / approver / substitute must be of it; 009
 		// EmployeeLogic lets its LDAP flag follow the request): the basic user, the highest account type that 091's
@@ -87,7 +87,7 @@ namespace WorkBook.Shared.Constants
 		// The highest account type 087's creditor patch (CreditorService.2) lets patch; the debtor patch of the same
 		// partner table (DebtorService.2) refuses "UserAccountType > 3": the basic user.
 		Approver = BasicUser,
-		// 074's contact job create (JobService.24) takes as project / account manager only employees of an account type up to
+		// 074's contact job create (JobService.CreateContact) takes as project / account manager only employees of an account type up to
 		// it: the internal account types 0-4 (administrator to PO user), as UserAccountTypeEnum.Internal lies just above them.
 		InternalUser = POUser
 	}

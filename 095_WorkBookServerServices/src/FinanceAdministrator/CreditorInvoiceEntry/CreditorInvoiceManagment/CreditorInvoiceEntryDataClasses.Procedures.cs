@@ -5,7 +5,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 	using System.Reflection;
 
 	/// <summary>
-	/// The tables and procedures of the creditor invoice operations (CreditorInvoiceEntryDomainService.3.cs
+	/// The tables and procedures of the creditor invoice operations (CreditorInvoiceEntryDomainService.VoucherActions.cs
 	/// and .Accruals.cs), procedures named after their operations, the user first as the context's other VendInv procedures
 	/// take it (README).
 	/// </summary>

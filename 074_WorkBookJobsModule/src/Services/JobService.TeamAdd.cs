@@ -398,7 +398,7 @@ public partial class JobService : WorkBookService
 
     /// <summary>
     /// Adds the resources of a copied plan to the target job's team (JobPlanLogic sends the pairs in process as a PUT).
-    /// Written after the left-out JobService.3's Put of this request, read on 008's request (the pair's JobId and ResourceId):
+    /// Written after the left-out JobService.CreateAndTeams's Put of this request, read on 008's request (the pair's JobId and ResourceId):
     /// the copied job's folder share links and portal access that version reads through CopyFromJobTeam / JobAccess /
     /// PortalAccessType, which 008's request does not carry, stay there.
     /// </summary>
@@ -573,7 +573,7 @@ public partial class JobService : WorkBookService
     }
 
     /// <summary>
-    /// Written (the left-out .3's copy is another version's access model: session level codes, a JobReference table and
+    /// Written (the left-out .CreateAndTeams's copy is another version's access model: session level codes, a JobReference table and
     /// join aliases, which stand nowhere in the tree): the given jobs among those the user can see (IJobServiceLogic.GetJobs,
     /// this part's job access), or among all jobs when user access is ignored. guardForDeadlocks only chose the join
     /// aliases there; here it has nothing to choose.

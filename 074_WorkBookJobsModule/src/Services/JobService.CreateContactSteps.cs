@@ -205,7 +205,7 @@ namespace WorkBook.Jobs.Module.Services
 
         /// <summary>
         /// The new job's settings from its customer (written: no file holds it): the posting configuration, the step the
-        /// employee job create (JobService.20) takes after the dimension values, through CreatePostingConfiguration.
+        /// employee job create (JobService.PostingConfiguration) takes after the dimension values, through CreatePostingConfiguration.
         /// </summary>
         private async Task SaveNewJobPropertiesAsync(int jobId, JobCreateContactRequest request)
         {
@@ -213,7 +213,7 @@ namespace WorkBook.Jobs.Module.Services
             await CreatePostingConfiguration(customer, jobId);
         }
 
-        // Moved, unchanged, from the left-out JobService.21: the contact job create's helpers.
+        // Moved, unchanged, from the left-out JobService.CreateSteps: the contact job create's helpers.
         /// <summary>
         /// Add custom code to newly created job
         /// </summary>

@@ -491,7 +491,7 @@ namespace WorkBook.Jobs.Module.Services
             }
 
 
-            // Moved from JobService.8 (another version of this route: it reads FromDate/ToDate/ResourceIds/NullIsoNot, which the
+            // Moved from JobService.InterCompany (another version of this route: it reads FromDate/ToDate/ResourceIds/NullIsoNot, which the
             // DTO lacks, and TimeEntry/JobOperation tables, Job.ParentJobId and WBSumAsync, which stand nowhere in the tree).
             public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
             {

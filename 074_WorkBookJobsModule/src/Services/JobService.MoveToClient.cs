@@ -31,7 +31,7 @@ public partial class JobService : WorkBookService
 {
         /// <summary>
         /// Moves a job to another client (written: no file holds the handler of this form of the route, whose work is
-        /// UpdateMovedJobReferencesAsync below; the left-out JobService.New and .9 answer other versions of the DTO). The
+        /// UpdateMovedJobReferencesAsync below; the left-out JobService.New and .DuplicateAndMove answer other versions of the DTO). The
         /// checks are those of JobService.New that read this DTO: the job must be reachable, the client another one, the
         /// project one of the new client (the job's client follows its project) and the price list one that exists.
         /// </summary>
@@ -169,7 +169,7 @@ public partial class JobService : WorkBookService
             });
         }
 
-        // Moved, unchanged, from the left-out JobService.9: the move log text this piece writes.
+        // Moved, unchanged, from the left-out JobService.DuplicateAndMove: the move log text this piece writes.
         private async Task<string> getJobMoveCustLogMessage(int fromCustomerId, int toCustomerId)
         {
             // The message holds the placeholders ¤T1¤ (old customer) and ¤T2¤ (new customer). A

@@ -237,7 +237,7 @@ namespace WorkBook.Jobs.Module.Services
 
         /// <summary>
         /// The internal job patch that changePostingConfiguration and Patch(JobPatchInternalRequest) send their patch
-        /// through (written: no file of this version holds it; the steps are those of the job patch of JobService.19,
+        /// through (written: no file of this version holds it; the steps are those of the job patch of JobService.Patch,
         /// the patch being saved as given). The posting configuration fields
         /// stay as stored when allowPostSpecChange is false or when the job already has finance postings; the second
         /// value tells whether they were written.

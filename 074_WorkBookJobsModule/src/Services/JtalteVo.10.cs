@@ -56,9 +56,9 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
-// The job conversation reference type under the name JobService.9 gave it (as 058's ConversationService.14 imports it).
+// The job conversation reference type under the name JobService.DuplicateAndMove gave it (as 058's ConversationService.14 imports it).
 using ReferenceTypesEnum = WorkBook.Shared.Constants.ConversationReferenceType;
-// For the element templates read moved from JobService.11.
+// For the element templates read moved from JobService.PatchInternal.
 using JobDetail = WorkBook.Shared.ServiceModel.DTO.Job.Detail.JobDetail;
 using JobPrice = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice;
 
@@ -540,7 +540,7 @@ namespace WorkBook.Jobs.Module.Services
             return jobsQ;
         }
 
-        // Moved, unchanged, from the left-out JobService.11: the element templates, the job folder path and the main folder reads.
+        // Moved, unchanged, from the left-out JobService.PatchInternal: the element templates, the job folder path and the main folder reads.
         [RequiredRole("2")]
         public async Task<List<Template>> Get(JobElementTemplatesRequest request)
         {
@@ -638,7 +638,7 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.SingleAsync<JobFolder>(query);
         }
 
-        // Moved, unchanged, from the left-out JobService.2: the adjustment values of a job and the internal job check they use.
+        // Moved, unchanged, from the left-out JobService.PatchAndCreate: the adjustment values of a job and the internal job check they use.
     /// <summary>
     /// Returns the adjustment figures for a job. The access check runs first and throws for a job
     /// the caller may not see, before the job row is loaded.
@@ -691,7 +691,7 @@ namespace WorkBook.Jobs.Module.Services
         return await Db.ExistsAsync(exprJob);
     }
 
-        // Moved, unchanged, from the left-out JobService.2: the adjustment post of a status change and the status triggers it runs.
+        // Moved, unchanged, from the left-out JobService.PatchAndCreate: the adjustment post of a status change and the status triggers it runs.
     /// <summary>
     /// Records a budget adjustment for a status change. A non-administrator's AdminApproval is
     /// forced to false before anything else, so it cannot reach the adjustment values or the stored
@@ -973,7 +973,7 @@ namespace WorkBook.Jobs.Module.Services
             }
         }
 
-        // Moved, unchanged, from the left-out JobService.12: the folder add of a job.
+        // Moved, unchanged, from the left-out JtalteVo.12: the folder add of a job.
     public async Task<List<JobFolder>> Put(JobFolderAddRequest request)
     {
         await Get(new JobAccessCheckRequest { Id = request.Id });
@@ -1294,7 +1294,7 @@ namespace WorkBook.Jobs.Module.Services
             return true;
         }
 
-        // Moved from JobService.9.cs (the header ids 290 / 291 read as wbEnum.HeaderId, a WBEnumsEnum over the EnumHdrId column).
+        // Moved from JobService.DuplicateAndMove.cs (the header ids 290 / 291 read as wbEnum.HeaderId, a WBEnumsEnum over the EnumHdrId column).
         public async System.Threading.Tasks.Task Put(JobLogInsertInternalRequest[] requests)
         {
             // Log entries can only be written by in-process calls; any request arriving from

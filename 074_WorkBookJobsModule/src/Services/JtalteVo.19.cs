@@ -321,7 +321,7 @@ namespace WorkBook.Jobs.Module.Services
         /// <summary>
         /// Whether a debtor change of a retainer delivery job is copied to the project's other delivery jobs: an
         /// application setting of that name (written: no file holds it; read as the job key figure snapshot setting
-        /// of JobService.7 is); unset or not "true" leaves the delivery jobs as they are.
+        /// of JobService.ProjectsAndPrices is); unset or not "true" leaves the delivery jobs as they are.
         /// </summary>
         private bool RplaRetainerDeliveryJobChanged =>
             _applicationSettings.TryGet(nameof(RplaRetainerDeliveryJobChanged), out string? setting)

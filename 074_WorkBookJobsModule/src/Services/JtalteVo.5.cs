@@ -326,7 +326,7 @@ namespace WorkBook.Jobs.Module.Services
 
         /// <summary>
         /// The resources of a job team as JobTeamListVisualization rows (the callers select them from the returned Resource
-        /// query). Written: the left-out .6's copy is another version's T-SQL (a Resource table with resid/ResType columns)
+        /// query). Written: the left-out .TeamRefresh's copy is another version's T-SQL (a Resource table with resid/ResType columns)
         /// over helpers no part declares. With a job, or with OnlyBooked, the rows are the team's (the JobTeamList view:
         /// type text and role), for the given job (the callers check its access) or else for any job the user can see
         /// (IJobServiceLogic.GetJobs). Without either, the resources the user may see (013's resource access query, as the
@@ -626,7 +626,7 @@ namespace WorkBook.Jobs.Module.Services
         }
 
         /// <summary>
-        /// The plans of every job the user reaches (written: the left-out JobService.6 and .15 answer other versions of this DTO,
+        /// The plans of every job the user reaches (written: the left-out JobService.TeamRefresh and .BookingStatus answer other versions of this DTO,
         /// through PlansRequest.Idpr / a JobPlansVisualization list that stand nowhere). As the job plan read above: the job
         /// query, its plans, only the active ones when Active is true (the DTO: "Get only active plans"), and the plan statuses
         /// (enum 168) when given.
@@ -650,7 +650,7 @@ namespace WorkBook.Jobs.Module.Services
         }
 
         /// <summary>
-        /// The hours scheduled on resources on the job (written: the left-out JobService.15's two handlers of this route read
+        /// The hours scheduled on resources on the job (written: the left-out JobService.BookingStatus's two handlers of this route read
         /// members the DTO lacks and tables that stand nowhere): the capacity bookings (CapUsed, whose RefId is a task
         /// resource row) of the job's tasks, summed; 0 without any. The job access is checked first.
         /// </summary>
@@ -698,7 +698,7 @@ namespace WorkBook.Jobs.Module.Services
         }
 
         /// <summary>
-        /// Refreshes the job teams from the team setup (written after the left-out JobService.6's version, which runs every
+        /// Refreshes the job teams from the team setup (written after the left-out JobService.TeamRefresh's version, which runs every
         /// accessible resource through AddEmployeeToAllJobTeamsRequest with a SkipAccess member and a ResourceSecurity table
         /// that stand nowhere): every member of the team (SysTeamData rows of TeamId; of all teams when TeamId is null) is
         /// added, one after another and in process, to the teams of the jobs that member has access to.
@@ -722,7 +722,7 @@ namespace WorkBook.Jobs.Module.Services
         }
 
         /// <summary>
-        /// Adds an employee to the team of every job the employee has access to (written: the left-out JobService.6 answers
+        /// Adds an employee to the team of every job the employee has access to (written: the left-out JobService.TeamRefresh answers
         /// another version of this DTO, with Id / SkipAccess / Booked / Receiver members and a JobTeamRequest POST that stand
         /// nowhere). The jobs are those the job query gives the employee (view access; only customers on the employee's
         /// client list when Display), of the given client types (the customer's type; none given = all), only billable ones
@@ -755,7 +755,7 @@ namespace WorkBook.Jobs.Module.Services
             return true;
         }
 
-        // Moved, unchanged, from the left-out JobService.6: the batch and background forms of the team refresh.
+        // Moved, unchanged, from the left-out JobService.TeamRefresh: the batch and background forms of the team refresh.
         [RequiredRole("2")]
         public async Task<bool> Post(JobTeamRefreshRequest[] requests)
         {
