@@ -42,7 +42,7 @@ public partial class ResourcesService
 
     /// <summary>
     /// Handles the deletion of a resource team and its related data (moved from the left-out ResourcesService.14.cs; its
-    /// conversation group type of a team is ConversationGroupTypeEnum.Team, as ReplaceTeams in .9 deletes them)
+    /// conversation group type of a team is ConversationGroupTypeEnum.Team, as ReplaceTeams in .OthersAndTeams deletes them)
     /// </summary>
     public async Task HandleTeamDeleteAsync(ResourceTeam team)
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's project posting (ProjectPostingsSuggestionsService: the FennoRel piece's booking handlers over .2's
+/// <summary>087's project posting (ProjectPostingsSuggestionsService: the FennoRel piece's booking handlers over .BookingDates's
 /// ProjectPostingAsync), run as FinanceAdministrationModule registers the service: a material booking runs
 /// FinProjectPosting with only the material flag set and answers the journal number the procedure hands back in it.</summary>
 [Collection(ModuleHostCollection.Name)]

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's copy of quote lines onto purchase orders (JobPriceService.18's Put with .13's copy), through JobModule.</summary>
+/// <summary>074's copy of quote lines onto purchase orders (JobPriceService.18's Put with .PurchaseOrderCopy's copy), through JobModule.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JobPricePurchaseOrderCopyTests
 {

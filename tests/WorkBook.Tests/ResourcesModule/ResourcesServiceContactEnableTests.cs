@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WorkBook.Tests.ResourcesModule;
 
-/// <summary>Enabling a contact (ResourcesService.v3) through the resource patch (ResourcePatchScope, .16) as ResourcseModule registers it.</summary>
+/// <summary>Enabling a contact (ResourcesService.v3) through the resource patch (ResourcePatchScope, .EditResource) as ResourcseModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class ResourcesServiceContactEnableTests
 {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's ContactNewJobService (.cs, .2: contact job templates and their links), run through the service as
+/// <summary>031's ContactNewJobService (.cs, .ProjectsCodesDepartments: contact job templates and their links), run through the service as
 /// SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class ContactNewJobServiceTests

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's PostSpecificationService (.cs, .2, .3, .4, .6; .6's Post(PostSpecification) moved in from the FennoRel copy), run through the service as SettingsModule registers it.</summary>
+/// <summary>031's PostSpecificationService (.cs, .Dimensions, .3, .4, .6; .6's Post(PostSpecification) moved in from the FennoRel copy), run through the service as SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class PostSpecificationServiceTests
 {

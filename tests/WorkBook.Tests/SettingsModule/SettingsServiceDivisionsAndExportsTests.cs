@@ -15,7 +15,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's SettingsService.2 and .3 (divisions, technologies, required resource fields, export and import
+/// <summary>031's SettingsService.2 and .ImportAndExport (divisions, technologies, required resource fields, export and import
 /// settings), run through the service as SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class SettingsServiceDivisionsAndExportsTests

@@ -31,7 +31,7 @@ namespace WorkBook.Shared.Constants
 		Ongoing = InProgress,
 		Delivered = FinalInvoice,
 		Done = Closed,
-		// 074's JtalteVo.5/.TeamRefresh (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
+		// 074's JtalteVo.5 / JobService.TeamRefresh (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
 		// i.e. below Completed, the closed status.
 		Completed = Closed,
 		// 091's capacity schedule (CapacityUsedService, Post(CapacityUsedScheduleInternalRequest)) rebooks jobs that are open

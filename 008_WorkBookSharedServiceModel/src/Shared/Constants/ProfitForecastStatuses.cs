@@ -11,7 +11,7 @@ namespace WorkBook.Shared.Constants
 		WorkInProgress = 10,
 		Approved = 60,
 		// The review-completion check of ProfitForecastService.9 stops at a Finished forecast where its other version
-		// (ProfitForecastService.BudgetDelete) stops at an Approved one: the same status.
+		// (ProfitForecastService.ResourcesBudgetAndDelete) stops at an Approved one: the same status.
 		Finished = Approved
 	}
 
