@@ -15,9 +15,9 @@ namespace WorkBook.Client.Converter {
                 short id = short.Parse(value.ToString());
                 if (parameter != null && (parameter is CollectionViewSource) && ((CollectionViewSource)parameter).Source != null) {
 
-                    foreach (JobInvoiceType timaryActivity in ((CollectionViewSource)parameter).View) {
-                        if (timaryActivity.InvoiceTypeId == id) {
-                            return timaryActivity;
+                    foreach (JobInvoiceType invoiceType in ((CollectionViewSource)parameter).View) {
+                        if (invoiceType.InvoiceTypeId == id) {
+                            return invoiceType;
                         }
                     }
                 }

@@ -17,9 +17,9 @@ namespace WorkBook.Client.Converter {
 
                     // Walks the View, not the Source, so an activity filtered out of the view is
                     // never matched and the result is null.
-                    foreach (PrimaryActivity timaryActivity in ((CollectionViewSource)parameter).View) {
-                        if (timaryActivity.AID == id) {
-                            return timaryActivity;
+                    foreach (PrimaryActivity primaryActivity in ((CollectionViewSource)parameter).View) {
+                        if (primaryActivity.AID == id) {
+                            return primaryActivity;
                         }
                     }
                 }
