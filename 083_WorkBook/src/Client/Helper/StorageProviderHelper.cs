@@ -9,7 +9,7 @@ namespace WorkBook.Client.Helper
     /// The client's document storage helpers (not in the first commit; written from its callers, with the members the
     /// built callers use): the file types the server knows (loaded once at sign-in with the user's settings) and the
     /// icon each file extension is shown with. In WorkBook.Client.Helper, where its callers name it
-    /// (WorkBook.Client.Helper.StorageProviderHelper); the downloads are in StorageProviderHelper.2.cs.
+    /// (WorkBook.Client.Helper.StorageProviderHelper); the downloads are in StorageProviderHelper.Downloads.cs.
     /// </summary>
     public static partial class StorageProviderHelper
     {
