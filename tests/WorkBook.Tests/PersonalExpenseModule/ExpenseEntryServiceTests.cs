@@ -81,4 +81,17 @@ public class ExpenseEntryServiceTests
         var delete = host.Connection.Commands.Single(c => c.CommandText.Contains("ExpenseEntryRecieptFileDelete"));
         Assert.Equal(9, delete.Values["UID"]);
     }
+
+    [Fact]
+    public async Task Archived_receipt_files_listed_without_a_resource_are_the_session_users_own()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Session.UserAccountType = 3;
+
+        await host.SendAsync<List<ExpenseEntryReceiptFile>>(new ExpenseEntryFileArchivesRequest(), "GET");
+
+        var select = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("\"ReceiptFile\""));
+        Assert.Contains("\"ResourceId\"", select.CommandText);
+        Assert.Equal(new object[] { 1 }, select.Values.Values.ToArray());
+    }
 }

@@ -186,6 +186,10 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             {
                 expression.Where(x => x.ResourceId == request.ResourceId);
             }
+            else
+            {
+                expression.Where(x => x.ResourceId == UserSession.UserId);
+            }
             
             if(request.ResourceId.GetValueOrDefault(UserSession.UserId) != UserSession.UserId)
             {
