@@ -62,8 +62,9 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
                 throw new WorkBookServerException("The following fields cannot be updated manually:" + Environment.NewLine + extraChanges.Join(", "));
             }
 
-            // Access is checked against the company on the patched object, so a patch that moves
-            // the schedule to another company needs settings access to the target company.
+            // Access is checked against the stored company and the company on the patched object, so a
+            // patch that moves the schedule needs settings access to both companies.
+            await CheckAccessToSettings(patch.Original.CompanyId, true);
             await CheckAccessToSettings(patch.Current.CompanyId, true);
 
             if (changes.Contains("NextExecution"))

@@ -97,6 +97,25 @@ public class ApprovalFlowServiceTests
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
 
+    [Fact]
+    public async Task A_schedule_of_a_company_without_settings_access_is_not_moved_into_the_users_company()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("ApprovalFlowSchedule")
+            ? RecordingConnection.Table(Columns, new object[] { 6, 2, 14, 4, 3, true, new DateTime(2026, 5, 1), DBNull.Value })
+            : c.CommandText.Contains("FROM \"EmpComp\"")
+                ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+                : RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 });
+
+        // The stored schedule belongs to company 2; the user has settings access to company 1 only.
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ApprovalFlowSchedule>(new ApprovalFlowSchedulePatchRequest
+        {
+            Patch = new Dictionary<string, string> { { "Id", "6" }, { "CompanyId", "1" } }
+        }, "PATCH"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public readonly List<string> Sent = new();

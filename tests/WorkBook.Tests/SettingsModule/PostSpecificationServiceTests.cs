@@ -111,4 +111,27 @@ public class PostSpecificationServiceTests
         Assert.Equal(3, (await host.SendAsync<PostSpecification>(new PostSpecificationRequest { Id = 3 }, "GET")).Id);
         Assert.Equal(3, (await host.SendAsync<FinancePostingConfigurationDimension>(new FinancePostingConfigurationDimensionRequest { Id = 3 }, "GET")).Id);
     }
+
+    [Fact]
+    public async Task An_account_of_a_specification_of_another_company_is_not_cleared()
+    {
+        var companiesOfUser = new[] { 1 };
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"PostSpecificationAccount\"")
+            ? RecordingConnection.Table(new[] { "Id", "PostSpecificationId", "JobAccountNumber", "AccountId" }, new object[] { 4, 3, 10, 20 })
+            : c.CommandText.Contains("FROM \"PostSpecification\"")
+                ? RecordingConnection.Table(new[] { "Id", "CompanyId" }, new object[] { 3, 2 })
+                : c.CommandText.Contains("FROM \"EmpComp\"")
+                    ? RecordingConnection.Table(new[] { "Id" }, companiesOfUser.Select(x => new object[] { x }).ToArray())
+                    : RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 });
+        var clear = new PostSpecificationAccountPatchRequest { Patch = new Dictionary<string, string> { { "Id", "4" }, { "AccountId", null } } };
+
+        // Specification 3 belongs to company 2; the user has finance access to company 1 only.
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecificationAccount>(clear, "PATCH"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+
+        companiesOfUser = new[] { 1, 2 };
+        await host.SendAsync<PostSpecificationAccount>(clear, "PATCH");
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
 }

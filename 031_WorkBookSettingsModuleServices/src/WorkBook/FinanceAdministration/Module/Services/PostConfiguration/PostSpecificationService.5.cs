@@ -110,8 +110,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration {
 			// The post specification and job account number are fixed once created; a patch
 			// touching them is refused.
 			obj.CheckForDisallowedChanges(x => new { x.PostSpecificationId, x.JobAccountNumber });
+			// Finance access to the company of the account's post specification is needed for any patch.
+			await CheckAccessToFinance((await Db.SingleByIdAsync<PostSpecification>(obj.Original.PostSpecificationId))?.CompanyId, true);
 
-			// Checks run only when the account id changes to a non-null value, so clearing the
+			// The account checks run only when the account id changes to a non-null value, so clearing the
 			// account skips them.
 			if (obj.Changed(x => x.AccountId) && obj.Current.AccountId != null) {
 				var account = await Db.SingleByIdAsync<FinanceAccount>(obj.Current.AccountId);

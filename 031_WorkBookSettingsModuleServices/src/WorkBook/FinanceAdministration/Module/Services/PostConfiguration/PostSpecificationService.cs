@@ -162,6 +162,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 
             moddedRecord.CheckForDisallowedChanges(x => new { x.PostSpecificationId, x.JobAccountNumber, });
 
+            // As for reading the account, finance access to the company of its post specification is needed.
+            await CheckAccessToFinance((await Db.SingleByIdAsync<PostSpecification>(moddedRecord.Original.PostSpecificationId))?.CompanyId, true);
+
             if (moddedRecord.Changed(x => x.AccountId))
             {
                 if (moddedRecord.Current.AccountId.HasValue)
