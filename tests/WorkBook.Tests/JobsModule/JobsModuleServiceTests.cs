@@ -82,4 +82,18 @@ public class JobsModuleServiceTests
         var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<List<MaterialCalculationData>>(new MaterialDatasRequest { JobId = 9, MaterialId = 77 }, "GET"));
         Assert.Contains("No access", refused.Message);
     }
+
+    [Fact]
+    public async Task A_material_is_not_deleted_when_its_own_job_is_out_of_reach_whatever_job_id_is_sent()
+    {
+        using var host = new ModuleTestHost(new JobNineAccessPlugin(), new JobModule());
+        // Material 77 belongs to job 5; the request names the reachable job 9.
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobMatCalc\"")
+            ? RecordingConnection.Table(new[] { "MatCalcID", "JobID" }, new object[] { 77, 5 }) : null;
+        host.Container.Register<WorkBook.RestEngine.ServiceTools.INotificationSinkFactory>(new NoNotifications());
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<bool>(new MaterialRequest { JobId = 9, Id = 77 }, "DELETE"));
+        Assert.Contains("No access", refused.Message);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
 }

@@ -402,7 +402,8 @@ namespace WorkBook.Jobs.Module.Services.Materials
 
         public async Task<bool> Delete(MaterialRequest request)
         {
-            return await _materialLogic.DeleteMaterialRequest(request.JobId, request.Id);
+            MaterialCalculation material = await Db.SingleByIdAsync<MaterialCalculation>(request.Id);
+            return await _materialLogic.DeleteMaterialRequest(material?.JobId ?? request.JobId, request.Id);
         }
 
         public async Task<int> Get(CompanyDisplayCurrencyInternalRequest request)

@@ -6,10 +6,12 @@ using ServiceStack.OrmLite;
 using ServiceStack.Web;
 using WorkBook.Job.ServiceModel.DTO;
 using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Storage.Module.Services;
 
 namespace WorkBook.Job.Module.Services
 {
+    [Authenticate]
     class JobFileService : WorkBookService
     {
         /// <summary>
@@ -18,6 +20,7 @@ namespace WorkBook.Job.Module.Services
         /// </summary>
         public void Post(JobFilesRequest request)
         {
+            ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId }).GetAwaiter().GetResult();
             using (var s = TryResolve<StorageManagerService>())
             {
                 // Only rows with IsPrimary = 1 are kept; if several match, the first one returned
@@ -53,6 +56,7 @@ namespace WorkBook.Job.Module.Services
         /// </summary>
         public object Get(JobFilesRequest request)
         {
+            ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId }).GetAwaiter().GetResult();
             using (var s = TryResolve<StorageManagerService>())
             {
                 List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
@@ -72,6 +76,7 @@ namespace WorkBook.Job.Module.Services
         /// </summary>
         public void Delete(JobFilesRequest request)
         {
+            ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId }).GetAwaiter().GetResult();
             using (var s = TryResolve<StorageManagerService>())
             {
                 List<JobFolderUncList> jobs = Db.Select<JobFolderUncList>(
