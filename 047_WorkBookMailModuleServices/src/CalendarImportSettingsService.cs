@@ -262,10 +262,10 @@ namespace WorkBook.Mail.Module.Services
          string? inVaildStateMessage = await _workbookResolver.ResolveAsync<string>(new RedirectActionRequest()
          {
             Code = request.AccessToken,
-            State = settings.State
+            State = request.State
          });
 
-         if (inVaildStateMessage != null)
+         if (inVaildStateMessage != GetMessage(MessageEnum.Oauth2AuthorizationCompleted))
          {
             throw new WorkBookMessageException(GetMessage(MessageEnum.OauthStateDoesNotMatch), MessageEnum.OauthStateDoesNotMatch);
          }

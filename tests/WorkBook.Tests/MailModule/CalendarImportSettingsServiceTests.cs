@@ -67,6 +67,30 @@ public class CalendarImportSettingsServiceTests
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("CalendarImportLog"));
     }
 
+    [Fact]
+    public async Task The_oauth_token_is_taken_with_the_state_the_authority_returned()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
+        host.RegisterService<OauthRedirects>();
+        host.Container.Register<WorkBook.RestEngine.ServiceTools.INotificationSinkFactory>(new NoNotifications());
+        host.Connection.Answer = c => c.CommandText.Contains("GetMsgTxt")
+            ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Message " + c.Values["messageId"] }) : null;
+
+        Assert.True(await host.SendAsync<bool>(new CalendarImportOauthTokenRequest { AccessToken = "code", State = "returned-state" }));
+    }
+
+    /// <summary>The settings part's OAuth2 flow: it hands out "server-state" and knows only the state the authority returned.</summary>
+    public class OauthRedirects : WorkBook.RestEngine.WorkBookService
+    {
+        public object Get(WorkBook.Shared.ServiceModel.Requests.Settings.Mail.Oauth2InteractiveFlowPropertiesRequest request)
+            => new WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2.Oauth2CodeRequestProperties { State = "server-state" };
+
+        public object Get(WorkBook.Shared.ServiceModel.Requests.Settings.Mail.RedirectActionRequest request)
+            => request.State == "returned-state" && request.Code == "code"
+                ? GetMessage(WorkBook.Shared.Constants.MessageEnum.Oauth2AuthorizationCompleted)
+                : GetMessage(WorkBook.Shared.Constants.MessageEnum.Oauth2FacadeError) + " (State was invalid.)";
+    }
+
     public class EmployeePatches : ServiceStack.Service
     {
         public static WorkBook.Shared.ServiceModel.Requests.Resources.Employee.EmployeePatchRequest Asked;

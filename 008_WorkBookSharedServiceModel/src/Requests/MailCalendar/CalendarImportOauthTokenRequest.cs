@@ -12,6 +12,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar
     {
         [ApiMember(Name = "AccessToken", DataType = "String", IsRequired = true, Description = "The access token to get refresh tokens from")]
         public string AccessToken { get; set; }
+
+        [ApiMember(Name = "State", DataType = "String", IsRequired = true, Description = "The state returned from the OAUTH2 authority with the access token")]
+        public string State { get; set; }
     }
 
     /// <summary>
