@@ -37,6 +37,16 @@ public class FollowUpVisualizationTests
     }
 
     [Fact]
+    public async Task General_ledger_journal_lines_of_a_company_without_finance_access_are_refused()
+    {
+        using var host = new ModuleTestHost(new WorkBook.FollowUp.Module.FollowUpModule());
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() =>
+            host.SendAsync<List<FollowupGeneralLedgerGridVisualization>>(new FollowUpGeneralLedgerJournalVisualizationRequest { CompanyId = 2, Id = 5 }, "GET"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("\"JournNo\""));
+    }
+
+    [Fact]
     public async Task A_weekly_job_checklist_reads_the_employees_time_entries_of_the_whole_weeks_around_the_dates()
     {
         using var host = new ModuleTestHost(new WorkBook.FollowUp.Module.FollowUpModule());

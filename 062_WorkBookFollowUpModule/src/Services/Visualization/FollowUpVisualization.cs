@@ -89,6 +89,8 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
         public async Task<List<FollowupGeneralLedgerGridVisualization>> Get(FollowUpGeneralLedgerJournalVisualizationRequest request)
         {
             var CompId = request.CompanyId.HasValue ? request.CompanyId : UserSession.CompanyId;
+            if (request.CompanyId.HasValue)
+                await CheckAccessToFinance(request.CompanyId.Value);
 
             return await Db.SelectAsync<FollowupGeneralLedgerGridVisualization>(x =>
                 x.CompanyId == CompId &&
