@@ -220,9 +220,9 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
         [RequiredRole("2")]
         public async Task<List<ChangeLog>> Get(ChangeLogsRequest request)
         {
-            // This endpoint makes no company access check of its own. It filters only on the
-            // fields given in the request.
-            var q = Db.From<ChangeLog>();
+            // Only the logs of the companies the user has finance access to are read; beyond that
+            // it filters only on the fields given in the request.
+            var q = Db.From<ChangeLog>().WBIn(x => x.CompanyId, await CheckAccessToFinance(false, true));
 
             if (request.Id.HasValue)
             {

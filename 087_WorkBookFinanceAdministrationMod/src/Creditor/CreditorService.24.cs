@@ -14,6 +14,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
@@ -25,7 +26,11 @@ public partial class CreditorService : WorkBookService
     public async Task<HttpResult> Any(PaymentFileDownloadRequest request)
     {
         await CheckAccessToFinance(request.CompanyId);
-        var paymentfile = await Db.SingleByIdAsync<FinanceJournalPaymentFile>(request.FileId);
+        // The file has to be one of the stated company's: made under its payment mode for one of its journals (as the
+        // file generation reads them).
+        var paymentfile = await Db.SingleAsync(Db.From<FinanceJournalPaymentFile>().Where(x => x.Id == request.FileId && x.PayModeId == request.PaymodeId
+            && Sql.In(x.JournalNumber, Db.From<FinanceJournal>().Where(y => y.CompanyId == request.CompanyId).Select(y => y.JournalNumber))))
+            ?? throw MessageException(MessageEnum.DataNotFound);
         var paymode = await  Db.SingleAsync<PaymentModeCreditorCompany>(x => x.PaymentModeId == request.PaymodeId && x.CompanyId == request.CompanyId);
 
         var fileEncoding = paymode.FileEncoding ?? 5;

@@ -27,10 +27,26 @@ public class FinanceAdministrationRouteTests
             EndDate = new DateTime(2024, 3, 2, 9, 0, 0),
         }, "GET");
 
-        var values = Assert.Single(host.Connection.Commands).Values.Values.ToList();
+        var values = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("\"TableChangeLogView\"")).Values.Values.ToList();
         Assert.Contains(7, values);
         Assert.Contains(new DateTime(2024, 3, 1), values);
         Assert.Contains(new DateTime(2024, 3, 2, 23, 59, 59, 999), values);
+    }
+
+    [Fact]
+    public async Task Account_change_logs_are_read_only_for_the_companies_the_user_has_finance_access_to()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        await host.SendAsync<List<ChangeLog>>(new ChangeLogsRequest(), "GET");
+
+        var read = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("\"TableChangeLogView\""));
+        Assert.Contains("\"TableChangeLogView\".\"CompId\" = ", read.CommandText);
+        Assert.Equal(new object[] { 1 }, read.Values.Values);
     }
 
     [Fact]
