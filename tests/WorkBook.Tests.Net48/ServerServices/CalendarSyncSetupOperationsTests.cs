@@ -1,10 +1,13 @@
 // The calendar sync setup (095's CalendarSyncDomainService on its CalendarSyncDataClassesDataContext, written
 // for the client's built CalendarSyncDomainContext) as the RIA server stand-in runs it: the employees it lists, and
-// a stored password read back through an invoke (no database is opened).
+// a stored password read back through an invoke (no database is opened); the grid's rows and edits on a recording
+// connection.
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
@@ -12,6 +15,7 @@ using System.Text;
 using System.Web;
 using WorkBook.Server.Services.Setup.CalendarSync;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -69,6 +73,44 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class RecordedContext : CalendarSyncDataClassesDataContext
+        {
+            public RecordedContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class RecordedCalendarSync : CalendarSyncDomainService
+        {
+            private readonly IDbConnection connection;
+            public RecordedCalendarSync(IDbConnection connection) => this.connection = connection;
+            protected override CalendarSyncDataClassesDataContext CreateDataContext() => new RecordedContext(connection);
+        }
+
+        [Fact]
+        public void The_grid_gets_no_stored_password_and_saves_only_one_that_is_typed()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<Ress>(r => { r["RessID"] = 7; r["RessNavn"] = "Anna"; r["CalendarImportPassword"] = "s3cret"; }) };
+            InRequest(() =>
+            {
+                using (var service = new RecordedCalendarSync(connection))
+                {
+                    Assert.Equal("*****", Assert.Single(service.GetResses()).CalendarImportPassword);
+                }
+                using (var service = new RecordedCalendarSync(connection))
+                {
+                    // As the grid sends them back: the mask as the original, a typed password or another edit as the current row.
+                    Submit(service,
+                        new ChangeSetEntry(1, new Ress { RessID = 7, RessNavn = "Anna", CalendarImportPassword = "n3w" }, new Ress { RessID = 7, RessNavn = "Anna", CalendarImportPassword = "*****" }, DomainOperation.Update),
+                        new ChangeSetEntry(2, new Ress { RessID = 8, RessNavn = "Bo", CalendarImportPassword = "*****", CalendarImportUser = "bo@example.com" }, new Ress { RessID = 8, RessNavn = "Bo", CalendarImportPassword = "*****" }, DomainOperation.Update));
+                }
+            });
+            var updates = connection.Commands.Where(c => c.CommandText.StartsWith("UPDATE [dbo].[Ress]")).ToList();
+            Assert.Equal(2, updates.Count);
+            Assert.Equal("n3w", ValueOf(updates[0], "[CalendarImportPassword]"));
+            Assert.DoesNotContain("[CalendarImportPassword]", updates[1].CommandText);
+            Assert.Equal("bo@example.com", ValueOf(updates[1], "[CalendarImportUser]"));
         }
     }
 }

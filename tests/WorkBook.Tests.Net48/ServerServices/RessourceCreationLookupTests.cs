@@ -1,7 +1,10 @@
 // The resource creation (095's RessourceCreationDomainService, with the operations of the client's built
 // RessourceCreationDomainContext) as the RIA server stand-in describes and runs it: a resource's
 // full row and the active price groups read through its LINQ to SQL context, the e-mail check, initials and reopening
-// offered as invokes; a new customer made with the number the client types, on a recording connection.
+// offered as invokes; a new customer made with the number the client types, on a recording connection; resources
+// loaded over the hop from the client's context without their passwords.
+extern alias client;
+
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,6 +16,7 @@ using System.Web;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 using Xunit;
 using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
+using ClientSide = client::WorkBook.Server.Services.Selvovo.RessourceCreateion;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -95,6 +99,42 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(1234, ValueOf(connection.Commands[0], "@CustNo"));
             Assert.Equal(DBNull.Value, ValueOf(connection.Commands[1], "@CustNo"));
             Assert.Equal("DK12345678", ValueOf(connection.Commands[0], "@PublicRegistrationNumber"));
+        }
+
+        /// <summary>The resource creation on the test's recording connection (the handler makes the service itself).</summary>
+        private sealed class RecordedRessourceCreation : RessourceCreationDomainService
+        {
+            internal static RecordingConnection Connection;
+            protected override RessourceCreationDataContext CreateDataContext() => new RessourceCreationOnNamedDatabaseContext(Connection);
+        }
+
+        [Fact]
+        public void Resources_reach_the_client_without_their_passwords()
+        {
+            RecordedRessourceCreation.Connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("[t0].[CalendarImportPassword]")
+                    ? Rows<RessFull>(r => { r["RessID"] = 42; r["RessNavn"] = "Anna"; r["UserPW"] = "s3cret"; r["CalendarImportPassword"] = "k4l"; r["EmailImportPassword"] = "m4il"; r["FTPPassword"] = "ftp"; })
+                    : Rows<Ress>(r => { r["RessID"] = 7; r["RessNavn"] = "Anna"; r["UserAcountType"] = 1; r["RessAktiv"] = true; r["UserPW"] = "s3cret"; }),
+            };
+            using (var site = new InProcessSite(typeof(RecordedRessourceCreation), "resscreate"))
+            {
+                var context = new ClientSide.RessourceCreationDomainContext(new Uri(site.Address + "RessourceCreation.svc"));
+                var supervisors = DomainServicesServedTests.Await<System.ServiceModel.DomainServices.Client.LoadOperation<ClientSide.Ress>>(done => context.Load(context.GetNearestSupervisorsQuery(), done, null));
+                var single = DomainServicesServedTests.Await<System.ServiceModel.DomainServices.Client.LoadOperation<ClientSide.RessFull>>(done => context.Load(context.GetRessSingleQuery(42), done, null));
+
+                Assert.Null(supervisors.Error);
+                Assert.Null(single.Error);
+                var supervisor = Assert.Single(supervisors.Entities);
+                Assert.Equal("Anna", supervisor.RessNavn);
+                Assert.Null(supervisor.UserPW);
+                var full = Assert.Single(single.Entities);
+                Assert.Equal("Anna", full.RessNavn);
+                Assert.Null(full.UserPW);
+                Assert.Null(full.CalendarImportPassword);
+                Assert.Null(full.EmailImportPassword);
+                Assert.Null(full.FTPPassword);
+            }
         }
     }
 }

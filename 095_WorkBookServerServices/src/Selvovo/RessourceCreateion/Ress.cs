@@ -209,7 +209,12 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 			}
 		}
 		
+		/// <summary>
+		/// The password is read with the row but never sent to clients: no screen of the resource creation shows or
+		/// sets it through this entity.
+		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserPW", DbType="nvarchar(50)", UpdateCheck=UpdateCheck.Never)]
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		public string UserPW
 		{
 			get

@@ -1,13 +1,14 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
+using System.Runtime.Serialization;
 
 // The entities of the resource creation that the client's RessourceCreationDomainContext loads and the server lacked
 // (written from its proxy entities of this namespace, on the tables the tree names).
 namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
 {
     /// <summary>
-    /// The client's RessFull entity of this namespace, on dbo.Ress.
+    /// The client's RessFull entity of this namespace, on dbo.Ress. Its passwords are never sent to clients.
     /// </summary>
     [Table(Name = "dbo.Ress")]
     public class RessFull
@@ -67,6 +68,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         public string CalendarImportLastSyncKey { get; set; }
 
         [Column]
+        [IgnoreDataMember]
         public string CalendarImportPassword { get; set; }
 
         [Column]
@@ -139,6 +141,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         public string EmailImportFolder { get; set; }
 
         [Column]
+        [IgnoreDataMember]
         public string EmailImportPassword { get; set; }
 
         [Column]
@@ -160,6 +163,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         public string FTPDir { get; set; }
 
         [Column]
+        [IgnoreDataMember]
         public string FTPPassword { get; set; }
 
         [Column]
@@ -350,6 +354,7 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
         public string UserLogin { get; set; }
 
         [Column]
+        [IgnoreDataMember]
         public string UserPW { get; set; }
 
         [Column]

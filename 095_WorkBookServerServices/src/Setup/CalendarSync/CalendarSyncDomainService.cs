@@ -7,8 +7,8 @@ namespace WorkBook.Server.Services.Setup.CalendarSync
 {
     /// <summary>
     /// The calendar sync setup (the client's CalendarSyncDomainContext: CalendarSyncSetup and its log viewer): the
-    /// active employees with their calendar import settings, an employee's import log, the settings edited in the
-    /// grid, and the stored password read back with the calendar sync's own DecryptString.
+    /// active employees with their calendar import settings (a stored password masked), an employee's import log, the
+    /// settings edited in the grid, and a password decrypted with the calendar sync's own DecryptString.
     /// </summary>
     [EnableClientAccess]
     [RequiresAuthentication]

@@ -86,9 +86,21 @@ namespace WorkBook.Server.Services.Setup.CalendarSync
     partial void OnCalenderImportLastSyncSuccessfulChanged();
     partial void OnEmpChanging(Emp value);
     partial void OnEmpChanged();
+    partial void OnLoaded();
     #endregion
 
     public string FakePW {get; set;}
+
+    /// <summary>
+    /// A stored calendar password is not sent to clients: a row read here holds a mask in its place. The client
+    /// sends the mask back as the original, so UpdateRess writes the column only when a new password was typed.
+    /// </summary>
+    partial void OnLoaded()
+    {
+      if (!string.IsNullOrEmpty(this._CalendarImportPassword))
+        this._CalendarImportPassword = "*****";
+    }
+
     public Ress()
 		{
       this._Emp = default(EntityRef<Emp>);

@@ -194,7 +194,7 @@ namespace WorkBook.Server.Services.Setup.CalendarSync
             }
         }
         /// <summary>
-        /// The clear-text value lives on the entity and travels with it in both directions.
+        /// The server sends a mask in place of a stored password; a password typed here goes to the server to be saved.
         /// </summary>
         private string _calendarImportPassword;
         
