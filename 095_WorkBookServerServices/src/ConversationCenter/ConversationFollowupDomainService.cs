@@ -100,6 +100,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         public IQueryable<JobPricePaymentScheduleFollowUpView> GetJobPricePaymentScheduleAdminView()
         {
             var query = from c in DataContext.JobPricePaymentScheduleFollowUpViews
+                where c.CompInitial == CurrentCompany.CompInitial
                 orderby c.CustName, c.JobID
                 select c;
             return query.AsQueryable();

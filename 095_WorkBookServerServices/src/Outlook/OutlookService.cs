@@ -27,7 +27,21 @@ namespace WorkBook.Server.Services.Outlook
 
         public Outlook2010TreeViewDataResult[] GetList(bool showClosedJobs, WorkBookUser user)
         {
-            return dataContext.Outlook2010TreeViewData(user.UserId, showClosedJobs).ToArray();
+            return dataContext.Outlook2010TreeViewData(SignedInUserId(user), showClosedJobs).ToArray();
+        }
+
+        /// <summary>
+        /// The id of the user that the auth string (as Login gives it) names, not the id the add-in sends beside it.
+        /// </summary>
+        int SignedInUserId(WorkBookUser user)
+        {
+            var ticket = FormsAuthentication.Decrypt(user.AuthString);
+            var signedIn = ticket == null ? null : WorkBookMembershipProvider.GetUserFromCache(ticket.Name, false);
+            if (signedIn == null)
+            {
+                throw new Exception("You fail");
+            }
+            return signedIn.UserID;
         }
 
         public WorkBookUser Login(int? userId, string username, string password)
@@ -55,7 +69,7 @@ namespace WorkBook.Server.Services.Outlook
         public string GetDialogTitle(WorkBookUser user)
         {
             string returnValue = null;
-            dataContext.Outlook2010DialogTitle(user.UserId, ref returnValue);
+            dataContext.Outlook2010DialogTitle(SignedInUserId(user), ref returnValue);
             
             return returnValue;
         }
@@ -70,7 +84,7 @@ namespace WorkBook.Server.Services.Outlook
             bool? fileAlreadyExist = null;
             string fileAlreadyExistResourceName = null;
 
-            dataContext.Outlook2010GetFileUNC(user.UserId, resourceId, jobId,
+            dataContext.Outlook2010GetFileUNC(SignedInUserId(user), resourceId, jobId,
                 ref returnValue, recentlyUsedJobId, emailSubject, ref filename, ref fileUNC,
                 ref fileAlreadyExist, ref fileAlreadyExistResourceName); 
             
@@ -101,7 +115,7 @@ namespace WorkBook.Server.Services.Outlook
         {
             int? emailInboxId = null;
 
-            dataContext.Outlook2010SaveEmailRecordToDatabase(user.UserId, resourceId, jobId, fromEmail, fromEmailName, toEmail,
+            dataContext.Outlook2010SaveEmailRecordToDatabase(SignedInUserId(user), resourceId, jobId, fromEmail, fromEmailName, toEmail,
                 ccEmail, emailDate, recievedDate, subjectText, bodyPlainText, bodyRichText, attachmentNumber, importens, jobFolderId,
                 filename, subFolder, fileUNC, fileFormatType, customerPortalCategory, fileSize, ref emailInboxId);
         }

@@ -75,7 +75,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
         {
             int? jobSubId = 0;
             int ret = 0;
-            ret = DataContext.JobSubsistenceAllowanceAdd(uID, empId, jobId, subId, fromDateTime, toDateTime, units, comment, ref jobSubId);
+            ret = DataContext.JobSubsistenceAllowanceAdd(CurrentUser.UserID, empId, jobId, subId, fromDateTime, toDateTime, units, comment, ref jobSubId);
             if (ret != 0)
                 ThrowExceptionFromErrorID(ret);
 
@@ -88,7 +88,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
             int ret = 0;
 
-            ret = DataContext.JobSubsistenceAllowanceDelete(userId, jobSubId);
+            ret = DataContext.JobSubsistenceAllowanceDelete(CurrentUser.UserID, jobSubId);
 
             if (ret != 0)
                 ThrowExceptionFromErrorID(ret);
@@ -102,7 +102,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
             int ret = 0;
             foreach (int jobSubId in jobSubIds)
             {
-                ret = DataContext.JobSubsistenceAllowanceApprove(userId, jobSubId);
+                ret = DataContext.JobSubsistenceAllowanceApprove(CurrentUser.UserID, jobSubId);
                 if (ret != 0)
                     ThrowExceptionFromErrorID(ret);
             }

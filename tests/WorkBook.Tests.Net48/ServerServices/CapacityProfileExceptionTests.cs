@@ -1,7 +1,8 @@
 // The capacity profile exceptions and flex time surcharges (095's CapacityProfileDomainService, with the operations of
 // the client's built CapacityProfileDomainContext) as the RIA server stand-in describes and runs
 // them: an exception and an employee's surcharges read through the LINQ to SQL context, the flex list through its
-// function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection;
+// function; the exception procedures are its invokes; a flex adjustment and its comment on a recording connection; a
+// profile change and a flex adjustment run as the signed-in employee;
 // the flex days keep the resource of each row of the flex list procedure.
 using System;
 using System.Collections.Generic;
@@ -86,6 +87,26 @@ namespace WorkBook.Tests.Net48.ServerServices
             var comment = connection.Commands[1];
             Assert.Equal("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = @p0 WHERE EmpId = @p1 AND DayDate = @p2", comment.CommandText);
             Assert.Equal(new object[] { "Overtime paid out", 9, new DateTime(2026, 12, 1) }, Enumerable.Range(0, 3).Select(n => Parameter(comment, "@p" + n)).ToArray());
+        }
+
+        [Fact]
+        public void A_profile_change_and_a_flex_adjustment_run_as_the_signed_in_employee()
+        {
+            var connection = new RecordingConnection();
+
+            AsUser("setup57capacity", 57, 1030, () =>
+            {
+                using (var service = new CapacityProfileOnNamedDatabase(connection))
+                {
+                    Invoke(service, "ResCapacityProfileHandling", new Dictionary<string, object> { { "userID", 12 }, { "action", 1 }, { "empID", 9 }, { "validFrom", new DateTime(2026, 12, 1) }, { "newValidFrom", new DateTime(2026, 12, 1) }, { "selectedResource", null } });
+                    Invoke(service, "ExecuteFlexAdjustUpdate", new Dictionary<string, object> { { "userID", 12 }, { "empID", 9 }, { "flexDate", new DateTime(2026, 12, 1) }, { "newFlexAdjust", 1.5m }, { "flexComment", "" } });
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            Assert.Contains("[dbo].[ResCapProfileHandling] @UID = @p0", connection.Commands[0].CommandText);
+            Assert.Equal(57, Parameter(connection.Commands[0], "@p0"));
+            Assert.Contains("[dbo].[FlexAdjustUpdate] @UID = @p0", connection.Commands[1].CommandText);
+            Assert.Equal(57, Parameter(connection.Commands[1], "@p0"));
         }
 
         [Fact]

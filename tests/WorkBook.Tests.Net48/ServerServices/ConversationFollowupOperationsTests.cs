@@ -107,5 +107,28 @@ namespace WorkBook.Tests.Net48.ServerServices
             var read = Assert.Single(connection.Commands, c => c.CommandText.Contains("FROM [dbo].[Job]"));
             Assert.Equal(57, ValueOf(read, "[JobAnsvarID]"));
         }
+
+        [Fact]
+        public void The_admin_payment_schedule_lists_the_jobs_of_the_chosen_company()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => Rows<WorkBook.Server.BusinessLogic.CurrentCompany>(r => { r["CompID"] = 3; r["CompInitial"] = "NL"; })
+            };
+            string sql = null;
+            AsUser("cfadmin57", 57, 1030, () =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    typeof(WorkBook.Server.Services.WorkBookDomainService<ConversationFollowupDataClassesDataContext>).GetField("utilityContext", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .SetValue(service, new WorkBook.Server.Services.UtilityDataClassesDataContext(connection));
+                    var command = service.Context.GetCommand(service.GetJobPricePaymentScheduleAdminView());
+                    sql = command.CommandText;
+                    Assert.Equal("NL", ValueOf((System.Data.Common.DbCommand)command, "[CompInitial]"));
+                }
+            }, new HttpCookie("SelectedCompany", "3"));
+
+            Assert.Contains("FROM [dbo].[JobPricePaymentScheduleFollowUpView] AS [t0]", sql);
+        }
     }
 }

@@ -231,6 +231,23 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
+        public void A_project_is_deleted_as_the_signed_in_employee()
+        {
+            var connection = new RecordingConnection();
+            AsUser("projdel57", 57, 1030, () =>
+            {
+                using (var service = new ProjectSetupService(connection))
+                {
+                    service.DelProject(12, 40);
+                }
+            });
+
+            var command = Assert.Single(connection.Commands);
+            Assert.Equal(57, ValueOf(command, "@UID"));
+            Assert.Equal(40, ValueOf(command, "@ProjectId"));
+        }
+
+        [Fact]
         public void The_pipeline_reports_start_at_the_clients_start_point_and_the_interest_groups_keep_their_keys()
         {
             var start = new DateTime(2026, 7, 1);

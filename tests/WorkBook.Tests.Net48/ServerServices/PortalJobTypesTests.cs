@@ -2,6 +2,7 @@
 // RIA server stand-in describes and runs it: a status change takes the client's new close date, and the new-job
 // dialog's job types are the active ones by name.
 using System;
+using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -9,6 +10,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Portal.PortalJob;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -18,11 +20,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class PortalJobBookOnNamedDatabaseContext : JobBookDataClassesDataContext
         {
             public PortalJobBookOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+            public PortalJobBookOnNamedDatabaseContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class PortalJobBookOnNamedDatabase : JobBookDomainService
         {
-            public readonly JobBookDataClassesDataContext Context = new PortalJobBookOnNamedDatabaseContext();
+            public readonly JobBookDataClassesDataContext Context;
+            public PortalJobBookOnNamedDatabase() : this(new PortalJobBookOnNamedDatabaseContext()) { }
+            public PortalJobBookOnNamedDatabase(IDbConnection connection) : this(new PortalJobBookOnNamedDatabaseContext(connection)) { }
+            private PortalJobBookOnNamedDatabase(JobBookDataClassesDataContext context) { Context = context; }
             protected override JobBookDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -51,6 +57,24 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void The_jobs_are_those_of_the_signed_in_users_portal_job_list()
+        {
+            var connection = new RecordingConnection { Answer = c => Rows<PortalJobList01Result>(r => r["JobID"] = 12) };
+            string sql = null;
+            AsUser("portal57", 57, 1030, () =>
+            {
+                using (var service = new PortalJobBookOnNamedDatabase(connection))
+                {
+                    sql = service.Context.GetCommand(service.GetJobs()).CommandText;
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[Job] AS [t0]", sql);
+            Assert.Contains("WHERE [t0].[JobID] IN (@p0)", sql);
+            Assert.Equal(57, ValueOf(Assert.Single(connection.Commands), "@UID"));
         }
     }
 }

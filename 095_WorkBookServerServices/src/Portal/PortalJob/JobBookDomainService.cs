@@ -23,7 +23,8 @@ namespace WorkBook.Server.Services.Portal.PortalJob
 
         public IQueryable<Job> GetJobs()
         {
-            return DataContext.Jobs;
+            var jobIds = DataContext.PortalJobList01(CurrentUser.UserID, null).Select(x => x.JobID).ToList();
+            return DataContext.Jobs.Where(x => jobIds.Contains(x.JobID));
         }
         
         public void UpdatePortalJobList01Result(PortalJobList01Result job)

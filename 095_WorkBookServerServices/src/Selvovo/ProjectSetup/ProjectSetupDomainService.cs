@@ -134,7 +134,7 @@ namespace WorkBook.Server.Services.Selvovo.ProjectSetup
 
     public void DelProject(int userID, int projectId) 
     {
-      int errorCode = DataContext.ProjectDel(userID, projectId);
+      int errorCode = DataContext.ProjectDel(CurrentUser.UserID, projectId);
 
       if (errorCode != 0)
         ThrowExceptionFromErrorID(errorCode);

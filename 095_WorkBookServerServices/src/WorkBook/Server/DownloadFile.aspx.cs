@@ -41,7 +41,9 @@ namespace WorkBook.Server
                     {
                     }
 
-                    if (!String.IsNullOrEmpty(strSPFilePath) && !String.IsNullOrEmpty(strSPFileName))
+                    // Only a file inside the file store is served.
+                    if (!String.IsNullOrEmpty(strSPFilePath) && !String.IsNullOrEmpty(strSPFileName)
+                        && Path.GetFullPath(strSPFilePath + "\\" + strSPFileName).StartsWith(Path.GetFullPath(ctx.Server.MapPath("~\\FileStore")) + "\\", StringComparison.OrdinalIgnoreCase))
                     {
                         String strFullPath = strSPFilePath + "\\" + strSPFileName;
 

@@ -44,7 +44,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile
             bool? message;
             message = null;
 
-            return DataContext.ResCapProfileHandling(userID, action, empID, validFrom, newValidFrom.HasValue ? newValidFrom.Value.Date : newValidFrom, ref message, selectedResource, true);
+            return DataContext.ResCapProfileHandling(CurrentUser.UserID, action, empID, validFrom, newValidFrom.HasValue ? newValidFrom.Value.Date : newValidFrom, ref message, selectedResource, true);
         }
 
         public IQueryable<MaxBooking> GetMaxBookings(Int32 ressId)
@@ -386,7 +386,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile
 
         public void ExecuteFlexAdjustUpdate(Int32 userID, Int32 empID, DateTime flexDate, decimal? newFlexAdjust, string flexComment)
         {
-            DataContext.FlexAdjustUpdate(userID, empID, flexDate, newFlexAdjust);
+            DataContext.FlexAdjustUpdate(CurrentUser.UserID, empID, flexDate, newFlexAdjust);
             // The day's adjustment comment (dbo.EmpFlexAjust.FlexAdjustComment, as 008's EmployeeFlexAdjustment maps it),
             // which the procedure does not take.
             DataContext.ExecuteCommand("UPDATE dbo.EmpFlexAjust SET FlexAdjustComment = {0} WHERE EmpId = {1} AND DayDate = {2}", flexComment, empID, flexDate);
