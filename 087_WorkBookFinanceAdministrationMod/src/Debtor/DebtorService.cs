@@ -44,6 +44,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         /// <returns></returns>
         public async Task<List<FinancialPartner>> Get(DebtorsRequest request)
         {
+            await CheckAccessToFinance(request.CompanyId);
+
             switch (request.UserAccountTypeEnum)
             {
                 case UserAccountType.Administrator:

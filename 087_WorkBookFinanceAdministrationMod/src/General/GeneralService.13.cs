@@ -165,10 +165,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 		{
 			try
 			{
+				FinancePeriodCheckList checkList;
 				if (request.FinancePeriodId != null && request.CompanyId != null)
-					return await Db.SingleAsync<FinancePeriodCheckList>(x => x.Id == request.Id && x.FinancePeriodId == request.FinancePeriodId && x.CompanyId == request.CompanyId);
+					checkList = await Db.SingleAsync<FinancePeriodCheckList>(x => x.Id == request.Id && x.FinancePeriodId == request.FinancePeriodId && x.CompanyId == request.CompanyId);
 				else
-					return await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+					checkList = await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+
+				// Check access to finance module for the check list's own company
+				if (checkList != null)
+					await CheckAccessToFinance(checkList.CompanyId);
+
+				return checkList;
 			}
 			catch (Exception)
 			{

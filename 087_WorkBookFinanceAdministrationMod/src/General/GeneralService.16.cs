@@ -59,7 +59,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
             // at the end, so any exception below leaves the row unchanged.
             var result = await this.PatchObject<FinancePeriodCheckList>(this._userSessionProvider, request.Patch);
 
-            // Each check runs only for fields named in the patch and reads the merged value from
+            // The stored row's own company needs finance access, whatever fields the patch names.
+            _ = await this.CheckAccessToFinance(result.Original.CompanyId, true);
+
+            // Each check below runs only for fields named in the patch and reads the merged value from
             // result.Current, so untouched fields keep their stored values unchecked.
             if (request.Patch.ContainsKey("CompanyId")) {
                 bool companyExists = await this.Db.ExistsAsync<Company>(company => company.Id == result.Current.CompanyId);
@@ -69,7 +72,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
                 }
 
                 // Runs only after the company is known to exist, and only when CompanyId is
-                // patched, so an unchanged company is not rechecked for finance access.
+                // patched: the company the row moves to needs finance access too.
                 _ = await this.CheckAccessToFinance(result.Current.CompanyId, true);
             }
 

@@ -52,6 +52,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
 
             IPatchDataObject<FinancePeriodCheckList> patchObject = await this.PatchObject<FinancePeriodCheckList>(_userSessionProvider, request.Patch);
 
+            // Check access to finance module for the stored row's own company
+            await this.CheckAccessToFinance(patchObject.Original.CompanyId);
+
             // Specific patch validation
 
             if(request.Patch.ContainsKey("CompanyId")) {

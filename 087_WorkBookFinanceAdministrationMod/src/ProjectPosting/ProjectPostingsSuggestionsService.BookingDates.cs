@@ -416,7 +416,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
         [RequiredRole(WorkBookRole.SysAdminFinance)]
         public async Task<List<RunningBookingVisualization>> Get(RunningBookingVisualizationRequest request)
         {
-            return await Db.SelectAsync(Db.From<RunningBookingVisualization>());
+            // Only the running bookings of the companies the user has finance access to.
+            return await Db.SelectAsync(Db.From<RunningBookingVisualization>().WBIn(x => x.CompanyId, await CheckAccessToFinance(false, true)));
         }
 
         [RequiredRole(WorkBookRole.SysAdminFinance)]

@@ -52,7 +52,8 @@ public class ProjectPostingsSuggestionsService : WorkBookService
     
     public async Task<List<RunningBookingVisualization>> Get(RunningBookingGetRequest request)
     {
-        var query = Db.From<RunningBookingVisualization>();
+        // Only the running bookings of the companies the user has finance access to.
+        var query = Db.From<RunningBookingVisualization>().WBIn(x => x.CompanyId, await CheckAccessToFinance(false, true));
 
         var ret = await Db.SelectAsync(query);
         return ret;

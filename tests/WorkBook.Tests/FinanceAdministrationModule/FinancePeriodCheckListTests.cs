@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -37,5 +38,19 @@ public class FinancePeriodCheckListTests
 
         Assert.False(deleted);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
+
+    [Fact]
+    public async Task A_check_list_read_by_its_id_alone_needs_finance_access_to_its_own_company()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        // Check list 4 is company 2's; the user has finance access to company 1 only.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"FinPeriodCheckList\"") ? RecordingConnection.Table(new[] { "RowId", "FinPeriodId", "ChkNum", "CompId" }, new object[] { 4, 9, 5, 2 })
+            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<FinancePeriodCheckList>(new FinancePeriodCheckListRequest { Id = 4 }, "GET"));
     }
 }

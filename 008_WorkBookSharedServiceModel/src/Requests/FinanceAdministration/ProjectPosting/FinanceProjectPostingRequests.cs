@@ -734,7 +734,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPos
 
 	#region Running Booking
 	/// <summary>
-	/// This request takes no parameters, so the result is not filtered by company.
+	/// This request takes no parameters; the result holds the running bookings of every company the user has finance access to.
 	/// </summary>
 	[Route("/finance/projectposting/visualization/runningbooking", "GET",
 		Summary = @"Get a list of running bookings")]
