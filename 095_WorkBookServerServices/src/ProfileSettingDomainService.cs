@@ -173,6 +173,7 @@ namespace WorkBook.Server.Services {
             return DataContext.SysComps.FirstOrDefault();
         }
 
+        [RequiresAuthentication]
         public void UpdateSysComp(SysComp syscomp)
         {
             this.DataContext.SysComps.Attach(syscomp, this.ChangeSet.GetOriginal(syscomp));

@@ -330,5 +330,20 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[ArpAccount] AS [t0]", creditorRead);
             Assert.Contains("([t0].[CompId] = @p0) AND ([t0].[ArpAccType] = @p1) AND (NOT ([t0].[IsBlocked] = 1))", creditorRead);
         }
+
+        [Fact]
+        public void The_pipeline_details_are_made_for_the_signed_in_employee()
+        {
+            var connection = new RecordingConnection();
+            AsUser("ot57", 57, 1030, () =>
+            {
+                using (var service = new ForecastService(connection))
+                {
+                    Invoke(service, "GetPipelineForecastPipelineDetails", new Dictionary<string, object> { { "userId", 12 }, { "companyId", 3 }, { "startPoint", new DateTime(2026, 7, 1) }, { "dimNum", null }, { "dimDtlId", null } });
+                }
+            });
+
+            Assert.Equal(57, ValueOf(Assert.Single(connection.Commands), "@UID"));
+        }
     }
 }

@@ -1,11 +1,14 @@
 // The portal's job book (095's portal JobBookDomainService) as the
 // RIA server stand-in describes and runs it: a status change takes the client's new close date, and the new-job
-// dialog's job types are the active ones by name.
+// dialog's job types are the active ones by name and its projects those of the user's own new-job customers.
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Portal.PortalJob;
@@ -75,6 +78,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[Job] AS [t0]", sql);
             Assert.Contains("WHERE [t0].[JobID] IN (@p0)", sql);
             Assert.Equal(57, ValueOf(Assert.Single(connection.Commands), "@UID"));
+        }
+
+        [Fact]
+        public void The_projects_of_a_customer_are_read_only_from_the_signed_in_users_new_job_customers()
+        {
+            string sql = null;
+            DbCommand command = null;
+            AsUser("portal57", 57, 1030, () =>
+            {
+                using (var service = new PortalJobBookOnNamedDatabase())
+                {
+                    command = service.Context.GetCommand(Query(service, "GetProjectForNewJob", new Dictionary<string, object> { { "customerId", 9 } }));
+                    sql = command.CommandText;
+                }
+            });
+
+            Assert.Contains("FROM [dbo].[RessProjekter] AS [t0]", sql);
+            Assert.Contains("FROM [dbo].[JobNewCustList] AS [t1]", sql);
+            Assert.Contains(57, command.Parameters.Cast<DbParameter>().Select(p => p.Value));
         }
     }
 }

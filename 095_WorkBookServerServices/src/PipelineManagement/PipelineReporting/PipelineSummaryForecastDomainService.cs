@@ -101,7 +101,7 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting
         [Invoke]
         public void GetPipelineForecastPipelineDetails(int? userId, int? companyId, DateTime? startPoint, int? dimNum, int? dimDtlId)
         {
-            this.DataContext.PipelineForecastPipelineDetails(userId, companyId, startPoint, true, dimNum, dimDtlId);
+            this.DataContext.PipelineForecastPipelineDetails(CurrentUser.UserID, companyId, startPoint, true, dimNum, dimDtlId);
         }
 
         public IQueryable<Dimension> GetDimensions()

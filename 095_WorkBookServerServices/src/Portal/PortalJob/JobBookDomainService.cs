@@ -111,6 +111,7 @@ namespace WorkBook.Server.Services.Portal.PortalJob
         {
             var result =    from r in DataContext.RessProjekters
                             where r.RessID == customerId && r.ProjektStatus != false
+                               && DataContext.JobNewCustLists.Any(x => x.EmpId == CurrentUser.UserID && x.CustId == customerId)
                             orderby r.ProjektNavn
                             select r;
             return result.AsQueryable();
