@@ -18,6 +18,7 @@ using WorkBook.RestEngine.Shared.Authentication;
 // using WorkBook.Shared.Constants.ML.AI.OCR; (namespace held by no part)
 // using WorkBook.Shared.Constants.Shared; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.DataAccess.Media; (namespace held by no part)
 // using WorkBook.Shared.DataAccess.User; (namespace held by no part)
 // using WorkBook.Shared.Logic; (namespace held by no part)
@@ -25,6 +26,7 @@ using WorkBook.Shared.DataAccess;
 // using WorkBook.Shared.Media.Interface.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
@@ -379,9 +381,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         [RequiredRole("2")]
         public async Task<List<PaymentMethodVisualization>> Get(CreditorPaymentMethodsVisualizationRequest request)
         {
-            var dbq = Db.From<PaymentMethodVisualization>();
+            // Only rows of payments of companies the user has finance access to.
+            var dbq = Db.From<PaymentMethodVisualization>()
+                        .Join<FinancialPartnerPaymentProposal>((x, p) => x.FinancialPartnerPaymentProposalId == p.Id)
+                        .WBIn<PaymentMethodVisualization, FinancialPartnerPaymentProposal>(p => p.CompanyId, await CheckAccessToFinance(false, true));
 
-            // Without a partner payment id, every row is returned unfiltered.
+            // Without a partner payment id, every such row is returned.
             if (request.FinancialPartnerPaymentId.HasValue)
                 dbq.Where(x => x.FinancialPartnerPaymentProposalId == request.FinancialPartnerPaymentId);
 

@@ -6,6 +6,8 @@ using ServiceStack;
 using WorkBook.Utility;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using ServiceStack.OrmLite;
@@ -104,10 +106,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         /// <returns>Task&lt;List&lt;PaymentMethodVisualization&gt;&gt;.</returns>
         public async Task<List<PaymentMethodVisualization>> Get(CreditorPaymentMethodsVisualizationRequest request)
         {
-            SqlExpression<PaymentMethodVisualization> sqlExpression = Db.From<PaymentMethodVisualization>();
+            // Only rows of payments of companies the user has finance access to.
+            SqlExpression<PaymentMethodVisualization> sqlExpression = Db.From<PaymentMethodVisualization>()
+                .Join<FinancialPartnerPaymentProposal>((x, p) => x.FinancialPartnerPaymentProposalId == p.Id)
+                .WBIn<PaymentMethodVisualization, FinancialPartnerPaymentProposal>(p => p.CompanyId, await CheckAccessToFinance(false, true));
 
-            // Without FinancialPartnerPaymentId all payment method visualizations are returned,
-            // across every payment proposal. The request value is compared to
+            // Without FinancialPartnerPaymentId all such payment method visualizations are
+            // returned, across those payment proposals. The request value is compared to
             // FinancialPartnerPaymentProposalId.
             if (request.FinancialPartnerPaymentId != null)
                 sqlExpression.Where(x => x.FinancialPartnerPaymentProposalId == request.FinancialPartnerPaymentId);

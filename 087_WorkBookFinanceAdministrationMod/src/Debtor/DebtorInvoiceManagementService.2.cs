@@ -48,8 +48,15 @@ public partial class DebtorInvoiceManagementService : WorkBookService
     [RequiredRole("2")]
     public async Task<HttpResult> Get(AccountInvoiceElectronicFileRequest request)
     {
+        await CheckAccessToFinance(request.CompanyId, true);
+
         var fileName = await ResolveAsync<List<XmlValues>>(new AccountInvoiceElectronicFileContentRequest { VariableType = "Filename", XmlId = request.FileId});
         var file = fileName.SingleOrDefault();
+
+        if (file.CompanyId != null && file.CompanyId != request.CompanyId)
+        {
+            throw new WorkBookServerException("Files CompanyId does not match");
+        }
 
         var test = await ResolveAsync<List<XmlValues>>(new AccountInvoiceElectronicFileContentRequest { VariableType = "Output", XmlId = request.FileId});
 

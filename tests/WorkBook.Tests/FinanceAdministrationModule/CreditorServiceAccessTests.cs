@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Core.Module;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Tests.Support;
@@ -8,7 +10,7 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's creditor payment file download (CreditorService.24), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's creditor payment file download (CreditorService.24) and payment method list (CreditorService.10), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorServiceAccessTests
 {
@@ -28,5 +30,21 @@ public class CreditorServiceAccessTests
 
         await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<HttpResult>(new PaymentFileDownloadRequest { FileId = 9, PaymodeId = 4, CompanyId = 1 }, "GET"));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("FROM \"FinJournalPayFileLines\""));
+    }
+
+    [Fact]
+    public async Task Payment_methods_are_listed_only_for_payments_of_companies_with_finance_access()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        // Payment 9 is of company 2: the database gives its method to a read that does not ask for the payment's company.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"ArpPayPaymentMethodList\"") && !c.CommandText.Contains("\"CompId\"")
+                ? RecordingConnection.Table(new[] { "PayMethodId", "MethodDescr", "ArpPayPaymentId" }, new object[] { 3, "Transfer", 9 })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        var methods = await host.SendAsync<List<PaymentMethodVisualization>>(new CreditorPaymentMethodsVisualizationRequest(), "GET");
+
+        Assert.Empty(methods);
     }
 }
