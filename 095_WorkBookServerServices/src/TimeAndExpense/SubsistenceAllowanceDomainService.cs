@@ -30,6 +30,11 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
             DataContext.LoadOptions = options;
 
+            // The employee is the signed-in user or one that the time and material menu's selector offers (the menu's
+            // GetEmployees and GetResources); any other is refused.
+            if (userId != CurrentUser.UserID && !DataContext.ExecuteQuery<int>("SELECT EmpId FROM dbo.Emp WHERE EmpId = {0} AND (TimeRegApproveManagerResId = {1} OR ManagerResId = {1}) UNION SELECT RessID FROM dbo.Ress WHERE RessID = {0} AND RessAktiv = 1 AND RessTypeID = {2}", userId, CurrentUser.UserID, (int)Menu.ResourceType.StaticResource).Any())
+                throw new UnauthorizedAccessException();
+
             var q = DataContext.JobSubsistenceAllowances.Where(x => x.EmployeeId == userId);
 
             foreach (JobSubsistenceAllowance job in q)

@@ -22,7 +22,7 @@ namespace WorkBook.Server.Services.Topbar
             if (draft.UserId != CurrentUser.UserID)
                 throw new Exception("You do not have access to this method");
 
-            draft = this.DataContext.MailDrafts.FirstOrDefault(x => x.DraftId == draft.DraftId);
+            draft = this.DataContext.MailDrafts.FirstOrDefault(x => x.DraftId == draft.DraftId && x.UserId == CurrentUser.UserID);
 
             if (draft == null)
                 return;

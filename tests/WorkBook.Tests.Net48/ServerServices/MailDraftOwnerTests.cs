@@ -1,13 +1,19 @@
 // The mail sidebar (095's MailSidebarDomainService) run as the RIA server stand-in runs a
 // submit: a mail draft is its author's own, so inserting a draft of another user is refused before anything is written
-// (no database is opened).
+// (no database is opened), and deleting a draft deletes only one of the signed-in user's (on a recording connection).
 using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services.Topbar;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -47,6 +53,37 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class MailSidebarContext : MailSidebarDataClassesDataContext { public MailSidebarContext(IDbConnection connection) : base(connection) { } }
+        private sealed class MailSidebarOnConnection : MailSidebarDomainService
+        {
+            private readonly MailSidebarDataClassesDataContext context;
+            public MailSidebarOnConnection(IDbConnection connection) { context = new MailSidebarContext(connection); }
+            protected override MailSidebarDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Fact]
+        public void A_draft_of_another_user_is_not_deleted_under_the_users_own_id()
+        {
+            // The draft 7 is the user 5's: a read of it that asks for the signed-in user's (57) drafts finds nothing.
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("FROM [dbo].[MailDraft]") && !c.Parameters.Cast<DbParameter>().Any(p => Equals(p.Value, 57))
+                    ? Rows<MailDraft>(r => { r["DraftId"] = 7; r["UserId"] = 5; })
+                    : new DataTable()
+            };
+
+            AsUser("md57", 57, 1030, () =>
+            {
+                using (var service = new MailSidebarOnConnection(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new MailDraft { DraftId = 7, UserId = 57 }, null, DomainOperation.Delete));
+                }
+            });
+
+            Assert.DoesNotContain(connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         }
     }
 }

@@ -1,7 +1,8 @@
 // The domain services of 095 written for the client's built time and expense, task list, approval and
 // scheduling book contexts, as the RIA server stand-in describes them to the clients, and their data contexts' reads
 // on a named database (the SQL as LINQ to SQL makes it; nothing is sent); a project manager's pending time entries and
-// the monthly adjustment's inbox unsubscribe on a recording connection.
+// the monthly adjustment's inbox unsubscribe on a recording connection; time entries approved, rejected and revoked as
+// the signed-in employee.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -208,6 +209,29 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             var subscriptions = connection.Commands.Single(c => c.CommandText.Contains("[dbo].[ConversationsResource]"));
             Assert.Equal(57, ValueOf(subscriptions, "[ResourceId]"));
+        }
+
+        [Fact]
+        public void Time_entries_are_approved_rejected_and_revoked_as_the_signed_in_employee()
+        {
+            var connection = new RecordingConnection();
+            var entry = new Approval.TimeRegForApproval { RecId = 31, AdminApproved = true, ProjectApproved = true, IsBillable = true, RejectRegistration = false, ApprovalRejectComment = "" };
+            AsUser("pm87", 57, 1030, () =>
+            {
+                using (var service = new TimeApprovalService(connection))
+                {
+                    Invoke(service, "TimeRegApproveAdmin", new Dictionary<string, object> { { "timeRegApproval", entry }, { "currentUserId", 12 } });
+                    Invoke(service, "TimeRegApproveProjectManager", new Dictionary<string, object> { { "timeRegApproval", entry }, { "currentUserId", 12 } });
+                    Invoke(service, "TimeRegApproveUserApproval", new Dictionary<string, object> { { "uId", 12 }, { "recId", 31 } });
+                    Invoke(service, "TimeRegApproveRejectEntry", new Dictionary<string, object> { { "uId", 12 }, { "recId", 31 }, { "rejectComment", "Wrong job" } });
+                    Invoke(service, "TimeRegApprovalRevoke", new Dictionary<string, object> { { "uid", 12 }, { "empid", null }, { "scope", 1 }, { "timeRegRecId", 31 }, { "fromDate", null } });
+                    Invoke(service, "MultiApprove", new Dictionary<string, object> { { "UserId", 12 }, { "Approvertype", 1 }, { "approveList", new List<int> { 31 } } });
+                }
+            });
+
+            Assert.Equal(new[] { "TimeRegApproveAdmin", "TimeRegApproveProjectManager", "TimeRegApproveUserApproval", "TimeRegApproveRejectEntry", "TimeRegApprovalRevoke", "AdministrativeApproval" },
+                connection.Commands.Select(c => c.CommandText.Split(']')[1].TrimStart('.', '[')).ToArray());
+            Assert.All(connection.Commands, c => Assert.Equal(57, Parameter(c, "@p0")));
         }
     }
 }

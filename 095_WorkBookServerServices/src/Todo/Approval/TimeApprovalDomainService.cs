@@ -53,7 +53,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         [Invoke] 
         public void TimeRegApproveAdmin(TimeRegForApproval timeRegApproval, int currentUserId)
         {
-            var error = this.DataContext.TimeRegApproveAdmin(currentUserId, timeRegApproval.RecId, timeRegApproval.AdminApproved.Value, timeRegApproval.IsBillable.Value, timeRegApproval.RejectRegistration.Value, timeRegApproval.ApprovalRejectComment);
+            var error = this.DataContext.TimeRegApproveAdmin(CurrentUser.UserID, timeRegApproval.RecId, timeRegApproval.AdminApproved.Value, timeRegApproval.IsBillable.Value, timeRegApproval.RejectRegistration.Value, timeRegApproval.ApprovalRejectComment);
             if (error != 0)
                 ThrowExceptionFromErrorID(error);
         }
@@ -61,7 +61,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         [Invoke] 
         public void TimeRegApproveProjectManager(TimeRegForApproval timeRegApproval, int currentUserId)
         {
-            var error = this.DataContext.TimeRegApproveProjectManager(currentUserId, timeRegApproval.RecId, timeRegApproval.ProjectApproved.Value, timeRegApproval.IsBillable.Value, timeRegApproval.RejectRegistration.Value, timeRegApproval.ApprovalRejectComment);
+            var error = this.DataContext.TimeRegApproveProjectManager(CurrentUser.UserID, timeRegApproval.RecId, timeRegApproval.ProjectApproved.Value, timeRegApproval.IsBillable.Value, timeRegApproval.RejectRegistration.Value, timeRegApproval.ApprovalRejectComment);
             if (error != 0)
                 ThrowExceptionFromErrorID(error);
         }
@@ -70,7 +70,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         [Invoke]
         public void TimeRegApproveUserApproval(int uId, int recId)
         {
-            var error = this.DataContext.TimeRegApproveUserApproval(uId, recId);
+            var error = this.DataContext.TimeRegApproveUserApproval(CurrentUser.UserID, recId);
             if (error != 0)
                 ThrowExceptionFromErrorID(error);
         }
@@ -78,7 +78,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         [Invoke]
         public void TimeRegApproveRejectEntry(int uId, int recId, string rejectComment)
         {
-            var error = this.DataContext.TimeRegApproveRejectEntry(uId, recId, rejectComment);
+            var error = this.DataContext.TimeRegApproveRejectEntry(CurrentUser.UserID, recId, rejectComment);
             if (error != 0)
                 ThrowExceptionFromErrorID(error);
         }
@@ -86,7 +86,7 @@ namespace WorkBook.Server.Services.Todo.Approval
         [Invoke]
         public void TimeRegApprovalRevoke(int? uid, int? empid, int? scope, int? timeRegRecId, DateTime? fromDate)
         {
-            var error = this.DataContext.TimeRegApprovalRevoke(uid, empid, scope, timeRegRecId, fromDate); 
+            var error = this.DataContext.TimeRegApprovalRevoke(CurrentUser.UserID, empid, scope, timeRegRecId, fromDate); 
             if (error != 0)
                 ThrowExceptionFromErrorID(error);
         }
@@ -155,7 +155,7 @@ namespace WorkBook.Server.Services.Todo.Approval
             foreach (int item in approveList)
             {
                 i = 0;
-                i = this.DataContext.AdministrativeApproval(UserId, Approvertype, item);
+                i = this.DataContext.AdministrativeApproval(CurrentUser.UserID, Approvertype, item);
                 if (i != 0)
                     ThrowExceptionFromErrorID(i);
                 
