@@ -241,10 +241,13 @@ class MailService : WorkBookService
 	
 	public async Task<MailAttachments> Get(MailAttachmentRequest request) =>
 		await Db.SingleAsync(Db.From<MailAttachments>()
+		.Join<MailDraft>((x, d) => x.DraftId == d.Id && d.ResourceId == UserSession.UserId)
 		.Where(x => x.Id == request.Id && x.DraftId == request.DraftId));
 
 	public async Task<List<MailAttachments>> Get(MailAttachmentsRequest request) =>
-		await Db.SelectAsync<MailAttachments>(x => x.DraftId == request.DraftId);
+		await Db.SelectAsync(Db.From<MailAttachments>()
+		.Join<MailDraft>((x, d) => x.DraftId == d.Id && d.ResourceId == UserSession.UserId)
+		.Where(x => x.DraftId == request.DraftId));
 
 	
 	public async Task<MailAttachments> Put(MailAttachments request)
@@ -303,7 +306,8 @@ class MailService : WorkBookService
 
 		return await Get(new MailAttachmentRequest()
 		{
-			Id = po.Current.Id
+			Id = po.Current.Id,
+			DraftId = po.Current.DraftId
 		});
 	}
 
@@ -330,7 +334,9 @@ class MailService : WorkBookService
 
 	public async Task<bool> Delete(MailAttachments[] requests)
 	{
-		var attachments = await Db.WBSelectByIdsAsync<MailAttachments>(requests.Select(x => x.Id));
+		var attachments = await Db.WBSelectAsync(Db.From<MailAttachments>()
+			.Join<MailDraft>((x, d) => x.DraftId == d.Id && d.ResourceId == UserSession.UserId)
+			.WBIn(x => x.Id, requests.Select(x => x.Id)));
 
 		var attachmentStorageProviderId = GetSystemVariable<int?>(SystemVariableEnum.MailAttachmentStorageProviderId);
 		var attachmentFolder = GetSystemVariable<string>(SystemVariableEnum.MailAttachmentFolder);
