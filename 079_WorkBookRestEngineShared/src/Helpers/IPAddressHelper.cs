@@ -36,8 +36,9 @@ namespace WorkBook.RestEngine.Shared.Helpers
 
         public static System.Net.IPAddress GetIPAddressLookup(string ipValue)
         {
-            // Only the first parsable entry is used, which is the left-most address in the header.
-            return GetIPAddressAndPortLookup(ipValue).FirstOrDefault()?.Item1 ?? System.Net.IPAddress.None;
+            // Only the last parsable entry is used, which is the right-most address in the header: the one the
+            // proxy in front of the service added; entries before it come from the caller.
+            return GetIPAddressAndPortLookup(ipValue).LastOrDefault()?.Item1 ?? System.Net.IPAddress.None;
         }
 
         public static List<Tuple<System.Net.IPAddress, string>> GetIPAddressAndPortLookup(string ipValue)

@@ -40,8 +40,8 @@ private static IPAddress GetIPAddress(NameValueCollection headers, string userHo
 // Apply adjustments to Xforwarded for and header ip
 if (useXForwardedFor && headers["X-Forwarded-For"] != null)
 {
-// Only the first parsable entry of the forwarded chain is used; if none parses, the host address
-// is the fallback.
+// Only the last parsable entry of the forwarded chain (the one the proxy in front added) is used; if
+// none parses, the host address is the fallback.
 var xForwarded = GetIPAddressLookup(headers["X-Forwarded-For"]);
 if(xForwarded != IPAddress.None)
 {
@@ -65,7 +65,7 @@ return IPAddress.None;
 /// <returns>Valid IPAddress</returns>
 public static IPAddress GetIPAddressLookup(string ipValue)
 {
-return GetIPAddressAndPortLookup(ipValue).FirstOrDefault()?.Item1 ?? IPAddress.None;
+return GetIPAddressAndPortLookup(ipValue).LastOrDefault()?.Item1 ?? IPAddress.None;
 }
 
 /// <summary>

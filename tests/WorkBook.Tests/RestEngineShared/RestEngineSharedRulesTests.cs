@@ -192,4 +192,15 @@ public class RestEngineSharedRulesTests
         Assert.Equal((IPAddress.Parse("2001:db8::1"), "2604"), (withPort[0].Item1, withPort[0].Item2));
         Assert.Equal((IPAddress.Parse("203.0.113.1"), "1349"), (withPort[1].Item1, withPort[1].Item2));
     }
+
+    [Fact]
+    public void TheCallerAddressIsTheOneTheProxyInFrontAddedToTheForwardedChain()
+    {
+        // The browser's own proxy named its client first; the proxy in front of the service added the address it saw last.
+        var request = new ServiceStack.Host.BasicRequest(new object()) { UserHostAddress = "10.0.0.4" };
+        request.Headers["X-Forwarded-For"] = "192.168.1.20, 198.51.100.7";
+
+        Assert.Equal(IPAddress.Parse("198.51.100.7"), IPAddressHelper.GetIPAddress(request, true));
+        Assert.Equal(IPAddress.Parse("10.0.0.4"), IPAddressHelper.GetIPAddress(request, false));
+    }
 }
