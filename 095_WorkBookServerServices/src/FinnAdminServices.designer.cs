@@ -385,7 +385,12 @@ namespace WorkBook.Server.Services
 			}
 		}
 		
+		/// <summary>
+		/// The password is read with the row but never sent to clients: no screen of the resource creation shows or
+		/// sets it through this entity.
+		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserPW", DbType="VarChar(50)", UpdateCheck=UpdateCheck.Never)]
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		public string UserPW
 		{
 			get

@@ -136,5 +136,37 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Null(full.FTPPassword);
             }
         }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FirstRessourceCreationContext : global::WorkBook.Server.Services.RessourceCreationDataContext
+        {
+            public FirstRessourceCreationContext(IDbConnection connection) : base(connection) { }
+        }
+
+        /// <summary>The resource creation that the client's context of WorkBook.Server.Services calls, on the test's recording connection.</summary>
+        private sealed class RecordedFirstRessourceCreation : global::WorkBook.Server.Services.RessourceCreationDomainService
+        {
+            internal static RecordingConnection Connection;
+            protected override global::WorkBook.Server.Services.RessourceCreationDataContext CreateDataContext() => new FirstRessourceCreationContext(Connection);
+        }
+
+        [Fact]
+        public void Supervisors_reach_the_client_of_the_first_resource_creation_without_their_passwords()
+        {
+            RecordedFirstRessourceCreation.Connection = new RecordingConnection
+            {
+                Answer = c => Rows<global::WorkBook.Server.Services.Ress>(r => { r["RessID"] = 7; r["RessNavn"] = "Anna"; r["UserAcountType"] = 1; r["RessAktiv"] = true; r["UserLogin"] = "anna"; r["UserPW"] = "s3cret"; }),
+            };
+            using (var site = new InProcessSite(typeof(RecordedFirstRessourceCreation), "firstresscreate"))
+            {
+                var context = new client::WorkBook.Server.Services.RessourceCreationDomainContext(new Uri(site.Address + "RessourceCreation.svc"));
+                var supervisors = DomainServicesServedTests.Await<System.ServiceModel.DomainServices.Client.LoadOperation<client::WorkBook.Server.Services.Ress>>(done => context.Load(context.GetNearestSupervisorsQuery(), done, null));
+
+                Assert.Null(supervisors.Error);
+                var supervisor = Assert.Single(supervisors.Entities);
+                Assert.Equal("anna", supervisor.UserLogin);
+                Assert.Null(supervisor.UserPW);
+            }
+        }
     }
 }
