@@ -401,10 +401,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         [RequiredRole("2")]
         public async Task<PaymentMethodVisualization> Get(CreditorPaymentMethodVisualizationRequest request)
         {
-            var dbq = Db.From<PaymentMethodVisualization>();
+            // Only a row of a payment of a company the user has finance access to.
+            var dbq = Db.From<PaymentMethodVisualization>()
+                        .Join<FinancialPartnerPaymentProposal>((x, p) => x.FinancialPartnerPaymentProposalId == p.Id)
+                        .WBIn<PaymentMethodVisualization, FinancialPartnerPaymentProposal>(p => p.CompanyId, await CheckAccessToFinance(false, true));
             dbq.Where(x => x.Id == request.Id);
 
-            // Returns null when no row has this id.
+            // Returns null when no such row has this id.
             return await Db.SingleAsync(dbq);
         }
 

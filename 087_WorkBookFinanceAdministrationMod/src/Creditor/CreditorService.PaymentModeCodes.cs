@@ -129,12 +129,15 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         /// <returns>Task&lt;PaymentMethodVisualization&gt;.</returns>
         public async Task<PaymentMethodVisualization> Get(CreditorPaymentMethodVisualizationRequest request)
         {
-            SqlExpression<PaymentMethodVisualization> sqlExpression = Db.From<PaymentMethodVisualization>();
+            // Only a row of a payment of a company the user has finance access to.
+            SqlExpression<PaymentMethodVisualization> sqlExpression = Db.From<PaymentMethodVisualization>()
+                .Join<FinancialPartnerPaymentProposal>((x, p) => x.FinancialPartnerPaymentProposalId == p.Id)
+                .WBIn<PaymentMethodVisualization, FinancialPartnerPaymentProposal>(p => p.CompanyId, await CheckAccessToFinance(false, true));
 
             sqlExpression.Where(x => x.Id == request.Id);
 
 
-            // Null comes back when the id matches no visualization.
+            // Null comes back when the id matches no such visualization.
             return await Db.SingleAsync(sqlExpression);
 
         }

@@ -61,6 +61,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         public async Task<List<ActivityLog>> Get(CommunicationsRequest request)
         {
             var response = await Db.SelectAsync(Db.From<ActivityLog>()
+                .Join<FinancialPartner>((x, a) => x.AccountId == a.Id)
+                .WBIn<ActivityLog, FinancialPartner>(a => a.CompanyId, await CheckAccessToFinance(false, true))
                 .Where(x => x.AccountId == request.Id)
                 .OrderBy(t => t.Done)
                 .ThenBy(t => t.ActivityDate)
@@ -70,7 +72,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
         public async Task<ActivityLog> Get(CommunicationRequest request)
         {
-            ActivityLog activityLog = await Db.SingleByIdAsync<ActivityLog>(request.Id);
+            ActivityLog activityLog = await Db.SingleAsync(Db.From<ActivityLog>()
+                .Join<FinancialPartner>((x, a) => x.AccountId == a.Id)
+                .WBIn<ActivityLog, FinancialPartner>(a => a.CompanyId, await CheckAccessToFinance(false, true))
+                .Where(x => x.Id == request.Id));
             return activityLog;
         }
 

@@ -85,7 +85,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
                 /// <returns>A FinanceJournalVisualizationList async</returns>
                 public async Task<FinanceJournalVisualizationList> Get(FinanceJournalVisualizationRequest request)
                 {
-                        return await Db.SingleByIdAsync<FinanceJournalVisualizationList>(request.Id);
+                        var journal = await Db.SingleByIdAsync<FinanceJournalVisualizationList>(request.Id);
+                        // A found journal is returned only if the user has finance access to its company.
+                        if (journal != null)
+                        {
+                                await CheckAccessToFinance(journal.CompanyId, true);
+                        }
+                        return journal;
                 }
         }
 }

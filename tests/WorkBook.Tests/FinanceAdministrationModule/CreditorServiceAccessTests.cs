@@ -10,7 +10,7 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's creditor payment file download (CreditorService.24) and payment method list (CreditorService.10), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's creditor payment file download (CreditorService.24) and payment method list and single read (CreditorService.10), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorServiceAccessTests
 {
@@ -46,5 +46,21 @@ public class CreditorServiceAccessTests
         var methods = await host.SendAsync<List<PaymentMethodVisualization>>(new CreditorPaymentMethodsVisualizationRequest(), "GET");
 
         Assert.Empty(methods);
+    }
+
+    [Fact]
+    public async Task A_payment_method_is_read_only_for_a_payment_of_a_company_with_finance_access()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        // Method 3 is of payment 9, of company 2: the database gives it to a read that does not ask for the payment's company.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"ArpPayPaymentMethodList\"") && !c.CommandText.Contains("\"CompId\"")
+                ? RecordingConnection.Table(new[] { "PayMethodId", "MethodDescr", "ArpPayPaymentId" }, new object[] { 3, "Transfer", 9 })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        var method = await host.SendAsync<PaymentMethodVisualization>(new CreditorPaymentMethodVisualizationRequest { Id = 3 }, "GET");
+
+        Assert.Null(method);
     }
 }

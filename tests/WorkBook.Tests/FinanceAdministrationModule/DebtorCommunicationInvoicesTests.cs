@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Tests.Support;
@@ -10,8 +11,8 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's debtor invoice list for the communication log (DebtorService.11, moved from DebtorService.14) and the
-/// debtor balances (DebtorService.2), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's debtor invoice list for the communication log (DebtorService.11, moved from DebtorService.14), the
+/// communication log itself (DebtorService.CommunicationsGetList / CommunicationsGetSingle) and the debtor balances (DebtorService.2), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class DebtorCommunicationInvoicesTests
 {
@@ -34,6 +35,36 @@ public class DebtorCommunicationInvoicesTests
 
         await Assert.ThrowsAsync<WorkBookServerException>(() => host.SendAsync<List<Invoice>>(new CommunicationInvoicesRequest { DebtorId = 13 }, "GET"));
         Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"JobInvoice\""));
+    }
+
+    [Fact]
+    public async Task The_communications_of_an_account_are_listed_only_for_an_account_of_a_company_with_finance_access()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        // Account 12 is of company 2: the database gives its log to a read that does not ask for the account's company.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"ArpActivityLog\"") && !c.CommandText.Contains("\"CompId\"")
+                ? RecordingConnection.Table(new[] { "RowId", "ArpAccId", "ActSubject" }, new object[] { 4, 12, "Reminder" })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        var communications = await host.SendAsync<List<ActivityLog>>(new CommunicationsRequest { Id = 12 }, "GET");
+
+        Assert.Empty(communications);
+    }
+
+    [Fact]
+    public async Task A_communication_is_read_only_for_an_account_of_a_company_with_finance_access()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        // Entry 4 is of account 12, of company 2: the database gives it to a read that does not ask for the account's company.
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"ArpActivityLog\"") && !c.CommandText.Contains("\"CompId\"")
+                ? RecordingConnection.Table(new[] { "RowId", "ArpAccId", "ActSubject" }, new object[] { 4, 12, "Reminder" })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        Assert.Null(await host.SendAsync<ActivityLog>(new CommunicationRequest { Id = 4 }, "GET"));
     }
 
     [Fact]
