@@ -155,6 +155,11 @@ namespace WorkBook.FinanceAdministration.Module.Services
         [RequiredRole("2")]
         public async Task<ABRBankStatementImport> Post(ABRBankStatementImportUpdateBalanceRequest request)
         {
+            // Finance access to the import's company, as the imports list checks it.
+            var statementImport = await Db.SingleByIdAsync<ABRBankStatementImport>(request.Id);
+            if (statementImport != null)
+                await CheckAccessToFinance(statementImport.CompanyId, true);
+
             // We get the transaction list
             List<ABRImportData> ABRImportDataRecorsToUpdate = await Db.SelectAsync(Db.From<ABRImportData>().Where(x => x.ABRBankStatementImportId == request.Id));
             ABRImportDataRecorsToUpdate = ABRImportDataRecorsToUpdate.OrderBy(x => x.TransactionDate).ThenByDescending(x => x.Id).ToList();
@@ -192,6 +197,11 @@ namespace WorkBook.FinanceAdministration.Module.Services
         {
             if (request.Id <= 0)
                 throw new WorkBookServerException("Could not delete ABR import statement.");
+
+            // Finance access to the import's company, as the imports list checks it.
+            var statementImport = await Db.SingleByIdAsync<ABRBankStatementImport>(request.Id);
+            if (statementImport != null)
+                await CheckAccessToFinance(statementImport.CompanyId, true);
 
             await CreateTransactionAsync(async () =>
             {

@@ -75,6 +75,10 @@ public class BankService : WorkBookService
     public async Task<EmptyApiResult> Delete(ABRBankStatementImportDeleteRequest request)
     {
         var responseResult = new EmptyApiResult();
+        // Finance access to the import's company, as the imports list checks it.
+        var statementImport = await Db.SingleByIdAsync<ServiceModel.DTO.FinanceAdministration.ABRBankStatementImport>(request.Id);
+        if (statementImport != null)
+            await CheckAccessToFinance(statementImport.CompanyId, true);
         // The statement is deleted before its lines and not in a transaction; if the second delete
         // fails, lines remain with no parent.
         await Db.DeleteByIdAsync<ServiceModel.DTO.FinanceAdministration.ABRBankStatementImport>(request.Id);

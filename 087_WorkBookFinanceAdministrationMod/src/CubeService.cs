@@ -118,6 +118,13 @@ namespace WorkBook.FinanceAdministration.Module.Services
             SqlParametersValidator.ValidateDateTime(request.DayDate, "DayDate");
             if(request.EmployeeId == 0) throw new ArgumentException("EmployeeId");
 
+            // The employee's company, as the other cubes check theirs (the company link alone).
+            var employee = await Db.SingleByIdAsync<Employee>(request.EmployeeId);
+            if(employee == null)
+                return null;
+
+            await CompanyAccessCheck(financeAccess: false, jobAccess: false, companyId: employee.CompanyId);
+
             var selection = Db.From<CubeTime>()
                 .Where(x => x.EmployeeId == request.EmployeeId
                 && x.DayDate == request.DayDate.Date);
@@ -131,6 +138,12 @@ namespace WorkBook.FinanceAdministration.Module.Services
             SqlParametersValidator.ValidateDateTime(request.FromDayDate, "FromDayDate");
             SqlParametersValidator.ValidateDateTime(request.ToDayDate, "ToDayDate");
             if(request.EmployeeIds == null) throw new WorkBookServerException("EmployeeId list required (not null)!");
+
+            // The employees' companies, as the other cubes check theirs (the company link alone).
+            var employeeCompanies = Db.From<Employee>().Select(x => x.CompanyId);
+            employeeCompanies.WBIn(x => x.Id, request.EmployeeIds);
+            foreach(var companyId in (await Db.WBSelectAsync<Employee, int>(employeeCompanies)).Distinct())
+                await CompanyAccessCheck(financeAccess: false, jobAccess: false, companyId: companyId);
 
             SqlExpression<CubeTime> selection = Db.From<CubeTime>()
                 .Where(x => x.DayDate >= request.FromDayDate && x.DayDate <= request.ToDayDate);

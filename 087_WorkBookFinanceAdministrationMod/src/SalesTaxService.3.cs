@@ -107,6 +107,9 @@ namespace WorkBook.FinanceAdministration.Module.Services
             if (request.CompanyId <= 0)
                 throw new System.ArgumentException("Company id is required!");
 
+            // Only a user linked to the company reads its tax code list (the company link alone, no finance right).
+            await CheckAccess(request.CompanyId, CompanyEmployeeAccess.Employee);
+
             return await Db.SelectAsync<CompanyTaxCodeList>("SELECT * FROM GetCompanyTaxCodeList(@compid)", new { compid = request.CompanyId });
         }
 

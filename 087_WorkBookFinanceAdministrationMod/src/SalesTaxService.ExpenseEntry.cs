@@ -96,6 +96,8 @@ namespace WorkBook.FinanceAdministration.Module.Services
             {
                 throw new ArgumentException("Company id is required!");
             }
+            // Only a user linked to the company reads its tax code list (the company link alone, no finance right).
+            await CheckAccess(request.CompanyId, CompanyEmployeeAccess.Employee);
             // The company id is passed as a parameter to the table-valued function rather than
             // written into the SQL text.
             return await Db.SelectAsync<CompanyTaxCodeList>("SELECT * FROM GetCompanyTaxCodeList(@compid)", new {compid=request.CompanyId});

@@ -40,11 +40,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.Assets
             var q = Db.From<Asset>();
             q.WBIn(x=>x.Id, requests.Select(y=>y.Id));
             
-            return await Db.SelectAsync(q);
+            var assets = await Db.SelectAsync(q);
+            // As the changes check it: finance access to the companies of the assets that have one.
+            var companyIds = assets.Where(x => x.CompanyId != null).Select(x => x.CompanyId.Value).Distinct().ToList();
+            if (companyIds.Any())
+                await CheckAccessToFinance(companyIds, true);
+
+            return assets;
         }
 
         public async Task<List<Asset>> Get(AssetsRequest request)
         {
+            await CheckAccessToFinance(request.CompanyId, true);
+
             var assets = await Db.SelectAsync<Asset>(x => x.CompanyId == request.CompanyId || x.CompanyId == null);
             return assets;
         }

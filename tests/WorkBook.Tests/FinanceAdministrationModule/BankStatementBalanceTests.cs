@@ -24,7 +24,8 @@ public class BankStatementBalanceTests
                     new object[] { 2, new DateTime(2024, 5, 3), -20m, 9 },
                     new object[] { 1, new DateTime(2024, 5, 1), 50m, 9 })
             : c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"ABRBankStatementImport\"")
-                ? RecordingConnection.Table(new[] { "ABRBankStatementImportId", "BankStatementEndingBalance" }, new object[] { 9, 1030m })
+                ? RecordingConnection.Table(new[] { "ABRBankStatementImportId", "CompId", "BankStatementEndingBalance" }, new object[] { 9, 1, 1030m })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
             : null;
 
         var import = await host.SendAsync<ABRBankStatementImport>(new ABRBankStatementImportUpdateBalanceRequest { Id = 9, BankStatementStartingBalance = 1000m }, "POST");

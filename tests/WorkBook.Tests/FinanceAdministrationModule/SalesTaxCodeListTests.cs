@@ -1,14 +1,18 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using WorkBook.Core.Module;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
 using WorkBook.Tests.Support;
 using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's sales tax code list and id filter (SalesTaxService) and expense entry sales tax read (SalesTaxService.14), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's sales tax code list and id filter (SalesTaxService), expense entry sales tax read (SalesTaxService.14) and a company's
+/// tax code list (SalesTaxService.3), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class SalesTaxCodeListTests
 {
@@ -59,5 +63,28 @@ public class SalesTaxCodeListTests
         var line = Assert.Single(lines);
         Assert.Equal((5, 1, 40, 50m), (line.TaxReferenceId, line.ReferenceType, line.ReferenceId, line.TemporaryDeductable));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("ExpenseEntrySetTax") || c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task A_companys_tax_code_list_is_read_only_by_a_user_linked_to_that_company()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule(), new CoreModule());
+        // A basic user linked to company 1 (with no finance right there), not to company 2.
+        host.Session.UserAccountType = 3;
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("GetCompanyTaxCodeList") ? RecordingConnection.Table(new[] { "RowId", "TaxCodeId", "TaxCodeText" }, new object[] { 1, 7, "VAT 25" })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "CompId" }, new object[] { 1 })
+            : c.CommandText.Contains("FROM \"wbEnum\"") ? RecordingConnection.Table(new[] { "EnumId", "EnumVal", "EnumName" }, new object[] { 1, 1024, "Finance" })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "No {0} access to {1}" })
+            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }, new object[] { 2 })
+            : null;
+
+        var refused = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<List<CompanyTaxCodeList>>(new CompanyTaxCodeListRequest { CompanyId = 2 }, "GET"));
+        Assert.Equal((int)MessageEnum.CompaniesNoAccessToAccess, refused.MessageId);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("GetCompanyTaxCodeList"));
+
+        var codes = await host.SendAsync<List<CompanyTaxCodeList>>(new CompanyTaxCodeListRequest { CompanyId = 1 }, "GET");
+        Assert.Equal(7, Assert.Single(codes).TaxCodeId);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("\"AllowFinance\""));
     }
 }
