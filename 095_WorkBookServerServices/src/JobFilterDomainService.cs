@@ -493,7 +493,7 @@ namespace WorkBook.Server.Services
 
         public void UpdateClient(JobProjectFilter.Client currentClient)
         {
-            var clt = this.DataContext.ResAccesses.Where(r=>r.CustId == currentClient.CustId && r.ResId == currentClient.ResId).FirstOrDefault();           
+            var clt = this.DataContext.ResAccesses.Where(r=>r.CustId == currentClient.CustId && r.ResId == CurrentUser.UserID).FirstOrDefault();           
             if (clt != null)
             {
                 if(currentClient.Display!=null)

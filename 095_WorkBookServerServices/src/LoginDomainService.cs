@@ -57,7 +57,8 @@ namespace WorkBook.Server.Services
             // Fetch user
             WorkBookUser user = (WorkBookUser)Membership.GetUser(userLogin);
 
-            if (user != null)
+            // Only a password that can be mailed to the user's own address is reset.
+            if (user != null && !string.IsNullOrEmpty(user.Email))
             {
                 string subject = "WorkBook password reminder";
                 string body = GetBodyText(Membership.Provider.ResetPassword(userLogin,null), user.InterfaceLCID);

@@ -122,6 +122,12 @@ namespace WorkBook.Server.Services.Outlook
 
         public IEnumerable<Directory> GetFolder(WorkBookUser user, string path)
         {
+            SignedInUserId(user);
+            // Only a folder inside the storage provider's root is listed.
+            if (path != null && path.Split(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar).Any(s => s == ".."))
+            {
+                throw new UnauthorizedAccessException("Illegal path provided");
+            }
 
             StorageProvider storageProvider = dataContext.StorageProviders.SingleOrDefault(x => x.StorageProviderId == 5);
             var sp =

@@ -1,13 +1,18 @@
 // The job and project filter (095's JobFilterDomainService) run as the RIA server
 // stand-in runs a query operation: its tree is only for signed-in employees, so a signed-in user without the Employee
-// role is refused before the tree reads anything (no database is opened).
+// role is refused before the tree reads anything (no database is opened); a client pinned in the client list is pinned in
+// the signed-in user's own list.
 using System;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
 using System.IO;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using WorkBook.Server.Services;
 using Xunit;
+using static WorkBook.Tests.Net48.ServerServices.DomainServiceCalls;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -25,6 +30,19 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             protected override JobProjectFilter.JobProjectFilterDataClassesDataContext CreateDataContext()
                 => new JobProjectFilter.JobProjectFilterDataClassesDataContext("Data Source=(none);Initial Catalog=wb");
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobFilterContext : JobProjectFilter.JobProjectFilterDataClassesDataContext
+        {
+            public JobFilterContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class JobFilterOnConnection : JobFilterDomainService
+        {
+            private readonly JobProjectFilter.JobProjectFilterDataClassesDataContext context;
+            public JobFilterOnConnection(IDbConnection connection) { context = new JobFilterContext(connection); }
+            protected override JobProjectFilter.JobProjectFilterDataClassesDataContext CreateDataContext() => context;
         }
 
         [Fact]
@@ -47,6 +65,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void A_client_is_pinned_in_the_signed_in_users_own_client_list()
+        {
+            var connection = new RecordingConnection();
+
+            AsUser("jd", 57, 1030, () =>
+            {
+                using (var service = new JobFilterOnConnection(connection))
+                {
+                    service.UpdateClient(new JobProjectFilter.Client { CustId = 8, ResId = 12, Display = true });
+                }
+            });
+
+            var read = Assert.Single(connection.Commands);
+            Assert.Contains("FROM [dbo].[ResAccess] AS [t0]", read.CommandText);
+            Assert.Equal(8, ValueOf(read, "[CustId]"));
+            Assert.Equal(57, ValueOf(read, "[ResId]"));
         }
     }
 }

@@ -3,7 +3,8 @@
 // call and parameters the week rows send (the user, the employee, the week's start read as an invariant date, the user's
 // interface language) and the rows they return; the periods' query (the employee's approved periods, newest first) and
 // the open period (ID 0) put before the rows it answers; a mileage saved with its locations unchanged keeps its distance
-// lock; a mileage delete that the procedure refuses stops the deletes and reports the refusal.
+// lock; a mileage delete that the procedure refuses stops the deletes and reports the refusal; a mileage is approved as
+// the signed-in user.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -158,6 +159,25 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("The mileage is approved", error.Message);
             var delete = Assert.Single(connection.Commands, c => c.CommandText.Contains("JobMileageDelete"));
             Assert.Equal(31, ValueOf(delete, "@JobMileageId"));
+        }
+
+        [Fact]
+        public void A_mileage_is_approved_as_the_signed_in_user()
+        {
+            var connection = new RecordingConnection();
+
+            AsUser("ht2week", 57, 1030, () =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    service.JobMileageApprove(12, new System.Collections.Generic.List<int> { 31 });
+                }
+            });
+
+            var approve = Assert.Single(connection.Commands);
+            Assert.Contains("JobMileageApprove", approve.CommandText);
+            Assert.Equal(57, ValueOf(approve, "@UID"));
+            Assert.Equal(31, ValueOf(approve, "@JobMileageId"));
         }
     }
 }

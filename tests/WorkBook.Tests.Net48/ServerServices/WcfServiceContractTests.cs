@@ -1,6 +1,7 @@
 // The application server's two WCF services (the storage provider service, which the
 // subscription invoicing also runs in process, and the email-client add-in's service): WCF describes each service
 // class on its contract, with the operations the agents' / add-in's proxies call.
+using System;
 using System.Data;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -59,6 +60,26 @@ namespace WorkBook.Tests.Net48.ServerServices
             });
 
             Assert.Equal(57, ValueOf(Assert.Single(connection.Commands), "@UID"));
+        }
+
+        [Fact]
+        public void A_folder_is_listed_only_for_a_signed_in_user_and_only_inside_the_store()
+        {
+            var connection = new RecordingConnection();
+            Exception notSignedIn = null;
+            Exception aboveTheStore = null;
+            AsUser("addin57", 57, 1030, () =>
+            {
+                var service = new OutlookService();
+                typeof(OutlookService).GetField("dataContext", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, new OutlookContext(connection));
+                notSignedIn = Record.Exception(() => service.GetFolder(new WorkBookUser { UserId = 57, Username = "addin57" }, "Jobs"));
+                var authString = FormsAuthentication.Encrypt(new FormsAuthenticationTicket("addin57", true, 60));
+                aboveTheStore = Record.Exception(() => service.GetFolder(new WorkBookUser { UserId = 57, Username = "addin57", AuthString = authString }, "Jobs/../.."));
+            });
+
+            Assert.NotNull(notSignedIn);
+            Assert.IsType<UnauthorizedAccessException>(aboveTheStore);
+            Assert.Empty(connection.Commands);
         }
     }
 }

@@ -351,7 +351,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage
             int ret = 0;
             foreach (int jobMileageId in jobMileageIds)
             {
-                ret = DataContext.JobMileageApprove(userId, jobMileageId);
+                ret = DataContext.JobMileageApprove(CurrentUser.UserID, jobMileageId);
                 if (ret != 0)
                     ThrowExceptionFromErrorID(ret);
             }
