@@ -193,6 +193,9 @@ namespace WorkBook.Server.Services.ConversationCenter
 
         public void UpdateTimeRegDayApprove(TimeRegDayApprove entity)
         {
+            // Only the user's own days are listed (GetMissingTimeRegFollowupView), and only they are saved.
+            if (!this.DataContext.TimeRegDayApproves.Any(x => x.RecordId == entity.RecordId && x.EmpId == CurrentUser.UserID))
+                throw new UnauthorizedAccessException();
             this.DataContext.TimeRegDayApproves.Attach(entity, this.ChangeSet.GetOriginal(entity));
         }
 

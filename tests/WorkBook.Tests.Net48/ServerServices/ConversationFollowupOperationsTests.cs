@@ -1,7 +1,8 @@
 // The follow-up lists and actions that 095's ConversationFollowupDomainService gained for the client's
 // built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
 // makes of their queries; two of its view rows edited in their grids go with a submit and write nothing;
-// a collected data row is saved on its job only among the user's own jobs.
+// a collected data row is saved on its job only among the user's own jobs; a missing time entry day is completed only
+// among the user's own days.
 using System;
 using System.Data;
 using System.Data.Linq.Mapping;
@@ -129,6 +130,35 @@ namespace WorkBook.Tests.Net48.ServerServices
             }, new HttpCookie("SelectedCompany", "3"));
 
             Assert.Contains("FROM [dbo].[JobPricePaymentScheduleFollowUpView] AS [t0]", sql);
+        }
+
+        [Fact]
+        public void A_missing_time_entry_day_is_completed_only_among_the_users_own_days()
+        {
+            // The day 5 is the signed-in employee 57's; the day 6 is the employee 12's.
+            var connection = new RecordingConnection
+            {
+                Answer = c => c.CommandText.Contains("FROM [dbo].[TimeRegDayApprove]")
+                    ? OneValue(Equals(ValueOf(c, "[RecordId]"), 5) && Equals(ValueOf(c, "[EmpId]"), 57) ? 1 : 0)
+                    : new DataTable()
+            };
+
+            AsUser("cfday57", 57, 1030, () =>
+            {
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    Submit(service, new ChangeSetEntry(1, new TimeRegDayApprove { RecordId = 5, EmpId = 57, DayDate = new DateTime(2027, 3, 1), IsCompleted = true, Comment = "Course" },
+                        new TimeRegDayApprove { RecordId = 5, EmpId = 57, DayDate = new DateTime(2027, 3, 1) }, DomainOperation.Update));
+                }
+                using (var service = new FollowupOnNamedDatabase(connection))
+                {
+                    Assert.Throws<UnauthorizedAccessException>(() => Submit(service, new ChangeSetEntry(1, new TimeRegDayApprove { RecordId = 6, EmpId = 12, DayDate = new DateTime(2027, 3, 1), IsCompleted = true, Comment = "Course" },
+                        new TimeRegDayApprove { RecordId = 6, EmpId = 12, DayDate = new DateTime(2027, 3, 1) }, DomainOperation.Update)));
+                }
+            });
+
+            var update = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+            Assert.Equal(5, ValueOf(update, "[RecordId]"));
         }
     }
 }

@@ -1,6 +1,7 @@
 // The job plan's scheduling (095's JobSchedulingDomainService) runs as the RIA server
 // stand-in runs a query operation: a task that is not saved yet (task id 0) has no resources, so the query answers an
-// empty set without reading the database.
+// empty set without reading the database; and as it runs a submit: moving a job's time entries to a task is for
+// employees only, so a signed-in caller without the Employee role is refused before the database is reached.
 using System;
 using System.IO;
 using System.Linq;
@@ -44,6 +45,28 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var result = service.Query(new QueryDescription(taskResources, new object[] { 0 }), out var errors, out var count);
 
                     Assert.Empty(result.Cast<TaskResEx>());
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void A_caller_who_is_no_employee_is_refused_moving_a_jobs_time_entries_to_a_task()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new JobSchedulingOnNamedDatabase())
+                {
+                    service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("portal"), new[] { "Portal" })), DomainOperationType.Submit));
+                    var changes = new ChangeSet(new[] { new ChangeSetEntry(1, new JobPlanTimeEntrySeqDataList { JobId = 12, SeqNo = 1, EmpId = 9, TaskId = 40 }, null, DomainOperation.Update) });
+
+                    Assert.Throws<UnauthorizedAccessException>(() => service.Submit(changes));
                 }
             }
             finally

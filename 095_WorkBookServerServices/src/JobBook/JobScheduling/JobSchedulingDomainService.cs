@@ -1122,6 +1122,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
             return acc;
         }
 
+        [RequiresRole("Employee")]
         public void UpdateJobPlanTimeEntrySeqDataList(JobPlanTimeEntrySeqDataList jobPlanTimeEntrySeqDataList)
         {
             List<TimeReg> trs = DataContext.TimeRegs.Where(x => x.JobId == jobPlanTimeEntrySeqDataList.JobId && (x.RecId == jobPlanTimeEntrySeqDataList.RecId || jobPlanTimeEntrySeqDataList.RecId == null) && x.SeqNo == jobPlanTimeEntrySeqDataList.SeqNo && x.EmpId == jobPlanTimeEntrySeqDataList.EmpId).ToList();

@@ -339,6 +339,10 @@ namespace WorkBook.Server.Services.TimeAndExpense
             TimeRegDayApprove timeRegDayApprove = DataContext.TimeRegDayApproves.Where(x => x.RecordId == currentTimeRegDayApprove.RecordId).FirstOrDefault();
             if (timeRegDayApprove != null)
             {
+                // The day is the signed-in user's or that of an employee that the time and material menu's selector offers
+                // (the menu's GetEmployees and GetResources); any other is refused.
+                if (timeRegDayApprove.EmpId != CurrentUser.UserID && !DataContext.ExecuteQuery<int>("SELECT EmpId FROM dbo.Emp WHERE EmpId = {0} AND (TimeRegApproveManagerResId = {1} OR ManagerResId = {1}) UNION SELECT RessID FROM dbo.Ress WHERE RessID = {0} AND RessAktiv = 1 AND RessTypeID = {2}", timeRegDayApprove.EmpId, CurrentUser.UserID, (int)Menu.ResourceType.StaticResource).Any())
+                    throw new UnauthorizedAccessException();
                 timeRegDayApprove.CompletedResourceId = CurrentUser.UserID;
                 timeRegDayApprove.CompletedDate = currentTimeRegDayApprove.CompletedDate;
                 timeRegDayApprove.IsCompleted = currentTimeRegDayApprove.IsCompleted;

@@ -122,6 +122,9 @@ namespace WorkBook.Server.BusinessLogic.Blog
             var original = changeSet.GetOriginal(modified);
             var blogEntry = blogEntryDataHandler.GetData().SingleOrDefault(b => b.BlogEntryID == modified.BlogEntryID);
 
+            if ((modified.Content != blogEntry.Content || modified.Headline != blogEntry.Headline) && blogEntry.CreatorResourceID != WorkBookMembershipProvider.GetCurrentUser().UserID)
+                throw new Exception("You cannot change blog entries written by other employees.");
+
 
             if (modified.IsCurrentUserSubscribed)
                 if (!blogEntry.SubscriberResourceIDs.Contains(WorkBookMembershipProvider.GetCurrentUser().UserID))
@@ -142,6 +145,8 @@ namespace WorkBook.Server.BusinessLogic.Blog
         public void DeleteBlogEntry(BlogEntry deleted)
         {
             var blogEntry = blogEntryDataHandler.GetData().SingleOrDefault(b => b.BlogEntryID == deleted.BlogEntryID);
+            if (blogEntry.CreatorResourceID != WorkBookMembershipProvider.GetCurrentUser().UserID)
+                throw new Exception("You cannot delete blog entries written by other employees.");
             blogEntryDataHandler.Delete(blogEntry);
         }
         #endregion
@@ -214,6 +219,8 @@ namespace WorkBook.Server.BusinessLogic.Blog
                                   ChangeSet changeSet)
         {
             var blogEntry = commentDataHandler.GetData().SingleOrDefault(c => c.CommentID == modified.CommentID);
+            if (blogEntry.CreatorResourceID != WorkBookMembershipProvider.GetCurrentUser().UserID)
+                throw new Exception("You cannot change comments written by other employees.");
             blogEntry.Content = modified.Content;           
             blogEntry = commentDataHandler.Update(blogEntry);
             changeSet.Associate(modified, blogEntry, (p, d) => p = ToPresentationEntity(d));
@@ -245,6 +252,8 @@ namespace WorkBook.Server.BusinessLogic.Blog
         public void DeleteComment(Comment deleted)
         {
             var comment = commentDataHandler.GetData().SingleOrDefault(c => c.CommentID == deleted.CommentID);
+            if (comment.CreatorResourceID != WorkBookMembershipProvider.GetCurrentUser().UserID)
+                throw new Exception("You cannot delete comments written by other employees.");
             commentDataHandler.Delete(comment);
         }
 
