@@ -113,8 +113,8 @@ namespace WorkBook.Core.Module.Services
                 WBCacheManager.UpdateUserAssignedVariablesCache(UserAssignedVariables);
             }
 
-            mergedVariables = mergedVariables.Where(x => UserAssignedVariables.Contains($"{x.Name}_{x.DeviceId}_{x.DeviceGUID}_{x.UserId}_{x.CompanyId}") ||
-                            (!String.IsNullOrEmpty(filter) && x.Name.ContainsIgnoreCase(filter)) || x.IsGlobal == true)
+            mergedVariables = mergedVariables.Where(x => (UserAssignedVariables.Contains($"{x.Name}_{x.DeviceId}_{x.DeviceGUID}_{x.UserId}_{x.CompanyId}") || x.IsGlobal == true) &&
+                            (String.IsNullOrEmpty(filter) || x.Name.ContainsIgnoreCase(filter)))
                 .ToList();
 
             List<SystemVariablesDefinition> filteredVariables = mergedVariables

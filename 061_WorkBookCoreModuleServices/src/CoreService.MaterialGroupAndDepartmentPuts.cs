@@ -94,6 +94,11 @@ namespace WorkBook.Core.Module.Services
 
         public async Task<Department> Put(Department request)
         {
+            await this.CheckAccessToSettings(new int?(request.CompanyId), true);
+            var companyQuery = this.Db.From<EmployeeCompany>().Where(x => x.CompanyId == request.CompanyId && x.EmployeeId == this.UserSession.UserId && x.AllowJobAccess == true);
+            if (!await this.Db.ExistsAsync(companyQuery))
+                throw new WorkBookMessageException(this.GetMessage(MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY), MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY);
+
             // A null flag counts as false, which skips the directory step.
             if (request.AddToADGroup.GetValueOrDefault())
             {

@@ -92,6 +92,9 @@ namespace WorkBook.Settings.Module.Services.Jobs
 
         public async Task Delete(ContactNewJobTemplateRequest request)
         {
+            if (!await CheckAccessToSettings(userContext.UserGroupId ?? null, true))
+                throw ErrorHandler.HandleUserPermission();
+
             var sqlExpressionCompany = Db.From<ContactNewJobCompany>();
             sqlExpressionCompany.Where(x => x.NewJobRequestId == request.Id);
             await Db.ParameterizeDeleteAsync<ContactNewJobCompany>(sqlExpressionCompany);
