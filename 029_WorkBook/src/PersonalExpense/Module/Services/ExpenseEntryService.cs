@@ -68,6 +68,8 @@ namespace WorkBook.PersonalExpense.Module.Services
 		    } else {
 		        _EmployeeID = this.UserSession.UserId;
 		    }
+		    if (_EmployeeID != this.UserSession.UserId)
+		        ResolveAsync<bool>(new ExpenseEntryAllowedCheckResourceRequest { Id = _EmployeeID }).GetAwaiter().GetResult();
 		
 		    Db.SqlScalar<int>("EXEC ExpenseEntryDelete @UID,@CompId,@RecId", 
 				new { UID = _EmployeeID, CompId = (int?)null, RecId = request.Id });
@@ -206,6 +208,8 @@ namespace WorkBook.PersonalExpense.Module.Services
 		    } else {
 		        _EmployeeID = this.UserSession.UserId;
 		    }
+		    if (_EmployeeID != this.UserSession.UserId)
+		        ResolveAsync<bool>(new ExpenseEntryAllowedCheckResourceRequest { Id = _EmployeeID }).GetAwaiter().GetResult();
 		
 		    Db.SqlScalar<int>("EXEC ExpenseEntryRecieptFileDelete @UID,@RecId", 
 				new { UID = _EmployeeID, RecId = request.Id });
