@@ -33,6 +33,7 @@ namespace MimeFen.Core
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             int param = (int)Enum.Parse(value.GetType(), (string)parameter, true);
+            this.tempVal = (int)value;
 
             // True when any bit of the parameter's flag is set in the value.
             object r=!(((int)param & (int)value) == 0);
