@@ -23,7 +23,7 @@ namespace WorkBook.Utility.NotificationMailers
 		
 		private bool _IsActive;
 		
-		private int _ProjectId;
+		private System.Nullable<int> _ProjectId;
 		
 		private System.Nullable<int> _RespEmpId;
 		
@@ -113,7 +113,7 @@ namespace WorkBook.Utility.NotificationMailers
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProjectId", DbType="Int")]
-		public int ProjectId
+		public System.Nullable<int> ProjectId
 		{
 			get
 			{
