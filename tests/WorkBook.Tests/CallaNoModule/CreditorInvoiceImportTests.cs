@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess;
@@ -52,6 +54,16 @@ public class CreditorInvoiceImportTests
         Assert.Contains("\"IsActive\"", query.CommandText);
         Assert.Contains((int)CallaNoBuyOrderImport.Status.New, query.Values.Values);
         Assert.Contains(7, query.Values.Values);
+    }
+
+    [Fact]
+    public void The_import_ids_filter_and_the_detail_ids_sent_by_their_routes_each_reach_their_own_read()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Integration.CallaNo.Module.CallaNoModule());
+
+        foreach (var type in new[] { typeof(CallaNoCreditorInvoiceImportIdsRequest), typeof(CallaNoCreditorInvoiceImportDetailIdsRequest) })
+            foreach (var route in type.GetCustomAttributes<RouteAttribute>())
+                Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

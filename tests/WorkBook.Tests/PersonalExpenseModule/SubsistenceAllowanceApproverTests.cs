@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
@@ -75,5 +77,17 @@ public class SubsistenceAllowanceApproverTests
         Assert.DoesNotContain("Unknown", select.CommandText);
         Assert.Contains(9, select.Values.Values);
         Assert.Contains(3, select.Values.Values);
+    }
+
+    [Fact]
+    public void The_setup_entry_and_the_allowances_available_to_a_group_sent_by_their_routes_each_reach_their_own_read()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+
+        foreach (var type in new[] { typeof(SubsistenceAllowanceSetupEntryRequest), typeof(SubsistenceAllowanceSetupEntryAvailableRequest) })
+        {
+            var route = type.GetCustomAttribute<RouteAttribute>();
+            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Tests.Support;
@@ -50,5 +52,17 @@ public class EmployeeServiceTests
         Assert.Equal(WorkBook.Shared.Constants.MessageEnum.EmployeeNotAllowedToEditThemselves, refused.MessageEnum);
         Assert.DoesNotContain(host.Connection.Sql, sql => sql.StartsWith("UPDATE"));
         Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("AllowEmpSetup") && c.Values.Values.Contains(4));
+    }
+
+    [Fact]
+    public void The_company_access_ids_and_their_cache_form_sent_by_their_routes_each_reach_their_own_read()
+    {
+        using var host = ResourcesServiceTests.NewHost(out _);
+
+        foreach (var type in new[] { typeof(EmployeesWithCompanyAccessRequest), typeof(EmployeesWithCompanyAccessCacheRequest) })
+        {
+            var route = type.GetCustomAttribute<RouteAttribute>();
+            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.Module;
@@ -67,5 +69,17 @@ public class TaskMoveTests
 
         Assert.Empty(await host.SendAsync<List<TaskDTO>>(new TaskMoveInternalRequest { Ids = new List<int> { 1 } }, "POST"));
         Assert.DoesNotContain(host.Connection.Commands, c => !c.CommandText.StartsWith("SELECT"));
+    }
+
+    [Fact]
+    public void A_move_under_the_task_and_a_move_to_another_job_sent_by_their_routes_each_reach_their_own_handler()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
+
+        foreach (var type in new[] { typeof(MoveTaskRequest), typeof(MoveTaskToJobRequest) })
+        {
+            var route = type.GetCustomAttribute<RouteAttribute>();
+            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        }
     }
 }

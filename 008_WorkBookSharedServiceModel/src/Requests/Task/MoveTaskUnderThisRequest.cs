@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
     /// <summary>
     /// Move tasks underneath this task, based on dependencies
     /// </summary>
-    [Route("/task/{Id}/move", Verbs = "POST", Summary = "Move tasks underneath this task, based on dependencies")]
+    [Route("/task/{Id}/dependencies/move", Verbs = "POST", Summary = "Move tasks underneath this task, based on dependencies")]
     public class MoveTaskRequest : IReturn<List<DTO.Task.Task>>
     {
         /// <summary>

@@ -5,10 +5,9 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {
     /// <summary>
-    /// Uses the same route and verb as EmployeesWithCompanyAccessRequest, so the two compete for
-    /// one path.
+    /// The cache form of EmployeesWithCompanyAccessRequest: the company id with its active, accessible employees.
     /// </summary>
-    [Route("/resource/employee/company/{Id}/access", "GET", Notes = "A list of all employees with access to a company. Returns only active employees, and those with type 3 or less")]
+    [Route("/resource/employee/company/{Id}/access/cache", "GET", Notes = "A list of all employees with access to a company. Returns only active employees, and those with type 3 or less")]
     public class EmployeesWithCompanyAccessCacheRequest : IReturn<EmployeeWithJobAccessCacheVisualization>
     {
         [ApiMember(Name = RequestParameters.Id, ParameterType = RequestParameters.Type.Path, IsRequired = true,

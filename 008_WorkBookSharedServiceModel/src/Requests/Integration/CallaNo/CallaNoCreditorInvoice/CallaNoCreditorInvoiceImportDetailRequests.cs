@@ -37,10 +37,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCredi
     }
 
     /// <summary>
-    /// Request to retrieve CallaNo creditor invoice ids.
+    /// Request to retrieve CallaNo creditor invoice import detail ids.
     /// </summary>
-    [Route("/integration/galeforcemedia/import/creditorinvoiceimport/filter", "GET", Summary = "Retrieve GaleForceMedia creditor invoice import ids based on filter values.")]
-    [Route("/integration/callano/import/creditorinvoiceimport/filter", "GET", Summary = "Deprecated as of version 13.3. Use /integration/galeforcemedia/* instead - Retrieve GaleForceMedia creditor invoice import ids based on filter values.")]
+    [Route("/integration/galeforcemedia/import/creditorinvoiceimport/detail/filter", "GET", Summary = "Retrieve GaleForceMedia creditor invoice import detail ids of the given imports.")]
+    [Route("/integration/callano/import/creditorinvoiceimport/detail/filter", "GET", Summary = "Deprecated as of version 13.3. Use /integration/galeforcemedia/* instead - Retrieve GaleForceMedia creditor invoice import detail ids of the given imports.")]
     public class CallaNoCreditorInvoiceImportDetailIdsRequest : IReturn<List<int>>
     {
         /// <summary>

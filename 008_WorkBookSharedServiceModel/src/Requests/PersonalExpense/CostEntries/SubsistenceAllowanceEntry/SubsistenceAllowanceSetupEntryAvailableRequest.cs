@@ -5,12 +5,12 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAl
 namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry
 {
     /// <summary>
-    /// This GET route shares its path with the setup GET and DELETE requests.
+    /// The subsistence allowances available to the allowance group Id in the company CompanyId.
     /// </summary>
-    [Route("/settings/subsistenceallowance/{Id}", Verbs = "GET")]
+    [Route("/settings/subsistenceallowance/group/{Id}/available", Verbs = "GET")]
     public class SubsistenceAllowanceSetupEntryAvailableRequest : IReturn<List<SubsistenceAllowanceGroupAvailableSubsistenceAllowance>>
     {
-        [ApiMember(Name = "Id", Description = "Id of a given Subsistence", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path")]
+        [ApiMember(Name = "Id", Description = "Id of a given Subsistence allowance group", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path")]
         public int Id { get; set; }
 
         /// <summary>
