@@ -51,10 +51,7 @@ namespace WorkBook.Shared.ServiceModel.Exceptions {
 				if (!message.Contains($"¤T{i + 1}¤") && !message.Contains($"{{{i}}}"))
 					message += Environment.NewLine + parms[i];
 				else {
-					// The "¤T" form is only replaced for the first four parameters; from the fifth
-					// on, only the "{n}" form is filled.
-					if (i < 4)
-						message = message.Replace($"¤T{i + 1}¤", parms[i]);
+					message = message.Replace($"¤T{i + 1}¤", parms[i]);
 					message = message.Replace($"{{{i}}}", parms[i]);
 				}
 			}

@@ -32,12 +32,7 @@ namespace WorkBook.RestEngine.ServiceTools
                     }
                     else
                     {
-                        // Only four ¤T¤ placeholders are replaced. From the fifth parameter on,
-                        // only "{i}" is replaced, and a lone ¤T5¤ stays as it is.
-                        if (i < 4)
-                        {
-                            message = message.Replace($"¤T{i + 1}¤", parms[i]);
-                        }
+                        message = message.Replace($"¤T{i + 1}¤", parms[i]);
                         message = message.Replace($"{{{i}}}", parms[i]);
                     }
                 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ServiceStack.OrmLite;
 using WorkBook.Jobs.Module;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -29,5 +30,19 @@ public class JobServiceElementTemplatesTests
 
         await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<List<Template>>(new JobElementTemplatesRequest { Type = 4 }, "GET"));
         Assert.Single(host.Connection.Commands);
+    }
+
+    [Fact]
+    public void A_template_is_inserted_with_the_element_type_it_is_given()
+    {
+        var db = new RecordingConnection();
+        using var orm = new OrmLiteConnectionFactory("Data Source=recording", SqlServer2016Dialect.Provider, false)
+            { AutoDisposeConnection = false, ConnectionFilter = _ => db }.OpenDbConnection();
+
+        orm.Insert(new Template { ReferenceId = 9, Type = (int)WorkBook.Shared.Constants.TemplateTypeEnum.PriceQuote, Name = "Standard" });
+
+        var insert = Assert.Single(db.Commands);
+        Assert.Contains("\"PicType\"", insert.CommandText);
+        Assert.Equal(2, insert.Values["PicType"]);
     }
 }

@@ -6,6 +6,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
@@ -92,5 +93,21 @@ public class Report263DataServiceTests
         Assert.Equal(15m, row.HoliDayTotalLeft);
         var details = host.Connection.Commands.Single(x => x.CommandText.Contains("FROM \"EmpHoliPeriod\""));
         Assert.Contains(new DateTime(2026, 3, 15), details.Values.Values);
+    }
+
+    [Fact]
+    public void An_employee_holiday_day_reads_and_writes_its_holiday_hours_apart_from_its_basic_hours()
+    {
+        var db = new RecordingConnection();
+        using var orm = new OrmLiteConnectionFactory("Data Source=recording", SqlServer2016Dialect.Provider, false)
+            { AutoDisposeConnection = false, ConnectionFilter = _ => db }.OpenDbConnection();
+        db.Answer = _ => RecordingConnection.Table(new[] { "EmpId", "DayDate", "HrsNorm", "HrsHoli" }, new object[] { 1, new DateTime(2026, 2, 2), 7.5m, 3m });
+
+        var day = orm.Select<EmployeeHolidays>().Single();
+        orm.Insert(day);
+
+        Assert.Equal((7.5m, 3m), (day.BasicHours, day.HolidayHours));
+        var insert = db.Commands.Last();
+        Assert.Equal((7.5m, 3m), (insert.Values["HrsNorm"], insert.Values["HrsHoli"]));
     }
 }

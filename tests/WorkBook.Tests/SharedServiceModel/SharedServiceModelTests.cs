@@ -147,7 +147,33 @@ public class ModelAttributeRuleTests
         Assert.Equal("Key", new ForeignKeyInformationAttribute(typeof(Row), "Key").ForeignKeyName);
     }
 
+    [Fact]
+    public void Company_mileage_and_expense_job_closure_checks_refer_to_their_own_wbEnum_lists()
+    {
+        // The metadata search lists each key with the type and enumeration header it refers to.
+        var references = new WorkBook.RestService.Core.Pages.CustomMetadata.ForeignKeyObjectSearch()
+            .FindOwnReferences(typeof(WorkBook.Shared.ServiceModel.DTO.Core.Company)).ToDictionary(x => x.ForeignObjectReferenceKeyName);
+
+        var mileage = references[nameof(WorkBook.Shared.ServiceModel.DTO.Core.Company.BookJobClosureChkMileage)];
+        var expense = references[nameof(WorkBook.Shared.ServiceModel.DTO.Core.Company.BookJobClosureChkExpense)];
+        Assert.Equal((typeof(WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum), "HeaderId", 741), (mileage.ForeignObject, mileage.ForeignObjectKeyName, mileage.EnumId));
+        Assert.Equal((typeof(WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum), "HeaderId", 742), (expense.ForeignObject, expense.ForeignObjectKeyName, expense.EnumId));
+    }
+
     private sealed class Row { }
+}
+
+public class TranslatableMessageTests
+{
+    [Fact]
+    public void Every_T_placeholder_is_filled_also_from_the_fifth_parameter_on()
+    {
+        var message = new WorkBook.Shared.ServiceModel.Exceptions.TranslatableMessage(MessageEnum._60000, "a", "b", "c", "d", "e", "f");
+
+        var translated = message.Translate((id, lcid) => "¤T1¤ ¤T2¤ ¤T3¤ ¤T4¤ ¤T5¤ {5}");
+
+        Assert.Equal("a b c d e f", translated.Message);
+    }
 }
 
 public class SharedConstantsTests

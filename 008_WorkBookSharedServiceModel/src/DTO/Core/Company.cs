@@ -349,7 +349,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         [ForeignKeyInformation(typeof(FinancialPartner), "Id")]
         public int? PurchaseOrderArpAccId { get; set; }
         public string AccountNumberMaskEmployeeCreditor { get; set; }
-        [ForeignKeyInformation(typeof(StateDTO), "Id")]
+        [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", 741)]
         public int? BookJobClosureChkMileage { get; set; }
         [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", 742)]
         public int? BookJobClosureChkExpense { get; set; }

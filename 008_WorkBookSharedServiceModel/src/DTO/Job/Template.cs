@@ -21,10 +21,6 @@ public class Template
     [Alias("PicID")]
     public int ReferenceId { get; set; }
 
-    /// <summary>
-    /// Type is marked AutoIncrement in addition to the primary key Id.
-    /// </summary>
-    [AutoIncrement]
     [Alias("PicType")]
     public int Type { get; set; }
 

@@ -17,14 +17,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence
         public int EmployeeId { get; set; }
         public DateTime DayDate { get; set; }
 
-        /// <summary>
-        /// BasicHours and HolidayHours both map to the HrsNorm column, so they always read the same
-        /// value.
-        /// </summary>
         [Alias("HrsNorm")]
         public decimal BasicHours { get; set; }
 
-        [Alias("HrsNorm")]
+        [Alias("HrsHoli")]
         public decimal HolidayHours { get; set; }
         public int DayTypeId { get; set; }
 
