@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.FinanceAdministration.Module;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
 using WorkBook.Tests.Support;
 using Xunit;
 
@@ -74,5 +78,22 @@ public class FinanceAdministrationRouteTests
         Assert.Contains(3, insert.Values.Values);
         Assert.DoesNotContain(250m, insert.Values.Values);
         Assert.DoesNotContain("T-1", insert.Values.Values);
+    }
+
+    [Fact]
+    public void Requests_that_shared_a_route_reach_their_own_handlers_when_sent_by_their_routes()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+
+        foreach (var type in new[]
+                 {
+                     typeof(ChartOfAccountDimensionsRequest), typeof(ChartOfAccountDimensionsBasedOnCostCodesRequest),
+                     typeof(DebtorInvoiceMultiInvoiceRequest), typeof(AccountInvoiceElectronicFileContentRequest),
+                     typeof(SubscriptionCustomerItemConcentrateRequest), typeof(SubscriptionCustomerItemSetDeleteforUnusedRequest),
+                 })
+        {
+            var route = type.GetCustomAttribute<RouteAttribute>();
+            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        }
     }
 }

@@ -1,4 +1,6 @@
+using System.Reflection;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Authentication;
@@ -21,5 +23,17 @@ public class ApiKeyServiceTests
 
         Assert.Equal("A non-admin user can not change an API Key", error.Message);
         Assert.Empty(host.Connection.Commands);
+    }
+
+    [Fact]
+    public void An_invalidate_sent_by_its_route_reaches_the_invalidate_and_a_generate_the_generate()
+    {
+        using var host = new ModuleTestHost(new RestEngineModule());
+
+        foreach (var type in new[] { typeof(APIKeyInvalidateRequest), typeof(APIKeyGenerateRequest) })
+        {
+            var route = type.GetCustomAttribute<RouteAttribute>();
+            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        }
     }
 }

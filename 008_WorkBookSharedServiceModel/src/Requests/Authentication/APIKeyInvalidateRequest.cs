@@ -6,11 +6,10 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 namespace WorkBook.Shared.ServiceModel.Requests.Authentication
 {
     /// <summary>
-    /// The route and summary are the same as those of APIKeyGenerateRequest, so they share one POST
-    /// path.
+    /// Invalidates the active API keys of the user without generating a new one.
     /// </summary>
     [Api("Invalidate existing API key")]
-    [Route("/authentication/apikey/generate", Verbs = "POST", Summary = "Generate a new API Key. Existing API Key will be removed.")]
+    [Route("/authentication/apikey/invalidate", Verbs = "POST", Summary = "Invalidate the existing API Key.")]
     [Obsolete("Deprecated as of 14.0. Will be removed. Use APIKeyInvalidateByUserRequest or APIKeyInvalidateByIdRequest instead.")]
     public class APIKeyInvalidateRequest : IReturn<bool>
     {

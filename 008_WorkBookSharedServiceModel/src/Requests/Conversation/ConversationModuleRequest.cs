@@ -34,12 +34,8 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
 
     }
 
-    /// <summary>
-    /// This route and the one below declare the same path and verb, so ServiceStack cannot tell
-    /// them apart by URL alone; which request type a call binds to depends on routing order.
-    /// </summary>
     [Api("Get a resource that can be added to a conversation")]
-    [Route("/conversation/availableresource/{ResourceId}", "GET")]
+    [Route("/conversation/visualization/resources/available/{ResourceId}", "GET")]
     public class AvailableConversationResourceVisualizationRequest : IReturn<AvailableConversationResourceVisualization>
     {
         [ApiMember(Name = "ResourceId", Description = "Id of the resource that is looked for", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true)]

@@ -24,10 +24,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
     }
     
     /// <summary>
-    /// Uses the same GET path as the request above, so which type a call binds to depends on
-    /// ServiceStack route matching rather than on the path alone.
+    /// Returns the dimensions of one finance account that the cost codes of the given jobs use.
     /// </summary>
-    [Route("/finance/account/chartofaccount/dimensions", "GET", Summary = "Get all dimensions from the selected account")]
+    [Route("/finance/account/chartofaccount/dimensions/costcodes", "GET", Summary = "Get the dimensions from the selected account based on cost codes")]
     public class ChartOfAccountDimensionsBasedOnCostCodesRequest : IReturn<List<FinanceAccountDimension>>
     {
         /// <summary>

@@ -38,8 +38,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
     }
     
     /// <summary>
-    /// Shares its GET route with AccountInvoiceElectronicFileContentRequest, so a change to either
-    /// route string affects how requests to this path are matched.
+    /// Merges the selected invoices into one PDF for download.
     /// </summary>
     [Route("/finance/debtor/approved/download", "GET", Summary = "Generates and combines the selected invoices and then starts a file download")]
     public class DebtorInvoiceMultiInvoiceRequest : IReturn<HttpResult>

@@ -6,10 +6,9 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
 {
     /// <summary>
-    /// Same route and verb as DebtorInvoiceMultiInvoiceRequest, so a change here can alter which
-    /// request a call reaches.
+    /// Returns the stored lines of one electronic invoice file for the given variable type.
     /// </summary>
-    [Route("/finance/debtor/approved/download", "GET", Summary = "Gets the data for the file")]
+    [Route("/finance/debtor/electronic/electronicfile/content", "GET", Summary = "Gets the data for the file")]
     public class AccountInvoiceElectronicFileContentRequest : IReturn<List<XmlValues>>
     {
         [ApiMember(DataType = "integer", Format = "int32", IsRequired = true, Description = "the selected xml Id", ParameterType = "path")]

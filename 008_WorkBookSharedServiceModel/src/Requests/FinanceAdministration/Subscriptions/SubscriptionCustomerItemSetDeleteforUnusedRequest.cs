@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscripti
     /// <summary>
     /// Sets is Delete to true on unused customer subscription items
     /// </summary>
-    [Route("/subscription/customer/items", "POST", Summary = "Sets is deleted for unused customer subscription items")]
+    [Route("/subscription/customer/items/unused", "POST", Summary = "Sets is deleted for unused customer subscription items")]
     public class SubscriptionCustomerItemSetDeleteforUnusedRequest : IReturn<List<SubscriptionCustomerItem>>
     {
         /// <summary>
