@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess;
@@ -61,9 +59,7 @@ public class CreditorInvoiceImportTests
     {
         using var host = new ModuleTestHost(new WorkBook.Integration.CallaNo.Module.CallaNoModule());
 
-        foreach (var type in new[] { typeof(CallaNoCreditorInvoiceImportIdsRequest), typeof(CallaNoCreditorInvoiceImportDetailIdsRequest) })
-            foreach (var route in type.GetCustomAttributes<RouteAttribute>())
-                Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        host.AssertRoutesReachTheirOwnTypes(typeof(CallaNoCreditorInvoiceImportIdsRequest), typeof(CallaNoCreditorInvoiceImportDetailIdsRequest));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
@@ -81,9 +79,8 @@ public class AttributeDetailTests
     public void An_option_delete_sent_by_its_route_reaches_the_option_delete_not_the_attribute_delete()
     {
         using var host = new ModuleTestHost(new CoreModule());
-        var route = typeof(AttributeDetailDeleteRequest).GetCustomAttribute<RouteAttribute>();
 
-        Assert.Equal(typeof(AttributeDetailDeleteRequest), host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
+        host.AssertRoutesReachTheirOwnTypes(typeof(AttributeDetailDeleteRequest));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

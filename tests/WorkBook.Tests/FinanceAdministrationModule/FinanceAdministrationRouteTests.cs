@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.FinanceAdministration.Module;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
@@ -85,15 +83,9 @@ public class FinanceAdministrationRouteTests
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
 
-        foreach (var type in new[]
-                 {
-                     typeof(ChartOfAccountDimensionsRequest), typeof(ChartOfAccountDimensionsBasedOnCostCodesRequest),
-                     typeof(DebtorInvoiceMultiInvoiceRequest), typeof(AccountInvoiceElectronicFileContentRequest),
-                     typeof(SubscriptionCustomerItemConcentrateRequest), typeof(SubscriptionCustomerItemSetDeleteforUnusedRequest),
-                 })
-        {
-            var route = type.GetCustomAttribute<RouteAttribute>();
-            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
-        }
+        host.AssertRoutesReachTheirOwnTypes(
+            typeof(ChartOfAccountDimensionsRequest), typeof(ChartOfAccountDimensionsBasedOnCostCodesRequest),
+            typeof(DebtorInvoiceMultiInvoiceRequest), typeof(AccountInvoiceElectronicFileContentRequest),
+            typeof(SubscriptionCustomerItemConcentrateRequest), typeof(SubscriptionCustomerItemSetDeleteforUnusedRequest));
     }
 }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
@@ -84,10 +82,6 @@ public class SubsistenceAllowanceApproverTests
     {
         using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
 
-        foreach (var type in new[] { typeof(SubsistenceAllowanceSetupEntryRequest), typeof(SubsistenceAllowanceSetupEntryAvailableRequest) })
-        {
-            var route = type.GetCustomAttribute<RouteAttribute>();
-            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
-        }
+        host.AssertRoutesReachTheirOwnTypes(typeof(SubsistenceAllowanceSetupEntryRequest), typeof(SubsistenceAllowanceSetupEntryAvailableRequest));
     }
 }

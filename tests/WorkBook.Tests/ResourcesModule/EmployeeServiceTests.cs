@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Tests.Support;
@@ -59,10 +57,6 @@ public class EmployeeServiceTests
     {
         using var host = ResourcesServiceTests.NewHost(out _);
 
-        foreach (var type in new[] { typeof(EmployeesWithCompanyAccessRequest), typeof(EmployeesWithCompanyAccessCacheRequest) })
-        {
-            var route = type.GetCustomAttribute<RouteAttribute>();
-            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
-        }
+        host.AssertRoutesReachTheirOwnTypes(typeof(EmployeesWithCompanyAccessRequest), typeof(EmployeesWithCompanyAccessCacheRequest));
     }
 }

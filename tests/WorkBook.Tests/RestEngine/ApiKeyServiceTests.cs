@@ -1,6 +1,4 @@
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Authentication;
@@ -30,10 +28,6 @@ public class ApiKeyServiceTests
     {
         using var host = new ModuleTestHost(new RestEngineModule());
 
-        foreach (var type in new[] { typeof(APIKeyInvalidateRequest), typeof(APIKeyGenerateRequest) })
-        {
-            var route = type.GetCustomAttribute<RouteAttribute>();
-            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
-        }
+        host.AssertRoutesReachTheirOwnTypes(typeof(APIKeyInvalidateRequest), typeof(APIKeyGenerateRequest));
     }
 }

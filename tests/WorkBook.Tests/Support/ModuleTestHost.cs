@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Threading.Tasks;
 using Funq;
 using ServiceStack;
@@ -61,6 +62,14 @@ public sealed class ModuleTestHost : ServiceStackHost
         var request = inProcess ? new BasicRequest(requestDto, RequestAttributes.InProcess) { Verb = verb } : new BasicRequest(requestDto) { Verb = verb };
         request.Items[Keywords.Session] = Session;
         return (T)await ServiceController.ExecuteAsync(requestDto, request);
+    }
+
+    /// <summary>Asserts that each route of each request type, sent with its verb, binds to that type.</summary>
+    public void AssertRoutesReachTheirOwnTypes(params Type[] requestTypes)
+    {
+        foreach (var type in requestTypes)
+            foreach (var route in type.GetCustomAttributes<RouteAttribute>())
+                Assert.Equal(type, ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
     }
 }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ServiceStack;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.Module;
@@ -76,10 +74,6 @@ public class TaskMoveTests
     {
         using var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
 
-        foreach (var type in new[] { typeof(MoveTaskRequest), typeof(MoveTaskToJobRequest) })
-        {
-            var route = type.GetCustomAttribute<RouteAttribute>();
-            Assert.Equal(type, host.ServiceController.GetRestPathForRequest(route.Verbs, route.Path, out _).RequestType);
-        }
+        host.AssertRoutesReachTheirOwnTypes(typeof(MoveTaskRequest), typeof(MoveTaskToJobRequest));
     }
 }
